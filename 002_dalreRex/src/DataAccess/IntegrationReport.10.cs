@@ -1,0 +1,62 @@
+using System.Windows.Forms;
+using System.Data.SQLite;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using dravoZo;
+using System.Collections;
+using PrireRio;
+using RJCodeAdvance.RJControls;
+using System.IO.Ports;
+using log4net.Repository.Hierarchy;
+using Microsoft.Win32;
+using System.Net.Http;
+using Ionic.Zip;
+using System.Data.SqlClient;
+using System.Dynamic;
+using System.Management;
+
+namespace DataAccess
+{
+    partial class IntegrationReport
+    {
+        /// <summary>
+        /// Gathers one stock transaction into an ordered name/value list, sends it under the
+        /// "Auth47TransPaymentStockTransl" key, then posts the movement. The send happens before
+        /// posting, so a failing send leaves the movement unposted.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        void BuildFields(dravoZo.StockTrans a)
+        {
+            ArrayList stockJArr = new ArrayList();
+            // Company and period come from the current context, not from the transaction.
+            SaveXmlWithValue(stockJArr, "CompanyId", ((dravoZo)Context).Companyid);
+            SaveXmlWithValue(stockJArr, "PeriodId", ((dravoZo)Context).Cperiodid);
+            SaveXmlWithValue(stockJArr, "StockId", a.StockId);
+            SaveXmlWithValue(stockJArr, "TransDate", a.TransDate);
+            SaveXmlWithValue(stockJArr, "ItemNo", a.ItemNo);
+            // A description longer than 50 characters is cut to its first 50, so a 72-character
+            // text sends characters 0 to 49. Shorter or equal text goes unchanged.
+            if (GetStringLength(a.Description) > 50)
+            {
+                SaveXmlWithValue(stockJArr, "Description", SubstringRange(a.Description, 0, 50));
+            }
+            else
+            {
+                SaveXmlWithValue(stockJArr, "Description", a.Description);
+            }
+            SaveXmlWithValue(stockJArr, "Root", a.Root);
+            SaveXmlWithValue(stockJArr, "RootId", a.RootId);
+            // Identity25 is always sent as this fixed string, never taken from the transaction.
+            SaveXmlWithValue(stockJArr, "Identity25", "00000000-0000-0000-0000-00000000000000");
+            SaveXmlWithValue(stockJArr, "RootReceiptNo", a.RootReceiptNo);
+            SaveXmlWithValue(stockJArr, "RootReceiptItemNo", a.RootReceiptItemNo);
+            SaveXmlWithValue(stockJArr, "DepotId", a.DepotId);
+            SaveXmlWithValue(stockJArr, "QExit", a.QExit);
+            SaveXmlWithValue(stockJArr, "QEntry", a.QEntry);
+            SaveXmlWithValue(stockJArr, "Price", a.Price);
+            SaveXmlWithValue(stockJArr, "Total", a.Total);
+            SendTransaction("Auth47TransPaymentStockTransl", stockJArr);
+            PostStockMovement(a);
+        }
+    }
+}

@@ -1,0 +1,99 @@
+using System;
+using System.Collections;
+using privaTo;
+using System.Data;
+using System.Data.SQLite;
+
+namespace DataAccess
+{
+    partial class IntegrationReport
+    {
+        /// <summary>
+        /// Online mode passes the name and parameters to Context.connect; offline mode builds a
+        /// command text and runs it locally through ExecuteQuery2 with the same parameter list.
+        /// </summary>
+        public string ExecuteStoredProcedure(string a,ArrayList b)
+        {
+            String c = "";
+            String e = "";
+            String g = "";
+            string j = "";
+            if(((dravoZo)Context).OnlineCalis)
+                j = (string)((dravoZo)Context).connect(a, ((dravoZo)Context).GetSPparamss(b));
+            else
+            {
+                g = "";
+                try
+                {
+                    for (int h = 0; h < b.Count; h++)
+                    {
+                        // g only collects names and values for the error log; it does not reach
+                        // the command text.
+                        g = g + (string)LookupByIndex(4324) + ((SQLiteParameter)b[h]).ParameterName.Replace((string)LookupByIndex(22570), "") + (string)LookupByIndex(22872) + ((SQLiteParameter)b[h]).Value?.ToString();
+                        c              = c + ((SQLiteParameter)b[h]).ParameterName.Replace((string)LookupByIndex(22570), "");
+                        e              = e + ((SQLiteParameter)b[h]).ParameterName;
+                        // The separator goes between entries only, so an empty list gives empty
+                        // name lists and no separator.
+                        if (h < b.Count - 1)
+                        {
+                            c = c + (string)LookupByIndex(434);
+                            e = e + (string)LookupByIndex(434);
+                        }
+                    }
+                    c = (string)LookupByIndex(22966) + c + (string)LookupByIndex(18958);
+                    e = (string)LookupByIndex(22966) + e + (string)LookupByIndex(18958);
+
+                    // Command text is assembled from the procedure name, the stripped names in c,
+                    // then the full parameter names in e.
+                    String f = (string)LookupByIndex(22972) + a + (string)LookupByIndex(4324) + c + (string)LookupByIndex(23000) + e;
+                    j = ExecuteQuery2(f, b);
+                }
+                catch (System.Data.SQLite.SQLiteException ex)
+                {
+                    WriteErrorLog(Context, (string)LookupByIndex(23020) + g + (string)LookupByIndex(4548) + ex.Message, ex);
+                    // Both handlers log with the collected values, then rethrow a plain Exception
+                    // holding only the message.
+                    throw new Exception(ex.Message);
+                }
+                catch (Exception dd)
+                {
+                    WriteErrorLog(Context, (string)LookupByIndex(23058) + g + (string)LookupByIndex(4548) + dd.Message, dd);
+                    throw new Exception(dd.Message);
+                }
+            }          
+            return j;
+        }
+
+        /// <summary>
+        /// Falls back to the system date when no row matches a; the table is queried once and
+        /// cached in dateTable.
+        /// </summary>
+        public DateTime ReadDateValue(String a)
+        {
+            DateTime c = ((dravoZo)Context).GetSysLongDate((string)LookupByIndex(20940));
+            if (dateTable == null)
+            {
+                dateTable = ExecuteQuery((string)LookupByIndex(83554), null);
+            }
+            for (int i = 0; i < ((DataTable)dateTable).Rows.Count; i++)
+            {
+                if (a == ((DataTable)dateTable).Rows[i][(string)LookupByIndex(2224)].ToString())
+                    return ((dravoZo)Context).GetSysLongDate(((DataTable)dateTable).Rows[i][(string)LookupByIndex(83680)].ToString());
+            }
+            return c;
+        }
+
+        public DateTime ReadLatestDate()
+        {
+            try
+            {
+                DataTable d = (DataTable)GetDataTableFromQuery(Context, LookupByIndex(3376));
+                return ((dravoZo)Context).GetSysLongDate(d.Rows[0][(string)LookupByIndex(3474)].ToString());
+            }
+            catch
+            {
+                return DateTime.Now;
+            }
+        }
+    }
+}

@@ -1,0 +1,442 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Runtime.CompilerServices;
+
+namespace DataAccess
+{
+	internal partial class IntegrationReport
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void RunWorkflow()
+		{
+			// Values are added to OutputWriter one by one in this fixed order, which is not
+			// numeric. Keep the sequence when inserting or removing entries, since the list order
+			// follows the call order.
+			AddToList(this.OutputWriter, this.reportValue63);
+			AddToList(this.OutputWriter, this.reportValue73);
+			AddToList(this.OutputWriter, this.reportValue74);
+			AddToList(this.OutputWriter, this.reportValue72);
+			AddToList(this.OutputWriter, this.reportValue71);
+			AddToList(this.OutputWriter, this.reportValue69);
+			AddToList(this.OutputWriter, this.reportValue48);
+			AddToList(this.OutputWriter, this.reportValue49);
+			AddToList(this.OutputWriter, this.reportValue50);
+			AddToList(this.OutputWriter, this.reportValue66);
+			AddToList(this.OutputWriter, this.reportValue65);
+			AddToList(this.OutputWriter, this.reportValue68);
+			AddToList(this.OutputWriter, this.reportValue67);
+			AddToList(this.OutputWriter, this.reportValue64);
+			AddToList(this.OutputWriter, this.reportValue03);
+			AddToList(this.OutputWriter, this.reportValue04);
+			AddToList(this.OutputWriter, this.reportValue07);
+			AddToList(this.OutputWriter, this.reportValue08);
+			AddToList(this.OutputWriter, this.reportValue09);
+			AddToList(this.OutputWriter, this.reportValue10);
+			AddToList(this.OutputWriter, this.reportValue13);
+			AddToList(this.OutputWriter, this.reportValue17);
+			AddToList(this.OutputWriter, this.reportValue18);
+			AddToList(this.OutputWriter, this.reportValue19);
+			AddToList(this.OutputWriter, this.reportValue20);
+			AddToList(this.OutputWriter, this.reportValue21);
+			AddToList(this.OutputWriter, this.reportValue22);
+			AddToList(this.OutputWriter, this.LastResult);
+			AddToList(this.OutputWriter, this.reportValue25);
+			AddToList(this.OutputWriter, this.reportValue23);
+			AddToList(this.OutputWriter, this.reportValue24);
+			AddToList(this.OutputWriter, this.reportValue26);
+			AddToList(this.OutputWriter, this.reportValue27);
+			AddToList(this.OutputWriter, this.reportValue28);
+			AddToList(this.OutputWriter, this.reportValue29);
+			AddToList(this.OutputWriter, this.reportValue30);
+			AddToList(this.OutputWriter, this.reportValue33);
+			AddToList(this.OutputWriter, this.reportValue34);
+			AddToList(this.OutputWriter, this.reportValue31);
+			AddToList(this.OutputWriter, this.reportValue32);
+			AddToList(this.OutputWriter, this.reportValue35);
+			AddToList(this.OutputWriter, this.reportValue36);
+			AddToList(this.OutputWriter, this.reportValue37);
+			AddToList(this.OutputWriter, this.reportValue39);
+			AddToList(this.OutputWriter, this.reportValue40);
+			AddToList(this.OutputWriter, this.reportValue41);
+			AddToList(this.OutputWriter, this.reportValue42);
+			AddToList(this.OutputWriter, this.reportValue43);
+			AddToList(this.OutputWriter, this.reportValue45);
+			AddToList(this.OutputWriter, this.reportValue44);
+			AddToList(this.OutputWriter, this.reportValue46);
+			AddToList(this.OutputWriter, this.reportValue47);
+			AddToList(this.OutputWriter, this.reportValue51);
+			AddToList(this.OutputWriter, this.reportValue52);
+			AddToList(this.OutputWriter, this.reportValue53);
+			AddToList(this.OutputWriter, this.reportValue54);
+			AddToList(this.OutputWriter, this.reportValue55);
+			AddToList(this.OutputWriter, this.reportValue58);
+			AddToList(this.OutputWriter, this.reportValue59);
+			AddToList(this.OutputWriter, this.extraArgs);
+			AddToList(this.OutputWriter, this.reportValue61);
+			AddToList(this.OutputWriter, this.reportValue62);
+			AddToList(this.OutputWriter, this.reportValue76);
+			AddToList(this.OutputWriter, this.reportValue05);
+			AddToList(this.OutputWriter, this.reportValue06);
+			AddToList(this.OutputWriter, this.reportValue77);
+			AddToList(this.OutputWriter, this.reportValue78);
+			AddToList(this.OutputWriter, this.reportValue79);
+			AddToList(this.OutputWriter, this.reportValue56);
+			AddToList(this.OutputWriter, this.reportValue57);
+			AddToList(this.OutputWriter, this.reportValue80);
+			AddToList(this.OutputWriter, this.reportValue81);
+			AddToList(this.OutputWriter, this.reportValue38);
+			AddToList(this.OutputWriter, this.reportValue70);
+			AddToList(this.OutputWriter, this.reportValue82);
+			AddToList(this.OutputWriter, this.reportValue83);
+			AddToList(this.OutputWriter, this.reportValue15);
+			AddToList(this.OutputWriter, this.reportValue84);
+			AddToList(this.OutputWriter, this.reportValue85);
+			AddToList(this.OutputWriter, this.reportValue86);
+			AddToList(this.OutputWriter, this.reportValue87);
+			AddToList(this.OutputWriter, this.reportValue88);
+			AddToList(this.OutputWriter, this.reportValue89);
+			AddToList(this.OutputWriter, this.reportValue90);
+			AddToList(this.OutputWriter, this.reportValue91);
+			AddToList(this.OutputWriter, this.reportValue94);
+			AddToList(this.OutputWriter, this.reportValue93);
+			AddToList(this.OutputWriter, this.reportValue92);
+			AddToList(this.OutputWriter, this.reportValue95);
+			AddToList(this.OutputWriter, this.reportValue96);
+			AddToList(this.OutputWriter, this.reportValue97);
+			AddToList(this.OutputWriter, this.reportValue16);
+			AddToList(this.OutputWriter, this.reportValue14);
+			AddToList(this.OutputWriter, this.reportValue12);
+			AddToList(this.OutputWriter, this.reportValue11);
+			// Every value in the list above is registered before the table check, and
+			// reportValue75 only after it. Moving a registration across this check changes whether
+			// it happens before or after the table is created.
+			if (!TableExists((string)LookupByIndex(73484)))
+			{
+				// Runs only when TableExists reports the table missing, so an existing table is
+				// never recreated. A failure here throws out of RunWorkflow before reportValue75
+				// is added.
+				ExecuteQuery2((string)LookupByIndex(73510), null);
+			}
+			AddToList(this.OutputWriter, this.reportValue75);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public bool IsConnectionReady()
+		{
+			// The null check must come first so GetConnectionState is never handed a null
+			// connection. Both null and any state other than Open give false.
+			if (this.Connection == null)
+			{
+				return false;
+			}
+			return GetConnectionState(this.Connection) == ConnectionState.Open;
+		}
+
+		/// <summary>
+		/// Returns true when no rows match the current company, the current user and adetid. It
+		/// also returns true when the query fails, so callers cannot tell "no match" from "lookup
+		/// failed".
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public bool HasNoMatchingRows(int adetid, bool durumb)
+		{
+			try
+			{
+				// The filter is built from three values: Companyid, UserId and adetid, each
+				// converted with ToString. Context must be a dravoZo, or the cast throws and
+				// the catch below turns that into a true result.
+				DataTable dataTable = (DataTable)LoadCeDataTable(this.Context, ConcatStringArray(new string[]
+				{
+					(string)LookupByIndex(6884),
+					((dravoZo)this.Context).Companyid.ToString(),
+					(string)LookupByIndex(6982),
+					((dravoZo)this.Context).UserId.ToString(),
+					(string)LookupByIndex(7014),
+					adetid.ToString()
+				}));
+				try
+				{
+					// The warning appears only when durumb is set and at least one row exists.
+					// With durumb false the method just answers without any user message.
+					if (durumb && GetCollectionCount(GetRows(dataTable)) > 0)
+					{
+						ShowMessage(this.Context, LookupByIndex(7086));
+					}
+					// The row count is read a second time here, and the answer is its inverse. For
+					// example, 0 rows gives true and 3 rows gives false.
+					return GetCollectionCount(GetRows(dataTable)) == 0;
+				}
+				finally
+				{
+					// The finally block disposes the table even on the return above. The null
+					// check covers a load that gave back null. In that case GetRows would already
+					// have thrown into the catch.
+					if (dataTable != null)
+					{
+						DisposeObject(dataTable);
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				// The failure is logged with the exception message attached and is not rethrown.
+				// Execution then falls through to the true result below.
+				WriteErrorLog(this.Context, ConcatTwoStrings(LookupByIndex(7118), GetExceptionMessage(ex)), ex);
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// Returns an empty string when the help folder is missing, when the file yardim is
+		/// missing, or when the file is empty. Otherwise the text comes back with a fixed prefix.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public string ReadTemplateFile(string yardim)
+		{
+			string programPath = ((dravoZo)this.Context).ProgramPath;
+			// The folder is checked before the file, so a missing folder returns early without
+			// building the full file path.
+			if (!DirectoryExists(ConcatTwoStrings(programPath, LookupByIndex(73704))))
+			{
+				return "";
+			}
+			// The file path is the program folder, a fixed subfolder, yardim and a fixed suffix
+			// joined together. The same four parts are rebuilt below to open the reader, so keep
+			// both in step.
+			if (!FileExists(ConcatFourStrings(programPath, LookupByIndex(73704), yardim, LookupByIndex(73718))))
+			{
+				return "";
+			}
+			StreamReader streamReader = new StreamReader((string)ConcatFourStrings(programPath, LookupByIndex(73704), yardim, LookupByIndex(73718)));
+			try
+			{
+				string text = (string)ReadAllText(streamReader);
+				// Only non-empty content gets the prefix. A zero-length file falls through to the
+				// empty string at the end, so callers never get the prefix alone.
+				if (GetStringLength(text) > 0)
+				{
+					return (string)ConcatTwoStrings(LookupByIndex(4324), text);
+				}
+			}
+			finally
+			{
+				// The finally block disposes the reader whether the content was returned or the
+				// read threw.
+				if (streamReader != null)
+				{
+					DisposeObject(streamReader);
+				}
+			}
+			return "";
+		}
+
+		public object Connection;
+
+		public object Context;
+
+		private object reportValue02;
+
+		public object PendingRecord;
+
+		private object dateTable;
+
+		public bool IsEnabled;
+
+		public object OutputWriter;
+
+		private object reportValue03;
+
+		private object reportValue04;
+
+		private object reportValue05;
+
+		private object reportValue06;
+
+		private object reportValue07;
+
+		private object reportValue08;
+
+		private object reportValue09;
+
+		private object reportValue10;
+
+		private object reportValue11;
+
+		private object reportValue12;
+
+		private object reportValue13;
+
+		private object reportValue14;
+
+		private object reportValue15;
+
+		private object reportValue16;
+
+		private object reportValue17;
+
+		private object reportValue18;
+
+		private object reportValue19;
+
+		private object reportValue20;
+
+		private object reportValue21;
+
+		private object reportValue22;
+
+		public object LastResult;
+
+		private object reportValue23;
+
+		private object reportValue24;
+
+		private object reportValue25;
+
+		private object reportValue26;
+
+		private object reportValue27;
+
+		private object reportValue28;
+
+		private object reportValue29;
+
+		private object reportValue30;
+
+		private object reportValue31;
+
+		private object reportValue32;
+
+		private object reportValue33;
+
+		private object reportValue34;
+
+		private object reportValue35;
+
+		private object reportValue36;
+
+		private object reportValue37;
+
+		private object reportValue38;
+
+		private object reportValue39;
+
+		private object reportValue40;
+
+		private object reportValue41;
+
+		private object reportValue42;
+
+		private object reportValue43;
+
+		private object reportValue44;
+
+		private object reportValue45;
+
+		private object reportValue46;
+
+		private object reportValue47;
+
+		private object reportValue48;
+
+		private object reportValue49;
+
+		private object reportValue50;
+
+		private object reportValue51;
+
+		private object reportValue52;
+
+		private object reportValue53;
+
+		private object reportValue54;
+
+		private object reportValue55;
+
+		private object reportValue56;
+
+		private object reportValue57;
+
+		private object reportValue58;
+
+		private object reportValue59;
+
+		private object extraArgs;
+
+		private object reportValue61;
+
+		private object reportValue62;
+
+		private object reportValue63;
+
+		private object reportValue64;
+
+		private object reportValue65;
+
+		private object reportValue66;
+
+		private object reportValue67;
+
+		private object reportValue68;
+
+		private object reportValue69;
+
+		private object reportValue70;
+
+		private object reportValue71;
+
+		private object reportValue72;
+
+		private object reportValue73;
+
+		private object reportValue74;
+
+		private object reportValue75;
+
+		private object reportValue76;
+
+		private object reportValue77;
+
+		private object reportValue78;
+
+		private object reportValue79;
+
+		private object reportValue80;
+
+		private object reportValue81;
+
+		private object reportValue82;
+
+		private object reportValue83;
+
+		private object reportValue84;
+
+		private object reportValue85;
+
+		private object reportValue86;
+
+		private object reportValue87;
+
+		private object reportValue88;
+
+		private object reportValue89;
+
+		private object reportValue90;
+
+		private object reportValue91;
+
+		private object reportValue92;
+
+		private object reportValue93;
+
+		private object reportValue94;
+
+		private object reportValue95;
+
+		private object reportValue96;
+
+		private object reportValue97;
+
+		private int retryCount;
+	}
+}

@@ -1,0 +1,200 @@
+using Ionic.Zip;
+using Newtonsoft.Json;
+using PopCalc.Library;
+using System;
+using System.Data;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Management;
+using System.Net.Http;
+using System.Windows.Forms;
+using dalreRex;
+
+namespace dalreRex
+{
+    public partial class frmIslemRapor : Form
+    {
+
+        private void HideContentPanel(object sender, EventArgs e)
+        {
+            contentPanel.Visible = false;
+
+        }
+
+        /// <summary>
+        /// Loads the report query's table, then merges today's saved XML file (if any) into it and
+        /// shows only the rows matching the lookup filter.
+        /// </summary>
+        private void LoadTodayReport(object sender, EventArgs e)
+        {
+            DataTable dtRapor;
+            string cPath;
+
+            dtRapor = (DataTable)GetDataTableByQuery(SrvLib, GetLookupValue(185948));
+            // Day, month and year are appended without padding, so 1 Nov 2024 and 11 Jan 2024 both
+            // give "1112024" and share one file.
+            cPath = SrvLib.ProgramPath + GetLookupValue(186028) + DateTime.Now.Day + DateTime.Now.Month + DateTime.Now.Year + GetLookupValue(186054);
+            // The folder is created before any file check so the directory exists for later
+            // writers even when no file is read here.
+            if (!Directory.Exists(SrvLib.ProgramPath + GetLookupValue(186066)))
+            {
+                Directory.CreateDirectory(SrvLib.ProgramPath + GetLookupValue(186066));
+            }
+            if (File.Exists(cPath))
+            {
+                // ReadXml adds the file's rows to the schema already filled by the query; with no
+                // file the grid shows only the query rows that pass the filter.
+                dtRapor.ReadXml(cPath);
+            }
+            DataRow[] rows = dtRapor.Select((string)GetLookupValue(186090));
+            // Clone copies only the columns, so the grid gets a separate table holding just the
+            // selected rows.
+            DataTable dtSonuc = dtRapor.Clone();
+            foreach (DataRow row in rows)
+            {
+                dtSonuc.ImportRow(row);
+            }
+            reportGrid.DataSource = dtSonuc;
+            contentPanel.Visible = true;
+            contentPanel.Dock = DockStyle.Fill;
+        }
+
+        /// <summary>
+        /// Same steps as LoadTodayReport, but the file name comes from the chosen date instead of
+        /// today.
+        /// </summary>
+        private void RefreshReport(object sender, EventArgs e)
+        {
+            DataTable dtRapor;
+            string cPath;
+
+            dtRapor = (DataTable)GetDataTableByQuery(SrvLib, GetLookupValue(185948));
+            cPath = SrvLib.ProgramPath + GetLookupValue(186028) + datePicker.Value.Day + datePicker.Value.Month + datePicker.Value.Year + GetLookupValue(186054);
+            if (!Directory.Exists(SrvLib.ProgramPath + GetLookupValue(186066)))
+            {
+                Directory.CreateDirectory(SrvLib.ProgramPath + GetLookupValue(186066));
+            }
+            if (File.Exists(cPath))
+            {
+                dtRapor.ReadXml(cPath);
+            }
+            DataRow[] rows = dtRapor.Select((string)GetLookupValue(186090));
+            DataTable dtSonuc = dtRapor.Clone();
+            foreach (DataRow row in rows)
+            {
+                dtSonuc.ImportRow(row);
+            }
+            reportGrid.DataSource = dtSonuc;
+            contentPanel.Visible = true;
+            contentPanel.Dock = DockStyle.Fill;
+        }
+
+        private void ConfigurePrinter(object sender, EventArgs e)
+        {
+            StartPrinterApp(FRMMainSys.CashRegister.OlivettiDRANOTRO990);
+            // Set after the printer tool is started so other code can tell that the fiscal
+            // application has been launched this session.
+            YazarKasaMaliUygulamaCalisti = true;
+        }
+
+        private void ShowHelpMessage(object sender, EventArgs e)
+        {
+            StartAssistantApp(GetLookupValue(186126));
+        }
+
+        private void btnSayim_Click(object sender, EventArgs e)
+        {
+            frmSayim FRMSayim = new frmSayim();
+            try
+            {
+                ApplyControlScale(SrvLib, FRMSayim);
+                FRMSayim.SrvLib = SrvLib;
+                FRMSayim.ShowDialog();
+            }
+            finally
+            {
+                // Dispose runs even if scaling or the dialog throws; ShowDialog forms are not
+                // disposed on close.
+                if (FRMSayim != null) ((IDisposable)FRMSayim).Dispose();
+            }
+        }
+        private void OpenStockCardForm(object sender, EventArgs e)
+        {
+            frmStokKartiAc frm;
+            frm = new frmStokKartiAc();
+            frm.SrvLib = SrvLib;
+            frm.ShowDialog();
+        }
+        private void btnTalep_Click(object sender, EventArgs e)
+        {
+            frmTalepFisi frm;
+            frm = new frmTalepFisi();
+            frm.SrvLib = SrvLib;
+            frm.ShowDialog();
+        }
+
+        private void PostCashCollection(object sender, EventArgs e)
+        {
+            frmCariTahsilat frm = null;
+            try
+            {
+                // The field keeps a reference to the open form; it still points at the disposed
+                // form after this method returns.
+                cashCollectionForm = new frmCariTahsilat();
+                frm = cashCollectionForm;
+                ApplyControlScale(SrvLib, frm);
+                frm.SrvLib = SrvLib;
+                frm.lblBaslik.Text = (string)GetLookupValue(169972);
+                frm.ShowDialog();
+                // Machine data is sent only after the dialog closes normally; an exception skips
+                // it.
+                SendMainMachineData(FRMMainSys);
+            }
+            finally
+            {
+                if (frm != null) ((IDisposable)frm).Dispose();
+            }
+        }
+        private void OpenCashCollection(object sender, EventArgs e)
+        {
+            frmCariTahsilat frm = null;
+            try
+            {
+                cashCollectionForm = new frmCariTahsilat();
+                frm = cashCollectionForm;
+                ApplyControlScale(SrvLib, frm);
+                frm.SrvLib = SrvLib;
+                frm.Root = 704;
+                frm.MasterTableName = (string)GetLookupValue(43100);
+
+                // Header and detail tables are loaded before BuildBankList and StartNewReceipt,
+                // which run on this form state.
+                frm.dtFisBaslik = (DataTable)GetDataTableByCommand(SrvLib, GetLookupValue(8464) + frm.MasterTableName + GetLookupValue(79412));
+                frm.dtFisDetay = (DataTable)GetDataTableByCommand(SrvLib, GetLookupValue(8464) + frm.MasterTableName + GetLookupValue(170482));
+                BuildBankList(frm, 704);
+                // Tab index 4 is chosen before the receipt starts so the dialog opens on that
+                // page.
+                frm.tcMain.SelectedIndex = 4;
+                SetControlText(frm.lblBaslik, GetBankPaymentLabel(SrvLib.msg));
+                StartNewReceipt(frm);
+
+                frm.ShowDialog();
+
+            }
+            finally
+            {
+                if (frm != null) ((IDisposable)frm).Dispose();
+            }
+        }
+
+
+        private void OpenCurrencyUpdate(object sender, EventArgs e)
+        {
+            frmcurrupdate frm;
+            frm = new frmcurrupdate();
+            frm.SrvLib = SrvLib;
+            frm.ShowDialog();
+        }
+    }
+}

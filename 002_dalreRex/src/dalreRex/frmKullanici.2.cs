@@ -1,0 +1,324 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace dalreRex
+{
+    public partial class frmKullanici : Form
+    {
+        private void fXNSDtxYgg(object a, EventArgs c)
+        {
+            frmBaglantiAyarlari frmBaglanti;
+            bool Yetki;
+            bool DosyaYok;
+
+            // When the permission check fails, no settings dialog is shown.
+            Yetki = SrvLib.YetkiKontrol(100016, true);
+            if (Yetki == false)
+            {
+                return;
+            }
+
+            frmBaglanti = new frmBaglantiAyarlari();
+            try
+            {
+                Application.DoEvents();
+                SrvLib.FormAyarla(frmBaglanti);
+                frmBaglanti.SrvLib = SrvLib;
+                frmBaglanti.ShowDialog();
+            }
+
+            finally
+            {
+                frmBaglanti?.Dispose();
+            }
+
+            // After the settings dialog closes, the program exits if the executable is still
+            // missing.
+            DosyaYok = !File.Exists(SrvLib.ProgramPath + "\\lorvilioPOS35.exe");
+
+            if (DosyaYok == true)
+            {
+                Application.Exit();
+            }
+        }
+
+        private void zDlSWla6vE(object a, KeyEventArgs c) {
+            bool Donus;
+
+            // Enter acts like the login button, with the same sender and no event args.
+            Donus = c.KeyCode == Keys.Return;
+            if (Donus == true) {
+                WkOSq5xwG2(a, null);
+            }
+        }
+
+        private void J6pSEg2Egl(object a, EventArgs c) {
+            var Btn = a as LollipopButton;
+
+            // Only a positive tag value rebuilds the user buttons. Otherwise the current buttons
+            // stay.
+            F2ufIl4XJb = SrvLib.ToInt(Btn.Tag.ToString());
+
+            if (F2ufIl4XJb > 0) {
+                z2AfKXSFCM.Controls.Clear();
+                JqQS5pi3w8();
+            }
+        }
+
+        /// <summary>
+        /// Returns the user's stored photo. The image of CexffrETFG is returned when there is no
+        /// row, no picture, or bytes that fail to decode.
+        /// </summary>
+        private Bitmap x89SwBYoYi(int nUserID)
+        {
+            DataTable dtx = null;
+            Bitmap OriginalBitmap;
+
+            dtx = (DataTable)SrvLib.ExeScalarEx("Select * from t_PosUser where CompanyId=" + SrvLib.Companyid.ToString() + "" +
+            " and Id=" + nUserID.ToString());
+
+            try
+            {
+                if (dtx.Rows.Count == 0)
+                {
+                    OriginalBitmap = (Bitmap)CexffrETFG.Image;
+                    return OriginalBitmap;
+                }
+
+                try
+                {
+                    byte[] iByte = new byte[0];
+                    if (dtx.Rows.Count > 0)
+                    {
+                        // A DBNull picture converts to an empty string, so the byte[] cast runs
+                        // only for a stored value.
+                        if (dtx.Rows[0]["Picture"].ToString() != "")
+                            iByte = (byte[])dtx.Rows[0]["Picture"];
+
+                    }
+                    if (iByte.Length != 0)
+                    {
+                        try
+                        {
+                            // The stream is left open because a GDI+ Bitmap built from a stream
+                            // needs it for the bitmap's lifetime.
+                            var ms = new MemoryStream(iByte);
+                            Bitmap bitImage = new System.Drawing.Bitmap(ms);
+                            OriginalBitmap = bitImage;
+                            return OriginalBitmap;
+                        }
+                        catch
+                        {
+                        }
+                    }
+                }
+                catch
+                {
+                }
+            }
+            finally
+            {
+                dtx?.Dispose();
+            }
+
+            OriginalBitmap = (Bitmap)CexffrETFG.Image;
+
+            return OriginalBitmap;
+        }
+
+        private void mjsS2RL0ym(object a, EventArgs c) {
+            nPXfXKZh2a.Text = "";
+
+            (a as LollipopButton).Focus();
+
+            xKlfvoT7TC = SrvLib.ToInt((a as LollipopButton).Tag.ToString());
+            LP3fBrawG2.Text = (a as LollipopButton).Text.ToString();
+
+            // 0x1501 is the Win32 EM_SETCUEBANNER message, so the password box shows the chosen
+            // button's text as grey hint text while it is empty.
+            js3SbLNhMj(nPXfXKZh2a.Handle, 0x1501, 0, LP3fBrawG2.Text);
+        }
+
+        private void XevSBDWBm2(object a, EventArgs c)
+        {
+            FileInfo fi1;
+            DataTable dtSube;
+            LordaTia.frmLisans frmLisans;
+            bool BaglantiYok;
+            bool LisansYok;
+            bool DosyaYok;
+
+            dravoZo.LogYaz("");
+            SrvLib.DilAyarla(SrvLib.langid, this);
+
+            // A zero branch id or company id means connection settings are missing.
+            BaglantiYok = SrvLib.SubeId == 0 || SrvLib.Companyid == 0;
+            if (BaglantiYok == true) {
+                SrvLib.MesajGoster(SrvLib.msg.BaglantiAyarlariYok);
+                fXNSDtxYgg(null, null);
+            }
+
+            uVrfWZdxsn.BackgroundImage = Image.FromFile("arkaplan.jpg");
+            this.BackgroundImage = Image.FromFile("arkaplan.jpg");
+            // This control is shown only on a machine named SERVER.
+            GDWfExSC4c.Visible = Environment.MachineName == "SERVER";
+            CGpfORgCuL.Text = "Tarih : " + DateTime.Now.ToShortDateString();
+            ewpfoRjDon.Text = Assembly.GetExecutingAssembly().GetName().Version.ToString();
+            nPXfXKZh2a.Focus();
+
+            frmLisans = new LordaTia.frmLisans();
+            try
+            {
+                frmLisans.SrvLib = SrvLib;
+                LisansYok = !frmLisans.LisansKontrol();
+                if (LisansYok == true)
+                {
+                    if (frmLisans.ShowDialog() == DialogResult.OK)
+                    {
+                        SrvLib.MesajGoster(SrvLib.msg.LisansKaydedildi);
+                    }
+                    else
+                    {
+                        Application.Exit();
+                    }
+                }
+
+                pTyf2XQvc0.Text = frmLisans.ProBil.SeriNo + " (" + Application.ProductVersion + ")";
+                Ifff5wrc2P.Visible = frmLisans.ProBil.SeriNo == "DEMO";
+            }
+            finally
+            {
+                frmLisans?.Dispose();
+            }
+
+            // The settings dialog opens when the executable is missing, or when it is 20480 bytes
+            // or smaller. In the size case, loading stops before the branch lookup and Baslat.
+            DosyaYok = !File.Exists(SrvLib.ProgramPath + "\\lorvilioPOS35.exe");
+            if (DosyaYok == true) {
+                fXNSDtxYgg(null, null);
+            }
+
+            fi1 = new FileInfo(SrvLib.ProgramPath + "\\lorvilioPOS35.exe");
+            if (fi1.Exists == true) {
+                var tSize = fi1.Length <= 20480;
+                if (tSize == true) {
+                    fXNSDtxYgg(null, null);
+                    return;
+                }
+            }
+
+            dtSube = (DataTable)SrvLib.ExeScalarEx("Select Subeno, SubeAdi from t_POS where CompanyId=" + SrvLib.Companyid.ToString() + " and SubeId=" + SrvLib.SubeId.ToString());
+            if (dtSube.Rows.Count > 0) {
+                SrvLib.SubeNo = dtSube.Rows[0]["Subeno"].ToString();
+                SrvLib.SubeAdi = dtSube.Rows[0]["SubeAdi"].ToString();
+            }
+
+            XWvfzrkWhu.Text = "Şube : " + SrvLib.SubeAdi;
+            X60K8wDbga.Text = "License Key:" + SrvLib.Deviceid;
+            VMNK9BnFjb.Text = SrvLib.SunucuAdi;
+            SrvLib.FormAyarla(this);
+            SrvLib.Baslat();
+        }
+
+        private void zphSXJDEvj(object a, EventArgs c)
+        {
+        }
+
+        private void QBQSGWN39p(object a, EventArgs c) {
+            nPXfXKZh2a.Focus();
+        }
+
+        private void pUvSiW13f6(object a, EventArgs c) {
+            nPXfXKZh2a.Focus();
+        }
+
+        private void vdgSCwSrJH(object a, EventArgs c) {
+            bool Silme;
+
+            // The "Sil" tag removes the last character. Any other tag is appended as typed text.
+            Silme = ((LollipopButton)a).Tag.ToString() == "Sil";
+            if (Silme == false) {
+                nPXfXKZh2a.Text = nPXfXKZh2a.Text + ((LollipopButton)a).Tag.ToString();
+                return;
+            }
+
+            // With one character or none left, the box becomes empty.
+            if (nPXfXKZh2a.Text.Length > 1) {
+                nPXfXKZh2a.Text = nPXfXKZh2a.Text.Substring(0, nPXfXKZh2a.Text.Length - 1);
+            } else {
+                nPXfXKZh2a.Text = "";
+            }
+        }
+
+        private void QfEScyWDJM(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+        }
+
+        private void Kh3SoCdIcT(object a, EventArgs c) {
+            bool Donus;
+            string HaraketDisk;
+            bool key;
+
+            if (SrvLib == null)
+            {
+                return;
+            }
+
+            // The USB key is checked only once a branch is set. The key text becomes the password
+            // and login runs at once.
+            if (SrvLib.SubeId > 0)
+            {
+                HaraketDisk = "";
+                SrvLib.check_usblock(ref HaraketDisk);
+
+                key = string.IsNullOrEmpty(HaraketDisk);
+                if (key == true)
+                {
+                    return;
+                }
+
+                SrvLib.MesajGoster(this, SrvLib.msg.UsbAnahtarBulundu, SystemIcons.Information, true);
+                nPXfXKZh2a.Text = HaraketDisk;
+                WkOSq5xwG2(LwyfgTGmX0, c);
+            }
+
+            // This runs after the USB check. The user prompt is set second, so it overrides the
+            // role prompt when neither is chosen.
+            Donus = xKlfvoT7TC == 0;
+            if (Donus == true) {
+                LP3fBrawG2.Text = SrvLib.msg.PosSeciniz;
+            }
+
+            if (F2ufIl4XJb == 0) {
+                LP3fBrawG2.Text = SrvLib.msg.KullaniciSeciniz;
+            }
+        }
+
+        /// <summary>
+        /// Clears both selections and the label, then rebuilds the first row of buttons.
+        /// </summary>
+        private void DEYSzv2fvm(object a, EventArgs c) {
+            xKlfvoT7TC = 0;
+            F2ufIl4XJb = 0;
+            LP3fBrawG2.Text = "";
+            LP3fBrawG2.Image = null;
+            z2AfKXSFCM.Controls.Clear();
+            BJbSF8BeQy();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (Nf7fptXbwa != null))
+            {
+                Nf7fptXbwa.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

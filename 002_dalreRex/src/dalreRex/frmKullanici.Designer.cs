@@ -1,0 +1,6 @@
+namespace dalreRex
+{
+    public partial class frmKullanici : System.Windows.Forms.Form
+    {
+    }
+}

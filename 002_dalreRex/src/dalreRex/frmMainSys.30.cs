@@ -1,0 +1,347 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+
+namespace dalreRex
+{
+    public partial class frmMainSys : Form
+    {
+        private void OnSaveSaleClick(object sender, EventArgs e)
+        {
+            try
+            {
+                try
+                {
+                    // The refresh timer stays off while a sale is booked and is turned back on in
+                    // the outer finally, even after an early return or an exception.
+                    refreshTimer.Enabled = false;
+                    if (dtFisDetay.Rows.Count == 0 && dtIadeFisDetay.Rows.Count == 0)
+                    {
+                        ShowWarning(SrvLib, GetProductSalesMessage(SrvLib.msg));
+                        return;
+                    }
+                    if (ActId == SrvLib.DefaultActId)
+                    {
+                        ShowWarning(SrvLib, GetMessageCannotChargeDebt(SrvLib.msg));
+                        return;
+                    }
+                    if (btnVeresiye.Tag.ToString() == (string)GetResourceString(200406))
+                    {
+                        frmSorVeresiyeAlacak frm = new frmSorVeresiyeAlacak();
+                        frm.SrvLib = this.SrvLib;
+                        try
+                        {
+                            bool fShowDialog = frm.ShowDialog() == DialogResult.Cancel;
+                            if (fShowDialog)
+                            {
+                                return;
+                            }
+                            if (frm.IslemTip == 0)
+                            {
+                                // The transaction covers the invoice, the sale and the card-change
+                                // report, and it is committed only after all three. A failure
+                                // before the commit reaches the catch below, which rolls it back.
+                                BeginCeTransaction(SrvLib);
+                                FaturaKaydet(9, false, true);
+                                // A positive result means returns exceed the sale. For example,
+                                // returns of 50 and a sale total of 30 give 20.
+                                double Tutar = GetIadeToplam() - ConvertToDouble(SrvLib, drBaslik["IHTFTUT_GT"]);
+                                // The report and the print query both use this copy of the account
+                                // id, taken before SaveSale runs.
+                                int int01 = ActId;
+                                SaveSale(true);
+                                string fisNo = Path.GetRandomFileName().ToUpper().Replace((string)GetResourceString(440), "");
+                                // The random name is only a default receipt number, and the user
+                                // may replace it.
+                                fisNo = (string)InvokeInputBox(SrvLib, GetResourceString(218044), GetResourceString(218090), fisNo);
+                                RunChangeCardReport(int01, fisNo, 0d, Tutar, (string)GetResourceString(215488));
+                                CommitCeTransaction(SrvLib);
+                                bool DoPrint = ShowLorvilioMessage(SrvLib, GetResourceString(218114));
+                                if (DoPrint)
+                                {
+                                    DataTable dtOdemeTipi = (DataTable)ExecuteQuery(SrvLib, (string)GetResourceString(218178) + int01.ToString());
+                                    // The receipt number is typed by the user and placed inside
+                                    // SQL text, so its single quotes are doubled.
+                                    DataTable dtYaz = (DataTable)ExecuteQuery(SrvLib, string.Concat(new string[]
+                                    {
+                                        (string)GetResourceString(218242),
+                                        fisNo.Replace("'", "''"),
+                                        (string)GetResourceString(218262),
+                                        string.Format((string)GetResourceString(414), Tutar),
+                                        (string)GetResourceString(218302)
+                                    }));
+                                    SrvLib.FastYazdir(dtYaz, null, dtOdemeTipi, (string)GetResourceString(218340), false, false, (string)GetXmlValue(SrvLib, GetResourceString(17756), GetResourceString(153836), ""), false, false, false, 1, null);
+                                }
+                            }
+                            else if (frm.IslemTip == 1)
+                            {
+                                SaveSale(false);
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            ShowWarning(SrvLib, (string)GetMessageError(SrvLib.msg) + ex.Message);
+                            LogError(SrvLib, GetResourceString(218374), ex);
+                            SrvLib.RollBackTransaction("");
+                        }
+                    }
+                    else
+                    {
+                        if (Root == 101 || SrvLib.DefaultActId != ActId)
+                        {
+                            DataTable dtcari = (DataTable)ExecuteQuery(SrvLib, (string)GetResourceString(218412) + ActId.ToString());
+                            try
+                            {
+                                // For flagged accounts with a positive price, six detail fields
+                                // are set to zero on every line, and the totals are recomputed
+                                // before the warning.
+                                if (dtcari != null
+                                    && ConvertFieldToBool(SrvLib, dtcari.Rows[0][(string)GetResourceString(95770)])
+                                    && ConvertToDouble(SrvLib, PriceLabel.Text) > 0d)
+                                {
+                                    for (int i = 0; i < dtFisDetay.Rows.Count; i++)
+                                    {
+                                        dtFisDetay.Rows[i][(string)GetResourceString(7194)] = 0;
+                                        dtFisDetay.Rows[i][(string)GetResourceString(7216)] = 0;
+                                        dtFisDetay.Rows[i][(string)GetResourceString(7238)] = 0;
+                                        dtFisDetay.Rows[i][(string)GetResourceString(7260)] = 0;
+                                        dtFisDetay.Rows[i][(string)GetResourceString(7282)] = 0;
+                                        dtFisDetay.Rows[i][(string)GetResourceString(7304)] = 0;
+                                    }
+                                    ToplamlariHesapla();
+                                    ShowWarning(SrvLib, string.Concat(new string[]
+                                    {
+                                        (string)GetResourceString(218562),
+                                        amountLabel.Text,
+                                        (string)GetResourceString(4324),
+                                        SrvLib.SystemDoviz,
+                                        (string)GetResourceString(218714)
+                                    }));
+                                }
+                                // The risk check runs only when the account has a limit above
+                                // zero. Zero or less means no check.
+                                if (HasRows(SrvLib, dtcari)
+                                    && ConvertToDouble(SrvLib, dtcari.Rows[0][(string)GetResourceString(95580)]) > 0d)
+                                {
+                                    // When this field holds the given value, the balance changes
+                                    // sign before it is compared with the limit.
+                                    if (dtcari.Rows[0][(string)GetResourceString(40116)].ToString() == (string)GetResourceString(8022))
+                                    {
+                                        dtcari.Rows[0][(string)GetResourceString(46826)] = ConvertToDouble(SrvLib, dtcari.Rows[0][(string)GetResourceString(46826)]) * -1d;
+                                    }
+                                    // The sale is blocked when the limit is below the balance plus
+                                    // this sale. For example, a limit of 1000, a balance of 900
+                                    // and a sale of 150 give 1050, so it is blocked. An exact
+                                    // match passes.
+                                    if (ConvertToDouble(SrvLib, dtcari.Rows[0][(string)GetResourceString(95580)]) < ConvertToDouble(SrvLib, dtcari.Rows[0][(string)GetResourceString(46826)]) + ConvertToDouble(SrvLib, drBaslik["IHTFTUT_GT"]))
+                                    {
+                                        ShowWarning(SrvLib, GetMessageRiskDebtDeleted(SrvLib.msg));
+                                        return;
+                                    }
+                                }
+                            }
+                            finally
+                            {
+                                // Runs on the early return above as well, so the account table is
+                                // always released.
+                                if (dtcari != null) dtcari.Dispose();
+                            }
+                        }
+                        ToplamYazVfd((string)GetResourceString(218750));
+                        if (SrvLib.KantinUygulamasi)
+                        {
+                            if (!AcikHesapMusterisimi)
+                            {
+                                // Only prepaid canteen customers are checked here. Returns count
+                                // toward the balance: a balance of 20 plus returns of 5 cannot
+                                // cover a sale of 30.
+                                if (bakiye + GetIadeToplam() < ConvertToDouble(SrvLib, drBaslik["IHTFTUT_GT"]))
+                                {
+                                    ShowWarning(SrvLib, (string)GetMessageInsufficientBalance(SrvLib.msg) + string.Format((string)GetResourceString(414), bakiye) + (string)GetMessageLoadCredit(SrvLib.msg));
+                                    return;
+                                }
+                            }
+                            if (gunlimit > 0)
+                            {
+                                // Reaching the limit exactly also blocks the sale. For example, a
+                                // limit of 100 with 70 spent blocks a sale of 30, and 30 is shown
+                                // as spendable.
+                                if (gunlimit <= gunharcama + ConvertToDouble(SrvLib, drBaslik["IHTFTUT_GT"]))
+                                {
+                                    ShowWarning(SrvLib, string.Concat(new string[]
+                                    {
+                                        (string)GetMessageDailySpendLimit(SrvLib.msg),
+                                        string.Format((string)GetResourceString(414), gunlimit),
+                                        (string)GetMessageSpentAmount(SrvLib.msg),
+                                        string.Format((string)GetResourceString(414), gunharcama),
+                                        (string)GetMessageSpendableAmount(SrvLib.msg),
+                                        string.Format((string)GetResourceString(414), gunlimit - gunharcama)
+                                    }));
+                                    return;
+                                }
+                            }
+                        }
+                        if (ShowLorvilioMessage(SrvLib, (string)GetResourceString(2794) + edtCariAdi.Text + (string)GetMessageChargingDebt(SrvLib.msg)))
+                        {
+                            // If the payment dialog is cancelled, nothing is saved.
+                            if (!ShowPaymentDialog(7, false)) return;
+                            FaturaKaydet(7, false, false);
+                            SaveSale(false);
+                            btnKKarti.Enabled = true;
+                            btnNakit.Enabled = true;
+                            btnPesin.Enabled = true;
+                            MusteriYazVfd();
+                            OpenCardForm();
+                        }
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            }
+            finally
+            {
+                refreshTimer.Enabled = true;
+            }
+        }
+
+        public void GetCariKartFromServer()
+        {
+            try
+            {
+                try
+                {
+                    // A call made while a fetch is in progress returns at once.
+                    if (InGetKart) return;
+                    InGetKart = true;
+                    // The refresh mark only ever moves forward here.
+                    if (lastCustomerRefresh < GetLastRefreshDate(SrvLib, "CARI_KARTI")) lastCustomerRefresh = GetLastRefreshDate(SrvLib, "CARI_KARTI");
+                    string[] _0540_07 = new string[2];
+                    _0540_07[0] = "CARI_SID";
+                    _0540_07[1] = "BAKIYE";
+                    ArrayList _const = new ArrayList();
+                    AddListParams(SrvLib, _const, "@MAX_GT", lastCustomerRefresh);
+                    AddListParams(SrvLib, _const, "@LICENCEKEY", GetLicenceKey(SrvLib));
+                    string[] _STOK_KARTI_ONLY_HEADER = (string[])GetActivityTable(SrvLib);
+                    // The server time is read before the fetch and stored only after it succeeds.
+                    // Changes made during the fetch match "> @MAX_GT" next time, and a failed
+                    // fetch keeps the old mark so it is retried.
+                    DateTime services9 = ReadDateTime(SrvLib);
+                    // The changed-only mode holds just for this fetch. The finally block turns it
+                    // off.
+                    SrvLibAl.DegisenAl = true;
+                    FetchServerRecord(SrvLibAl, "CARI_KARTI", _0540_07, _STOK_KARTI_ONLY_HEADER, false, "LST_UPD_TIME > @MAX_GT AND THE_LICENCEKEY = @LICENCEKEY", _const);
+                    lastCustomerRefresh = services9;
+                    DeleteAccountFile(SrvLib);
+                }
+                catch
+                {
+                }
+            }
+            finally
+            {
+                SrvLibAl.DegisenAl = false;
+                InGetKart = false;
+            }
+        }
+
+        public void AnaMakinayaVeriGonder()
+        {
+            SrvLib.ShowMesaj(this, (string)GetMessageMainMachineSendingData(SrvLib.msg), GetRedColor(), false, POS.Controls.POSLoader.LoaderTheme.Default);
+            // Other work is processed until no other transfer holds ThreadsBusy. The flag is then
+            // held for the whole send.
+            try
+            {
+                while (ThreadsBusy) ProcessPendingEvents();
+                PrepareDataTransfer(SrvLib);
+                if (SrvLib.Online)
+                {
+                    try
+                    {
+                        ThreadsBusy = true;
+                        SrvLib.EntegrasyonSendRecordToServer(true, false, true, false);
+                    }
+                    finally
+                    {
+                        ThreadsBusy = false;
+                    }
+                }
+            }
+            finally
+            {
+                // Online is cleared after every attempt, whether it succeeded, failed or was
+                // skipped.
+                SrvLib.Online = false;
+                HideMessage(SrvLib, this, true);
+            }
+        }
+
+        private void OnReturnClick(object sender, EventArgs e)
+        {
+            // A return receipt can only be started on an empty sale. This check comes before the
+            // try, so no pause or resume is needed here.
+            if (dtFisDetay.Rows.Count > 0)
+            {
+                ShowWarning(SrvLib, GetResourceString(218944));
+                return;
+            }
+            try
+            {
+                try
+                {
+                    refreshTimer.Enabled = false;
+                    // Paired with ResumeUpdates in the finally block.
+                    PauseUpdates();
+                    frmIadeFisi g = new frmIadeFisi();
+                    try
+                    {
+                        // Without permission 100019 the dialog is never shown.
+                        bool servicesnoon = HasPermission(SrvLib, 100019, true);
+                        if (servicesnoon)
+                        {
+                            ApplyControlScale(SrvLib, g);
+                            g.SrvLib = SrvLib;
+                            g.FRMMainSys = this;
+                            g.dtIadeFisDetay = (DataTable)ExecuteQuery(SrvLib, (string)GetResourceString(8464) + MasterTableName + (string)GetResourceString(170482));
+                            g.dtIadeFisDetay.Columns.Add((string)GetResourceString(185184), typeof(string));
+                            // The dialog starts from the current return lines. They are replaced
+                            // below only on OK, so Cancel keeps them.
+                            LoadTempTables(SrvLib, dtIadeFisDetay, g.dtIadeFisDetay);
+                            CalculateRefundTotal(g);
+                            g.edtBarkod.Focus();
+                            if (g.ShowDialog() == DialogResult.OK)
+                            {
+                                Iademi = g.IadeMi;
+                                dtIadeFisDetay.Rows.Clear();
+                                cashierName = g.edtİadeNedeni.Text;
+                                // Text longer than 500 characters is cut to its first 499. For
+                                // example, 600 characters become 499.
+                                if (cashierName.Length > 500)
+                                {
+                                    cashierName = cashierName.Substring(0, 499);
+                                }
+                                LoadTempTables(SrvLib, g.dtIadeFisDetay, dtIadeFisDetay);
+                                RefreshSummary();
+                                XOrgZaHA5T.Text = "";
+                            }
+                        }
+                    }
+                    finally
+                    {
+                        if (g != null) g.Dispose();
+                    }
+                }
+                catch
+                {
+                }
+            }
+            finally
+            {
+                ResumeUpdates();
+                refreshTimer.Enabled = true;
+            }
+        }
+    }
+}

@@ -1,0 +1,58 @@
+using System;
+using System.Windows.Forms;
+using System.IO;
+using dravoZo;
+using System.Runtime.CompilerServices;
+
+namespace dalreRex
+{
+    public partial class frmSenkronizasyon : Form
+    {
+        /// <summary>
+        /// Runs on the UI thread between awaits, so label and control updates below need no Invoke.
+        /// </summary>
+        private async void Senkronizasyon()
+        {
+            stDurum.Text = _s.Dil("Sqlite veritabanina kaydediliyor lütfen bekleyiniz .....");
+            // Lets the status label repaint before the progress window appears.
+            Application.DoEvents();
+
+            await System.Threading.Tasks.Task.Run(() => File.Exists(Application.StartupPath + "\\" + frmParameter.DatabaseNamePos));
+
+            var loaderForm = new SQLToLiteDb.LoaderForm();
+            loaderForm.Show();
+            // Wires converter progress to this window; it must stay open until the handlers are
+            // removed.
+            SQLToLiteDb.SqliteDataHelpers.SetupSqliteDataConverterEvents(loaderForm);
+
+            var cfg = new SQLToLiteDb.SqliteDataConverter.IncrementalSyncConfig
+            {
+                RecreateDatabase    = false,
+                IncrementalSync     = true,
+                BatchSize           = 500,
+                MaxDegreeOfParallelism = 4,
+                CreateIndexes       = true,
+                UseOptimizations    = true,
+                VacuumAfterCompletion= true,
+                StockPictureNoTrans = true,
+                CompanyId           = frmParameter.WarehouseCompatyId,
+                SubeId              = frmParameter.WarehouseSubeId,
+                ApplyStatusFilter   = frmParameter.ApplyStatusFilter,
+                BulkSize            = 250
+            };
+
+            // Unhook the converter events before disposing the window so no handler reaches a
+            // disposed form.
+            SQLToLiteDb.SqliteDataHelpers.CleanupSqliteDataConverterEvents();
+            POS.Controls.LoaderManager.Hide();
+            loaderForm.Dispose();
+
+            stDurum.Text = _s.Dil("Sqlite veritabanina yazma işlemi başarı ile tamamlanmıştır.");
+            Application.DoEvents();
+
+            // Re-enabled only here, after the completion message has been shown.
+            tlbtnSenkronizasyon.Enabled = true;
+            toggleAll.Enabled           = true;
+        }
+    }
+}

@@ -1,0 +1,588 @@
+using System.Drawing;
+using System.Windows.Forms;
+using FontAwesome.Sharp;
+using POS.Controls;
+
+namespace dalreRex
+{
+    public partial class frmSenkronizasyon : Form
+    {
+        /// <summary>
+        /// Creates and arranges the controls of the synchronization window.
+        /// </summary>
+        private void InitializeLayout()
+        {
+            this.panelOptions = new System.Windows.Forms.Panel();
+            this.comboOptions = new System.Windows.Forms.ComboBox();
+            this.chkOptionRight = new System.Windows.Forms.CheckBox();
+            this.chkOptionLeft = new System.Windows.Forms.CheckBox();
+            this.lblStatus = new System.Windows.Forms.Label();
+            this.tableLayoutMain = new System.Windows.Forms.TableLayoutPanel();
+            this.btnClear = new POS.Controls.OptimizedIconButton();
+            this.btnDatabase = new POS.Controls.OptimizedIconButton();
+            this.panelTop = new System.Windows.Forms.Panel();
+            this.btnGetVeri = new POS.Controls.OptimizedIconButton();
+            this.panelToggles = new System.Windows.Forms.Panel();
+            this.toggleOption4 = new POS.Controls.CustomToggleSwitch();
+            this.cbgeneltanimlar = new POS.Controls.CustomToggleSwitch();
+            this.toggleSelectAll = new POS.Controls.CustomToggleSwitch();
+            this.toggleOption1 = new POS.Controls.CustomToggleSwitch();
+            this.toggleOption2 = new POS.Controls.CustomToggleSwitch();
+            this.toggleOption3 = new POS.Controls.CustomToggleSwitch();
+            this.btnGetVeriSide = new POS.Controls.OptimizedIconButton();
+            this.btnStop = new POS.Controls.OptimizedIconButton();
+            this.btnSendVeri = new POS.Controls.OptimizedIconButton();
+            this.btnApplySettings = new POS.Controls.OptimizedIconButton();
+            this.btnSettings = new POS.Controls.OptimizedIconButton();
+            this.panelContainer = new System.Windows.Forms.Panel();
+            SuspendControlLayout(this.panelOptions);
+            SuspendControlLayout(this.tableLayoutMain);
+            SuspendControlLayout(this.panelTop);
+            SuspendControlLayout(this.panelToggles);
+            SuspendControlLayout(this.panelContainer);
+            PauseControlLayout(this);
+            // 
+            // panelOptions
+            // 
+            SetBackColor(this.panelOptions, GetWhiteSmokeColor());
+            AddControlToCollection(GetChildControls(this.panelOptions), this.comboOptions);
+            AddControlToCollection(GetChildControls(this.panelOptions), this.chkOptionRight);
+            AddControlToCollection(GetChildControls(this.panelOptions), this.chkOptionLeft);
+            SetControlLocation(this.panelOptions, new Point(22, 101));
+            SetChildControlName(this.panelOptions, LookupByCode(162562));
+            SetControlSize(this.panelOptions, new Size(372, 271));
+            SetTabIndex(this.panelOptions, 38);
+            // 
+            // comboOptions
+            // 
+            SetControlFont(this.comboOptions, new Font((string)LookupByCode(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
+            AddComboItems(GetComboItems(this.comboOptions), new object[]
+            {
+                LookupByCode(270444),
+                LookupByCode(270458),
+                LookupByCode(270488),
+                LookupByCode(270512),
+                LookupByCode(270536),
+                LookupByCode(264112)
+            });
+            SetControlLocation(this.comboOptions, new Point(10, 71));
+            SetChildControlName(this.comboOptions, LookupByCode(270558));
+            SetControlSize(this.comboOptions, new Size(346, 27));
+            SetTabIndex(this.comboOptions, 32);
+            SetControlVisible(this.comboOptions, false);
+            // 
+            // chkOptionRight
+            // 
+            SetControlFont(this.chkOptionRight, new Font((string)LookupByCode(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
+            SetForeColor(this.chkOptionRight, GetBlackColor());
+            SetControlLocation(this.chkOptionRight, new Point(184, 42));
+            SetChildControlName(this.chkOptionRight, LookupByCode(270576));
+            SetControlSize(this.chkOptionRight, new Size(178, 35));
+            SetTabIndex(this.chkOptionRight, 29);
+            SetControlText(this.chkOptionRight, LookupByCode(270606));
+            SetControlVisible(this.chkOptionRight, false);
+            AddCheckStateChangedHandler(this.chkOptionRight, new System.EventHandler(this.chkOption_CheckStateChanged));
+            // 
+            // chkOptionLeft
+            // 
+            SetControlFont(this.chkOptionLeft, new Font((string)LookupByCode(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
+            SetForeColor(this.chkOptionLeft, GetBlackColor());
+            SetControlLocation(this.chkOptionLeft, new Point(10, 42));
+            SetChildControlName(this.chkOptionLeft, LookupByCode(270642));
+            SetControlSize(this.chkOptionLeft, new Size(178, 35));
+            SetTabIndex(this.chkOptionLeft, 28);
+            SetControlText(this.chkOptionLeft, LookupByCode(270672));
+            SetControlVisible(this.chkOptionLeft, false);
+            AddCheckStateChangedHandler(this.chkOptionLeft, new System.EventHandler(this.chkOption_CheckStateChanged));
+            // 
+            // lblStatus
+            // 
+            SetAutoSize(this.lblStatus, true);
+            SetControlLocation(this.lblStatus, new Point(538, 344));
+            SetChildControlName(this.lblStatus, LookupByCode(149446));
+            SetControlSize(this.lblStatus, new Size(0, 13));
+            SetTabIndex(this.lblStatus, 41);
+            // 
+            // tableLayoutMain
+            // 
+            SetColumnCount(this.tableLayoutMain, 4);
+            AddColumnStyle(GetColumnStyles(this.tableLayoutMain), new ColumnStyle(SizeType.Percent, 25.01881F));
+            AddColumnStyle(GetColumnStyles(this.tableLayoutMain), new ColumnStyle(SizeType.Percent, 24.07825F));
+            AddColumnStyle(GetColumnStyles(this.tableLayoutMain), new ColumnStyle(SizeType.Percent, 25.88413F));
+            AddColumnStyle(GetColumnStyles(this.tableLayoutMain), new ColumnStyle(SizeType.Percent, 25.01882F));
+            AddControlToCell(GetTableControls(this.tableLayoutMain), this.btnClear, 0, 2);
+            AddControlToCell(GetTableControls(this.tableLayoutMain), this.btnDatabase, 1, 2);
+            AddControlToCell(GetTableControls(this.tableLayoutMain), this.panelTop, 0, 0);
+            AddControlToCell(GetTableControls(this.tableLayoutMain), this.btnSendVeri, 0, 1);
+            AddControlToCell(GetTableControls(this.tableLayoutMain), this.btnApplySettings, 3, 2);
+            AddControlToCell(GetTableControls(this.tableLayoutMain), this.btnSettings, 2, 2);
+            SetDockStyle(this.tableLayoutMain, DockStyle.Fill);
+            SetControlLocation(this.tableLayoutMain, new Point(0, 0));
+            SetChildControlName(this.tableLayoutMain, LookupByCode(148534));
+            SetRowCount(this.tableLayoutMain, 3);
+            AddRowStyle(GetRowStyles(this.tableLayoutMain), new RowStyle(SizeType.Percent, 59.28339F));
+            AddRowStyle(GetRowStyles(this.tableLayoutMain), new RowStyle(SizeType.Percent, 40.71661F));
+            AddRowStyle(GetRowStyles(this.tableLayoutMain), new RowStyle(SizeType.Absolute, 60F));
+            SetControlSize(this.tableLayoutMain, new Size(698, 290));
+            SetTabIndex(this.tableLayoutMain, 42);
+            // 
+            // btnClear
+            // 
+            SetBackColor(this.btnClear, GetWhiteSmokeColor());
+            SetIconButtonBackColor(this.btnClear, CreateColor(230, 230, 230));
+            SetIconButtonBorderColor(this.btnClear, CreateColor(204, 204, 204));
+            SetIconButtonBorderRadius(this.btnClear, 6);
+            SetIconButtonBorderSize(this.btnClear, 1);
+            SetControlCursor(this.btnClear, GetHandCursor());
+            SetDockStyle(this.btnClear, DockStyle.Fill);
+            SetControlFont(this.btnClear, new Font((string)LookupByCode(115966), 9F));
+            SetForeColor(this.btnClear, GetWhiteColor());
+            SetIconButtonHoverBackColor(this.btnClear, CreateColor(220, 220, 220));
+            SetIconButtonHoverBorderColor(this.btnClear, CreateColor(180, 180, 180));
+            SetIconButtonHoverIconColor(this.btnClear, CreateColor(68, 68, 68));
+            SetIconButtonHoverTextColor(this.btnClear, CreateColor(68, 68, 68));
+            SetIconButtonIconChar(this.btnClear, IconChar.Trash);
+            SetIconButtonIconColor(this.btnClear, CreateColor(192, 0, 0));
+            SetIconButtonIconPosition(this.btnClear, POS.Controls.OptimizedIconButton.IconPositionEnum.Top);
+            SetIconButtonIconSize(this.btnClear, 24);
+            SetIconButtonIconSpacing(this.btnClear, 8);
+            SetControlLocation(this.btnClear, new Point(3, 232));
+            SetChildControlName(this.btnClear, LookupByCode(270708));
+            SetIconButtonPressedBackColor(this.btnClear, CreateColor(200, 200, 200));
+            SetIconButtonPressedBorderColor(this.btnClear, CreateColor(160, 160, 160));
+            SetIconButtonPressedTextColor(this.btnClear, CreateColor(50, 50, 50));
+            SetControlSize(this.btnClear, new Size(168, 55));
+            SetIconButtonStyle(this.btnClear, POS.Controls.OptimizedIconButton.ButtonStyle.Normal);
+            SetTabIndex(this.btnClear, 9);
+            SetControlText(this.btnClear, LookupByCode(270732));
+            SetIconButtonTextColor(this.btnClear, CreateColor(102, 102, 102));
+            AddControlClickHandler(this.btnClear, new System.EventHandler(this.btnClear_Click));
+            // 
+            // btnDatabase
+            // 
+            SetBackColor(this.btnDatabase, GetWhiteSmokeColor());
+            SetIconButtonBackColor(this.btnDatabase, CreateColor(230, 230, 230));
+            SetIconButtonBorderColor(this.btnDatabase, CreateColor(204, 204, 204));
+            SetIconButtonBorderRadius(this.btnDatabase, 6);
+            SetIconButtonBorderSize(this.btnDatabase, 1);
+            SetControlCursor(this.btnDatabase, GetHandCursor());
+            SetDockStyle(this.btnDatabase, DockStyle.Fill);
+            SetControlFont(this.btnDatabase, new Font((string)LookupByCode(115966), 9F));
+            SetForeColor(this.btnDatabase, GetWhiteColor());
+            SetIconButtonHoverBackColor(this.btnDatabase, CreateColor(220, 220, 220));
+            SetIconButtonHoverBorderColor(this.btnDatabase, CreateColor(180, 180, 180));
+            SetIconButtonHoverIconColor(this.btnDatabase, CreateColor(68, 68, 68));
+            SetIconButtonHoverTextColor(this.btnDatabase, CreateColor(68, 68, 68));
+            SetIconButtonIconChar(this.btnDatabase, IconChar.Database);
+            SetIconButtonIconColor(this.btnDatabase, CreateColor(128, 128, 255));
+            SetIconButtonIconPosition(this.btnDatabase, POS.Controls.OptimizedIconButton.IconPositionEnum.Top);
+            SetIconButtonIconSize(this.btnDatabase, 24);
+            SetIconButtonIconSpacing(this.btnDatabase, 8);
+            SetControlLocation(this.btnDatabase, new Point(177, 232));
+            SetChildControlName(this.btnDatabase, LookupByCode(270794));
+            SetIconButtonPressedBackColor(this.btnDatabase, CreateColor(200, 200, 200));
+            SetIconButtonPressedBorderColor(this.btnDatabase, CreateColor(160, 160, 160));
+            SetIconButtonPressedTextColor(this.btnDatabase, CreateColor(50, 50, 50));
+            SetControlSize(this.btnDatabase, new Size(162, 55));
+            SetIconButtonStyle(this.btnDatabase, POS.Controls.OptimizedIconButton.ButtonStyle.Normal);
+            SetTabIndex(this.btnDatabase, 7);
+            SetControlText(this.btnDatabase, LookupByCode(270820));
+            SetIconButtonTextColor(this.btnDatabase, CreateColor(102, 102, 102));
+            AddControlClickHandler(this.btnDatabase, new System.EventHandler(this.btnDatabase_Click));
+            // 
+            // panelTop
+            // 
+            SetTableColumnSpan(this.tableLayoutMain, this.panelTop, 4);
+            AddControlToCollection(GetChildControls(this.panelTop), this.btnGetVeri);
+            AddControlToCollection(GetChildControls(this.panelTop), this.panelToggles);
+            AddControlToCollection(GetChildControls(this.panelTop), this.btnGetVeriSide);
+            AddControlToCollection(GetChildControls(this.panelTop), this.btnStop);
+            SetDockStyle(this.panelTop, DockStyle.Fill);
+            SetControlLocation(this.panelTop, new Point(3, 3));
+            SetChildControlName(this.panelTop, LookupByCode(158478));
+            SetControlSize(this.panelTop, new Size(692, 130));
+            SetTabIndex(this.panelTop, 3);
+            // 
+            // btnGetVeri
+            // 
+            SetBackColor(this.btnGetVeri, GetWhiteSmokeColor());
+            SetIconButtonBackColor(this.btnGetVeri, CreateColor(230, 230, 230));
+            SetIconButtonBorderColor(this.btnGetVeri, CreateColor(204, 204, 204));
+            SetIconButtonBorderRadius(this.btnGetVeri, 6);
+            SetIconButtonBorderSize(this.btnGetVeri, 1);
+            SetControlCursor(this.btnGetVeri, GetHandCursor());
+            SetDockStyle(this.btnGetVeri, DockStyle.Fill);
+            SetControlFont(this.btnGetVeri, new Font((string)LookupByCode(115966), 9F));
+            SetForeColor(this.btnGetVeri, GetWhiteColor());
+            SetIconButtonHoverBackColor(this.btnGetVeri, CreateColor(220, 220, 220));
+            SetIconButtonHoverBorderColor(this.btnGetVeri, CreateColor(180, 180, 180));
+            SetIconButtonHoverIconColor(this.btnGetVeri, CreateColor(68, 68, 68));
+            SetIconButtonHoverTextColor(this.btnGetVeri, CreateColor(68, 68, 68));
+            SetIconButtonIconChar(this.btnGetVeri, IconChar.ArrowsRotate);
+            SetIconButtonIconColor(this.btnGetVeri, GetCornflowerBlueColor());
+            SetIconButtonIconPosition(this.btnGetVeri, POS.Controls.OptimizedIconButton.IconPositionEnum.Top);
+            SetIconButtonIconSize(this.btnGetVeri, 48);
+            SetIconButtonIconSpacing(this.btnGetVeri, 8);
+            SetControlLocation(this.btnGetVeri, new Point(0, 37));
+            SetChildControlName(this.btnGetVeri, LookupByCode(155488));
+            SetIconButtonPressedBackColor(this.btnGetVeri, CreateColor(200, 200, 200));
+            SetIconButtonPressedBorderColor(this.btnGetVeri, CreateColor(160, 160, 160));
+            SetIconButtonPressedTextColor(this.btnGetVeri, CreateColor(50, 50, 50));
+            SetControlSize(this.btnGetVeri, new Size(692, 93));
+            SetIconButtonStyle(this.btnGetVeri, POS.Controls.OptimizedIconButton.ButtonStyle.Normal);
+            SetTabIndex(this.btnGetVeri, 9);
+            SetControlText(this.btnGetVeri, LookupByCode(270876));
+            SetIconButtonTextColor(this.btnGetVeri, CreateColor(102, 102, 102));
+            AddControlClickHandler(this.btnGetVeri, new System.EventHandler(this.btnGetVeri_Click));
+            // 
+            // panelToggles
+            // 
+            AddControlToCollection(GetChildControls(this.panelToggles), this.toggleOption4);
+            AddControlToCollection(GetChildControls(this.panelToggles), this.cbgeneltanimlar);
+            AddControlToCollection(GetChildControls(this.panelToggles), this.toggleSelectAll);
+            AddControlToCollection(GetChildControls(this.panelToggles), this.toggleOption1);
+            AddControlToCollection(GetChildControls(this.panelToggles), this.toggleOption2);
+            AddControlToCollection(GetChildControls(this.panelToggles), this.toggleOption3);
+            SetDockStyle(this.panelToggles, DockStyle.Top);
+            SetControlLocation(this.panelToggles, new Point(0, 0));
+            SetChildControlName(this.panelToggles, LookupByCode(168936));
+            SetControlSize(this.panelToggles, new Size(692, 37));
+            SetTabIndex(this.panelToggles, 10);
+            // 
+            // toggleOption4
+            // 
+            SetBackColor(this.toggleOption4, GetPanelBackColor());
+            SetToggleChecked(this.toggleOption4, false);
+            SetControlCursor(this.toggleOption4, GetHandCursor());
+            SetToggleEllipseBorderColor(this.toggleOption4, GetGrayColor());
+            SetToggleEllipseColor(this.toggleOption4, GetWhiteColor());
+            SetControlFont(this.toggleOption4, new Font((string)LookupByCode(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
+            SetControlLocation(this.toggleOption4, new Point(368, 28));
+            SetChildControlName(this.toggleOption4, LookupByCode(270916));
+            SetToggleOffBackColor(this.toggleOption4, GetGrayColor());
+            SetToggleOffTextColor(this.toggleOption4, GetDimGrayColor());
+            SetToggleOffToggleColor(this.toggleOption4, GetOffToggleColor());
+            SetToggleOnBackColor(this.toggleOption4, CreateColor(30, 41, 59));
+            SetToggleOnTextColor(this.toggleOption4, CreateColor(30, 41, 59));
+            SetToggleOnToggleColor(this.toggleOption4, GetWhiteSmokeColor());
+            SetControlSize(this.toggleOption4, new Size(276, 19));
+            SetTabIndex(this.toggleOption4, 8);
+            SetControlText(this.toggleOption4, LookupByCode(270962));
+            SetToggleTextAlign(this.toggleOption4, ContentAlignment.TopLeft);
+            SetToggleTextOnRight(this.toggleOption4, true);
+            SetControlVisible(this.toggleOption4, false);
+            // 
+            // cbgeneltanimlar
+            // 
+            SetBackColor(this.cbgeneltanimlar, GetPanelBackColor());
+            SetToggleChecked(this.cbgeneltanimlar, false);
+            SetControlCursor(this.cbgeneltanimlar, GetHandCursor());
+            SetToggleEllipseBorderColor(this.cbgeneltanimlar, GetGrayColor());
+            SetToggleEllipseColor(this.cbgeneltanimlar, GetWhiteColor());
+            SetControlFont(this.cbgeneltanimlar, new Font((string)LookupByCode(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
+            SetControlLocation(this.cbgeneltanimlar, new Point(368, 53));
+            SetChildControlName(this.cbgeneltanimlar, LookupByCode(271020));
+            SetToggleOffBackColor(this.cbgeneltanimlar, GetGrayColor());
+            SetToggleOffTextColor(this.cbgeneltanimlar, GetDimGrayColor());
+            SetToggleOffToggleColor(this.cbgeneltanimlar, GetOffToggleColor());
+            SetToggleOnBackColor(this.cbgeneltanimlar, CreateColor(30, 41, 59));
+            SetToggleOnTextColor(this.cbgeneltanimlar, CreateColor(30, 41, 59));
+            SetToggleOnToggleColor(this.cbgeneltanimlar, GetWhiteSmokeColor());
+            SetControlSize(this.cbgeneltanimlar, new Size(276, 19));
+            SetTabIndex(this.cbgeneltanimlar, 7);
+            SetControlText(this.cbgeneltanimlar, LookupByCode(271054));
+            SetToggleTextAlign(this.cbgeneltanimlar, ContentAlignment.TopLeft);
+            SetToggleTextOnRight(this.cbgeneltanimlar, true);
+            SetControlVisible(this.cbgeneltanimlar, false);
+            AddToggleCheckedChangedHandler(this.cbgeneltanimlar, new System.EventHandler(this.cbgeneltanimlar_CheckedChanged));
+            // 
+            // toggleSelectAll
+            // 
+            SetBackColor(this.toggleSelectAll, GetPanelBackColor());
+            SetToggleChecked(this.toggleSelectAll, false);
+            SetControlCursor(this.toggleSelectAll, GetHandCursor());
+            SetToggleEllipseBorderColor(this.toggleSelectAll, GetGrayColor());
+            SetToggleEllipseColor(this.toggleSelectAll, GetWhiteColor());
+            SetControlFont(this.toggleSelectAll, new Font((string)LookupByCode(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
+            SetControlLocation(this.toggleSelectAll, new Point(1, 3));
+            SetChildControlName(this.toggleSelectAll, LookupByCode(271094));
+            SetToggleOffBackColor(this.toggleSelectAll, GetGrayColor());
+            SetToggleOffTextColor(this.toggleSelectAll, GetDimGrayColor());
+            SetToggleOffToggleColor(this.toggleSelectAll, GetOffToggleColor());
+            SetToggleOnBackColor(this.toggleSelectAll, CreateColor(30, 41, 59));
+            SetToggleOnTextColor(this.toggleSelectAll, CreateColor(30, 41, 59));
+            SetToggleOnToggleColor(this.toggleSelectAll, GetWhiteSmokeColor());
+            SetControlSize(this.toggleSelectAll, new Size(688, 28));
+            SetTabIndex(this.toggleSelectAll, 6);
+            SetControlText(this.toggleSelectAll, LookupByCode(271116));
+            SetToggleTextAlign(this.toggleSelectAll, ContentAlignment.MiddleLeft);
+            SetToggleTextOnRight(this.toggleSelectAll, true);
+            AddToggleCheckedChangedHandler(this.toggleSelectAll, new System.EventHandler(this.toggleSelectAll_CheckedChanged));
+            // 
+            // toggleOption1
+            // 
+            SetBackColor(this.toggleOption1, GetPanelBackColor());
+            SetToggleChecked(this.toggleOption1, true);
+            SetControlCursor(this.toggleOption1, GetHandCursor());
+            SetToggleEllipseBorderColor(this.toggleOption1, GetGrayColor());
+            SetToggleEllipseColor(this.toggleOption1, GetWhiteColor());
+            SetControlFont(this.toggleOption1, new Font((string)LookupByCode(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
+            SetControlLocation(this.toggleOption1, new Point(4, 44));
+            SetChildControlName(this.toggleOption1, LookupByCode(271166));
+            SetToggleOffBackColor(this.toggleOption1, GetGrayColor());
+            SetToggleOffTextColor(this.toggleOption1, GetDimGrayColor());
+            SetToggleOffToggleColor(this.toggleOption1, GetOffToggleColor());
+            SetToggleOnBackColor(this.toggleOption1, CreateColor(30, 41, 59));
+            SetToggleOnTextColor(this.toggleOption1, CreateColor(30, 41, 59));
+            SetToggleOnToggleColor(this.toggleOption1, GetWhiteSmokeColor());
+            SetControlSize(this.toggleOption1, new Size(310, 19));
+            SetTabIndex(this.toggleOption1, 0);
+            SetControlText(this.toggleOption1, LookupByCode(271182));
+            SetToggleTextAlign(this.toggleOption1, ContentAlignment.TopLeft);
+            SetToggleTextOnRight(this.toggleOption1, true);
+            SetControlVisible(this.toggleOption1, false);
+            // 
+            // toggleOption2
+            // 
+            SetBackColor(this.toggleOption2, GetPanelBackColor());
+            SetToggleChecked(this.toggleOption2, true);
+            SetControlCursor(this.toggleOption2, GetHandCursor());
+            SetToggleEllipseBorderColor(this.toggleOption2, GetGrayColor());
+            SetToggleEllipseColor(this.toggleOption2, GetWhiteColor());
+            SetControlFont(this.toggleOption2, new Font((string)LookupByCode(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
+            SetControlLocation(this.toggleOption2, new Point(368, 3));
+            SetChildControlName(this.toggleOption2, LookupByCode(271234));
+            SetToggleOffBackColor(this.toggleOption2, GetGrayColor());
+            SetToggleOffTextColor(this.toggleOption2, GetDimGrayColor());
+            SetToggleOffToggleColor(this.toggleOption2, GetOffToggleColor());
+            SetToggleOnBackColor(this.toggleOption2, CreateColor(30, 41, 59));
+            SetToggleOnTextColor(this.toggleOption2, CreateColor(30, 41, 59));
+            SetToggleOnToggleColor(this.toggleOption2, GetWhiteSmokeColor());
+            SetControlSize(this.toggleOption2, new Size(276, 19));
+            SetTabIndex(this.toggleOption2, 2);
+            SetControlText(this.toggleOption2, LookupByCode(271264));
+            SetToggleTextAlign(this.toggleOption2, ContentAlignment.TopLeft);
+            SetToggleTextOnRight(this.toggleOption2, true);
+            SetControlVisible(this.toggleOption2, false);
+            // 
+            // toggleOption3
+            // 
+            SetBackColor(this.toggleOption3, GetPanelBackColor());
+            SetToggleChecked(this.toggleOption3, true);
+            SetControlCursor(this.toggleOption3, GetHandCursor());
+            SetToggleEllipseBorderColor(this.toggleOption3, GetGrayColor());
+            SetToggleEllipseColor(this.toggleOption3, GetWhiteColor());
+            SetControlFont(this.toggleOption3, new Font((string)LookupByCode(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
+            SetControlLocation(this.toggleOption3, new Point(4, 9));
+            SetChildControlName(this.toggleOption3, LookupByCode(271320));
+            SetToggleOffBackColor(this.toggleOption3, GetGrayColor());
+            SetToggleOffTextColor(this.toggleOption3, GetDimGrayColor());
+            SetToggleOffToggleColor(this.toggleOption3, GetOffToggleColor());
+            SetToggleOnBackColor(this.toggleOption3, CreateColor(30, 41, 59));
+            SetToggleOnTextColor(this.toggleOption3, CreateColor(30, 41, 59));
+            SetToggleOnToggleColor(this.toggleOption3, GetWhiteSmokeColor());
+            SetControlSize(this.toggleOption3, new Size(310, 19));
+            SetTabIndex(this.toggleOption3, 4);
+            SetControlTag(this.toggleOption3, "");
+            SetControlText(this.toggleOption3, LookupByCode(271336));
+            SetToggleTextAlign(this.toggleOption3, ContentAlignment.TopLeft);
+            SetToggleTextOnRight(this.toggleOption3, true);
+            SetControlVisible(this.toggleOption3, false);
+            // 
+            // btnGetVeriSide
+            // 
+            SetBackColor(this.btnGetVeriSide, GetPanelBackColor());
+            SetIconButtonBackColor(this.btnGetVeriSide, CreateColor(230, 230, 230));
+            SetIconButtonBorderColor(this.btnGetVeriSide, CreateColor(204, 204, 204));
+            SetIconButtonBorderRadius(this.btnGetVeriSide, 6);
+            SetIconButtonBorderSize(this.btnGetVeriSide, 1);
+            SetControlCursor(this.btnGetVeriSide, GetHandCursor());
+            SetControlFont(this.btnGetVeriSide, new Font((string)LookupByCode(115966), 9F));
+            SetForeColor(this.btnGetVeriSide, GetWhiteColor());
+            SetIconButtonHoverBackColor(this.btnGetVeriSide, CreateColor(220, 220, 220));
+            SetIconButtonHoverBorderColor(this.btnGetVeriSide, CreateColor(180, 180, 180));
+            SetIconButtonHoverIconColor(this.btnGetVeriSide, CreateColor(68, 68, 68));
+            SetIconButtonHoverTextColor(this.btnGetVeriSide, CreateColor(68, 68, 68));
+            SetIconButtonIconChar(this.btnGetVeriSide, IconChar.None);
+            SetIconButtonIconColor(this.btnGetVeriSide, CreateColor(102, 102, 102));
+            SetIconButtonIconPosition(this.btnGetVeriSide, POS.Controls.OptimizedIconButton.IconPositionEnum.Left);
+            SetIconButtonIconSize(this.btnGetVeriSide, 24);
+            SetIconButtonIconSpacing(this.btnGetVeriSide, 8);
+            SetControlLocation(this.btnGetVeriSide, new Point(387, 106));
+            SetChildControlName(this.btnGetVeriSide, LookupByCode(271392));
+            SetIconButtonPressedBackColor(this.btnGetVeriSide, CreateColor(200, 200, 200));
+            SetIconButtonPressedBorderColor(this.btnGetVeriSide, CreateColor(160, 160, 160));
+            SetIconButtonPressedTextColor(this.btnGetVeriSide, CreateColor(50, 50, 50));
+            SetControlSize(this.btnGetVeriSide, new Size(125, 94));
+            SetIconButtonStyle(this.btnGetVeriSide, POS.Controls.OptimizedIconButton.ButtonStyle.Normal);
+            SetTabIndex(this.btnGetVeriSide, 11);
+            SetControlText(this.btnGetVeriSide, LookupByCode(271430));
+            SetIconButtonTextColor(this.btnGetVeriSide, CreateColor(102, 102, 102));
+            SetControlVisible(this.btnGetVeriSide, false);
+            AddControlClickHandler(this.btnGetVeriSide, new System.EventHandler(this.btnGetVeri_Click));
+            // 
+            // btnStop
+            // 
+            SetBackColor(this.btnStop, GetSeaGreenColor());
+            SetIconButtonBackColor(this.btnStop, CreateColor(230, 230, 230));
+            SetIconButtonBorderColor(this.btnStop, CreateColor(204, 204, 204));
+            SetIconButtonBorderRadius(this.btnStop, 6);
+            SetIconButtonBorderSize(this.btnStop, 1);
+            SetControlCursor(this.btnStop, GetHandCursor());
+            SetControlFont(this.btnStop, new Font((string)LookupByCode(115966), 10F));
+            SetForeColor(this.btnStop, GetWhiteColor());
+            SetIconButtonHoverBackColor(this.btnStop, CreateColor(220, 220, 220));
+            SetIconButtonHoverBorderColor(this.btnStop, CreateColor(180, 180, 180));
+            SetIconButtonHoverIconColor(this.btnStop, CreateColor(68, 68, 68));
+            SetIconButtonHoverTextColor(this.btnStop, CreateColor(68, 68, 68));
+            SetIconButtonIconChar(this.btnStop, IconChar.None);
+            SetIconButtonIconColor(this.btnStop, CreateColor(102, 102, 102));
+            SetIconButtonIconPosition(this.btnStop, POS.Controls.OptimizedIconButton.IconPositionEnum.Left);
+            SetIconButtonIconSize(this.btnStop, 24);
+            SetIconButtonIconSpacing(this.btnStop, 8);
+            SetControlLocation(this.btnStop, new Point(491, 103));
+            SetControlMargin(this.btnStop, new Padding(2));
+            SetChildControlName(this.btnStop, LookupByCode(271482));
+            SetIconButtonPressedBackColor(this.btnStop, CreateColor(200, 200, 200));
+            SetIconButtonPressedBorderColor(this.btnStop, CreateColor(160, 160, 160));
+            SetIconButtonPressedTextColor(this.btnStop, CreateColor(50, 50, 50));
+            SetControlSize(this.btnStop, new Size(44, 95));
+            SetIconButtonStyle(this.btnStop, POS.Controls.OptimizedIconButton.ButtonStyle.Normal);
+            SetTabIndex(this.btnStop, 8);
+            SetControlText(this.btnStop, LookupByCode(271510));
+            SetIconButtonTextColor(this.btnStop, CreateColor(102, 102, 102));
+            SetControlVisible(this.btnStop, false);
+            AddControlClickHandler(this.btnStop, new System.EventHandler(this.btnStop_Click));
+            // 
+            // btnSendVeri
+            // 
+            SetBackColor(this.btnSendVeri, GetWhiteSmokeColor());
+            SetIconButtonBackColor(this.btnSendVeri, CreateColor(230, 230, 230));
+            SetIconButtonBorderColor(this.btnSendVeri, CreateColor(204, 204, 204));
+            SetIconButtonBorderRadius(this.btnSendVeri, 6);
+            SetIconButtonBorderSize(this.btnSendVeri, 1);
+            SetTableColumnSpan(this.tableLayoutMain, this.btnSendVeri, 4);
+            SetControlCursor(this.btnSendVeri, GetHandCursor());
+            SetDockStyle(this.btnSendVeri, DockStyle.Fill);
+            SetControlFont(this.btnSendVeri, new Font((string)LookupByCode(115966), 9F));
+            SetForeColor(this.btnSendVeri, GetWhiteColor());
+            SetIconButtonHoverBackColor(this.btnSendVeri, CreateColor(220, 220, 220));
+            SetIconButtonHoverBorderColor(this.btnSendVeri, CreateColor(180, 180, 180));
+            SetIconButtonHoverIconColor(this.btnSendVeri, CreateColor(68, 68, 68));
+            SetIconButtonHoverTextColor(this.btnSendVeri, CreateColor(68, 68, 68));
+            SetIconButtonIconChar(this.btnSendVeri, IconChar.LocationArrow);
+            SetIconButtonIconColor(this.btnSendVeri, GetSeaGreenColor());
+            SetIconButtonIconPosition(this.btnSendVeri, POS.Controls.OptimizedIconButton.IconPositionEnum.Top);
+            SetIconButtonIconSize(this.btnSendVeri, 48);
+            SetIconButtonIconSpacing(this.btnSendVeri, 8);
+            SetControlLocation(this.btnSendVeri, new Point(3, 139));
+            SetChildControlName(this.btnSendVeri, LookupByCode(264164));
+            SetIconButtonPressedBackColor(this.btnSendVeri, CreateColor(200, 200, 200));
+            SetIconButtonPressedBorderColor(this.btnSendVeri, CreateColor(160, 160, 160));
+            SetIconButtonPressedTextColor(this.btnSendVeri, CreateColor(50, 50, 50));
+            SetControlSize(this.btnSendVeri, new Size(692, 87));
+            SetIconButtonStyle(this.btnSendVeri, POS.Controls.OptimizedIconButton.ButtonStyle.Normal);
+            SetTabIndex(this.btnSendVeri, 0);
+            SetControlText(this.btnSendVeri, LookupByCode(271552));
+            SetIconButtonTextColor(this.btnSendVeri, CreateColor(102, 102, 102));
+            AddControlClickHandler(this.btnSendVeri, new System.EventHandler(this.btnSendVeri_Click));
+            // 
+            // btnApplySettings
+            // 
+            SetBackColor(this.btnApplySettings, GetWhiteSmokeColor());
+            SetIconButtonBackColor(this.btnApplySettings, CreateColor(230, 230, 230));
+            SetIconButtonBorderColor(this.btnApplySettings, CreateColor(204, 204, 204));
+            SetIconButtonBorderRadius(this.btnApplySettings, 6);
+            SetIconButtonBorderSize(this.btnApplySettings, 1);
+            SetControlCursor(this.btnApplySettings, GetHandCursor());
+            SetDockStyle(this.btnApplySettings, DockStyle.Fill);
+            SetControlFont(this.btnApplySettings, new Font((string)LookupByCode(115966), 9F));
+            SetForeColor(this.btnApplySettings, GetWhiteColor());
+            SetIconButtonHoverBackColor(this.btnApplySettings, CreateColor(220, 220, 220));
+            SetIconButtonHoverBorderColor(this.btnApplySettings, CreateColor(180, 180, 180));
+            SetIconButtonHoverIconColor(this.btnApplySettings, CreateColor(68, 68, 68));
+            SetIconButtonHoverTextColor(this.btnApplySettings, CreateColor(68, 68, 68));
+            SetIconButtonIconChar(this.btnApplySettings, IconChar.DoorClosed);
+            SetIconButtonIconColor(this.btnApplySettings, GetRedColor());
+            SetIconButtonIconPosition(this.btnApplySettings, POS.Controls.OptimizedIconButton.IconPositionEnum.Top);
+            SetIconButtonIconSize(this.btnApplySettings, 24);
+            SetIconButtonIconSpacing(this.btnApplySettings, 8);
+            SetControlLocation(this.btnApplySettings, new Point(525, 232));
+            SetChildControlName(this.btnApplySettings, LookupByCode(179942));
+            SetIconButtonPressedBackColor(this.btnApplySettings, CreateColor(200, 200, 200));
+            SetIconButtonPressedBorderColor(this.btnApplySettings, CreateColor(160, 160, 160));
+            SetIconButtonPressedTextColor(this.btnApplySettings, CreateColor(50, 50, 50));
+            SetControlSize(this.btnApplySettings, new Size(170, 55));
+            SetIconButtonStyle(this.btnApplySettings, POS.Controls.OptimizedIconButton.ButtonStyle.Normal);
+            SetTabIndex(this.btnApplySettings, 1);
+            SetControlText(this.btnApplySettings, LookupByCode(179962));
+            SetIconButtonTextColor(this.btnApplySettings, CreateColor(102, 102, 102));
+            AddControlClickHandler(this.btnApplySettings, new System.EventHandler(this.btnApplySettings_Click));
+            // 
+            // btnSettings
+            // 
+            SetBackColor(this.btnSettings, GetWhiteSmokeColor());
+            SetIconButtonBackColor(this.btnSettings, CreateColor(230, 230, 230));
+            SetIconButtonBorderColor(this.btnSettings, CreateColor(204, 204, 204));
+            SetIconButtonBorderRadius(this.btnSettings, 6);
+            SetIconButtonBorderSize(this.btnSettings, 1);
+            SetControlCursor(this.btnSettings, GetHandCursor());
+            SetDockStyle(this.btnSettings, DockStyle.Fill);
+            SetControlFont(this.btnSettings, new Font((string)LookupByCode(115966), 9F));
+            SetForeColor(this.btnSettings, GetWhiteColor());
+            SetIconButtonHoverBackColor(this.btnSettings, CreateColor(220, 220, 220));
+            SetIconButtonHoverBorderColor(this.btnSettings, CreateColor(180, 180, 180));
+            SetIconButtonHoverIconColor(this.btnSettings, CreateColor(68, 68, 68));
+            SetIconButtonHoverTextColor(this.btnSettings, CreateColor(68, 68, 68));
+            SetIconButtonIconChar(this.btnSettings, IconChar.Gears);
+            SetIconButtonIconColor(this.btnSettings, GetPurpleColor());
+            SetIconButtonIconPosition(this.btnSettings, POS.Controls.OptimizedIconButton.IconPositionEnum.Top);
+            SetIconButtonIconSize(this.btnSettings, 24);
+            SetIconButtonIconSpacing(this.btnSettings, 8);
+            SetControlLocation(this.btnSettings, new Point(345, 232));
+            SetChildControlName(this.btnSettings, LookupByCode(193516));
+            SetIconButtonPressedBackColor(this.btnSettings, CreateColor(200, 200, 200));
+            SetIconButtonPressedBorderColor(this.btnSettings, CreateColor(160, 160, 160));
+            SetIconButtonPressedTextColor(this.btnSettings, CreateColor(50, 50, 50));
+            SetControlSize(this.btnSettings, new Size(174, 55));
+            SetIconButtonStyle(this.btnSettings, POS.Controls.OptimizedIconButton.ButtonStyle.Normal);
+            SetTabIndex(this.btnSettings, 10);
+            SetControlText(this.btnSettings, LookupByCode(271586));
+            SetIconButtonTextColor(this.btnSettings, CreateColor(102, 102, 102));
+            AddControlClickHandler(this.btnSettings, new System.EventHandler(this.btnSettings_Click));
+            // 
+            // panelContainer
+            // 
+            SetBackColor(this.panelContainer, GetWhiteSmokeColor());
+            AddControlToCollection(GetChildControls(this.panelContainer), this.tableLayoutMain);
+            AddControlToCollection(GetChildControls(this.panelContainer), this.lblStatus);
+            AddControlToCollection(GetChildControls(this.panelContainer), this.panelOptions);
+            SetDockStyle(this.panelContainer, DockStyle.Fill);
+            SetControlLocation(this.panelContainer, new Point(0, 0));
+            SetChildControlName(this.panelContainer, LookupByCode(154772));
+            SetControlSize(this.panelContainer, new Size(698, 290));
+            SetTabIndex(this.panelContainer, 0);
+            AddControlClickHandler(this.panelContainer, new System.EventHandler(this.panelContainer_Click));
+            // 
+            // frmSenkronizasyon
+            // 
+            SetFormAutoScaleDimensions(this, new SizeF(96F, 96F));
+            SetFormAutoScaleMode(this, AutoScaleMode.Dpi);
+            SetFormClientSize(this, new Size(698, 290));
+            SetFormControlBox(this, false);
+            AddControlToCollection(GetControls(this), this.panelContainer);
+            SetFormBorderStyle(this, FormBorderStyle.None);
+            SetControlName(this, LookupByCode(271604));
+            SetFormStartPosition(this, FormStartPosition.CenterScreen);
+            SetControlText(this, LookupByCode(271604));
+            AddFormLoadHandler(this, new System.EventHandler(this.frmSenkronizasyon_Load));
+            ResumeControlLayout(this.panelOptions, false);
+            ResumeControlLayout(this.tableLayoutMain, false);
+            ResumeControlLayout(this.panelTop, false);
+            ResumeControlLayout(this.panelToggles, false);
+            ResumeControlLayout(this.panelContainer, false);
+            PerformControlLayout(this.panelContainer);
+            ResumeControlLayoutFlag(this, false);
+        }
+    }
+}

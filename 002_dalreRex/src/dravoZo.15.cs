@@ -1,0 +1,34 @@
+public partial class dravoZo
+{
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    public string GetSystemSatirValue(string FileName, string VBaslik)
+    {
+        System.IO.StreamReader reader = new System.IO.StreamReader(ProgramPath + FileName);
+        rJ56CRKYA = reader;
+        try
+        {
+            while (!IsReaderAtEnd(rJ56CRKYA))
+            {
+                string line = rJ56CRKYA.ReadLine();
+                string[] parts = line.Split(new char[] { '=' });
+                // Lines without '=' carry no value and are skipped.
+                if (parts.Length <= 1)
+                {
+                    continue;
+                }
+                if (StringsEqual(parts[0], VBaslik))
+                {
+                    return parts[1];
+                }
+            }
+            CloseTextReader(rJ56CRKYA);
+        }
+        finally
+        {
+            // Runs on the early return too, so the reader is disposed even when a match leaves the
+            // loop before closing.
+            if (reader != null) DisposeObject(reader);
+        }
+        return "";
+    }
+}

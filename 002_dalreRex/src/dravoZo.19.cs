@@ -1,0 +1,342 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Data.SqlClient;
+
+public partial class dravoZo
+{
+    public double Bolme(double pay, double payda)
+    {
+        double num;
+        // A zero numerator or divisor returns 0 instead of Infinity or NaN. For example, 5/0 and
+        // 0/5 both give 0, and 6/3 gives 2.
+        if (pay.Equals(0.0) || payda.Equals(0.0))
+        {
+            num = 0.0;
+        }
+        else
+        {
+            num = pay / payda;
+        }
+        return num;
+    }
+
+    public static bool IsNumeric(object Expression)
+    {
+        bool result;
+        // DateTime and bool are rejected before the parse attempt, so they never count as numbers
+        // even when their text would parse.
+        if (Expression == null || Expression is DateTime || Expression is bool)
+        {
+            return false;
+        }
+        // Built-in numeric types are accepted without parsing. Anything else is tested through its
+        // text, and any parse exception means false.
+        if (Expression is short || Expression is int || Expression is long || Expression is decimal || Expression is float || Expression is double)
+        {
+            return true;
+        }
+        try
+        {
+            if (Expression is string)
+            {
+                ParseDouble(Expression as string);
+            }
+            else
+            {
+                ParseDouble(Expression.ToString());
+            }
+            result = true;
+        }
+        catch
+        {
+            result = false;
+        }
+        return result;
+    }
+
+    public double StrToFloat(string str)
+    {
+        double result;
+        // Null, empty text and "False" all end up as 0. Any other text that fails to parse is also
+        // caught and returns 0, so callers never see an exception.
+        if ((object)str == null)
+        {
+            str = "";
+        }
+        try
+        {
+            if (str == "0" || str == "")
+            {
+                str = "0";
+            }
+            str = Convert.ToString(str);
+            if (str == "" || str == "False")
+            {
+                result = 0.0;
+            }
+            else
+            {
+                result = ParseDouble2(str);
+            }
+        }
+        catch
+        {
+            result = 0.0;
+        }
+        return result;
+    }
+
+    public double StrToFloatWithDesSep(string str)
+    {
+        double result;
+        if ((object)str == null)
+        {
+            str = "";
+        }
+        try
+        {
+            if (str == "0" || str == "")
+            {
+                str = "0";
+            }
+            str = Convert.ToString(str);
+            // Both separator strings are rewritten to the current DecimalSeperator() before
+            // parsing, so input written with either one converts the same way.
+            str = (string)ReplaceText(str, jutSJmiSastera4tms(440), DecimalSeperator());
+            str = (string)ReplaceText(str, jutSJmiSastera4tms(434), DecimalSeperator());
+            if (str == "" || str == "False")
+            {
+                result = 0.0;
+            }
+            else
+            {
+                result = ParseDouble2(str);
+            }
+        }
+        catch
+        {
+            result = 0.0;
+        }
+        return result;
+    }
+
+    public string BooleanToStr(bool Value)
+    {
+        // The output is "1" or "0", which matches StrToBoolean. There, only exactly "1" reads as
+        // true, so "True" or "1 " read as false.
+        string result;
+        try
+        {
+            if (Value)
+            {
+                result = "1";
+            }
+            else
+            {
+                result = "0";
+            }
+        }
+        catch
+        {
+            result = "0";
+        }
+        return result;
+    }
+
+    public bool StrToBoolean(string Value)
+    {
+        bool result;
+        try
+        {
+            if (Value == "1")
+            {
+                result = true;
+            }
+            else
+            {
+                result = false;
+            }
+        }
+        catch
+        {
+            result = false;
+        }
+        return result;
+    }
+
+    public DateTime StrToDateTime(string Deger)
+    {
+        DateTime result;
+        try
+        {
+            // Empty input and any unparsable value fall back to the same ParseDateTime("010101")
+            // result rather than throwing.
+            if (Deger == "")
+            {
+                result = ParseDateTime("010101");
+            }
+            else
+            {
+                result = ParseDateTime(Deger);
+            }
+        }
+        catch
+        {
+            result = ParseDateTime("010101");
+        }
+        return result;
+    }
+
+    public int StrToInt(string str)
+    {
+        int result;
+        double num;
+        try
+        {
+            if (str == "")
+            {
+                result = 0;
+            }
+            else
+            {
+                // The value goes through StrToFloat first, so decimal text is accepted. For
+                // example, "7.6" is formatted with "0" as "8" and parsed to 8. Null input becomes
+                // 0 there.
+                num = StrToFloat(str);
+                result = ParseInt32(num.ToString("0"));
+            }
+        }
+        catch
+        {
+            result = 0;
+        }
+        return result;
+    }
+
+    public SqlDataAdapter CreateDataAdaptor(SqlDataAdapter daSource, string Selsql)
+    {
+        SqlCommand selectCommand = CreateCommand(Selsql, null);
+        daSource.SelectCommand = selectCommand;
+        // The builder derives the insert command from the SelectCommand, so the select must be
+        // assigned before GetInsertCommand is called.
+        SqlCommandBuilder sqlCommandBuilder = new SqlCommandBuilder(daSource);
+        daSource.InsertCommand = sqlCommandBuilder.GetInsertCommand();
+        SqlDataAdapter result = daSource;
+        return result;
+    }
+
+    public void CeAddParams(ArrayList SqlParams, string ParameterName, object Value)
+    {
+        ExecuteWithParameterList(database, SqlParams, ParameterName, Value);
+    }
+
+    public SqlParameter GetParamValue(ArrayList SqlParams, string ParameterName)
+    {
+        bool found = false;
+        SqlParameter sqlParameter = new SqlParameter();
+        foreach (SqlParameter item in SqlParams)
+        {
+            // Stored names carry the "@" prefix, but callers pass the bare name. No match returns
+            // null.
+            if (item.ParameterName == "@" + ParameterName)
+            {
+                sqlParameter = item;
+                found = true;
+                break;
+            }
+        }
+        SqlParameter result;
+        if (found)
+        {
+            result = sqlParameter;
+        }
+        else
+        {
+            result = null;
+        }
+        return result;
+    }
+
+    public void AddParams_(ArrayList SqlParams, string ParameterName, object Value)
+    {
+        bool found = false;
+        if (ParameterName.Contains("USER_CODE"))
+        {
+            Value = (object)ConvertToDateTime(Value);
+        }
+        SqlParameter sqlParameter = new SqlParameter();
+        // A parameter whose name already exists is updated in place. Only new names are appended,
+        // so each name appears once.
+        foreach (SqlParameter item in SqlParams)
+        {
+            if (item.ParameterName == "@" + ParameterName)
+            {
+                sqlParameter = item;
+                found = true;
+                break;
+            }
+        }
+        sqlParameter.ParameterName = "@" + ParameterName;
+        if (Value.ToString().Contains("True") || Value.ToString().Contains("False"))
+        {
+            Value = (object)0;
+        }
+        sqlParameter.Value = Value;
+        if (!found)
+        {
+            SqlParams.Add(sqlParameter);
+        }
+    }
+
+    public void CeAddParams(ArrayList SqlParams, string ParameterName, object Value, DbType VDbType)
+    {
+        ExecuteWithDbType(database, SqlParams, ParameterName, Value, VDbType);
+    }
+
+    public void AddParams_(ArrayList SqlParams, string ParameterName, object Value, DbType VDbType)
+    {
+        SqlParameter sqlParameter = new SqlParameter();
+        foreach (SqlParameter item in SqlParams)
+        {
+            if (item.ParameterName == "@" + ParameterName)
+            {
+                sqlParameter = item;
+                break;
+            }
+        }
+        sqlParameter.ParameterName = "@" + ParameterName;
+        sqlParameter.SqlDbType = (SqlDbType)VDbType;
+        if (Value.ToString().Contains("True") || Value.ToString().Contains("False"))
+        {
+            Value = (object)0;
+        }
+        sqlParameter.Value = Value;
+        SqlParams.Add(sqlParameter);
+    }
+
+    public void AddParameterValue(string ParameterName, object Value, ArrayList SqlParams)
+    {
+        // The defaults are VarChar with a size of 50.
+        AddParameterValue(ParameterName, Value, SqlDbType.VarChar, 50, SqlParams);
+    }
+
+    public void AddParameterValue(string ParameterName, object Value, int size, ArrayList SqlParams)
+    {
+        AddParameterValue(ParameterName, Value, SqlDbType.VarChar, size, SqlParams);
+    }
+
+    public void AddParameterValue(string ParameterName, object Value, SqlDbType dbType, int size, ArrayList SqlParams)
+    {
+        AddParameterValueCe(ParameterName, Value, dbType, size, SqlParams);
+    }
+
+    public void AddParameterValue_(string ParameterName, object Value, SqlDbType dbType, int size, ArrayList SqlParams)
+    {
+        SqlParameter sqlParameter = new SqlParameter();
+        sqlParameter.ParameterName = ParameterName;
+        sqlParameter.Value = Value;
+        sqlParameter.Size = size;
+        SqlParams.Add(sqlParameter);
+    }
+}

@@ -1,0 +1,227 @@
+using Newtonsoft.Json.Linq;
+using System;
+using System.Collections;
+using System.Windows;
+using System.Windows.Forms;
+using System.Data;
+using System.Linq;
+using dalreRex;
+using System.Threading.Tasks;
+
+public partial class dravoZo
+{
+    protected virtual bool IsFileLocked(System.IO.FileInfo file)
+    {
+        System.IO.FileStream stream = null;
+        bool v;
+        try
+        {
+            if (!System.IO.File.Exists(file.ToString()))
+            {
+                v = false;
+                return v;
+            }
+
+            stream = file.Open(System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.None);
+        }
+        catch (System.IO.IOException)
+        {
+            v = true;
+            return v;
+        }
+        finally
+        {
+            if (stream != null)
+            {
+                stream.Close();
+            }
+        }
+
+        v = false;
+        return v;
+    }
+
+    public void WriteLog(string msj, Exception ex)
+    {
+        var stack = String.Empty;
+        if (ex != null)
+        {
+            stack = ex.Message;
+            if (ex.InnerException != null)
+            {
+                stack += System.Environment.NewLine + ex.InnerException.Message;
+            }
+            if (ex is System.Data.SqlClient.SqlException)
+            {
+                stack += ex.Message;
+            }
+            LogError(msj + System.Environment.NewLine + stack, ex);
+            return;
+        }
+        LogInfo(msj + System.Environment.NewLine);
+    }
+
+    public bool CeTabloVarmi(string TableName)
+    {
+        return InvokeStringCheck(database, TableName);
+    }
+
+    public bool EntegrasyonGetServerInfo(EntegrasyonParamInfo ParamInfo) {
+        try
+        {
+            CeClosedb();
+            ResetWrapperState(database);
+            bool Sonuc;
+           
+            if (ParamInfo.ShowProgress)
+            {
+                if (FRMProgress.IsDisposed)
+                    FRMProgress = new PrireRio.trxSplash();
+                FRMProgress.Parent = ParamInfo.Parent;
+                FRMProgress.BringToFront();
+                ScaleControl(FRMProgress);
+                FRMProgress.Show();
+                SetProgresBar(0, database.OutputWriter.Count - 7);
+            }
+
+            CeClosedb();
+            Sonuc = RunMovementSchedule(database, ParamInfo.VStokBakiye, ParamInfo.VCariBakiye, ParamInfo.VStokHareket, ParamInfo.VCariHareket, ParamInfo.MovementTimes, ParamInfo.VDepoBakiye, ParamInfo.VGenelTanimlar, ParamInfo.VKabulOlmamisTransfer, ParamInfo.VEIslemler);
+            SetHiderBar(ParamInfo.IslemSon);
+            FRMProgress.Hide();
+
+            return Sonuc;
+        }
+        catch (Exception ex) {
+            if (!ParamInfo.RunThread)
+                MsgUyar("Entegrasyon Hatası" + System.Environment.NewLine + ex.Message);
+            FRMProgress.Hide();
+            return false;
+        }
+    }
+
+    public bool EntegrasyonGetServerInfoNew(EntegrasyonParamInfo ParamInfo)
+    {
+        dalreRex.frmTaskProgress frmSender = UIElements.Instance.uiTaskProgress;
+        
+        try
+        {
+            CeClosedb();
+            ResetWrapperState(database);
+            bool Sonuc;
+
+            if (ParamInfo.ShowProgress)
+            {
+                frmSender.Show();
+                CreateDataDialogList(frmSender, ParamInfo.VGenelTanimlar, ParamInfo.VCariHareket, ParamInfo.VStokHareket, ParamInfo.VDepoBakiye, VeriResimAlma, ParamInfo.VEIslemler);
+            }
+            Sonuc = RunTimedMovement(database, ParamInfo.VStokBakiye, ParamInfo.VCariBakiye, ParamInfo.VStokHareket, ParamInfo.VCariHareket, ParamInfo.MovementTimes, ParamInfo.VDepoBakiye, ParamInfo.VGenelTanimlar, ParamInfo.VKabulOlmamisTransfer, ParamInfo.ShowProgress);
+
+            if (ParamInfo.ShowProgress)
+            {
+                SetDataDialogTitle(frmSender, "Entegrasyon Başladı");
+                Task.Delay(500).Wait();
+                frmSender.Hide();
+            }
+            return Sonuc;
+        }
+        catch (Exception ex)
+        {
+            if (!ParamInfo.RunThread)
+                MsgUyar("Entegrasyon Hatası" + System.Environment.NewLine + ex.Message);
+            if (ParamInfo.ShowProgress)
+            {
+                frmSender.Hide();
+            }
+            
+            return false;
+        }
+    }
+
+    public void SendLabelPrintHistory(string VTableName)
+    {
+        try
+        {
+            ArrayList arrList = new ArrayList();
+            if (!CeTabloVarmi("tblPluginLabelPrinter"))
+                return;
+            TempDataTable = (DataTable)LookupByName(database, $@"Select * from {QuoteIdentifier(VTableName)}");
+            for (int i = 0; i < TempDataTable.Rows.Count; i++)
+            {
+                BeginTransaction("");
+                for (int z = 0; z < TempDataTable.Columns.Count; z++)
+                {
+                    if (TempDataTable.Rows[i][TempDataTable.Columns[z].ColumnName].ToString() != "")
+                        if (VTableName != "tblPluginLabelPrinter" || TempDataTable.Columns[z].ColumnName != "Pic")
+                            AddParams_(arrList, TempDataTable.Columns[z].ColumnName, TempDataTable.Rows[i][TempDataTable.Columns[z].ColumnName]);
+                }
+                AddParams_(arrList, "Record_Id", GetTableMaxValue_(VTableName, "Record_Id"));
+                InsertTable_(VTableName, arrList);
+                CommitTransaction();
+            }
+
+            CeBeginTransaction();
+            ExecuteQueryWithList(database, $@"Update Location_Users Set LastActionType=29,LastActionTime='{VTableName.Replace("'", "''")}'", null);
+            CeCommitTransaction();
+        }
+        catch (System.Data.SqlClient.SqlException vov)
+        {
+            RollBackTransaction("");
+            CeRollBackTransaction();
+            MsgUyar("Sunucuya Bağlanılamadı. Hata:" + System.Environment.NewLine + vov.Message);
+        }
+        catch (Exception ex)
+        {
+            RollBackTransaction("");
+            CeRollBackTransaction();
+            MsgUyar("Entegrasyon Hatası" + System.Environment.NewLine + ex.Message);
+        }
+    }
+
+    public string GetDepotName(int VDepotId)
+    {
+        dsTemp = CeGetDataTable("Select Name from tblDepot Where CompanyId=" + CompanyWhere() + " and Id=" + VDepotId);
+        return dsTemp.Rows[0]["Name"].ToString();
+    }
+
+    public bool GetKayitVarmi(string TablaName, string Kolon, string Deger)
+    {
+        bool v;
+        dsTemp = CeGetDataTable("Select " + QuoteIdentifier(Kolon) + " from " + QuoteIdentifier(TablaName) + " where " + CompanyWhere() + " and " + QuoteIdentifier(Kolon) + " = '" + Deger?.Replace("'", "''") + "'");
+        v = dsTemp.Rows.Count > 0;
+        return v;
+    }
+
+    private static string QuoteIdentifier(string name)
+    {
+        return "[" + name.Replace("]", "]]") + "]";
+    }
+
+    //STOK.......................................................................................
+    public void StokLotlariSilinsin(DataTable dtSecilenLotlar, int VStockId)
+    {
+        for (int i = 0; i < dtSecilenLotlar.Rows.Count; i++)
+        {
+            bool x = (StrToInt(dtSecilenLotlar.Rows[i]["StokId"].ToString()) == VStockId);
+            if (x)
+            {
+                dtSecilenLotlar.Rows.RemoveAt(i);
+                i -= 1;
+                tblAcceptChanges(dtSecilenLotlar);
+            }
+        }
+    }
+
+    public DataTable GetStockForStockId(string StockId, string DepotID)
+    {
+        if (DepotID != "")
+        {
+            DepotID = $@" and DepotId in (Select Id from tblDepot Where " + DepotID;
+        }
+        if (StrToInt(StockId) == 0)
+        {
+            return null;
+        }
+        dsTemp = CeGetDataTable("Select LotNo,Sum(Miktar) as Miktar,Sum(NetTutar) as NetTutar,StokId from tblStokBakiye Where 1=1" + DepotID + " and CompanyId=" + Companyid + " Group By LotNo,StokId Having StokId=" + StrToInt(StockId));
+        return dsTemp;
+    }
+}

@@ -1,0 +1,88 @@
+using System;
+using System.Data;
+using System.Runtime.CompilerServices;
+
+public partial class dravoZo
+{
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public DataTable GetStockData(string VBarkod, string DepotID)
+	{
+		string SQDEPOT = "";
+		BarkodFiyaTipi = 0;
+		BarkodFiyat = 0.0;
+		QTYSELECTQTY = 0.0;
+		if (DepotID != "")
+		{
+			SQDEPOT = DepotID;
+			DepotID = (string)Nu8CY7ZX9cLeZrO9Qk(jutSJmiSastera4tms(23356), DepotID);
+		}
+		if (VBarkod == "")
+		{
+			return null;
+		}
+		dsTemp = CeGetDataTable(string.Concat(new string[] { (string)jutSJmiSastera4tms(24122), DepotID, (string)jutSJmiSastera4tms(23926), Companyid.ToString(), (string)jutSJmiSastera4tms(24748), VBarkod, (string)jutSJmiSastera4tms(24788) }));
+		if (dsTemp == null)
+		{
+			return null;
+		}
+		if (KayitVarmi(dsTemp))
+		{
+			BarkodFiyaTipi = FieldToInt(dsTemp.Rows[0][(string)jutSJmiSastera4tms(19290)]);
+			QTYSELECTQTY = FieldToFloat(dsTemp.Rows[0][(string)jutSJmiSastera4tms(5328)]);
+			if (FieldToFloat(VMiktarCarpan) > 1.0)
+			{
+				QTYSELECTQTY = FieldToFloat(VMiktarCarpan) * QTYSELECTQTY;
+			}
+			BarkodFiyat = FieldToFloat(dsTemp.Rows[0][(string)jutSJmiSastera4tms(7776)]);
+			if (FieldToInt(dsTemp.Rows[0][(string)jutSJmiSastera4tms(24796)]) > 0)
+			{
+				DataTable SI = CeGetDataTable(string.Concat(new string[] { (string)jutSJmiSastera4tms(24812), Companyid.ToString(), (string)jutSJmiSastera4tms(24084), dsTemp.Rows[0][(string)jutSJmiSastera4tms(2730)].ToString(), (string)jutSJmiSastera4tms(24924) }));
+				try
+				{
+					if (KayitVarmi(SI))
+					{
+						if (FieldToInt(SI.Rows[0][(string)jutSJmiSastera4tms(24796)]) == FieldToInt(dsTemp.Rows[0][(string)jutSJmiSastera4tms(25022)]))
+						{
+							QTYSELECT = 2;
+						}
+						if (SI.Rows.Count > 1 && FieldToInt(SI.Rows[1][(string)jutSJmiSastera4tms(24796)]) == FieldToInt(dsTemp.Rows[0][(string)jutSJmiSastera4tms(25022)]))
+						{
+							QTYSELECT = 3;
+						}
+					}
+				}
+				finally
+				{
+					if (SI != null)
+					{
+						SI.Dispose();
+					}
+				}
+			}
+		}
+		if (dsTemp.Rows.Count == 0 && VBarkod.Length > 6 && MikBarBas.IndexOf(VBarkod.Substring(0, 2)) != -1)
+		{
+			VBarkod = VBarkod.Substring(0, 7);
+			dsTemp = CeGetDataTable(string.Concat(new string[] { (string)jutSJmiSastera4tms(25040), DepotID, (string)jutSJmiSastera4tms(25572), Companyid.ToString(), (string)jutSJmiSastera4tms(24748), VBarkod, (string)jutSJmiSastera4tms(24788) }));
+		}
+		if (dsTemp.Rows.Count == 0)
+		{
+			dsTemp = CeGetDataTable(string.Concat(new string[] { (string)jutSJmiSastera4tms(25730), DepotID, (string)jutSJmiSastera4tms(26228), Companyid.ToString(), (string)jutSJmiSastera4tms(26274), VBarkod, (string)jutSJmiSastera4tms(24788) }));
+		}
+		if (dsTemp == null)
+		{
+			return null;
+		}
+		if (dsTemp.Rows.Count == 0 && LotluIslem && ServerBaglantisiVar())
+		{
+			dsTemp = GetDataTable_(string.Concat(new string[] { (string)jutSJmiSastera4tms(26314), (string)(LotluIslem ? jutSJmiSastera4tms(27032) : jutSJmiSastera4tms(14300)), (string)jutSJmiSastera4tms(27070), SQDEPOT, (string)jutSJmiSastera4tms(27218), Companyid.ToString(), (string)jutSJmiSastera4tms(27708), VBarkod, (string)jutSJmiSastera4tms(2794) }));
+		}
+		return dsTemp;
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	private void FillRowFields(DataRow WR, string FieldName, int i, int ii, int iColumGap, string Value)
+	{
+		ProcessDocumentRow(WR, FieldName, i, ii, iColumGap, Value, false);
+	}
+}

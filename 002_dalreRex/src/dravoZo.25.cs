@@ -1,0 +1,191 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Data.SQLite;
+using System.Linq;
+using System.Windows.Forms;
+using System.Text;
+using System.Data.SqlClient;
+using System.Data.Common;
+using System.Management;
+using privaTo.Properties;
+
+public partial class dravoZo
+{
+   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+   public string GetSifre(string PassWord, string Islem)
+   {
+      if (PassWord == "")
+      {
+         return "";
+      }
+      string result = "";
+      for (int i = 0; i < PassWord.Length; i++)
+      {
+         if (Islem == DecryptString(6248))
+         {
+            result = result + ((char)(PassWord[i] + 128)).ToString();
+         }
+         else
+         {
+            result = result + ((char)(PassWord[i] - 128)).ToString();
+         }
+      }
+      return result;
+   }
+
+   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+   public string GetHexValue(string S, int Baslangic, int AlanBoyu, int HexNumber)
+   {
+      string part = S.Substring(Baslangic - 1, AlanBoyu);
+      string result = "";
+      for (int i = 0; i < AlanBoyu; i++)
+      {
+         if (i <= part.Length)
+         {
+            result = result + ((char)(Encoding.Default.GetBytes(part)[i] - HexNumber)).ToString();
+         }
+      }
+      return result;
+   }
+
+   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+   public void SetNullFields(ref DataTable dt)
+   {
+      for (int row = 0; row < dt.Rows.Count; row++)
+      {
+         for (int col = 0; col < dt.Columns.Count; col++)
+         {
+            if (IsNumberField(dt.Columns[col]))
+            {
+               string columnName = dt.Columns[col].ColumnName;
+               if (dt.Rows[row][columnName].ToString() == "")
+               {
+                  dt.Rows[row][columnName] = 0;
+               }
+            }
+         }
+      }
+   }
+
+   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+   public DateTime CeGetLastRefreshDate(string VTableName)
+   {
+      return ReadDateValue(database, VTableName);
+   }
+
+   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+   public string GetServerRecord(string TableName, string[] KeyField, string[] ValueField, bool DeleteRecord, string ServerTableWhere, ArrayList VSqlParam)
+   {
+      return (string)ExecuteMovementQuery(database, TableName, KeyField, ValueField, DeleteRecord, ServerTableWhere, VSqlParam, HareketZamanlari.Tumu);
+   }
+
+   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+   public bool SendDosya(string VTableName, string Keyfield)
+   {
+      return SendDosyaWithParam(VTableName, Keyfield, false);
+   }
+
+   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+   public bool SendDosyaRunProcedure(string VTableName, string Keyfield)
+   {
+      return SendDosyaWithParam(VTableName, Keyfield, true);
+   }
+
+   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+   public void OnlineEntegrasyon(int VRoot, int VRootId, string VTableName, bool PerakendeSatisProcCalistir)
+   {
+      if (!PerakendeSatisProcCalistir)
+      {
+         if (VRoot != 325 && VRoot != 704 && VRoot != 301 && VRoot != 101 && VRoot != 104 && VRoot != 304 && VRoot != 0)
+         {
+            CariHareketOlustur(VTableName, VRoot, VRootId);
+         }
+         if (VRoot == KPf8FGhix.CashCollection || VRoot == KPf8FGhix.CustomerCheckIn || VRoot == KPf8FGhix.CustomerNoteIn || VRoot == KPf8FGhix.ExpenseVoucher || VRoot == KPf8FGhix.CashRegisterToBank)
+         {
+            KasaHareketOlustur(VTableName, VRoot, VRootId);
+         }
+         if (VRoot == KPf8FGhix.CreditCardCollection || VRoot == KPf8FGhix.BankIncomingTransfer || VRoot == KPf8FGhix.CashRegisterToBank)
+         {
+            BankaHareketOlustur(VTableName, VRoot, VRootId);
+         }
+         if (VRoot == KPf8FGhix.CustomerCheckIn || VRoot == KPf8FGhix.CustomerNoteIn)
+         {
+            CekHareketOlustur(VTableName, VRoot, VRootId);
+         }
+         if (VRoot == KPf8FGhix.ExpenseVoucher)
+         {
+            GiderHareketOlustur(VTableName, VRoot, VRootId);
+         }
+      }
+      if (VRoot == KPf8FGhix.SalesInvoice)
+      {
+         DataTable salesTable = GetDataTable_(string.Concat(DecryptString(37720), CompPeriodWhere(), DecryptString(8552), VRootId.ToString()));
+         if (salesTable.Rows[0][DecryptString(9030)].ToString() != DecryptString(9046))
+         {
+            RunCommand_(string.Concat(new string[] { DecryptString(37816), Companyid.ToString(), DecryptString(37878), Cperiodid.ToString(), DecryptString(37878), VRootId.ToString(), DecryptString(37886) }), null);
+            KarmaKoliEntegrasyon(VRoot, VRootId);
+         }
+      }
+   }
+
+   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+   private ArrayList GetMovementParams(DataRow VPersonel, DataRow VPlasiyerMusteri, int VHareketYonu, int VBelgeTipi)
+   {
+      ArrayList VSqlParam = new ArrayList();
+      AddParams_(VSqlParam, DecryptString(6342), FieldToInt(VPersonel[DecryptString(6342)]));
+      AddParams_(VSqlParam, DecryptString(8644), FieldToInt(VPersonel[DecryptString(8644)]));
+      AddParams_(VSqlParam, DecryptString(2730), FieldToInt(VPersonel[DecryptString(2730)]));
+      AddParams_(VSqlParam, DecryptString(37956), FieldToInt(VPersonel[DecryptString(29078)]));
+      AddParams_(VSqlParam, DecryptString(7710), FieldToDateTime(VPlasiyerMusteri[DecryptString(7710)]).Date);
+      AddParams_(VSqlParam, DecryptString(37986), FieldToDateTime(VPlasiyerMusteri[DecryptString(7710)]).Date);
+      AddParams_(VSqlParam, DecryptString(38016), FieldToDateTime(VPlasiyerMusteri[DecryptString(7710)]).AddDays(2).Date);
+      AddParams_(VSqlParam, DecryptString(8292), FieldToInt(VPlasiyerMusteri[DecryptString(8292)]));
+      AddParams_(VSqlParam, DecryptString(11040), FieldToInt(VPersonel[DecryptString(11040)]));
+      AddParams_(VSqlParam, DecryptString(9376), "");
+      AddParams_(VSqlParam, DecryptString(14278), FieldToFloat(VPersonel[DecryptString(5328)]));
+      AddParams_(VSqlParam, DecryptString(14024), VHareketYonu);
+      AddParams_(VSqlParam, DecryptString(14036), VBelgeTipi);
+      AddParams_(VSqlParam, DecryptString(14052), VPlasiyerMusteri[DecryptString(8910)].ToString());
+      AddParams_(VSqlParam, DecryptString(14082), VPersonel[DecryptString(8894)].ToString());
+      AddParams_(VSqlParam, DecryptString(38042), FieldToInt(VPersonel[DecryptString(38042)]));
+      AddParams_(VSqlParam, DecryptString(13278), FieldToDateTime(VPlasiyerMusteri[DecryptString(7710)]).Date);
+      AddParams_(VSqlParam, DecryptString(12908), 0);
+      AddParams_(VSqlParam, DecryptString(12884), 0);
+      return VSqlParam;
+   }
+
+   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+   public void gridDesigner(DataGridView grid, dravoZo SrvLib)
+   {
+      grid.AllowUserToResizeColumns = true;
+      grid.AllowUserToResizeRows = true;
+      dalreRex.frmdgdesign designForm = new dalreRex.frmdgdesign();
+      try
+      {
+         designForm.TopMost = true;
+         for (int i = 0; i < grid.ColumnCount; i++)
+         {
+            grid.Columns[i].Resizable = DataGridViewTriState.True;
+            designForm.FieldList.Items.Add(grid.Columns[i].HeaderText);
+            designForm.FieldList.Items[i].SubItems.Add(grid.Columns[i].Name);
+            designForm.FieldList.Items[i].Checked = grid.Columns[i].Visible;
+         }
+         designForm.SrvLib = SrvLib;
+         if (designForm.ShowDialog() == DialogResult.OK)
+         {
+            for (int i = 0; i < designForm.FieldList.Items.Count; i++)
+            {
+               grid.Columns[designForm.FieldList.Items[i].SubItems[1].Text].Visible = designForm.FieldList.Items[i].Checked;
+            }
+         }
+      }
+      finally
+      {
+         if ((designForm != null))
+         {
+            designForm.Dispose();
+         }
+      }
+   }
+}

@@ -1,0 +1,59 @@
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using POS.Controls;
+
+public partial class dravoZo
+{
+    #region mesaj
+    [MethodImpl(MethodImplOptions.NoInlining)]
+
+    internal double ComputePercentage(double a, double b)
+    {
+        double result;
+        // Zero or negative on either side yields 0; e.g. 200 and 15 give 200*15/100 = 30.
+        if (a > 0 && b > 0)
+        {
+            result = a * b / 100;
+        }
+        else
+        {
+            result = 0;
+        }
+        return result;
+    }
+    [MethodImpl(MethodImplOptions.NoInlining)]
+
+    internal double ComputePercentageFromText(object a, double b)
+    {
+        // a must not be null, since ToString is called on it before parsing.
+        var percentage = ComputePercentage(StrToFloat(a.ToString()), b);
+        return percentage;
+    }
+    [MethodImpl(MethodImplOptions.NoInlining)]
+
+    public void ShowMesaj(Form prnt, string Msj, Color Renk, bool Hide = false, POSLoader.LoaderTheme theme = POSLoader.LoaderTheme.Default)
+    {
+        // Hiding takes priority, so the message and theme are then ignored.
+        if (Hide)
+        {
+            HideLoader();
+            return;
+        }
+        LoaderManager.Show(prnt, Msj, theme, false);
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+
+    public void HideMesaj(Control prnt, bool NoSleep)
+    {
+        HideLoader();
+    }
+    [MethodImpl(MethodImplOptions.NoInlining)]
+
+    public void HideMesaj(Control prnt)
+    {
+        HideMesaj(prnt, false);
+    }
+    #endregion
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace dalreRex
+{
+    public partial class frmCaller : Form
+    {
+    }
+}

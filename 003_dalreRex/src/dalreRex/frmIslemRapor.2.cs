@@ -1,0 +1,196 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+
+namespace dalreRex
+{
+	public partial class frmIslemRapor : Form
+	{
+		private void button6_Click(object sender, EventArgs e)
+		{
+			DataTable dataTable = (DataTable)SrvLib.FnveriTabload("select * from stok_bilgi where ortakdepo=1");
+			// The date part is built without zero padding, so 1 November (1+11) and 11 January
+			// (11+1) give the same file name.
+			string text = SrvLib.ProgramPath + "\\image\\" + DateTime.Now.Day.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Year.ToString() + "follarba.png";
+			if (!dravoZo.FnFileExit(SrvLib.ProgramPath + "\\liste.xml"))
+			{
+				dravoZo.XmlFileExit(SrvLib.ProgramPath + "\\liste.xml");
+			}
+			if (File.Exists(text))
+			{
+				// ReadXml adds the saved rows to those just loaded from stok_bilgi, so a stock
+				// item can appear twice when the file exists.
+				dataTable.ReadXml(text);
+			}
+			// Sorting by dovizid descending; a null filter keeps every row, and the rows are
+			// copied into a fresh clone so the grid binds to the sorted order.
+			DataRow[] array = dataTable.Select(null, " dovizid Desc");
+			DataTable dataValue = dataTable.Clone();
+			for (int i = 0; i < array.Length; i++)
+			{
+				dataValue.ImportRow(array[i]);
+			}
+			Sr3rfvlD3i.DataSource = dataValue;
+			eoRn0xTj37.Visible = true;
+			eoRn0xTj37.Dock = DockStyle.Fill;
+		}
+
+		private void btnPanelGizle_Click(object sender, EventArgs e)
+		{
+			eoRn0xTj37.Visible = false;
+		}
+
+		private void btnTarihRapor_Click(object sender, EventArgs e)
+		{
+			DataTable dataTable = (DataTable)SrvLib.FnveriTabload("select * from stok_bilgi where ortakdepo=1");
+			DateTime tarih = NYdrkLRi4D.Value;
+			// Same file naming as the today report, using the picked date instead of the current
+			// date.
+			string text = SrvLib.ProgramPath + "\\image\\" + tarih.Day.ToString() + tarih.Month.ToString() + tarih.Year.ToString() + "follarba.png";
+			if (!dravoZo.FnFileExit(SrvLib.ProgramPath + "\\liste.xml"))
+			{
+				dravoZo.XmlFileExit(SrvLib.ProgramPath + "\\liste.xml");
+			}
+			if (File.Exists(text))
+			{
+				dataTable.ReadXml(text);
+			}
+			DataRow[] array = dataTable.Select(null, " dovizid Desc");
+			DataTable dataValue = dataTable.Clone();
+			for (int i = 0; i < array.Length; i++)
+			{
+				dataValue.ImportRow(array[i]);
+			}
+			Sr3rfvlD3i.DataSource = dataValue;
+			eoRn0xTj37.Visible = true;
+			eoRn0xTj37.Dock = DockStyle.Fill;
+		}
+
+		private void btnSayim_Click(object sender, EventArgs e)
+		{
+			using (frmSayim frmSayim = new frmSayim())
+			{
+				SrvLib.FormAyarla(frmSayim);
+				frmSayim.SrvLib = SrvLib;
+				frmSayim.ShowDialog();
+			}
+		}
+
+		private void button1_Click(object sender, EventArgs e)
+		{
+			frmStokKartiAc frmStokKartiAc = new frmStokKartiAc();
+			frmStokKartiAc.SrvLib = SrvLib;
+			frmStokKartiAc.ShowDialog();
+		}
+
+		private void button4_Click(object sender, EventArgs e)
+		{
+			frmTalepFisi frmTalepFisi = new frmTalepFisi();
+			frmTalepFisi.SrvLib = SrvLib;
+			frmTalepFisi.ShowDialog();
+		}
+
+		private void btnKonsinyeRapor_Click(object sender, EventArgs e)
+		{
+			using (EHun2QKQoQ = new frmCariTahsilat())
+			{
+				SrvLib.FormAyarla(EHun2QKQoQ);
+				EHun2QKQoQ.SrvLib = SrvLib;
+				// Root and Width are both set to 704 for the consignment view.
+				EHun2QKQoQ.Root = 704;
+				EHun2QKQoQ.MasterTableName = "STRFISSTOKDETAY";
+				EHun2QKQoQ.dtFisBaslik = (DataTable)SrvLib.FnveriTabload("select * from " + EHun2QKQoQ.MasterTableName + " where isnull(provizyon, 0) = 1");
+				EHun2QKQoQ.dtFisDetay = (DataTable)SrvLib.FnveriTabload("select * from " + EHun2QKQoQ.MasterTableName + " where isnull(provizyon, 0) = 2");
+				EHun2QKQoQ.Width = 704;
+				// Opens directly on the fifth tab; VerileriYukle runs after both tables are
+				// assigned.
+				EHun2QKQoQ.tcMain.SelectedIndex = 4;
+				EHun2QKQoQ.lblBaslik.Text = "Konsinye Satış ve İade Raporu";
+				EHun2QKQoQ.VerileriYukle();
+				EHun2QKQoQ.ShowDialog();
+			}
+		}
+
+		private void btnYazarKasa_Click(object sender, EventArgs e)
+		{
+			FRMMainSys.YAZARKASA.OlivettiDRANOTRO990.olivetti_KONTROL_Iptal();
+			// Set after the cancel call so the rest of the program knows the fiscal application
+			// was started.
+			YazarKasaMaliUygulamaCalisti = true;
+		}
+
+		private void btnBilgi_Click(object sender, EventArgs e)
+		{
+			MessageBox.Show("Bilgi");
+		}
+
+		private void button2_Click(object sender, EventArgs e)
+		{
+			using (EHun2QKQoQ = new frmCariTahsilat())
+			{
+				SrvLib.FormAyarla(EHun2QKQoQ);
+				EHun2QKQoQ.SrvLib = SrvLib;
+				EHun2QKQoQ.lblBaslik.Text = "Perakende Satış Raporu";
+				EHun2QKQoQ.ShowDialog();
+				// Brings the main window back to the front once the report dialog closes.
+				FRMMainSys.Activate();
+			}
+		}
+
+		private void btnKurGuncelle_Click(object sender, EventArgs e)
+		{
+			frmcurrupdate frmcurrupdate = new frmcurrupdate();
+			frmcurrupdate.SrvLib = SrvLib;
+			frmcurrupdate.ShowDialog();
+		}
+
+		private void btnFiyatAktar_Click(object sender, EventArgs e)
+		{
+			using (DataTable dataTable = (DataTable)SrvLib.FnveriTabload("SORGU_BASLANGIC" + SrvLib.DefaultStockPriceTypeId.ToString() + "SORGU_SIRKET" + SrvLib.Companyid.ToString()))
+			{
+				string text = Path.GetDirectoryName(SrvLib.ProgramPath);
+				// The writer opens in overwrite mode, so each export replaces the previous file.
+				StreamWriter streamWriter = new StreamWriter(text + "DOSYA_ADI", false, Encoding.GetEncoding("KODLAMA"));
+				for (int i = 0; i < dataTable.Rows.Count; i++)
+				{
+					DataRow dataRow = dataTable.Rows[i];
+					string adi = dataRow["ADI"].ToString();
+					// The name is cut to 25 characters before padding so every line keeps the same
+					// column width.
+					if (adi.Length > 25)
+					{
+						adi = adi.Substring(0, 25);
+					}
+					streamWriter.WriteLine(string.Concat(new string[]
+					{
+						dataRow["KOD"].ToString(),
+						"AYRAC",
+						dataRow["BARKOD"].ToString(),
+						"AYRAC",
+						SrvLib.StrPad(adi, "AYRAC", 25, true),
+						"AYRAC",
+						SrvLib.StrPad(string.Format("BICIM", SrvLib.ToDecimal(dataRow["FIYAT"])), "DOLGU", 6, false),
+						"AYRAC",
+						dataRow["BIRIM"].ToString(),
+						"AYRAC"
+					}));
+				}
+				// The file must be closed before the command runs, or the started program may see
+				// an incomplete file.
+				streamWriter.Close();
+				SrvLib.Calistir("KOMUT" + text + "DOSYA_ADI");
+			}
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && aM8n7uZWVs != null)
+			{
+				aM8n7uZWVs.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+	}
+}

@@ -1,0 +1,130 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using System.Xml;
+namespace dalreRex
+{
+    public partial class frmRaporlar : System.Windows.Forms.Form
+    {
+        private void WriteSpecialReportXml(DataTable table, string fileName)
+        {
+            XmlTextWriter writer = new XmlTextWriter(fileName, Encoding.UTF8);
+            writer.WriteStartDocument();
+            writer.Formatting = Formatting.Indented;
+            writer.Indentation = 2;
+            writer.WriteStartElement("");
+            writer.WriteAttributeString("", "");
+            bool hasRows = SrvLib.HasRows(table);
+            if (hasRows)
+            {
+                for (int i = 0; i < table.Rows.Count; i++)
+                {
+                    DataRow row = table.Rows[i];
+                    piVulpscAP(
+                        row[""].ToString(),
+                        row[""].ToString(),
+                        row[""].ToString(),
+                        SrvLib.ToDateTime(row[""]).ToString(""),
+                        SrvLib.ToDecimal(row[""]).ToString(""),
+                        SrvLib.ToDecimal(row[""]).ToString(""),
+                        SrvLib.ToDecimal(row[""]).ToString(""),
+                        writer);
+                }
+            }
+            writer.WriteEndElement();
+            writer.WriteEndDocument();
+            writer.Close();
+        }
+
+        private string BuildSpecialReportQuery()
+        {
+            return string.Concat(new string[]
+            {
+                "select * from dimension_29 ", SrvLib.Deviceid,
+                " and companyid=", SrvLib.Companyid.ToString(),
+                " and cperiodid=", SrvLib.Cperiodid.ToString(),
+                " and deviceid=", SrvLib.Deviceid,
+                " and IsDeleted=0 and (HostEnd>=", tC1uoRCly2.Text,
+                " and HostStart<=", utGuh4jFN1.Text,
+                ") order by HostEnd desc"
+            });
+        }
+
+        private void ShowAndExportSpecialReport(DataTable table)
+        {
+            zvxgoMSy4J.AutoGenerateColumns = false;
+            zvxgoMSy4J.DataSource = table;
+            bool hasRows = table.Rows.Count > 0;
+            if (!hasRows)
+            {
+                return;
+            }
+            bool folderMissing = !Directory.Exists(SrvLib.ProgramPath + "\\Reports\\Special\\");
+            if (folderMissing)
+            {
+                Directory.CreateDirectory(SrvLib.ProgramPath + "\\Reports\\Special\\");
+            }
+            string fileName = string.Concat(new string[]
+            {
+                SrvLib.ProgramPath, "\\Reports\\Special\\", SrvLib.Deviceid, "_", DateTime.Now.ToString("yyyyMMddHmsfff"), ".xml"
+            });
+            WriteSpecialReportXml(table, fileName);
+            SrvLib.ShowMessage("Укради\\R запишер D 20.12.2021_1672" + fileName, true);
+        }
+
+        private void SpecialReportExport_Click(object sender, EventArgs e)
+        {
+            bool calanvaLix = SrvLib.RecordExists("select * from dimension_39");
+            if (!calanvaLix)
+            {
+                return;
+            }
+            DataTable table = SrvLib.GetDataTable(BuildSpecialReportQuery());
+            try
+            {
+                ShowAndExportSpecialReport(table);
+            }
+            finally
+            {
+                if (table != null)
+                {
+                    table.Dispose();
+                }
+            }
+        }
+
+        private void SpecialReportUpdateExport_Click(object sender, EventArgs e)
+        {
+            bool calanvaLix = SrvLib.RecordExists("select * from dimension_39");
+            if (!calanvaLix)
+            {
+                return;
+            }
+            Gx3u9Y5xqq(sender, e);
+            DataTable table = SrvLib.GetServerDataTable(BuildSpecialReportQuery());
+            try
+            {
+                ShowAndExportSpecialReport(table);
+            }
+            finally
+            {
+                if (table != null)
+                {
+                    table.Dispose();
+                }
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && z7Nue1PshL != null)
+            {
+                z7Nue1PshL.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

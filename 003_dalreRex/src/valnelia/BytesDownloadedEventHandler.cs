@@ -1,0 +1,7 @@
+namespace valnelia
+{
+	/// <summary>
+	/// Reports download progress through ByteArgs.
+	/// </summary>
+	public delegate void BytesDownloadedEventHandler(ByteArgs e);
+}

@@ -1,0 +1,223 @@
+using System.Runtime.CompilerServices;
+namespace Fiscal.Queries
+{
+	internal partial class BankingNative
+	{
+		/// <summary>
+		/// Each wrapper serializes the struct to JSON, passes it with a fixed-size output buffer,
+		/// and on success parses the JSON reply back into the ref argument.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static int DecodeItem(object buffer, int length, ref GmpSampleSim.ST_ITEM item)
+		{
+			string json = (string)ToJson(item);
+			byte[] input = (byte[])ToBytes(json);
+			// The reply must fit in 200000 bytes; this length is passed so the library knows how
+			// far it may write.
+			byte[] output = new byte[200000];
+			int result = NativeDecodeItem((byte[])buffer, length, input, output, output.Length);
+			// On a nonzero result the ref item is left unchanged, so the caller still holds the
+			// struct it sent.
+			if (result == 0)
+			{
+				string reply = (string)ToText(output);
+				item = Newtonsoft.Json.JsonConvert.DeserializeObject<GmpSampleSim.ST_ITEM>(reply);
+			}
+			return result;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static int DecryptPaymentRequest(object buffer, int length, ref GmpSampleSim.ST_PAYMENT_REQUEST request)
+		{
+			string json = (string)ToJson(request);
+			byte[] input = (byte[])ToBytes(json);
+			byte[] output = new byte[200000];
+			int result = NativeDecryptPaymentRequest((byte[])buffer, length, input, output, output.Length);
+			// This reply is parsed whatever the result code, so the ref request is replaced even
+			// when the native call reports a failure.
+			string reply = (string)ToText(output);
+			request = Newtonsoft.Json.JsonConvert.DeserializeObject<GmpSampleSim.ST_PAYMENT_REQUEST>(reply);
+			return result;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static uint EncryptFunctionParameters(uint handle, int functionCode, ref GmpSampleSim.ST_FUNCTION_PARAMETERS parameters, int timeout)
+		{
+			string json = (string)ToJson((object)parameters);
+			byte[] input = (byte[])ToBytes(json);
+			// This call uses a 50000-byte buffer, a quarter of the size the other wrappers
+			// allocate.
+			byte[] output = new byte[50000];
+			// The output buffer is filled but never read, so the ref parameters are not updated;
+			// only the status code reaches the caller.
+			uint result = NativeEncryptFunctionParameters(handle, functionCode, input, output, output.Length, timeout);
+			return result;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static uint ReceiveZReport(uint handle, ref GmpSampleSim.ST_FUNCTION_PARAMETERS parameters, ref GmpSampleSim.ST_Z_REPORT report, int timeout)
+		{
+			string json = (string)ToJson((object)parameters);
+			byte[] input = (byte[])ToBytes(json);
+			byte[] output = new byte[200000];
+			uint result = NativeReceiveZReport(handle, input, output, output.Length, timeout);
+			// Zero means success; any other code leaves the ref report untouched.
+			if (result == 0u)
+			{
+				string reply = (string)ToText(output);
+				report = Newtonsoft.Json.JsonConvert.DeserializeObject<GmpSampleSim.ST_Z_REPORT>(reply);
+			}
+			return result;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static uint ReceiveDmReport(uint handle, ref GmpSampleSim.ST_FUNCTION_PARAMETERS parameters, ref GmpSampleSim.ST_DM_REPORT report, int timeout)
+		{
+			string json = (string)ToJson((object)parameters);
+			byte[] input = (byte[])ToBytes(json);
+			byte[] output = new byte[200000];
+			uint result = NativeReceiveDmReport(handle, input, output, output.Length, timeout);
+			if (result == 0u)
+			{
+				string reply = (string)ToText(output);
+				report = Newtonsoft.Json.JsonConvert.DeserializeObject<GmpSampleSim.ST_DM_REPORT>(reply);
+			}
+			return result;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static uint ReceivePaymentResponse(uint handle, object request, ref GmpSampleSim.ST_PAYMENT_RESPONSE response, int timeout)
+		{
+			// The request is encoded with UTF-8 rather than serialized to JSON, so the caller
+			// passes the payload as text or characters, not a struct.
+			byte[] input = (byte[])EncodeChars(GetUtf8Encoding(), request);
+			byte[] output = new byte[200000];
+			uint result = NativeReceivePaymentResponse(handle, input, output, output.Length, timeout);
+			if (result == 0u)
+			{
+				string reply = (string)ToText(output);
+				response = Newtonsoft.Json.JsonConvert.DeserializeObject<GmpSampleSim.ST_PAYMENT_RESPONSE>(reply);
+			}
+			return result;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static int DecodeInvoiceInfo(object buffer, int length, ref GmpSampleSim.ST_INVIOCE_INFO invoice)
+		{
+			string json = (string)ToJson(invoice);
+			byte[] input = (byte[])ToBytes(json);
+			byte[] output = new byte[200000];
+			int result = NativeDecodeInvoiceInfo((byte[])buffer, length, input, output, output.Length);
+			// The reply is parsed regardless of the result code, so the ref invoice is overwritten
+			// even when the call reports a failure.
+			string reply = (string)ToText(output);
+			invoice = Newtonsoft.Json.JsonConvert.DeserializeObject<GmpSampleSim.ST_INVIOCE_INFO>(reply);
+			return result;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static int DecodeOnlineInvoiceInfo(object buffer, int length, ref GmpSampleSim.ST_ONLINE_INVIOCE_INFO invoice)
+		{
+			string json = (string)ToJson(invoice);
+			byte[] input = (byte[])ToBytes(json);
+			// No output buffer is passed and nothing is read back, so the ref invoice keeps the
+			// value the caller supplied.
+			int result = NativeDecodeOnlineInvoiceInfo((byte[])buffer, length, input);
+			return result;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static int DecodeTaxFreeInfo(object buffer, int length, ref GmpSampleSim.ST_TAXFREE_INFO taxFree)
+		{
+			string json = (string)ToJson(taxFree);
+			byte[] input = (byte[])ToBytes(json);
+			// Only the status code comes back; the ref taxFree is never reassigned.
+			int result = NativeDecodeTaxFreeInfo((byte[])buffer, length, input);
+			return result;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static uint ProcessMultipleReturnCodes(ref GmpSampleSim.ST_MULTIPLE_RETURN_CODE[] returnCodes, ref ushort returnCodeCount, uint handle, object request, ushort requestLength, ref GmpSampleSim.ST_TICKET ticket, int flags, int timeout)
+		{
+			// Two separate 200000-byte buffers are needed because the library writes the
+			// return-code array and the ticket into different outputs.
+			byte[] ticketOutput = new byte[200000];
+			byte[] codesOutput = new byte[200000];
+			// The count is passed by ref, so the library can set how many return codes it produced
+			// even when the call fails.
+			uint result = NativeProcessMultipleReturnCodes(codesOutput, codesOutput.Length, ref returnCodeCount, handle, (byte[])request, requestLength, ticketOutput, ticketOutput.Length, flags, timeout);
+			if (result == 0u)
+			{
+				string reply = (string)ToText(codesOutput);
+				// The codes array and the ticket are replaced only on success; on failure both ref
+				// arguments keep their prior values.
+				returnCodes = Newtonsoft.Json.JsonConvert.DeserializeObject<GmpSampleSim.ST_MULTIPLE_RETURN_CODE[]>(reply);
+				reply = (string)ToText(ticketOutput);
+				ticket = Newtonsoft.Json.JsonConvert.DeserializeObject<GmpSampleSim.ST_TICKET>(reply);
+			}
+			return result;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static uint SendMultipleReturnCodes(ref GmpSampleSim.ST_MULTIPLE_RETURN_CODE[] returnCodes, ref int returnCodeCount, uint handle, object request, ushort requestLength, int flags, int timeout)
+		{
+			byte[] output = new byte[200000];
+			// Here the count is an int by ref, unlike the ushort used by
+			// ProcessMultipleReturnCodes, so callers must pass the matching type.
+			uint result = NativeSendMultipleReturnCodes(output, output.Length, ref returnCodeCount, handle, (byte[])request, requestLength, flags, timeout);
+			if (result == 0u)
+			{
+				string reply = (string)ToText(output);
+				returnCodes = Newtonsoft.Json.JsonConvert.DeserializeObject<GmpSampleSim.ST_MULTIPLE_RETURN_CODE[]>(reply);
+			}
+			return result;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static int ProcessPaymentRequest(object buffer, int length, ref GmpSampleSim.ST_PAYMENT_REQUEST request, ushort requestType)
+		{
+			string json = (string)ToJson(request);
+			byte[] input = (byte[])ToBytes(json);
+			byte[] output = new byte[200000];
+			int result = NativeProcessPaymentRequest((byte[])buffer, length, input, output, output.Length, requestType);
+			if (result == 0)
+			{
+				string reply = (string)ToText(output);
+				request = Newtonsoft.Json.JsonConvert.DeserializeObject<GmpSampleSim.ST_PAYMENT_REQUEST>(reply);
+			}
+			return result;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static int ProcessDateTime(object buffer, int length, uint handle, object first, object second, object third, ref GmpSampleSim.ST_DATE_TIME dateTime, int timeout)
+		{
+			string json = (string)ToJson((object)dateTime);
+			byte[] input = (byte[])ToBytes(json);
+			byte[] output = new byte[200000];
+			// The three extra byte arrays are passed through unchanged; each argument must already
+			// be a byte array, or the cast throws InvalidCastException.
+			int result = NativeProcessDateTime((byte[])buffer, length, handle, (byte[])first, (byte[])second, (byte[])third, input, output, output.Length, timeout);
+			if (result == 0)
+			{
+				string reply = (string)ToText(output);
+				dateTime = Newtonsoft.Json.JsonConvert.DeserializeObject<GmpSampleSim.ST_DATE_TIME>(reply);
+			}
+			return result;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static int DecodeConditionalIf(object buffer, int length, ref GmpSampleSim.ST_CONDITIONAL_IF condition)
+		{
+			string json = (string)ToJson((object)condition);
+			byte[] input = (byte[])ToBytes(json);
+			byte[] output = new byte[200000];
+			int result = NativeDecodeConditionalIf((byte[])buffer, length, input, output, output.Length);
+			if (result == 0)
+			{
+				string reply = (string)ToText(output);
+				condition = Newtonsoft.Json.JsonConvert.DeserializeObject<GmpSampleSim.ST_CONDITIONAL_IF>(reply);
+			}
+			return result;
+		}
+	}
+}

@@ -1,0 +1,198 @@
+namespace YazarKasaDll
+{
+    public partial class YazarKasa
+    {
+        public partial class BankPayReturn
+        {
+            /// <summary>
+            /// Each named property forwards to a numbered backing field declared in another part of
+            /// this partial class, so renaming a property keeps the stored value but a wrong field
+            /// number silently swaps two bank response values.
+            /// </summary>
+            public string PROCESSTYPE
+            {
+                get { return bankResponse1; }
+                set { bankResponse1 = value; }
+            }
+
+            public string REFERENCENUMBER
+            {
+                get { return bankResponse2; }
+                set { bankResponse2 = value; }
+            }
+
+            public string RESPONSECODE
+            {
+                get { return bankResponse3; }
+                set { bankResponse3 = value; }
+            }
+
+            public string STANNUM
+            {
+                get { return bankResponse4; }
+                set { bankResponse4 = value; }
+            }
+
+            public string TERMINALID
+            {
+                get { return bankResponse5; }
+                set { bankResponse5 = value; }
+            }
+
+            public string TRANDATE
+            {
+                get { return bankResponse6; }
+                set { bankResponse6 = value; }
+            }
+
+            public string TRANTIME
+            {
+                get { return bankResponse7; }
+                set { bankResponse7 = value; }
+            }
+
+            public string ZNUM
+            {
+                get { return bankResponse8; }
+                set { bankResponse8 = value; }
+            }
+
+            public string EJNUM
+            {
+                get { return bankResponse9; }
+                set { bankResponse9 = value; }
+            }
+
+            public string RECEIPTNO
+            {
+                get { return bankResponse10; }
+                set { bankResponse10 = value; }
+            }
+        }
+
+        /// <summary>
+        /// One sale line sent to the register; Miktar and Fiyat have no initializer and default to
+        /// zero, so a line left unset carries no amount.
+        /// </summary>
+        public class YazarKasaSatisParam
+        {
+            public string GUID = "";
+            public int PluNo = 0;
+            public decimal Miktar;
+            public decimal Fiyat;
+            public string UrunAdi = "";
+            public int Departman = 0;
+            /// <summary>
+            /// Both discount fields default to zero, meaning no discount is applied unless one is
+            /// set.
+            /// </summary>
+            public double discountRate = 0d;
+            public string birim = "";
+            public double discountAmount = 0d;
+            public string ItemNoteLine1 = "";
+            public string ItemNoteLine2 = "";
+            public int RowNo = 0;
+        }
+
+        /// <summary>
+        /// Payment data for one document; OdemeTipi defaults to Nakit because that member is zero.
+        /// </summary>
+        public class YazarKasaTahsilatParam
+        {
+            public string GUID = "";
+            public YazarKasa.OdemeTipi OdemeTipi;
+            public int KrediKartiNo = 0;
+            public decimal Tutar;
+            public decimal KDVToplam;
+            public decimal NakitTahsilat;
+            public decimal KKartiTahsilat;
+            public decimal Cek;
+            public string FisSonuMesaji = "";
+            /// <summary>
+            /// Return handling is off by default; IadeToplam is only meaningful when IadeMi is
+            /// true.
+            /// </summary>
+            public bool IadeMi = false;
+            public decimal IadeToplam;
+            public string ZNo = "";
+            public string FisNo = "";
+            public string EjNo = "";
+        }
+
+        /// <summary>
+        /// GUID has no initializer, so it stays null unless the caller sets it, unlike the other
+        /// string fields here.
+        /// </summary>
+        public class YazarKasaBelgeKapatParam
+        {
+            public string GUID;
+            public string FisSonuMesaji = "";
+            public YazarKasa.BelgeTipi BT = YazarKasa.BelgeTipi.Fis;
+            public YazarKasa.BelgeBaslatInfo BBI = null;
+            public string YKTitle = "";
+            /// <summary>
+            /// Both counts default to one, so a single slip and delivery note are printed unless
+            /// changed.
+            /// </summary>
+            public uint SlipCount = 1u;
+            public uint printDeliveryNote = 1u;
+        }
+
+        /// <summary>
+        /// Explicit numbering starts at one, so a default BelgeTipi of zero matches no member;
+        /// BelgeKapatParam sets Fis to avoid that.
+        /// </summary>
+        public enum BelgeTipi
+        {
+            Fis = 1,
+            Fatura = 2,
+            eFatura = 3,
+            eArsiv = 4,
+            GPS = 5,
+            YemeKCeki = 6,
+            Irsaliye = 7,
+        }
+
+        /// <summary>
+        /// Values skip three and four, and OpenAccount matches AcikHesap in OdemeTipi at five.
+        /// </summary>
+        public enum GpsPaymentType
+        {
+            Cash = 1,
+            Card = 2,
+            OpenAccount = 5,
+        }
+
+        /// <summary>
+        /// Zero means the register is working; negative and positive values mark different failure
+        /// kinds.
+        /// </summary>
+        public enum HataKod
+        {
+            Calisiyor = 0,
+            GenelHata = -1,
+            ServisModu = 1,
+        }
+
+        public enum OdemeTipi
+        {
+            Nakit = 0,
+            Kredi = 1,
+            Cek = 2,
+            Döviz = 3,
+            YemekCeki = 4,
+            AcikHesap = 5,
+            Odemesiz = 6,
+        }
+
+        public enum YazarKasaModel
+        {
+            HuginFt202 = 0,
+            InterINPOS = 1,
+            OlivettiDRANOTRO990 = 2,
+            OlivettiMx975 = 3,
+            Profilo = 4,
+            IngenicoIDE280 = 5,
+        }
+    }
+}

@@ -1,0 +1,231 @@
+using YazarKasaDll;
+
+namespace YazarKasaDll
+{
+    public partial class YazarKasa
+    {
+        /// <summary>
+        /// Each public command reads YKModel once at entry and dispatches to exactly one model's
+        /// driver; the six flags are mutually exclusive because they compare against distinct enum
+        /// values.
+        /// </summary>
+        public int YazarKasaAciklamaYaz(string txtdesc)
+        {
+            bool HuginCheck = YKModel == YazarKasaModel.HuginFt202;
+            bool InterCheck = YKModel == YazarKasaModel.InterINPOS;
+            bool OlivettiDRANOTROCheck = YKModel == YazarKasaModel.OlivettiDRANOTRO990;
+            bool OlivettiMxCheck = YKModel == YazarKasaModel.OlivettiMx975;
+            bool ProfiloCheck = YKModel == YazarKasaModel.Profilo;
+            bool IngenicoCheck = YKModel == YazarKasaModel.IngenicoIDE280;
+            int responseCode;
+
+            // The branch order only decides which driver is tried first; since at most one flag
+            // can be true, reordering changes nothing as long as every model keeps its own branch.
+            if (HuginCheck)
+                responseCode = HuginKasa.TextDesc(txtdesc);
+            else if (InterCheck)
+                responseCode = InterKasa.TextDesc(txtdesc);
+            else if (OlivettiDRANOTROCheck)
+                responseCode = OlivettiDRANOTRO990.TextDesc(txtdesc);
+            else if (OlivettiMxCheck)
+                responseCode = OlivettiMx975.TextDesc(txtdesc);
+            else if (ProfiloCheck)
+                responseCode = Profilo.TextDesc(txtdesc);
+            else if (IngenicoCheck)
+                responseCode = IngenicoKasa.TextDesc(txtdesc);
+            else 
+            responseCode = -1;
+            return responseCode;
+        }
+
+        public int YazarKasaXPrintEJReport(string Personel)
+        {
+            bool HuginCheck = YKModel == YazarKasaModel.HuginFt202;
+            bool InterCheck = YKModel == YazarKasaModel.InterINPOS;
+            bool OlivettiDRANOTROCheck = YKModel == YazarKasaModel.OlivettiDRANOTRO990;
+            bool OlivettiMxCheck = YKModel == YazarKasaModel.OlivettiMx975;
+            bool ProfiloCheck = YKModel == YazarKasaModel.Profilo;
+            bool IngenicoCheck = YKModel == YazarKasaModel.IngenicoIDE280;
+            int responseCode;
+
+            // Personel is forwarded only to the InterINPOS and OlivettiMx975 calls; the other
+            // models ignore it, so a null or empty name only matters for those two.
+            if (HuginCheck)
+                responseCode = HuginKasa.XPrintEJReport();
+            else if (InterCheck)
+                responseCode = InterKasa.XPrintEJReport(Personel);
+            else if (OlivettiDRANOTROCheck)
+                responseCode = OlivettiDRANOTRO990.XPrintEJReport();
+            else if (OlivettiMxCheck)
+                responseCode = OlivettiMx975.XPrint(Personel);
+            else if (ProfiloCheck)
+                responseCode = Profilo.XPrintEJReport();
+            else if (IngenicoCheck)
+                responseCode = IngenicoKasa.XPrintEJReport();
+            else
+                responseCode = -1;
+
+            return responseCode;
+        }
+
+        /// <summary>
+        /// Unlike the int commands, an unknown model yields true here, so a caller checking paper
+        /// with an unset or unsupported model is never blocked by this check.
+        /// </summary>
+        public bool YazarKasaKagitKontrol()
+        {
+            bool HuginCheck = YKModel == YazarKasaModel.HuginFt202;
+            bool InterCheck = YKModel == YazarKasaModel.InterINPOS;
+            bool OlivettiDRANOTROCheck = YKModel == YazarKasaModel.OlivettiDRANOTRO990;
+            bool OlivettiMxCheck = YKModel == YazarKasaModel.OlivettiMx975;
+            bool ProfiloCheck = YKModel == YazarKasaModel.Profilo;
+            bool IngenicoCheck = YKModel == YazarKasaModel.IngenicoIDE280;
+            bool responseCode;
+
+            if (HuginCheck)
+                responseCode = HuginKasa.KagitDevamKontrol();
+            else if (InterCheck)
+                responseCode = InterKasa.KagitDevamKontrol();
+            else if (OlivettiDRANOTROCheck)
+                responseCode = OlivettiDRANOTRO990.KagitDevamKontrol();
+            else if (OlivettiMxCheck)
+                responseCode = OlivettiMx975.KagitDevamKontrol();
+            else if (ProfiloCheck)
+                responseCode = Profilo.KagitDevamKontrol();
+            else if (IngenicoCheck)
+                responseCode = IngenicoKasa.KagitDevamKontrol();
+            else
+                responseCode = true;
+            return responseCode;
+        }
+
+        /// <summary>
+        /// Discount result comes back as a string, not an int, unlike the other commands; an
+        /// unknown model returns the fixed string "7552" rather than -1, so callers must compare
+        /// against that string to detect the fallback.
+        /// </summary>
+        public string YazarKasaFisSonuIndirimiYap(decimal discounttotal)
+        {
+            bool HuginCheck = YKModel == YazarKasaModel.HuginFt202;
+            bool InterCheck = YKModel == YazarKasaModel.InterINPOS;
+            bool OlivettiDRANOTROCheck = YKModel == YazarKasaModel.OlivettiDRANOTRO990;
+            bool OlivettiMxCheck = YKModel == YazarKasaModel.OlivettiMx975;
+            bool ProfiloCheck = YKModel == YazarKasaModel.Profilo;
+            bool IngenicoCheck = YKModel == YazarKasaModel.IngenicoIDE280;
+            string responseCode;
+
+            // discounttotal is forwarded as a decimal with no sign or range check here, so a zero
+            // or negative amount reaches the driver as given.
+            if (HuginCheck)
+                responseCode = HuginKasa.TotalDiscount(discounttotal);
+            else if (InterCheck)
+                responseCode = InterKasa.TotalDiscount(discounttotal);
+            else if (OlivettiDRANOTROCheck)
+                responseCode = OlivettiDRANOTRO990.TotalDiscount(discounttotal);
+            else if (OlivettiMxCheck)
+                responseCode = OlivettiMx975.TotalDiscount(discounttotal);
+            else if (ProfiloCheck)
+                responseCode = Profilo.TotalDiscount(discounttotal);
+            else if (IngenicoCheck)
+                responseCode = IngenicoKasa.TotalDiscount(discounttotal);
+            else
+                responseCode = "7552";
+            return responseCode;
+
+        }
+
+        /// <summary>
+        /// Cancels the current transaction on the selected register; the driver's code is returned
+        /// unchanged, and -1 means no branch matched the model.
+        /// </summary>
+        public int YazarKasaIslemDurdur()
+        {
+            bool HuginCheck = YKModel == YazarKasaModel.HuginFt202;
+            bool InterCheck = YKModel == YazarKasaModel.InterINPOS;
+            bool OlivettiDRANOTROCheck = YKModel == YazarKasaModel.OlivettiDRANOTRO990;
+            bool OlivettiMxCheck = YKModel == YazarKasaModel.OlivettiMx975;
+            bool ProfiloCheck = YKModel == YazarKasaModel.Profilo;
+            bool IngenicoCheck = YKModel == YazarKasaModel.IngenicoIDE280;
+            int responseCode;
+
+            if (HuginCheck)
+                responseCode = HuginKasa.IslemDurdur();
+            else if (InterCheck)
+                responseCode = InterKasa.IslemDurdur();
+            else if (OlivettiDRANOTROCheck)
+                responseCode = OlivettiDRANOTRO990.IslemDurdur();
+            else if (OlivettiMxCheck)
+                responseCode = OlivettiMx975.IslemDurdur();
+            else if (ProfiloCheck)
+                responseCode = Profilo.IslemDurdur();
+            else if (IngenicoCheck)
+                responseCode = IngenicoKasa.IslemDurdur();
+            else
+                responseCode = -1;
+            return responseCode;
+        }
+
+        /// <summary>
+        /// Personel reaches only the OlivettiMx975 call here; InterINPOS takes it for the X report
+        /// but not for the Z report, so the two report methods are not symmetric.
+        /// </summary>
+        public int YazarKasaZPrintEJReport(string Personel)
+        {
+            bool HuginCheck = YKModel == YazarKasaModel.HuginFt202;
+            bool InterCheck = YKModel == YazarKasaModel.InterINPOS;
+            bool OlivettiDRANOTROCheck = YKModel == YazarKasaModel.OlivettiDRANOTRO990;
+            bool OlivettiMxCheck = YKModel == YazarKasaModel.OlivettiMx975;
+            bool ProfiloCheck = YKModel == YazarKasaModel.Profilo;
+            bool IngenicoCheck = YKModel == YazarKasaModel.IngenicoIDE280;
+            int responseCode;
+
+            if (HuginCheck)
+                responseCode = HuginKasa.ZPrintEJReport();
+            else if (InterCheck)
+                responseCode = InterKasa.ZPrintEJReport();
+            else if (OlivettiDRANOTROCheck)
+                responseCode = OlivettiDRANOTRO990.ZPrintEJReport();
+            else if (OlivettiMxCheck)
+                responseCode = OlivettiMx975.ZPrint(Personel);
+            else if (ProfiloCheck)
+                responseCode = Profilo.ZPrintEJReport();
+            else if (IngenicoCheck)
+                responseCode = IngenicoKasa.ZPrintEJReport();
+            else
+                responseCode = -1;
+
+            return responseCode;
+        }
+
+        /// <summary>
+        /// Barcode text is passed through untouched to every model's YazdirBarkod; no length or
+        /// null check happens at this level, so validation, if any, is left to each driver.
+        /// </summary>
+        public int YazarKasaBarkodYaz(string Barcode)
+        {
+            bool HuginCheck = YKModel == YazarKasaModel.HuginFt202;
+            bool InterCheck = YKModel == YazarKasaModel.InterINPOS;
+            bool OlivettiDRANOTROCheck = YKModel == YazarKasaModel.OlivettiDRANOTRO990;
+            bool OlivettiMxCheck = YKModel == YazarKasaModel.OlivettiMx975;
+            bool ProfiloCheck = YKModel == YazarKasaModel.Profilo;
+            bool IngenicoCheck = YKModel == YazarKasaModel.IngenicoIDE280;
+            int responseCode;
+
+            if (HuginCheck)
+                responseCode = HuginKasa.YazdirBarkod(Barcode);
+            else if (InterCheck)
+                responseCode = InterKasa.YazdirBarkod(Barcode);
+            else if (OlivettiDRANOTROCheck)
+                responseCode = OlivettiDRANOTRO990.YazdirBarkod(Barcode);
+            else if (OlivettiMxCheck)
+                responseCode = OlivettiMx975.YazdirBarkod(Barcode);
+            else if (ProfiloCheck)
+                responseCode = Profilo.YazdirBarkod(Barcode);
+            else if (IngenicoCheck)
+                responseCode = IngenicoKasa.YazdirBarkod(Barcode);
+            else
+                responseCode = -1;
+            return responseCode;
+        }
+    }
+}
