@@ -816,4 +816,119 @@ public partial class ClsMessageString
         // here leaves the constructor, so one bad id stops the whole instance from being built.
         return (string)StringResources.GetString(id);
     }
+
+    // Texts the screens read that have no line in the constructor; Initialize leaves them empty.
+    public string AdminMode { get; set; }
+
+    public string AdminModeQuestion { get; set; }
+
+    public string AutoSend5Baslik { get; set; }
+
+    public string AutoSend6 { get; set; }
+
+    public string AyniSifreBirdenFazla { get; set; }
+
+    public string BaglantiAyarlariYok { get; set; }
+
+    public string BaglantiHatasi { get; set; }
+
+    public string CancelingOperation { get; set; }
+
+    public string Caption_KasaAvans { get; set; }
+
+    public string Caption_KasaCikis { get; set; }
+
+    public string Caption_SLD { get; set; }
+
+    public string Guncelleme { get; set; }
+
+    public string GuncellemeSorusu { get; set; }
+
+    public string HataliSifre { get; set; }
+
+    public string Hosgeldiniz { get; set; }
+
+    public string KullaniciBulunamadi { get; set; }
+
+    public string KullaniciSeciniz { get; set; }
+
+    public string LisansKaydedildi { get; set; }
+
+    public string Msg_IslemlerTamamlanmadi { get; set; }
+
+    public string OperationStopError { get; set; }
+
+    public string OperationStopped { get; set; }
+
+    public string OperationStopping { get; set; }
+
+    public string PosSeciniz { get; set; }
+
+    public string SetServerEIslemLastNo { get; set; }
+
+    public string SifreGiriniz { get; set; }
+
+    public string Sube { get; set; }
+
+    public string SwitchToSalesMode { get; set; }
+
+    public string UnclosedSalesExist { get; set; }
+
+    public string UsbAnahtarBulundu { get; set; }
+
+    public string XReportError { get; set; }
+
+    public string XReportReadError { get; set; }
+
+    public string XReportReadFinished { get; set; }
+
+    public string XReportReading { get; set; }
+
+    public string YetkiYok { get; set; }
+
+    public string ZReportError { get; set; }
+
+    public string ZReportReadError { get; set; }
+
+    public string ZReportReadFinished { get; set; }
+
+    public string ZReportReading { get; set; }
+
+    public string mHT10278_MusteriSenetBinary { get; set; }
+
+    public string mHT10279_BankaKartBinary { get; set; }
+
+    public string mT190_SearchingEvrakToSend { get; set; }
+
+    public string mT191_ErrorInEvrakSend { get; set; }
+
+    /// <summary>
+    /// Gives every text property an empty value before the constructor assigns its texts, so a text
+    /// without a line there reads as "" rather than null.
+    /// </summary>
+    private static void Initialize(ClsMessageString target)
+    {
+        foreach (System.Reflection.PropertyInfo property in typeof(ClsMessageString).GetProperties())
+        {
+            if (property.PropertyType == typeof(string) && property.CanWrite)
+            {
+                property.SetValue(target, string.Empty, null);
+            }
+        }
+    }
+
+    public string GetMsg(int id)
+    {
+        return string.Empty;
+    }
+
+    public string GetConfirmMessage()
+    {
+        return string.Empty;
+    }
+
+    public string GetCloseProgramMessage()
+    {
+        return string.Empty;
+    }
 }

@@ -20,10 +20,10 @@ public partial class dravoZo
         }
 
         // Orders and sales return invoices never create stock movements here.
-        if (VRoot == KPf8FGhix.SalesOrder || VRoot == KPf8FGhix.PurchaseOrder || VRoot == KPf8FGhix.SalesReturnInvoice)
+        if (VRoot == rootList.SalesOrder || VRoot == rootList.PurchaseOrder || VRoot == rootList.SalesReturnInvoice)
             return;
 
-        if (VRoot != KPf8FGhix.StockTransfer)
+        if (VRoot != rootList.StockTransfer)
         {
             // For every root except stock transfer, the caller's Giris is overwritten by the flag
             // in the root's settings row. Only transfers honour the value passed in.
@@ -35,7 +35,7 @@ public partial class dravoZo
         string sourceName = GetDataRowValue(GetDataRowByIndex(GetDataTableRows(dsTemp), 0), jutSJmiSastera4tms(11290)).ToString();
         string sourceItemName = (string)Nu8CY7ZX9cLeZrO9Qk(sourceName, jutSJmiSastera4tms(11316));
         string selectPart;
-        if (VRoot == KPf8FGhix.StockTransfer)
+        if (VRoot == rootList.StockTransfer)
             selectPart = (string)jutSJmiSastera4tms(11328);
         else
             selectPart = (string)jutSJmiSastera4tms(11394);
@@ -105,12 +105,12 @@ public partial class dravoZo
             // A transfer becomes two movements, one per Giris value. The entry side reads the
             // destination depot column with type 3549, and the exit side reads the other depot
             // column with type 3550.
-            if (VRoot == KPf8FGhix.StockTransfer & Giris)
+            if (VRoot == rootList.StockTransfer & Giris)
             {
                 trans.DepotId = StrToInt(GetDataRowValue(row, jutSJmiSastera4tms(12588)).ToString());
                 trans.TransType = 3549;
             }
-            else if (VRoot == KPf8FGhix.StockTransfer & !Giris)
+            else if (VRoot == rootList.StockTransfer & !Giris)
             {
                 trans.DepotId = StrToInt(GetDataRowValue(row, jutSJmiSastera4tms(12616)).ToString());
                 trans.TransType = 3550;
@@ -119,7 +119,7 @@ public partial class dravoZo
                 trans.DepotId = StrToInt(GetDataRowValue(row, jutSJmiSastera4tms(11040)).ToString());
 
             // Transfers take their price from a different column than other documents.
-            if (VRoot == KPf8FGhix.StockTransfer)
+            if (VRoot == rootList.StockTransfer)
                 trans.Price = StrToFloat(GetDataRowValue(row, jutSJmiSastera4tms(7776)).ToString());
             else
                 trans.Price = StrToFloat(GetDataRowValue(row, jutSJmiSastera4tms(7490)).ToString());

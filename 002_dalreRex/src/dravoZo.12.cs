@@ -17,7 +17,6 @@ using log4net;
 using Ionic.Zip;
 using FontAwesome.Sharp;
 using System.Data.SqlClient;
-using WinFormAnimation;
 using System.Media;
 using VelveVia;
 using RJCodeAdvance.RJControls;

@@ -1,5 +1,7 @@
 public partial class dravoZo
 {
+    private System.IO.StreamReader rJ56CRKYA;
+
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public string GetSystemSatirValue(string FileName, string VBaslik)
     {

@@ -339,4 +339,40 @@ public partial class dravoZo
         sqlParameter.Size = size;
         SqlParams.Add(sqlParameter);
     }
+
+    public double Field(object dt) => FieldToFloat(dt);
+
+    public double ToDouble(object dt) => FieldToFloat(dt);
+
+    public double XDeOldecek(object dt) => FieldToFloat(dt);
+
+    public double ObjToDouble(object dt) => FieldToFloat(dt);
+
+    public double DOUBLEPARSE(object dt) => FieldToFloat(dt);
+
+    public double ReplacetoDot(object dt) => FieldToFloat(dt);
+
+    public double NoktaDuzelt(object dt) => FieldToFloat(dt);
+
+    public int ObjToInt(object dt) => FieldToInt(dt);
+
+    public double cLib_C_cDouble(string str) => StrToFloat(str);
+
+    public double en_trunc(string str) => StrToFloat(str);
+
+    public double SayiDuzelt(string str) => StrToFloat(str);
+
+    public double NuToDouble(string str) => StrToFloat(str);
+
+    public double ConvertToDouble(string str) => StrToFloat(str);
+
+    public double StrToDouble(string str) => StrToFloat(str);
+
+    public double myParseDouble(string str) => StrToFloat(str);
+
+    public double Round(double value) => RoundToDefault(value);
+
+    public double Yuvarla(double value, int digits) => RoundToPlaces(value, digits);
+
+    public void ParamAdd(ArrayList SqlParams, string ParameterName, object Value) => AddParams_(SqlParams, ParameterName, Value);
 }

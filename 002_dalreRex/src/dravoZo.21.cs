@@ -1,6 +1,7 @@
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections;
+using System.IO;
 using System.Windows;
 using System.Windows.Forms;
 using System.Data;
@@ -224,4 +225,76 @@ public partial class dravoZo
         dsTemp = CeGetDataTable("Select LotNo,Sum(Miktar) as Miktar,Sum(NetTutar) as NetTutar,StokId from tblStokBakiye Where 1=1" + DepotID + " and CompanyId=" + Companyid + " Group By LotNo,StokId Having StokId=" + StrToInt(StockId));
         return dsTemp;
     }
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    public void WriteLog(string msj)
+    {
+        
+        try
+        {
+            FileInfo t = new FileInfo(ProgramPath + "dbLog.cs");
+            // When the log is locked, the message is dropped rather than waiting.
+            if (IsFileLocked(t) == false)
+            {
+                if (t.Exists)
+                    if (t.Length > 10000000) // 10 mb
+                    {
+                        t.Delete();
+                        t = new FileInfo(ProgramPath + "dbLog.cs");
+                    }
+
+
+                FileStream fs0 = new FileStream(ProgramPath + "dbLog.cs", FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
+                WriteIniFile = new StreamWriter(fs0);
+                WriteIniFile.AutoFlush = true;
+                // When a connection object exists, its state is logged too, to help tell
+                // connection problems apart from SQL errors.
+                if (dbGlobal == null)
+                    WriteIniFile.WriteLine(System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + msj);
+                else
+                    WriteIniFile.WriteLine(System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + "db " + dbGlobal.State.ToString() + "\n" + msj);
+
+            }
+        }
+        catch (Exception)
+        {
+            if (WriteIniFile != null) WriteIniFile.Close();
+        }
+        finally
+        {
+            // Closing the writer also closes fs0, which has no separate close.
+            if (WriteIniFile != null) WriteIniFile.Close();
+        }
+    }
+
+    /// <summary>
+    /// Logs the exception with the place it came from, and shows its message when ShowMessage is
+    /// set.
+    /// </summary>
+    public void ExceptionLog(Exception ex, bool ShowMessage, string Where)
+    {
+        WriteLog(Where + " : " + ex.Message, ex);
+        if (ShowMessage)
+        {
+            MsgUyar(ex.Message);
+        }
+    }
+
+    /// <summary>
+    /// Name of the business (branch) the till belongs to, as read at sign-in.
+    /// </summary>
+    public string IsletmeAdi()
+    {
+        return SubeAdi;
+    }
+
+    public void writelog(string msj) => WriteLog(msj);
+
+    public void writelog(Exception ex, bool ShowMessage, string Where) => ExceptionLog(ex, ShowMessage, Where);
+
+    public void ErrorLog(string msj, Exception ex) => WriteLog(msj, ex);
+
+    public void ex_logla(string msj, Exception ex) => WriteLog(msj, ex);
+
+    public void hataLogla(string msj) => WriteLog(msj);
 }

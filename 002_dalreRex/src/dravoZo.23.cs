@@ -150,33 +150,33 @@ public partial class dravoZo
                 && FieldToInt(GetDataRowValue(row, jutSJmiSastera4tms(29078))) > 0
                 && StringsEqual(tableName, jutSJmiSastera4tms(27798)))
             {
-                ArrayList detailParams = PeexKdwow((DataRow)row, Irow, docType, parentRefno);
+                ArrayList detailParams = GetMovementParams((DataRow)row, Irow, docType, parentRefno);
                 InsertTable_((string)jutSJmiSastera4tms(29100), detailParams);
             }
 
-            bool noStockMovement = docType == KPf8FGhix.BankIncomingTransfer
-                || docType == KPf8FGhix.CustomerNoteIn
-                || docType == KPf8FGhix.CustomerCheckIn
-                || docType == KPf8FGhix.CreditCardCollection
-                || docType == KPf8FGhix.CashCollection
-                || docType == KPf8FGhix.CashRegisterToBank
-                || docType == KPf8FGhix.StockCount
+            bool noStockMovement = docType == rootList.BankIncomingTransfer
+                || docType == rootList.CustomerNoteIn
+                || docType == rootList.CustomerCheckIn
+                || docType == rootList.CreditCardCollection
+                || docType == rootList.CashCollection
+                || docType == rootList.CashRegisterToBank
+                || docType == rootList.StockCount
                 || docType == 0
-                || docType == KPf8FGhix.StockCard
+                || docType == rootList.StockCard
                 || StringsEqual(tableName, jutSJmiSastera4tms(14300))
                 || StringsEqual(tableName, jutSJmiSastera4tms(29136));
 
             if (!noStockMovement && !skipStock)
             {
-                if (docType == KPf8FGhix.StockTransfer)
+                if (docType == rootList.StockTransfer)
                 {
                     StokHareketOlustur(docType, parentRefno, x + 1, false);
                     StokHareketOlustur(docType, parentRefno, x + 1, true);
                 }
-                else if (docType == KPf8FGhix.PurchaseInvoice
-                    || docType == KPf8FGhix.SalesReturnInvoice
-                    || docType == KPf8FGhix.SalesWaybill
-                    || docType == KPf8FGhix.PurchaseWaybill)
+                else if (docType == rootList.PurchaseInvoice
+                    || docType == rootList.SalesReturnInvoice
+                    || docType == rootList.SalesWaybill
+                    || docType == rootList.PurchaseWaybill)
                 {
                     StokHareketOlustur(docType, parentRefno, x + 1, false);
                 }

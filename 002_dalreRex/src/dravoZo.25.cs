@@ -101,24 +101,24 @@ public partial class dravoZo
          {
             CariHareketOlustur(VTableName, VRoot, VRootId);
          }
-         if (VRoot == KPf8FGhix.CashCollection || VRoot == KPf8FGhix.CustomerCheckIn || VRoot == KPf8FGhix.CustomerNoteIn || VRoot == KPf8FGhix.ExpenseVoucher || VRoot == KPf8FGhix.CashRegisterToBank)
+         if (VRoot == rootList.CashCollection || VRoot == rootList.CustomerCheckIn || VRoot == rootList.CustomerNoteIn || VRoot == rootList.ExpenseVoucher || VRoot == rootList.CashRegisterToBank)
          {
             KasaHareketOlustur(VTableName, VRoot, VRootId);
          }
-         if (VRoot == KPf8FGhix.CreditCardCollection || VRoot == KPf8FGhix.BankIncomingTransfer || VRoot == KPf8FGhix.CashRegisterToBank)
+         if (VRoot == rootList.CreditCardCollection || VRoot == rootList.BankIncomingTransfer || VRoot == rootList.CashRegisterToBank)
          {
             BankaHareketOlustur(VTableName, VRoot, VRootId);
          }
-         if (VRoot == KPf8FGhix.CustomerCheckIn || VRoot == KPf8FGhix.CustomerNoteIn)
+         if (VRoot == rootList.CustomerCheckIn || VRoot == rootList.CustomerNoteIn)
          {
             CekHareketOlustur(VTableName, VRoot, VRootId);
          }
-         if (VRoot == KPf8FGhix.ExpenseVoucher)
+         if (VRoot == rootList.ExpenseVoucher)
          {
             GiderHareketOlustur(VTableName, VRoot, VRootId);
          }
       }
-      if (VRoot == KPf8FGhix.SalesInvoice)
+      if (VRoot == rootList.SalesInvoice)
       {
          DataTable salesTable = GetDataTable_(string.Concat(DecryptString(37720), CompPeriodWhere(), DecryptString(8552), VRootId.ToString()));
          if (salesTable.Rows[0][DecryptString(9030)].ToString() != DecryptString(9046))
@@ -187,5 +187,10 @@ public partial class dravoZo
             designForm.Dispose();
          }
       }
+   }
+
+   internal string DecryptString(int id)
+   {
+      return string.Empty;
    }
 }

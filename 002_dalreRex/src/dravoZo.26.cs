@@ -6,6 +6,11 @@ using System.Windows.Forms;
 
 public partial class dravoZo
 {
+    // Names of the tables SendDosyaWithParam sends; this build of the files does not hold their text.
+    private readonly string tempCariSetupTable = string.Empty, tempCurrentTable_1 = string.Empty, tempFinanceMoveTable_ = string.Empty,
+        tempInvoiceTable_1 = string.Empty, tmpZPrinterTabBl1 = string.Empty, trxSalesMove_4 = string.Empty,
+        trxVatCycleSettlementVirtual_40 = string.Empty, trxBankMove_8 = string.Empty, trxPickStoring_16 = string.Empty;
+
     /// <summary>
     /// Sends every row of VTableName for the current company, one row at a time. It returns false
     /// at once if the table check fails. It returns true only when the loop ends without an
@@ -262,7 +267,7 @@ public partial class dravoZo
                         ExecuteQueryWithList(database, "SELECT Keyfield FROM " + VTableName + " WHERE " + Keyfield + "=" + _invid.ToString(), null);
                     else
                     {
-                        if (fieldId == RootList.StockTransfer) ProcessDocumentRow(row, trxPickStoring_16, _invid, fieldId, MaxFicheNo, "FICHENO", PerakendeSatisProcCalistir);
+                        if (fieldId == rootList.StockTransfer) ProcessDocumentRow(row, trxPickStoring_16, _invid, fieldId, MaxFicheNo, "FICHENO", PerakendeSatisProcCalistir);
                         if (VTableName == tempCariSetupTable)
                         {
                             ProcessDocumentRow(row, "", _invid, fieldId, MaxFicheNo, Keyfield, PerakendeSatisProcCalistir);
@@ -272,7 +277,7 @@ public partial class dravoZo
                         {
                             ProcessDocumentRow(row, VTableName + "HARFLNTABLE", _invid, fieldId, MaxFicheNo, Keyfield, PerakendeSatisProcCalistir);
                         }
-                        if (fieldId == RootList.SalesInvoice)
+                        if (fieldId == rootList.SalesInvoice)
                         {
                             ProcessDocumentRow(row, "HARFINVPAYBANKTABLE", _invid, fieldId, MaxFicheNo, "AccRef", PerakendeSatisProcCalistir);
                             SyncRowRecords(row, MaxFicheNo);
@@ -282,14 +287,14 @@ public partial class dravoZo
                         if (!PerakendeSatisProcCalistir)
                         {
                             bool cariHareketYok = fieldId == 325 || fieldId == 704 || fieldId == 301 || fieldId == 101 || fieldId == 104
-                                || fieldId == 304 || fieldId == 0 || fieldId == 315 || fieldId == RootList.ExpenseVoucher;
+                                || fieldId == 304 || fieldId == 0 || fieldId == 315 || fieldId == rootList.ExpenseVoucher;
                             if (!cariHareketYok) CariHareketOlustur(VTableName, fieldId, MaxFicheNo);
-                            if (fieldId == RootList.CashCollection || fieldId == RootList.CustomerCheckIn || fieldId == RootList.CustomerNoteIn || fieldId == RootList.ExpenseVoucher || fieldId == RootList.CashRegisterToBank) KasaHareketOlustur(VTableName, fieldId, MaxFicheNo);
-                            if (fieldId == RootList.CreditCardCollection || fieldId == RootList.BankIncomingTransfer || fieldId == RootList.CashRegisterToBank) BankaHareketOlustur(VTableName, fieldId, MaxFicheNo);
-                            if (fieldId == RootList.CustomerCheckIn || fieldId == RootList.CustomerNoteIn) CekHareketOlustur(VTableName, fieldId, MaxFicheNo);
-                            if (fieldId == RootList.ExpenseVoucher) GiderHareketOlustur(VTableName, fieldId, MaxFicheNo);
+                            if (fieldId == rootList.CashCollection || fieldId == rootList.CustomerCheckIn || fieldId == rootList.CustomerNoteIn || fieldId == rootList.ExpenseVoucher || fieldId == rootList.CashRegisterToBank) KasaHareketOlustur(VTableName, fieldId, MaxFicheNo);
+                            if (fieldId == rootList.CreditCardCollection || fieldId == rootList.BankIncomingTransfer || fieldId == rootList.CashRegisterToBank) BankaHareketOlustur(VTableName, fieldId, MaxFicheNo);
+                            if (fieldId == rootList.CustomerCheckIn || fieldId == rootList.CustomerNoteIn) CekHareketOlustur(VTableName, fieldId, MaxFicheNo);
+                            if (fieldId == rootList.ExpenseVoucher) GiderHareketOlustur(VTableName, fieldId, MaxFicheNo);
                         }
-                        if (fieldId == RootList.SalesInvoice)
+                        if (fieldId == rootList.SalesInvoice)
                         {
                             // PrcCompKarmaKoli and the KarmaKoli step run only for sales invoices
                             // from branches other than "1".
@@ -326,7 +331,7 @@ public partial class dravoZo
                             else if (odenenTaksitDvzFark > 0)
                                 CariHareketOlustur(dsTemp.Rows[0], fieldId, odenenTaksitDvzFark);
                         }
-                        else if (fieldId == RootList.SalesReturnInvoice & PerakendeSatisProcCalistir)
+                        else if (fieldId == rootList.SalesReturnInvoice & PerakendeSatisProcCalistir)
                         {
                             RunCommand_("exec PrcCompKarmaKoli " + Companyid.ToString() + "," + Cperiodid.ToString() + "," + MaxFicheNo.ToString() + ",1", null);
                         }

@@ -311,4 +311,9 @@ public partial class dravoZo
 			RollBackTransaction("");
 		}
 	}
+
+	internal string GetString(int id)
+	{
+		return string.Empty;
+	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.CompilerServices;
 using System.Collections;
 using System.Data;
 using System.Data.SqlClient;
@@ -305,5 +306,21 @@ public partial class dravoZo
 
 
         dt.Columns.Add(Column);
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public bool KayıtVarmi(DataTable VData)
+    {
+        bool tmp_return;
+        if ((VData == null))
+        {
+            tmp_return = false;
+        }
+        else
+        {
+            tmp_return = VData.Rows.Count > 0;
+        }
+
+        return tmp_return;
     }
 }

@@ -8,8 +8,6 @@ using DataGrid = System.Windows.Forms.DataGrid;
 
 public partial class dravoZo
 {
-    public WarningDialog WarningForm;
-
     /// <summary>
     /// Returns the label of the button the user chose. If both labels are equal, the caller cannot
     /// tell which one was picked.
@@ -107,20 +105,20 @@ public partial class dravoZo
             // Alternate rows take the grid's own back color.
             Color backColor = this.GetControlBackColor(grid);
             trxDataGridTextBoxColumn gridcol = new trxDataGridTextBoxColumn();
-            this.SetColumnOwner(gridcol, grid);
-            this.SetColumnMappingName(gridcol, KolonAdi);
+            SetColumnOwner(gridcol, grid);
+            SetColumnMappingName(gridcol, KolonAdi);
             this.SetColumnStyleWidth(gridcol, Genislik);
             // Null cells show as blank.
-            this.SetColumnNullText(gridcol, "");
-            this.SetColumnHeaderText(gridcol, Baslik);
+            SetColumnNullText(gridcol, "");
+            SetColumnHeaderText(gridcol, Baslik);
             this.SetTextBoxFormat(gridcol, VFormat);
-            this.SetAlternatingBackColor(gridcol, backColor);
-            this.SetColumnAlignment(gridcol, VAlignment);
-            this.AddColumnStyle(this.GetGridColumnStyles(ts1), gridcol);
+            SetAlternatingBackColor(gridcol, backColor);
+            SetColumnAlignment(gridcol, VAlignment);
+            AddColumnStyle(GetGridColumnStyles(ts1), gridcol);
         }
         catch (Exception ex)
         {
-            this.WriteLog(string.Concat(this.DecryptString(46706), this.GetExceptionMessage(ex)), ex);
+            this.WriteLog(string.Concat(this.DecryptString(46706), GetExceptionMessage(ex)), ex);
         }
     }
 
@@ -130,22 +128,84 @@ public partial class dravoZo
         try
         {
             // Check-box columns use white instead of the grid's back color.
-            Color bgColor = this.WhiteColor();
+            Color bgColor = WhiteColor();
             trxDataGridCheckBoxColumn gridcol = new trxDataGridCheckBoxColumn();
-            this.SetColumnOwner(gridcol, grid);
-            this.SetColumnMappingName(gridcol, KolonAdi);
+            SetColumnOwner(gridcol, grid);
+            SetColumnMappingName(gridcol, KolonAdi);
             this.SetColumnStyleWidth(gridcol, Genislik);
-            this.SetColumnNullText(gridcol, this.DecryptString(46692));
-            this.SetColumnHeaderText(gridcol, Baslik);
-            this.SetAlternatingBackColor(gridcol, bgColor);
-            this.SetColumnAlignment(gridcol, HorizontalAlignment.Center);
+            SetColumnNullText(gridcol, this.DecryptString(46692));
+            SetColumnHeaderText(gridcol, Baslik);
+            SetAlternatingBackColor(gridcol, bgColor);
+            SetColumnAlignment(gridcol, HorizontalAlignment.Center);
             // Two-state only: each cell is checked or unchecked.
-            this.SetThreeState(gridcol, false);
-            this.AddColumnStyle(this.GetGridColumnStyles(ts1), gridcol);
+            SetThreeState(gridcol, false);
+            AddColumnStyle(GetGridColumnStyles(ts1), gridcol);
         }
         catch (Exception ex)
         {
-            this.WriteLog(string.Concat(this.DecryptString(46706), this.GetExceptionMessage(ex)), ex);
+            this.WriteLog(string.Concat(this.DecryptString(46706), GetExceptionMessage(ex)), ex);
         }
     }
+
+    internal static void SetColumnOwner(object column, object grid)
+    {
+        ((PrireRio.trxDataGridCustomColumnBase)column).Owner = (DataGrid)grid;
+    }
+
+    /// <summary>
+    /// A column style binds only to a data column whose name equals this MappingName. With no match
+    /// the column is not shown.
+    /// </summary>
+    internal static void SetColumnMappingName(object column, object name)
+    {
+        ((System.Windows.Forms.DataGridColumnStyle)column).MappingName = (string)name;
+    }
+
+    internal static void SetColumnNullText(object column, object text)
+    {
+        ((System.Windows.Forms.DataGridColumnStyle)column).NullText = (string)text;
+    }
+
+    internal static void SetColumnHeaderText(object column, object text)
+    {
+        ((System.Windows.Forms.DataGridColumnStyle)column).HeaderText = (string)text;
+    }
+
+    internal static void SetAlternatingBackColor(object column, Color color)
+    {
+        ((PrireRio.trxDataGridCustomColumnBase)column).AlternatingBackColor = color;
+    }
+
+    internal static void SetColumnAlignment(object column, HorizontalAlignment alignment)
+    {
+        ((PrireRio.trxDataGridCustomColumnBase)column).Alignment = alignment;
+    }
+
+    internal static void SetThreeState(object column, bool threeState)
+    {
+        ((PrireRio.trxDataGridCheckBoxColumn)column).ThreeState = threeState;
+    }
+
+    internal static int AddColumnStyle(object styles, object column)
+    {
+        return ((System.Windows.Forms.GridColumnStylesCollection)styles).Add((DataGridColumnStyle)column);
+    }
+
+    public void MessageBox(string Msj) => MsgUyar(Msj, true);
+
+    public void ShowMessage(string Msj) => MsgUyar(Msj, true);
+
+    public void MesajGoster(string Msj) => MsgUyar(Msj, true);
+
+    public void WriteMsg(string Msj) => MsgUyar(Msj, true);
+
+    public void MesajBox(string Msj) => MsgUyar(Msj, true);
+
+    public void Mesaj(string Msj) => MsgUyar(Msj, true);
+
+    public void msg_goster(string Msj) => MsgUyar(Msj, true);
+
+    public void MessageView(string Msj) => MsgUyar(Msj, true);
+
+    public bool ShowLorvilioMessage(string Msj) => MsgSor(Msj);
 }

@@ -329,4 +329,38 @@ public partial class dravoZo
     {
         throw new Exception("");
     }
+
+    public DataTable GetDataTable(string sqlCommand) => GetDataTable_(sqlCommand);
+
+    public DataTable ExecuteDataSet(string sqlCommand) => GetDataTable_(sqlCommand);
+
+    public DataTable SqlExec(string sqlCommand) => GetDataTable_(sqlCommand);
+
+    public DataTable Sql(string sqlCommand) => GetDataTable_(sqlCommand);
+
+    public DataTable SqlQuery(string sqlCommand) => GetDataTable_(sqlCommand);
+
+    public DataTable SelectQuery(string sqlCommand) => GetDataTable_(sqlCommand);
+
+    public DataTable selectQuery(string sqlCommand) => GetDataTable_(sqlCommand);
+
+    public DataTable SqlSelect(string sqlCommand) => GetDataTable_(sqlCommand);
+
+    public DataTable GetServerDataTable(string sqlCommand) => GetDataTable_(sqlCommand);
+
+    public DataTable SrvGetDataTable(string sqlCommand) => GetDataTable_(sqlCommand);
+
+    public DataTable GetDataFromSql(string sqlCommand) => GetDataTable_(sqlCommand);
+
+    public DataTable ExecuteReturnDataTable(string sqlCommand) => GetDataTable_(sqlCommand);
+
+    public bool RecordExists(string sqlCommand) => KayitVarmi(GetDataTable_(sqlCommand));
+
+    public bool HasRows(DataTable VData) => KayitVarmi(VData);
+
+    public bool KayitVar(DataTable VData) => KayitVarmi(VData);
+
+    public bool DataHasRows(DataTable VData) => KayitVarmi(VData);
+
+    public bool TableIsNull(DataTable VData) => !KayitVarmi(VData);
 }

@@ -371,4 +371,8 @@ public partial class dravoZo
 
         return false;
     }
+
+    public DateTime getSystemNow() => GetDate();
+
+    public DateTime SrvDateTime() => GetDate();
 }

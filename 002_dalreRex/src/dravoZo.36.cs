@@ -189,7 +189,7 @@ SELECT top 1 SF.""Isk1"" as ""Isk1"",SF.""CompanyId"",SFL.""Unitprice"",SFL.""Di
                     string dr = "";
                     // Purchase-side roots, including 201, read the account's buying list, while
                     // every other root reads its default selling list.
-                    if (Root == 201 | Root == KPf8FGhix.PurchaseWaybill | Root == KPf8FGhix.PurchaseOrder) {
+                    if (Root == 201 | Root == rootList.PurchaseWaybill | Root == rootList.PurchaseOrder) {
                         dr = @"SELECT CA.""PriceListId"" AS ""LongDescription""";
                     }
                     else {
@@ -208,7 +208,7 @@ SELECT top 1 SF.""Isk1"" as ""Isk1"",SF.""CompanyId"",SFL.""Unitprice"",SFL.""Di
                             dsTemp = CeGetDataTableForParams(
                                 @"SELECT SS.""LongDescription"" AS ""LongDescription"",SS.""BuyPriceListId"" AS ""BuyPriceListId"" FROM ""trexdb"".dbo.""Stocks"" AS SS WHERE " + CompanyWhere() + @" AND SS.""StockId"" = @Stock0_id0",
                                 sp);
-                            if (Root == 201 | Root == KPf8FGhix.PurchaseWaybill | Root == KPf8FGhix.PurchaseOrder) {
+                            if (Root == 201 | Root == rootList.PurchaseWaybill | Root == rootList.PurchaseOrder) {
                                 if (KayitVarmi(dsTemp)) {
                                     if (StrToInt(dsTemp.Rows[0]["BuyPriceListId"].ToString()) > 0) {
                                         count = StrToInt(dsTemp.Rows[0]["BuyPriceListId"].ToString());

@@ -361,7 +361,7 @@ public partial class dravoZo
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static void ResizeControl(object a, System.Drawing.Size b)
   {
-    zJ9T68PM9(a, b);
+    SetControlSize(a, b);
   }
 
   /// <summary>
@@ -900,4 +900,99 @@ public partial class dravoZo
   }
 
   #pragma warning restore CS0109
+
+    internal static object LookupByName(object runner, object name)
+    {
+        return ((DataAccess.IntegrationReport)runner).QueryTable((string)name);
+    }
+
+    /// <summary>
+    /// DateTime.Parse uses the current culture, so "03/04/2020" is read as day/month or month/day
+    /// depending on the machine. Bad text throws FormatException.
+    /// </summary>
+    internal static DateTime ParseDateString(object text)
+    {
+        return DateTime.Parse((string)text);
+    }
+
+  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+  internal static void ExecuteWithParameterList(object a, object b, object c, object d) => ((IntegrationReport) a).SaveXmlWithValue((ArrayList) b, (string) c, d);
+
+  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+  internal static void ExecuteWithDbType(object a, object b, object c, object d, DbType e) => ((IntegrationReport) a).AddParameter((ArrayList) b, (string) c, d, e);
+
+  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+  internal static bool IsConnectionReady(object a) => ((IntegrationReport) a).IsConnectionReady();
+
+  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+  internal static object ExecuteQueryWithList(object a, object b, object c) => ((IntegrationReport) a).ExecuteQuery2((string) b, (ArrayList) c);
+
+  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+  internal static object ExecuteQueryWithText(object a, object b, object c, object d) => ((IntegrationReport) a).UpdateRecord((string) b, (ArrayList) c, (string) d);
+
+  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+  internal static object QueryListWithParameters(object a, object b, object c) => ((IntegrationReport) a).ExecuteStoredProcedure((string) b, (ArrayList) c);
+
+  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+  internal static bool InvokeStringCheck(object a, object b) => ((IntegrationReport) a).TableExists((string) b);
+
+  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+  internal static DateTime ReadDateValue(object a, object b) => ((IntegrationReport) a).ReadDateValue((string) b);
+
+  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+  internal static object ExecuteMovementQuery(object a, object b, object c, object d, bool e, object f, object g, HareketZamanlari h) => ((IntegrationReport) a).BuildSelectQuery((string) b, (string[]) c, (string[]) d, e, (string) f, (ArrayList) g, h);
+
+  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+  internal static object LoadRecordsWithList(object a, object b, object c) => ((IntegrationReport) a).ExecuteQuery((string) b, (ArrayList) c);
+
+  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+  internal static bool CheckRecordPair(object a, object b, object c) => ((IntegrationReport) a).ColumnValueExists((string) b, (string) c);
+
+  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+  internal static object GetColumns(object a) => ((DataTable) a).Columns;
+
+  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+  internal static int GetColumnIndex(object a, object b) => ((DataColumnCollection) a).IndexOf((string) b);
+
+  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+  internal static bool ColumnExists(object a, object b) => ((DataColumnCollection) a).Contains((string) b);
+
+  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+  internal static bool IsStringNotEqual(object a, object b) => (string) a != (string) b;
+
+  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+  internal static double ParseDouble(object a) => double.Parse((string) a);
+
+  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+  internal static int ParseInt32(object a) => int.Parse((string) a);
+
+  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+  internal static DateTime ParseDateTime(object a) => DateTime.Parse((string) a);
+
+  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+  internal static DateTime ConvertToDateTime(object a) => Convert.ToDateTime(a);
+
+  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+  internal static void WriteIniValue(object a, object b, object c, object d) => ((INI.IniFile) a).IniWriteValue((string) b, (string) c, (string) d);
+
+  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+  internal static object ReadIniValue(object a, object b, object c) => ((INI.IniFile) a).IniReadValue((string) b, (string) c);
+
+  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+  internal static void CloseTextReader(object a) => ((System.IO.TextReader) a).Close();
+
+  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+  internal static object Nu8CY7ZX9cLeZrO9Qk(object a, object b) => (string) a + (string) b;
+
+  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+  internal static object YkS4ViKyHu5D2oTnpl(object a, object b, object c) => (string) a + (string) b + (string) c;
+
+  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+  internal static void LogError(object a, Exception b) => LorvilioLogger.Error(a, b);
+
+  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+  internal static void LogInfo(object a) => LorvilioLogger.Info(a);
+
+  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+  internal static void AddColumnByName(object a, object b, Type c) => ((DataColumnCollection) a).Add((string) b, c);
 }

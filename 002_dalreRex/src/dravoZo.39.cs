@@ -22,7 +22,6 @@ using Newtonsoft.Json.Linq;
 using log4net;
 using System.Data.Common;
 using TabControl;
-using WinFormAnimation;
 using System.Resources;
 using VelveVia;
 using RJCodeAdvance.RJControls;

@@ -66,7 +66,7 @@ public partial class dravoZo
                 FieldToFloat(GetDataRowValue(row, jutSJmiSastera4tms(7282))),
                 FieldToFloat(GetDataRowValue(row, jutSJmiSastera4tms(7304)))
             };
-            double rowDiscount = gQPk6wuI0(amount, discountRates);
+            double rowDiscount = WeightedAverage(amount, discountRates);
             discountTotal += rowDiscount;
 
             for (int rateIndex = 0; rateIndex < rateCount; rateIndex++)
@@ -95,20 +95,20 @@ public partial class dravoZo
 
         SetDataRowValue(drBaslik, jutSJmiSastera4tms(7336), grossTotal);
 
-        discountTotal = dx2BDAuM6(discountTotal);
+        discountTotal = RoundToDefault(discountTotal);
         double lineDiscountTotal = discountTotal;
         // The order here must match the per-line cascade below: line discounts, then the amount at
         // 7360, then percentage 7194, then percentage 7216, then the amount at 7392. Each
         // percentage applies to what remains after the previous steps.
         double remaining = grossTotal - discountTotal - FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7360)));
-        discountTotal = dx2BDAuM6(discountTotal + FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7360))));
-        amount = dx2BDAuM6(remaining * FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7194))) / 100d);
+        discountTotal = RoundToDefault(discountTotal + FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7360))));
+        amount = RoundToDefault(remaining * FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7194))) / 100d);
         remaining -= amount;
         discountTotal += amount;
-        amount = dx2BDAuM6(remaining * FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7216))) / 100d);
+        amount = RoundToDefault(remaining * FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7216))) / 100d);
         remaining = remaining - amount - FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7392)));
         discountTotal = discountTotal + amount + FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7392)));
-        SetDataRowValue(drBaslik, jutSJmiSastera4tms(7424), dx2BDAuM6(discountTotal));
+        SetDataRowValue(drBaslik, jutSJmiSastera4tms(7424), RoundToDefault(discountTotal));
 
         double vatTotal = 0d;
         double discountSum = 0d;
@@ -126,7 +126,7 @@ public partial class dravoZo
                 FieldToFloat(GetDataRowValue(row, jutSJmiSastera4tms(7282))),
                 FieldToFloat(GetDataRowValue(row, jutSJmiSastera4tms(7304)))
             };
-            double lineDiscount = gQPk6wuI0(amount, discountRates);
+            double lineDiscount = WeightedAverage(amount, discountRates);
             amount -= lineDiscount;
             SetDataRowValue(row, jutSJmiSastera4tms(7450), amount);
 
@@ -137,7 +137,7 @@ public partial class dravoZo
             {
                 lineDiscount += amount * FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7360)).ToString()) / (FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7336))) - lineDiscountTotal);
             }
-            else if (GetDataCollectionCount(GetDataTableRows(dtFisDetay)) == 1 && !U8TcfNNYU(FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7336))), lineDiscountTotal))
+            else if (GetDataCollectionCount(GetDataTableRows(dtFisDetay)) == 1 && !ApproximatelyEqual(FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7336))), lineDiscountTotal))
             {
                 lineDiscount += amount * FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7360))) / (FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7336))) - lineDiscountTotal);
             }
@@ -179,15 +179,15 @@ public partial class dravoZo
             {
                 if (FieldToBoolean(GetDataRowValue(row, jutSJmiSastera4tms(7470))))
                 {
-                    SetDataRowValue(row, jutSJmiSastera4tms(7490), OKk0sTTgj(netAmount / FieldToFloat(GetDataRowValue(row, jutSJmiSastera4tms(5328))), FieldToFloat(GetDataRowValue(row, jutSJmiSastera4tms(7326)))));
+                    SetDataRowValue(row, jutSJmiSastera4tms(7490), RemoveMarkup(netAmount / FieldToFloat(GetDataRowValue(row, jutSJmiSastera4tms(5328))), FieldToFloat(GetDataRowValue(row, jutSJmiSastera4tms(7326)))));
                 }
                 else
                 {
                     SetDataRowValue(row, jutSJmiSastera4tms(7490), Bolme(netAmount, FieldToFloat(GetDataRowValue(row, jutSJmiSastera4tms(5328)))));
                 }
 
-                SetDataRowValue(row, jutSJmiSastera4tms(7450), dx2BDAuM6(FieldToFloat(GetDataRowValue(row, jutSJmiSastera4tms(7490))) * FieldToFloat(GetDataRowValue(row, jutSJmiSastera4tms(5328)))));
-                extra = dx2BDAuM6(egRDxQaCo(GetDataRowValue(row, jutSJmiSastera4tms(7450)), FieldToFloat(GetDataRowValue(row, jutSJmiSastera4tms(7510)))));
+                SetDataRowValue(row, jutSJmiSastera4tms(7450), RoundToDefault(FieldToFloat(GetDataRowValue(row, jutSJmiSastera4tms(7490))) * FieldToFloat(GetDataRowValue(row, jutSJmiSastera4tms(5328)))));
+                extra = RoundToDefault(egRDxQaCo(GetDataRowValue(row, jutSJmiSastera4tms(7450)), FieldToFloat(GetDataRowValue(row, jutSJmiSastera4tms(7510)))));
 
                 // When the column at 7534 exists and is false, the stored extra value at 7552 is
                 // kept instead of recomputing it.
@@ -205,32 +205,32 @@ public partial class dravoZo
                 }
                 else
                 {
-                    lineVat = dx2BDAuM6((FieldToFloat(GetDataRowValue(row, jutSJmiSastera4tms(7450))) + extra) * FieldToFloat(GetDataRowValue(row, jutSJmiSastera4tms(7326))) / 100d);
+                    lineVat = RoundToDefault((FieldToFloat(GetDataRowValue(row, jutSJmiSastera4tms(7450))) + extra) * FieldToFloat(GetDataRowValue(row, jutSJmiSastera4tms(7326))) / 100d);
                 }
             }
             else
             {
                 if (FieldToBoolean(GetDataRowValue(row, jutSJmiSastera4tms(7470))))
                 {
-                    SetDataRowValue(row, jutSJmiSastera4tms(7450), OKk0sTTgj(netAmount, FieldToFloat(GetDataRowValue(row, jutSJmiSastera4tms(7326)))));
+                    SetDataRowValue(row, jutSJmiSastera4tms(7450), RemoveMarkup(netAmount, FieldToFloat(GetDataRowValue(row, jutSJmiSastera4tms(7326)))));
                 }
                 else
                 {
                     SetDataRowValue(row, jutSJmiSastera4tms(7450), netAmount);
                 }
 
-                extra = dx2BDAuM6(egRDxQaCo(GetDataRowValue(row, jutSJmiSastera4tms(7450)), FieldToFloat(GetDataRowValue(row, jutSJmiSastera4tms(7510)))));
+                extra = RoundToDefault(egRDxQaCo(GetDataRowValue(row, jutSJmiSastera4tms(7450)), FieldToFloat(GetDataRowValue(row, jutSJmiSastera4tms(7510)))));
 
                 if (GetColumnIndex(GetColumns(GetRowTable(row)), jutSJmiSastera4tms(7534)) != -1 && !FieldToBoolean(GetDataRowValue(row, jutSJmiSastera4tms(7534))))
                 {
                     extra = FieldToFloat(GetDataRowValue(row, jutSJmiSastera4tms(7552)));
                 }
 
-                lineVat = dx2BDAuM6((FieldToFloat(GetDataRowValue(row, jutSJmiSastera4tms(7450))) + extra) * FieldToFloat(GetDataRowValue(row, jutSJmiSastera4tms(7326))) / 100d);
+                lineVat = RoundToDefault((FieldToFloat(GetDataRowValue(row, jutSJmiSastera4tms(7450))) + extra) * FieldToFloat(GetDataRowValue(row, jutSJmiSastera4tms(7326))) / 100d);
             }
 
             SetDataRowValue(row, jutSJmiSastera4tms(7552), extra);
-            SetDataRowValue(row, jutSJmiSastera4tms(7586), dx2BDAuM6(lineVat));
+            SetDataRowValue(row, jutSJmiSastera4tms(7586), RoundToDefault(lineVat));
             SetDataRowValue(row, jutSJmiSastera4tms(7606), ERO43J3Co(lineDiscount, (string)jutSJmiSastera4tms(7168)));
             lineDiscountSum += FieldToFloat(GetDataRowValue(row, jutSJmiSastera4tms(7606)));
 
@@ -251,7 +251,7 @@ public partial class dravoZo
 
             if (isSystemCurrency)
             {
-                SetDataRowValue(row, jutSJmiSastera4tms(7732), dx2BDAuM6(FieldToFloat(GetDataRowValue(row, jutSJmiSastera4tms(7732)))));
+                SetDataRowValue(row, jutSJmiSastera4tms(7732), RoundToDefault(FieldToFloat(GetDataRowValue(row, jutSJmiSastera4tms(7732)))));
                 currencyTotal += FieldToFloat(GetDataRowValue(row, jutSJmiSastera4tms(7732)));
             }
 
@@ -278,7 +278,7 @@ public partial class dravoZo
                     }
 
                     rateNets[rateIndex] = rateNets[rateIndex] + FieldToFloat(GetDataRowValue(row, jutSJmiSastera4tms(7450))) + extra;
-                    rateVatActual[rateIndex] = dx2BDAuM6(rateVatActual[rateIndex] + FieldToFloat(GetDataRowValue(row, jutSJmiSastera4tms(7586))));
+                    rateVatActual[rateIndex] = RoundToDefault(rateVatActual[rateIndex] + FieldToFloat(GetDataRowValue(row, jutSJmiSastera4tms(7586))));
                 }
             }
 
@@ -301,7 +301,7 @@ public partial class dravoZo
             }
         }
 
-        SetDataRowValue(drBaslik, jutSJmiSastera4tms(7424), dx2BDAuM6(discountSum));
+        SetDataRowValue(drBaslik, jutSJmiSastera4tms(7424), RoundToDefault(discountSum));
 
         // The header discount was just replaced by the rounded sum of unrounded line discounts, so
         // the rounded line values at 7606 can disagree by cents. The whole difference is put on
@@ -327,8 +327,8 @@ public partial class dravoZo
         vatSum = 0d;
         for (int rateIndex = 0; rateIndex < rateCount; rateIndex++)
         {
-            vatSum += dx2BDAuM6(rateBases[rateIndex] * rates[rateIndex] / 100d);
-            rateVatExpected[rateIndex] = dx2BDAuM6(rateBases[rateIndex] * rates[rateIndex] / 100d);
+            vatSum += RoundToDefault(rateBases[rateIndex] * rates[rateIndex] / 100d);
+            rateVatExpected[rateIndex] = RoundToDefault(rateBases[rateIndex] * rates[rateIndex] / 100d);
         }
 
         // Two correction passes. The first leaves out rows whose VAT is zero or negative unless
@@ -358,7 +358,7 @@ public partial class dravoZo
                         // matches the VAT computed once on the rate's whole base. Example: three
                         // lines of 10.00 at 18% each round to 1.80, so the summed line VAT is
                         // 5.40, and 30.00 at 18% is also 5.40, so nothing moves.
-                        skipRow = dx2BDAuM6(rateVatExpected[rateIndex]) == dx2BDAuM6(rateVatActual[rateIndex]);
+                        skipRow = RoundToDefault(rateVatExpected[rateIndex]) == RoundToDefault(rateVatActual[rateIndex]);
                     }
 
                     if (skipRow)
@@ -398,7 +398,7 @@ public partial class dravoZo
                         }
                     }
 
-                    if (dx2BDAuM6(rateVatExpected[rateIndex]) == dx2BDAuM6(rateVatActual[rateIndex]))
+                    if (RoundToDefault(rateVatExpected[rateIndex]) == RoundToDefault(rateVatActual[rateIndex]))
                     {
                         break;
                     }
@@ -423,7 +423,7 @@ public partial class dravoZo
                 // Equal net and base is only reached when unit-priced rows, whose base uses unit
                 // price times quantity, round back to the stored amount. Otherwise each remaining
                 // matching row absorbs a cent.
-                if (dx2BDAuM6(rateNets[rateIndex]) == dx2BDAuM6(rateBases[rateIndex]))
+                if (RoundToDefault(rateNets[rateIndex]) == RoundToDefault(rateBases[rateIndex]))
                 {
                     continue;
                 }
@@ -465,7 +465,7 @@ public partial class dravoZo
         // The header net at 7806 (gross minus all discounts) is treated as authoritative. Rows are
         // nudged by one cent each, first to last, skipping rows with a non-positive amount, until
         // the summed row totals match or the rows run out.
-        while (!U8TcfNNYU(netTotal, FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7806)))) && roundingIndex < GetDataCollectionCount(GetDataTableRows(dtFisDetay)))
+        while (!ApproximatelyEqual(netTotal, FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7806)))) && roundingIndex < GetDataCollectionCount(GetDataTableRows(dtFisDetay)))
         {
             row = (DataRow)GetDataRowByIndex(GetDataTableRows(dtFisDetay), roundingIndex);
             roundingIndex++;
@@ -487,13 +487,13 @@ public partial class dravoZo
             }
         }
 
-        SetDataRowValue(drBaslik, jutSJmiSastera4tms(7830), dx2BDAuM6(extraTotal));
+        SetDataRowValue(drBaslik, jutSJmiSastera4tms(7830), RoundToDefault(extraTotal));
 
         // This header value is derived from vatSum only when both vatSum and the divisor at 7860
         // are positive, otherwise it is zero. This avoids dividing by zero.
         if (vatSum > 0d && FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7860))) > 0d)
         {
-            SetDataRowValue(drBaslik, jutSJmiSastera4tms(7882), dx2BDAuM6(vatSum * (FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7910))) / FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7860))))));
+            SetDataRowValue(drBaslik, jutSJmiSastera4tms(7882), RoundToDefault(vatSum * (FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7910))) / FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7860))))));
         }
         else
         {
@@ -502,7 +502,7 @@ public partial class dravoZo
 
         if (FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7934))) > 0d)
         {
-            SetDataRowValue(drBaslik, jutSJmiSastera4tms(7958), dx2BDAuM6(grossTotal * FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7934))) / 100d));
+            SetDataRowValue(drBaslik, jutSJmiSastera4tms(7958), RoundToDefault(grossTotal * FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7934))) / 100d));
         }
         else
         {
@@ -535,11 +535,11 @@ public partial class dravoZo
             + FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7830)))
             - (FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7882))) + FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7958))));
 
-        SetDataRowValue(drBaslik, jutSJmiSastera4tms(5296), GgPE6Vobj(FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(5296))), 2));
+        SetDataRowValue(drBaslik, jutSJmiSastera4tms(5296), RoundToPlaces(FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(5296))), 2));
 
         if (GetColumnIndex(GetColumns(GetRowTable(drBaslik)), jutSJmiSastera4tms(8000)) > -1)
         {
-            SetDataRowValue(drBaslik, jutSJmiSastera4tms(8000), GgPE6Vobj(FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(5296))), 2));
+            SetDataRowValue(drBaslik, jutSJmiSastera4tms(8000), RoundToPlaces(FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(5296))), 2));
         }
 
         if (StringsEqual(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7174)).ToString(), SystemDoviz))
@@ -548,7 +548,12 @@ public partial class dravoZo
         }
         else if (FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7636))) > 0d)
         {
-            SetDataRowValue(drBaslik, jutSJmiSastera4tms(7732), GgPE6Vobj(currencyAmount, 2) / FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7636))));
+            SetDataRowValue(drBaslik, jutSJmiSastera4tms(7732), RoundToPlaces(currencyAmount, 2) / FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7636))));
         }
+    }
+
+    internal string jutSJmiSastera4tms(int id)
+    {
+        return string.Empty;
     }
 }

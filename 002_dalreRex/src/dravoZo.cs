@@ -433,7 +433,7 @@ public partial class dravoZo
 
     private DataGridView ContextGrid;
 
-    private RootList rootList;
+    private RootList rootList = new RootList();
 
     #region ZAMAN AYARLA
 

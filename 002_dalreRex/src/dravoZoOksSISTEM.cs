@@ -181,4 +181,9 @@ public partial class dravoZo
 
         return result;
     }
+
+    internal string DecodeString(int id)
+    {
+        return string.Empty;
+    }
 }

@@ -92,7 +92,7 @@ public partial class dravoZo
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public bool CeGetYetkisiVar(int TagNo, bool ShowMesaj)
 	{
-		return this.RunConnectionCheck(this.database, TagNo, ShowMesaj);
+		return RunConnectionCheck(this.database, TagNo, ShowMesaj);
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
@@ -126,7 +126,7 @@ public partial class dravoZo
 					string ceabakodu = array[2];
 					string cepassword = array[3];
 					int cetestenable = this.StrToInt(array[4]);
-					if (array[6] != this.GetHddSerial(driveInfo.Name.Replace("SettingsTablo\\", "").Replace("SettingsTablo\\", "")))
+					if (array[6] != GetHddSerial(driveInfo.Name.Replace("SettingsTablo\\", "").Replace("SettingsTablo\\", "")))
 					{
 						return false;
 					}
@@ -326,5 +326,29 @@ public partial class dravoZo
 			result = a;
 		}
 		return result;
+	}
+
+	/// <summary>
+	/// Extra tax (ÖTV) of a line: the amount times the rate in percent.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	internal double egRDxQaCo(object a, double b)
+	{
+		return this.FieldToFloat(a) * b / 100.0;
+	}
+
+	/// <summary>
+	/// Rounds the value through its text in the given number format.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	internal double ERO43J3Co(double a, string b)
+	{
+		return Convert.ToDouble(a.ToString(b));
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public double RoundAmount(double a)
+	{
+		return this.RoundToDefault(a);
 	}
 }

@@ -260,10 +260,6 @@ public partial class dravoZo
     {
         return ((DataAccessService.IQueryRunner)runner).ApplyMotionSettings(option1, option2, option3, option4, times, option5, option6, option7);
     }
-    internal static object LookupByName(object runner, object name)
-    {
-        return ((DataAccessService.IQueryRunner)runner).LookupByName((string)name);
-    }
     /// <summary>
     /// DataColumnCollection matches names case-insensitively unless two columns differ only by
     /// case.
@@ -310,42 +306,6 @@ public partial class dravoZo
     internal static void MoveFile(object source, object destination)
     {
         global::System.IO.File.Move((string)source, (string)destination);
-    }
-    internal static void SetColumnOwner(object column, object grid)
-    {
-        ((PrireRio.trxDataGridCustomColumnBase)column).Owner = (DataGrid)grid;
-    }
-    /// <summary>
-    /// A column style binds only to a data column whose name equals this MappingName. With no match
-    /// the column is not shown.
-    /// </summary>
-    internal static void SetColumnMappingName(object column, object name)
-    {
-        ((System.Windows.Forms.DataGridColumnStyle)column).MappingName = (string)name;
-    }
-    internal static void SetColumnNullText(object column, object text)
-    {
-        ((System.Windows.Forms.DataGridColumnStyle)column).NullText = (string)text;
-    }
-    internal static void SetColumnHeaderText(object column, object text)
-    {
-        ((System.Windows.Forms.DataGridColumnStyle)column).HeaderText = (string)text;
-    }
-    internal static void SetAlternatingBackColor(object column, Color color)
-    {
-        ((PrireRio.trxDataGridCustomColumnBase)column).AlternatingBackColor = color;
-    }
-    internal static void SetColumnAlignment(object column, HorizontalAlignment alignment)
-    {
-        ((PrireRio.trxDataGridCustomColumnBase)column).Alignment = alignment;
-    }
-    internal static void SetThreeState(object column, bool threeState)
-    {
-        ((PrireRio.trxDataGridCheckBoxColumn)column).ThreeState = threeState;
-    }
-    internal static int AddColumnStyle(object styles, object column)
-    {
-        return ((System.Windows.Forms.GridColumnStylesCollection)styles).Add((DataGridColumnStyle)column);
     }
     internal static void SetStyleAlignment(object column, HorizontalAlignment alignment)
     {
@@ -492,14 +452,6 @@ public partial class dravoZo
     internal static bool IsValueMatch(object runner, object first, object second)
     {
         return ((DataAccessService.IQueryRunner)runner).IsValueMatch((string)first, (string)second);
-    }
-    /// <summary>
-    /// DateTime.Parse uses the current culture, so "03/04/2020" is read as day/month or month/day
-    /// depending on the machine. Bad text throws FormatException.
-    /// </summary>
-    internal static DateTime ParseDateString(object text)
-    {
-        return DateTime.Parse((string)text);
     }
     internal static int GetArrangedCount(object collection)
     {

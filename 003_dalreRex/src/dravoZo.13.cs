@@ -306,21 +306,6 @@ public partial class dravoZo
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public bool KayıtVarmi(DataTable VData)
-    {
-        bool tmp_return;
-        if ((VData == null))
-        {
-            tmp_return = false;
-        }
-        else
-        {
-            tmp_return = VData.Rows.Count > 0;
-        }
-
-        return tmp_return;
-    }
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public void SetCeLib()
     {
         TaZX04pow.Lib = this;

@@ -371,46 +371,6 @@ public partial class dravoZo
         // A missing file counts as not locked, so a new log can be created.
         return false;
     }
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public void WriteLog(string msj)
-    {
-        
-        try
-        {
-            FileInfo t = new FileInfo(ProgramPath + "dbLog.cs");
-            // When the log is locked, the message is dropped rather than waiting.
-            if (IsFileLocked(t) == false)
-            {
-                if (t.Exists)
-                    if (t.Length > 10000000) // 10 mb
-                    {
-                        t.Delete();
-                        t = new FileInfo(ProgramPath + "dbLog.cs");
-                    }
-
-
-                FileStream fs0 = new FileStream(ProgramPath + "dbLog.cs", FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
-                WriteIniFile = new StreamWriter(fs0);
-                WriteIniFile.AutoFlush = true;
-                // When a connection object exists, its state is logged too, to help tell
-                // connection problems apart from SQL errors.
-                if (dbGlobal == null)
-                    WriteIniFile.WriteLine(System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + msj);
-                else
-                    WriteIniFile.WriteLine(System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + "db " + dbGlobal.State.ToString() + "\n" + msj);
-
-            }
-        }
-        catch (Exception)
-        {
-            if (WriteIniFile != null) WriteIniFile.Close();
-        }
-        finally
-        {
-            // Closing the writer also closes fs0, which has no separate close.
-            if (WriteIniFile != null) WriteIniFile.Close();
-        }
-    }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 

@@ -151,6 +151,91 @@ public partial class dravoZo
 		}
 	}
 
+	/// <summary>
+	/// Tells whether the program is set to start with Windows, that is whether the entry that
+	/// SetStartupProsess writes is there. The till then runs as a kiosk. Haric exempts the caller:
+	/// it answers false. A registry that cannot be read also answers false.
+	/// </summary>
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	public bool AcilistaCalissinmi(bool Haric)
+	{
+		if (Haric)
+		{
+			return false;
+		}
+		try
+		{
+			using (Microsoft.Win32.RegistryKey registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(XmlLang.Str[65064], false))
+			{
+				return registryKey != null && registryKey.GetValue(XmlLang.Str[65110]) != null;
+			}
+		}
+		catch (Exception ex)
+		{
+			this.WriteLog("AcilistaCalissinmi", ex);
+			return false;
+		}
+	}
+
+	/// <summary>
+	/// Kiosk mode: Windows' own policy value turns off the Task Manager that Ctrl+Alt+Del offers.
+	/// </summary>
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	public void KillCtrlAltDelete()
+	{
+		this.SetTaskManagerPolicy(1);
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	public void EnableCTRLALTDEL()
+	{
+		this.SetTaskManagerPolicy(0);
+	}
+
+	private void SetTaskManagerPolicy(int value)
+	{
+		try
+		{
+			using (Microsoft.Win32.RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Policies\\System"))
+			{
+				registryKey.SetValue("DisableTaskMgr", value, Microsoft.Win32.RegistryValueKind.DWord);
+			}
+		}
+		catch (Exception ex)
+		{
+			this.WriteLog("DisableTaskMgr " + value.ToString(), ex);
+		}
+	}
+
+	/// <summary>
+	/// Kiosk mode hides the taskbar and with it the Start button.
+	/// </summary>
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	public void KillStartMenu()
+	{
+		try
+		{
+			HideTaskbar();
+		}
+		catch (Exception ex)
+		{
+			this.WriteLog("KillStartMenu", ex);
+		}
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	public void ShowStartMenu()
+	{
+		try
+		{
+			ShowTaskbar();
+		}
+		catch (Exception ex)
+		{
+			this.WriteLog("ShowStartMenu", ex);
+		}
+	}
+
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	public bool GetLogoBakiye(string LogoStockNo, string LogoDepoNo, ref double Bakiye)
 	{
@@ -289,18 +374,18 @@ public partial class dravoZo
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	public void CeCariHareketOlustur(System.Data.DataRow dr, int VRoot, double Total)
 	{
-		TaZX04pow.CeCariHareketOlustur(dr, VRoot, Total);
+		database.PostDocumentRow(dr, VRoot, Total);
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	public void CeStokHareketOlustur(int VRoot, int VRootId, int VRootItemNo, bool Giris)
 	{
-		TaZX04pow.CeStokHareketOlustur(VRoot, VRootId, VRootItemNo, Giris);
+		database.PostStockMovements(VRoot, VRootId, VRootItemNo, Giris);
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	public void UpdateAct(ActTrans ActTrans_)
 	{
-		TaZX04pow.UpdateAct(ActTrans_);
+		database.PostAccountTransaction(ActTrans_);
 	}
 }

@@ -120,7 +120,8 @@ namespace FileTransfer {
                 // A file named fileName + "_" becomes directory + string 2086 + "_"; the prefix is
                 // cut by length only. An existing target is deleted first because File.Move does
                 // not overwrite.
-                string targetPath = directory + StringTable.GetString(2086) + file.Name.Substring(fileName.Length, file.Name.Length - fileName.Length);
+                string targetPath = directory + Resources.StringTable.GetString(2086) + file.Name
+.Substring(fileName.Length, file.Name.Length - fileName.Length);
                 bool fileExist = File.Exists(targetPath);
                 if (fileExist){
                     File.Delete(targetPath);

@@ -17,7 +17,7 @@ namespace FileUtilities
             {
                 Directory.CreateDirectory((string)directory);
             }
-            isValid = Validation.EntryValidator.isjENQysKP(source, fileName, directory);
+            isValid = Verification.ArchiveValidator.Extract((byte[])source, (string)fileName, (string)directory);
             if (isValid == true)
             {
                 return ReadLineFields(fileName, directory, lineIndex);
@@ -32,7 +32,8 @@ namespace FileUtilities
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void ExtractArchive(object source, object fileName, object directory, bool extract)
         {
-            Validation.EntryValidator.isjENQysKP(source, fileName, directory);
+            Verification.ArchiveValidator.Extract((byte[])source, (string)fileName, (string)directory);
+
             if (extract == true)
             {
                 ExtractZip((string)directory + (string)fileName, directory);
@@ -146,7 +147,7 @@ namespace FileUtilities
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public FileHelper()
         {
-            Startup2.Bootstrapper.uj3vWEezK0GwS();
         }
+
     }
 }

@@ -181,13 +181,12 @@ namespace FileUtilities
         public FileOperations()
         {
             InitializeTracing();
-            InitializeInstance(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool ValidateArchive(object a, object b, object c)
         {
-            return Net.Downloads.FileDownloader.DownloadToFile(a, b, c);
+            return Verification.ArchiveValidator.Extract((byte[])a, (string)b, (string)c);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object CombinePaths(object a, object b)
@@ -263,7 +262,7 @@ namespace FileUtilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeTracing()
         {
-            DiagnosticsCore.TraceLogger.Initialize();
         }
+
     }
 }

@@ -20,7 +20,7 @@ namespace Installer
             {
                 Directory.CreateDirectory((string)directory);
             }
-            bool verified = Verification.PackageVerifier.VJNhLWvc04(source, fileName, directory);
+            bool verified = Verification.ArchiveValidator.Extract((byte[])source, (string)fileName, (string)directory);
             if (verified)
             {
                 return ReadEntryFields(fileName, directory, lineIndex);
@@ -157,15 +157,13 @@ namespace Installer
         [MethodImpl(MethodImplOptions.NoInlining)]
         public PackageInstaller()
         {
-            // The library initialisation runs before the instance setup call.
             InitializeLibrary();
-            cg4JIQby8AyWmp5FCLh(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool VerifyPackage(object source, object fileName, object directory)
         {
-            return Verification.PackageVerifier.VJNhLWvc04(source, fileName, directory);
+            return Verification.ArchiveValidator.Extract((byte[])source, (string)fileName, (string)directory);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -221,8 +219,8 @@ namespace Installer
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeLibrary()
         {
-            Startup.Bootstrapper.Ep9UeIizKqTLW();
         }
+
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object LookupString(int id)

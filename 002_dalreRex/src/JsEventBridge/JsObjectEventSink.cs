@@ -27,13 +27,10 @@ internal sealed partial class JsObjectEventSink : Sellalor.Elvovik.IJSObjectEven
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	internal JsObjectEventSink(Sellalor.Elvovik.JSObject a)
 	{
-		// IsReady always returns true, so the shared startup step runs on every sink construction,
-		// before the base setup and before owner is assigned.
 		if (IsReady())
 		{
 			ResetSharedState();
 		}
-		InitializeBase(this);
 		// The owner must be a JSObject; both event handlers cast it back and would throw
 		// InvalidCastException otherwise.
 		owner = a;
@@ -42,7 +39,7 @@ internal sealed partial class JsObjectEventSink : Sellalor.Elvovik.IJSObjectEven
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	internal static void InvokeExecuteMethod(object a, object b, object c)
 	{
-		((Sellalor.Elvovik.JSObject)a).HandleExecuteMethod((Sellalor.Elvovik.IJSObject)b, (Sellalor.Elvovik.IJSMethod)c);
+		((Sellalor.Elvovik.JSObject)a).RaiseExecuteMethod((Sellalor.Elvovik.IJSObject)b, (Sellalor.Elvovik.IJSMethod)c);
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
@@ -60,13 +57,12 @@ internal sealed partial class JsObjectEventSink : Sellalor.Elvovik.IJSObjectEven
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	internal static void InvokePropertyChange(object a, object b, object c)
 	{
-		((Sellalor.Elvovik.JSObject)a).HandlePropertyChange((Sellalor.Elvovik.IJSObject)b, (Sellalor.Elvovik.IJSProperty)c);
+		((Sellalor.Elvovik.JSObject)a).RaisePropertyChange((Sellalor.Elvovik.IJSObject)b, (Sellalor.Elvovik.IJSProperty)c);
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	internal static void ResetSharedState()
 	{
-		// Runs once per sink created, not once per process.
-		Startup2.Bootstrapper.Initialize();
 	}
+
 }

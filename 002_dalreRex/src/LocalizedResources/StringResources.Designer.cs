@@ -55,8 +55,8 @@ namespace LocalizedResources
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void InitializeDependencies()
         {
-            ResourceInitializer.JyYRrImzGrvcg();
         }
+
 
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object LookupResourceObject(int id)

@@ -64,7 +64,6 @@ namespace PrinterInterop
         public NativePrinter()
         {
             InitializeComponents();
-            pNTME73OQZyeI8LmmT2s(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -79,7 +78,6 @@ namespace PrinterInterop
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeComponents()
         {
-            eu9CZJTA0s6HwDwitXJ.N1PhcCTTI55duKkZIwY.JNosIwMz4pLBb();
         }
 
         [StructLayout(LayoutKind.Sequential)]
@@ -95,14 +93,13 @@ namespace PrinterInterop
             public DocumentInfo()
             {
                 InitializeFields();
-                J9JTGNKsx9K4CCLDVZFx(this);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static void InitializeFields()
             {
-                eu9CZJTA0s6HwDwitXJ.N1PhcCTTI55duKkZIwY.JNosIwMz4pLBb();
             }
+
         }
     }
 }

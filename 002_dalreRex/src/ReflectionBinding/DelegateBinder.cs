@@ -44,7 +44,6 @@ namespace ReflectionBinding
         public DelegateBinder()
         {
             global::ReflectionBinding.DelegateBinder.RunModuleInit();
-            global::ReflectionBinding.DelegateBinder.jUTiVG2oPNCMMukt2XG3((object)this);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -90,8 +89,8 @@ namespace ReflectionBinding
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void RunModuleInit()
         {
-            global::Startup.Bootstrapper.Ep9UeIizKqTLW();
         }
+
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Type GetTypeFromRuntimeHandle(System.RuntimeTypeHandle a)

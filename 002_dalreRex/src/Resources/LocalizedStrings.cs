@@ -19,7 +19,6 @@ namespace Resources
 		internal LocalizedStrings()
 		{
 			InitializeRuntime();
-			wbAqUwOS857Iv972aRYN(this);
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Advanced)]
@@ -68,8 +67,8 @@ namespace Resources
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeRuntime()
 		{
-			Startup2.Bootstrapper.uj3vWEezK0GwS();
 		}
+
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object ResolveLiteral(int a)

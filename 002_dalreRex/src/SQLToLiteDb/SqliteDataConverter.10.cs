@@ -65,14 +65,5 @@ namespace SQLToLiteDb
 			}
 			return false; // Kolon yoksa false döndür
 		}
-
-		/// <summary>
-		/// Wraps in double quotes and doubles any embedded quote, so a name like a"b becomes
-		/// "a""b"; null becomes "" rather than throwing.
-		/// </summary>
-		private static string QuoteIdentifier(string name)
-		{
-			return "\"" + (name ?? string.Empty).Replace("\"", "\"\"") + "\"";
-		}
 	}
 }

@@ -9,7 +9,7 @@ namespace SQLToLiteDb
 {
     public static partial class SqliteDataConverter
     {
-        public static void CreateIndexes(string sqliteConnectionString, string mssqlConnectionString)
+        public static void CreateIndexesFromMssql(string sqliteConnectionString, string mssqlConnectionString)
         {
             // Shared by all parallel workers, so every access is guarded by a lock on this set.
             var reportedTables = new HashSet<string>();

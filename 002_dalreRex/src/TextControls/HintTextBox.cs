@@ -35,7 +35,7 @@ namespace TextControls
 			this.showingHint = false;
 			this.hintColor = HintTextBox.GetDefaultHintColor();
 			this.hintText = HintTextBox.LookupHintText(117358);
-			InitializeControl(this);
+
 			this.SubscribeEvents(true);
 		}
 

@@ -1,4 +1,3 @@
-using D10Lorvilio.dalreRex;
 using Ionic.Zip;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -24,7 +23,6 @@ using System.Security.Policy;
 using System.Web;
 using System.Windows.Forms;
 using TabControl;
-using WinFormAnimation;
 using YazarKasaDll;
 
 namespace dalreRex

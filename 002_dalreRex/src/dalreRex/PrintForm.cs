@@ -5,7 +5,6 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using Lorvilio_POS_Yonetim;
 
 namespace dalreRex
 {

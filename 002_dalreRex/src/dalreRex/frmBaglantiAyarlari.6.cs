@@ -657,6 +657,9 @@ namespace dalreRex
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool ShowTrexMessage(object lib, object text) => ((dravoZo)lib).ShowLorvilioMessage((string)text);
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ShowMessageWithInfoFlag(object lib, object text, bool bInformation)
 		{
 			((dravoZo)lib).MsgUyar((string)text, bInformation);

@@ -1,5 +1,4 @@
 using D10IntegrationLib;
-using POSLib.Islem;
 using RJCodeAdvance.RJControls;
 using System;
 using System.Collections.Concurrent;
@@ -12,7 +11,6 @@ using System.Net.Http;
 using System.Windows.Forms;
 using dalreRex;
 using static dalreRex.BaglantiAyar;
-using static dalreRex.frmT1781C;
 
 
 namespace dalreRex

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using POS.Controls.DataGridViewThemes;
+using static POS.Controls.DataGridViewThemes;
 using YazarKasaDll;
 
 namespace dalreRex

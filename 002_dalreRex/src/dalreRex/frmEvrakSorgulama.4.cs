@@ -6,12 +6,17 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using dalreRex.PaymentSystems.Pavo.PavoSendInvoiceResponse;
+using static dalreRex.PaymentSystems.Pavo.PavoSendInvoiceResponse;
 
 namespace dalreRex
 {
     public partial class frmEvrakSorgulama : System.Windows.Forms.Form
     {
+        internal static string GetResourceByIndex(int id)
+        {
+            return string.Empty;
+        }
+
         /// <summary>
         /// Every helper below takes plain objects and casts them inside. A wrong runtime type
         /// throws InvalidCastException, and a null receiver throws NullReferenceException at the

@@ -10,7 +10,7 @@ namespace dalreRex
     using System.Windows.Forms;
     using Newtonsoft.Json;
     using POS.Controls;
-    using dalreRex.PaymentSystems.Pavo.PavoSendInvoiceResponse;
+    using static dalreRex.PaymentSystems.Pavo.PavoSendInvoiceResponse;
 
     #endregion
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
@@ -11,6 +12,10 @@ namespace dalreRex
 {
     public partial class frmKullanici : Form
     {
+        // Selected branch (F2ufIl4XJb) and selected user (xKlfvoT7TC); 0 means none chosen.
+        private int F2ufIl4XJb;
+        private int xKlfvoT7TC;
+
         private void fXNSDtxYgg(object a, EventArgs c)
         {
             frmBaglantiAyarlari frmBaglanti;
@@ -54,7 +59,7 @@ namespace dalreRex
             // Enter acts like the login button, with the same sender and no event args.
             Donus = c.KeyCode == Keys.Return;
             if (Donus == true) {
-                WkOSq5xwG2(a, null);
+                btnGiris_Click(a, null);
             }
         }
 
@@ -142,7 +147,7 @@ namespace dalreRex
 
             // 0x1501 is the Win32 EM_SETCUEBANNER message, so the password box shows the chosen
             // button's text as grey hint text while it is empty.
-            js3SbLNhMj(nPXfXKZh2a.Handle, 0x1501, 0, LP3fBrawG2.Text);
+            SendMessage(nPXfXKZh2a.Handle, 0x1501, 0, LP3fBrawG2.Text);
         }
 
         private void XevSBDWBm2(object a, EventArgs c)
@@ -285,7 +290,7 @@ namespace dalreRex
 
                 SrvLib.MesajGoster(this, SrvLib.msg.UsbAnahtarBulundu, SystemIcons.Information, true);
                 nPXfXKZh2a.Text = HaraketDisk;
-                WkOSq5xwG2(LwyfgTGmX0, c);
+                btnGiris_Click(LwyfgTGmX0, c);
             }
 
             // This runs after the USB check. The user prompt is set second, so it overrides the
@@ -312,11 +317,55 @@ namespace dalreRex
             BJbSF8BeQy();
         }
 
+        /// <summary>
+        /// Fills the list panel with one button per branch of the company; a click selects it.
+        /// </summary>
+        private void BJbSF8BeQy()
+        {
+            ArrayList prms = new ArrayList();
+            SrvLib.AddParams_(prms, "CompanyId", SrvLib.Companyid);
+            using (DataTable dtSubeler = SrvLib.GetDataTableForParams_("Select SubeId, SubeAdi from t_POS where CompanyId = #CompanyId", prms))
+            {
+                foreach (DataRow row in dtSubeler.Rows)
+                {
+                    LollipopButton btn = new LollipopButton();
+                    btn.Size = new Size(180, 60);
+                    btn.Tag = row["SubeId"].ToString();
+                    btn.Text = row["SubeAdi"].ToString();
+                    btn.Click += new EventHandler(J6pSEg2Egl);
+                    z2AfKXSFCM.Controls.Add(btn);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Fills the list panel with one button per POS user of the company, with the user's photo;
+        /// a click selects the user.
+        /// </summary>
+        private void JqQS5pi3w8()
+        {
+            ArrayList prms = new ArrayList();
+            SrvLib.AddParams_(prms, "CompanyId", SrvLib.Companyid);
+            using (DataTable dtKullanicilar = SrvLib.GetDataTableForParams_("Select Id, Name from t_PosUser where CompanyId = #CompanyId", prms))
+            {
+                foreach (DataRow row in dtKullanicilar.Rows)
+                {
+                    LollipopButton btn = new LollipopButton();
+                    btn.Size = new Size(180, 60);
+                    btn.Tag = row["Id"].ToString();
+                    btn.Text = row["Name"].ToString();
+                    btn.Image = x89SwBYoYi(SrvLib.StrToInt(row["Id"].ToString()));
+                    btn.Click += new EventHandler(mjsS2RL0ym);
+                    z2AfKXSFCM.Controls.Add(btn);
+                }
+            }
+        }
+
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (Nf7fptXbwa != null))
+            if (disposing && (components != null))
             {
-                Nf7fptXbwa.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

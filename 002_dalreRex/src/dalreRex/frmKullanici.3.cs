@@ -12,9 +12,8 @@ namespace dalreRex
 {
     public partial class frmKullanici : Form
     {
-        public frmKullanici()
-        {
-        }
+        private static string eJyf4WbiJy;
+        private static string kqVflJIeeP;
 
         /// <summary>
         /// Runs once, before the first use of frmKullanici. The steps depend on their order, so
@@ -46,6 +45,10 @@ namespace dalreRex
         internal static object GetResourceString(int a)
         {
             return GHheRY7OEnsX0IEa8A.QnABpZhUcBKr9P9ral.EGP9t65miBa(a);
+        }
+        internal static string DecryptString(int a)
+        {
+            return string.Empty;
         }
         /// <summary>
         /// Constant result: any branch on it always takes the same path.
@@ -576,7 +579,7 @@ namespace dalreRex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ShowMesaj(object a, object c, object e, Color Renk)
         {
-            ((dravoZo)a).ShowMesaj((Control)c, (string)e, (Color)Renk);
+            ((dravoZo)a).ShowMesaj((Form)c, (string)e, (Color)Renk);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SleepThread(int a)

@@ -4,10 +4,8 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using ErikEJ.SqlCe;
 using PrireRio;
-using MindFusion.Keyboard.WinForms;
 using System.Data.SqlClient;
 
-using System.Web.Services;
 using System.Drawing;
 using System.Data.SqlServerCe;
 using System.Net.Http;
@@ -15,7 +13,6 @@ using Newtonsoft.Json;
 using log4net;
 using Ionic.Zip;
 using System.Threading;
-using WinFormAnimation;
 using System.Reflection;
 using TabControl;
 using RJCodeAdvance.RJControls;
@@ -98,7 +95,8 @@ namespace dalreRex
         internal static bool IsNullOrEmpty(object a) { return string.IsNullOrEmpty((string)a); }
         internal static object GetAutoLoginMessage(object a) => ((ClsMessageString)a).msg_otogiris;
         internal static Color GetBlackColor() { return Color.Black; }
-        internal static void ShowLibMessage(object a, object c, object e, Color Renk, bool Hide) => ((dravoZo)a).ShowMesaj((Control)c, (string)e, Renk, Hide);
+        internal static Color GoodBootScreen() { return Color.Green; }
+        internal static void ShowLibMessage(object a, object c, object e, Color Renk, bool Hide) => ((dravoZo)a).ShowMesaj((Form)c, (string)e, Renk, Hide);
         internal static object GetNoUserSelectedMessage(object a) => ((ClsMessageString)a).msg_kullanicisecilmedi;
         internal static void SetSmallCardImage(object a, object c) => ((LollipopSmallCard)a).Image = (Image)c;
         /// <summary>

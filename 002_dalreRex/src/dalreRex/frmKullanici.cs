@@ -6,7 +6,7 @@ namespace dalreRex
 {
     public partial class frmKullanici : Form
     {
-        private void frmKullanici_Load(object sender, EventArgs e)
+        private void btnGiris_Click(object sender, EventArgs e)
         {
             if (SrvLib.SubeId > 0)
             {
@@ -248,9 +248,9 @@ namespace dalreRex
             {
                 return false;
             }
-            // An update is only applied when info[1] equals the text in ewpfoRjDon after both pass
-            // through the same null-normalising call.
-            return Genel.MySqlStrVerifyNull(info[1]) == Genel.MySqlStrVerifyNull(ewpfoRjDon.Text);
+            // An update is offered when info[1] differs from the version shown in ewpfoRjDon after
+            // both pass through the same null-normalising call.
+            return Genel.MySqlStrVerifyNull(info[1]) != Genel.MySqlStrVerifyNull(ewpfoRjDon.Text);
         }
 
         private void panel1_Paint(object sender, PaintEventArgs e)

@@ -4,7 +4,7 @@ using System.Data;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using dalreRex.PaymentSystems.OdeAl;
-using dalreRex.PaymentSystems.OdeAl.basketModel;
+using static dalreRex.PaymentSystems.OdeAl.basketModel;
 
 namespace dalreRex
 {

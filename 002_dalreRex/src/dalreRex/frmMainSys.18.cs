@@ -696,5 +696,7 @@ namespace dalreRex
                 SrvLib.inYazarKasaFisi = false;
             }
         }
+
+        public bool YazarKasaInit(DataTable receiptHeader, DataTable receiptLines, int selected, int root) => PrintFiscalReceipt(receiptHeader, receiptLines);
     }
 }

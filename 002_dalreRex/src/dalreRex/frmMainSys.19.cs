@@ -78,7 +78,7 @@ namespace dalreRex
                 ((TextBox)a).Text = "";
                 // Focus moves to a different control after the box is cleared, which keeps the
                 // user from staying in the rejected field.
-                XOrgZaHA5T.Focus();
+                edtBarkod.Focus();
                 return;
             }
             // Runs only when the text has at most 7 characters; a negative value clears the box
@@ -88,7 +88,7 @@ namespace dalreRex
             {
                 SrvLib.MessageBox(SrvLib.msg.GetMsg(101));
                 ((TextBox)a).Text = "";
-                XOrgZaHA5T.Focus();
+                edtBarkod.Focus();
             }
         }
 

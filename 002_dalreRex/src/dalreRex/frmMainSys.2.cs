@@ -6,8 +6,6 @@ using System.Drawing.Text;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
-using dalreRex.Utility;
-using dalreRex.Class;
 
 namespace dalreRex
 {
@@ -174,12 +172,12 @@ namespace dalreRex
             // look.
             try
             {
-                ControlPainter.SetRoundedShadowWithBorder(XOrgZaHA5T, 2, 2, Color.FromArgb(120, Color.Black), Color.Black, 0.5f);
+                ControlPainter.SetRoundedShadowWithBorder(edtBarkod, 2, 2, Color.FromArgb(120, Color.Black), Color.Black, 0.5f);
 
                 // The button sits inside the entry box at its right edge. With a 200x30 client
                 // area, the button is 20x25 at (175, 3).
-                clearPictureBox.Size = new Size(20, XOrgZaHA5T.ClientSize.Height - 5);
-                clearPictureBox.Location = new Point(XOrgZaHA5T.ClientSize.Width - clearPictureBox.Width - 5, 3);
+                clearPictureBox.Size = new Size(20, edtBarkod.ClientSize.Height - 5);
+                clearPictureBox.Location = new Point(edtBarkod.ClientSize.Width - clearPictureBox.Width - 5, 3);
                 clearPictureBox.Cursor = Cursors.Default;
 
                 if (iconImageList.Images.Count > 0)
@@ -187,12 +185,12 @@ namespace dalreRex
 
                 clearPictureBox.SizeMode = PictureBoxSizeMode.StretchImage;
                 clearPictureBox.Click += OnBarcodeKeyDown;
-                XOrgZaHA5T.Controls.Add(clearPictureBox);
+                edtBarkod.Controls.Add(clearPictureBox);
 
                 // Reading Handle on a disposed box would throw, so the message is sent only while
                 // the box is alive.
-                if (!XOrgZaHA5T.IsDisposed)
-                    SendMessage(XOrgZaHA5T.Handle, 211, new IntPtr(2), new IntPtr(clearPictureBox.Width << 16));
+                if (!edtBarkod.IsDisposed)
+                    SendMessage(edtBarkod.Handle, 211, new IntPtr(2), new IntPtr(clearPictureBox.Width << 16));
 
                 ControlPainter.SetRoundedShadowWithBorder(clearPictureBox, 3, 0, Color.FromArgb(120, Color.Black), Color.Black, 1f);
 

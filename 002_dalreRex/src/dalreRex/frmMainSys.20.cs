@@ -45,7 +45,7 @@ namespace dalreRex
                     button.Parent = this.rightPanel;
                     button.Text = this.ActSummaryTable.Rows[index][(string)GetResourceString(94752)].ToString();
                     button.Click += new EventHandler(this.LoadProductCards);
-                    button.MouseDown += new MouseEventHandler(this.CategoryButton_MouseDown);
+                    button.MouseDown += new MouseEventHandler(this.EmptyMouseDown);
                     button.Font = new Font((string)GetResourceString(115966), 7f, FontStyle.Bold);
                     button.Width = 120;
                     this.StyleCategoryButton(button);

@@ -11,10 +11,9 @@ using Newtonsoft.Json.Linq;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Management;
-using dravoZo;
+using static dravoZo;
 using dalreRex;
 using System.Security;
-using lorvilioCikti;
 using POS.Controls;
 
 

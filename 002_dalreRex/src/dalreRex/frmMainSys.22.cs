@@ -29,7 +29,7 @@ namespace dalreRex
             // TotalLabel becomes a child of the cash button, so the running total is drawn on that
             // button.
             btnNakit.Controls.Add(TotalLabel);
-            SetJitDebugging(debugOptions, false);
+            SetJitDebugging(formsSection, false);
 
             // The font bytes are copied into unmanaged memory because AddMemoryFont takes a
             // pointer and a length, not a managed array. The length always comes from the stream,
@@ -39,12 +39,12 @@ namespace dalreRex
             byte[] fontData = new byte[fontStream.Length];
             fontStream.Read(fontData, 0, (int)fontStream.Length);
             Marshal.Copy(fontData, 0, fontMemory, (int)fontStream.Length);
-            privateFonts.AddMemoryFont(fontMemory, (int)fontStream.Length);
+            fontCollection.AddMemoryFont(fontMemory, (int)fontStream.Length);
             fontStream.Close();
             FreeUnmanagedMemory(fontMemory);
             // Families[0] needs the resource to hold at least one font family; an empty collection
             // throws here, before the try block.
-            WeightResultLabel.Font = new Font(privateFonts.Families[0], 32f);
+            WeightResultLabel.Font = new Font(fontCollection.Families[0], 32f);
             WeightResultLabel.UseCompatibleTextRendering = true;
 
             if (SrvLib.TeraziEkraniAcilsin)
@@ -144,13 +144,13 @@ namespace dalreRex
                 AcilisDataSetleriniOlustur(SrvLib.DefaultActId);
                 FillComboBox(SrvLib, ReceiptTypeCombo, GetResourceString(213202) + SrvLib.Companyid.ToString() + GetResourceString(213364), GetResourceString(47528), GetResourceString(11040));
                 ReceiptTypeCombo.SelectedValue = itemSequence;
-                ApplyAutoComplete(SrvLib, edtSearch, GetResourceString(213402) + SrvLib.Companyid.ToString() + GetResourceString(2794), GetResourceString(30642));
+                ApplyAutoComplete(SrvLib, edtBarkod, GetResourceString(213402) + SrvLib.Companyid.ToString() + GetResourceString(2794), GetResourceString(30642));
                 ActSummaryTable = (DataTable)GetDataTable(SrvLib, GetResourceString(14756) + GetCompPeriodWhere(SrvLib) + GetResourceString(213736));
                 // The cost type is read only when the summary query returns a row. Otherwise the
                 // existing value stays.
                 if (ActSummaryTable.Rows.Count > 0)
                     SrvLib.ImalatMaliyetTipi = ParseCostType(SrvLib, ActSummaryTable.Rows[0][GetResourceString(14900)]);
-                edtSearch.AutoCompleteMode = AutoCompleteMode.None;
+                edtBarkod.AutoCompleteMode = AutoCompleteMode.None;
                 SrvLib.OtoVeriGonder = AreStringsEqual(GetXmlValue(SrvLib, GetResourceString(17756), GetResourceString(153588), ""), GetResourceString(15444));
                 SrvLib.bilgifisikopyayazsin = AreStringsEqual(GetXmlValue(SrvLib, GetResourceString(17756), GetResourceString(153612), ""), GetResourceString(15444));
                 // The command runs only when the setting check returns false.
@@ -227,8 +227,8 @@ namespace dalreRex
                     PanelBackgroundButton.Dock = DockStyle.Right;
                     PanelBackgroundButton.Width = PanelBackgroundButton.Width * 2;
                     PanelBackgroundButton.Refresh();
-                    lblEditorText.Location = new Point(edtSearch.ClientSize.Width - lblEditorText.Width - 2, 1);
-                    lblFiyat1.Location = new Point(edtSearch.ClientSize.Width - (lblFiyat1.Width + 25), 1);
+                    lblEditorText.Location = new Point(edtBarkod.ClientSize.Width - lblEditorText.Width - 2, 1);
+                    lblFiyat1.Location = new Point(edtBarkod.ClientSize.Width - (lblFiyat1.Width + 25), 1);
                     mainSplitter.Panel1Collapsed = true;
                 }
                 else
@@ -365,14 +365,14 @@ namespace dalreRex
                 btnYemekCeki.Visible = false;
                 // The button is removed from the table, not only hidden, so its cell is freed. The
                 // card button then moves to column 3 and the cash button spans two columns.
-                paymentButtonsTable.Controls.Remove(btnYemekCeki);
+                tableLayoutPanel1.Controls.Remove(btnYemekCeki);
                 btnOtherPayment.Visible = false;
                 cancelSaleButton.Visible = false;
                 paymentButton.Visible = false;
                 saveButton.Visible = false;
                 printReceiptButton.Visible = false;
-                paymentButtonsTable.SetColumn(btnKKarti, 3);
-                paymentButtonsTable.SetColumnSpan(btnNakit, 2);
+                tableLayoutPanel1.SetColumn(btnKKarti, 3);
+                tableLayoutPanel1.SetColumnSpan(btnNakit, 2);
             }
 
             ArrangeButtons();

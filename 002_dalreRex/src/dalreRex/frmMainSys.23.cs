@@ -137,27 +137,27 @@ namespace dalreRex
             if (((Control)sender).Tag.ToString() == GetResourceString(192684))
             {
                 // An empty box is left unchanged, so Substring never gets a negative length.
-                if (this.XOrgZaHA5T.Text.Length <= 0)
+                if (this.edtBarkod.Text.Length <= 0)
                     return;
-                this.XOrgZaHA5T.Text = this.XOrgZaHA5T.Text.Substring(0, this.XOrgZaHA5T.Text.Length - 1);
+                this.edtBarkod.Text = this.edtBarkod.Text.Substring(0, this.edtBarkod.Text.Length - 1);
                 // Keeps the caret at the end after the removal.
-                this.XOrgZaHA5T.SelectionStart = this.XOrgZaHA5T.Text.Length;
-                this.XOrgZaHA5T.SelectionLength = 0;
+                this.edtBarkod.SelectionStart = this.edtBarkod.Text.Length;
+                this.edtBarkod.SelectionLength = 0;
             }
             else if (((Control)sender).Tag.ToString() == GetResourceString(4548))
             {
                 // The whole text is replaced by the tag value, not appended.
-                this.XOrgZaHA5T.Text = GetResourceString(4548);
-                this.XOrgZaHA5T.Focus();
-                this.XOrgZaHA5T.SelectionStart = this.XOrgZaHA5T.Text.Length;
+                this.edtBarkod.Text = GetResourceString(4548);
+                this.edtBarkod.Focus();
+                this.edtBarkod.SelectionStart = this.edtBarkod.Text.Length;
             }
             else
             {
                 // The tag text is appended and the caret moved to the end so typing continues
                 // there.
-                this.XOrgZaHA5T.Text = this.XOrgZaHA5T.Text + ((Control)sender).Tag.ToString();
-                this.XOrgZaHA5T.Focus();
-                this.XOrgZaHA5T.SelectionStart = this.XOrgZaHA5T.Text.Length;
+                this.edtBarkod.Text = this.edtBarkod.Text + ((Control)sender).Tag.ToString();
+                this.edtBarkod.Focus();
+                this.edtBarkod.SelectionStart = this.edtBarkod.Text.Length;
             }
         }
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing.Printing;
 using FastReport;
 using RJCodeAdvance.RJControls;
-using WinFormAnimation;
 using Microsoft.Win32;
 using Ionic.Zip;
 using Newtonsoft.Json;

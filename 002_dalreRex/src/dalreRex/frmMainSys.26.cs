@@ -94,11 +94,11 @@ namespace dalreRex
                 }
                 else if (e.Control && e.KeyCode == Keys.D)
                 {
-                    XOrgZaHA5T.AutoCompleteMode = AutoCompleteMode.None;
+                    edtBarkod.AutoCompleteMode = AutoCompleteMode.None;
                 }
                 else if (e.Control && e.KeyCode == Keys.E)
                 {
-                    XOrgZaHA5T.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
+                    edtBarkod.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
                 }
                 else if (e.Control && e.KeyCode == Keys.Q)
                 {

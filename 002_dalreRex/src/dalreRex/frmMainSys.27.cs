@@ -11,8 +11,6 @@ using Newtonsoft.Json.Linq;
 using POS;
 using POS.Controls;
 using POS.Helpers;
-using POS.Spc;
-using dalreRex.MdlGiris;
 using PluginSys;
 using PopCalc.Library;
 using RJCodeAdvance.RJControls;

@@ -13,10 +13,6 @@ using System.Drawing;
 using System.IO.Ports;
 using System.Linq;
 using System.Windows.Forms;
-using dalreRex.Helpers;
-using dalreRex.Model;
-using dalreRex.PlugOS;
-using dalreRex.XRKControl;
 namespace dalreRex
 {
     public partial class frmMainSys : Form
@@ -44,14 +40,14 @@ namespace dalreRex
             if (SrvLib.VardiyaliCalis && (int)syncButton.Tag == 0)
             {
                 SrvLib.writelog(GetShiftNotOpenMessage(SrvLib.msg));
-                XOrgZaHA5T.Text = "";
+                edtBarkod.Text = "";
                 return;
             }
 
             fiyatAciklama = "";
             // This remembers that the entry box held only the CARPI sign, so the sign can be put
             // back before the reduction check below.
-            if (XOrgZaHA5T.Text == SimgeC.CARPI)
+            if (edtBarkod.Text == SimgeC.CARPI)
             {
                 KaydedilecekMiktar = SimgeC.CARPI;
             }
@@ -87,7 +83,7 @@ namespace dalreRex
                         kullaniciformacildi = (stokbilgi.ShowDialog() == DialogResult.OK);
                         if (!kullaniciformacildi)
                         {
-                            XOrgZaHA5T.Text = "";
+                            edtBarkod.Text = "";
                             return;
                         }
                         check = (stokbilgi.stockid > 0);
@@ -102,10 +98,10 @@ namespace dalreRex
                 // A quantity prefix is split on X, including a lowercase x, so "3X1234" puts 3 in
                 // edtMiktar and 1234 back in the entry box. A lone "C" before the X becomes "1*".
                 // Parts after the second are dropped.
-                if (XOrgZaHA5T.Text.ToUpper().IndexOf('X') > -1)
+                if (edtBarkod.Text.ToUpper().IndexOf('X') > -1)
                 {
-                    XOrgZaHA5T.Text = XOrgZaHA5T.Text.Replace("UNREADABLE_A", "UNREADABLE_B");
-                    miktarParcalari = XOrgZaHA5T.Text.ToUpper().Split(new char[] { 'X' });
+                    edtBarkod.Text = edtBarkod.Text.Replace("UNREADABLE_A", "UNREADABLE_B");
+                    miktarParcalari = edtBarkod.Text.ToUpper().Split(new char[] { 'X' });
                     if (miktarParcalari.Length > 1)
                     {
                         if (miktarParcalari[0] == "C")
@@ -113,7 +109,7 @@ namespace dalreRex
                             miktarParcalari[0] = "1*";
                         }
                         edtMiktar.Text = miktarParcalari[0];
-                        XOrgZaHA5T.Text = miktarParcalari[1];
+                        edtBarkod.Text = miktarParcalari[1];
                     }
                 }
                 // These barcode price and quantity values are cleared before SetStockInfo so that
@@ -143,7 +139,7 @@ namespace dalreRex
                         }
                         else
                         {
-                            XOrgZaHA5T.Text = "";
+                            edtBarkod.Text = "";
                             return;
                         }
                     }
@@ -152,21 +148,21 @@ namespace dalreRex
                         edtMiktar.Text = SrvLib.ReplacetoDot(WeightResultLabel.Text).ToString();
                     }
                 }
-                if (KaydedilecekMiktar == SimgeC.CARPI) XOrgZaHA5T.Text = KaydedilecekMiktar + XOrgZaHA5T.Text;
+                if (KaydedilecekMiktar == SimgeC.CARPI) edtBarkod.Text = KaydedilecekMiktar + edtBarkod.Text;
                 int islemsayi;
                 double secilenstokqty;
                 // A code led by the CARPI sign takes one unit off the first receipt line with that
                 // STOK_KODU and returns without adding a new line. With MIKTAR 3 and FIYAT 10,
                 // MIKTAR becomes 2, ADET rises by 1 and TUTAR becomes 20.
-                if (XOrgZaHA5T.Text.Length > 2)
+                if (edtBarkod.Text.Length > 2)
                 {
-                    if (XOrgZaHA5T.Text.Substring(0, 1) == SimgeC.CARPI)
+                    if (edtBarkod.Text.Substring(0, 1) == SimgeC.CARPI)
                     {
                         // Every CARPI sign in the text is removed, not only the leading one.
-                        XOrgZaHA5T.Text = XOrgZaHA5T.Text.Replace(SimgeC.CARPI, "");
+                        edtBarkod.Text = edtBarkod.Text.Replace(SimgeC.CARPI, "");
                         for (islemsayi = 0; islemsayi <= dtFisDetay.Rows.Count - 1; islemsayi++)
                         {
-                            if (dtFisDetay.Rows[islemsayi]["STOK_KODU"].ToString() == XOrgZaHA5T.Text)
+                            if (dtFisDetay.Rows[islemsayi]["STOK_KODU"].ToString() == edtBarkod.Text)
                             {
                                 if (SrvLib.ReplacetoDot(dtFisDetay.Rows[islemsayi]["MIKTAR"]) > 1)
                                 {
@@ -219,7 +215,7 @@ namespace dalreRex
                     }
                     else
                     {
-                        XOrgZaHA5T.Text = "";
+                        edtBarkod.Text = "";
                         return;
                     }
                 }
@@ -307,6 +303,8 @@ namespace dalreRex
 
             return KartToplam;
         }
+
+        public double GetKartParasi() => GetKartTahsilatToplam();
 
         /// <summary>
         /// All rows are summed unrounded, whatever their card type. An error returns the partial

@@ -265,5 +265,7 @@ namespace dalreRex
 
             return fiyat;
         }
+
+        public double GetFiyatByMiktar(int StockId, double Miktar) => GetMiktarFiyat(StockId, Miktar);
     }
 }

@@ -278,6 +278,8 @@ namespace dalreRex
             }
         }
 
+        public static void UstMenuAyarla(frmMainSys mainForm) => mainForm.AnaMakinayaVeriGonder();
+
         private void OnReturnClick(object sender, EventArgs e)
         {
             // A return receipt can only be started on an empty sale. This check comes before the
@@ -324,7 +326,7 @@ namespace dalreRex
                                 }
                                 LoadTempTables(SrvLib, g.dtIadeFisDetay, dtIadeFisDetay);
                                 RefreshSummary();
-                                XOrgZaHA5T.Text = "";
+                                edtBarkod.Text = "";
                             }
                         }
                     }

@@ -227,7 +227,7 @@ namespace dalreRex
             // A band index of -1 means no current sale row, so the labels keep their old text.
             if (GetBandIndex(GetCurrentGridRow(dgSatis)) > -1)
             {
-                SetControlText(XOrgZaHA5T, GetRowValue(GetRowAt2(GetRows(dtFisDetay), GetBandIndex(GetCurrentGridRow(dgSatis))), GetResourceString(28234)).ToString());
+                SetControlText(edtBarkod, GetRowValue(GetRowAt2(GetRows(dtFisDetay), GetBandIndex(GetCurrentGridRow(dgSatis))), GetResourceString(28234)).ToString());
                 SetControlText(ItemIconButton, GetRowValue(GetRowAt2(GetRows(dtFisDetay), GetBandIndex(GetCurrentGridRow(dgSatis))), GetResourceString(9376)).ToString());
             }
         }

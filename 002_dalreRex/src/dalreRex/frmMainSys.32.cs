@@ -5,10 +5,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using YokusPOS38.Classes;
-using SRVLib;
-using dalreRex.Forms;
-using dalreRex.Classes;
 using PluginSys;
 
 namespace dalreRex
@@ -127,8 +123,8 @@ namespace dalreRex
                         return;
                     }
 
-                    XOrgZaHA5T.Text = PriceForm.barkodno;
-                    edtBarkod_KeyDown(XOrgZaHA5T, new KeyEventArgs(Keys.Return));
+                    edtBarkod.Text = PriceForm.barkodno;
+                    edtBarkod_KeyDown(edtBarkod, new KeyEventArgs(Keys.Return));
                     PriceForm.OnShow = false;
                     refreshTimer.Enabled = true;
                 }

@@ -222,10 +222,10 @@ namespace dalreRex
                 // Focus goes back to the item code box unless the cashier is typing in the name or
                 // quantity box. The caret moves to the end so new input is appended.
                 if (SrvLib.MainBSN.ActiveControl != edtCariAdi && SrvLib.MainBSN.ActiveControl != edtMiktar)
-                    if (edtIKod.Focused == false)
+                    if (edtBarkod.Focused == false)
                     {
-                        edtIKod.Focus();
-                        edtIKod.SelectionStart = edtIKod.Text.Length;
+                        edtBarkod.Focus();
+                        edtBarkod.SelectionStart = edtBarkod.Text.Length;
                     }
                 GetKullaniciPermission(SrvLib, amountLabel);
                 GetKullaniciPermission(SrvLib, InfoLabel);
@@ -258,7 +258,7 @@ namespace dalreRex
 
         private void HandleSearchAction(object sender, EventArgs e)
         {
-            SrvLib.TextboxKeyUp(this, edtIKod);
+            SrvLib.TextboxKeyUp(this, edtBarkod);
 
         }
 

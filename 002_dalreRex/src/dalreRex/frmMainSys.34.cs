@@ -157,11 +157,11 @@ namespace dalreRex
             // The change due is worked out only for root 101 with a positive entered amount. The
             // resource strings replace one separator with another before parsing. For example,
             // entering 100 for a 73.50 sale gives a Difference of 26.50.
-            if (Root == 101 && SrvLib.SayiDuzelt(XOrgZaHA5T.Text.Replace(Conversions.ToString(GetResourceString(440)), Conversions.ToString(GetResourceString(434)))) > 0.0)
+            if (Root == 101 && SrvLib.SayiDuzelt(edtBarkod.Text.Replace(Conversions.ToString(GetResourceString(440)), Conversions.ToString(GetResourceString(434)))) > 0.0)
             {
-                Difference = SrvLib.SayiDuzelt(XOrgZaHA5T.Text.Replace(Conversions.ToString(GetResourceString(440)), Conversions.ToString(GetResourceString(434))))
+                Difference = SrvLib.SayiDuzelt(edtBarkod.Text.Replace(Conversions.ToString(GetResourceString(440)), Conversions.ToString(GetResourceString(434))))
                     - SrvLib.SayiDuzelt(amountLabel.Text);
-                TextAmount = SrvLib.SayiDuzelt(XOrgZaHA5T.Text.Replace(Conversions.ToString(GetResourceString(440)), Conversions.ToString(GetResourceString(434))));
+                TextAmount = SrvLib.SayiDuzelt(edtBarkod.Text.Replace(Conversions.ToString(GetResourceString(440)), Conversions.ToString(GetResourceString(434))));
                 LabelAmount = SrvLib.SayiDuzelt(amountLabel.Text);
             }
 

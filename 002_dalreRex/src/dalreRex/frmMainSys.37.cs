@@ -4,8 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using YazarKasaDll;
-using GMExceptionLib;
-using static dravoZo.Logger;
 
 namespace dalreRex
 {

@@ -30,7 +30,7 @@ namespace dalreRex
             }
 
             // This cleanup runs whether the dialog was confirmed or cancelled.
-            SetControlText(XOrgZaHA5T, "");
+            SetControlText(edtBarkod, "");
             SetControlText(ItemIconButton, "");
             SatirSonuIslemleri();
         }

@@ -99,8 +99,8 @@ namespace dalreRex
 				{
 					// True if either the net or the tax column is above 0.
 					HasStockQuantity = SrvLib.ToDouble(ActSummaryTable.Rows[0][GetResourceString(7510)]) > 0 || SrvLib.ToDouble(ActSummaryTable.Rows[0][GetResourceString(7552)]) > 0;
-					XOrgZaHA5T.Text = ActSummaryTable.Rows[0][GetResourceString(28234)].ToString();
-					if(XOrgZaHA5T.Text == "") XOrgZaHA5T.Text = ActSummaryTable.Rows[0][GetResourceString(39596)].ToString();
+					edtBarkod.Text = ActSummaryTable.Rows[0][GetResourceString(28234)].ToString();
+					if(edtBarkod.Text == "") edtBarkod.Text = ActSummaryTable.Rows[0][GetResourceString(39596)].ToString();
 					ItemIconButton.Text = ActSummaryTable.Rows[0][GetResourceString(30642)].ToString();
 					System.Data.DataTable dt = (System.Data.DataTable)SrvLib.LibServisCagir(string.Concat(new string[]{GetResourceString(196374), SrvLib.Baglanti,
 					                                                                                                  GetResourceString(91544), itemSequence.ToString(), GetResourceString(13800), VStockId.ToString()}));
@@ -179,7 +179,7 @@ namespace dalreRex
 						SonOkutulanStokId = 0;
 					}
 					// Cleared whether or not the stock card form was shown.
-					this.XOrgZaHA5T.Text = "";
+					this.edtBarkod.Text = "";
 					this.ItemIconButton.Text  = "";
 					this.StatusLabel.Text  = "";
 					this.edtMiktar.Text = GetResourceString(2660);

@@ -8,7 +8,6 @@ using YazarKasaDll;
 using System.Web.Services.Protocols;
 using Newtonsoft.Json;
 using System.Linq;
-using dalreRex.zenroVex;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Drawing.Printing;
@@ -80,7 +79,7 @@ namespace dalreRex
                                     if (ParseDoubleText(SrvLib, GetXmlValue(SrvLib, GetResourceString(15312), GetResourceString(151878), "")) >= ParseDecimalText(SrvLib, priceForm.edtFiyat.Text))
                                     {
                                         dtFisDetay.Rows[dgSatis.CurrentRow.Index][GetResourceString(7194)] = ParseDecimalText(SrvLib, priceForm.edtFiyat.Text);
-                                        txtEntry.Text = "";
+                                        edtBarkod.Text = "";
                                         ItemIconButton.Text = "";
                                         SatirSonuIslemleri();
                                     }
@@ -91,7 +90,7 @@ namespace dalreRex
                                 }
                                 else
                                 {
-                                    txtEntry.Text = "";
+                                    edtBarkod.Text = "";
                                     ItemIconButton.Text = "";
                                     SatirSonuIslemleri();
                                 }
@@ -108,11 +107,11 @@ namespace dalreRex
                 {
                     // Unlike the other branches, this one reads the clicked row (e.RowIndex)
                     // rather than the current row. The dialog opens only when a picture was found.
-                    stockImageForm.pbstockimage.Image = GetStockImage(ToIntValue(SrvLib, dtFisDetay.Rows[e.RowIndex]["stoklogo"]));
-                    stockImageForm.Text = dtFisDetay.Rows[e.RowIndex]["stokadi"].ToString();
-                    if (stockImageForm.pbstockimage.Image != null)
+                    imageForm.pbstockimage.Image = GetStockImage(ToIntValue(SrvLib, dtFisDetay.Rows[e.RowIndex]["stoklogo"]));
+                    imageForm.Text = dtFisDetay.Rows[e.RowIndex]["stokadi"].ToString();
+                    if (imageForm.pbstockimage.Image != null)
                     {
-                        stockImageForm.ShowDialog();
+                        imageForm.ShowDialog();
                     }
                 }
 
@@ -169,14 +168,14 @@ namespace dalreRex
                                             ToDoubleValue(SrvLib, dtFisDetay.Rows[dgSatis.CurrentRow.Index]["sabitfiyat"]) / ToDoubleValue(SrvLib, dtFisDetay.Rows[dgSatis.CurrentRow.Index][GetResourceString(7636)]));
                                     }
 
-                                    txtEntry.Text = "";
+                                    edtBarkod.Text = "";
                                     ItemIconButton.Text = "";
                                     SatirSonuIslemleri();
                                 }
                             }
                             else
                             {
-                                txtEntry.Text = "";
+                                edtBarkod.Text = "";
                                 ItemIconButton.Text = "";
                                 SatirSonuIslemleri();
                             }
@@ -229,14 +228,14 @@ namespace dalreRex
                                         dtFisDetay.Rows[dgSatis.CurrentRow.Index]["stokgeldi"] = ParseDecimalText(SrvLib, dtFisDetay.Rows[dgSatis.CurrentRow.Index]["sabitfiyat"].ToString()) * ToDoubleValue(SrvLib, dtFisDetay.Rows[dgSatis.CurrentRow.Index][pname]);
                                     }
 
-                                    txtEntry.Text = "";
+                                    edtBarkod.Text = "";
                                     ItemIconButton.Text = "";
                                     SatirSonuIslemleri();
                                 }
                             }
                             else
                             {
-                                txtEntry.Text = "";
+                                edtBarkod.Text = "";
                                 ItemIconButton.Text = "";
                                 SatirSonuIslemleri();
                             }
@@ -317,14 +316,14 @@ namespace dalreRex
                                     dtFisDetay.Rows[dgSatis.CurrentRow.Index][GetResourceString(7510)] = ToDoubleValue(SrvLib, ActSummaryTable.Rows[0][GetResourceString(7510)]);
                                 }
 
-                                txtEntry.Text = "";
+                                edtBarkod.Text = "";
                                 ItemIconButton.Text = "";
                                 SatirSonuIslemleri();
                             }
                         }
                         else
                         {
-                            txtEntry.Text = "";
+                            edtBarkod.Text = "";
                             ItemIconButton.Text = "";
                             SatirSonuIslemleri();
                         }

@@ -331,7 +331,7 @@ namespace dalreRex
                 {
                     // Recalling feeds the selected receipt name into the barcode box and simulates
                     // Enter, reusing the barcode entry path to load it.
-                    SetControlText(XOrgZaHA5T, GetListViewItemText(GetSelectedItemAt(GetSelectedListViewItems(frmbekleyenfisler.lv1), 0)));
+                    SetControlText(edtBarkod, GetListViewItemText(GetSelectedItemAt(GetSelectedListViewItems(frmbekleyenfisler.lv1), 0)));
                     edtBarkod_KeyDown(a, new KeyEventArgs(Keys.Return));
                 }
             }

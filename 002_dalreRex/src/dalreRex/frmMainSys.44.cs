@@ -77,6 +77,8 @@ namespace dalreRex
             return Resources2.StringResources.GetString(a);
         }
 
+        internal static void OpenForm(object a, object b) => ((dravoZo)a).ScaleControl((Control)b);
+
         internal static object GetExecutingAssembly()
         {
             return Assembly.GetExecutingAssembly();
@@ -182,27 +184,27 @@ namespace dalreRex
             return (IntPtr)a;
         }
 
-        internal static object GetRows(object a) => ((DataTable)a).Rows;
+        internal object GetRows(object a) => ((DataTable)a).Rows;
 
-        internal static object GetRowAt2(object a, int b) => ((DataRowCollection)a)[b];
+        internal object GetRowAt2(object a, int b) => ((DataRowCollection)a)[b];
 
-        internal static object GetRowValue(object a, object b) => ((DataRow)a)[(string)b];
+        internal object GetRowValue(object a, object b) => ((DataRow)a)[(string)b];
 
         internal static int FieldToInt(object a, object b) => ((dravoZo)a).FieldToInt(b);
 
-        internal static object GetColumns(object a) => ((DataTable)a).Columns;
+        internal object GetColumns(object a) => ((DataTable)a).Columns;
 
         /// <summary>
         /// Returns -1 when the column is missing, rather than throwing.
         /// </summary>
-        internal static int GetColumnIndex(object a, object b) => ((DataColumnCollection)a).IndexOf((string)b);
+        internal int GetColumnIndex(object a, object b) => ((DataColumnCollection)a).IndexOf((string)b);
 
-        internal static void SetRowValue(object a, object b, object c) => ((DataRow)a)[(string)b] = c;
+        internal void SetRowValue(object a, object b, object c) => ((DataRow)a)[(string)b] = c;
 
         /// <summary>
         /// Works for Rows and Columns alike, since both derive from InternalDataCollectionBase.
         /// </summary>
-        internal static int GetCollectionCount2(object a) => ((InternalDataCollectionBase)a).Count;
+        internal int GetCollectionCount2(object a) => ((InternalDataCollectionBase)a).Count;
 
         internal static void SetCeLib(object a) => ((dravoZo)a).SetCeLib();
 
@@ -216,12 +218,12 @@ namespace dalreRex
         /// <summary>
         /// string.Concat treats a null argument as empty, so a null part never throws here.
         /// </summary>
-        internal static object ConcatStrings(object a, object b)
+        internal object ConcatStrings(object a, object b)
         {
             return string.Concat((string)a, (string)b);
         }
 
-        internal static object ReplaceText(object a, object b, object c) => ((string)a).Replace((string)b, (string)c);
+        internal object ReplaceText(object a, object b, object c) => ((string)a).Replace((string)b, (string)c);
 
         internal static bool GetSystemIni(object a) => ((dravoZo)a).GetSystemIni();
 
@@ -269,26 +271,26 @@ namespace dalreRex
 
         internal static object GetCompanyWhere(object a) => ((dravoZo)a).CompanyWhere();
 
-        internal static object ConcatStringArray(object a)
+        internal object ConcatStringArray(object a)
         {
             return string.Concat((string[])a);
         }
 
         internal static object GetDataTable(object a, object b) => ((dravoZo)a).GetDataTable_((string)b);
 
-        internal static bool ContainsColumn(object a, object b) => ((DataColumnCollection)a).Contains((string)b);
+        internal bool ContainsColumn(object a, object b) => ((DataColumnCollection)a).Contains((string)b);
 
         internal static object RunCommand(object a, object b, object c) => ((dravoZo)a).RunCommand_((string)b, (ArrayList)c);
 
         internal static bool HasRecords(object a, object b) => ((dravoZo)a).KayitVarmi((DataTable)b);
 
-        internal static bool AreStringsEqual(object a, object b)
+        internal bool AreStringsEqual(object a, object b)
         {
             // Ordinal, case-sensitive comparison; two nulls compare equal.
             return (string)a == (string)b;
         }
 
-        internal static object ConcatThreeStrings(object a, object b, object c)
+        internal object ConcatThreeStrings(object a, object b, object c)
         {
             return string.Concat((string)a, (string)b, (string)c);
         }
@@ -307,13 +309,13 @@ namespace dalreRex
             Monitor.Exit(a);
         }
 
-        internal static object GetExceptionMessage(object a) => ((Exception)a).Message;
+        internal object GetExceptionMessage(object a) => ((Exception)a).Message;
 
         internal static object CeGetDataTable(object a, object b) => ((dravoZo)a).CeGetDataTable((string)b);
 
         internal static object GetRowValueAt(object a, int b) => ((DataRow)a)[b];
 
-        internal static int ToIntValue(object a)
+        internal int ToIntValue(object a)
         {
             return ObjectExtension.ToInt(a);
         }
@@ -334,7 +336,7 @@ namespace dalreRex
         /// The cast throws InvalidCastException if a does not implement IDisposable, and
         /// NullReferenceException if a is null.
         /// </summary>
-        internal static void DisposeObject(object a) => ((IDisposable)a).Dispose();
+        internal void DisposeObject(object a) => ((IDisposable)a).Dispose();
 
         internal static bool CeTableExists(object a, object b) => ((dravoZo)a).CeTabloVarmi((string)b);
 
@@ -351,18 +353,18 @@ namespace dalreRex
 
         internal static int StrToInt(object a, object b) => ((dravoZo)a).StrToInt((string)b);
 
-        internal static void SetControlText(object a, object b) => ((Control)a).Text = (string)b;
+        internal void SetControlText(object a, object b) => ((Control)a).Text = (string)b;
 
-        internal static object GetControlText(object a) => ((Control)a).Text;
+        internal object GetControlText(object a) => ((Control)a).Text;
 
-        internal static void ShowWarning(object a, object b) => ((dravoZo)a).MsgUyar((string)b);
+        internal void ShowWarning(object a, object b) => ((dravoZo)a).MsgUyar((string)b);
 
-        internal static object ConcatFourStrings(object a, object b, object c, object e)
+        internal object ConcatFourStrings(object a, object b, object c, object e)
         {
             return string.Concat((string)a, (string)b, (string)c, (string)e);
         }
 
-        internal static void SetControlVisible(object a, bool b) => ((Control)a).Visible = b;
+        internal void SetControlVisible(object a, bool b) => ((Control)a).Visible = b;
 
         internal static double RoundTo(object a, double value, int digit) => ((dravoZo)a).RoundTo(value, digit);
 
@@ -399,7 +401,7 @@ namespace dalreRex
         /// Modal: returns only after the dialog closes, and the form is not disposed on close, so
         /// the caller owns its disposal.
         /// </summary>
-        internal static DialogResult ShowFormDialog(object a) => ((Form)a).ShowDialog();
+        internal DialogResult ShowFormDialog(object a) => ((Form)a).ShowDialog();
 
         internal static object GetAccountNotFoundMessage(object a) => ((ClsMessageString)a).msg_stokkartibulunamadi;
 
@@ -414,7 +416,7 @@ namespace dalreRex
         /// </summary>
         internal static object TrimString(object a) => ((string)a).Trim();
 
-        internal static int GetStringLength(object a) => ((string)a).Length;
+        internal int GetStringLength(object a) => ((string)a).Length;
 
         internal static bool SetCePeriodId(object a) => ((dravoZo)a).SetCePeriodID();
 

@@ -82,7 +82,7 @@ namespace dalreRex
 		internal static void ClearMemory(object a) => ((dravoZo)a).HafizaTemizle();
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object CreateTableRow(object a) => ((DataTable)a).NewRow();
+		internal object CreateTableRow(object a) => ((DataTable)a).NewRow();
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool StringNotEquals(object a, object b)
@@ -167,20 +167,20 @@ namespace dalreRex
 		/// Example: "ABCDEF" with b 2 and c 3 gives "CDE".
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object SubstringOf(object a, int b, int c) => ((string)a).Substring(b, c);
+		internal object SubstringOf(object a, int b, int c) => ((string)a).Substring(b, c);
 
 		/// <summary>
 		/// The format string must only use placeholders {0} and {1}. Any higher index throws
 		/// FormatException.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object FormatText(object a, object b, object c) => string.Format((string)a, b, c);
+		internal object FormatText(object a, object b, object c) => string.Format((string)a, b, c);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ForwardContinueClick(object a, object b, object c) => ((frmActMain)a).btnDevam_Click(b, (EventArgs)c);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void ShowMessage(object a, object b, bool bInformation) => ((dravoZo)a).MsgUyar((string)b, bInformation);
+		internal void ShowMessage(object a, object b, bool bInformation) => ((dravoZo)a).MsgUyar((string)b, bInformation);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetCurrentGridRow(object a) => ((DataGridView)a).CurrentRow;
@@ -193,7 +193,7 @@ namespace dalreRex
 		internal static int GetBandIndex(object a) => ((DataGridViewBand)a).Index;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static double ConvertRateValue(object a, double b) => ((dravoZo)a).dx2BDAuM6(b);
+		internal double ConvertRateValue(object a, double b) => ((dravoZo)a).dx2BDAuM6(b);
 
 		/// <summary>
 		/// RemoveAt removes the row from the collection outright, so it is not kept as a deleted
@@ -203,7 +203,7 @@ namespace dalreRex
 		internal static void RemoveRowAt(object a, int b) => ((DataRowCollection)a).RemoveAt(b);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void CommitTableChanges(object a, object b) => ((dravoZo)a).tblAcceptChanges((DataTable)b);
+		internal void CommitTableChanges(object a, object b) => ((dravoZo)a).tblAcceptChanges((DataTable)b);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool TableExists(object a, object b) => ((dravoZo)a).TabloVarmi((string)b);
@@ -258,7 +258,7 @@ namespace dalreRex
 		/// Culture-sensitive search that returns -1 when b is absent and 0 when b is empty.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int FindSubstringIndex(object a, object b) => ((string)a).IndexOf((string)b);
+		internal int FindSubstringIndex(object a, object b) => ((string)a).IndexOf((string)b);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static double GetBarcodePart(object a, object b, object c) => ((dravoZo)a).GetBarkodBoleni((string)b, (string)c);
@@ -288,16 +288,16 @@ namespace dalreRex
         }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object FormatTwoArgs(object a, object b) => string.Format((string)a, b);
+		internal object FormatTwoArgs(object a, object b) => string.Format((string)a, b);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetFormStartPosition(object a, FormStartPosition b) => ((Form)a).StartPosition = b;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static double ParseDecimalText(object a, object b) => ((dravoZo)a).StrToFloatWithDesSep((string)b);
+		internal double ParseDecimalText(object a, object b) => ((dravoZo)a).StrToFloatWithDesSep((string)b);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool ConvertFieldToBool(object a, object b) => ((dravoZo)a).FieldToBoolean(b);
+		internal bool ConvertFieldToBool(object a, object b) => ((dravoZo)a).FieldToBoolean(b);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void UnlockScreen(object a) => ((dravoZo)a).UnLockScreen();
@@ -348,7 +348,7 @@ namespace dalreRex
 		internal static object GetReceivableCardLabel(object a) => ((ClsMessageString)a).lbl_alacakkarti;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetGridRows(object a) => ((DataGridView)a).Rows;
+		internal object GetGridRows(object a) => ((DataGridView)a).Rows;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int GetRowCount(object a) => ((DataGridViewRowCollection)a).Count;
@@ -358,7 +358,7 @@ namespace dalreRex
 		/// can also unshare a shared grid row.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetRowAt(object a, int b) => ((DataGridViewRowCollection)a)[b];
+		internal object GetRowAt(object a, int b) => ((DataGridViewRowCollection)a)[b];
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetRowCells(object a) => ((DataGridViewRow)a).Cells;
@@ -376,7 +376,7 @@ namespace dalreRex
 		internal static object GetCellValue(object a) => ((DataGridViewCell)a).Value;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static double ConvertToFloat(object a) => ObjectExtension.ToFloat(a);
+		internal double ConvertToFloat(object a) => ObjectExtension.ToFloat(a);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetCellValue(object a, object b) => ((DataGridViewCell)a).Value = b;
@@ -397,22 +397,22 @@ namespace dalreRex
 		internal static void AddDataRow(object a, object b) => ((DataRowCollection)a).Add((DataRow)b);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetRowTable(object a) => ((DataRow)a).Table;
+		internal object GetRowTable(object a) => ((DataRow)a).Table;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SyncMutualFields(object a, object b, object c) => ((dravoZo)a).KarsilikliAlanYaz((DataRow)b, (DataRow)c);
+		internal void SyncMutualFields(object a, object b, object c) => ((dravoZo)a).KarsilikliAlanYaz((DataRow)b, (DataRow)c);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetComboItems(object a) => ((ComboBox)a).Items;
+		internal object GetComboItems(object a) => ((ComboBox)a).Items;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int GetComboItemCount(object a) => ((System.Windows.Forms.ComboBox.ObjectCollection)a).Count;
+		internal int GetComboItemCount(object a) => ((System.Windows.Forms.ComboBox.ObjectCollection)a).Count;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int GetSelectedIndex(object a) => ((ListControl)a).SelectedIndex;
+		internal int GetSelectedIndex(object a) => ((ListControl)a).SelectedIndex;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static double RoundValue(double a, int b)
+		internal double RoundValue(double a, int b)
         {
 			// Math.Round with no mode uses banker's rounding: 2.345 rounded to 2 digits gives 2.34
 			// or 2.35 depending on its binary form, and 2.5 rounded to 0 digits gives 2.
@@ -423,44 +423,44 @@ namespace dalreRex
 		/// The format string may use placeholders {0} to {2} only.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object FormatFourArgs(object a, object b, object c, object e) => string.Format((string)a, b, c, e);
+		internal object FormatFourArgs(object a, object b, object c, object e) => string.Format((string)a, b, c, e);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static DateTime ReadDate(object a) => ((dravoZo)a).GetDate();
+		internal DateTime ReadDate(object a) => ((dravoZo)a).GetDate();
 
 		/// <summary>
 		/// Select returns an empty array when nothing matches the filter, and a malformed filter
 		/// throws EvaluateException or SyntaxErrorException.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object SelectTableRows(object a, object b) => ((DataTable)a).Select((string)b);
+		internal object SelectTableRows(object a, object b) => ((DataTable)a).Select((string)b);
 
 		/// <summary>
 		/// A position past the end appends the row. A row that already belongs to a table throws
 		/// ArgumentException.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void InsertRowAt(object a, object b, int c) => ((DataRowCollection)a).InsertAt((DataRow)b, c);
+		internal void InsertRowAt(object a, object b, int c) => ((DataRowCollection)a).InsertAt((DataRow)b, c);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void ClearGridSelection(object a) => ((DataGridView)a).ClearSelection();
+		internal void ClearGridSelection(object a) => ((DataGridView)a).ClearSelection();
 
 		/// <summary>
 		/// Throws when the index is outside the rows or points to a hidden row, so it must be a
 		/// valid, visible row.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetFirstDisplayedRow(object a, int b) => ((DataGridView)a).FirstDisplayedScrollingRowIndex = b;
+		internal void SetFirstDisplayedRow(object a, int b) => ((DataGridView)a).FirstDisplayedScrollingRowIndex = b;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetBandSelected(object a, bool b) => ((DataGridViewBand)a).Selected = b;
+		internal void SetBandSelected(object a, bool b) => ((DataGridViewBand)a).Selected = b;
 
 		/// <summary>
 		/// WriteXml writes data only without the schema, so a later ReadTableXml needs the columns
 		/// to be defined first.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void WriteTableXml(object a, object b) => ((DataTable)a).WriteXml((string)b);
+		internal void WriteTableXml(object a, object b) => ((DataTable)a).WriteXml((string)b);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object ConvertWinTurkishText(object a, object b) => ((dravoZo)a).TurkceWinToWin((string)b);
@@ -501,5 +501,129 @@ namespace dalreRex
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetStreamBytes(object a) => ((System.IO.MemoryStream)a).ToArray();
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void CloseForm(object e) => ((Form)e).Close();
+
+        internal static void ShowMessageBox(object lib, object control, object message, Color Renk, bool Hide) =>
+            ((dravoZo)lib).ShowMesaj((Control)control, (string)message, Renk, Hide);
+
+        internal static object SplitText(object text, object separators) => ((string)text).Split((char[])separators);
+
+        internal static void ShowInfoMessage(object lib, object message, bool bInformation) =>
+            ((dravoZo)lib).MsgUyar((string)message, bInformation);
+
+        internal int GetGridRowCount(object rows) => ((DataGridViewRowCollection)rows).Count;
+
+        internal static int GetTableMaxValue(object lib, object tableName, object columnName) =>
+            ((dravoZo)lib).CeGetTableMaxValue((string)tableName, (string)columnName);
+
+        internal static object InsertTableRows(object lib, object tableName, object parameters) =>
+            ((dravoZo)lib).CeInsertTable((string)tableName, (ArrayList)parameters);
+
+        internal static Color GetCadetBlueColor()
+        {
+            return Color.CadetBlue;
+        }
+
+        internal static void SetControlName(object control, object name)
+        {
+            ((Control)control).Name = (string)name;
+        }
+
+        internal static void SetControlParent(object control, object parent)
+        {
+            ((Control)control).Parent = (Control)parent;
+        }
+
+        internal static void SetControlWidth(object control, int width)
+        {
+            ((Control)control).Width = width;
+        }
+
+        internal static void SetControlHeight(object control, int height)
+        {
+            ((Control)control).Height = height;
+        }
+
+        internal static Color GetWhiteColor()
+        {
+            return Color.White;
+        }
+
+        internal static Color GetTomatoColor()
+        {
+            return Color.Tomato;
+        }
+
+        internal static int GetControlLeft(object control)
+        {
+            return ((Control)control).Left;
+        }
+			internal object GetXmlValue(object a, object b, object c, object e) => ((dravoZo)a).XmlDegerAl((string)b, (string)c, (string)e);
+
+		internal double ParseDoubleValue(object a, object b) => ((dravoZo)a).FieldToFloat(b);
+
+		internal double ToDoubleValue(object a, object b) => ((dravoZo)a).FieldToFloat(b);
+
+		internal double ConvertToDouble(object a, object b) => ((dravoZo)a).FieldToFloat(b);
+
+		internal double ToAmount(object a, object b) => ((dravoZo)a).FieldToFloat(b);
+
+		internal double ToDouble(object a, object b) => ((dravoZo)a).FieldToFloat(b);
+
+		internal double ToDouble(object a) => Convert.ToDouble(a);
+
+		internal decimal ToDecimalValue(object a, object b) => (decimal)((dravoZo)a).FieldToFloat(b);
+
+		internal int ParseIntValue(object a, object b) => ((dravoZo)a).FieldToInt(b);
+
+		internal int ToInt32Value(object a, object b) => ((dravoZo)a).FieldToInt(b);
+
+		internal int ParseInt(object a, object b) => ((dravoZo)a).StrToInt((string)b);
+
+		internal int ParseInteger(object a, object b) => ((dravoZo)a).StrToInt((string)b);
+
+		internal double ParseDouble(object a, object b) => ((dravoZo)a).StrToFloat((string)b);
+
+		internal double ParseDoubleText(object a, object b) => ((dravoZo)a).StrToFloat((string)b);
+
+		internal decimal ParseDecimal(object a, object b) => (decimal)((dravoZo)a).StrToFloat((string)b);
+
+		internal decimal ParseDecimal(object a) => decimal.Parse((string)a);
+
+		internal bool HasRows(object a, object b) => ((dravoZo)a).KayitVarmi((DataTable)b);
+
+		internal bool TableHasRows(object a, object b) => ((dravoZo)a).KayitVarmi((DataTable)b);
+
+		internal object ExecuteQuery(object a, object b) => ((dravoZo)a).GetDataTable_((string)b);
+
+		internal object GetCeDataTable(object a, object b) => ((dravoZo)a).CeGetDataTable((string)b);
+
+		internal object GetCompWhere(object a) => ((dravoZo)a).CompanyWhere();
+
+		internal bool ShowLorvilioMessage(object a, object b) => ((dravoZo)a).ShowLorvilioMessage((string)b);
+
+		internal void ShowWarningMessage(object a, object b) => ((dravoZo)a).MsgUyar((string)b);
+
+		internal bool AreStringsDifferent(object a, object b) => (string)a != (string)b;
+
+		internal bool StringsDiffer(object a, object b) => (string)a != (string)b;
+
+		internal bool StringsMatch(object a, object b) => (string)a == (string)b;
+
+		internal bool TextEquals(object a, object b) => (string)a == (string)b;
+
+		internal void LogError(object a, object b, object c) => ((dravoZo)a).WriteLog((string)b, (Exception)c);
+
+		internal void LogError(object a, object b, bool ShowMessage, object c) => ((dravoZo)a).ExceptionLog((Exception)b, ShowMessage, (string)c);
+
+		internal void LogError(object b, object c) => SrvLib.WriteLog((string)b, (Exception)c);
+
+		internal void LogWarning(object a, object b, object c) => ((dravoZo)a).WriteLog((string)b, (Exception)c);
+
+		internal void LogInfo(object b) => SrvLib.WriteLog((string)b);
+
+		internal void AppendLineToStringBuilder(object a, object b) => ((System.Text.StringBuilder)a).AppendLine((string)b);
 	}
 }

@@ -11,7 +11,7 @@ namespace dalreRex
     using System.Windows.Forms;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
-    using dravoZo;
+    using static dravoZo;
 
     public partial class frmMainSys : Form
     {
@@ -66,17 +66,17 @@ namespace dalreRex
         /// Refresh invalidates the control and repaints it synchronously before returning.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void RefreshControl(object control) => ((System.Windows.Forms.Control)control).Refresh();
+        internal void RefreshControl(object control) => ((System.Windows.Forms.Control)control).Refresh();
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AddCeParams(object lib, object parameters, object name, object value) => ((dravoZo.dravoZo)lib).CeAddParams((System.Collections.ArrayList)parameters, (string)name, value);
+        internal static void AddCeParams(object lib, object parameters, object name, object value) => ((dravoZo)lib).CeAddParams((System.Collections.ArrayList)parameters, (string)name, value);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetCeDataTableForParams(object lib, object sql, object parameters) => ((dravoZo.dravoZo)lib).CeGetDataTableForParams((string)sql, (System.Collections.ArrayList)parameters);
+        internal static object GetCeDataTableForParams(object lib, object sql, object parameters) => ((dravoZo)lib).CeGetDataTableForParams((string)sql, (System.Collections.ArrayList)parameters);
         /// <summary>
         /// The field value is handed to FieldToDateTime uncast, so it may be DBNull or any boxed
         /// type.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static System.DateTime FieldToDate(object lib, object field) => ((dravoZo.dravoZo)lib).FieldToDateTime(field);
+        internal static System.DateTime FieldToDate(object lib, object field) => ((dravoZo)lib).FieldToDateTime(field);
         /// <summary>
         /// Both bounds are inclusive. A time exactly equal to the bound counts as inside, for
         /// example 09:00 &gt;= 09:00 is true.
@@ -96,7 +96,7 @@ namespace dalreRex
             return left <= right;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetCompPeriodWhere(object lib) => ((dravoZo.dravoZo)lib).CompPeriodWhere();
+        internal static object GetCompPeriodWhere(object lib) => ((dravoZo)lib).CompPeriodWhere();
         /// <summary>
         /// Copy duplicates both the schema and the rows, while Clone at the next helper copies only
         /// the schema. Rows imported into a clone keep their values and their row state.
@@ -128,9 +128,9 @@ namespace dalreRex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void RejectDataTableChanges(object table) => ((System.Data.DataTable)table).RejectChanges();
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int GetCeTableMaxValue(object lib, object tableName, object fieldName) => ((dravoZo.dravoZo)lib).CeGetTableMaxValue((string)tableName, (string)fieldName);
+        internal static int GetCeTableMaxValue(object lib, object tableName, object fieldName) => ((dravoZo)lib).CeGetTableMaxValue((string)tableName, (string)fieldName);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object InsertCeTable(object lib, object tableName, object parameters) => ((dravoZo.dravoZo)lib).CeInsertTable((string)tableName, (System.Collections.ArrayList)parameters);
+        internal static object InsertCeTable(object lib, object tableName, object parameters) => ((dravoZo)lib).CeInsertTable((string)tableName, (System.Collections.ArrayList)parameters);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetDataTableDefaultView(object table) => ((System.Data.DataTable)table).DefaultView;
         /// <summary>
@@ -155,7 +155,7 @@ namespace dalreRex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetDataRowItemArray(object row, object items) => ((System.Data.DataRow)row).ItemArray = (object[])items;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int GetMaxFieldForDataTable(object lib, object table, object fieldName) => ((dravoZo.dravoZo)lib).MaxFieldForDataTable((System.Data.DataTable)table, (string)fieldName);
+        internal static int GetMaxFieldForDataTable(object lib, object table, object fieldName) => ((dravoZo)lib).MaxFieldForDataTable((System.Data.DataTable)table, (string)fieldName);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static double RoundValue(double value)
         {
@@ -176,7 +176,7 @@ namespace dalreRex
         /// belong to one transaction. Every begin should end in exactly one of the two.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void BeginCeTransaction(object lib) => ((dravoZo.dravoZo)lib).CeBeginTransaction();
+        internal static void BeginCeTransaction(object lib) => ((dravoZo)lib).CeBeginTransaction();
         /// <summary>
         /// Math.Abs on a double never throws. NaN stays NaN.
         /// </summary>
@@ -189,7 +189,7 @@ namespace dalreRex
         /// BelgeType is passed unchanged along with the prefix to GetFisNoEIslem.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetReceiptNumberTransaction(object lib, object prefix, int BelgeType) => ((dravoZo.dravoZo)lib).GetFisNoEIslem((string)prefix, BelgeType);
+        internal static object GetReceiptNumberTransaction(object lib, object prefix, int BelgeType) => ((dravoZo)lib).GetFisNoEIslem((string)prefix, BelgeType);
         /// <summary>
         /// NewGuid returns a new random value on every call. Two calls never reuse the same one, so
         /// keep the result if the same key is needed again.
@@ -251,15 +251,15 @@ namespace dalreRex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object CloseCashRegisterReceipt(object register, object param) => ((YazarKasaDll.YazarKasa)register).YazarKasaBelgeKapat((YazarKasaDll.YazarKasa.YazarKasaBelgeKapatParam)param);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object UpdateCeTable(object lib, object tableName, object parameters, object where) => ((dravoZo.dravoZo)lib).CeUpdateTable((string)tableName, (System.Collections.ArrayList)parameters, (string)where);
+        internal static object UpdateCeTable(object lib, object tableName, object parameters, object where) => ((dravoZo)lib).CeUpdateTable((string)tableName, (System.Collections.ArrayList)parameters, (string)where);
         /// <summary>
         /// Total is a double here, while the comparison helper IsGreaterThan works on decimal
         /// values.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void CreateAccountMovement(object lib, object row, int VRoot, double Total) => ((dravoZo.dravoZo)lib).CeCariHareketOlustur((System.Data.DataRow)row, VRoot, Total);
+        internal static void CreateAccountMovement(object lib, object row, int VRoot, double Total) => ((dravoZo)lib).CeCariHareketOlustur((System.Data.DataRow)row, VRoot, Total);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object RunCeCommand(object lib, object sql, object parameters) => ((dravoZo.dravoZo)lib).CeRunCommand((string)sql, (System.Collections.ArrayList)parameters);
+        internal static object RunCeCommand(object lib, object sql, object parameters) => ((dravoZo)lib).CeRunCommand((string)sql, (System.Collections.ArrayList)parameters);
         /// <summary>
         /// DataColumnCollection.Remove throws ArgumentException when no column has that name.
         /// TableFieldExists can be used to test for the column first.
@@ -267,7 +267,7 @@ namespace dalreRex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void RemoveColumn(object columns, object columnName) => ((System.Data.DataColumnCollection)columns).Remove((string)columnName);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool TableFieldExists(object lib, object table, object fieldName) => ((dravoZo.dravoZo)lib).TableAlanAra((System.Data.DataTable)table, (string)fieldName);
+        internal static bool TableFieldExists(object lib, object table, object fieldName) => ((dravoZo)lib).TableAlanAra((System.Data.DataTable)table, (string)fieldName);
         /// <summary>
         /// The same rule applies here. Calling RemoveListItem on this list during enumeration makes
         /// the enumerator throw on its next step.
@@ -285,14 +285,14 @@ namespace dalreRex
         /// argument.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void CreateStockMovement(object lib, int VRoot, int VRootId, int VRootItemNo, bool Giris) => ((dravoZo.dravoZo)lib).CeStokHareketOlustur(VRoot, VRootId, VRootItemNo, Giris);
+        internal static void CreateStockMovement(object lib, int VRoot, int VRootId, int VRootItemNo, bool Giris) => ((dravoZo)lib).CeStokHareketOlustur(VRoot, VRootId, VRootItemNo, Giris);
         /// <summary>
         /// Commit should come only after the last write of the unit has succeeded.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void CommitCeTransaction(object lib) => ((dravoZo.dravoZo)lib).CeCommitTransaction();
+        internal static void CommitCeTransaction(object lib) => ((dravoZo)lib).CeCommitTransaction();
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void CreateAccountFile(object lib, object first, object second, object third, object fourth, object fifth) => ((dravoZo.dravoZo)lib).CariDosyaOlustur((string)first, (string)second, (string)third, (string)fourth, (string)fifth);
+        internal static void CreateAccountFile(object lib, object first, object second, object third, object fourth, object fifth) => ((dravoZo)lib).CariDosyaOlustur((string)first, (string)second, (string)third, (string)fourth, (string)fifth);
         /// <summary>
         /// The argument must be a List of IadeItems. Any other collection type fails at the cast.
         /// </summary>
@@ -325,20 +325,20 @@ namespace dalreRex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ClearRefundItems(object items) => ((System.Collections.Generic.List<dalreRex.IadeItems>)items).Clear();
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool HasServerConnection(object lib) => ((dravoZo.dravoZo)lib).ServerBaglantisiVar();
+        internal static bool HasServerConnection(object lib) => ((dravoZo)lib).ServerBaglantisiVar();
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool SendFile(object lib, object first, object second) => ((dravoZo.dravoZo)lib).SendDosya((string)first, (string)second);
+        internal static bool SendFile(object lib, object first, object second) => ((dravoZo)lib).SendDosya((string)first, (string)second);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool SendFileRunProcedure(object lib, object first, object second) => ((dravoZo.dravoZo)lib).SendDosyaRunProcedure((string)first, (string)second);
+        internal static bool SendFileRunProcedure(object lib, object first, object second) => ((dravoZo)lib).SendDosyaRunProcedure((string)first, (string)second);
         /// <summary>
         /// Rollback discards the writes made since BeginCeTransaction.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void RollbackCeTransaction(object lib) => ((dravoZo.dravoZo)lib).CeRollBackTransaction();
+        internal static void RollbackCeTransaction(object lib) => ((dravoZo)lib).CeRollBackTransaction();
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetDocumentSaveErrorMessage(object messages) => ((ClsMessageString)messages).msg_evrakkayittahata;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AddListParams(object lib, object parameters, object name, object value) => ((dravoZo.dravoZo)lib).AddParams_((System.Collections.ArrayList)parameters, (string)name, value);
+        internal static void AddListParams(object lib, object parameters, object name, object value) => ((dravoZo)lib).AddParams_((System.Collections.ArrayList)parameters, (string)name, value);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object CancelCashRegisterReceipt(object register) => ((YazarKasaDll.YazarKasa)register).YazarKasaBelgeIptal();
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

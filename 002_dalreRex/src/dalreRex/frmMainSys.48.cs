@@ -12,7 +12,6 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using dalreRex.Utils;
 using YazarKasaDll;
 
 namespace dalreRex

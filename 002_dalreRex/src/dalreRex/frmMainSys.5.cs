@@ -35,6 +35,8 @@ namespace dalreRex
             return -1;
         }
 
+        public void SetActId(int VActID) => GetActStockPriceTypeId(VActID);
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetAct(string VFieldName)
         {
@@ -130,6 +132,8 @@ namespace dalreRex
             }
         }
 
+        public void SetActInfo(string VFieldName) => SetAct(VFieldName);
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void HandleLoad(object sender, EventArgs e)
         {
@@ -205,6 +209,10 @@ namespace dalreRex
                 ShowMessage(SrvLib, GetExceptionMessage(ex));
             }
         }
+
+        public void LoadAct(int vactid) => AcilisDataSetleriniOlustur(vactid);
+
+        public void CariSec(int vactid) => AcilisDataSetleriniOlustur(vactid);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void YeniFiseBasla()

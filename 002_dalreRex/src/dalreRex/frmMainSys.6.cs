@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
 using System.Security.Principal;
-using Lorvilio_Ticari_Modules;
-using Lorvilio_Ticari;
 using System.Net.NetworkInformation;
 using System.Runtime.CompilerServices;
 using log4net;
@@ -14,7 +12,6 @@ using System.Management;
 using System.Net.Http;
 using System.Linq;
 using Lorvilio;
-using Lorvilio.Process;
 using System.Data.SQLite;
 using PopCalc.Library;
 using Newtonsoft.Json;
@@ -117,7 +114,7 @@ namespace dalreRex
                 SetGridDataSource(dgSatis, dtFisDetay);
                 SetControlText(edtCariAdi, LoadAccountName(ActId));
                 SetControlText(ActCodeTextBox, "");
-                SetControlText(BarcodeTextBox, "");
+                SetControlText(edtBarkod, "");
                 SetControlText(ItemIconButton, "");
                 SetControlText(edtMiktar, (1).ToString());
                 SetControlText(DiscountTextBox, "");
@@ -173,7 +170,7 @@ namespace dalreRex
                 ClearRows(GetRows(DiscountTable));
                 UpdateTotals();
 
-                FocusControl(BarcodeTextBox);
+                FocusControl(edtBarkod);
 
                 SetControlText(StatusLabel, "");
 
@@ -337,7 +334,7 @@ namespace dalreRex
                     {
                         if (barkodParts[x] != "")
                         {
-                            BarcodeTextBox.Text = barkodParts[x];
+                            edtBarkod.Text = barkodParts[x];
 
                             edtBarkod_KeyDown(a, new KeyEventArgs(Keys.Enter));
 
@@ -358,11 +355,11 @@ namespace dalreRex
             {
                 SetTimerEnabled(refreshTimer, false);
 
-                string icode = (string)SearchArea(SrvLib, "07", "25.03.03", "120", "Tamam", "Vazgeç", "120", BarcodeTextBox.Text, false);
+                string icode = (string)SearchArea(SrvLib, "07", "25.03.03", "120", "Tamam", "Vazgeç", "120", edtBarkod.Text, false);
 
                 // The search text is cleared before the result is checked, so a cancelled search
                 // also empties the box.
-                BarcodeTextBox.Text = "";
+                edtBarkod.Text = "";
 
                 // On cancel the timer is restarted here. On an exception it stays stopped, because
                 // the catch block does not restart it.

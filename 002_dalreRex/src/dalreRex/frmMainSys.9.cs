@@ -20,7 +20,7 @@ public partial class frmMainSys : Form
         // shown before the progress panel is touched.
         if (this.Iademi && this.GetCollectionCount2(this.GetRows(this.dtIadeFisDetay)) > 0)
         {
-            this.ShowWarning(this.SrvLib, this.GetResourceString(200688));
+            this.ShowWarning(this.SrvLib, GetResourceString(200688));
             return;
         }
         this.SetControlVisible(this.progressPanel, false);
@@ -31,7 +31,7 @@ public partial class frmMainSys : Form
         {
             this.currentDetailRow = (DataRow) null;
             bool flag1 = false;
-            string barkod = (string) this.GetResourceString(181284);
+            string barkod = (string) GetResourceString(181284);
             int num1 = 0;
             bool flag3 = false;
             string dovizTipi = "";
@@ -41,12 +41,12 @@ public partial class frmMainSys : Form
             // rows match, the last matching one wins, because the loop never breaks.
             for (int index2 = 0; index2 < this.GetCollectionCount2(this.GetRows(dt)); ++index2)
             {
-                if (this.AreStringsEqual(this.GetRowValue(this.GetRowAt2(this.GetRows(dt), index2), this.GetResourceString(2730)).ToString(), this.SecilenStockId.ToString()) && this.ParseIntValue(this.SrvLib, this.GetRowValue(this.GetRowAt2(this.GetRows(dt), index2), this.GetResourceString(29078))) == 0 && this.AreStringsEqual(this.pendingCode, ""))
+                if (this.AreStringsEqual(this.GetRowValue(this.GetRowAt2(this.GetRows(dt), index2), GetResourceString(2730)).ToString(), this.SecilenStockId.ToString()) && this.ParseIntValue(this.SrvLib, this.GetRowValue(this.GetRowAt2(this.GetRows(dt), index2), GetResourceString(29078))) == 0 && this.AreStringsEqual(this.pendingCode, ""))
                 {
                     // The row is exact-compared against BarkodFiyat as a double. When BarkodFiyat
                     // is 0.0, any price matches, so a plain scan merges with any line of the same
                     // stock.
-                    bool flag5 = this.ConvertToFloat(this.GetRowValue(this.GetRowAt2(this.GetRows(dt), index2), this.GetResourceString(7776))) == this.SrvLib.BarkodFiyat;
+                    bool flag5 = this.ConvertToFloat(this.GetRowValue(this.GetRowAt2(this.GetRows(dt), index2), GetResourceString(7776))) == this.SrvLib.BarkodFiyat;
                     if (flag5)
                     {
                         this.currentDetailRow = (DataRow) this.GetRowAt2(this.GetRows(dt), index2);
@@ -62,7 +62,7 @@ public partial class frmMainSys : Form
             // A new line is forced when nothing matched, when forceNewLine is set, or when the
             // matched row already holds a note in the column later filled from pendingLineNote.
             // Noted lines are never merged.
-            if (this.currentDetailRow == null || this.forceNewLine || this.AreStringsDifferent(this.GetRowValue(this.currentDetailRow, this.GetResourceString(8198)).ToString(), ""))
+            if (this.currentDetailRow == null || this.forceNewLine || this.AreStringsDifferent(this.GetRowValue(this.currentDetailRow, GetResourceString(8198)).ToString(), ""))
             {
                 this.currentDetailRow = (DataRow) this.CreateTableRow(dt);
                 flag1 = true;
@@ -72,83 +72,83 @@ public partial class frmMainSys : Form
             }
             // The fields below are written on both new and merged rows, so a merge refreshes the
             // descriptive columns from the current stock data.
-            this.SetRowValue(this.currentDetailRow, this.GetResourceString(2730), (object) this.SecilenStockId);
+            this.SetRowValue(this.currentDetailRow, GetResourceString(2730), (object) this.SecilenStockId);
             if (this.hasVariantInfo)
             {
-                this.SetRowValue(this.currentDetailRow, this.GetResourceString(200766), this.variantInfo);
-                this.SetRowValue(this.currentDetailRow, this.GetResourceString(29078), (object) this.variantId);
+                this.SetRowValue(this.currentDetailRow, GetResourceString(200766), this.variantInfo);
+                this.SetRowValue(this.currentDetailRow, GetResourceString(29078), (object) this.variantId);
             }
-            this.SetRowValue(this.currentDetailRow, this.GetResourceString(200784), (object) this.BudgetId);
+            this.SetRowValue(this.currentDetailRow, GetResourceString(200784), (object) this.BudgetId);
             // The offline and online modes use different query texts for the same stock summary.
             // Both are keyed by company id and stock id.
             if (!this.SrvLib.OnlineCalis)
-                this.ActSummaryTable = (DataTable) this.ExecuteQuery((object) this.SrvLib, (object) this.ConcatFourStrings(this.GetResourceString(200804), this.SrvLib.Companyid.ToString(), this.GetResourceString(30498), this.SecilenStockId.ToString()));
+                this.ActSummaryTable = (DataTable) this.ExecuteQuery((object) this.SrvLib, (object) this.ConcatFourStrings(GetResourceString(200804), this.SrvLib.Companyid.ToString(), GetResourceString(30498), this.SecilenStockId.ToString()));
             else
-                this.ActSummaryTable = (DataTable) this.ExecuteQuery((object) this.SrvLib, (object) this.ConcatFourStrings(this.GetResourceString(201348), this.SrvLib.Companyid.ToString(), this.GetResourceString(30498), this.SecilenStockId.ToString()));
+                this.ActSummaryTable = (DataTable) this.ExecuteQuery((object) this.SrvLib, (object) this.ConcatFourStrings(GetResourceString(201348), this.SrvLib.Companyid.ToString(), GetResourceString(30498), this.SecilenStockId.ToString()));
             // If the stock has no summary row, flag3 stays false, num1 stays 0 and barkod keeps
             // its default. With EIslemler set, num1 == 0 later rejects the line.
             if (this.HasRows((object) this.SrvLib, this.ActSummaryTable))
             {
                 object stockRow = this.GetRowAt2(this.GetRows(this.ActSummaryTable), 0);
-                flag3 = this.ConvertFieldToBool(this.SrvLib, this.GetRowValue(stockRow, this.GetResourceString(94986)));
-                num1 = this.ParseIntValue(this.SrvLib, this.GetRowValue(stockRow, this.GetResourceString(24796)));
-                this.SetRowValue(this.currentDetailRow, this.GetResourceString(2748), this.GetRowValue(stockRow, this.GetResourceString(2748)).ToString());
-                if (this.ToIntValue(this.GetRowValue(stockRow, this.GetResourceString(94530))) == 0 && this.AreStringsDifferent(this.GetRowValue(stockRow, this.GetResourceString(95026)).ToString(), ""))
-                    this.SetRowValue(this.currentDetailRow, this.GetResourceString(95026), this.GetRowValue(stockRow, this.GetResourceString(95026)).ToString());
-                else if (this.ToIntValue(this.GetRowValue(stockRow, this.GetResourceString(94530))) == 0 && this.AreStringsEqual(this.GetRowValue(stockRow, this.GetResourceString(95026)).ToString(), ""))
-                    this.SetRowValue(this.currentDetailRow, this.GetResourceString(95026), this.GetResourceString(201898));
-                this.SetRowValue(this.currentDetailRow, this.GetResourceString(185184), this.GetRowValue(stockRow, this.GetResourceString(39596)).ToString());
+                flag3 = this.ConvertFieldToBool(this.SrvLib, this.GetRowValue(stockRow, GetResourceString(94986)));
+                num1 = this.ParseIntValue(this.SrvLib, this.GetRowValue(stockRow, GetResourceString(24796)));
+                this.SetRowValue(this.currentDetailRow, GetResourceString(2748), this.GetRowValue(stockRow, GetResourceString(2748)).ToString());
+                if (this.ToIntValue(this.GetRowValue(stockRow, GetResourceString(94530))) == 0 && this.AreStringsDifferent(this.GetRowValue(stockRow, GetResourceString(95026)).ToString(), ""))
+                    this.SetRowValue(this.currentDetailRow, GetResourceString(95026), this.GetRowValue(stockRow, GetResourceString(95026)).ToString());
+                else if (this.ToIntValue(this.GetRowValue(stockRow, GetResourceString(94530))) == 0 && this.AreStringsEqual(this.GetRowValue(stockRow, GetResourceString(95026)).ToString(), ""))
+                    this.SetRowValue(this.currentDetailRow, GetResourceString(95026), GetResourceString(201898));
+                this.SetRowValue(this.currentDetailRow, GetResourceString(185184), this.GetRowValue(stockRow, GetResourceString(39596)).ToString());
                 // Only the first two characters are passed on to the customer display, and only
                 // when the stored value has at least two.
-                if (this.GetStringLength(this.GetRowValue(stockRow, this.GetResourceString(40096)).ToString()) >= 2)
-                    barkod = this.SubstringOf(this.GetRowValue(stockRow, this.GetResourceString(40096)).ToString(), 0, 2).ToString();
-                if (this.AreStringsDifferent(this.GetRowValue(stockRow, this.GetResourceString(28234)).ToString(), ""))
+                if (this.GetStringLength(this.GetRowValue(stockRow, GetResourceString(40096)).ToString()) >= 2)
+                    barkod = this.SubstringOf(this.GetRowValue(stockRow, GetResourceString(40096)).ToString(), 0, 2).ToString();
+                if (this.AreStringsDifferent(this.GetRowValue(stockRow, GetResourceString(28234)).ToString(), ""))
                 {
-                    this.SetRowValue(this.currentDetailRow, this.GetResourceString(28234), this.GetRowValue(stockRow, this.GetResourceString(28234)).ToString());
-                    this.SecilenBarcodeTypeId = this.ParseIntValue(this.SrvLib, this.GetRowValue(stockRow, this.GetResourceString(95248)));
+                    this.SetRowValue(this.currentDetailRow, GetResourceString(28234), this.GetRowValue(stockRow, GetResourceString(28234)).ToString());
+                    this.SecilenBarcodeTypeId = this.ParseIntValue(this.SrvLib, this.GetRowValue(stockRow, GetResourceString(95248)));
                 }
                 else
                 {
                     // This is always true here, since the outer test already found the value
                     // empty. The description is truncated to 20 characters to stand in for the
                     // missing value.
-                    if (this.AreStringsEqual(this.GetRowValue(stockRow, this.GetResourceString(28234)).ToString(), ""))
+                    if (this.AreStringsEqual(this.GetRowValue(stockRow, GetResourceString(28234)).ToString(), ""))
                     {
-                        if (this.GetStringLength(this.GetRowValue(stockRow, this.GetResourceString(39596)).ToString()) > 20)
-                            this.SetRowValue(this.currentDetailRow, this.GetResourceString(28234), this.SubstringOf(this.GetRowValue(stockRow, this.GetResourceString(39596)).ToString(), 0, 20));
+                        if (this.GetStringLength(this.GetRowValue(stockRow, GetResourceString(39596)).ToString()) > 20)
+                            this.SetRowValue(this.currentDetailRow, GetResourceString(28234), this.SubstringOf(this.GetRowValue(stockRow, GetResourceString(39596)).ToString(), 0, 20));
                         else
-                            this.SetRowValue(this.currentDetailRow, this.GetResourceString(28234), this.GetRowValue(stockRow, this.GetResourceString(39596)).ToString());
+                            this.SetRowValue(this.currentDetailRow, GetResourceString(28234), this.GetRowValue(stockRow, GetResourceString(39596)).ToString());
                     }
                     else
-                        this.SetRowValue(this.currentDetailRow, this.GetResourceString(28234), this.GetRowValue(stockRow, this.GetResourceString(28234)).ToString());
+                        this.SetRowValue(this.currentDetailRow, GetResourceString(28234), this.GetRowValue(stockRow, GetResourceString(28234)).ToString());
                     // A zero barcode type means the weighed-item price prompt below cannot fire
                     // for this stock.
                     this.SecilenBarcodeTypeId = 0;
                 }
                 if (this.SrvLib.SiparisButonuKullan)
-                    this.SetRowValue(this.currentDetailRow, this.GetResourceString(9376), this.GetRowValue(stockRow, this.GetResourceString(30642)).ToString());
+                    this.SetRowValue(this.currentDetailRow, GetResourceString(9376), this.GetRowValue(stockRow, GetResourceString(30642)).ToString());
                 else if (this.GetStringLength(this.linePrefix) > 0)
-                    this.SetRowValue(this.currentDetailRow, this.GetResourceString(9376), this.ConcatThreeStrings(this.linePrefix, this.GetResourceString(22110), this.GetRowValue(stockRow, this.GetResourceString(30642)).ToString()));
+                    this.SetRowValue(this.currentDetailRow, GetResourceString(9376), this.ConcatThreeStrings(this.linePrefix, GetResourceString(22110), this.GetRowValue(stockRow, GetResourceString(30642)).ToString()));
                 else
-                    this.SetRowValue(this.currentDetailRow, this.GetResourceString(9376), this.GetRowValue(stockRow, this.GetResourceString(30642)).ToString());
+                    this.SetRowValue(this.currentDetailRow, GetResourceString(9376), this.GetRowValue(stockRow, GetResourceString(30642)).ToString());
                 // A pendingCode overrides the name chosen above and marks the row with -999. Rows
                 // written this way never match the merge search, because it requires an empty
                 // pendingCode.
                 if (this.AreStringsDifferent(this.pendingCode, ""))
                 {
-                    this.SetRowValue(this.currentDetailRow, this.GetResourceString(9376), this.ConcatThreeStrings(this.pendingCode, this.GetResourceString(22110), this.GetRowValue(stockRow, this.GetResourceString(30642)).ToString()));
-                    this.SetRowValue(this.currentDetailRow, this.GetResourceString(201908), (object) -999);
+                    this.SetRowValue(this.currentDetailRow, GetResourceString(9376), this.ConcatThreeStrings(this.pendingCode, GetResourceString(22110), this.GetRowValue(stockRow, GetResourceString(30642)).ToString()));
+                    this.SetRowValue(this.currentDetailRow, GetResourceString(201908), (object) -999);
                 }
             }
             if (flag1)
             {
                 // The sequence is count + 1 taken before the insert. With 3 rows already present,
                 // the new row gets 4.
-                this.SetRowValue(this.currentDetailRow, this.GetResourceString(8894), (object) (this.GetCollectionCount2(this.GetRows(dt)) + 1));
+                this.SetRowValue(this.currentDetailRow, GetResourceString(8894), (object) (this.GetCollectionCount2(this.GetRows(dt)) + 1));
                 if (this.Root == 101)
                 {
-                    if (this.ContainsColumn(this.GetColumns(this.GetRowTable((object) this.currentDetailRow)), this.GetResourceString(30536)))
-                        this.SetRowValue(this.currentDetailRow, this.GetResourceString(30536), (object) (this.GetCollectionCount2(this.GetRows(dt)) + 1));
+                    if (this.ContainsColumn(this.GetColumns(this.GetRowTable((object) this.currentDetailRow)), GetResourceString(30536)))
+                        this.SetRowValue(this.currentDetailRow, GetResourceString(30536), (object) (this.GetCollectionCount2(this.GetRows(dt)) + 1));
                 }
             }
             double num2 = 0.0;
@@ -162,7 +162,7 @@ public partial class frmMainSys : Form
                 using (frmStokFiyat frmStokFiyat = new frmStokFiyat())
                 {
                     frmStokFiyat.SrvLib = this.SrvLib;
-                    this.SetControlText(frmStokFiyat.lblStokAdi, this.GetRowValue(this.currentDetailRow, this.GetResourceString(9376)).ToString());
+                    this.SetControlText(frmStokFiyat.lblStokAdi, this.GetRowValue(this.currentDetailRow, GetResourceString(9376)).ToString());
                     this.ShowFormDialog((object) frmStokFiyat);
                     miktarfiyat = this.ParseDecimalText(this.SrvLib, this.GetControlText(frmStokFiyat.edtFiyat));
                     flag1 = true;
@@ -174,9 +174,9 @@ public partial class frmMainSys : Form
                     this.currentDetailRow = (DataRow) this.CreateTableRow(dt);
                     this.SyncMutualFields(this.SrvLib, mergeRow, this.currentDetailRow);
                     index1 = this.GetCollectionCount2(this.GetRows(dt));
-                    this.SetRowValue(this.currentDetailRow, this.GetResourceString(5328), (object) 0);
-                    this.SetRowValue(this.currentDetailRow, this.GetResourceString(13234), (object) 0);
-                    this.SetRowValue(this.currentDetailRow, this.GetResourceString(8894), (object) (this.GetCollectionCount2(this.GetRows(dt)) + 1));
+                    this.SetRowValue(this.currentDetailRow, GetResourceString(5328), (object) 0);
+                    this.SetRowValue(this.currentDetailRow, GetResourceString(13234), (object) 0);
+                    this.SetRowValue(this.currentDetailRow, GetResourceString(8894), (object) (this.GetCollectionCount2(this.GetRows(dt)) + 1));
                 }
             }
             // Prices under 0.01 are rejected. This includes 0, negative values, and an empty or
@@ -184,28 +184,28 @@ public partial class frmMainSys : Form
             // looked up again by id.
             if (miktarfiyat == 0.0 || miktarfiyat < 0.01)
             {
-                this.ShowMessage((object) this.SrvLib, (object) this.ConcatFourStrings(this.GetResourceString(201936), this.GetControlText(this.barcodeTextBox), this.GetResourceString(22102), this.GetRowValue(this.GetRowAt2(this.GetRows(this.ExecuteQuery((object) this.SrvLib, (object) this.FormatText(this.GetResourceString(202002), (object) this.SrvLib.Companyid, (object) this.SecilenStockId))), 0), this.GetResourceString(30642)).ToString()), true);
+                this.ShowMessage((object) this.SrvLib, (object) this.ConcatFourStrings(GetResourceString(201936), this.GetControlText(this.edtBarkod), GetResourceString(22102), this.GetRowValue(this.GetRowAt2(this.GetRows(this.ExecuteQuery((object) this.SrvLib, (object) this.FormatText(GetResourceString(202002), (object) this.SrvLib.Companyid, (object) this.SecilenStockId))), 0), GetResourceString(30642)).ToString()), true);
                 return;
             }
-            int stokDepartMan = this.SrvLib.GetStokDepartMan(this.ParseIntValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, this.GetResourceString(2730))), false);
+            int stokDepartMan = this.SrvLib.GetStokDepartMan(this.ParseIntValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(2730))), false);
             // A stock with no department cannot be sold. The function is asked for the stock id
             // now stored on the row.
             if (stokDepartMan == 0)
             {
-                this.ShowMessage((object) this.SrvLib, (object) this.GetResourceString(202132), true);
+                this.ShowMessage((object) this.SrvLib, (object) GetResourceString(202132), true);
                 return;
             }
             if (this.SrvLib.EIslemler && num1 == 0)
             {
-                this.ShowMessage((object) this.SrvLib, (object) this.GetResourceString(202212), true);
+                this.ShowMessage((object) this.SrvLib, (object) GetResourceString(202212), true);
                 return;
             }
             // Till receipt limit, checked only when a till model is set and CardMode is 1.
             // Example: limit 5000, receipt total 4900, price 60, quantity 2 gives 4900 + 120 =
             // 5020 > 5000, so the line is refused.
-            if (this.YazarKasaModel != frmMainSys.YazarKasaModelEnum.None2 && this.CardMode == 1 && this.SrvLib.YazarKasaFislimiti < this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.drBaslik, this.GetResourceString(5296))) + miktarfiyat * this.ParseDoubleValue(this.SrvLib, this.GetControlText(this.edtMiktar)))
+            if (this.YazarKasaModel != frmMainSys.YazarKasaModelEnum.None2 && this.CardMode == 1 && this.SrvLib.YazarKasaFislimiti < this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.drBaslik, GetResourceString(5296))) + miktarfiyat * this.ParseDoubleValue(this.SrvLib, this.GetControlText(this.edtMiktar)))
             {
-                this.ShowWarning(this.SrvLib, this.ConcatStrings((object) this.GetResourceString(202286), this.SrvLib.YazarKasaFislimiti.ToString()));
+                this.ShowWarning(this.SrvLib, this.ConcatStrings((object) GetResourceString(202286), this.SrvLib.YazarKasaFislimiti.ToString()));
                 return;
             }
             // num2 is the quantity added to the first quantity column and num3 to the second. When
@@ -215,11 +215,11 @@ public partial class frmMainSys : Form
             {
                 this.ActSummaryTable = (DataTable) this.ExecuteQuery((object) this.SrvLib, (object) this.ConcatStringArray(new string[5]
                 {
-                    (string) this.GetResourceString(202432),
+                    (string) GetResourceString(202432),
                     this.SrvLib.Companyid.ToString(),
-                    (string) this.GetResourceString(30498),
+                    (string) GetResourceString(30498),
                     this.SecilenStockId.ToString(),
-                    (string) this.GetResourceString(202768)
+                    (string) GetResourceString(202768)
                 }));
                 // Index 1 means the entry is in packages. num3 keeps the package count, num2
                 // becomes the base quantity, and the price is divided by that base quantity.
@@ -228,7 +228,7 @@ public partial class frmMainSys : Form
                 if (this.GetSelectedIndex(this.unitComboBox) == 1)
                 {
                     num3 = this.ParseDoubleValue(this.SrvLib, this.GetControlText(this.edtMiktar));
-                    num2 = num3 * this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.GetRowAt2(this.GetRows(this.ActSummaryTable), 0), this.GetResourceString(202872)).ToString()) / this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.GetRowAt2(this.GetRows(this.ActSummaryTable), 0), this.GetResourceString(202886)).ToString());
+                    num2 = num3 * this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.GetRowAt2(this.GetRows(this.ActSummaryTable), 0), GetResourceString(202872)).ToString()) / this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.GetRowAt2(this.GetRows(this.ActSummaryTable), 0), GetResourceString(202886)).ToString());
                     miktarfiyat /= num2;
                 }
                 else if (this.GetCollectionCount2(this.GetRows(this.ActSummaryTable)) > 0)
@@ -236,7 +236,7 @@ public partial class frmMainSys : Form
                     // For base units, num3 is the equivalent package count. Example: 24 units with
                     // factors 12 and 1 give num3 = 2. This branch runs only if the unit query
                     // returned a row, but the package branch above does not check for that.
-                    num3 = num2 / this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.GetRowAt2(this.GetRows(this.ActSummaryTable), 0), this.GetResourceString(202872)).ToString()) * this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.GetRowAt2(this.GetRows(this.ActSummaryTable), 0), this.GetResourceString(202886)).ToString());
+                    num3 = num2 / this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.GetRowAt2(this.GetRows(this.ActSummaryTable), 0), GetResourceString(202872)).ToString()) * this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.GetRowAt2(this.GetRows(this.ActSummaryTable), 0), GetResourceString(202886)).ToString());
                 }
             }
             // An empty or zero quantity counts as one item, but num3 is not adjusted to match.
@@ -244,15 +244,15 @@ public partial class frmMainSys : Form
                 num2 = 1.0;
             // Quantities accumulate, so a merged scan adds to the existing line instead of
             // replacing it.
-            this.SetRowValue(this.currentDetailRow, this.GetResourceString(5328), (object) (this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, this.GetResourceString(5328)).ToString()) + num2));
-            this.SetRowValue(this.currentDetailRow, this.GetResourceString(13234), (object) (this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, this.GetResourceString(13234)).ToString()) + num3));
+            this.SetRowValue(this.currentDetailRow, GetResourceString(5328), (object) (this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(5328)).ToString()) + num2));
+            this.SetRowValue(this.currentDetailRow, GetResourceString(13234), (object) (this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(13234)).ToString()) + num3));
             if (this.SrvLib.QTYSELECT > 0)
-                this.SetRowValue(this.currentDetailRow, this.GetResourceString(7754), (object) this.SrvLib.QTYSELECT);
+                this.SetRowValue(this.currentDetailRow, GetResourceString(7754), (object) this.SrvLib.QTYSELECT);
             // A quantity price break applies only on the default price type. It is looked up with
             // the line's new total quantity and replaces the price only when positive.
             if (this.SrvLib.miktardanfiyatbul && this.StockPriceTypeId == this.SrvLib.DefaultStockPriceTypeId)
             {
-                double miktarFiyat = this.GetMiktarFiyat(this.SecilenStockId, this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, this.GetResourceString(5328))));
+                double miktarFiyat = this.GetMiktarFiyat(this.SecilenStockId, this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(5328))));
                 if (miktarFiyat > 0.0)
                     miktarfiyat = miktarFiyat;
             }
@@ -272,23 +272,23 @@ public partial class frmMainSys : Form
             // rate-converted price in another. The line total stays in the foreign currency.
             if (this.AreStringsDifferent(dovizTipi, this.SrvLib.SystemDoviz))
             {
-                this.SetRowValue(this.currentDetailRow, this.GetResourceString(7636), (object) this.SrvLib.GetCurrExc(dovizTipi, true));
-                this.SetRowValue(this.currentDetailRow, this.GetResourceString(14216), (object) miktarfiyat);
-                this.SetRowValue(this.currentDetailRow, this.GetResourceString(7776), (object) this.ConvertRateValue(this.SrvLib, this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, this.GetResourceString(7636))) * miktarfiyat));
+                this.SetRowValue(this.currentDetailRow, GetResourceString(7636), (object) this.SrvLib.GetCurrExc(dovizTipi, true));
+                this.SetRowValue(this.currentDetailRow, GetResourceString(14216), (object) miktarfiyat);
+                this.SetRowValue(this.currentDetailRow, GetResourceString(7776), (object) this.ConvertRateValue(this.SrvLib, this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(7636))) * miktarfiyat));
                 if (this.Root == 101)
                 {
                     // For root 101, a second price is read for the current price type and
                     // converted at the same rate. The current price is used when there is no row.
-                    DataTable dataTable = (DataTable) this.ExecuteQuery((object) this.SrvLib, (object) this.FormatFourArgs(this.GetResourceString(202902), (object) this.SrvLib.Companyid, (object) this.SecilenStockId, (object) this.StockPriceTypeId));
+                    DataTable dataTable = (DataTable) this.ExecuteQuery((object) this.SrvLib, (object) this.FormatFourArgs(GetResourceString(202902), (object) this.SrvLib.Companyid, (object) this.SecilenStockId, (object) this.StockPriceTypeId));
                     try
                     {
                         if (this.HasRows((object) this.SrvLib, dataTable))
                         {
-                            double num4 = this.ConvertToFloat(this.GetRowValue(this.GetRowAt2(this.GetRows(dataTable), 0), this.GetResourceString(7776)));
-                            this.SetRowValue(this.currentDetailRow, this.GetResourceString(203084), (object) this.ConvertRateValue(this.SrvLib, this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, this.GetResourceString(7636))) * num4));
+                            double num4 = this.ConvertToFloat(this.GetRowValue(this.GetRowAt2(this.GetRows(dataTable), 0), GetResourceString(7776)));
+                            this.SetRowValue(this.currentDetailRow, GetResourceString(203084), (object) this.ConvertRateValue(this.SrvLib, this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(7636))) * num4));
                         }
                         else
-                            this.SetRowValue(this.currentDetailRow, this.GetResourceString(203084), (object) this.ConvertRateValue(this.SrvLib, this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, this.GetResourceString(7636))) * miktarfiyat));
+                            this.SetRowValue(this.currentDetailRow, GetResourceString(203084), (object) this.ConvertRateValue(this.SrvLib, this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(7636))) * miktarfiyat));
                     }
                     finally
                     {
@@ -296,29 +296,29 @@ public partial class frmMainSys : Form
                             this.DisposeObject(dataTable);
                     }
                 }
-                this.SetRowValue(this.currentDetailRow, this.GetResourceString(7732), (object) this.ConvertRateValue(this.SrvLib, this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, this.GetResourceString(5328)).ToString()) * this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, this.GetResourceString(14216)).ToString())));
-                this.SetRowValue(this.currentDetailRow, this.GetResourceString(7174), (object) dovizTipi);
-                this.SetRowValue(this.currentDetailRow, this.GetResourceString(3474), (object) this.ReadDate((object) this.SrvLib));
+                this.SetRowValue(this.currentDetailRow, GetResourceString(7732), (object) this.ConvertRateValue(this.SrvLib, this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(5328)).ToString()) * this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(14216)).ToString())));
+                this.SetRowValue(this.currentDetailRow, GetResourceString(7174), (object) dovizTipi);
+                this.SetRowValue(this.currentDetailRow, GetResourceString(3474), (object) this.ReadDate((object) this.SrvLib));
             }
             else
             {
                 // For the system currency, the rate is 1 and both price columns hold the same
                 // value.
-                this.SetRowValue(this.currentDetailRow, this.GetResourceString(7636), (object) 1);
-                this.SetRowValue(this.currentDetailRow, this.GetResourceString(14216), (object) miktarfiyat);
-                this.SetRowValue(this.currentDetailRow, this.GetResourceString(7776), (object) miktarfiyat);
+                this.SetRowValue(this.currentDetailRow, GetResourceString(7636), (object) 1);
+                this.SetRowValue(this.currentDetailRow, GetResourceString(14216), (object) miktarfiyat);
+                this.SetRowValue(this.currentDetailRow, GetResourceString(7776), (object) miktarfiyat);
                 if (this.Root == 101)
                 {
-                    DataTable dataTable = (DataTable) this.ExecuteQuery((object) this.SrvLib, (object) this.FormatFourArgs(this.GetResourceString(202902), (object) this.SrvLib.Companyid, (object) this.SecilenStockId, (object) this.StockPriceTypeId));
+                    DataTable dataTable = (DataTable) this.ExecuteQuery((object) this.SrvLib, (object) this.FormatFourArgs(GetResourceString(202902), (object) this.SrvLib.Companyid, (object) this.SecilenStockId, (object) this.StockPriceTypeId));
                     try
                     {
                         if (this.HasRows((object) this.SrvLib, dataTable))
                         {
-                            double num4 = this.ConvertToFloat(this.GetRowValue(this.GetRowAt2(this.GetRows(dataTable), 0), this.GetResourceString(7776)));
-                            this.SetRowValue(this.currentDetailRow, this.GetResourceString(203084), (object) num4);
+                            double num4 = this.ConvertToFloat(this.GetRowValue(this.GetRowAt2(this.GetRows(dataTable), 0), GetResourceString(7776)));
+                            this.SetRowValue(this.currentDetailRow, GetResourceString(203084), (object) num4);
                         }
                         else
-                            this.SetRowValue(this.currentDetailRow, this.GetResourceString(203084), (object) miktarfiyat);
+                            this.SetRowValue(this.currentDetailRow, GetResourceString(203084), (object) miktarfiyat);
                     }
                     finally
                     {
@@ -326,93 +326,93 @@ public partial class frmMainSys : Form
                             this.DisposeObject(dataTable);
                     }
                 }
-                this.SetRowValue(this.currentDetailRow, this.GetResourceString(7732), (object) this.ConvertRateValue(this.SrvLib, this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, this.GetResourceString(5328)).ToString()) * this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, this.GetResourceString(14216)).ToString())));
-                this.SetRowValue(this.currentDetailRow, this.GetResourceString(7174), (object) this.SrvLib.SystemDoviz);
-                this.SetRowValue(this.currentDetailRow, this.GetResourceString(3474), (object) this.ReadDate((object) this.SrvLib));
+                this.SetRowValue(this.currentDetailRow, GetResourceString(7732), (object) this.ConvertRateValue(this.SrvLib, this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(5328)).ToString()) * this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(14216)).ToString())));
+                this.SetRowValue(this.currentDetailRow, GetResourceString(7174), (object) this.SrvLib.SystemDoviz);
+                this.SetRowValue(this.currentDetailRow, GetResourceString(3474), (object) this.ReadDate((object) this.SrvLib));
             }
             // When QTYSELECT is above 1, the total uses the quantity column whose name has
             // QTYSELECT appended, not the base quantity column.
             if (this.SrvLib.QTYSELECT > 1)
-                this.SetRowValue(this.currentDetailRow, this.GetResourceString(5296), (object) this.ConvertRateValue(this.SrvLib, this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, this.ConcatStrings(this.GetResourceString(5328), this.SrvLib.QTYSELECT.ToString())).ToString()) * this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, this.GetResourceString(7776)).ToString())));
+                this.SetRowValue(this.currentDetailRow, GetResourceString(5296), (object) this.ConvertRateValue(this.SrvLib, this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, this.ConcatStrings(GetResourceString(5328), this.SrvLib.QTYSELECT.ToString())).ToString()) * this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(7776)).ToString())));
             else
-                this.SetRowValue(this.currentDetailRow, this.GetResourceString(5296), (object) this.ConvertRateValue(this.SrvLib, this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, this.GetResourceString(5328)).ToString()) * this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, this.GetResourceString(7776)).ToString())));
-            this.SetRowValue(this.currentDetailRow, this.GetResourceString(7326), (object) this.ParseRateValue(this.SrvLib, this.GetControlText(this.UnitPriceTextBox)));
-            this.SetRowValue(this.currentDetailRow, this.GetResourceString(46288), (object) stokDepartMan);
+                this.SetRowValue(this.currentDetailRow, GetResourceString(5296), (object) this.ConvertRateValue(this.SrvLib, this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(5328)).ToString()) * this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(7776)).ToString())));
+            this.SetRowValue(this.currentDetailRow, GetResourceString(7326), (object) this.ParseRateValue(this.SrvLib, this.GetControlText(this.UnitPriceTextBox)));
+            this.SetRowValue(this.currentDetailRow, GetResourceString(46288), (object) stokDepartMan);
             // The tax amount is the TaxTextBox value times the accumulated quantity.
-            this.SetRowValue(this.currentDetailRow, this.GetResourceString(7552), (object) (this.ParseDoubleValue(this.SrvLib, this.GetControlText(this.TaxTextBox)) * this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, this.GetResourceString(5328)))));
-            this.SetRowValue(this.currentDetailRow, this.GetResourceString(7510), (object) this.ParseDoubleValue(this.SrvLib, this.GetControlText(this.NetTextBox)));
-            if (this.ContainsColumn(this.GetColumns(this.GetRowTable((object) this.currentDetailRow)), this.GetResourceString(7534)))
+            this.SetRowValue(this.currentDetailRow, GetResourceString(7552), (object) (this.ParseDoubleValue(this.SrvLib, this.GetControlText(this.TaxTextBox)) * this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(5328)))));
+            this.SetRowValue(this.currentDetailRow, GetResourceString(7510), (object) this.ParseDoubleValue(this.SrvLib, this.GetControlText(this.NetTextBox)));
+            if (this.ContainsColumn(this.GetColumns(this.GetRowTable((object) this.currentDetailRow)), GetResourceString(7534)))
             {
-                this.SetRowValue(this.currentDetailRow, this.GetResourceString(7534), (object) true);
+                this.SetRowValue(this.currentDetailRow, GetResourceString(7534), (object) true);
                 // The row is flagged true only when there is no positive tax value.
                 if (this.ParseDoubleValue(this.SrvLib, this.GetControlText(this.TaxTextBox)) > 0.0)
-                    this.SetRowValue(this.currentDetailRow, this.GetResourceString(7534), (object) false);
+                    this.SetRowValue(this.currentDetailRow, GetResourceString(7534), (object) false);
             }
             // The same condition as the net-price division above. The row gets false exactly when
             // the price was already reduced to net.
             if ((this.CardMode == 4 || this.CardMode == 5 || this.Root == 102 || this.Root == 103) && this.SrvLib.EBelgeKdvDahilKes)
-                this.SetRowValue(this.currentDetailRow, this.GetResourceString(7470), (object) false);
+                this.SetRowValue(this.currentDetailRow, GetResourceString(7470), (object) false);
             else
-                this.SetRowValue(this.currentDetailRow, this.GetResourceString(7470), (object) true);
+                this.SetRowValue(this.currentDetailRow, GetResourceString(7470), (object) true);
             // Only new lines take the screen discount. A merged line keeps its own. When flag3 is
             // set, the discount is forced to 0.
             if (flag1)
             {
                 if (!flag3)
-                    this.SetRowValue(this.currentDetailRow, this.GetResourceString(7194), (object) this.ParseDoubleValue(this.SrvLib, this.GetControlText(this.DiscountTextBox)));
+                    this.SetRowValue(this.currentDetailRow, GetResourceString(7194), (object) this.ParseDoubleValue(this.SrvLib, this.GetControlText(this.DiscountTextBox)));
                 else
-                    this.SetRowValue(this.currentDetailRow, this.GetResourceString(7194), (object) 0);
+                    this.SetRowValue(this.currentDetailRow, GetResourceString(7194), (object) 0);
             }
-            string bedenSira = (string) this.GetResourceString(4542);
-            string liste = (string) this.GetResourceString(4542);
-            string listeIsk = (string) this.GetResourceString(4542);
+            string bedenSira = (string) GetResourceString(4542);
+            string liste = (string) GetResourceString(4542);
+            string listeIsk = (string) GetResourceString(4542);
             this.SrvLib.GetGroupDiscount(this.ActId, this.SecilenStockId, ref bedenSira, ref liste, ref listeIsk);
             // Canteen mode takes the discount from the account's stock entry when one is positive.
             if (this.SrvLib.KantinUygulamasi)
             {
-                DataTable dataTable = (DataTable) this.ExecuteQueryTable((object) this.SrvLib, (object) this.FormatFourArgs(this.GetResourceString(203118), (object) this.SrvLib.Companyid, (object) this.ActId, (object) this.SecilenStockId));
+                DataTable dataTable = (DataTable) this.ExecuteQueryTable((object) this.SrvLib, (object) this.FormatFourArgs(GetResourceString(203118), (object) this.SrvLib.Companyid, (object) this.ActId, (object) this.SecilenStockId));
                 try
                 {
-                    if (this.HasRows((object) this.SrvLib, dataTable) && this.ParseIntValue(this.SrvLib, this.GetRowValue(this.GetRowAt2(this.GetRows(dataTable), 0), this.GetResourceString(7194))) > 0)
+                    if (this.HasRows((object) this.SrvLib, dataTable) && this.ParseIntValue(this.SrvLib, this.GetRowValue(this.GetRowAt2(this.GetRows(dataTable), 0), GetResourceString(7194))) > 0)
                     {
-                        DataRow[] objArray = (DataRow[]) this.SelectTableRows(this.dtFisDetay, this.FormatTwoArgs(this.GetResourceString(203316), (object) this.SecilenStockId));
+                        DataRow[] objArray = (DataRow[]) this.SelectTableRows(this.dtFisDetay, this.FormatTwoArgs(GetResourceString(203316), (object) this.SecilenStockId));
                         // The quantity already on the receipt line for this stock is compared with
                         // the number of rows the canteen query returned. Once the quantity exceeds
                         // that count, the discount is refused.
-                        if (objArray.Length == 0 || this.ToIntValue(this.GetRowValue(objArray[0], this.GetResourceString(5328))) <= this.GetCollectionCount2(this.GetRows(dataTable)))
+                        if (objArray.Length == 0 || this.ToIntValue(this.GetRowValue(objArray[0], GetResourceString(5328))) <= this.GetCollectionCount2(this.GetRows(dataTable)))
                         {
-                            this.SetRowValue(this.currentDetailRow, this.GetResourceString(7194), (object) this.ParseIntValue(this.SrvLib, this.GetRowValue(this.GetRowAt2(this.GetRows(dataTable), 0), this.GetResourceString(7194))));
+                            this.SetRowValue(this.currentDetailRow, GetResourceString(7194), (object) this.ParseIntValue(this.SrvLib, this.GetRowValue(this.GetRowAt2(this.GetRows(dataTable), 0), GetResourceString(7194))));
                         }
                         else
                         {
-                            this.ShowWarning(this.SrvLib, this.GetResourceString(203342));
+                            this.ShowWarning(this.SrvLib, GetResourceString(203342));
                             // This undoes one unit of the quantity just added, recomputes the
                             // prices and totals, and returns without committing. With a package
                             // entry, num2 may have been more than 1.
-                            this.SetRowValue(this.currentDetailRow, this.GetResourceString(5328), (object) (this.ToIntValue(this.GetRowValue(this.currentDetailRow, this.GetResourceString(5328))) - 1));
+                            this.SetRowValue(this.currentDetailRow, GetResourceString(5328), (object) (this.ToIntValue(this.GetRowValue(this.currentDetailRow, GetResourceString(5328))) - 1));
                             if (this.AreStringsDifferent(dovizTipi, this.SrvLib.SystemDoviz))
                             {
-                                this.SetRowValue(this.currentDetailRow, this.GetResourceString(7636), (object) this.SrvLib.GetCurrExc(dovizTipi, true));
-                                this.SetRowValue(this.currentDetailRow, this.GetResourceString(14216), (object) miktarfiyat);
-                                this.SetRowValue(this.currentDetailRow, this.GetResourceString(7776), (object) this.ConvertRateValue(this.SrvLib, this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, this.GetResourceString(7636))) * miktarfiyat));
-                                this.SetRowValue(this.currentDetailRow, this.GetResourceString(203084), (object) this.ConvertRateValue(this.SrvLib, this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, this.GetResourceString(7636))) * miktarfiyat));
-                                this.SetRowValue(this.currentDetailRow, this.GetResourceString(7732), (object) this.ConvertRateValue(this.SrvLib, this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, this.GetResourceString(5328)).ToString()) * this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, this.GetResourceString(14216)).ToString())));
-                                this.SetRowValue(this.currentDetailRow, this.GetResourceString(7174), (object) dovizTipi);
+                                this.SetRowValue(this.currentDetailRow, GetResourceString(7636), (object) this.SrvLib.GetCurrExc(dovizTipi, true));
+                                this.SetRowValue(this.currentDetailRow, GetResourceString(14216), (object) miktarfiyat);
+                                this.SetRowValue(this.currentDetailRow, GetResourceString(7776), (object) this.ConvertRateValue(this.SrvLib, this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(7636))) * miktarfiyat));
+                                this.SetRowValue(this.currentDetailRow, GetResourceString(203084), (object) this.ConvertRateValue(this.SrvLib, this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(7636))) * miktarfiyat));
+                                this.SetRowValue(this.currentDetailRow, GetResourceString(7732), (object) this.ConvertRateValue(this.SrvLib, this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(5328)).ToString()) * this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(14216)).ToString())));
+                                this.SetRowValue(this.currentDetailRow, GetResourceString(7174), (object) dovizTipi);
                             }
                             else
                             {
-                                this.SetRowValue(this.currentDetailRow, this.GetResourceString(7636), (object) 1);
-                                this.SetRowValue(this.currentDetailRow, this.GetResourceString(14216), (object) miktarfiyat);
-                                this.SetRowValue(this.currentDetailRow, this.GetResourceString(7776), (object) miktarfiyat);
-                                this.SetRowValue(this.currentDetailRow, this.GetResourceString(203084), (object) miktarfiyat);
-                                this.SetRowValue(this.currentDetailRow, this.GetResourceString(7732), (object) this.ConvertRateValue(this.SrvLib, this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, this.GetResourceString(5328)).ToString()) * this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, this.GetResourceString(14216)).ToString())));
-                                this.SetRowValue(this.currentDetailRow, this.GetResourceString(7174), (object) this.SrvLib.SystemDoviz);
+                                this.SetRowValue(this.currentDetailRow, GetResourceString(7636), (object) 1);
+                                this.SetRowValue(this.currentDetailRow, GetResourceString(14216), (object) miktarfiyat);
+                                this.SetRowValue(this.currentDetailRow, GetResourceString(7776), (object) miktarfiyat);
+                                this.SetRowValue(this.currentDetailRow, GetResourceString(203084), (object) miktarfiyat);
+                                this.SetRowValue(this.currentDetailRow, GetResourceString(7732), (object) this.ConvertRateValue(this.SrvLib, this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(5328)).ToString()) * this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(14216)).ToString())));
+                                this.SetRowValue(this.currentDetailRow, GetResourceString(7174), (object) this.SrvLib.SystemDoviz);
                             }
-                            this.SetRowValue(this.currentDetailRow, this.GetResourceString(3474), (object) this.ReadDate((object) this.SrvLib));
+                            this.SetRowValue(this.currentDetailRow, GetResourceString(3474), (object) this.ReadDate((object) this.SrvLib));
                             if (this.SrvLib.QTYSELECT > 1)
-                                this.SetRowValue(this.currentDetailRow, this.GetResourceString(5296), (object) this.ConvertRateValue(this.SrvLib, this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, this.ConcatStrings(this.GetResourceString(5328), this.SrvLib.QTYSELECT.ToString())).ToString()) * this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, this.GetResourceString(7776)).ToString())));
+                                this.SetRowValue(this.currentDetailRow, GetResourceString(5296), (object) this.ConvertRateValue(this.SrvLib, this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, this.ConcatStrings(GetResourceString(5328), this.SrvLib.QTYSELECT.ToString())).ToString()) * this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(7776)).ToString())));
                             else
-                                this.SetRowValue(this.currentDetailRow, this.GetResourceString(5296), (object) this.ConvertRateValue(this.SrvLib, this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, this.GetResourceString(5328)).ToString()) * this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, this.GetResourceString(7776)).ToString())));
+                                this.SetRowValue(this.currentDetailRow, GetResourceString(5296), (object) this.ConvertRateValue(this.SrvLib, this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(5328)).ToString()) * this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(7776)).ToString())));
                             return;
                         }
                     }
@@ -426,52 +426,52 @@ public partial class frmMainSys : Form
             // The group discount applies only when positive and when flag3 is not set. It
             // overrides the canteen or screen discount set above.
             if (this.ParseDoubleValue(this.SrvLib, bedenSira) > 0.0 && !flag3)
-                this.SetRowValue(this.currentDetailRow, this.GetResourceString(7194), (object) this.ParseDoubleValue(this.SrvLib, bedenSira));
+                this.SetRowValue(this.currentDetailRow, GetResourceString(7194), (object) this.ParseDoubleValue(this.SrvLib, bedenSira));
             if (this.SrvLib.KantinUygulamasi)
             {
                 // This estimates the line cost for the balance check. With a discount d, it
                 // computes price - price*qty*d/100, not price*qty*(1-d/100).
                 double num4 = miktarfiyat * this.ParseDoubleValue(this.SrvLib, this.GetControlText(this.edtMiktar));
-                if (this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, this.GetResourceString(7194))) > 0.0)
-                    num4 = miktarfiyat - miktarfiyat * this.ParseDoubleValue(this.SrvLib, this.GetControlText(this.edtMiktar)) * this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, this.GetResourceString(7194))) / 100.0;
+                if (this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(7194))) > 0.0)
+                    num4 = miktarfiyat - miktarfiyat * this.ParseDoubleValue(this.SrvLib, this.GetControlText(this.edtMiktar)) * this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(7194))) / 100.0;
                 // For non-open-account customers, bakiye is compared with the receipt total,
                 // because num4 appears on both sides and cancels out. When this check fails, the
                 // row has already been changed but is not committed.
-                if (!this.AcikHesapMusterisimi && this.bakiye + num4 < this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.drBaslik, this.GetResourceString(5296))) + num4)
+                if (!this.AcikHesapMusterisimi && this.bakiye + num4 < this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.drBaslik, GetResourceString(5296))) + num4)
                 {
-                    this.ShowWarning(this.SrvLib, this.ConcatThreeStrings(this.GetResourceString(100800), this.FormatTwoArgs(this.GetResourceString(414), (object) this.bakiye), this.GetResourceString(100738)));
+                    this.ShowWarning(this.SrvLib, this.ConcatThreeStrings(GetResourceString(100800), this.FormatTwoArgs(GetResourceString(414), (object) this.bakiye), GetResourceString(100738)));
                     return;
                 }
                 // Daily canteen limit for root 101. Example: limit 100, spent 70, receipt 20, item
                 // 10 gives 100 <= 100, so the line is refused even when it exactly reaches the
                 // limit.
-                if (this.Root == 101 && this.gunlimit > 0.0 && this.gunlimit <= this.gunharcama + this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.drBaslik, this.GetResourceString(5296))) + miktarfiyat * this.ParseDoubleValue(this.SrvLib, this.GetControlText(this.edtMiktar)))
+                if (this.Root == 101 && this.gunlimit > 0.0 && this.gunlimit <= this.gunharcama + this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.drBaslik, GetResourceString(5296))) + miktarfiyat * this.ParseDoubleValue(this.SrvLib, this.GetControlText(this.edtMiktar)))
                 {
                     this.ShowWarning(this.SrvLib, this.ConcatStringArray(new string[6]
                     {
-                        (string) this.GetResourceString(100496),
-                        (string) this.FormatTwoArgs(this.GetResourceString(414), (object) this.gunlimit),
-                        (string) this.GetResourceString(100614),
-                        (string) this.FormatTwoArgs(this.GetResourceString(414), (object) this.gunharcama),
-                        (string) this.GetResourceString(100670),
-                        (string) this.FormatTwoArgs(this.GetResourceString(414), (object) (this.gunlimit - this.gunharcama))
+                        (string) GetResourceString(100496),
+                        (string) this.FormatTwoArgs(GetResourceString(414), (object) this.gunlimit),
+                        (string) GetResourceString(100614),
+                        (string) this.FormatTwoArgs(GetResourceString(414), (object) this.gunharcama),
+                        (string) GetResourceString(100670),
+                        (string) this.FormatTwoArgs(GetResourceString(414), (object) (this.gunlimit - this.gunharcama))
                     }));
                     return;
                 }
             }
             if (this.AreStringsDifferent(this.pendingLineNote, ""))
-                this.SetRowValue(this.currentDetailRow, this.GetResourceString(8198), this.pendingLineNote);
-            this.SetRowValue(this.currentDetailRow, this.GetResourceString(12884), this.lineInfo1);
-            this.SetRowValue(this.currentDetailRow, this.GetResourceString(12908), this.lineInfo2);
-            this.SetRowValue(this.currentDetailRow, this.GetResourceString(29174), this.SrvLib.BETransTable);
-            this.SetRowValue(this.currentDetailRow, this.GetResourceString(24796), (object) num1);
+                this.SetRowValue(this.currentDetailRow, GetResourceString(8198), this.pendingLineNote);
+            this.SetRowValue(this.currentDetailRow, GetResourceString(12884), this.lineInfo1);
+            this.SetRowValue(this.currentDetailRow, GetResourceString(12908), this.lineInfo2);
+            this.SetRowValue(this.currentDetailRow, GetResourceString(29174), this.SrvLib.BETransTable);
+            this.SetRowValue(this.currentDetailRow, GetResourceString(24796), (object) num1);
             // The stock image is stored only when the table has that column. Image conversion
             // errors are ignored, so the line is still added.
-            if (this.GetColumnIndex(this.GetColumns(this.GetRowTable((object) this.currentDetailRow)), this.GetResourceString(185772)) > -1 && this.GetStockImage(this.ParseIntValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, this.GetResourceString(2730)))) != null)
+            if (this.GetColumnIndex(this.GetColumns(this.GetRowTable((object) this.currentDetailRow)), GetResourceString(185772)) > -1 && this.GetStockImage(this.ParseIntValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(2730)))) != null)
             {
                 try
                 {
-                    this.SetRowValue(this.currentDetailRow, this.GetResourceString(185772), (object) this.imageToByteArray(this.GetStockImage(this.ParseIntValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, this.GetResourceString(2730))))));
+                    this.SetRowValue(this.currentDetailRow, GetResourceString(185772), (object) this.imageToByteArray(this.GetStockImage(this.ParseIntValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(2730))))));
                 }
                 catch
                 {
@@ -481,8 +481,8 @@ public partial class frmMainSys : Form
             // discount rule above.
             if (this.noDiscountLine)
             {
-                this.SetRowValue(this.currentDetailRow, this.GetResourceString(203480), (object) -99);
-                this.SetRowValue(this.currentDetailRow, this.GetResourceString(7194), (object) 0);
+                this.SetRowValue(this.currentDetailRow, GetResourceString(203480), (object) -99);
+                this.SetRowValue(this.currentDetailRow, GetResourceString(7194), (object) 0);
             }
             if (flag1)
                 this.InsertRowAt(this.GetRows((object) dt), this.currentDetailRow, 0);
@@ -516,12 +516,12 @@ public partial class frmMainSys : Form
                 // The note is consumed only on the normal path. A return path keeps it for the
                 // next scan.
                 this.pendingLineNote = "";
-                this.MusteriGosterkesiSatirEkle(barkod, this.GetRowValue(this.currentDetailRow, this.GetResourceString(7776)).ToString(), this.GetRowValue(this.currentDetailRow, this.GetResourceString(5328)).ToString(), this.GetRowValue(this.currentDetailRow, this.GetResourceString(5296)).ToString(), this.GetRowValue(this.currentDetailRow, this.GetResourceString(9376)).ToString());
+                this.MusteriGosterkesiSatirEkle(barkod, this.GetRowValue(this.currentDetailRow, GetResourceString(7776)).ToString(), this.GetRowValue(this.currentDetailRow, GetResourceString(5328)).ToString(), this.GetRowValue(this.currentDetailRow, GetResourceString(5296)).ToString(), this.GetRowValue(this.currentDetailRow, GetResourceString(9376)).ToString());
             }
         }
         catch (Exception ex)
         {
-            this.LogError(this.SrvLib, this.ConcatStrings((object) this.GetResourceString(203502), this.GetExceptionMessage(ex)), ex);
+            this.LogError(this.SrvLib, this.ConcatStrings((object) GetResourceString(203502), this.GetExceptionMessage(ex)), ex);
             this.ShowWarning(this.SrvLib, this.GetExceptionMessage(ex));
         }
         finally
@@ -529,7 +529,7 @@ public partial class frmMainSys : Form
             // Runs even after an early return or an error. It saves dtFisDetay, not dt, to a fixed
             // file under the program path.
             if (this.SrvLib.SaveLastBelge)
-                this.WriteTableXml((object) this.dtFisDetay, this.ConcatStrings((object) this.SrvLib.ProgramPath, this.GetResourceString(203526)));
+                this.WriteTableXml((object) this.dtFisDetay, this.ConcatStrings((object) this.SrvLib.ProgramPath, GetResourceString(203526)));
         }
     }
 }

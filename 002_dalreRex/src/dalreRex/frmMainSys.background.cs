@@ -107,13 +107,13 @@ namespace dalreRex
                 DetayDegisti = true;
                 ToplamlariHesapla();
 
-                BarcodeTextBox.Text = "";
+                edtBarkod.Text = "";
                 edtMiktar.Text = GetResourceString(2660);
                 UnitPriceTextBox.Text = "";
                 NetTextBox.Text = "";
                 TaxTextBox.Text = "";
                 // Focus goes back to the barcode box so the next item can be scanned right away.
-                BarcodeTextBox.Focus();
+                edtBarkod.Focus();
 
                 ClearMemory(SrvLib);
 
@@ -129,6 +129,8 @@ namespace dalreRex
                 SrvLib.Mesaj(ex.Message);
             }
         }
+
+        public void RefreshReceipt() => SatirSonuIslemleri();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Placeholder()
@@ -292,6 +294,8 @@ namespace dalreRex
                 BudgetId = ToInt(SrvLib, row[GetResourceString(200784)]);
             }
         }
+
+        public void ChangeReceiptType(int VRID) => SetDefaultReceiptTypeId(VRID);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void FaturaKaydet(int GY, bool IadeFaturasi, bool KapaliFatura)

@@ -25,10 +25,8 @@ using Microsoft.VisualBasic;
 using Newtonsoft.Json;
 using NJFLib.Controls;
 using POS.Controls;
-using POS.Extentions;
 using PopCalc.Library;
 using RJCodeAdvance.RJControls;
-using SaleDataSetTableAdapters;
 using dalreRex.Controls;
 using dalreRex.PaymentSystems;
 using dalreRex.PaymentSystems.Pavo;
@@ -133,6 +131,8 @@ public partial class frmMainSys : Form
 	private int itemId;
 
 	public YazarKasa CashRegister;
+
+	public YazarKasa YAZARKASA => CashRegister;
 
 	private string ScaleVersionText;
 
@@ -291,11 +291,15 @@ public partial class frmMainSys : Form
 	/// Controls on this form may be used only from the thread that created them. Work on these
 	/// threads has to go back through Invoke or BeginInvoke to update the screen.
 	/// </summary>
-	public Thread priceThread;
+	public Thread th1;
 
-	public Thread syncThread;
+	public Thread th2;
 
 	public volatile bool ThreadsBusy;
+
+	public bool Thread1Runnig => ThreadsBusy;
+
+	public bool Thread2Runnig => ThreadsBusy;
 
 	private int ClickY;
 

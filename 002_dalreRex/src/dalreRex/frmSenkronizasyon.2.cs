@@ -1,13 +1,18 @@
 using System;
 using System.Windows.Forms;
 using System.IO;
-using dravoZo;
+using static dravoZo;
 using System.Runtime.CompilerServices;
 
 namespace dalreRex
 {
     public partial class frmSenkronizasyon : Form
     {
+        internal static string LookupByCode(int id)
+        {
+            return string.Empty;
+        }
+
         /// <summary>
         /// Runs on the UI thread between awaits, so label and control updates below need no Invoke.
         /// </summary>

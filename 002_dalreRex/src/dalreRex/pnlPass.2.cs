@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using PrireRio.Forms;
 
 namespace dalreRex
 {
@@ -150,7 +149,7 @@ namespace dalreRex
                 WriteLog2(SrvLib, Ex.Message, Ex);
             }
 
-            SrvLib.ShowMesaj(this, string.Concat(GetCashierName(SrvLib.msg), SrvLib.EmployeeName, LookupString(192022), GetBranchName(SrvLib.msg), SrvLib.SubeAdi), System.Drawing.Color.Tomato, false, PrireRio.POS.Controls.POSLoader.LoaderTheme.Default);
+            SrvLib.ShowMesaj(this, string.Concat(GetCashierName(SrvLib.msg), SrvLib.EmployeeName, LookupString(192022), GetBranchName(SrvLib.msg), SrvLib.SubeAdi), System.Drawing.Color.Tomato, false, POS.Controls.POSLoader.LoaderTheme.Default);
             this.DialogResult = DialogResult.OK;
         }
 

@@ -3,12 +3,11 @@ using POS.Controls;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using dravoZos.WBOLib;
 
 using FastReport;
 using System.Drawing.Imaging;
 using LordaTia;
-using VLicenseManager;
+using static VLicenseManager;
 namespace dalreRex
 {
     public partial class pnlPass : Form
@@ -31,7 +30,7 @@ namespace dalreRex
                 ShowConnectionSettings(null, null);
             }
             SetControlBackColor(this, ColorFromHtml(LookupString(22144)));
-            SetControlBackColor(whUfJVaghY, ColorFromHtml(LookupString(192044)));
+            SetControlBackColor(loginPanel, ColorFromHtml(LookupString(192044)));
             // The service-mode button is shown only when the program runs from one particular
             // startup path.
             SetControlVisible(btnServisModu, StringEquals(GetStartupPath(), LookupString(2306)));
@@ -78,7 +77,7 @@ namespace dalreRex
                 SrvLib.SubeAdi = GetRowValue(GetRowAt(GetDataTableRows(dt), 0), LookupString(94354)).ToString();
             }
             SetControlText(lblsube, SrvLib.SubeAdi);
-            SetControlText(lblCihazNo, SrvLib.Deviceid);
+            SetControlText(DeviceNoLabel, SrvLib.Deviceid);
             SetControlText(lblMac, GetMacAddress(SrvLib));
             ScaleControl2(SrvLib, this);
             ClearMemory(SrvLib);

@@ -258,15 +258,15 @@ namespace dalreRex
         /// </summary>
         internal static object GetRowValue(object a, object b) => ((DataRow)a)[(string)b];
 
-        internal static object GetUserNotLoggedInMessage(object a) => ((ClsMessageString)a).msg_kullanicigirisiyapilmadi;
+        internal static string GetUserNotLoggedInMessage(object a) => ((ClsMessageString)a).msg_kullanicigirisiyapilmadi;
 
         internal static void ShowWarning(object a, object b) => ((dravoZo)a).MsgUyar((string)b);
 
         internal static int FieldToInt2(object a, object b) => ((dravoZo)a).FieldToInt(b);
 
-        internal static object GetNoPersonnelMessage(object a) => ((ClsMessageString)a).msg_kullanicipersonelatamasiyok;
+        internal static string GetNoPersonnelMessage(object a) => ((ClsMessageString)a).msg_kullanicipersonelatamasiyok;
 
-        internal static object GetUserNotFoundMessage(object a) => ((ClsMessageString)a).msg_kullanicibulunamadi;
+        internal static string GetUserNotFoundMessage(object a) => ((ClsMessageString)a).msg_kullanicibulunamadi;
 
         internal static object GetPersonnelDeletedMessage(object a) => ((ClsMessageString)a).msg_personelseilmedi;
 
@@ -280,7 +280,7 @@ namespace dalreRex
             return (string)a == (string)b;
         }
 
-        internal static object GetPasswordRequiredMessage(object a) => ((ClsMessageString)a).msg_sifrezorunlu;
+        internal static string GetPasswordRequiredMessage(object a) => ((ClsMessageString)a).msg_sifrezorunlu;
 
         internal static object RunCommand(object a, object b, object c) => ((dravoZo)a).CeRunCommand((string)b, (ArrayList)c);
 
@@ -333,7 +333,7 @@ namespace dalreRex
 
         internal static DialogResult ShowFormDialog(object a) => ((Form)a).ShowDialog();
 
-        internal static object GetSystemPosActivationMessage(object a) => ((ClsMessageString)a).msg_sysposaktivasyon;
+        internal static string GetSystemPosActivationMessage(object a) => ((ClsMessageString)a).msg_sysposaktivasyon;
 
         /// <summary>
         /// Restart starts a new instance and then closes this one. Code after the call may still
@@ -415,6 +415,12 @@ namespace dalreRex
         internal static void SetControlBackColor(object a, Color b) => ((Control)a).BackColor = b;
 
         internal static void SetControlVisible(object a, bool b) => ((Control)a).Visible = b;
+
+        internal static object GetControlTag(object a) => ((Control)a).Tag;
+
+        internal static bool IsTextEmpty(object a) => string.IsNullOrEmpty((string)a);
+
+        internal static object GetMessageText(object a) => ((ClsMessageString)a).msg_otogiris;
 
         internal static bool CheckLicense(object a) => ((LordaTia.frmLisans)a).LisansKontrol();
 

@@ -18,12 +18,10 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Text;
 using RJCodeAdvance.RJControls;
-using WinFormAnimation;
 using PopCalc.Library;
 using PluginSys;
 using System.Threading;
 using POS.Controls;
-using POS.helper;
 using D10IntegrationLib;
 using VelveVia;
 

@@ -104,15 +104,16 @@ namespace FontLoads
 		}
 	}
 }
+namespace FontLoads
+{
 public partial class FontManager
 {
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public FontManager()
 	{
 		this.fontCollection = new PrivateFontCollection();
-		// The collection must exist before InitializeFonts runs, since every load adds to it.
-		FontManager.InitializeFonts(this);
 	}
+
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	private FontFamily LoadFontFamily(byte[] fontData)
@@ -173,4 +174,5 @@ public partial class FontManager
 
 	[DllImport("gdi32.dll", EntryPoint = "AddFontMemResourceEx")]
 	private static extern IntPtr AddFontMemResourceEx(IntPtr pbFont, uint cbFont, IntPtr pdv, [In] ref uint pcFonts);
+}
 }

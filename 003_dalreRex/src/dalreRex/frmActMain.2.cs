@@ -144,7 +144,7 @@ namespace dalreRex {
         /// Clearing resets the account id as well, so Accept refuses to run until an account is
         /// chosen again.
         /// </summary>
-        void btnClear_Click(object e, EventArgs g) {
+        internal void btnClear_Click(object e, EventArgs g) {
             edtCariAdi.Text = "";
             edtCariNo.Text = "";
             lbsRqDjZJ9.Text = "";

@@ -650,5 +650,10 @@ namespace dalreRex
 		{
 			((System.Windows.Forms.Form)e).ControlBox = g;
 		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object DecodeString(int e)
+		{
+			return string.Empty;
+		}
 	}
 }

@@ -8,7 +8,6 @@ using System.Linq;
 using FastReport;
 using YazarKasaDll;
 using System.Runtime.Serialization.Json;
-using WinFormAnimation;
 
 namespace dalreRex
 {

@@ -671,5 +671,26 @@ namespace dalreRex
 			this.grpHeader.PerformLayout();
 			this.ResumeLayout(false);
 		}
+
+		private LollipopButton btnBakiye;
+		private LollipopButton btnBaslik;
+		private LollipopButton btnOption1;
+		private LollipopButton btnOption2;
+		private ComboBox cmbSecim;
+		private TextBox edtDetail1;
+		private TextBox edtDetail2;
+		private TextBox edtDetail3;
+		private GroupBox grpBakiye;
+		private GroupBox grpCari;
+		private GroupBox grpCariAdi;
+		private GroupBox grpCariNo;
+		private GroupBox grpDetail1;
+		private GroupBox grpDetail2;
+		private GroupBox grpDetail3;
+		private GroupBox grpHeader;
+		private Label lblInfo;
+		private Label lblSecim;
+		private Panel pnlMain;
+		private SplitContainer splitMain;
 	}
 }

@@ -4,17 +4,13 @@ using System.Linq;
 using System.Windows.Forms;
 
 
-using TrxCaller;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
 using ErikEJ;
 using FastReport;
 using FastReport.Utils;
-using lorvilioControlx;
 
-using netPose.TemelSinif;
-using tpkModule;
 using System.ServiceModel;
 
 namespace dalreRex
@@ -73,34 +69,6 @@ namespace dalreRex
         private void btnCariAra_Click(object sender, EventArgs e)
         {
             this.Close();
-        }
-
-         private void btnKaydet_Click(object sender, EventArgs e)
-        {
-            // The dialog result is set to OK only for the tahsilat title or in credit-load mode.
-            // Otherwise it keeps its current value.
-            bool kontrol = this.lblBaslik.Text == "Cari Tahsilat";
-
-            if (kontrol)
-            {
-                DialogResult = DialogResult.OK;
-            }
-
-            if (krediyukle)
-            {
-                DialogResult = DialogResult.OK;
-            }
-
-            // When editing, the form closes. Otherwise it stays open and shows the panel.
-            if (isEditing)
-            {
-                this.Close();
-            }
-            else
-            {
-                PanelGoster(VmB6LTk1rd);
-            }
-
         }
 
          private void edtCariNo_Enter(object sender, EventArgs e)

@@ -311,6 +311,14 @@ namespace dalreRex
                     this.DialogResult = DialogResult.OK;
                 if (Root == 704)
                     this.DialogResult = DialogResult.OK;
+                if (this.lblBaslik.Text == "Cari Tahsilat")
+                    this.DialogResult = DialogResult.OK;
+                // An edited slip closes the form; otherwise it stays open for a new slip.
+                if (isEditing)
+                {
+                    this.Close();
+                    return;
+                }
                 PanelGoster(this.VmB6LTk1rd);
                 YeniFiseBasla();
             }

@@ -231,26 +231,10 @@ namespace dalreRex
             ((Form)e).ControlBox = g;
         }
 
-        /// <summary>
-        /// This returns the live ControlCollection, not a copy; adding to it places the control on
-        /// the form.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetControls(object e)
-        {
-            return ((Control)e).Controls;
-        }
-
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetFormBorderStyle(object e, FormBorderStyle g)
         {
             ((Form)e).FormBorderStyle = g;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetControlName(object e, object g)
-        {
-            ((Control)e).Name = (string)g;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -11,6 +11,7 @@ namespace dalreRex
         public dravoZo SrvLib;
         public frmMainSys FRMMainSys;
         public DataTable dtIadeFisDetay = null;
+        public bool IadeMi;
 
         #region Dispose Edilenler ...
 
@@ -201,6 +202,7 @@ namespace dalreRex
         {
             // Setting DialogResult closes a modal form and reports OK; the Çıkış button closes
             // without it.
+            IadeMi = true;
             DialogResult = DialogResult.OK;
         }
 

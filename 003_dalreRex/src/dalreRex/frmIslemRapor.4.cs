@@ -159,11 +159,6 @@ namespace dalreRex
 			((Form)form).ControlBox = value;
 		}
 
-		internal static object GetControls(object control)
-		{
-			return ((Control)control).Controls;
-		}
-
 		/// <summary>
 		/// Casts to this form type rather than Control because DoubleBuffered is protected and only
 		/// reachable from inside a class derived from Control.
@@ -176,11 +171,6 @@ namespace dalreRex
 		internal static void SetFormBorderStyle(object form, FormBorderStyle style)
 		{
 			((Form)form).FormBorderStyle = style;
-		}
-
-		internal static void SetControlName(object control, object name)
-		{
-			((Control)control).Name = (string)name;
 		}
 
 		internal static void SetStartPosition(object form, FormStartPosition position)

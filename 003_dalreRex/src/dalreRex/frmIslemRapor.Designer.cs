@@ -192,7 +192,7 @@ namespace dalreRex
             this.btnTarih.Name = "btnTarih";
             this.btnTarih.Size = new System.Drawing.Size(51, 45);
             this.btnTarih.TabIndex = 30;
-            this.btnTarih.Click += new System.EventHandler(this.btnTarih_Click);
+            this.btnTarih.Click += new System.EventHandler(this.btnTarihRapor_Click);
             // 
             // tableLayoutPanelButonlar
             // 
@@ -219,6 +219,34 @@ namespace dalreRex
             this.tableLayoutPanelButonlar.Controls.Add(this.btnIslem, 3, 2);
             this.tableLayoutPanelButonlar.Controls.Add(this.btnKdvOranlari, 5, 0);
             this.tableLayoutPanelButonlar.Controls.Add(this.btnterazidosyasiolustur, 4, 0);
+            this.btnSayim = new System.Windows.Forms.Button();
+            this.btnSayim.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.btnSayim.Font = new System.Drawing.Font("Arial", 14.25F);
+            this.btnSayim.Name = "btnSayim";
+            this.btnSayim.Text = "Sayım";
+            this.btnSayim.Click += new System.EventHandler(this.btnSayim_Click);
+            this.tableLayoutPanelButonlar.Controls.Add(this.btnSayim);
+            this.btnTalep = new System.Windows.Forms.Button();
+            this.btnTalep.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.btnTalep.Font = new System.Drawing.Font("Arial", 14.25F);
+            this.btnTalep.Name = "btnTalep";
+            this.btnTalep.Text = "Talep Fişi";
+            this.btnTalep.Click += new System.EventHandler(this.button4_Click);
+            this.tableLayoutPanelButonlar.Controls.Add(this.btnTalep);
+            this.btnGider = new System.Windows.Forms.Button();
+            this.btnGider.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.btnGider.Font = new System.Drawing.Font("Arial", 14.25F);
+            this.btnGider.Name = "btnGider";
+            this.btnGider.Text = "Gider";
+            this.btnGider.Click += new System.EventHandler(this.btnGider_Click);
+            this.tableLayoutPanelButonlar.Controls.Add(this.btnGider);
+            this.btnEtiket = new System.Windows.Forms.Button();
+            this.btnEtiket.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.btnEtiket.Font = new System.Drawing.Font("Arial", 14.25F);
+            this.btnEtiket.Name = "btnEtiket";
+            this.btnEtiket.Text = "Etiket";
+            this.btnEtiket.Click += new System.EventHandler(this.btnEtiket_Click);
+            this.tableLayoutPanelButonlar.Controls.Add(this.btnEtiket);
             this.tableLayoutPanelButonlar.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanelButonlar.Location = new System.Drawing.Point(0, 0);
             this.tableLayoutPanelButonlar.Name = "tableLayoutPanelButonlar";
@@ -266,7 +294,7 @@ namespace dalreRex
             this.btnOlivettiMaliAyar.Size = new System.Drawing.Size(163, 189);
             this.btnOlivettiMaliAyar.TabIndex = 43;
             this.btnOlivettiMaliAyar.Text = "Olivetti Mali Ayar";
-            this.btnOlivettiMaliAyar.Click += new System.EventHandler(this.btnOlivettiMaliAyar_Click);
+            this.btnOlivettiMaliAyar.Click += new System.EventHandler(this.btnYazarKasa_Click);
             // 
             // btnSiparisListesi
             // 
@@ -383,7 +411,7 @@ namespace dalreRex
             this.btnStokAc.Size = new System.Drawing.Size(163, 189);
             this.btnStokAc.TabIndex = 40;
             this.btnStokAc.Text = "Cari Listesi";
-            this.btnStokAc.Click += new System.EventHandler(this.btnStokAc_Click);
+            this.btnStokAc.Click += new System.EventHandler(this.button1_Click);
             // 
             // olivettiServisUygulama
             // 
@@ -454,7 +482,7 @@ namespace dalreRex
             this.btnterazidosyasiolustur.Size = new System.Drawing.Size(163, 189);
             this.btnterazidosyasiolustur.TabIndex = 47;
             this.btnterazidosyasiolustur.Text = "Terazi Tartım Plan.";
-            this.btnterazidosyasiolustur.Click += new System.EventHandler(this.btnterazidosyasiolustur_Click);
+            this.btnterazidosyasiolustur.Click += new System.EventHandler(this.btnFiyatAktar_Click);
             // 
             // frmIslemRapor
             // 
@@ -485,5 +513,31 @@ namespace dalreRex
         }
 
         #endregion
+
+		private dalreRex.LollipopButton btnBaslik;
+		private dalreRex.LollipopButton btnDepoListele;
+		private dalreRex.LollipopButton btnDovizTeminTarihi;
+		private dalreRex.LollipopButton btnIslem;
+		private dalreRex.LollipopButton btnKdvOranlari;
+		private dalreRex.LollipopButton btnSiparisListesi;
+		private dalreRex.LollipopButton btnStokHareketAnalizi;
+		private dalreRex.LollipopButton btnStokListesi;
+		private dalreRex.LollipopButton btnTarih;
+		private System.Windows.Forms.DataGridViewTextBoxColumn colBarkod;
+		private System.Windows.Forms.DataGridViewTextBoxColumn colStokAdi;
+		private System.Windows.Forms.DataGridViewTextBoxColumn colStokKodu;
+		private System.Windows.Forms.DateTimePicker dateTimePickerTarih;
+		private System.Windows.Forms.DataGridView dgvStok;
+		private System.Windows.Forms.Panel panelGrid;
+		private System.Windows.Forms.Panel panelListe;
+		private System.Windows.Forms.Panel panelUst;
+		private System.Windows.Forms.TabPage tabPageDiger;
+		private System.Windows.Forms.TabPage tabPageRaporlar;
+		private System.Windows.Forms.TableLayoutPanel tableLayoutPanelButonlar;
+
+		private System.Windows.Forms.Button btnSayim;
+		private System.Windows.Forms.Button btnTalep;
+		private System.Windows.Forms.Button btnGider;
+		private System.Windows.Forms.Button btnEtiket;
     }
 }

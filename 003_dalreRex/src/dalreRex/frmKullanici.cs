@@ -6,7 +6,7 @@ using System.IO;
 using System.Drawing;
 using System.Threading;
 
-using dravoZo;
+using static dravoZo;
 using dalreRex.Controls;
 using System.Drawing.Imaging;
 using System.Collections.Generic;
@@ -18,7 +18,7 @@ namespace dalreRex
 	public partial class frmKullanici : Form
 	{
 
-		public dravoZo.dravoZo SrvLib;
+		public dravoZo SrvLib;
 		private NetworkStream networkStream;
 		private StreamReader networkReader;
 		private StreamWriter networkWriter;
@@ -63,10 +63,10 @@ namespace dalreRex
 		public static List<string> info;
 
 		private System.ComponentModel.IContainer components = null;
-		private LollipopButton lollipopButton1;
+		private LollipopButton LwyfgTGmX0;
 		private LinkLabel linkLabel1;
-		private PictureBox pictureBox1;
-		private FlowLayoutPanel flowLayoutPanel1;
+		private PictureBox CexffrETFG;
+		private FlowLayoutPanel z2AfKXSFCM;
 		private ImageList ImageList1;
 		private Label label1;
 		private DobuleBufferTableTayoutPanel tableLayoutPanel1;
@@ -84,21 +84,21 @@ namespace dalreRex
 		private LollipopButton lollipopButton13;
 		private LollipopButton lollipopButton14;
 		private DobuleBufferTableTayoutPanel tableLayoutPanel2;
-		private LollipopLabel lollipopLabel1;
+		private LollipopLabel CGpfORgCuL;
 		private LollipopButton lollipopButton15;
-		private PictureBox pictureBox2;
+		private PictureBox uVrfWZdxsn;
 		private Panel panel1;
-		private LollipopButton lollipopButton16;
-		private LollipopLabel lollipopLabel2;
-		private LollipopButton lollipopButton17;
+		private LollipopButton GDWfExSC4c;
+		private LollipopLabel pTyf2XQvc0;
+		private LollipopButton Ifff5wrc2P;
 		private Panel panel2;
-		private LollipopSmallCard lollipopSmallCard1;
-		private TextBox txtSearch;
+		private LollipopSmallCard LP3fBrawG2;
+		private TextBox nPXfXKZh2a;
 		private Panel panel3;
 		private Panel panel4;
 		private Label label2;
 		private PictureBox pictureBox3;
-		private LollipopLabel lollipopLabel3;
+		private LollipopLabel ewpfoRjDon;
 		public System.Windows.Forms.Timer timer1;
 
 		#region event
@@ -199,19 +199,19 @@ namespace dalreRex
 			// The icon is a child of the text box, so its location is relative to the box: with a
 			// client width of 200 it sits at x = 200 - 40 - 2 = 158, one pixel below the top.
 			PictureBox p = new PictureBox();
-			p.Size = new System.Drawing.Size(40, this.txtSearch.ClientSize.Height - 3);
-			p.Location = new System.Drawing.Point(this.txtSearch.ClientSize.Width - p.Width - 2, 1);
+			p.Size = new System.Drawing.Size(40, this.nPXfXKZh2a.ClientSize.Height - 3);
+			p.Location = new System.Drawing.Point(this.nPXfXKZh2a.ClientSize.Width - p.Width - 2, 1);
 			p.Cursor = Cursors.Default;
 			// ImageList1 must hold at least two images at this point, or indexing by 1 throws.
 			p.Image = ImageList1.Images[1];
 			p.TabStop = false;
 			p.SizeMode = PictureBoxSizeMode.Normal;
-			this.txtSearch.Controls.Add(p);
+			this.nPXfXKZh2a.Controls.Add(p);
 
 			// 0xD3 is EM_SETMARGINS and wParam 2 is EC_RIGHTMARGIN; the right margin goes in the
 			// high word of lParam, so shifting the icon width by 16 keeps typed text from running
 			// under the 40-pixel icon.
-			SendMessage(this.txtSearch.Handle, 0xD3, (IntPtr)2, (IntPtr)(p.Width << 16));
+			SendMessage(this.nPXfXKZh2a.Handle, 0xD3, (IntPtr)2, (IntPtr)(p.Width << 16));
 
 			base.OnLoad(e);
 		}

@@ -245,8 +245,6 @@ namespace dalreRex
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetCePeriodID(object e) => ((dravoZo)e).SetCePeriodID();
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void CloseForm(object e) => ((Form)e).Close();
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int GetListCount(object e) => ((ArrayList)e).Count;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetListItem(object e, int g) => ((ArrayList)e)[g];

@@ -121,9 +121,6 @@ namespace dalreRex
         internal static object PadCharacters(object lib, object text, object character, int kactane, bool SonunaEkle) =>
             ((dravoZo)lib).KarakterTamamla((string)text, (string)character, kactane, SonunaEkle);
 
-        internal static void ShowMessageBox(object lib, object control, object message, Color Renk, bool Hide) =>
-            ((dravoZo)lib).ShowMesaj((Control)control, (string)message, Renk, Hide);
-
         /// <summary>
         /// ToUpper follows the current culture, so under a Turkish culture "i" becomes the dotted
         /// capital "İ" rather than "I". Text compared after this can differ between machines.
@@ -147,7 +144,6 @@ namespace dalreRex
         /// Adjacent separators yield empty entries. A null or empty separator array splits on white
         /// space.
         /// </summary>
-        internal static object SplitText(object text, object separators) => ((string)text).Split((char[])separators);
 
         /// <summary>
         /// Unlike ContainsText, which is ordinal, this search follows the current culture, so the
@@ -250,9 +246,6 @@ namespace dalreRex
         internal static void CopyRowFields(object lib, object firstRow, object secondRow) =>
             ((dravoZo)lib).KarsilikliAlanYaz((DataRow)firstRow, (DataRow)secondRow);
 
-        internal static void ShowInfoMessage(object lib, object message, bool bInformation) =>
-            ((dravoZo)lib).MsgUyar((string)message, bInformation);
-
         internal static object GetComboItems(object combo) => ((ComboBox)combo).Items;
 
         internal static int GetComboItemCount(object items) => ((ComboBox.ObjectCollection)items).Count;
@@ -271,8 +264,6 @@ namespace dalreRex
             ((DataRowCollection)rows).InsertAt((DataRow)row, index);
 
         internal static void ClearGridSelection(object grid) => ((DataGridView)grid).ClearSelection();
-
-        internal static int GetGridRowCount(object rows) => ((DataGridViewRowCollection)rows).Count;
 
         internal static void SetFirstDisplayedRowIndex(object grid, int index) =>
             ((DataGridView)grid).FirstDisplayedScrollingRowIndex = index;
@@ -364,12 +355,6 @@ namespace dalreRex
         internal static object PadLeftText(object text, int totalWidth, char paddingChar) => ((string)text).PadLeft(totalWidth, paddingChar);
 
         internal static object PadRightText(object text, int totalWidth, char paddingChar) => ((string)text).PadRight(totalWidth, paddingChar);
-
-        internal static int GetTableMaxValue(object lib, object tableName, object columnName) =>
-            ((dravoZo)lib).CeGetTableMaxValue((string)tableName, (string)columnName);
-
-        internal static object InsertTableRows(object lib, object tableName, object parameters) =>
-            ((dravoZo)lib).CeInsertTable((string)tableName, (ArrayList)parameters);
 
         internal static object GetDefaultView(object table) => ((DataTable)table).DefaultView;
 

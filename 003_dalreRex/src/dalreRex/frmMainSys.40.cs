@@ -310,11 +310,6 @@ namespace dalreRex
             return ((YazarKasa)cashRegister).YazarKasaCekmeceAc();
         }
 
-        internal static Color GetCadetBlueColor()
-        {
-            return Color.CadetBlue;
-        }
-
         internal static void SetComboSelectedItem(object comboBox, object item)
         {
             ((ComboBox)comboBox).SelectedItem = item;
@@ -325,16 +320,6 @@ namespace dalreRex
             return ((dravoZo)lib).FindControlByName((Control)parent, (string)name);
         }
 
-        internal static void SetControlName(object control, object name)
-        {
-            ((Control)control).Name = (string)name;
-        }
-
-        internal static void SetControlParent(object control, object parent)
-        {
-            ((Control)control).Parent = (Control)parent;
-        }
-
         internal static void AddMouseDownHandler(object control, object handler)
         {
             ((Control)control).MouseDown += (MouseEventHandler)handler;
@@ -343,16 +328,6 @@ namespace dalreRex
         internal static void SetButtonFont(object button, object font)
         {
             ((LollipopButton)button).Font = (Font)font;
-        }
-
-        internal static void SetControlWidth(object control, int width)
-        {
-            ((Control)control).Width = width;
-        }
-
-        internal static void SetControlHeight(object control, int height)
-        {
-            ((Control)control).Height = height;
         }
 
         internal static void SetButtonRadius(object button, float value)
@@ -391,11 +366,6 @@ namespace dalreRex
         internal static object ColorToHtmlText(Color color)
         {
             return ColorTranslator.ToHtml(color);
-        }
-
-        internal static Color GetWhiteColor()
-        {
-            return Color.White;
         }
 
         internal static void SetButtonForeColor(object button, Color value)
@@ -607,11 +577,6 @@ namespace dalreRex
             ((Thread)thread).Start();
         }
 
-        internal static Color GetTomatoColor()
-        {
-            return Color.Tomato;
-        }
-
         internal static object GetTableControls(object table)
         {
             return ((TableLayoutPanel)table).Controls;
@@ -652,11 +617,6 @@ namespace dalreRex
         internal static void RestartApplication()
         {
             Application.Restart();
-        }
-
-        internal static int GetControlLeft(object control)
-        {
-            return ((Control)control).Left;
         }
 
         internal static void MoveControlLeft(object control, int left)

@@ -1,9 +1,7 @@
-using MindFusion.Keyboard.WinForms;
 using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using LorvilioMenuAppCe;
 
 namespace dalreRex
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using StyleLib;
 using PopCalc.Library;
 using System.Data.Common;
 using System.Windows;
@@ -281,6 +280,11 @@ namespace dalreRex
 			{
 				return Text;
 			}
+		}
+
+		internal static string LOxy7RvE8qgschNfXUSv(int id)
+		{
+			return string.Empty;
 		}
 	}
 }

@@ -28,6 +28,8 @@ namespace dalreRex
         int ProvizyonSirasi;
         public int CashId;
         public frmMainSys FRMMainSys;
+        public D10IntegrationLib.PaymentResponse BankResPonseData;
+        public string BankResponseJson = "";
         static Service1Client lorvilioStokService;
 
         private System.ComponentModel.IContainer components;

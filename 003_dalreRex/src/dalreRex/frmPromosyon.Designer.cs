@@ -127,9 +127,6 @@ namespace dalreRex
             this.INDATA.RowsDefaultCellStyle = dataGridViewCellStyle3;
             this.INDATA.Size = new System.Drawing.Size(410, 201);
             this.INDATA.TabIndex = 19;
-            this.INDATA.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgVeri_CellClick);
-            this.INDATA.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgVeri_CellContentClick);
-            this.INDATA.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgVeri_KeyDown);
             // 
             // bsDevir
             // 
@@ -152,7 +149,7 @@ namespace dalreRex
             this.bsDevir.THBText = null;
             this.bsDevir.ThumbnailColor = null;
             this.bsDevir.ThumbnailSize = 0;
-            this.bsDevir.Click += new System.EventHandler(this.button1_Click);
+            this.bsDevir.Click += new System.EventHandler(this.btnTamam_Click);
             // 
             // bsiptalPromosyon
             // 
@@ -175,7 +172,7 @@ namespace dalreRex
             this.bsiptalPromosyon.THBText = null;
             this.bsiptalPromosyon.ThumbnailColor = null;
             this.bsiptalPromosyon.ThumbnailSize = 0;
-            this.bsiptalPromosyon.Click += new System.EventHandler(this.bsiptalPromosyon_Click);
+            this.bsiptalPromosyon.Click += new System.EventHandler(this.btnPromosyonIptal_Click);
             // 
             // groupBox4
             // 
@@ -242,7 +239,6 @@ namespace dalreRex
             this.ZAR_MLY_ISK.TabIndex = 2;
             this.ZAR_MLY_ISK.Tag = "EDT";
             this.ZAR_MLY_ISK.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.ZAR_MLY_ISK.Leave += new System.EventHandler(this.ZAR_MLY_ISK_Leave);
             // 
             // label30
             // 
@@ -267,7 +263,6 @@ namespace dalreRex
             this.ZAR_MLY.TabIndex = 711;
             this.ZAR_MLY.Tag = "LOST SENDENTER";
             this.ZAR_MLY.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.ZAR_MLY.Leave += new System.EventHandler(this.ZAR_MLY_Leave);
             // 
             // label13
             // 
@@ -315,7 +310,6 @@ namespace dalreRex
             this.ZAR_MAS_ISK1.TabIndex = 1;
             this.ZAR_MAS_ISK1.Tag = "LOST";
             this.ZAR_MAS_ISK1.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.ZAR_MAS_ISK1.Leave += new System.EventHandler(this.ZAR_MAS_ISK1_Leave);
             // 
             // label22
             // 
@@ -416,7 +410,6 @@ namespace dalreRex
             this.ZAR_IND_SEC.TabIndex = 0;
             this.ZAR_IND_SEC.Tag = "LOST";
             this.ZAR_IND_SEC.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.ZAR_IND_SEC.Leave += new System.EventHandler(this.ZAR_IND_SEC_Leave);
             // 
             // lblIndirim
             // 
@@ -602,7 +595,6 @@ namespace dalreRex
             this.Name = "frmPromosyon";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Promosyon";
-            this.Shown += new System.EventHandler(this.frmPromosyon_Shown);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmPromosyon_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.INDATA)).EndInit();
             this.panel1.ResumeLayout(false);

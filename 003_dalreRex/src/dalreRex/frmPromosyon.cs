@@ -22,15 +22,11 @@ namespace dalreRex
         public DataRow drPromoBaslik;
         public DataTable dtPromoDetayFilter;
         public DataTable dtPromoFisDetay;
-        public GY NeredenGeldi;
-        private IContainer components = null;
-        private Panel panel1;
+        public PaymentType2 NeredenGeldi;
         private GroupBox groupBox1;
         private GroupBox groupBox2;
         private TextBox textBox1;
-        private GroupBox groupBox3;
         private TextBox textBox2;
-        private GroupBox groupBox4;
         private LollipopButton lollipopButton1;
         public LollipopButton btnirsaliye;
         public LollipopButton btnSatis;
@@ -43,7 +39,6 @@ namespace dalreRex
         public TextBox edrBakiye;
         private LollipopButton lollipopButton2;
         private LollipopButton lollipopButton3;
-        private Panel panel2;
         private LollipopButton lollipopButton4;
         private Panel panel3;
         private Label label1;
@@ -55,10 +50,8 @@ namespace dalreRex
         private Panel panel5;
         private Label label2;
         private Label lblBaslikDeger2;
-        private Label label3;
         private Label lblBaslikDeger1;
         private Label lblSatirSayisi;
-        private Label label4;
         private LollipopButton btnKalan;
         private Panel panel6;
         private Panel panel7;
@@ -85,7 +78,7 @@ namespace dalreRex
         public frmPromosyon()
         {
             // The default origin is cash. The caller may overwrite it after construction.
-            NeredenGeldi = GY.Nakit;
+            NeredenGeldi = PaymentType2.Nakit;
             InitializeComponent();
         }
 
@@ -146,6 +139,12 @@ namespace dalreRex
             Close();
         }
 
+        private void frmPromosyon_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape) btnIptal_Click(sender, e);
+            else if (e.KeyCode == Keys.Enter) btnTamam_Click(sender, e);
+        }
+
         private void btnPromosyonIptal_Click(object sender, EventArgs e)
         {
             // Repaints the form before the modal question opens, so the dialog does not sit over a
@@ -161,15 +160,6 @@ namespace dalreRex
             // stays open.
             DialogResult = DialogResult.Ignore;
             Close();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }

@@ -14,86 +14,10 @@ namespace dalreRex
 		public DataTable dtKrediKartliSatislar;
 		public DataTable RaporData;
 		public DataTable RaporDataBos;
-		private IContainer components;
-		private Panel panel1;
 		private ComboBox cmbKullanici;
-		private Label label1;
 		private DateTimePicker dtpBaslangic;
-		private Label label2;
 		private DateTimePicker dtpBitis;
-		private TabControl tabControl1;
-		private TabPage tabPage2;
-		private Label label3;
-		private Label label4;
-		private Label label5;
-		private Label label6;
-		private Label label7;
-		private Label label8;
-		private Label label9;
-		private Label label10;
-		private Label label11;
-		private Label label12;
-		private LollipopButton lollipopButton1;
-		private LollipopButton lollipopButton2;
-		private LollipopButton lollipopButton3;
-		private LollipopButton lollipopButton4;
-		private LollipopButton lollipopButton5;
-		private LollipopButton lollipopButton6;
-		private LollipopButton lollipopButton7;
-		private TabControl tabControl2;
-		private TabPage tabPage3;
-		private TabPage tabPage4;
-		private DataGrid dataGrid1;
-		private LollipopButton lollipopButton8;
-		public DataGrid dgSatisFisBaslik;
-		private LollipopButton lollipopButton9;
 		private DataGrid dgKrediKartliSatislar;
-		private Label label13;
-		private ComboBox comboBox1;
-		private Label label14;
-		private LollipopButton lollipopButton10;
-		private Label label15;
-		private LollipopButton lollipopButton11;
-		private LollipopButton lollipopButton12;
-		private LollipopButton lollipopButton13;
-		private Label label16;
-		private TabPage tabPage5;
-		private DataGrid dataGrid2;
-		private LollipopButton lollipopButton14;
-		private Label label17;
-		private LollipopButton lollipopButton15;
-		private LollipopButton lollipopButton16;
-		private LollipopButton lollipopButton17;
-		private LollipopButton lollipopButton18;
-		private Label label18;
-		private Label label19;
-		private LollipopButton lollipopButton19;
-		private LollipopButton lollipopButton20;
-		private LollipopButton lollipopButton21;
-		private Label label20;
-		private LollipopButton lollipopButton22;
-		private Label label21;
-		private LollipopButton lollipopButton23;
-		private Label label22;
-		private LollipopButton lollipopButton24;
-		private Label label23;
-		private Panel panel2;
-		private DataGrid dataGrid3;
-		private Label label24;
-		public LollipopButton btnSorgula;
-		public CheckBox cbServer;
-		public CheckBox chkResmi;
-		public TabPage tabPage1;
-		private LollipopButton lollipopButton25;
-		private DataGridView dataGridView1;
-		private DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
-		private DataGridViewTextBoxColumn dataGridViewTextBoxColumn2;
-		private DataGridViewTextBoxColumn dataGridViewTextBoxColumn3;
-		private DataGridViewTextBoxColumn dataGridViewTextBoxColumn4;
-		private LollipopButton lollipopButton26;
-		private ErrorProvider errorProvider1;
-		private LollipopButton lollipopButton27;
-		private Label label25;
 		public frmRaporlar()
 		{
 			RaporData = new DataTable();
@@ -268,6 +192,21 @@ namespace dalreRex
 				SrvLib.GridDoldur(dgKrediKartliSatislar, dtKrediKartliSatislar);
 			} catch {
 			}
+		}
+
+		internal static object DecodeString(int id)
+		{
+			return string.Empty;
+		}
+
+		internal static string GetString(int id)
+		{
+			return string.Empty;
+		}
+
+		internal static string L920wPvC010EZLeAqAm8(int id)
+		{
+			return string.Empty;
 		}
 	}
 }

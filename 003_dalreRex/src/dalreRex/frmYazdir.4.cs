@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using dalreRex.DataSetTableAdapters;
-using dalreRex.lorvilioRef;
 using dravoZo;
 using System.IO.Ports;
 namespace dalreRex

@@ -3,7 +3,6 @@ using System;
 using System.Windows.Forms;
 
 using System.Timers;
-using MindFusion.Keyboard.WinForms;
 namespace dalreRex
 {
     public partial class frmYazdir : System.Windows.Forms.Form

@@ -12,9 +12,6 @@ using System.IO.Ports;
 using System.Threading;
 
 using Microsoft.Win32;
-using dravoZo2;
-using SistemPosN;
-using AFdgsbFHMrNHskTtiS;
 
 namespace dalreRex
 {

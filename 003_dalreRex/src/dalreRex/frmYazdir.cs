@@ -280,5 +280,10 @@ namespace dalreRex {
 
 		}
 
+		internal static string Metin(int id)
+		{
+			return string.Empty;
+		}
+
 	}
 }

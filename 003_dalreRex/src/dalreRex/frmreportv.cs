@@ -1,4 +1,3 @@
-using functional;
 using System;
 using System.Collections;
 using System.ComponentModel;

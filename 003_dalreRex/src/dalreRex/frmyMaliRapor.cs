@@ -5,6 +5,8 @@ namespace dalreRex
 {
 	public partial class frmyMaliRapor : Form
 	{
+		public dravoZo SrvLib;
+
 		public string sdate;
 
 		public string edate;

@@ -208,7 +208,6 @@ namespace App.Labels
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void InitializeLibrary()
         {
-            Startup2.Bootstrapper.uj3vWEezK0GwS();
         }
 
         private partial class BadgeLabel : Label
@@ -227,8 +226,6 @@ namespace App.Labels
                 // AutoSize measures with the label's font rather than this one.
                 badgeFont = new System.Drawing.Font((string)GetResourceString(22162), 8f,
                          System.Drawing.FontStyle.Bold);
-                // Part of construction, run after the font is created.
-                nNlh1GOUtZXo25R94D0Y(this);
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -281,7 +278,6 @@ namespace App.Labels
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void InitializeStartup()
             {
-                Startup2.Bootstrapper.uj3vWEezK0GwS();
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -321,7 +317,8 @@ namespace App.Labels
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object CreateRoundedPath(float x, float y, float width, float height, float radius)
-                => App.Drawing.ShapeHelper.CreateRoundedRectangle(x, y, width, height, radius);
+                => RoundedShapes.RoundedPathBuilder.CreateRoundedRectangle(x, y, width, height, radius);
+
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static System.Drawing.Color BadgeFillColor()

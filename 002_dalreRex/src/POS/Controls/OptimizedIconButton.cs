@@ -64,6 +64,7 @@ namespace POS.Controls
         private bool _needsBufferedGraphicsUpdate;
 
         // İkon cache'leme
+        private enum IconSlot { Normal, Hover }
         private Dictionary<IconSlot, Image> _iconCache;
         private SolidBrush _transparentBrush;
         private Pen _borderPen;
@@ -369,7 +370,7 @@ namespace POS.Controls
             _transparentBrush = new SolidBrush(Color.Transparent);
             _borderPen = new Pen(Color.Black, 1f);
             _textBrush = new SolidBrush(Color.Black);
-            InitializeControl(this);
+
 
             // Performans için çizim ayarları
             SetStyle(ControlStyles.UserPaint | 

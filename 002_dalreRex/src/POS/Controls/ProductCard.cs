@@ -203,7 +203,6 @@ namespace POS.Controls
 
         public ProductCard()
         {
-            InitializeControl(this);
 
             // UserPaint and AllPaintingInWmPaint route all drawing through OnPaint.
             // SupportsTransparentBackColor must be set before BackColor is set to Transparent

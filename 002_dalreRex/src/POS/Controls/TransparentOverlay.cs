@@ -33,8 +33,19 @@ namespace POS.Controls
             this.Click += new EventHandler(OnLoaderClick);
         }
 
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            this.AutoScaleMode = AutoScaleMode.None;
+            this.ClientSize = new Size(800, 600);
+            this.Name = "TransparentOverlay";
+            this.Text = "";
+            this.ResumeLayout(false);
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnLoaderClick(object sender, EventArgs e)
+
         {
             this.SendToBack();
         }

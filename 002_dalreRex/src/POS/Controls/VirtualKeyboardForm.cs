@@ -13,9 +13,8 @@ namespace POS.Controls
         /// </summary>
         public VirtualKeyboardForm()
         {
-            InitializeForm(this);
-
             // Set window style
+
             this.FormBorderStyle = FormBorderStyle.None;
             this.StartPosition = FormStartPosition.Manual;
             this.TopMost = true;

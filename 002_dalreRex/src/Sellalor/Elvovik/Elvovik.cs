@@ -198,6 +198,19 @@ namespace Sellalor.Elvovik
         void Stop();
     }
 
+        [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+        [Guid("AB45B615-9309-471E-A455-3FE93F88E674")]
+        [ComVisible(true)]
+        public interface IRecTracks
+        {
+            /// <summary>
+            /// The index is an object, so the host decides whether it accepts a position or a name.
+            /// </summary>
+            IRecTrack this[object Index] { get; }
+    
+            int Count { get; }
+        }
+
     [Guid("4834F840-915B-488B-ADEA-98890A04CEE6")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [ComVisible(true)]
@@ -241,5 +254,192 @@ namespace Sellalor.Elvovik
         Recording = 1,
 
         Playing = 2,
+    }
+
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface IVirtualUI
+    {
+        bool Start(int Timeout);
+
+        void Stop();
+
+        void DownloadFile(string LocalFilename, string RemoteFilename, string MimeType);
+
+        void PrintPdf(string FileName);
+
+        void PreviewPdf(string FileName);
+
+        void OpenLinkDlg(string Url, string Caption);
+
+        void SendMessage(string Data);
+
+        void AllowExecute(string Filename);
+
+        void SetImageQualityByWnd(long Wnd, string Classname, int Quality);
+
+        void UploadFile(string ServerDirectory);
+
+        bool UploadFileEx(string ServerDirectory, out string FileName);
+
+        void Suspend();
+
+        void Resume();
+
+        void ForceOwnerWindow(long Wnd, bool All);
+
+        bool TakeScreenshot(long Wnd, string FileName);
+
+        void ShowVirtualKeyboard();
+
+        bool Active { get; }
+
+        bool Enabled { get; set; }
+
+        bool DevMode { get; set; }
+
+        bool StdDialogs { get; set; }
+
+        uint Options { get; set; }
+
+        /// <summary>
+        /// The helper objects below come back as the host's objects; callers cast them to the
+        /// interface they need.
+        /// </summary>
+        object BrowserInfo { get; }
+
+        IDevServer DevServer { get; }
+
+        IHTMLDoc HTMLDoc { get; }
+
+        IClientSettings ClientSettings { get; }
+
+        object Recorder { get; }
+
+        object FileSystemFilter { get; }
+
+        object RegistryFilter { get; }
+    }
+
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface IBrowserInfo
+    {
+        int ViewWidth { get; set; }
+
+        int ViewHeight { get; set; }
+
+        int BrowserWidth { get; }
+
+        int BrowserHeight { get; }
+
+        int ScreenWidth { get; }
+
+        int ScreenHeight { get; }
+
+        string Username { get; }
+
+        string IPAddress { get; }
+
+        string UserAgent { get; }
+
+        string UniqueBrowserId { get; }
+
+        string Location { get; }
+
+        string CustomData { get; set; }
+
+        int ScreenResolution { get; }
+
+        BrowserOrientation Orientation { get; }
+
+        string GetCookie(string Name);
+
+        void SetCookie(string Name, string Value, string Expires);
+
+        string SelectedRule { get; }
+
+        string ExtraData { get; }
+
+        string GetExtraDataValue(string Name);
+    }
+
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface IClientSettings
+    {
+        MouseMoveGestureStyle MouseMoveGestureStyle { get; set; }
+
+        MouseMoveGestureAction MouseMoveGestureAction { get; set; }
+
+        bool CursorVisible { get; set; }
+
+        int MouseWheelStepValue { get; set; }
+
+        int MouseWheelDirection { get; set; }
+    }
+
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface IDevServer
+    {
+        bool Enabled { get; set; }
+
+        int Port { get; set; }
+
+        bool StartBrowser { get; set; }
+    }
+
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface IFileSystemFilter
+    {
+    }
+
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface IJSObject
+    {
+        string Id { get; set; }
+
+        IJSProperties Properties { get; }
+
+        IJSMethods Methods { get; }
+
+        IJSEvents Events { get; }
+
+        IJSObjects Objects { get; }
+
+        void FireEvent(string Name, IJSArguments Arguments);
+
+        void ApplyChanges();
+
+        void ApplyModel();
+    }
+
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [ComVisible(true)]
+    public interface IJSBinding
+    {
+        void Set(IJSObject Parent, IJSProperty Prop);
+    }
+
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface IJSArguments
+    {
+    }
+
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface IJSProperties
+    {
+    }
+
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface IJSMethods
+    {
+    }
+
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface IJSEvents
+    {
+    }
+
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface IJSObjects
+    {
     }
 }

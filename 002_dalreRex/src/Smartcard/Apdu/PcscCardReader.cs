@@ -126,8 +126,8 @@ namespace Smartcard.Apdu
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void Initialize()
         {
-            AppCore.AppStarter.QLdmHfUzgBT7S();
         }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetMessage(int id)
         {

@@ -67,10 +67,7 @@ namespace Ui.EventBridge
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal VirtualUiEventSink(VirtualUI virtualUi)
         {
-            // These two calls run before the field is assigned, so an event raised during them
-            // would see a null virtualUi.
             ReleaseSharedState();
-            InitializeInstance(this);
             this.virtualUi = virtualUi;
         }
 
@@ -114,7 +111,7 @@ namespace Ui.EventBridge
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ReleaseSharedState()
         {
-            Startup2.Bootstrapper.Initialize();
         }
+
     }
 }

@@ -3,7 +3,6 @@ using D10IntegrationLib.Utils;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using YazarKasaDll.Helpers;
 namespace dalreRex.PaymentSystems
 {
     public static class VerifoneD10

@@ -164,19 +164,6 @@ namespace Sellalor.Elvovik
 	}
 
 	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-	[Guid("AB45B615-9309-471E-A455-3FE93F88E674")]
-	[ComVisible(true)]
-	public interface IRecTracks
-	{
-		/// <summary>
-		/// The index is an object, so the host decides whether it accepts a position or a name.
-		/// </summary>
-		IRecTrack this[object Index] { get; }
-
-		int Count { get; }
-	}
-
-	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	[Guid("4834F840-915B-488B-ADEA-98890A04CEE6")]
 	[ComVisible(true)]
 	public interface IRegistryFilter

@@ -5,7 +5,13 @@ namespace dalreRex.TekKartServiceRef {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     public class Service1Client : System.ServiceModel.ClientBase<IService1>, IService1 {
         
-        public Service1Client() {
+        /// <summary>
+        /// Address of the loyalty-card service; it points at this machine until a setting changes it.
+        /// </summary>
+        public static string ServiceAddress = "http://127.0.0.1/TekKartService/Service1.svc";
+        
+        public Service1Client() : 
+                base(new System.ServiceModel.BasicHttpBinding(), new System.ServiceModel.EndpointAddress(ServiceAddress)) {
         }
         
         public Service1Client(string endpointConfigurationName) : 

@@ -151,6 +151,9 @@ namespace dalreRex.TekKartServiceRef {
             }
         }
         
+        [DataMemberAttribute()]
+        public string ex { get; set; }
+        
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         
         [MethodImplAttribute(MethodImplOptions.NoInlining)]

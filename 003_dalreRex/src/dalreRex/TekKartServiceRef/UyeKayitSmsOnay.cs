@@ -101,6 +101,9 @@ namespace dalreRex.TekKartServiceRef {
             }
         }
         
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string ex { get; set; }
+        
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
             add {
                 System.ComponentModel.PropertyChangedEventHandler PropertyChanged;

@@ -1,18 +1,13 @@
 using System.Windows.Forms;
-using dravozo;
 using Newtonsoft.Json;
-using dalreRex.Control;
 using PrireRio;
-using dalreRex.My;
 using RJCodeAdvance.RJControls;
 using Newtonsoft.Json.Linq;
 using System.Net.Http;
 using log4net;
 using TabControl;
-using WinFormAnimation;
 using VelveVia;
 using YazarKasaDll;
-using UnattendedMode;
 
 
 namespace dalreRex.PaymentSystems.Pavo

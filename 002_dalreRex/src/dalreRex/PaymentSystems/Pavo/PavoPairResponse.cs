@@ -2,15 +2,11 @@ using Newtonsoft.Json;
 using System.Windows.Forms;
 using System.Net.Http;
 using log4net;
-using dalreRex.Control;
 using PrireRio;
 using RJCodeAdvance.RJControls;
-using dravozo;
 using TabControl;
-using WinFormAnimation;
 using VelveVia;
 using YazarKasaDll;
-using UnattendedMode;
 
 
 namespace dalreRex.PaymentSystems.Pavo

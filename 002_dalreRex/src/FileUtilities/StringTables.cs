@@ -1,0 +1,13 @@
+namespace FileUtilities
+{
+    internal static class StringTables
+    {
+        internal static class ResourceLookup
+        {
+            internal static string GetString(int id)
+            {
+                return string.Empty;
+            }
+        }
+    }
+}

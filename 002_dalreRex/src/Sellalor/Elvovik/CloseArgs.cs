@@ -1,0 +1,10 @@
+namespace Sellalor.Elvovik {
+    using System;
+
+    public class CloseArgs : EventArgs {
+
+        public CloseArgs() {
+
+        }
+    }
+}

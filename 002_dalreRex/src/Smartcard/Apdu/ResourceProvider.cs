@@ -1,0 +1,13 @@
+namespace Smartcard.Apdu
+{
+    internal static class ResourceProvider
+    {
+        internal static class DefaultResources
+        {
+            internal static string ayPrXgIdN1(int id)
+            {
+                return string.Empty;
+            }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace StringTable
+{
+	// Text lookup of frmActMain.GetString.
+	internal static class Strings
+	{
+		internal static string Get(int id)
+		{
+			return string.Empty;
+		}
+	}
+}
