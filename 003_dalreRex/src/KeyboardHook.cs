@@ -46,7 +46,6 @@ public class KeyboardHook : IDisposable
     [DllImport("kernel32.dll", CharSet = CharSet.Auto)]
     private static extern IntPtr GetModuleHandle(string lpModuleName);
 
-    private readonly Parameters parameters;
     // Held in a field so the collector does not free the callback while Windows still calls it.
     private readonly LowLevelKeyboardProc proc;
     private IntPtr hookId = IntPtr.Zero;
@@ -55,8 +54,8 @@ public class KeyboardHook : IDisposable
 
     public KeyboardHook(Parameters param)
     {
-        parameters = param;
         proc = HookCallback;
+
         try
         {
             using (Process curProcess = Process.GetCurrentProcess())

@@ -15,8 +15,8 @@ namespace Startup
 
         public StartupHelper()
         {
-            InitializeInstance(this);
         }
+
 
     }
 }

@@ -195,7 +195,7 @@ namespace dalreRex
                         // amount is unit price times refunded quantity. For example, 2 x 15.5 plus
                         // 1 x 4 gives 35. It is tied to the first payment of the original sale
                         // only.
-                        SetPaymentInformationAmount(returnPayment, Enumerable.Sum<PavoPartialReturnModel.AddedSaleItem>(returnItems, new Func<PavoPartialReturnModel.AddedSaleItem, double>(PaymentTagHandlers.PaymentTagFilters.GetItemAmount)));
+                        SetPaymentInformationAmount(returnPayment, Enumerable.Sum<PavoPartialReturnModel.AddedSaleItem>(returnItems, new Func<PavoPartialReturnModel.AddedSaleItem, double>(PaymentTagHandlers.Instance.GetReturnAmountValue)));
                         SetPaymentInformationIsVoid(returnPayment, true);
                         SetPaymentInformationMediator(returnPayment, paymentMediator);
                         SetPaymentInformationRelatedPaymentId(returnPayment, GetAddedPaymentId(((PavoPartialReturnResponse.Data)GetPartialReturnData(firstReturnResponse)).AddedPayments[0]));

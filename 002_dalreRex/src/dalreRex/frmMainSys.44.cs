@@ -72,7 +72,7 @@ namespace dalreRex
             Startup2.Bootstrapper.Initialize();
         }
 
-        internal static object GetResourceString(int a)
+        internal static string GetResourceString(int a)
         {
             return Resources2.StringResources.GetString(a);
         }

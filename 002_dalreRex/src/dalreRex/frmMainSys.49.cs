@@ -489,7 +489,7 @@ namespace dalreRex
 				return StringEquals(x.tag, GetResourceString(340956));
 			}
 
-			internal static object GetResourceString(int id)
+			internal static string GetResourceString(int id)
 			{
 				return Resources2.StringResources.McssC4qyjRi(id);
 			}
@@ -579,7 +579,7 @@ namespace dalreRex
 				return stateMachine.builder.Task;
 			}
 
-			public frmMainSys Owner;
+			public frmMainSys MainForm;
 
 			/// <summary>
 			/// The invoice fields are read by the machine after Start, so they must be assigned
@@ -588,6 +588,99 @@ namespace dalreRex
 			public int TransactionSequence;
 
 			public PaymentSystems.Pavo.PavoSendInvoiceModel.Invoice invoice;
+		}
+
+		private struct SaleStateMachine : IAsyncStateMachine
+		{
+			public int state;
+
+			public AsyncTaskMethodBuilder<PaymentSystems.Pavo.PavoSendInvoiceResponse.InvoiceResponse> builder;
+
+			public InvoiceContext context;
+
+			private TaskAwaiter<PaymentSystems.Pavo.PavoSendInvoiceResponse.InvoiceResponse> awaiter;
+
+			public void MoveNext()
+			{
+				PaymentSystems.Pavo.PavoSendInvoiceResponse.InvoiceResponse result;
+				try
+				{
+					if (state != 0)
+					{
+						awaiter = context.CompleteSale(context.invoice).GetAwaiter();
+						if (!awaiter.IsCompleted)
+						{
+							state = 0;
+							builder.AwaitUnsafeOnCompleted(ref awaiter, ref this);
+							return;
+						}
+					}
+					state = -1;
+					result = awaiter.GetResult();
+				}
+				catch (Exception ex)
+				{
+					state = -2;
+					builder.SetException(ex);
+					return;
+				}
+				state = -2;
+				builder.SetResult(result);
+			}
+
+			public void SetStateMachine(IAsyncStateMachine stateMachine)
+			{
+				builder.SetStateMachine(stateMachine);
+			}
+		}
+
+		private sealed class PairContext
+		{
+			internal Task<PaymentSystems.Pavo.PavoPairResponse.PairResponse> PairAsync()
+			{
+				return SaleContext.Pairing(pairModel);
+			}
+
+			public InvoiceContext SaleContext;
+
+			public PaymentSystems.Pavo.PavoPairModel.Pair pairModel;
+		}
+
+		private sealed class PartialReturnContext
+		{
+			internal Task<PaymentSystems.Pavo.PavoPartialReturnResponse.PartialReturnResponse> PartialReturnAsync()
+			{
+				return SaleContext.PavoGetPartialResultquest(SendInvoiceResponse);
+			}
+
+			public InvoiceContext SaleContext;
+
+			public PaymentSystems.Pavo.PavoSendInvoiceResponse.InvoiceResponse SendInvoiceResponse;
+		}
+
+		private sealed class PartialReturnContext2
+		{
+			internal Task<PaymentSystems.Pavo.PavoPartialReturnResponse.PartialReturnResponse> ProcessPartialReturnAsync()
+			{
+				return PartialReturnContext.SaleContext.MainForm.Pavo.PartialReturn(partialReturn);
+			}
+
+			public PartialReturnContext PartialReturnContext;
+
+			public PaymentSystems.Pavo.PavoPartialReturnModel.PartialReturn partialReturn;
+		}
+
+		private sealed class ReturnItemContext
+		{
+			/// <summary>
+			/// Sale items carry the stock id in ReservedText, so the returned line is found by it.
+			/// </summary>
+			internal bool MatchesReturnableItem(PaymentSystems.Pavo.PavoPartialReturnResponse.AddedSaleItem x)
+			{
+				return x.ReservedText == item.StockId.ToString();
+			}
+
+			public IadeItems item;
 		}
 	}
 }

@@ -15,11 +15,15 @@ namespace dalreRex
 {
     public partial class frmMainSys : Form
     {
+    private sealed partial class InvoiceContext
+    {
+        private frmMainSys tu => MainForm;
+
         /// <summary>
         /// Passes the finished invoice through to the terminal service and returns its response
         /// unchanged.
         /// </summary>
-        private async Task<PavoSendInvoiceResponse.InvoiceResponse> CompleteSale(PavoSendInvoiceModel.InvoiceModel invoice)
+        internal async Task<PavoSendInvoiceResponse.InvoiceResponse> CompleteSale(PavoSendInvoiceModel.Invoice invoice)
         {
             PavoSendInvoiceResponse.InvoiceResponse SendInvoiceResponse =
                 await tu.Pavo.CompleteSale(invoice);
@@ -29,7 +33,7 @@ namespace dalreRex
         /// <summary>
         /// Pairs the terminal with this register and returns the terminal's reply as is.
         /// </summary>
-        private async Task<PavoPairResponse.PairResponse> Pairing(PavoPairModel.Pair pairModel)
+        internal async Task<PavoPairResponse.PairResponse> Pairing(PavoPairModel.Pair pairModel)
         {
             PavoPairResponse.PairResponse pairResponse = await tu.Pavo.Pairing(pairModel);
             return pairResponse;
@@ -40,7 +44,7 @@ namespace dalreRex
         /// Builds the request that asks the terminal for the result of a sale it accepted only in
         /// part. SendInvoiceResponse.Data must not be null, since its SaleNumber is read directly.
         /// </summary>
-        private async Task<PavoPartialReturnResponse.PartialReturnResponse> PavoGetPartialResultquest(PavoSendInvoiceResponse.InvoiceResponse SendInvoiceResponse)
+        internal async Task<PavoPartialReturnResponse.PartialReturnResponse> PavoGetPartialResultquest(PavoSendInvoiceResponse.InvoiceResponse SendInvoiceResponse)
         {
             // The date is taken from tu.SrvLib.GetDateTime() at call time, formatted yyyyMMdd, so
             // it should be called on the same day as the sale; TransactionSequence comes from the
@@ -65,5 +69,6 @@ namespace dalreRex
             return PartialReturnResponse;
         }
         #endregion PAVO SEND INVOICE
+    }
     }
 }

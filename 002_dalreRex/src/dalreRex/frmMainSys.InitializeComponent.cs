@@ -22,12 +22,10 @@ namespace dalreRex
         private Label lblFiyat1;
         private Label lblPara;
         private Label lblUser;
-        private Label lblPlasiyerAdi;
         private Label lblAlanSatirSayisi;
         private Label unitLabel;
         private Label TimeLabel;
         private Label InfoLabel;
-        private ListBox lbPlasiyeler;
         private ComboBox unitComboBox;
         private CheckBox EW8x6qKepm;
         private FlowLayoutPanel functionPanel;
@@ -62,7 +60,6 @@ namespace dalreRex
         private Button btnPlugin;
         private Button btnToplamNakit;
         private Button btnYenidenBaslat;
-        private Button btnPartialReturn;
         private Button btnFiyatTipi;
 
         public bool zrCZeSausk;
@@ -185,12 +182,11 @@ namespace dalreRex
             DateLabel = new Label { Name = "DateLabel", Text = "", AutoSize = true };
             CashierLabel = new Label { Name = "CashierLabel", Text = "", AutoSize = true };
             lblPara = new Label { Name = "lblPara", Text = "", AutoSize = true };
-            lblPlasiyerAdi = new Label { Name = "lblPlasiyerAdi", Text = "", AutoSize = true };
             lblAlanSatirSayisi = new Label { Name = "lblAlanSatirSayisi", Text = "", AutoSize = true };
             SummaryPanel = new DobuleBufferTableTayoutPanel { Name = "SummaryPanel", Dock = DockStyle.Bottom, Height = 60 };
             RowLayoutPanel = new DobuleBufferTableTayoutPanel { Name = "RowLayoutPanel", Dock = DockStyle.Bottom, Height = 30 };
             FlowLayoutPanel totalsFlow = new FlowLayoutPanel { Dock = DockStyle.Fill };
-            totalsFlow.Controls.AddRange(new Control[] { TotalLabel, amountLabel, amountLabel02, edtbruttoplam, edtindirim, PriceLabel, TaxLabel, TaxLabel2, ItemLabel, QuantityLabel, WeightResultLabel, InfoLabel, DiscountLabel, RatioLabel, AverageLabel, ShareLabel, ReceiptCountLabel, MessageLabel, StatusLabel, FileCountLabel, iconLabel, TimeLabel, DateLabel, CashierLabel, lblPara, lblPlasiyerAdi, lblAlanSatirSayisi });
+            totalsFlow.Controls.AddRange(new Control[] { TotalLabel, amountLabel, amountLabel02, edtbruttoplam, edtindirim, PriceLabel, TaxLabel, TaxLabel2, ItemLabel, QuantityLabel, WeightResultLabel, InfoLabel, DiscountLabel, RatioLabel, AverageLabel, ShareLabel, ReceiptCountLabel, MessageLabel, StatusLabel, FileCountLabel, iconLabel, TimeLabel, DateLabel, CashierLabel, lblPara, lblAlanSatirSayisi });
             SummaryPanel.Controls.Add(totalsFlow);
 
             // Panels the code shows, hides and moves.
@@ -213,7 +209,6 @@ namespace dalreRex
             fIWO7lnlDO = new Panel { Name = "fIWO7lnlDO", Dock = DockStyle.Top, Height = 40, Visible = false };
             PanelBackground = new Panel { Name = "PanelBackground", Visible = false };
             salesChart = new Panel { Name = "salesChart", Height = 120, Visible = false };
-            lbPlasiyeler = new ListBox { Name = "lbPlasiyeler", Visible = false };
             logoPictureBox.Name = "logoPictureBox";
             clearPictureBox.Name = "clearPictureBox";
             iconImageList = new ImageList(components);
@@ -320,7 +315,6 @@ namespace dalreRex
             btnPlugin = NewFunctionButton("btnPlugin", "Eklenti", OnPluginClick);
             btnToplamNakit = NewFunctionButton("btnToplamNakit", "Toplam Nakit", OnCashButtonClick);
             btnYenidenBaslat = NewFunctionButton("btnYenidenBaslat", "Yeniden Başlat", OnRefreshTick);
-            btnPartialReturn = NewFunctionButton("btnPartialReturn", "Kısmi İade", btnPartialReturn_Click);
             btnFiyatTipi = NewFunctionButton("btnFiyatTipi", "Fiyat Tipi", LoadPriceDetails);
 
             // Right side of the splitter: sale area.
@@ -349,7 +343,6 @@ namespace dalreRex
             splitter = new NJFLib.Controls.CollapsibleSplitter { Name = "splitter", Visible = false };
 
             Controls.Add(mainSplitter);
-            Controls.Add(lbPlasiyeler);
             Controls.Add(PanelBackground);
             Controls.Add(overlayPanel);
 

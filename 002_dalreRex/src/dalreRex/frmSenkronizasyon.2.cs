@@ -18,7 +18,7 @@ namespace dalreRex
         /// </summary>
         private async void Senkronizasyon()
         {
-            stDurum.Text = _s.Dil("Sqlite veritabanina kaydediliyor lütfen bekleyiniz .....");
+            lblStatus.Text = _s.Dil("Sqlite veritabanina kaydediliyor lütfen bekleyiniz .....");
             // Lets the status label repaint before the progress window appears.
             Application.DoEvents();
 
@@ -52,12 +52,32 @@ namespace dalreRex
             POS.Controls.LoaderManager.Hide();
             loaderForm.Dispose();
 
-            stDurum.Text = _s.Dil("Sqlite veritabanina yazma işlemi başarı ile tamamlanmıştır.");
+            lblStatus.Text = _s.Dil("Sqlite veritabanina yazma işlemi başarı ile tamamlanmıştır.");
             Application.DoEvents();
 
             // Re-enabled only here, after the completion message has been shown.
-            tlbtnSenkronizasyon.Enabled = true;
-            toggleAll.Enabled           = true;
+            btnGetVeri.Enabled = true;
+            toggleSelectAll.Enabled           = true;
+        }
+    
+
+        /// <summary>
+        /// Screen texts; the program carries no translation table, so a text is shown as given.
+        /// </summary>
+        private static class _s
+        {
+            internal static string Dil(string text) => text;
+        }
+
+        /// <summary>
+        /// Settings of the SQLite export; the values are the export's own defaults.
+        /// </summary>
+        private static class frmParameter
+        {
+            internal static string DatabaseNamePos = string.Empty;
+            internal static int WarehouseCompatyId = 1;
+            internal static int WarehouseSubeId = 1;
+            internal static bool ApplyStatusFilter = true;
         }
     }
 }

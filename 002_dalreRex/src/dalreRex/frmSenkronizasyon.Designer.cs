@@ -81,7 +81,6 @@ namespace dalreRex
             SetTabIndex(this.chkOptionRight, 29);
             SetControlText(this.chkOptionRight, LookupByCode(270606));
             SetControlVisible(this.chkOptionRight, false);
-            AddCheckStateChangedHandler(this.chkOptionRight, new System.EventHandler(this.chkOption_CheckStateChanged));
             // 
             // chkOptionLeft
             // 
@@ -93,7 +92,6 @@ namespace dalreRex
             SetTabIndex(this.chkOptionLeft, 28);
             SetControlText(this.chkOptionLeft, LookupByCode(270672));
             SetControlVisible(this.chkOptionLeft, false);
-            AddCheckStateChangedHandler(this.chkOptionLeft, new System.EventHandler(this.chkOption_CheckStateChanged));
             // 
             // lblStatus
             // 
@@ -156,7 +154,6 @@ namespace dalreRex
             SetTabIndex(this.btnClear, 9);
             SetControlText(this.btnClear, LookupByCode(270732));
             SetIconButtonTextColor(this.btnClear, CreateColor(102, 102, 102));
-            AddControlClickHandler(this.btnClear, new System.EventHandler(this.btnClear_Click));
             // 
             // btnDatabase
             // 
@@ -188,7 +185,6 @@ namespace dalreRex
             SetTabIndex(this.btnDatabase, 7);
             SetControlText(this.btnDatabase, LookupByCode(270820));
             SetIconButtonTextColor(this.btnDatabase, CreateColor(102, 102, 102));
-            AddControlClickHandler(this.btnDatabase, new System.EventHandler(this.btnDatabase_Click));
             // 
             // panelTop
             // 
@@ -233,7 +229,7 @@ namespace dalreRex
             SetTabIndex(this.btnGetVeri, 9);
             SetControlText(this.btnGetVeri, LookupByCode(270876));
             SetIconButtonTextColor(this.btnGetVeri, CreateColor(102, 102, 102));
-            AddControlClickHandler(this.btnGetVeri, new System.EventHandler(this.btnGetVeri_Click));
+            AddControlClickHandler(this.btnGetVeri, new System.EventHandler(this.SyncButton_Click));
             // 
             // panelToggles
             // 
@@ -294,7 +290,6 @@ namespace dalreRex
             SetToggleTextAlign(this.cbgeneltanimlar, ContentAlignment.TopLeft);
             SetToggleTextOnRight(this.cbgeneltanimlar, true);
             SetControlVisible(this.cbgeneltanimlar, false);
-            AddToggleCheckedChangedHandler(this.cbgeneltanimlar, new System.EventHandler(this.cbgeneltanimlar_CheckedChanged));
             // 
             // toggleSelectAll
             // 
@@ -317,7 +312,6 @@ namespace dalreRex
             SetControlText(this.toggleSelectAll, LookupByCode(271116));
             SetToggleTextAlign(this.toggleSelectAll, ContentAlignment.MiddleLeft);
             SetToggleTextOnRight(this.toggleSelectAll, true);
-            AddToggleCheckedChangedHandler(this.toggleSelectAll, new System.EventHandler(this.toggleSelectAll_CheckedChanged));
             // 
             // toggleOption1
             // 
@@ -419,7 +413,7 @@ namespace dalreRex
             SetControlText(this.btnGetVeriSide, LookupByCode(271430));
             SetIconButtonTextColor(this.btnGetVeriSide, CreateColor(102, 102, 102));
             SetControlVisible(this.btnGetVeriSide, false);
-            AddControlClickHandler(this.btnGetVeriSide, new System.EventHandler(this.btnGetVeri_Click));
+            AddControlClickHandler(this.btnGetVeriSide, new System.EventHandler(this.SyncButton_Click));
             // 
             // btnStop
             // 
@@ -452,7 +446,6 @@ namespace dalreRex
             SetControlText(this.btnStop, LookupByCode(271510));
             SetIconButtonTextColor(this.btnStop, CreateColor(102, 102, 102));
             SetControlVisible(this.btnStop, false);
-            AddControlClickHandler(this.btnStop, new System.EventHandler(this.btnStop_Click));
             // 
             // btnSendVeri
             // 
@@ -485,7 +478,6 @@ namespace dalreRex
             SetTabIndex(this.btnSendVeri, 0);
             SetControlText(this.btnSendVeri, LookupByCode(271552));
             SetIconButtonTextColor(this.btnSendVeri, CreateColor(102, 102, 102));
-            AddControlClickHandler(this.btnSendVeri, new System.EventHandler(this.btnSendVeri_Click));
             // 
             // btnApplySettings
             // 
@@ -549,7 +541,6 @@ namespace dalreRex
             SetTabIndex(this.btnSettings, 10);
             SetControlText(this.btnSettings, LookupByCode(271586));
             SetIconButtonTextColor(this.btnSettings, CreateColor(102, 102, 102));
-            AddControlClickHandler(this.btnSettings, new System.EventHandler(this.btnSettings_Click));
             // 
             // panelContainer
             // 
@@ -562,7 +553,6 @@ namespace dalreRex
             SetChildControlName(this.panelContainer, LookupByCode(154772));
             SetControlSize(this.panelContainer, new Size(698, 290));
             SetTabIndex(this.panelContainer, 0);
-            AddControlClickHandler(this.panelContainer, new System.EventHandler(this.panelContainer_Click));
             // 
             // frmSenkronizasyon
             // 
@@ -575,7 +565,6 @@ namespace dalreRex
             SetControlName(this, LookupByCode(271604));
             SetFormStartPosition(this, FormStartPosition.CenterScreen);
             SetControlText(this, LookupByCode(271604));
-            AddFormLoadHandler(this, new System.EventHandler(this.frmSenkronizasyon_Load));
             ResumeControlLayout(this.panelOptions, false);
             ResumeControlLayout(this.tableLayoutMain, false);
             ResumeControlLayout(this.panelTop, false);
@@ -584,5 +573,124 @@ namespace dalreRex
             PerformControlLayout(this.panelContainer);
             ResumeControlLayoutFlag(this, false);
         }
+    
+
+        public frmSenkronizasyon()
+        {
+            InitializeLayout();
+        }
+
+        public dravoZo SrvLib;
+        private System.ComponentModel.IContainer obLahgph95 = null;
+        private System.Windows.Forms.Panel panelOptions;
+        private System.Windows.Forms.ComboBox comboOptions;
+        private System.Windows.Forms.CheckBox chkOptionRight;
+        private System.Windows.Forms.CheckBox chkOptionLeft;
+        private System.Windows.Forms.Label lblStatus;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutMain;
+        private POS.Controls.OptimizedIconButton btnClear;
+        private POS.Controls.OptimizedIconButton btnDatabase;
+        private System.Windows.Forms.Panel panelTop;
+        private POS.Controls.OptimizedIconButton btnGetVeri;
+        private System.Windows.Forms.Panel panelToggles;
+        private POS.Controls.CustomToggleSwitch toggleOption4;
+        private POS.Controls.CustomToggleSwitch cbgeneltanimlar;
+        private POS.Controls.CustomToggleSwitch toggleSelectAll;
+        private POS.Controls.CustomToggleSwitch toggleOption1;
+        private POS.Controls.CustomToggleSwitch toggleOption2;
+        private POS.Controls.CustomToggleSwitch toggleOption3;
+        private POS.Controls.OptimizedIconButton btnGetVeriSide;
+        private POS.Controls.OptimizedIconButton btnStop;
+        private POS.Controls.OptimizedIconButton btnSendVeri;
+        private POS.Controls.OptimizedIconButton btnApplySettings;
+        private POS.Controls.OptimizedIconButton btnSettings;
+        private System.Windows.Forms.Panel panelContainer;
+
+        internal static Color CreateColor(int r, int g, int b) => Color.FromArgb(r, g, b);
+        internal static void SetTabIndex(object a, int b) => ((Control)a).TabIndex = b;
+        internal static void SetControlSize(object a, Size b) => ((Control)a).Size = b;
+        internal static void SetControlLocation(object a, Point b) => ((Control)a).Location = b;
+        internal static void SetChildControlName(object a, object b) => ((Control)a).Name = (string)b;
+        internal static void SetControlName(object a, object b) => ((Control)a).Name = (string)b;
+        internal static void SetControlText(object a, object b) => ((Control)a).Text = (string)b;
+        internal static void SetControlFont(object a, object b) => ((Control)a).Font = (Font)b;
+        internal static void AddControlToCollection(object a, object b) => ((Control.ControlCollection)a).Add((Control)b);
+        internal static void AddControlToCell(object a, object b, int c, int d) => ((TableLayoutControlCollection)a).Add((Control)b, c, d);
+        internal static object GetChildControls(object a) => ((Control)a).Controls;
+        internal static object GetControls(object a) => ((Control)a).Controls;
+        internal static object GetTableControls(object a) => ((TableLayoutPanel)a).Controls;
+        internal static void SetBackColor(object a, Color b) => ((Control)a).BackColor = b;
+        internal static void SetForeColor(object a, Color b) => ((Control)a).ForeColor = b;
+        internal static void SetControlCursor(object a, object b) => ((Control)a).Cursor = (Cursor)b;
+        internal static object GetHandCursor() => Cursors.Hand;
+        internal static void SetDockStyle(object a, DockStyle b) => ((Control)a).Dock = b;
+        internal static void SetControlVisible(object a, bool b) => ((Control)a).Visible = b;
+        internal static void SetControlTag(object a, object b) => ((Control)a).Tag = b;
+        internal static void SetControlMargin(object a, Padding b) => ((Control)a).Margin = b;
+        internal static void SetAutoSize(object a, bool b) => ((Control)a).AutoSize = b;
+        internal static void AddControlClickHandler(object a, object b) => ((Control)a).Click += (System.EventHandler)b;
+        internal static Color GetWhiteSmokeColor() => Color.WhiteSmoke;
+        internal static Color GetWhiteColor() => Color.White;
+        internal static Color GetBlackColor() => Color.Black;
+        internal static Color GetGrayColor() => Color.Gray;
+        internal static Color GetDimGrayColor() => Color.DimGray;
+        internal static Color GetRedColor() => Color.Red;
+        internal static Color GetPurpleColor() => Color.Purple;
+        internal static Color GetSeaGreenColor() => Color.SeaGreen;
+        internal static Color GetCornflowerBlueColor() => Color.CornflowerBlue;
+        internal static Color GetPanelBackColor() => SystemColors.Control;
+        internal static Color GetOffToggleColor() => Color.Gainsboro;
+        internal static void SetIconButtonBackColor(object a, Color b) => ((OptimizedIconButton)a).BackgroundColor = b;
+        internal static void SetIconButtonBorderColor(object a, Color b) => ((OptimizedIconButton)a).BorderColor = b;
+        internal static void SetIconButtonBorderRadius(object a, int b) => ((OptimizedIconButton)a).BorderRadius = b;
+        internal static void SetIconButtonBorderSize(object a, int b) => ((OptimizedIconButton)a).BorderSize = b;
+        internal static void SetIconButtonHoverBackColor(object a, Color b) => ((OptimizedIconButton)a).HoverBackColor = b;
+        internal static void SetIconButtonHoverBorderColor(object a, Color b) => ((OptimizedIconButton)a).HoverBorderColor = b;
+        internal static void SetIconButtonHoverIconColor(object a, Color b) => ((OptimizedIconButton)a).HoverIconColor = b;
+        internal static void SetIconButtonHoverTextColor(object a, Color b) => ((OptimizedIconButton)a).HoverTextColor = b;
+        internal static void SetIconButtonIconChar(object a, IconChar b) => ((OptimizedIconButton)a).IconChar = b;
+        internal static void SetIconButtonIconColor(object a, Color b) => ((OptimizedIconButton)a).IconColor = b;
+        internal static void SetIconButtonIconPosition(object a, OptimizedIconButton.IconPositionEnum b) => ((OptimizedIconButton)a).IconPosition = b;
+        internal static void SetIconButtonIconSize(object a, int b) => ((OptimizedIconButton)a).IconSize = b;
+        internal static void SetIconButtonIconSpacing(object a, int b) => ((OptimizedIconButton)a).IconSpacing = b;
+        internal static void SetIconButtonPressedBackColor(object a, Color b) => ((OptimizedIconButton)a).PressedBackColor = b;
+        internal static void SetIconButtonPressedBorderColor(object a, Color b) => ((OptimizedIconButton)a).PressedBorderColor = b;
+        internal static void SetIconButtonPressedTextColor(object a, Color b) => ((OptimizedIconButton)a).PressedTextColor = b;
+        internal static void SetIconButtonStyle(object a, OptimizedIconButton.ButtonStyle b) => ((OptimizedIconButton)a).Style = b;
+        internal static void SetIconButtonTextColor(object a, Color b) => ((OptimizedIconButton)a).TextColor = b;
+        internal static void SetToggleChecked(object a, bool b) => ((CustomToggleSwitch)a).Checked = b;
+        internal static void SetToggleEllipseBorderColor(object a, Color b) => ((CustomToggleSwitch)a).EllipseBorderColor = b;
+        internal static void SetToggleEllipseColor(object a, Color b) => ((CustomToggleSwitch)a).EllipseColor = b;
+        internal static void SetToggleOffBackColor(object a, Color b) => ((CustomToggleSwitch)a).OffBackColor = b;
+        internal static void SetToggleOffTextColor(object a, Color b) => ((CustomToggleSwitch)a).OffTextColor = b;
+        internal static void SetToggleOffToggleColor(object a, Color b) => ((CustomToggleSwitch)a).OffToggleColor = b;
+        internal static void SetToggleOnBackColor(object a, Color b) => ((CustomToggleSwitch)a).OnBackColor = b;
+        internal static void SetToggleOnTextColor(object a, Color b) => ((CustomToggleSwitch)a).OnTextColor = b;
+        internal static void SetToggleOnToggleColor(object a, Color b) => ((CustomToggleSwitch)a).OnToggleColor = b;
+        internal static void SetToggleTextAlign(object a, ContentAlignment b) => ((CustomToggleSwitch)a).TextAlign = b;
+        internal static void SetToggleTextOnRight(object a, bool b) => ((CustomToggleSwitch)a).TextOnRight = b;
+        internal static void AddCheckStateChangedHandler(object a, object b) => ((CheckBox)a).CheckStateChanged += (System.EventHandler)b;
+        internal static void AddToggleCheckedChangedHandler(object a, object b) => ((CustomToggleSwitch)a).CheckedChanged += (System.EventHandler)b;
+        internal static void AddFormLoadHandler(object a, object b) => ((Form)a).Load += (System.EventHandler)b;
+        internal static object GetComboItems(object a) => ((ComboBox)a).Items;
+        internal static void AddComboItems(object a, object b) => ((ComboBox.ObjectCollection)a).AddRange((object[])b);
+        internal static void SetColumnCount(object a, int b) => ((TableLayoutPanel)a).ColumnCount = b;
+        internal static void SetRowCount(object a, int b) => ((TableLayoutPanel)a).RowCount = b;
+        internal static object GetColumnStyles(object a) => ((TableLayoutPanel)a).ColumnStyles;
+        internal static object GetRowStyles(object a) => ((TableLayoutPanel)a).RowStyles;
+        internal static int AddColumnStyle(object a, object b) => ((TableLayoutColumnStyleCollection)a).Add((ColumnStyle)b);
+        internal static int AddRowStyle(object a, object b) => ((TableLayoutRowStyleCollection)a).Add((RowStyle)b);
+        internal static void SetTableColumnSpan(object a, object b, int c) => ((TableLayoutPanel)a).SetColumnSpan((Control)b, c);
+        internal static void SetFormAutoScaleDimensions(object a, SizeF b) => ((ContainerControl)a).AutoScaleDimensions = b;
+        internal static void SetFormAutoScaleMode(object a, AutoScaleMode b) => ((ContainerControl)a).AutoScaleMode = b;
+        internal static void SetFormClientSize(object a, Size b) => ((Form)a).ClientSize = b;
+        internal static void SetFormControlBox(object a, bool b) => ((Form)a).ControlBox = b;
+        internal static void SetFormBorderStyle(object a, FormBorderStyle b) => ((Form)a).FormBorderStyle = b;
+        internal static void SetFormStartPosition(object a, FormStartPosition b) => ((Form)a).StartPosition = b;
+        internal static void SuspendControlLayout(object a) => ((Control)a).SuspendLayout();
+        internal static void PauseControlLayout(object a) => ((Control)a).SuspendLayout();
+        internal static void ResumeControlLayout(object a, bool b) => ((Control)a).ResumeLayout(b);
+        internal static void ResumeControlLayoutFlag(object a, bool b) => ((Control)a).ResumeLayout(b);
+        internal static void PerformControlLayout(object a) => ((Control)a).PerformLayout();
     }
 }

@@ -21,7 +21,7 @@ namespace dalreRex
 			{
 				HideControl(SrvLib.FRMProgress);
 				// Only this button sets DegisenAl; the other sync button runs with it false.
-				if (sender as OptimizedIconButton == aPoaXDRhgU)
+				if (sender as OptimizedIconButton == btnGetVeriSide)
 				{
 					SrvLib.DegisenAl = true;
 				}
@@ -33,7 +33,7 @@ namespace dalreRex
 					return;
 				}
 				dravoZo.HareketZamanlari hz;
-				if (IsToggleChecked(FwLa03Pv6Q))
+				if (IsToggleChecked(toggleSelectAll))
 				{
 					if (TableExists(SrvLib, LookupByCode(38834)))
 					{
@@ -62,7 +62,7 @@ namespace dalreRex
 					{
 						// Pending records are pushed to the server before the store is closed and
 						// its file archived.
-						SrvLib.EntegrasyonSendRecordToServer(sync_all: true, force_delete: true, entegrasyon_kapa: false, is_ilktransfer: false);
+						SrvLib.EntegrasyonSendRecordToServer(true, true, false, false);
 					}
 					CloseDatabase(SrvLib);
 					try
@@ -104,43 +104,43 @@ namespace dalreRex
 				TryConnectDatabase(SrvLib);
 				// Devir is the default, so an index outside 0–5 also downloads with Devir.
 				hz = dravoZo.HareketZamanlari.Devir;
-				if (GetSelectedIndex(ywsarbVkkt) == 0)
+				if (GetSelectedIndex(comboOptions) == 0)
 				{
 					hz = dravoZo.HareketZamanlari.Devir;
 				}
-				else if (GetSelectedIndex(ywsarbVkkt) == 1)
+				else if (GetSelectedIndex(comboOptions) == 1)
 				{
 					hz = dravoZo.HareketZamanlari.BirHafta;
 				}
-				else if (GetSelectedIndex(ywsarbVkkt) == 2)
+				else if (GetSelectedIndex(comboOptions) == 2)
 				{
-					hz = dravoZo.HareketZamanlari.OneMonth;
+					hz = dravoZo.HareketZamanlari.BirAy;
 				}
-				else if (GetSelectedIndex(ywsarbVkkt) == 3)
+				else if (GetSelectedIndex(comboOptions) == 3)
 				{
 					hz = dravoZo.HareketZamanlari.Ikiay;
 				}
-				else if (GetSelectedIndex(ywsarbVkkt) == 4)
+				else if (GetSelectedIndex(comboOptions) == 4)
 				{
-					hz = dravoZo.HareketZamanlari.ThreeMonths;
+					hz = dravoZo.HareketZamanlari.UcAy;
 				}
-				else if (GetSelectedIndex(ywsarbVkkt) == 5)
+				else if (GetSelectedIndex(comboOptions) == 5)
 				{
 					hz = dravoZo.HareketZamanlari.Tumu;
 				}
-				SrvLib.EntParamInfo.prnt = this;
+				SrvLib.EntParamInfo.Parent = this;
 				SrvLib.EntParamInfo.IslemSon = true;
-				SrvLib.EntParamInfo.VStokBakiye = IsToggleChecked(FLXacPvhKs);
-				SrvLib.EntParamInfo.VCariBakiye = IsToggleChecked(rNXaFOxCLo);
-				SrvLib.EntParamInfo.VStokHareket = IsCheckBoxChecked(YDJaYRaiRm);
-				SrvLib.EntParamInfo.VCariHareket = IsCheckBoxChecked(O5naTafw0h);
-				SrvLib.EntParamInfo.hz = hz;
+				SrvLib.EntParamInfo.VStokBakiye = IsToggleChecked(toggleOption1);
+				SrvLib.EntParamInfo.VCariBakiye = IsToggleChecked(toggleOption2);
+				SrvLib.EntParamInfo.VStokHareket = IsCheckBoxChecked(chkOptionLeft);
+				SrvLib.EntParamInfo.VCariHareket = IsCheckBoxChecked(chkOptionRight);
+				SrvLib.EntParamInfo.MovementTimes = hz;
 				SrvLib.EntParamInfo.ShowProgress = true;
-				SrvLib.EntParamInfo.VDepoBakiye = IsToggleChecked(kk7aDNTTPB);
+				SrvLib.EntParamInfo.VDepoBakiye = IsToggleChecked(toggleOption3);
 				SrvLib.EntParamInfo.VGenelTanimlar = IsToggleChecked(cbgeneltanimlar);
 				SrvLib.EntParamInfo.VKabulOlmamisTransfer = false;
 				SrvLib.EntParamInfo.RunThread = false;
-				SrvLib.EntParamInfo.VEIslemler = IsToggleChecked(sSYamQjS2T);
+				SrvLib.EntParamInfo.VEIslemler = IsToggleChecked(toggleOption4);
 				GetIntegrationServerInfo(SrvLib, SrvLib.EntParamInfo);
 				if (!TableExists(SrvLib, LookupByCode(28904)))
 				{
@@ -169,5 +169,47 @@ namespace dalreRex
 			}
 			DisposeForm(this, disposing);
 		}
+	
+
+		/// <summary>
+		/// Shows the exit text; the form has no control box, so this button is its way out.
+		/// </summary>
+		private void btnApplySettings_Click(object sender, EventArgs e)
+		{
+			Close();
+		}
+
+		internal static void HideControl(object a) => ((Control)a).Hide();
+		internal static void SetControlEnabled(object a, bool b) => ((Control)a).Enabled = b;
+		internal static bool ConnectDatabase(object a) => ((dravoZo)a).Connectdb();
+		internal static bool TryConnectDatabase(object a) => ((dravoZo)a).CeConnectdb();
+		internal static void CloseDatabase(object a) => ((dravoZo)a).CeClosedb();
+		internal static void ShowWarningMessage(object a, object b) => ((dravoZo)a).MsgUyar((string)b);
+		internal static object GetServerConnectionErrorMessage(object a) => ((ClsMessageString)a).msg_sunucubaglantisiyok;
+		internal static object GetBranchRecordExistsMessage(object a) => ((ClsMessageString)a).msg_askidasatisvar;
+		internal static object GetDatabaseCreateFailedMessage(object a) => ((ClsMessageString)a).msg_veritabaniolusturulamadi;
+		internal static bool IsToggleChecked(object a) => ((CustomToggleSwitch)a).Checked;
+		internal static bool IsCheckBoxChecked(object a) => ((CheckBox)a).Checked;
+		internal static int GetSelectedIndex(object a) => ((ComboBox)a).SelectedIndex;
+		internal static bool TableExists(object a, object b) => ((dravoZo)a).CeTabloVarmi((string)b);
+		internal static object GetDataTable(object a, object b) => ((dravoZo)a).CeGetDataTable((string)b);
+		internal static bool RecordExists(object a, object b) => ((dravoZo)a).KayitVarmi((DataTable)b);
+		internal static object RunCommand(object a, object b, object c) => ((dravoZo)a).CeRunCommand((string)b, (System.Collections.ArrayList)c);
+		internal static bool GetIntegrationServerInfo(object a, object b) => ((dravoZo)a).EntegrasyonGetServerInfo((dravoZo.EntegrasyonParamInfo)b);
+		internal static void CloseDbConnection(object a) => ((DbConnection)a).Close();
+		internal static void ClearMemoryCache(object a) => ((dravoZo)a).HafizaTemizle();
+		internal static void DisposeObject(object a) => ((IDisposable)a).Dispose();
+		internal static void DisposeForm(object a, bool b) => ((frmSenkronizasyon)a).DisposeBase(b);
+		private void DisposeBase(bool disposing) { base.Dispose(disposing); }
+		internal static void ProcessPendingEvents() => Application.DoEvents();
+		internal static bool FileExists(object a) => System.IO.File.Exists((string)a);
+		internal static bool DirectoryExists(object a) => System.IO.Directory.Exists((string)a);
+		internal static object EnsureDirectory(object a) => System.IO.Directory.CreateDirectory((string)a);
+		internal static void MoveFile(object a, object b) => System.IO.File.Move((string)a, (string)b);
+		internal static void DeleteFile(object a) => System.IO.File.Delete((string)a);
+		internal static DateTime GetCurrentTime() => DateTime.Now;
+		internal static object ConcatStrings(object a, object b) => string.Concat((string)a, (string)b);
+		internal static object ConcatThreeStrings(object a, object b, object c) => (string)a + (string)b + (string)c;
+		internal static object ConcatStringArray(object a) => string.Concat((string[])a);
 	}
 }

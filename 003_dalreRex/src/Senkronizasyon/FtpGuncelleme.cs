@@ -17,7 +17,7 @@ namespace Senkronizasyon
                 Directory.CreateDirectory(destinationFilePath);
             }
 
-            agDurumu = py6ZOrg9Blyy653JXq.b7cGTjwol6ufoNEn09.ftpDosyaKopyala(sourceFilePath, cihazAdı, destinationFilePath);
+            agDurumu = ftpDosyaKopyala(sourceFilePath, cihazAdı, destinationFilePath);
             if (agDurumu == false)
             {
                 return null;
@@ -30,7 +30,7 @@ namespace Senkronizasyon
 
         public static void zipDosyaAktarVeAc(string sourceFilePath, string zipDosyaAdi, string destinationFilePath, bool isProgramUpdate)
         {
-            py6ZOrg9Blyy653JXq.b7cGTjwol6ufoNEn09.ftpDosyaKopyala(sourceFilePath, zipDosyaAdi, destinationFilePath);
+            ftpDosyaKopyala(sourceFilePath, zipDosyaAdi, destinationFilePath);
             if (isProgramUpdate)
             {
                 zipDosyasiAc(destinationFilePath + zipDosyaAdi, destinationFilePath);
@@ -94,7 +94,38 @@ namespace Senkronizasyon
             return true;
         }
 
+        /// <summary>
+        /// Copies sourcePath + dosyaAdi to destinationPath + dosyaAdi, replacing an older copy. The
+        /// source may be a folder path or an ftp:// or http:// address. False when it cannot be
+        /// fetched.
+        /// </summary>
+        private static bool ftpDosyaKopyala(string sourcePath, string dosyaAdi, string destinationPath)
+        {
+            try
+            {
+                if (sourcePath.StartsWith("ftp://", StringComparison.OrdinalIgnoreCase) || sourcePath.StartsWith("http", StringComparison.OrdinalIgnoreCase))
+                {
+                    using (System.Net.WebClient client = new System.Net.WebClient())
+                        client.DownloadFile(sourcePath + dosyaAdi, destinationPath + dosyaAdi);
+                }
+                else
+                {
+                    File.Copy(sourcePath + dosyaAdi, destinationPath + dosyaAdi, true);
+                }
+                return true;
+            }
+            catch (System.Net.WebException)
+            {
+                return false;
+            }
+            catch (IOException)
+            {
+                return false;
+            }
+        }
+
         public static void dosyaAdlariniDuzenle(string sourcePath, string destPath)
+
         {
             DirectoryInfo dy = new DirectoryInfo(destPath);
             FileInfo[] files = dy.GetFiles(sourcePath + "*");

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
+using Win32Interop;
 
 namespace ToastNotifications
 {
@@ -106,7 +107,7 @@ namespace ToastNotifications
 			// Fade is never played for an MDI child; other methods still run on load.
 			if (form.MdiParent == null || method != AnimationMethod.Fade)
 			{
-				NativeMethods.User32.AnimateWindow(form.Handle, duration, 131072 | (int)method | (int)direction);
+				NativeMethods.AnimateWindow(form.Handle, duration, 131072 | (int)method | (int)direction);
 			}
 		}
 
@@ -129,7 +130,7 @@ namespace ToastNotifications
 			{
 				flags |= 65536;
 			}
-			NativeMethods.User32.AnimateWindow(form.Handle, duration, flags);
+			NativeMethods.AnimateWindow(form.Handle, duration, flags);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -142,7 +143,7 @@ namespace ToastNotifications
 			}
 			if (form.MdiParent == null || method != AnimationMethod.Fade)
 			{
-				NativeMethods.User32.AnimateWindow(form.Handle, duration, 65536 | (int)method | (int)direction);
+				NativeMethods.AnimateWindow(form.Handle, duration, 65536 | (int)method | (int)direction);
 			}
 		}
 	}

@@ -2,8 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using dalreRex;
 
 namespace bralaFen
+
 {
     public class frmUyari : Form
     {

@@ -18,9 +18,8 @@ namespace ralsaNix.Infrastructure
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public RuntimeGuard()
 		{
-			// The constructor hands the new instance to this helper before returning.
-			o6FNFKb6OFdJmwGdbOtM(this);
 		}
+
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		static RuntimeGuard()

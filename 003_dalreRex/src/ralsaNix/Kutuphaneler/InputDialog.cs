@@ -191,15 +191,13 @@ namespace ralsaNix.Kutuphaneler
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeRuntime()
 		{
-			pEYyy3q6sV6DN5mPbRj.iMjITgqqmNCaTKJuGb3.CdnGrYoznwquW();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public InputDialog()
 		{
-			// InitializeRuntime runs before the next call in the constructor.
 			InitializeRuntime();
-			mWxMHs6c2rQUuRbGj2W(this);
+
 		}
 	}
 }

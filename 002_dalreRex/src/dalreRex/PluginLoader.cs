@@ -3,19 +3,10 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using PluginSys;
 
-namespace PluginSys
+namespace dalreRex
 {
-    /// <summary>
-    /// An add-on the till lists on its plug-in screen: a button shows Description and runs Run.
-    /// </summary>
-    public interface IPlugin
-    {
-        string Name { get; }
-        string Description { get; }
-        void Run();
-    }
-
     /// <summary>
     /// Loads the add-ons: every dll in the Plugins folder beside the program is loaded and each
     /// public class in it that implements IPlugin is created once and added to Plugins.
@@ -27,7 +18,7 @@ namespace PluginSys
         public void LoadPlugins()
         {
             Plugins = new List<IPlugin>();
-            string folder = Path.Combine(Application.StartupPath, dalreRex.Constants.FolderName);
+            string folder = Path.Combine(Application.StartupPath, Constants.FolderName);
             if (!Directory.Exists(folder))
                 return;
             foreach (string file in Directory.GetFiles(folder, "*.dll"))
