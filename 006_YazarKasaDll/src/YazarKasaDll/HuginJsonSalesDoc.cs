@@ -17,10 +17,11 @@ namespace YazarKasaDll
         public enum AdjustmentType
         {
             /// <summary>
-            /// Only discount exists, numbered two, so serialized numeric values must keep that
-            /// number.
+            /// Numbered as the printer's adjustment types, so serialized numeric values must keep
+            /// these numbers.
             /// </summary>
-            Discount = 2
+            Discount = 2,
+            PercentDiscount = 3
         }
 
         public class Adjustment

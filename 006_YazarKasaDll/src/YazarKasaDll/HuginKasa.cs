@@ -1,7 +1,7 @@
 using FP300Service;
 using Hugin.Common;
 using Hugin.POS.CompactPrinter.FP300;
-using HuginJsonSalesDoc;
+using static YazarKasaDll.HuginJsonSalesDoc;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -259,7 +259,7 @@ namespace YazarKasaDll
 			{
 				throw ex;
 			}
-			CPResponse.XncBjUyQ4(this);
+			CPResponse.Bridge = this;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -991,11 +991,11 @@ namespace YazarKasaDll
 						adjustment.Amount = (decimal)YKSP.discountAmount;
 						if (adjustment.Amount == decimal.Zero)
 						{
-							adjustment.Type = rsiGesNWx31WYValou.PercentDiscount;
+							adjustment.Type = HuginJsonSalesDoc.AdjustmentType.PercentDiscount;
 						}
 						else
 						{
-							adjustment.Type = rsiGesNWx31WYValou.Discount;
+							adjustment.Type = HuginJsonSalesDoc.AdjustmentType.Discount;
 						}
 					}
 					else

@@ -1,7 +1,6 @@
 using Fiscal.Queries;
 using FiscalPrinterInterop;
 using GmpSampleSim;
-using Infrastructure.Utilities;
 using ResourceImages;
 using System;
 using System.Collections.Generic;
@@ -14,7 +13,6 @@ using System.Runtime.CompilerServices;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using TextDecoding;
 
 namespace YazarKasaDll
 {
@@ -861,7 +859,7 @@ namespace YazarKasaDll
 			try
 			{
 				ST_TICKET Out_Ticket = new ST_TICKET();
-				num = BankingNative.yOkACoch8K(CurrentInterface, GetTransactionHandle(CurrentInterface), ref Out_Ticket, 10000);
+				num = BankingNative.QueryTicketAlternate(CurrentInterface, GetTransactionHandle(CurrentInterface), ref Out_Ticket, 10000);
 				HandleErrorCode(num);
 				if (num != 0)
 				{
@@ -1099,7 +1097,7 @@ namespace YazarKasaDll
 						}
 						GmpNativeMethods.GetErrorMessage(returnCodes[i].retcode, message);
 					}
-					m_listBatchCommand.Items[i].SubItems[2].Text = (string)LegacyTextConverter.DecodeUtf8(message);
+					m_listBatchCommand.Items[i].SubItems[2].Text = (string)GMP_Tools.SetEncoding(message);
 				}
 			}
 			HandleErrorCode(num);

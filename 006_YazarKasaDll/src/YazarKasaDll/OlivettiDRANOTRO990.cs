@@ -115,6 +115,32 @@ namespace YazarKasaDll
             appstarter.StartMainWindow();
         }
 
+        /// <summary>
+        /// Cancels a receipt left open on the register, the same way YazarKasaBaglan does, and
+        /// then starts the register's fiscal application.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void olivetti_KONTROL_Iptal()
+        {
+            try
+            {
+                List<string> sonuc = FPUFuctions.Instance.CheckOpenOperations();
+                if (sonuc.Count > 0 && sonuc[0] == "CashierForward")
+                {
+                    FPUFuctions.Instance.SpecilCancelFiscalReceipt();
+                }
+                else if (sonuc.Count > 0)
+                {
+                    YazarKasaBelgeIptal();
+                }
+            }
+            catch (Exception ex)
+            {
+                Log("Const. Classdaki - Açık fiş kontrolü - hata oluştu" + ex.Message);
+            }
+            AppStart();
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int YazarKasaEkranaBilgiYaz(string Satir1, string Satir2)
         {
@@ -704,12 +730,12 @@ namespace YazarKasaDll
         {
             try
             {
-                // Here a nonzero error code returns yokbes, the number of the last opened receipt.
-                // An error code of 0 is logged as no receipt to cancel and returns "-1". The
-                // YazarKasaBaglan code above relies only on re-reading open operations after this
-                // call, not on its return value.
+                // A successful cancel returns yokbes, the number of the last opened receipt; a
+                // failure is logged as no receipt to cancel and returns "-1". The YazarKasaBaglan
+                // code above relies only on re-reading open operations after this call, not on its
+                // return value.
                 result = FPUFuctions.Instance.CancelFiscalReceipt();
-                if (result.ErrorCode != 0)
+                if (result.ErrorCode == 0)
                 {
                     return yokbes;
                 }

@@ -955,8 +955,9 @@ namespace YazarKasaDll
                         TPrms.reqMem = default(Members);
                         TPrms.rspMem = default(Members);
                         TPrms.reqMem.ProcessType = "8";
-                        // The rate is sent as given, padded to four digits: 10 becomes "0010".
-                        TPrms.reqMem.Rate = YKSP.discountRate.ToString().PadLeft(4, '0');
+                        // The rate is sent in hundredths of a percent, as in the batch items: 10
+                        // becomes "1000".
+                        TPrms.reqMem.Rate = (YKSP.discountRate * 100d).ToString().PadLeft(4, '0');
 
                         if (sendCommand() == 0)
                         {

@@ -1,4 +1,3 @@
-using Edata.CommonLibrary;
 using Edata.Floppy;
 using Edata.Floppy.DataModel;
 using Inpos;
@@ -6,7 +5,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
-using YazarKasa;
+using static YazarKasaDll.YazarKasa;
 
 namespace YazarKasaDll
 {
@@ -38,8 +37,8 @@ namespace YazarKasaDll
         /// </summary>
         public void Log(string log)
         {
-            TrexLogger.Setup("");
-            TrexLogger.Warn(log);
+            LorvilioLogger.Setup("");
+            LorvilioLogger.Warn(log);
         }
 
         private void onFlopyDevicePaperOut(Object o, EventArgs s)
@@ -652,7 +651,7 @@ namespace YazarKasaDll
                 bool cancelReceiptResult = floppy.bCancelReceipt(GUID, out guid, out var _,
                     out var _, out var _, out var _, out var _);
 
-                if (!cancelReceiptResult)
+                if (cancelReceiptResult)
                 {
                     pa = new YazarKasaBelgeKapatParam();
                     pa.GUID = guid;

@@ -1,8 +1,6 @@
 using log4net;
 using System.IO.Ports;
-using YazarKasaDll.Printers;
 using System.Windows.Forms;
-using ClsIngenico3000;
 
 namespace YazarKasaDll
 {
@@ -210,7 +208,7 @@ namespace YazarKasaDll
             switch (YKModel)
             {
                 case YazarKasaModel.OlivettiDRANOTRO990:
-                    retval = OlivettiDRANOTRO990.YazarKasaBelgeKopyaYazdirTarihFisNo(Tarih, FisNo);
+                    retval = OlivettiDRANOTRO990.YazarKasaBelgeKopyaYazdirTarihFisno(Tarih, FisNo);
                     break;
                 default:
                     retval = CommonStatus.UndefHardwareModel;
@@ -258,7 +256,7 @@ namespace YazarKasaDll
             switch (YKModel)
             {
                 case YazarKasaModel.OlivettiMx975:
-                    OlivettiMx975.YazarKasaSatisModunaAl();
+                    OlivettiMx975.SatisModunaAl();
                     break;
             }
         }
@@ -274,7 +272,7 @@ namespace YazarKasaDll
             switch (YKModel)
             {
                 case YazarKasaModel.OlivettiMx975:
-                    OlivettiMx975.YazarKasaKasaAdminModaAl();
+                    OlivettiMx975.KasaAdminModaAl();
                     break;
             }
         }

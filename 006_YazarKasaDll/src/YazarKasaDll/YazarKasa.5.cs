@@ -151,16 +151,25 @@ namespace YazarKasaDll
             GPS = 5,
             YemeKCeki = 6,
             Irsaliye = 7,
+            BilgiFisi = 8,
+            // The main program's names for the types above.
+            Satis = Fis,
+            EFatura = eFatura,
+            EArsiv = eArsiv,
+            ReturnSale = GPS,
+            YemekKarti = YemeKCeki,
         }
 
         /// <summary>
-        /// Values skip three and four, and OpenAccount matches AcikHesap in OdemeTipi at five.
+        /// Values skip three and four; OpenAccount matches AcikHesap in OdemeTipi at five and Mixed
+        /// matches Karma_Odeme at seven.
         /// </summary>
         public enum GpsPaymentType
         {
             Cash = 1,
             Card = 2,
             OpenAccount = 5,
+            Mixed = 7,
         }
 
         /// <summary>
@@ -170,6 +179,7 @@ namespace YazarKasaDll
         public enum HataKod
         {
             Calisiyor = 0,
+            Basarili = Calisiyor,
             GenelHata = -1,
             ServisModu = 1,
         }
@@ -183,6 +193,10 @@ namespace YazarKasaDll
             YemekCeki = 4,
             AcikHesap = 5,
             Odemesiz = 6,
+            Karma_Odeme = 7,
+            // The main program's names for the types above.
+            Kredi_Karti = Kredi,
+            Yemek_KartiB = YemekCeki,
         }
 
         public enum YazarKasaModel
@@ -193,6 +207,13 @@ namespace YazarKasaDll
             OlivettiMx975 = 3,
             Profilo = 4,
             IngenicoIDE280 = 5,
+            EkuzV2 = 6,
+            IngenicoWeb = 7,
+            Pavo = 8,
+            RawBilgi = 9,
+            // The main program's names for the models above.
+            Hugin = HuginFt202,
+            Ingenico = IngenicoIDE280,
         }
     }
 }

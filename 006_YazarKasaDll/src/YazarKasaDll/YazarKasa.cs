@@ -22,17 +22,17 @@ namespace YazarKasaDll
             // The branch order only decides which driver is tried first; since at most one flag
             // can be true, reordering changes nothing as long as every model keeps its own branch.
             if (HuginCheck)
-                responseCode = HuginKasa.TextDesc(txtdesc);
+                responseCode = HuginKasa.YazarKasaAciklamaYaz(txtdesc);
             else if (InterCheck)
-                responseCode = InterKasa.TextDesc(txtdesc);
+                responseCode = InterKasa.YazarKasaAciklamaYaz(txtdesc);
             else if (OlivettiDRANOTROCheck)
-                responseCode = OlivettiDRANOTRO990.TextDesc(txtdesc);
+                responseCode = OlivettiDRANOTRO990.YazarKasaAciklamaYaz(txtdesc);
             else if (OlivettiMxCheck)
-                responseCode = OlivettiMx975.TextDesc(txtdesc);
+                responseCode = OlivettiMx975.YazarKasaAciklamaYaz(txtdesc);
             else if (ProfiloCheck)
-                responseCode = Profilo.TextDesc(txtdesc);
+                responseCode = Profilo.YazarKasaAciklamaYaz(txtdesc);
             else if (IngenicoCheck)
-                responseCode = IngenicoKasa.TextDesc(txtdesc);
+                responseCode = IngenicoKasa.YazarKasaAciklamaYaz(txtdesc);
             else 
             responseCode = -1;
             return responseCode;
@@ -51,17 +51,17 @@ namespace YazarKasaDll
             // Personel is forwarded only to the InterINPOS and OlivettiMx975 calls; the other
             // models ignore it, so a null or empty name only matters for those two.
             if (HuginCheck)
-                responseCode = HuginKasa.XPrintEJReport();
+                responseCode = HuginKasa.YazarKasaXPrintEJReport();
             else if (InterCheck)
-                responseCode = InterKasa.XPrintEJReport(Personel);
+                responseCode = InterKasa.YazarKasaXPrintEJReport(Personel);
             else if (OlivettiDRANOTROCheck)
-                responseCode = OlivettiDRANOTRO990.XPrintEJReport();
+                responseCode = OlivettiDRANOTRO990.YazarKasaXPrintEJReport();
             else if (OlivettiMxCheck)
-                responseCode = OlivettiMx975.XPrint(Personel);
+                responseCode = OlivettiMx975.YazarKasaXPrintEJReport(Personel);
             else if (ProfiloCheck)
-                responseCode = Profilo.XPrintEJReport();
+                responseCode = Profilo.YazarKasaXPrintEJReport();
             else if (IngenicoCheck)
-                responseCode = IngenicoKasa.XPrintEJReport();
+                responseCode = IngenicoKasa.YazarKasaXPrintEJReport();
             else
                 responseCode = -1;
 
@@ -83,17 +83,17 @@ namespace YazarKasaDll
             bool responseCode;
 
             if (HuginCheck)
-                responseCode = HuginKasa.KagitDevamKontrol();
+                responseCode = HuginKasa.YazarKasaKagitKontrol();
             else if (InterCheck)
-                responseCode = InterKasa.KagitDevamKontrol();
+                responseCode = InterKasa.YazarKasaKagitKontrol();
             else if (OlivettiDRANOTROCheck)
-                responseCode = OlivettiDRANOTRO990.KagitDevamKontrol();
+                responseCode = OlivettiDRANOTRO990.YazarKasaKagitKontrol();
             else if (OlivettiMxCheck)
-                responseCode = OlivettiMx975.KagitDevamKontrol();
+                responseCode = OlivettiMx975.YazarKasaKagitKontrol();
             else if (ProfiloCheck)
-                responseCode = Profilo.KagitDevamKontrol();
+                responseCode = Profilo.YazarKasaKagitKontrol();
             else if (IngenicoCheck)
-                responseCode = IngenicoKasa.KagitDevamKontrol();
+                responseCode = IngenicoKasa.YazarKasaKagitKontrol();
             else
                 responseCode = true;
             return responseCode;
@@ -117,17 +117,17 @@ namespace YazarKasaDll
             // discounttotal is forwarded as a decimal with no sign or range check here, so a zero
             // or negative amount reaches the driver as given.
             if (HuginCheck)
-                responseCode = HuginKasa.TotalDiscount(discounttotal);
+                responseCode = HuginKasa.YazarKasaFisSonuIndirimiYap(discounttotal);
             else if (InterCheck)
-                responseCode = InterKasa.TotalDiscount(discounttotal);
+                responseCode = InterKasa.YazarKasaFisSonuIndirimiYap(discounttotal);
             else if (OlivettiDRANOTROCheck)
-                responseCode = OlivettiDRANOTRO990.TotalDiscount(discounttotal);
+                responseCode = OlivettiDRANOTRO990.YazarKasaFisSonuIndirimiYap(discounttotal);
             else if (OlivettiMxCheck)
-                responseCode = OlivettiMx975.TotalDiscount(discounttotal);
+                responseCode = OlivettiMx975.YazarKasaFisSonuIndirimiYap(discounttotal);
             else if (ProfiloCheck)
-                responseCode = Profilo.TotalDiscount(discounttotal);
+                responseCode = Profilo.YazarKasaFisSonuIndirimiYap(discounttotal);
             else if (IngenicoCheck)
-                responseCode = IngenicoKasa.TotalDiscount(discounttotal);
+                responseCode = IngenicoKasa.YazarKasaFisSonuIndirimiYap(discounttotal);
             else
                 responseCode = "7552";
             return responseCode;
@@ -149,17 +149,17 @@ namespace YazarKasaDll
             int responseCode;
 
             if (HuginCheck)
-                responseCode = HuginKasa.IslemDurdur();
+                responseCode = HuginKasa.YazarKasaIslemDurdur();
             else if (InterCheck)
-                responseCode = InterKasa.IslemDurdur();
+                responseCode = InterKasa.YazarKasaIslemDurdur();
             else if (OlivettiDRANOTROCheck)
-                responseCode = OlivettiDRANOTRO990.IslemDurdur();
+                responseCode = OlivettiDRANOTRO990.YazarKasaIslemDurdur();
             else if (OlivettiMxCheck)
-                responseCode = OlivettiMx975.IslemDurdur();
+                responseCode = OlivettiMx975.YazarKasaIslemDurdur();
             else if (ProfiloCheck)
-                responseCode = Profilo.IslemDurdur();
+                responseCode = Profilo.YazarKasaIslemDurdur();
             else if (IngenicoCheck)
-                responseCode = IngenicoKasa.IslemDurdur();
+                responseCode = IngenicoKasa.YazarKasaIslemDurdur();
             else
                 responseCode = -1;
             return responseCode;
@@ -180,17 +180,17 @@ namespace YazarKasaDll
             int responseCode;
 
             if (HuginCheck)
-                responseCode = HuginKasa.ZPrintEJReport();
+                responseCode = HuginKasa.YazarKasaZPrintEJReport();
             else if (InterCheck)
-                responseCode = InterKasa.ZPrintEJReport();
+                responseCode = InterKasa.YazarKasaZPrintEJReport();
             else if (OlivettiDRANOTROCheck)
-                responseCode = OlivettiDRANOTRO990.ZPrintEJReport();
+                responseCode = OlivettiDRANOTRO990.YazarKasaZPrintEJReport();
             else if (OlivettiMxCheck)
-                responseCode = OlivettiMx975.ZPrint(Personel);
+                responseCode = OlivettiMx975.YazarKasaZPrintEJReport(Personel);
             else if (ProfiloCheck)
-                responseCode = Profilo.ZPrintEJReport();
+                responseCode = Profilo.YazarKasaZPrintEJReport();
             else if (IngenicoCheck)
-                responseCode = IngenicoKasa.ZPrintEJReport();
+                responseCode = IngenicoKasa.YazarKasaZPrintEJReport();
             else
                 responseCode = -1;
 
@@ -198,7 +198,7 @@ namespace YazarKasaDll
         }
 
         /// <summary>
-        /// Barcode text is passed through untouched to every model's YazdirBarkod; no length or
+        /// Barcode text is passed through untouched to every model's YazarKasaBarkodYaz; no length or
         /// null check happens at this level, so validation, if any, is left to each driver.
         /// </summary>
         public int YazarKasaBarkodYaz(string Barcode)
@@ -212,17 +212,17 @@ namespace YazarKasaDll
             int responseCode;
 
             if (HuginCheck)
-                responseCode = HuginKasa.YazdirBarkod(Barcode);
+                responseCode = HuginKasa.YazarKasaBarkodYaz(Barcode);
             else if (InterCheck)
-                responseCode = InterKasa.YazdirBarkod(Barcode);
+                responseCode = InterKasa.YazarKasaBarkodYaz(Barcode);
             else if (OlivettiDRANOTROCheck)
-                responseCode = OlivettiDRANOTRO990.YazdirBarkod(Barcode);
+                responseCode = OlivettiDRANOTRO990.YazarKasaBarkodYaz(Barcode);
             else if (OlivettiMxCheck)
-                responseCode = OlivettiMx975.YazdirBarkod(Barcode);
+                responseCode = OlivettiMx975.YazarKasaBarkodYaz(Barcode);
             else if (ProfiloCheck)
-                responseCode = Profilo.YazdirBarkod(Barcode);
+                responseCode = Profilo.YazarKasaBarkodYaz(Barcode);
             else if (IngenicoCheck)
-                responseCode = IngenicoKasa.YazdirBarkod(Barcode);
+                responseCode = IngenicoKasa.YazarKasaBarkodYaz(Barcode);
             else
                 responseCode = -1;
             return responseCode;

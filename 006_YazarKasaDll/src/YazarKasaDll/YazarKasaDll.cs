@@ -13,26 +13,26 @@ namespace YazarKasaDll
             switch (YKModel)
             {
                 case YazarKasaModel.IngenicoIDE280:
-                    hk = IngenicoKasa.YazarKasaBaglan(IngenicoKasa, IP, Port, KasaSicilNo);
+                    hk = IngenicoKasa.YazarKasaBaglan(IP, Port, KasaSicilNo);
                     break;
                 case YazarKasaModel.HuginFt202:
-                    hk = HuginKasa.YazarKasaBaglan(HuginKasa, IP, Port, KasaSicilNo);
+                    hk = HuginKasa.YazarKasaBaglan(IP, Port, KasaSicilNo);
                     break;
                 case YazarKasaModel.InterINPOS:
                     // The Inter register reads APPNO from its own instance, so it has to be copied
                     // over before connecting; connecting first would make it use whatever value it
                     // held before.
                     InterKasa.APPNO = APPNO;
-                    hk = InterKasa.YazarKasaBaglan(InterKasa, Port, KasaSicilNo, KasiyerAdi);
+                    hk = InterKasa.YazarKasaBaglan(Port, KasaSicilNo, KasiyerAdi);
                     break;
                 case YazarKasaModel.OlivettiDRANOTRO990:
-                    hk = OlivettiDRANOTRO990.YazarKasaBaglan(OlivettiDRANOTRO990, Port, KasaSicilNo);
+                    hk = OlivettiDRANOTRO990.YazarKasaBaglan(Port, KasaSicilNo);
                     break;
                 case YazarKasaModel.OlivettiMx975:
-                    hk = OlivettiMx975.YazarKasaBaglan(OlivettiMx975, Port, KasaSicilNo);
+                    hk = OlivettiMx975.YazarKasaBaglan(Port, KasaSicilNo);
                     break;
                 case YazarKasaModel.Profilo:
-                    hk = Profilo.YazarKasaBaglan(Profilo, Port, KasaSicilNo);
+                    hk = Profilo.YazarKasaBaglan(Port, KasaSicilNo);
                     break;
                 default:
                     hk = HataKod.GenelHata;
@@ -53,22 +53,22 @@ namespace YazarKasaDll
                 case YazarKasaModel.IngenicoIDE280:
                     // Ingenico always receives a fixed 0 and an empty password here, whatever the
                     // caller passes.
-                    i = IngenicoKasa.YazarKasaKasiyerGiris(IngenicoKasa, 0, "");
+                    i = IngenicoKasa.YazarKasaKasiyerGiris(0, "");
                     break;
                 case YazarKasaModel.HuginFt202:
-                    i = HuginKasa.YazarKasaKasiyerGiris(HuginKasa, KasiyerId, password);
+                    i = HuginKasa.YazarKasaKasiyerGiris(KasiyerId, password);
                     break;
                 case YazarKasaModel.InterINPOS:
                     i = InterKasa.YazarKasaKasiyerGiris(KasiyerAdi);
                     break;
                 case YazarKasaModel.OlivettiDRANOTRO990:
-                    i = OlivettiDRANOTRO990.YazarKasaKasiyerGiris(OlivettiDRANOTRO990);
+                    i = OlivettiDRANOTRO990.YazarKasaKasiyerGiris();
                     break;
                 case YazarKasaModel.OlivettiMx975:
-                    i = OlivettiMx975.YazarKasaKasiyerGiris(OlivettiMx975);
+                    i = OlivettiMx975.YazarKasaKasiyerGiris();
                     break;
                 case YazarKasaModel.Profilo:
-                    i = Profilo.YazarKasaKasiyerGiris(Profilo);
+                    i = Profilo.YazarKasaKasiyerGiris();
                     break;
             }
             return i;
@@ -86,22 +86,22 @@ namespace YazarKasaDll
             switch (YKModel)
             {
                 case YazarKasaModel.IngenicoIDE280:
-                    rm = IngenicoKasa.YazarKasaBelgeBas(IngenicoKasa, BT, BBI);
+                    rm = IngenicoKasa.YazarKasaBelgeBaslat(BT, BBI);
                     break;
                 case YazarKasaModel.HuginFt202:
-                    rm = HuginKasa.YazarKasaBelgeBas(HuginKasa, BT, BBI);
+                    rm = HuginKasa.YazarKasaBelgeBaslat(BT, BBI);
                     break;
                 case YazarKasaModel.InterINPOS:
-                    rm = InterKasa.YazarKasaBelgeBas(InterKasa, BT, BBI);
+                    rm = InterKasa.YazarKasaBelgeBaslat(BT, BBI);
                     break;
                 case YazarKasaModel.OlivettiDRANOTRO990:
-                    rm = OlivettiDRANOTRO990.YazarKasaBelgeBas(OlivettiDRANOTRO990, BT, BBI);
+                    rm = OlivettiDRANOTRO990.YazarKasaBelgeBaslat(BT, BBI);
                     break;
                 case YazarKasaModel.OlivettiMx975:
-                    rm = OlivettiMx975.YazarKasaBelgeBas(OlivettiMx975, BT, BBI);
+                    rm = OlivettiMx975.YazarKasaBelgeBaslat(BT, BBI);
                     break;
                 case YazarKasaModel.Profilo:
-                    rm = Profilo.YazarKasaBelgeBas(Profilo, BT, BBI);
+                    rm = Profilo.YazarKasaBelgeBaslat(BT, BBI);
                     break;
                 default:
                     // Code 7552 is the shared unsupported-model response. Every dispatcher in this
@@ -165,7 +165,7 @@ namespace YazarKasaDll
                     rm = (string)ResolveDrawerCode(7552);
                     break;
                 case YazarKasaModel.OlivettiDRANOTRO990:
-                    rm = OlivettiDRANOTRO990.YazarKasaGiderPusulasi(OlivettiDRANOTRO990, YKTP);
+                    rm = OlivettiDRANOTRO990.YazarKasaGiderPusulasi(YKTP);
                     break;
                 case YazarKasaModel.OlivettiMx975:
                     rm = (string)ResolveDrawerCode(7552);
@@ -190,10 +190,10 @@ namespace YazarKasaDll
             switch (YKModel)
             {
                 case YazarKasaModel.HuginFt202:
-                    rm = HuginKasa.YazarKasaJsonItemYazdir(HuginKasa);
+                    rm = HuginKasa.YazarKasaJsonItemYazdir();
                     break;
                 case YazarKasaModel.OlivettiMx975:
-                    rm = OlivettiMx975.YazarKasaJsonItemYazdir(OlivettiMx975);
+                    rm = OlivettiMx975.YazarKasaJsonItemYazdir();
                     break;
                 default:
                     rm = (string)ResolveDrawerCode(7552);
@@ -208,22 +208,22 @@ namespace YazarKasaDll
             switch (YKModel)
             {
                 case YazarKasaModel.InterINPOS:
-                    rm = InterKasa.YazarKasaSatis(InterKasa, YKSP);
+                    rm = InterKasa.YazarKasaSatis(YKSP);
                     break;
                 case YazarKasaModel.IngenicoIDE280:
-                    rm = IngenicoKasa.YazarKasaSatis(IngenicoKasa, YKSP);
+                    rm = IngenicoKasa.YazarKasaSatis(YKSP);
                     break;
                 case YazarKasaModel.HuginFt202:
-                    rm = HuginKasa.YazarKasaSatis(HuginKasa, YKSP);
+                    rm = HuginKasa.YazarKasaSatis(YKSP);
                     break;
                 case YazarKasaModel.OlivettiDRANOTRO990:
-                    rm = OlivettiDRANOTRO990.YazarKasaSatis(OlivettiDRANOTRO990, YKSP);
+                    rm = OlivettiDRANOTRO990.YazarKasaSatis(YKSP);
                     break;
                 case YazarKasaModel.OlivettiMx975:
-                    rm = OlivettiMx975.YazarKasaSatis(OlivettiMx975, YKSP);
+                    rm = OlivettiMx975.YazarKasaSatis(YKSP);
                     break;
                 case YazarKasaModel.Profilo:
-                    rm = Profilo.YazarKasaSatis(Profilo, YKSP);
+                    rm = Profilo.YazarKasaSatis(YKSP);
                     break;
                 default:
                     rm = (string)ResolveDrawerCode(7552);
@@ -247,9 +247,7 @@ namespace YazarKasaDll
                     Sonuc = (string)ResolveDrawerCode(7552);
                     break;
                 case YazarKasaModel.InterINPOS:
-                    // Inter takes the raw values here rather than a parameter object and is called
-                    // without passing its own instance, unlike the other Inter calls in this
-                    // class.
+                    // Inter takes the raw values here rather than a parameter object.
                     Sonuc = InterKasa.YazarKasaAvansTahsilat(VKN, OdemeTipi, Toplam, Mesaj);
                     break;
                 default:
@@ -270,22 +268,22 @@ namespace YazarKasaDll
             switch (YKModel)
             {
                 case YazarKasaModel.InterINPOS:
-                    rm = InterKasa.YazarKasaTahsilat(InterKasa, YKTP);
+                    rm = InterKasa.YazarKasaTahsilat(YKTP);
                     break;
                 case YazarKasaModel.IngenicoIDE280:
-                    rm = IngenicoKasa.YazarKasaTahsilat(IngenicoKasa, YKTP);
+                    rm = IngenicoKasa.YazarKasaTahsilat(YKTP);
                     break;
                 case YazarKasaModel.HuginFt202:
-                    rm = HuginKasa.YazarKasaTahsilat(HuginKasa, YKTP);
+                    rm = HuginKasa.YazarKasaTahsilat(YKTP);
                     break;
                 case YazarKasaModel.OlivettiDRANOTRO990:
-                    rm = OlivettiDRANOTRO990.YazarKasaTahsilat(OlivettiDRANOTRO990, YKTP);
+                    rm = OlivettiDRANOTRO990.YazarKasaTahsilat(YKTP);
                     break;
                 case YazarKasaModel.OlivettiMx975:
-                    rm = OlivettiMx975.YazarKasaTahsilat(OlivettiMx975, YKTP);
+                    rm = OlivettiMx975.YazarKasaTahsilat(YKTP);
                     break;
                 case YazarKasaModel.Profilo:
-                    rm = Profilo.YazarKasaTahsilat(Profilo, YKTP);
+                    rm = Profilo.YazarKasaTahsilat(YKTP);
                     break;
                 default:
                     rm = (string)ResolveDrawerCode(7552);

@@ -1,7 +1,5 @@
 using Newtonsoft.Json;
 using GmpSampleSim;
-using TextDecoding;
-using Runtime2;
 
 namespace Fiscal.Queries
 {
@@ -17,7 +15,7 @@ namespace Fiscal.Queries
         public static uint ProcessPayment(uint handle, ref ST_PAYMENT_REQUEST paymentRequest,
             ref ST_PAYMENT_RESPONSE ResponseData, int ServiceType)
         {
-            string inputData = (string)SerializeToJson(paymentRequest);
+            string inputData = (string)ToJson(paymentRequest);
             byte[] inputDataBuffer = (byte[])ToBytes(inputData);
 
             byte[] TransactionInquiryData = new byte[200000];
@@ -68,7 +66,7 @@ namespace Fiscal.Queries
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static uint InquireTransaction(uint handle, ref ST_TRANS_INQUIRY transactionInquiry, int ServiceType)
         {
-            string TransactionInquiryJson = (string)SerializeToJson(transactionInquiry);
+            string TransactionInquiryJson = (string)ToJson(transactionInquiry);
             byte[] TransactionInquiryDataBuffer = (byte[])ToBytes(TransactionInquiryJson);
 
             // The inquiry reply buffer is 50000 bytes, smaller than the 200000-byte buffers used
@@ -99,28 +97,28 @@ namespace Fiscal.Queries
             AttachInstance(this);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object SerializeToJson(object o)
+        internal static string ToJson(object o)
         {
             return JsonConvert.SerializeObject(o);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ToBytes(object o)
+        internal static byte[] ToBytes(object o)
         {
-            return LegacyTextConverter.EncodeToBytes(o);
+            return GMP_Tools.GetBytesFromString((string)o);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool AlwaysTrue() => true;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool AlwaysFalse() => false;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ToText(object o)
+        internal static string ToText(object o)
         {
-            return LegacyTextConverter.DecodeToString(o);
+            return GMP_Tools.GetStringFromBytes((byte[])o);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ConvertToAlternate(object o)
+        internal static string ConvertToAlternate(object o)
         {
-            return LegacyTextConverter.DecodeUtf8(o);
+            return GMP_Tools.SetEncoding((byte[])o);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void BlockCopyRange(object o, object s, int ae, int af)

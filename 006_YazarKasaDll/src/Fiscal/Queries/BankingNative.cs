@@ -10,7 +10,7 @@ namespace Fiscal.Queries
         {
             // configData is sent as JSON bytes, while interfaceData is converted to bytes directly
             // without JSON serialization.
-            String configJson = (String)SerializeToJson(configData);
+            String configJson = (String)ToJson(configData);
             Byte[] configBytes = (Byte[])ToBytes(configJson);
             Byte[] interfaceBytes = (Byte[])ToBytes(interfaceData);
             return CreateInterface(ref handle, interfaceBytes, closeDevice, configBytes);
@@ -50,7 +50,7 @@ namespace Fiscal.Queries
         {
             // The whole structure is serialized to JSON and handed to the native update. The
             // native result code is returned as is, with no check here.
-            String json = (String)SerializeToJson(data);
+            String json = (String)ToJson(data);
             Byte[] dataBytes = (Byte[])ToBytes(json);
             Byte[] idBytes = (Byte[])ToBytes(interfaceId);
             return UpdateInterfaceXmlDataById(idBytes, dataBytes);
@@ -58,7 +58,7 @@ namespace Fiscal.Queries
 
         [MethodImpl(MethodImplOptions.NoInlining)] public static UInt32 SaveInterfaceByHandle(UInt32 handle, ref GmpSampleSim.ST_INTERFACE_XML_DATA data)
         {
-            String json = (String)SerializeToJson(data);
+            String json = (String)ToJson(data);
             Byte[] dataBytes = (Byte[])ToBytes(json);
             return UpdateInterfaceXmlDataByHandle(handle, dataBytes);
         }
@@ -78,7 +78,7 @@ namespace Fiscal.Queries
 
         [MethodImpl(MethodImplOptions.NoInlining)] public static UInt32 SaveGlobalData(ref GmpSampleSim.ST_GLOBAL_XML_DATA data)
         {
-            String json = (String)SerializeToJson(data);
+            String json = (String)ToJson(data);
             Byte[] dataBytes = (Byte[])ToBytes(json);
             return UpdateGlobalXmlData(dataBytes);
         }
