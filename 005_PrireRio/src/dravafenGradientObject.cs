@@ -88,7 +88,7 @@ namespace PrireRio
             }
         }
 
-        private string FText;
+        private string FText = "";
         private string FProgressDefaultCaption;
 
         public dravafenGradientObject.ObjControlType ControlType

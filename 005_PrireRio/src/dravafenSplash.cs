@@ -6,7 +6,7 @@ namespace PrireRio
 {
     public partial class dravafenSplash : UserControl
     {
-        private string FText;
+        private string FText = "";
         public dravafenSplash()
         {
             InitializeComponent();
