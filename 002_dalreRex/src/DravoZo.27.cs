@@ -259,4 +259,97 @@ public partial class dravoZo
 			throw new Exception(msg.SetServerEIslemLastNo + Ex.Message, Ex);
 		}
 	}
+
+	/// <summary>
+	/// Re-entry guard: a call made while a send is running returns at once. The flag is always cleared
+	/// in finally, even after an exception.
+	/// </summary>
+	public void EntegrasyonSendRecordToServer(ref bool InEntegrasyonSendRecord,bool IslemSon,bool tryhata)
+	{
+	if(InEntegrasyonSendRecord)return;
+	try{
+	InEntegrasyonSendRecord=true;
+	// The bar is sized for 9 steps, but more ProgresBarStep calls follow.
+	SetProgresBar(0,9);
+	ProgresBarStep("Token Config...");
+	SendDosya("WmsConfig","PutWmsConfig");
+	ProgresBarStep("Çık Tab...");
+	SendDosya("WmsCikTab","PutWmsCikTab");
+	ProgresBarStep("Lokasyon Tab...");
+	SendDosya("wmsLocationTable","PutwmsLocationTable");
+	ProgresBarStep("Satış Fiyatları...");
+	SendDosya("QtsPricesSatis","");
+	ProgresBarStep("Alış Fiyatları...");
+	SendDosya("QtsPricesAlis","");
+	ProgresBarStep("Planlar...");
+	SendDosya("QtsPricesPlan","");
+	ProgresBarStep("SubCard...");
+	SendDosya("QtsSubCard","");
+	SendDosya("QtsSubCardValues","");
+	ProgresBarStep("QtsSubAnalysis...");
+	SendDosya("QtsSubAnalysis","");
+	ProgresBarStep("QtsSubModels...");
+	SendDosya("QtsSubModels","");
+	if(SendDosyaRunProcedure("QtsCards",""))
+	{
+	if(KantinUygulamasi)
+	CariDosyaDegistir();
+	}
+	ProgresBarStep("QtsBarkodTanit...");
+	SendDosya("QtsBarkodTanit","");
+	ProgresBarStep("QtsUserSatRight...");
+	SendDosya("QtsUserSatRight","");
+	ProgresBarStep("QtsCardsKitchenInfos...");
+	SendDosya("QtsCardsKitchenInfos","");
+	ProgresBarStep("QtsWeighTable...");
+	SendDosya("QtsWeighTable","Put");
+	ProgresBarStep("QtsCardsEticketLogo...");
+	SendDosya("QtsCardsEticketLogo","");
+	ProgresBarStep("QtsContainer...");
+	SendLabelPrintHistory("QtsContainer");
+	ProgresBarStep("QtsOzelkod...");
+	SendDosya("InvoiceCashTable","");
+	ProgresBarStep("QtsCardAccounts...");
+	SendDosya("QtsCardAccounts","PutQtsCardAccounts");
+	SetHiderBar(IslemSon);
+	}catch(Exception ex){
+	ExceptionLog( ex,false,"EntegrasyonSendRecordToServer");
+	 if(tryhata) 
+	MsgUyar("[EntegrasyonSendRecordToServer] "+ex.Message);
+	}finally{
+	InEntegrasyonSendRecord=false;
+	}
+	}
+
+	/// <summary>
+	/// Whether the server's table still holds rows; a table that cannot be read counts as empty.
+	/// </summary>
+	private bool GetSQLTransactionTableChek(string TableName)
+	{
+		try
+		{
+			return KayitVarmi(GetDataTable_("SELECT TOP 1 * FROM " + TableName));
+		}
+		catch (Exception ex)
+		{
+			WriteLog("GetSQLTransactionTableChek " + TableName, ex);
+			return false;
+		}
+	}
+
+	/// <summary>
+	/// The same check on the local database.
+	/// </summary>
+	private bool GetSQLTransactionTableChekMiveza(string TableName)
+	{
+		try
+		{
+			return KayitVarmi(CeGetDataTable("SELECT * FROM " + TableName + " LIMIT 1"));
+		}
+		catch (Exception ex)
+		{
+			WriteLog("GetSQLTransactionTableChekMiveza " + TableName, ex);
+			return false;
+		}
+	}
 }

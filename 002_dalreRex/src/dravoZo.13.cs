@@ -16,14 +16,12 @@ using Ionic.Zip;
 using VelveVia;
 using log4net.Repository.Hierarchy;
 using log4net.Appender;
-using FastReport.Table;
 using System.Security.Cryptography;
 using System.Net.Mail;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using System.ComponentModel.Design.Serialization;
 
-using AxCIDv5CallerIDLib;
 
 
 

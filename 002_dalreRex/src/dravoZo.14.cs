@@ -149,12 +149,12 @@ public partial class dravoZo
             // SetSystemTime takes UTC, so the fields of NewDate are applied as UTC. Milliseconds
             // stay zero.
             SYSTEMTIME st = new SYSTEMTIME();
-            st.wYear = Convert.ToUInt16(NewDate.Year);
-            st.wMonth = Convert.ToUInt16(NewDate.Month);
-            st.wDay = Convert.ToUInt16(NewDate.Day);
-            st.wHour = Convert.ToUInt16(NewDate.Hour);
-            st.wMinute = Convert.ToUInt16(NewDate.Minute);
-            st.wSecond = Convert.ToUInt16(NewDate.Second);
+            st.wYear = Convert.ToInt16(NewDate.Year);
+            st.wMonth = Convert.ToInt16(NewDate.Month);
+            st.wDay = Convert.ToInt16(NewDate.Day);
+            st.wHour = Convert.ToInt16(NewDate.Hour);
+            st.wMinute = Convert.ToInt16(NewDate.Minute);
+            st.wSecond = Convert.ToInt16(NewDate.Second);
             try
             {
                 SetSystemTime(ref st);

@@ -14,12 +14,7 @@ using FastReport;
 using FastReport.Utils;
 using System.Drawing;
 using Newtonsoft.Json;
-using PBStarter;
-using PBStarterNSpace;
-using dravoZo1;
-using FastReport.Barcode;
 using System.IO.Ports;
-using FastReport.Export.Csv;
 using static System.Net.Mime.MediaTypeNames;
 
 public partial class dravoZo
@@ -391,4 +386,10 @@ public partial class dravoZo
         return Result;
     }
     #endregion
+
+    public void CheckOnline() => Online = ServerBaglantisiVar();
+
+    public void Initialize() => SetCeLib();
+
+    public void Baslat() => CeConnectdb();
 }

@@ -20,7 +20,6 @@ using Newtonsoft.Json.Linq;
 using System.Threading.Tasks;
 using System.Management;
 using POS;
-using POS.Businesses;
 using Process = System.Diagnostics.Process;
 using FontManager = POS.Helpers.FontManager;
 
@@ -206,7 +205,10 @@ public partial class dravoZo
                             return i.id == item.Name;
                         });
                     else
-                        ln = items.Find(MatchesLanguage);
+                        ln = items.Find(delegate (Language i)
+                        {
+                            return i.id == item.Name;
+                        });
                     if (ln == null)
                         continue;
                     if ((item.Name == "") || (item.Name == ""))
@@ -254,7 +256,7 @@ public partial class dravoZo
 
         form.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
         FontManager.currentFontName = AppFont;
-        ApplyDefaultFont(form);
+        FontManager.ApplyFontToForm(form);
 
         if ((form.Name != "") && (form.Name != ""))
         {
@@ -285,8 +287,21 @@ public partial class dravoZo
         }
         catch (Exception ex)
         {
-            MessageBox.Show("Error in ScaleControlsByResolution: " + ex.Message);
+            System.Windows.Forms.MessageBox.Show("Error in ScaleControlsByResolution: " + ex.Message);
 
         }
+    }
+
+    /// <summary>
+    /// Reads the data set XML a web service returned; empty text gives an empty set.
+    /// </summary>
+    private static DataSet DatasetFromWeb(string responseString)
+    {
+        DataSet dataSet = new DataSet();
+        if (!string.IsNullOrEmpty(responseString))
+        {
+            dataSet.ReadXml(new StringReader(responseString));
+        }
+        return dataSet;
     }
 }

@@ -15,7 +15,6 @@ using System.Windows.Forms;
 using PrireRio;
 
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.TrackBar;
-using static PrireRio.DateFilterCombo2;
 
 
 public partial class dravoZo

@@ -375,4 +375,91 @@ public partial class dravoZo
     public double Yuvarla(double value, int digits) => RoundToPlaces(value, digits);
 
     public void ParamAdd(ArrayList SqlParams, string ParameterName, object Value) => AddParams_(SqlParams, ParameterName, Value);
+
+    public double NM(object dt) => FieldToFloat(dt);
+
+    public double NuToDouble(object dt) => FieldToFloat(dt);
+
+    public double GetNumberOrNull(object dt) => FieldToFloat(dt);
+
+    public int VarToInt(object dt) => FieldToInt(dt);
+
+    public int trxSecilenAlan(object dt) => FieldToInt(dt);
+
+    public int ToInt(object dt) => FieldToInt(dt);
+
+    public decimal ToDecimal(object dt) => (decimal)FieldToFloat(dt);
+
+    public DateTime ToDateTime(object dt) => FieldToDateTime(dt);
+
+    /// <summary>
+    /// Like Basic's Val: a field value gives a whole number, typed text gives a decimal number.
+    /// </summary>
+    public int Val(object dt) => FieldToInt(dt);
+
+    public double Val(string str) => StrToFloat(str);
+
+    public int DataGetValue(object dt) => FieldToInt(dt);
+
+    public double DataGetValue(string str) => StrToFloat(str);
+
+    public double GetNumber(string str) => StrToFloat(str);
+
+    public int GetNumberToInt(string str) => StrToInt(str);
+
+    public int cLib_C_cInt(string str) => StrToInt(str);
+
+    public int CleanStr(string str) => StrToInt(str == null ? "" : str.Trim());
+
+    public double NoktaDuzelt2(string str) => StrToFloatWithDesSep(str);
+
+    public double TeraziHesapla(string str) => StrToFloatWithDesSep(str);
+
+    /// <summary>
+    /// Text that is not a whole number not below zero gives 0.
+    /// </summary>
+    public int UInt32TryParse(object dt)
+    {
+        uint value;
+        if (!uint.TryParse(Convert.ToString(dt), out value))
+        {
+            return 0;
+        }
+        return value > int.MaxValue ? int.MaxValue : (int)value;
+    }
+
+    public decimal DecTryParse(string str)
+    {
+        decimal value;
+        return decimal.TryParse(str, out value) ? value : 0m;
+    }
+
+    /// <summary>
+    /// Throws on text that is not a whole number.
+    /// </summary>
+    public int xStr(string str) => Convert.ToInt32(str);
+
+    public static int ax(object value) => ObjectToInt(value);
+
+    public double Money(double value) => RoundAmount(value);
+
+    public double YuvarlaTeminat(double value) => RoundAmount(value);
+
+    public DateTime GetSysLongDate(string Deger) => StrToDateTime(Deger);
+
+    public DateTime ToDayDate => GetDate();
+
+    public DateTime getCurrentDataTime() => GetDateTime();
+
+    public bool ToBool(object dt) => FieldToBoolean(dt);
+
+    public bool ObjToBool(object dt) => FieldToBoolean(dt);
+
+    public string ara(string STR, string chr, int kactane, bool SonunaEkle) => KarakterTamamla(STR, chr, kactane, SonunaEkle);
+
+    public string StrPad(string STR, string chr, int kactane, bool SonunaEkle) => KarakterTamamla(STR, chr, kactane, SonunaEkle);
+
+    public double GetDoubleValue(object dt) => FieldToFloat(dt);
+
+    public int GetIntValue(object dt) => FieldToInt(dt);
 }

@@ -77,7 +77,7 @@ public partial class dravoZo
             if (ParamInfo.ShowProgress)
             {
                 if (FRMProgress.IsDisposed)
-                    FRMProgress = new PrireRio.trxSplash();
+                    FRMProgress = new PrireRio.dravafenSplash();
                 FRMProgress.Parent = ParamInfo.Parent;
                 FRMProgress.BringToFront();
                 ScaleControl(FRMProgress);
@@ -297,4 +297,40 @@ public partial class dravoZo
     public void ex_logla(string msj, Exception ex) => WriteLog(msj, ex);
 
     public void hataLogla(string msj) => WriteLog(msj);
+
+    public void ErrorLog(string msj) => WriteLog(msj);
+
+    /// <summary>
+    /// The static form has no program path to write to, so it goes to the application log.
+    /// </summary>
+    public static void LogYaz(string msj) => LogInfo(msj);
+
+    public void LogYaz(object msj) => WriteLog(Convert.ToString(msj));
+
+    public void ErrorLogADO(string msj) => WriteLog(msj);
+
+    public void OtomatikAnaliz(string msj, Exception ex) => WriteLog(msj, ex);
+
+    public void LogEkle(string msj, Exception ex) => WriteLog(msj, ex);
+
+    public void frmUnHandledExceptionEvent(string msj, Exception ex) => WriteLog(msj, ex);
+
+    public void MessageLanguage(string msj, Exception ex) => WriteLog(msj, ex);
+
+    public void Log(string msj, Exception ex) => WriteLog(msj, ex);
+
+    public void CatchFunc(string msj, Exception ex) => WriteLog(msj, ex);
+
+    public void TryToCatch(string msj, Exception ex) => WriteLog(msj, ex);
+
+    public void hata_kaydet(string msj, Exception ex) => WriteLog(msj, ex);
+
+    public void pLogKaydet(string msj, Exception ex) => WriteLog(msj, ex);
+
+    public void LogKaydet(string msj, Exception ex) => WriteLog(msj, ex);
+
+    /// <summary>
+    /// No mail settings exist, so the error is logged with the given text and shown when asked.
+    /// </summary>
+    public void SendMail(Exception ex, bool ShowMessage, string msj) => ExceptionLog(ex, ShowMessage, msj);
 }

@@ -8,7 +8,6 @@ using System.Text;
 using System.Data.SqlClient;
 using System.Data.Common;
 using System.Management;
-using privaTo.Properties;
 
 public partial class dravoZo
 {

@@ -396,4 +396,13 @@ public partial class dravoZo
         }
         return result;
     }
+
+    /// <summary>
+    /// Records in the log which row of the table could not be sent, so it can be found and sent
+    /// again.
+    /// </summary>
+    private void SendFileRecord(string VTableName, string Keyfield, int KeyValue)
+    {
+        WriteLog("SendDosyaWithParam: " + VTableName + " " + Keyfield + " = " + KeyValue.ToString() + " gönderilemedi");
+    }
 }

@@ -269,13 +269,13 @@ public partial class dravoZo
             cb = new PrireRio.trxDataGridCheckBoxColumn();
             cb.ThreeState = false;
             cb.Alignment = System.Windows.Forms.HorizontalAlignment.Center;
-            cb.Dgrid = grid;
+            cb.Owner = grid;
             cb.MappingName = KolonAdi;
             cb.Width = Genislik;
             cb.NullText = "";
             cb.HeaderText = Baslik;
             ts1.GridColumnStyles.Add(cb);
-            cb.SelectedBackColor = clr;
+            cb.AlternatingBackColor = clr;
         }
         catch (System.Exception ex)
         {

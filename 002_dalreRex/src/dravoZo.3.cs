@@ -7,7 +7,6 @@ using System.IO.Ports;
 using System.Security.Cryptography;
 using FastReport;
 using FastReport.Data;
-using FastReport.Export.Pdf;
 using Ionic.Zlib;
 using INI;
 using log4net;

@@ -24,14 +24,14 @@ public partial class dravoZo
         }
         this.WarningForm.TusActive = false;
         this.WarningForm.SrvLib = this;
-        this.SetControlVisible(this.WarningForm.lblgucenlicik, false);
-        this.SetControlVisible(this.WarningForm.SecurityToggle, false);
-        this.SetControlText(this.WarningForm.lblSorUyar, Msj);
-        this.SetControlVisible(this.WarningForm.btnEvet, true);
-        this.SetControlText(this.WarningForm.btnEvet, secimMsg1);
-        this.SetControlText(this.WarningForm.btnHayir, secimMsg2);
+        SetControlVisible(this.WarningForm.lblgucenlicik, false);
+        SetControlVisible(this.WarningForm.SecurityToggle, false);
+        SetControlText(this.WarningForm.lblSorUyar, Msj);
+        SetControlVisible(this.WarningForm.btnEvet, true);
+        SetControlText(this.WarningForm.btnEvet, secimMsg1);
+        SetControlText(this.WarningForm.btnHayir, secimMsg2);
         // Any result other than OK, including closing the dialog, counts as the second option.
-        bool flag = this.ShowFormDialog(this.WarningForm) == DialogResult.OK;
+        bool flag = ShowFormDialog(this.WarningForm) == DialogResult.OK;
         string result2;
         if (flag)
         {
@@ -42,7 +42,7 @@ public partial class dravoZo
             result2 = secimMsg2;
         }
         // Hidden, not disposed, so the next call reuses the same instance.
-        this.HideControl(this.WarningForm);
+        HideControl(this.WarningForm);
         result = result2;
         return result;
     }
@@ -71,7 +71,7 @@ public partial class dravoZo
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void OnGridChanged(object sender, EventArgs e)
     {
-        this.SelectGridRow((DataGrid)sender, this.GetCurrentRowIndex((DataGrid)sender));
+        SelectGridRow((DataGrid)sender, GetCurrentRowIndex((DataGrid)sender));
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -103,15 +103,15 @@ public partial class dravoZo
         try
         {
             // Alternate rows take the grid's own back color.
-            Color backColor = this.GetControlBackColor(grid);
+            Color backColor = GetControlBackColor(grid);
             trxDataGridTextBoxColumn gridcol = new trxDataGridTextBoxColumn();
             SetColumnOwner(gridcol, grid);
             SetColumnMappingName(gridcol, KolonAdi);
-            this.SetColumnStyleWidth(gridcol, Genislik);
+            SetColumnStyleWidth(gridcol, Genislik);
             // Null cells show as blank.
             SetColumnNullText(gridcol, "");
             SetColumnHeaderText(gridcol, Baslik);
-            this.SetTextBoxFormat(gridcol, VFormat);
+            SetTextBoxFormat(gridcol, VFormat);
             SetAlternatingBackColor(gridcol, backColor);
             SetColumnAlignment(gridcol, VAlignment);
             AddColumnStyle(GetGridColumnStyles(ts1), gridcol);
@@ -132,7 +132,7 @@ public partial class dravoZo
             trxDataGridCheckBoxColumn gridcol = new trxDataGridCheckBoxColumn();
             SetColumnOwner(gridcol, grid);
             SetColumnMappingName(gridcol, KolonAdi);
-            this.SetColumnStyleWidth(gridcol, Genislik);
+            SetColumnStyleWidth(gridcol, Genislik);
             SetColumnNullText(gridcol, this.DecryptString(46692));
             SetColumnHeaderText(gridcol, Baslik);
             SetAlternatingBackColor(gridcol, bgColor);
@@ -191,6 +191,26 @@ public partial class dravoZo
         return ((System.Windows.Forms.GridColumnStylesCollection)styles).Add((DataGridColumnStyle)column);
     }
 
+    internal static void SetTextBoxFormat(object column, object format)
+    {
+        ((PrireRio.trxDataGridTextBoxColumn)column).Format = (string)format;
+    }
+
+    internal static Color GetControlBackColor(object control)
+    {
+        return ((Control)control).BackColor;
+    }
+
+    internal static void HideControl(object control)
+    {
+        ((Control)control).Hide();
+    }
+
+    internal static int GetCurrentRowIndex(object grid)
+    {
+        return ((DataGrid)grid).CurrentRowIndex;
+    }
+
     public void MessageBox(string Msj) => MsgUyar(Msj, true);
 
     public void ShowMessage(string Msj) => MsgUyar(Msj, true);
@@ -208,4 +228,66 @@ public partial class dravoZo
     public void MessageView(string Msj) => MsgUyar(Msj, true);
 
     public bool ShowLorvilioMessage(string Msj) => MsgSor(Msj);
+
+    public void ShowMessage(string Msj, bool bInformation) => MsgUyar(Msj, bInformation);
+
+    public void MesajGoster(Form prnt, string Msj, Icon icon, bool bInformation) => MsgUyar(Msj, bInformation);
+
+    public void ShowInfoMessage(string Msj) => MsgUyar(Msj, true);
+
+    public void trxBox(string Msj) => MsgUyar(Msj, true);
+
+    public void ShowMesaj(string Msj) => MsgUyar(Msj, true);
+
+    public void WriteErrMsg(string Msj) => MsgUyar(Msj);
+
+    public void NewErrorAdd(string Msj) => MsgUyar(Msj);
+
+    public void onlyMsgErr(string Msj) => MsgUyar(Msj);
+
+    public void ServerMessageGosterWarning(string Msj) => MsgUyar(Msj, false);
+
+    public void WriteMsgWithLogRec(string Msj, bool bInformation)
+    {
+        WriteLog(Msj);
+        MsgUyar(Msj, bInformation);
+    }
+
+    public void WriteMsgWithLogRec(string Msj, Exception ex)
+    {
+        WriteLog(Msj, ex);
+        MsgUyar(Msj);
+    }
+
+    public bool MessageYesNo(string Msj) => MsgSor(Msj);
+
+    public bool MesajSor(string Msj) => MsgSor(Msj);
+
+    public bool ShowMessageSor(string Msj, bool guvenlicikis, bool YKConnectDisable) => MsgSor(Msj, guvenlicikis, YKConnectDisable);
+
+    public void FormUyari(Control form) => Shake(form);
+
+    public void Shutdown() => ExitApplication();
+
+    public void ShutdownApp() => Shutdown();
+
+    public void HataGoster(string Msj) => MsgUyar(Msj);
+
+    public DialogResult SoruSor(string Msj) => MsgSor(Msj) ? DialogResult.Yes : DialogResult.No;
+
+    public void ShowErrorMessage(Form prnt, string Msj, System.Reflection.MethodBase method)
+    {
+        WriteLog(method?.Name + " : " + Msj);
+        MsgUyar(Msj);
+    }
+
+    public void SetDefaultCursor(Form prnt) => prnt.Cursor = Cursors.Default;
+
+    public void Update9AndBackSpaceKey(Control control) => control.Refresh();
+
+    public void MessageBox(string Msj, Exception ex)
+    {
+        WriteLog(Msj, ex);
+        MsgUyar(Msj);
+    }
 }

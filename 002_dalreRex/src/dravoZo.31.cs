@@ -33,7 +33,7 @@ public partial class dravoZo
             // different table with other columns is passed.
             if (dgGrid.TableStyles.Count == 0)
             {
-                dgGrid.CurrentCellChanged += new EventHandler(GridCurrentCellChanged);
+                dgGrid.CurrentCellChanged += new EventHandler(OnGridChanged);
                 DataGridTableStyle myGridStyle;
                 myGridStyle = new DataGridTableStyle();
                 // A table style is applied only when its mapping name matches the bound list. For

@@ -332,7 +332,7 @@ public partial class dravoZo
 
     public DataTable GetDataTable(string sqlCommand) => GetDataTable_(sqlCommand);
 
-    public DataTable ExecuteDataSet(string sqlCommand) => GetDataTable_(sqlCommand);
+    public DataSet ExecuteDataSet(string sqlCommand) => GetDataTable_(sqlCommand).DataSet;
 
     public DataTable SqlExec(string sqlCommand) => GetDataTable_(sqlCommand);
 
@@ -363,4 +363,359 @@ public partial class dravoZo
     public bool DataHasRows(DataTable VData) => KayitVarmi(VData);
 
     public bool TableIsNull(DataTable VData) => !KayitVarmi(VData);
+
+    public DataTable LibServisCagir(string sqlCommand) => GetDataTable_(sqlCommand);
+
+    public DataTable FnveriTabload(string sqlCommand) => GetDataTable_(sqlCommand);
+
+    public DataTable DataAl(string sqlCommand) => GetDataTable_(sqlCommand);
+
+    public DataTable ExeScalarEx(string sqlCommand) => GetDataTable_(sqlCommand);
+
+    public DataTable runSQLReturn(string sqlCommand) => GetDataTable_(sqlCommand);
+
+    public DataTable TBL(string sqlCommand) => GetDataTable_(sqlCommand);
+
+    public DataTable DataOpen(string sqlCommand) => GetDataTable_(sqlCommand);
+
+    public DataTable OpenDataTabledoDataReader(string sqlCommand) => GetDataTable_(sqlCommand);
+
+    public DataTable LorvilioGetTable(string sqlCommand) => GetDataTable_(sqlCommand);
+
+    public DataTable SqlExecOffline(string sqlCommand) => CeGetDataTable(sqlCommand);
+
+    public DataTable GetDataTable(string sqlCommand, ArrayList SqlParams) => GetDataTableForParams_(sqlCommand, SqlParams);
+
+    public object ExecuteScalar(string sqlString) => GetScalarValue(sqlString);
+
+    public string ExecuteGetFieldValue(string sqlString, ArrayList SqlParams) => RunCommand_(sqlString, SqlParams);
+
+    /// <summary>
+    /// Runs on the local database.
+    /// </summary>
+    public DataTable ExecuteQuery(string sqlString, ArrayList SqlParams) => database.ExecuteQuery(sqlString, SqlParams);
+
+    /// <summary>
+    /// Online mode inserts the row on the server with the parameters GetSPparamss converted.
+    /// </summary>
+    public object connect(string tblname, ArrayList SqlParams) => InsertTable_(tblname, SqlParams);
+
+    public ArrayList GetSPparamss(ArrayList sqliteParams) => ConvertSqliteParamToSqlParam(sqliteParams);
+
+    /// <summary>
+    /// Reads from the server when IsNetwork is set, otherwise from the local database.
+    /// </summary>
+    public DataTable Read(string VTableName, string VSql, bool IsNetwork, bool VShowMessage, int VTimeout, string VDefault) => IsNetwork ? GetDataTable_(VSql) : CeGetDataTable(VSql);
+
+    public enum cmdTypes
+    {
+        select
+    }
+
+    /// <summary>
+    /// A select returns the rows as a table; any other command type is run as a statement.
+    /// </summary>
+    public object DbCmd(int cmdType, string sqlString)
+    {
+        if (cmdType == (int)cmdTypes.select)
+        {
+            return GetDataTable_(sqlString);
+        }
+        return RunCommand_(sqlString, null);
+    }
+
+    public bool DtCheck(DataTable VData) => KayitVarmi(VData);
+
+    public bool DbVarmi(DataTable VData) => KayitVarmi(VData);
+
+    public bool AracKontrol(DataTable VData) => KayitVarmi(VData);
+
+    public int ROWCOUNT(DataTable VData) => VData == null ? 0 : VData.Rows.Count;
+
+    public bool colExists(DataTable VData, string fieldName) => TableAlanAra(VData, fieldName);
+
+    public void AcceptChanges(DataTable Table) => Table.AcceptChanges();
+
+    public void CopyTable(DataTable dtKaynak, DataTable dtHedef) => LoadTemp(dtKaynak, dtHedef);
+
+    public void DtRow2DrRow(DataRow Source, DataRow Dest) => KarsilikliAlanYaz(Source, Dest);
+
+    public void FisSatirOzelliklerininAta(DataRow Source, DataRow Dest) => KarsilikliAlanYaz(Source, Dest);
+
+    public DataTable StokBul(string VBarkod, string DepotID) => GetStockData(VBarkod, DepotID);
+
+    public void AddParameter(ArrayList SqlParams, string ParameterName, object Value) => AddParams_(SqlParams, ParameterName, Value);
+
+    public void ComboDoldur(ComboBox cbCombo, string VSql, string DisplayMember, string ValueMember) => ComboDoldur_(cbCombo, VSql, DisplayMember, ValueMember);
+
+    public void LoadCombo(ComboBox cbCombo, string VSql, string DisplayMember, string ValueMember) => ComboDoldur_(cbCombo, VSql, DisplayMember, ValueMember);
+
+    public void SetAutoComplete(TextBox edttext, DataTable tmpListe, string CompleteField) => AutoCompleteTextData(edttext, tmpListe, CompleteField);
+
+    public string DbName => DatabaseName;
+
+    public string Baglanti => DatabaseName;
+
+    public string DBNameKey => DatabaseName;
+
+    public string SunucuAdi => ServerName;
+
+    public DataTable ekGetir(string sqlCommand) => GetDataTable_(sqlCommand);
+
+    public bool AyarAktif(string VParamName) => GetServerParamValue(VParamName);
+
+    public bool TabloVarmi(string TableName) => CeTabloVarmi(TableName);
+
+    public bool HasUnclosedSales(DataTable VData) => KayitVarmi(VData);
+
+    public bool RunStartProc(DataTable VData) => KayitVarmi(VData);
+
+    public string getStrSQL_SysCurUser(string sqlString) => sqlString;
+
+    public string KayitSec(string VTableName, string VShowFields, string VReturnField, string VFieldsWidth, string VShowFieldsCaption, string VLocateField, string VAraText, bool Online) => AlanAra(VTableName, VShowFields, VReturnField, VFieldsWidth, VShowFieldsCaption, VLocateField, VAraText, Online);
+
+    public string LookupSelect(string VTableName, string VShowFields, string VReturnField, string VFieldsWidth, string VShowFieldsCaption, string VLocateField, string VAraText, bool Online) => AlanAra(VTableName, VShowFields, VReturnField, VFieldsWidth, VShowFieldsCaption, VLocateField, VAraText, Online);
+
+    public void GridDoldur(DataGrid dgGrid, DataTable dtData) => SetDataGrid(dgGrid, dtData);
+
+    /// <summary>
+    /// The first column of the query's first row goes into the control; no row leaves VDefault.
+    /// </summary>
+    public void LorvilioControlLoader(Control control, string sqlCommand, string VDefault)
+    {
+        string value = getstringValue(sqlCommand);
+        control.Text = value == "" ? VDefault : value;
+    }
+
+    /// <summary>
+    /// Lists the query's DisplayMember values; with no row the combo shows VDefault.
+    /// </summary>
+    public void LorvilioCombLoader(ComboBox cbCombo, string sqlCommand, string DisplayMember, string VDefault)
+    {
+        ComboDoldur_(cbCombo, sqlCommand, DisplayMember, DisplayMember);
+        if (cbCombo.Items.Count == 0)
+        {
+            cbCombo.Text = VDefault;
+        }
+    }
+
+    /// <summary>
+    /// Drops the text box's old suggestions and loads the current ones from the query.
+    /// </summary>
+    public void SearchTextboxListDelete(Control control, string sqlCommand, string CompleteField)
+    {
+        TextBox edttext = control as TextBox;
+        if (edttext == null)
+        {
+            return;
+        }
+        edttext.AutoCompleteCustomSource = new AutoCompleteStringCollection();
+        AutoCompleteText(edttext, sqlCommand, CompleteField);
+    }
+
+    /// <summary>
+    /// Fills the combo from the local database. The name of the local lookup table is held data
+    /// that stands nowhere, so it stays empty.
+    /// </summary>
+    public void YerelDbGetCb(ComboBox cbCombo, string VWhere, string ValueMember, string DisplayMember)
+    {
+        string tableName = "";
+        CeComboDoldur(cbCombo, "SELECT " + ValueMember + ", " + DisplayMember + " FROM " + tableName + " WHERE 1=1" + VWhere, DisplayMember, ValueMember);
+    }
+
+    /// <summary>
+    /// The first condition of an update filter that keeps it inside the current company.
+    /// </summary>
+    public string SqlYaz() => "Companyid=" + Companyid.ToString() + " AND ";
+
+    /// <summary>
+    /// Table hint read queries put after a table alias.
+    /// </summary>
+    public string SqlEkYaz() => "WITH (NOLOCK) ";
+
+    // Statement prefix and replace table name: held data that stands nowhere.
+    public string headerParameter = "";
+
+    public string ReplaceQuery = "";
+
+    public DataTable dtSatisTahsilati;
+
+    /// <summary>
+    /// Runs the server procedure that finalises the account postings.
+    /// </summary>
+    public void hsp_actTransPostingFinal() => RunCommand_("EXEC hsp_actTransPostingFinal", null);
+
+    /// <summary>
+    /// Adds the column with its default value when the table lacks it.
+    /// </summary>
+    public void DtGetirSet(DataTable dt, string ColumnName, object VDefault)
+    {
+        if (!dt.Columns.Contains(ColumnName))
+        {
+            dt.Columns.Add(ColumnName).DefaultValue = VDefault;
+        }
+    }
+
+    /// <summary>
+    /// The value in the column of the first row that matches the filter; no match gives "".
+    /// </summary>
+    public static object DtGetir(DataTable dt, string ColumnName, string VFilter)
+    {
+        DataRow[] rows = dt.Select(VFilter);
+        if (rows.Length == 0)
+        {
+            return "";
+        }
+        return rows[0][ColumnName];
+    }
+
+    /// <summary>
+    /// Saves the receipt lines to disk, so an interrupted sale can be read back.
+    /// </summary>
+    public void pFunc_Dtwrites_To_Disk(DataTable dtFisDetay) => dtFisDetay.WriteXml(ProgramPath + "RetailReceipt.trx", XmlWriteMode.WriteSchema);
+
+    public void FisInsert(DataTable dtFisDetay) => pFunc_Dtwrites_To_Disk(dtFisDetay);
+
+    public static void AlanEkle(dravoZo lib, ArrayList SqlParams, string ParameterName, object Value) => lib.AddParams_(SqlParams, ParameterName, Value);
+
+    public static string SetFisData(dravoZo lib, string tblname, ArrayList SqlParams, string VWhere) => lib.UpdateTable_(tblname, SqlParams, VWhere);
+
+    public static string FisKaydet(dravoZo lib, string tblname, ArrayList SqlParams) => lib.InsertTable_(tblname, SqlParams);
+
+    public static void FisTransKaydet(dravoZo lib, ActTrans trans) => lib.InsertActTrans(trans);
+
+    /// <summary>
+    /// The next id of the field: the stored maximum plus one.
+    /// </summary>
+    public static int getPosId(dravoZo lib, string tblname, string fieldname) => lib.GetTableMaxValue_(tblname, fieldname) + 1;
+
+    public static void gpTest(dravoZo lib) => lib.CheckOnline();
+
+    public static double getLastExchangeRate(dravoZo lib, DateTime VKurDate, string VCurrCode) => lib.DovizKur(VKurDate, VCurrCode);
+
+    private int rangeRoot;
+    private bool rangeOnline;
+    private string rangePreviousNo;
+
+    /// <summary>
+    /// Takes the next document number of the root, keeping the number it replaced so ResetRange
+    /// can give it back.
+    /// </summary>
+    public static string setRangeStr(dravoZo lib, string Root, bool Online)
+    {
+        lib.rangeRoot = lib.StrToInt(Root);
+        lib.rangeOnline = Online;
+        ArrayList list = new ArrayList();
+        string sql = "SELECT GVCLOSINGNO FROM SYSGLOBALVARS WHERE VGLOBALVARTYPE=@type";
+        DataTable previous;
+        if (Online)
+        {
+            lib.AddParams_(list, "type", lib.rangeRoot);
+            previous = lib.GetDataTableForParams_(sql, list);
+        }
+        else
+        {
+            lib.CeAddParams(list, "@type", lib.rangeRoot);
+            previous = lib.CeGetDataTableForParams(sql, list);
+        }
+        lib.rangePreviousNo = lib.KayitVarmi(previous) ? previous.Rows[0][0].ToString() : "";
+        return Online ? lib.GetLastEvrakFisNo_(lib.rangeRoot, lib.rangeRoot) : lib.CeGetLastEvrakFisNo(lib.rangeRoot);
+    }
+
+    /// <summary>
+    /// Gives back the number setRangeStr took, after the document failed to save.
+    /// </summary>
+    public void ResetRange()
+    {
+        if (rangePreviousNo == null)
+        {
+            return;
+        }
+        ArrayList list = new ArrayList();
+        string sql = "UPDATE SYSGLOBALVARS SET GVCLOSINGNO=@no WHERE VGLOBALVARTYPE=@type";
+        if (rangeOnline)
+        {
+            AddParams_(list, "no", rangePreviousNo);
+            AddParams_(list, "type", rangeRoot);
+            RunCommand_(sql, list);
+        }
+        else
+        {
+            CeAddParams(list, "@no", rangePreviousNo);
+            CeAddParams(list, "@type", rangeRoot);
+            CeRunCommand(sql, list);
+        }
+        rangePreviousNo = null;
+    }
+
+    public DataTable SorguCalistir(string sqlCommand) => GetDataTable_(sqlCommand);
+
+    public bool IsDataTableFilled(DataTable VData) => KayitVarmi(VData);
+
+    public void FillSysDataTable(DataTable dt) => SetNullFields(ref dt);
+
+    public string GetTablePrefix() => CompanyWhere();
+
+    public string DbQuery1(string TableName, string[] KeyField, string[] ValueField, bool DeleteRecord, string ServerTableWhere, ArrayList VSqlParam) => GetServerRecord(TableName, KeyField, ValueField, DeleteRecord, ServerTableWhere, VSqlParam);
+
+    /// <summary>
+    /// The account card's extra fields to fetch; the list is held data that stands nowhere, so
+    /// only the key fields are fetched.
+    /// </summary>
+    public string[] GetCariEkAlanlari() => new string[0];
+
+    // Account type filter used in document queries: held data that stands nowhere.
+    public string CariTurIci = "";
+
+    public string CompInsno => Companyid.ToString();
+
+    /// <summary>
+    /// The material movements of a document; the name of the movement table is held data that
+    /// stands nowhere, so it stays empty.
+    /// </summary>
+    public DataTable MalzemeHareketDataSetiniGetir(string VWhere)
+    {
+        string tableName = "";
+        return GetDataTable_("SELECT * FROM " + tableName + " H " + VWhere);
+    }
+
+    /// <summary>
+    /// Writes the document's tables as one data set file in the program folder, where the
+    /// transfer picks it up.
+    /// </summary>
+    public void BelgeGonder(DataTable dtMaster, DataTable dtDetail, object BelgeAdi, DataTable dtTransfer)
+    {
+        using (DataSet dataSet = new DataSet())
+        {
+            dataSet.Tables.Add(dtMaster.Copy());
+            dataSet.Tables.Add(dtDetail.Copy());
+            if (dtTransfer != null)
+            {
+                DataTable transfer = dtTransfer.Copy();
+                transfer.TableName = transfer.TableName + "_Transfer";
+                dataSet.Tables.Add(transfer);
+            }
+            dataSet.WriteXml(ProgramPath + Convert.ToString(BelgeAdi) + ".xml", XmlWriteMode.WriteSchema);
+        }
+    }
+
+    /// <summary>
+    /// Reads from the server, or from the local database when Online is false.
+    /// </summary>
+    public DataTable ExecuteReturnDataTable(string sqlCommand, ArrayList SqlParams, bool Online, bool ShowError)
+    {
+        try
+        {
+            return Online ? GetDataTableForParams_(sqlCommand, SqlParams) : CeGetDataTableForParams(sqlCommand, SqlParams);
+        }
+        catch (Exception ex)
+        {
+            WriteLog(sqlCommand, ex);
+            if (ShowError)
+            {
+                MsgUyar(ex.Message);
+            }
+            return null;
+        }
+    }
 }

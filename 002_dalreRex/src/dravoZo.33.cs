@@ -319,7 +319,7 @@ public partial class dravoZo
         // company are counted.
         using (DataTable dt = CeGetDataTable(
             "SELECT COUNT(*) AS count FROM " + TabloAdi +
-            " WHERE ISNULL(DURUM,0)=0 AND " + CompanyWhere() + "=" + Companyid.ToString()
+            " WHERE ISNULL(DURUM,0)=0" + CompanyWhere()
         ))
         {
             bool aktarilmamisVar = StrToInt(dt.Rows[0]["count"].ToString()) > 0;
@@ -338,7 +338,7 @@ public partial class dravoZo
         {
             using (DataTable dt2 = CeGetDataTable(
                 "SELECT COUNT(*) AS count FROM PERSONEL" +
-                " WHERE ISNULL(DURUM,0)=0 AND " + CompanyWhere() + "=" + Companyid.ToString()
+                " WHERE ISNULL(DURUM,0)=0" + CompanyWhere()
             ))
             {
                 bool aktarilmamisVar2 = StrToInt(dt2.Rows[0]["count"].ToString()) > 0;
@@ -375,4 +375,17 @@ public partial class dravoZo
     public DateTime getSystemNow() => GetDate();
 
     public DateTime SrvDateTime() => GetDate();
+
+    /// <summary>
+    /// Local stock movement rows not yet sent to the server.
+    /// </summary>
+    public int SendStokCounter;
+
+    public void refreshSendStokCounter()
+    {
+        int adet = 0;
+        string toplam = "";
+        AktarilmamisDataVarmi("STOCK_LINE", ref adet, ref toplam);
+        SendStokCounter = adet;
+    }
 }

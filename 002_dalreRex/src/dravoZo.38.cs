@@ -199,7 +199,7 @@ public partial class dravoZo
     internal static bool IsControlDisposed(object control) => ((Control)control).IsDisposed;
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void ShowSplash(object splash) => ((PrireRio.trxSplash)splash).ShowMe();
+    internal static void ShowSplash(object splash) => ((PrireRio.dravafenSplash)splash).ShowMe();
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static void SetProgressMinimum(object progressBar, int value) => ((ProgressBar)progressBar).Minimum = value;
@@ -462,4 +462,75 @@ public partial class dravoZo
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static byte GetSqlErrorClass(object error) => ((SqlError)error).Class;
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    internal static void ResetWrapperState(object report) => ((DataAccess.IntegrationReport)report).Initialize();
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    internal static bool RunMovementSchedule(object report, bool stockBalance, bool currentBalance, bool stockMovement, bool currentMovement, dravoZo.HareketZamanlari movementTimes, bool depotBalance, bool generalDefinitions, bool reserved, bool eDocuments) => ((DataAccess.IntegrationReport)report).BuildReport(stockBalance, currentBalance, stockMovement, currentMovement, movementTimes, depotBalance, generalDefinitions, reserved, eDocuments);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    internal static bool RunTimedMovement(object report, bool stockBalance, bool currentBalance, bool stockMovement, bool currentMovement, dravoZo.HareketZamanlari movementTimes, bool depotBalance, bool generalDefinitions, bool reserved, bool showProgress) => ((DataAccess.IntegrationReport)report).RunStockSync(stockBalance, currentBalance, stockMovement, currentMovement, movementTimes, depotBalance, generalDefinitions, reserved, showProgress);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    internal static void CreateDataDialogList(object form, bool generalDefinitions, bool currentMovement, bool stockMovement, bool depotBalance, bool pictures, bool eDocuments)
+    {
+        // The dialog lists the steps as they finish, so a new run starts from an empty list.
+        foreach (Control control in ((dalreRex.frmTaskProgress)form).Controls)
+        {
+            if (control is ListBox)
+            {
+                ((ListBox)control).Items.Clear();
+            }
+        }
+    }
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    internal static void SetDataDialogTitle(object form, object title) => ((dalreRex.frmTaskProgress)form).DataDialogTitle((string)title);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    internal static void RemoveColumn(object columns, object columnName) => ((DataColumnCollection)columns).Remove((string)columnName);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    internal static object GetColumnByIndex(object columns, int index) => ((DataColumnCollection)columns)[index];
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    internal static object GetColumnName2(object column) => ((DataColumn)column).ColumnName;
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    internal static void SetDataGridEditControlHide(object grid)
+    {
+        // The text columns edit through a TextBox placed on the grid; hiding it ends the visible edit.
+        foreach (Control control in ((DataGrid)grid).Controls)
+        {
+            if (control is TextBox)
+            {
+                control.Hide();
+            }
+        }
+    }
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    internal static object GetResourceObject() => dalreRex.Properties.Resources.ResourceManager.GetStream("Balanced");
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    internal static string GetShiftOpenedMessage(object messages) => ((ClsMessageString)messages).msg_vardiyaacilisiyapildi;
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    internal static string GetShiftOpenErrorMessage(object messages) => ((ClsMessageString)messages).msg_vardiyaacilisihata;
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    internal static string GetEInvoiceDefinitionsMissingMessage(object messages) => ((ClsMessageString)messages).msg_efaturatanimlariyok;
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    internal static string GetEInvoiceNotSuitableMessage(object messages) => ((ClsMessageString)messages).msg_efaturabelgenouygundegil;
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    internal static string GetEInvoiceMessage(object messages) => ((ClsMessageString)messages).msg_efatura;
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    internal static string GetEArchiveMessage(object messages) => ((ClsMessageString)messages).msg_earsiv;
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    internal static string GetBranchGroupCodeMissingMessage(object messages) => ((ClsMessageString)messages).msg_subegrupkoduyok;
 }

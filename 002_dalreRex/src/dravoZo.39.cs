@@ -21,7 +21,6 @@ using System.Net.Http;
 using Newtonsoft.Json.Linq;
 using log4net;
 using System.Data.Common;
-using TabControl;
 using System.Resources;
 using VelveVia;
 using RJCodeAdvance.RJControls;
@@ -36,7 +35,6 @@ using FontAwesome.Sharp;
 
 using System.Xml.Serialization;
 using YazarKasaDll; 
-using AxCIDV5Lib; 
 using PopCalc.Library; 
 using PluginSys;
 

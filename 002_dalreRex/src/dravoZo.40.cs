@@ -560,6 +560,7 @@ public partial class dravoZo {
   /// </summary>
   public class EntegrasyonParamInfo {
     public Control Parent;
+    public Control prnt { get => Parent; set => Parent = value; }
     public bool IslemSon;
     public bool VStokBakiye;
     public bool VCariBakiye;
@@ -567,6 +568,7 @@ public partial class dravoZo {
     public bool VCariHareket;
     public bool VEIslemler;
     public HareketZamanlari MovementTimes;
+    public HareketZamanlari hz { get => MovementTimes; set => MovementTimes = value; }
     public bool ShowProgress;
     public bool VDepoBakiye;
     public bool VGenelTanimlar;

@@ -39,6 +39,10 @@ public partial class dravoZo
         public short wMilliseconds;
     }
 
+    // Base address and key of the Z report service; both are held data that stands nowhere.
+    private string Ig2vcK1CV = "";
+    private string A3FzYJXFj = "";
+
     private async Task<HttpResponseMessage> ZReportAsync(string endpoint, StringContent content)
     {
         HttpClient httpClient = new HttpClient();

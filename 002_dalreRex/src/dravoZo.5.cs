@@ -259,4 +259,5 @@ public partial class dravoZo
         return allPrinters;
     }
 
+    public void ShowNotification(string VMessage) => ShowNotification("", VMessage);
 }

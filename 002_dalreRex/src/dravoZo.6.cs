@@ -392,4 +392,76 @@ public partial class dravoZo
             if (xml != null) xml.Dispose();
         }
     }
+
+    /// <summary>
+    /// Application parameters are read from the settings file named by the group.
+    /// </summary>
+    public string getParam(string VGroup, string VName, string VDefault) => XmlDegerAl(VGroup, VName, VDefault);
+
+    public string ParametreOku(int VGroup, string VName, string VDefault) => getParam(VGroup.ToString(), VName, VDefault);
+
+    public string GetParam1(int VGroup, string VName, string VDefault) => getParam(VGroup.ToString(), VName, VDefault);
+
+    public string ReadIni(string VSection, string VKey, string VDefault) => XmlDegerAl(VSection, VKey, VDefault);
+
+    /// <summary>
+    /// Writes the setting into the program's settings file; false when the write failed.
+    /// </summary>
+    public bool AyarKaydet(string Key, bool Value)
+    {
+        try
+        {
+            XmlDegerYaz(DecodeString(15312), Key, Value ? "1" : "0");
+            return true;
+        }
+        catch (Exception ex)
+        {
+            WriteLog("AyarKaydet " + Key, ex);
+            return false;
+        }
+    }
+
+    public void UygulamaParametireleriOku(string ParametreAdi, bool Yenile)
+    {
+        if (Yenile)
+        {
+            GetSystemIni();
+        }
+    }
+
+    public void LoadSettings() => GetSystemIni();
+
+    public void YaziciBilgileriAl() => GetSystemIni();
+
+    public static bool FnFileExit(string FileName) => File.Exists(FileName);
+
+    /// <summary>
+    /// Creates the file as an empty data set, so it can be read back.
+    /// </summary>
+    public static void XmlFileExit(string FileName)
+    {
+        using (DataSet dataSet = new DataSet())
+        {
+            dataSet.WriteXml(FileName);
+        }
+    }
+
+    public object KGetValSubEx(object VSection, object VKey, string VDefault) => XmlDegerAl((string)VSection, (string)VKey, VDefault);
+
+    public void KSetValSubEx(object VSection, object VKey, string Value) => XmlDegerYaz((string)VSection, (string)VKey, Value);
+
+    /// <summary>
+    /// The report file whose name starts with the format key; with none, the key itself.
+    /// </summary>
+    public string FormatDosyasiBul(string FormatKey)
+    {
+        if (Directory.Exists(ReportPath))
+        {
+            foreach (string file in Directory.GetFiles(ReportPath, FormatKey + "*"))
+            {
+                return Path.GetFileName(file);
+            }
+        }
+        return FormatKey;
+    }
 }

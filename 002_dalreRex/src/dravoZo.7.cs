@@ -32,7 +32,7 @@ public partial class dravoZo
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
 
-    public void ShowMesaj(Form prnt, string Msj, Color Renk, bool Hide = false, POSLoader.LoaderTheme theme = POSLoader.LoaderTheme.Default)
+    public void ShowMesaj(Control prnt, string Msj, Color Renk, bool Hide = false, POSLoader.LoaderTheme theme = POSLoader.LoaderTheme.Default)
     {
         // Hiding takes priority, so the message and theme are then ignored.
         if (Hide)
@@ -40,7 +40,7 @@ public partial class dravoZo
             HideLoader();
             return;
         }
-        LoaderManager.Show(prnt, Msj, theme, false);
+        LoaderManager.Show(prnt as Form ?? prnt?.FindForm(), Msj, theme, false);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -56,4 +56,13 @@ public partial class dravoZo
         HideMesaj(prnt, false);
     }
     #endregion
+
+    /// <summary>
+    /// Hides the message shown over the form.
+    /// </summary>
+    public void ShowMesaj(Form prnt) => HideMesaj(prnt);
+
+    public void WaitClick(Form prnt, string Msj, Color Renk) => ShowMesaj(prnt, Msj, Renk);
+
+    public void WaitClose(Form prnt) => HideMesaj(prnt);
 }

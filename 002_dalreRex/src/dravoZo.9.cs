@@ -184,7 +184,7 @@ public partial class dravoZo
     public void SetProgresBar(int MinValue, int MaxValue)
     {
         // A disposed form cannot be shown again, so a new splash replaces it.
-        if (FRMProgress.IsDisposed) FRMProgress = new PrireRio.trxSplash();
+        if (FRMProgress.IsDisposed) FRMProgress = new PrireRio.dravafenSplash();
         ScaleControl(FRMProgress);
         ShowSplash(FRMProgress);
         FRMProgress.pBar.Minimum = MinValue;
@@ -206,7 +206,7 @@ public partial class dravoZo
 
         if (FRMProgress.IsDisposed)
         {
-            FRMProgress = new PrireRio.trxSplash();
+            FRMProgress = new PrireRio.dravafenSplash();
         }
 
         ScaleControl(FRMProgress);
@@ -246,4 +246,59 @@ public partial class dravoZo
             MsgUyar(er.Message);
         }
     }
+
+    public void TextboxKeyUp(Form VSahip, Object sender) => SetTusTakimi(VSahip, sender);
+
+    public void btnSatir_Click(Form VSahip, Object sender, bool ShowKlavye, int X, int Y) => SetTusTakimi(VSahip, sender, ShowKlavye, X, Y);
+
+    public void KuponKoduGonder(Form VSahip, Object sender, bool ShowKlavye, int X, int Y) => SetTusTakimi(VSahip, sender, ShowKlavye, X, Y);
+
+    public void LockWindow(IntPtr mhandle) => LockScreen(mhandle);
+
+    public void FormAyarla(Form VForm) => ScaleControl(VForm);
+
+    public void DilAyarla(string langid, Form form) => loadLangFile(langid, form);
+
+    public void DetayKontrol(Form VForm) => VForm.Refresh();
+
+    /// <summary>
+    /// Commits the cell being edited, so the row values are complete before they are used.
+    /// </summary>
+    public void Islem(DataGridView dg) => dg.EndEdit();
+
+    public void SetFocusBarkod(Form VForm)
+    {
+        Control control = FindControlByName(VForm, "edtBarkod");
+        if (control != null)
+        {
+            control.Focus();
+        }
+    }
+
+    /// <summary>
+    /// Prints the table shown in the form's first grid.
+    /// </summary>
+    public void grdYazdir(Form VForm, object sender)
+    {
+        DataGridView grid = FindGrid(VForm);
+        if (grid != null && grid.DataSource is System.Data.DataTable)
+        {
+            FastYazdir((System.Data.DataTable)grid.DataSource, null, null, VForm.Name, false, true, "", true, true);
+        }
+    }
+
+    private static DataGridView FindGrid(Control parent)
+    {
+        foreach (Control control in parent.Controls)
+        {
+            DataGridView grid = control as DataGridView ?? FindGrid(control);
+            if (grid != null)
+            {
+                return grid;
+            }
+        }
+        return null;
+    }
+
+    public bool CanPrint() => GetSystemPrinterList().Count > 0;
 }

@@ -380,4 +380,50 @@ public partial class dravoZo
         }
         return retValue;
     }
+
+    public bool IsValidTaxNumber(string vkn) => VNoDogrula(vkn);
+
+    public bool IsValidIdentityNumber(string tcKimlikNo) => TcDogrula(tcKimlikNo);
+
+    public string GetComputerName() => Environment.MachineName;
+
+    public string GetUserId() => UserId.ToString();
+
+    public double GetCustomerPoints(object CustCode) => CariDosyadanToplamAlTumu(Convert.ToString(CustCode));
+
+    public System.Drawing.Image Base64ToImage(string base64)
+    {
+        if (string.IsNullOrEmpty(base64))
+        {
+            return null;
+        }
+        return System.Drawing.Image.FromStream(new System.IO.MemoryStream(Convert.FromBase64String(base64)));
+    }
+
+    /// <summary>
+    /// Runs the command line through the command interpreter.
+    /// </summary>
+    public void Calistir(string Komut) => System.Diagnostics.Process.Start("cmd.exe", "/c " + Komut);
+
+    /// <summary>
+    /// Starts the program again, so a saved start-up setting takes effect.
+    /// </summary>
+    public void RasyonelApp() => Application.Restart();
+
+    public void Sma() => HafizaTemizle();
+
+    public void ActKeyStokRequired() => WriteLog("ActKeyStokRequired");
+
+    /// <summary>
+    /// The canteen devices take the balance key through their own service, which is not part of
+    /// this program; the request is logged.
+    /// </summary>
+    public void VeriAnahtarGonder(string ActId, string Tarih, string Anahtar, string Cihazlar, string Tutar)
+    {
+        WriteLog("VeriAnahtarGonder " + ActId + " " + Tarih + " " + Anahtar + " " + Cihazlar + " " + Tutar);
+    }
+
+    public string SellaraSerialNo;
+
+    public string GetLicenceKey() => Deviceid;
 }

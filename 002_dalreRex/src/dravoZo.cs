@@ -15,11 +15,7 @@ using bralaFen;
 using POS.Controls;
 using Newtonsoft.Json;
 using Ionic.Zip;
-using TabControl;
 using PrireRio;
-using static dalreRex.QrPaymentSystems;
-using static dalreRex.ParasutHttpFunctions;
-using static dalreRex.ParasutHttpProvider;
 using Ionic.Zip;
 using System.Drawing.Text;
 using System.Management;
@@ -28,7 +24,6 @@ using System.Data.SQLite;
 using PluginSys;
 using System.Windows.Forms.Design.Behavior;
 using FastReport;
-using static PrireRio.NTrx;
 
 public partial class dravoZo
 {
@@ -38,7 +33,7 @@ public partial class dravoZo
     private Report PrintReport2;
 
     public DateTime LastTime;
-    public ClsMessageString msg;
+    public ClsMessageString msg = new ClsMessageString();
 
     public System.Windows.Forms.TextBox ActiveControl;
     public SqlConnection dbGlobal;
@@ -47,7 +42,7 @@ public partial class dravoZo
     public DataTable dtPStopCause;
     public DataTable dtShift;
 
-    private DataAccess.IntegrationReport database;
+    private DataAccess.IntegrationReport database = new DataAccess.IntegrationReport();
     public DataTable dsTemp;
     public double ServerSnFarki;
 
@@ -201,7 +196,7 @@ public partial class dravoZo
     public WarningDialog WarningForm;
     public frmArama FRMArama;
     public frmSplash FRMSplash;
-    public trxSplash FRMProgress;
+    public dravafenSplash FRMProgress;
 
     public trxButtonSetNumber MainBSN;
     public Button VKlavye;
@@ -480,7 +475,7 @@ public partial class dravoZo
     public SqlTransaction VTransaction;
     #endregion Dizindeki File get
 
-    public EntegrasyonParamInfo EntParamInfo;
+    public EntegrasyonParamInfo EntParamInfo = new EntegrasyonParamInfo();
 
     public bool EntegrasyonSendRecordToServerSucces;
 
@@ -635,6 +630,17 @@ public partial class dravoZo
 
     }
     #endregion Grid lerin görünümünü kaydetme, yeniden yükleme
+
+    /// <summary>
+    /// A right click records the grid, so the designer item of the shared menu opens for it.
+    /// </summary>
+    private void RightClickCheck_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
+    {
+        if (e.Button == System.Windows.Forms.MouseButtons.Right)
+        {
+            ContextGrid = (DataGridView)sender;
+        }
+    }
 
     private void BuildGridContextMenu()
     {

@@ -71,7 +71,7 @@ public partial class dravoZo
     /// <returns></returns>
     public bool CeAlanVarmi(string TableName, string FieldName)
     {
-        return database.AlanVarmi(TableName, FieldName);
+        return database.ColumnValueExists(TableName, FieldName);
     }
 
     /// <summary>

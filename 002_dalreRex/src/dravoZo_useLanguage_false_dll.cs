@@ -351,4 +351,8 @@ public partial class dravoZo
 	{
 		return this.RoundToDefault(a);
 	}
+
+	public bool YetkiVarmi(int TagNo, bool ShowMesaj) => GetYetkisiVar(TagNo, ShowMesaj);
+
+	public bool YetkiKontrol(int TagNo, bool ShowMesaj) => GetYetkisiVar(TagNo, ShowMesaj);
 }

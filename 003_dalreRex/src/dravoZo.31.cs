@@ -388,4 +388,31 @@ public partial class dravoZo
 	{
 		database.PostAccountTransaction(ActTrans_);
 	}
+
+	/// <summary>
+	/// Shows the wait cursor while a control is being laid out.
+	/// </summary>
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	public void SetSplashForm(System.Windows.Forms.Control VControl)
+	{
+		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+	}
+
+	/// <summary>
+	/// The controls under VControl whose AccessibleName carries the given mark.
+	/// </summary>
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	public System.Collections.Generic.List<System.Windows.Forms.Control> GetAllControls(System.Windows.Forms.Control VControl, string Mark, string OwnerName)
+	{
+		System.Collections.Generic.List<System.Windows.Forms.Control> result = new System.Collections.Generic.List<System.Windows.Forms.Control>();
+		foreach (System.Windows.Forms.Control control in VControl.Controls)
+		{
+			if (control.AccessibleName == Mark)
+			{
+				result.Add(control);
+			}
+			result.AddRange(GetAllControls(control, Mark, OwnerName));
+		}
+		return result;
+	}
 }

@@ -90,7 +90,7 @@ public partial class dravoZo
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public void GetGunlukDoviz()
 	{
-		TaZX04pow.GunlukKurlariGetir();
+		database.GunlukKurlariGetir();
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]

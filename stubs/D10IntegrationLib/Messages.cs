@@ -43,6 +43,10 @@ namespace D10IntegrationLib
         public List<BankListResponse> BankList { get; set; } = new List<BankListResponse>();
 
         public List<SlipInfo> ReceiptInfo { get; set; } = new List<SlipInfo>();
+
+        public bool IsSuccess => PaymentCompleted;
+
+        public int ResponseCode => Result.ResultCode;
     }
 
     public class Result
@@ -55,6 +59,8 @@ namespace D10IntegrationLib
     public class Tag
     {
         public string tag { get; set; }
+
+        public string key { get => tag; set => tag = value; }
 
         public string value { get; set; }
     }

@@ -1,10 +1,10 @@
-// Stands in for the runtime support that the code protector added to the program: its start-up
-// hook, its string table (whose texts are not decoded here) and two helpers nothing calls.
+// Stand-in for the runtime support that the code protector added to the program: its start-up
+// hooks, its string table (whose texts are not decoded here) and two calls it put in the login screen.
 namespace jO3d9nINEPlsLHeXPwJ
 {
-    internal static class I13ZEuIpC9jROuLPRYV
+    public static class I13ZEuIpC9jROuLPRYV
     {
-        internal static void hutVAtuzFPUn0()
+        public static void hutVAtuzFPUn0()
         {
         }
     }
@@ -12,9 +12,9 @@ namespace jO3d9nINEPlsLHeXPwJ
 
 namespace GHheRY7OEnsX0IEa8A
 {
-    internal static class QnABpZhUcBKr9P9ral
+    public static class QnABpZhUcBKr9P9ral
     {
-        internal static string EGP9t65miBa(int id)
+        public static string EGP9t65miBa(int id)
         {
             return string.Empty;
         }
@@ -23,9 +23,9 @@ namespace GHheRY7OEnsX0IEa8A
 
 namespace teCTZnH3kcr8S7kTs5
 {
-    internal static class xwU4G0TkB2YXlLK68c
+    public static class xwU4G0TkB2YXlLK68c
     {
-        internal static void LX11PN71Ee(object a, object c, object e, object g, object i, object j, object o)
+        public static void LX11PN71Ee(object a, object c, object e, object g, object i, object j, object o)
         {
         }
     }
@@ -33,11 +33,25 @@ namespace teCTZnH3kcr8S7kTs5
 
 namespace DwfeiOfn10w1uu36xp
 {
-    internal static class ggpW97SSBnkhxMcWfc
+    public static class ggpW97SSBnkhxMcWfc
     {
-        internal static object f2eYZtvMkj()
+        public static object f2eYZtvMkj()
         {
             return null;
+        }
+    }
+}
+
+namespace Startup2
+{
+    public static class Bootstrapper
+    {
+        public static void Initialize()
+        {
+        }
+
+        public static void uj3vWEezK0GwS()
+        {
         }
     }
 }

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using System.Data.SQLite;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using dravoZo;
+using static dravoZo;
 using System.Collections;
 using PrireRio;
 using RJCodeAdvance.RJControls;
@@ -55,7 +55,7 @@ namespace DataAccess
             SaveXmlWithValue(stockJArr, "QEntry", a.QEntry);
             SaveXmlWithValue(stockJArr, "Price", a.Price);
             SaveXmlWithValue(stockJArr, "Total", a.Total);
-            SendTransaction("Auth47TransPaymentStockTransl", stockJArr);
+            ExecuteStoredProcedure("Auth47TransPaymentStockTransl", stockJArr);
             PostStockMovement(a);
         }
     }

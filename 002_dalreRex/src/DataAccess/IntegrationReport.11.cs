@@ -25,6 +25,12 @@ internal partial class IntegrationReport
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static object GetText(int a)
+    {
+        return string.Empty;
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
     internal static bool AlwaysTrue()
     {
         // The result is fixed and does not depend on any state.
@@ -585,5 +591,10 @@ internal partial class IntegrationReport
     internal static void InitializeData()
     {
         DoNothing();
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    private static void DoNothing()
+    {
     }
 }

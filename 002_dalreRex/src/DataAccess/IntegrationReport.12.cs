@@ -129,7 +129,7 @@ namespace DataAccess
                 string[] entegrasyonsqllist = new string[1];
                 ArrayList p = new ArrayList();
                 entegrasyonsqllist[0] = (string)GetString(6342);
-                string[] values = (string[])Context.Owner.sectionTwoValues;
+                string[] values = (string[])Context.Owner.reportValue63;
                 // The second section passes true for the fourth argument and an empty filter,
                 // unlike the first; the empty string means no extra condition text is appended.
                 EntegrasyonSonucu = EntegrasyonSonucu + Context.Owner.IkkiTarihArasikontrol(values[0], entegrasyonsqllist, values, true, "", p);
@@ -192,7 +192,7 @@ namespace DataAccess
                 entegrasyonsqllist[0] = (string)GetString(6342);
                 entegrasyonsqllist[1] = (string)GetString(40940);
                 entegrasyonsqllist[2] = (string)GetString(8894);
-                string[] values = (string[])Context.Owner.sectionSixValues;
+                string[] values = (string[])Context.Owner.reportValue08;
                 // This section passes null instead of a parameter list, so no date parameter is
                 // added; any query here must not expect the 39948 parameter.
                 EntegrasyonSonucu = EntegrasyonSonucu + Context.Owner.IkkiTarihArasikontrol(values[0], entegrasyonsqllist, values, false, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context), null);

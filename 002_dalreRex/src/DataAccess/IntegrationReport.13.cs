@@ -1,6 +1,4 @@
 namespace DataAccess {
-    using LibBase;
-    using trexSQL;
 
     internal partial class IntegrationReport {
         private sealed partial class ExportRunner {

@@ -47,7 +47,7 @@ namespace DataAccess
                 string[] b = new string[] { "cal_code", "cs_code" };
                 ClearList(a);
                 AddParameters(Context, a, "cal_code", (object)ReadLatestDate());
-                createExtraRecidTable((string)((object[])extraArgs)[0], b, (string[])extraArgs, false, "add_extra_recid", a);
+                BuildSelectQuery((string)((object[])extraArgs)[0], b, (string[])extraArgs, false, "add_extra_recid", a);
             }
             catch (Exception ex)
             {

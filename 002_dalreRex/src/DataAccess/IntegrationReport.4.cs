@@ -55,7 +55,7 @@ namespace DataAccess
                 {
                     // Text that matches the date pattern is parsed and rewritten as a string in
                     // one fixed format. The parameter stores text here, not a DateTime.
-                    parameter.Value = ParseDate(value.ToString()).ToString((string)LookupByIndex(79552));
+                    parameter.Value = ParseDateTime(Context, value.ToString()).ToString((string)LookupByIndex(79552));
                 }
                 else
                 {
@@ -262,6 +262,16 @@ namespace DataAccess
         {
             return "";
         }
+
+        public string ExportTable(string table, string[] columns, string[] keys, bool distinct, string filter, ArrayList parameters) => BuildSelectQuery(table, columns, keys, distinct, filter, parameters);
+
+        public string ExecuteIntegration(string table, string[] columns, string[] keys, bool distinct, string filter, ArrayList parameters) => BuildSelectQuery(table, columns, keys, distinct, filter, parameters);
+
+        public string HomsQlZUtu(string table, string[] columns, string[] keys, bool distinct, string filter, ArrayList parameters) => BuildSelectQuery(table, columns, keys, distinct, filter, parameters);
+
+        public string IkkiTarihArasikontrol(string table, string[] columns, string[] keys, bool distinct, string filter, ArrayList parameters) => BuildSelectQuery(table, columns, keys, distinct, filter, parameters);
+
+        public string ExportMovementTable(string table, string[] columns, string[] keys, bool distinct, string filter, ArrayList parameters, dravoZo.HareketZamanlari period) => BuildSelectQuery(table, columns, keys, distinct, filter, parameters, period);
 
         public string UpdateRecord(string table, ArrayList parameters, string condition)
         {

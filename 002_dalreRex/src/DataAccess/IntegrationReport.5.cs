@@ -95,5 +95,30 @@ namespace DataAccess
                 return DateTime.Now;
             }
         }
+
+        /// <summary>
+        /// Copies today's exchange rates from the server's currencies table into the local one,
+        /// replacing a local row of the same currency and date. Online, the server table is the
+        /// one in use, so nothing is copied.
+        /// </summary>
+        public void GunlukKurlariGetir()
+        {
+            if (((dravoZo)Context).OnlineCalis)
+            {
+                return;
+            }
+            ArrayList serverParams = new ArrayList();
+            ((dravoZo)Context).AddParams_(serverParams, "tarih", DateTime.Today);
+            DataTable rates = ((dravoZo)Context).GetDataTableForParams_("Select para, alis, tarih from currencies Where isnull(deleted, 0) = 0 and convert(date, tarih) = convert(date, @tarih)", serverParams);
+            foreach (DataRow rate in rates.Rows)
+            {
+                ArrayList p = new ArrayList();
+                AddParameter(p, "para", rate["para"], DbType.String);
+                AddParameter(p, "tarih", rate["tarih"], DbType.DateTime);
+                ExecuteQuery2("DELETE FROM currencies WHERE para = " + ((SQLiteParameter)p[0]).ParameterName + " AND tarih = " + ((SQLiteParameter)p[1]).ParameterName, p);
+                AddParameter(p, "alis", rate["alis"], DbType.Double);
+                ExecuteStoredProcedure("currencies", p);
+            }
+        }
     }
 }

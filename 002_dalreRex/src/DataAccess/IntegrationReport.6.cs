@@ -98,10 +98,10 @@ namespace DataAccess
                         // built around the code, and a new code gets a fresh record. This keeps at
                         // most one stored row per code from this path.
                         if (found)
-                            UpdateRecords((string) LookupByIndex(73484), value,
+                            UpdateRecord((string) LookupByIndex(73484), value,
                                 string.Concat(LookupByIndex(74944), code, LookupByIndex(2794)));
                         else
-                            InsertRecords((string) LookupByIndex(73484), value);
+                            ExecuteStoredProcedure((string) LookupByIndex(73484), value);
                         // Only the first OutputWriter entry whose first element equals the code is
                         // used. The break below stops the search, so later entries with the same
                         // code are ignored.
@@ -151,7 +151,7 @@ namespace DataAccess
                     AdvanceProgressBar(Context, LookupByIndex(84816));
                     columns = new string[] {(string) LookupByIndex(6342)};
                     value.Clear();
-                    report += ExportTable(auxReportValue1[0], columns, auxReportValue1, true, "", value);
+                    report += ExportTable(reportValue63[0], columns, reportValue63, true, "", value);
 
                     AdvanceProgressBar(Context, LookupByIndex(84872));
                     columns = new string[] {(string) LookupByIndex(6342), (string) LookupByIndex(6254)};
@@ -178,7 +178,7 @@ namespace DataAccess
                         (string) LookupByIndex(40940),
                         (string) LookupByIndex(8894)
                     };
-                    report += ExportTable(auxReportValue2[0], columns, auxReportValue2, false,
+                    report += ExportTable(reportValue08[0], columns, reportValue08, false,
                         string.Concat(LookupByIndex(8496), GetCompanyWhere(Context)), null);
                 }
 

@@ -109,7 +109,7 @@ namespace DataAccess
                         if (found)
                             UpdateRecord((string)LookupByIndex(73484), recordParameters[0], (string)ConcatThreeStrings(LookupByIndex(74944), code, LookupByIndex(2794)));
                         else
-                            InsertRecord((string)LookupByIndex(73484), recordParameters[0]);
+                            ExecuteStoredProcedure((string)LookupByIndex(73484), recordParameters[0]);
                         entryEnumerator = (IEnumerator)GetListEnumerator(OutputWriter);
                         try
                         {

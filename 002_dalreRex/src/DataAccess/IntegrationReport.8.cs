@@ -113,10 +113,10 @@ namespace DataAccess
             actTrans.RootId = ConvertFieldToInt(Context, GetFieldValue(row, LookupByIndex(8424)));
             actTrans.RootReceiptItemNo = 1;
             actTrans.RootReceiptNo = GetFieldValue(row, LookupByIndex(8910)).ToString();
-            nAssPcUimC(actTrans);
+            InsertAccountTransaction(actTrans);
             // A mirror entry is posted only when the row's table has this column and its value
             // matches. Rows from tables without the column stop after the single entry.
-            if (!(dcLecusib9dchwxoPHR(GetColumns(GetRowTable(row)), LookupByIndex(45744)) > -1))
+            if (!(GetColumnIndex(GetColumns(GetRowTable(row)), LookupByIndex(45744)) > -1))
             {
                 return;
             }
@@ -144,7 +144,7 @@ namespace DataAccess
             {
                 actTrans.TransType = 3519;
             }
-            nAssPcUimC(actTrans);
+            InsertAccountTransaction(actTrans);
         }
 
         private void PostStockMovement(dravoZo.StockTrans stockTrans)
@@ -157,11 +157,11 @@ namespace DataAccess
             try
             {
                 ArrayList arrayList = new ArrayList();
-                OJfseq2GTd(arrayList, (string)LookupByIndex(6342), (object)((dravoZo)Context).Companyid, DbType.Int32);
-                OJfseq2GTd(arrayList, (string)LookupByIndex(2730), (object)stockTrans.StockId, DbType.Int32);
-                OJfseq2GTd(arrayList, (string)LookupByIndex(14200), (object)stockTrans.QEntry, DbType.Double);
-                OJfseq2GTd(arrayList, (string)LookupByIndex(14186), (object)stockTrans.QExit, DbType.Double);
-                OJfseq2GTd(arrayList, (string)LookupByIndex(11040), (object)stockTrans.DepotId, DbType.Int32);
+                AddParameter(arrayList, (string)LookupByIndex(6342), (object)((dravoZo)Context).Companyid, DbType.Int32);
+                AddParameter(arrayList, (string)LookupByIndex(2730), (object)stockTrans.StockId, DbType.Int32);
+                AddParameter(arrayList, (string)LookupByIndex(14200), (object)stockTrans.QEntry, DbType.Double);
+                AddParameter(arrayList, (string)LookupByIndex(14186), (object)stockTrans.QExit, DbType.Double);
+                AddParameter(arrayList, (string)LookupByIndex(11040), (object)stockTrans.DepotId, DbType.Int32);
                 // Both statements use the same parameter list. It is reused and extended below, so
                 // parameter order matters.
                 ExecuteQuery2((string)LookupByIndex(92228), arrayList);
@@ -178,7 +178,7 @@ namespace DataAccess
                 // The net quantity is entry minus exit. For example, 5 in and 2 out gives +3, and
                 // a pure exit gives a negative value.
                 double num3 = num - num2;
-                OJfseq2GTd(arrayList, (string)LookupByIndex(47330), (object)num3, DbType.Double);
+                AddParameter(arrayList, (string)LookupByIndex(47330), (object)num3, DbType.Double);
                 // The depot update runs only when this query's result matches the expected value.
                 bool flag2 = AreStringsEqual(ExecuteQuery2((string)ConcatThreeStrings(LookupByIndex(92660), GetCompanyWhere(Context), LookupByIndex(92778)), arrayList), LookupByIndex(92874));
                 if (flag2)

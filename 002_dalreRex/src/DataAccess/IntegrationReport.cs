@@ -231,211 +231,213 @@ namespace DataAccess
 			return "";
 		}
 
-		public object Connection;
+		public System.Data.SQLite.SQLiteConnection Connection;
 
-		public object Context;
+		public dravoZo Context;
 
 		private object reportValue02;
 
-		public object PendingRecord;
+		private dravoZo.RootList mvas1Wpfia;
 
-		private object dateTable;
+		public System.Data.SQLite.SQLiteTransaction PendingRecord;
+
+		private DataTable dateTable;
 
 		public bool IsEnabled;
 
-		public object OutputWriter;
+		public System.Collections.ArrayList OutputWriter;
 
-		private object reportValue03;
+		private string[] reportValue03;
 
-		private object reportValue04;
+		private string[] reportValue04;
 
-		private object reportValue05;
+		private string[] reportValue05;
 
-		private object reportValue06;
+		private string[] reportValue06;
 
-		private object reportValue07;
+		private string[] reportValue07;
 
-		private object reportValue08;
+		private string[] reportValue08;
 
-		private object reportValue09;
+		private string[] reportValue09;
 
-		private object reportValue10;
+		private string[] reportValue10;
 
-		private object reportValue11;
+		private string[] reportValue11;
 
-		private object reportValue12;
+		private string[] reportValue12;
 
-		private object reportValue13;
+		private string[] reportValue13;
 
-		private object reportValue14;
+		private string[] reportValue14;
 
-		private object reportValue15;
+		private string[] reportValue15;
 
-		private object reportValue16;
+		private string[] reportValue16;
 
-		private object reportValue17;
+		private string[] reportValue17;
 
-		private object reportValue18;
+		private string[] reportValue18;
 
-		private object reportValue19;
+		private string[] reportValue19;
 
-		private object reportValue20;
+		private string[] reportValue20;
 
-		private object reportValue21;
+		private string[] reportValue21;
 
-		private object reportValue22;
+		private string[] reportValue22;
 
-		public object LastResult;
+		public string[] LastResult;
 
-		private object reportValue23;
+		private string[] reportValue23;
 
-		private object reportValue24;
+		private string[] reportValue24;
 
-		private object reportValue25;
+		private string[] reportValue25;
 
-		private object reportValue26;
+		private string[] reportValue26;
 
-		private object reportValue27;
+		private string[] reportValue27;
 
-		private object reportValue28;
+		private string[] reportValue28;
 
-		private object reportValue29;
+		private string[] reportValue29;
 
-		private object reportValue30;
+		private string[] reportValue30;
 
-		private object reportValue31;
+		private string[] reportValue31;
 
-		private object reportValue32;
+		private string[] reportValue32;
 
-		private object reportValue33;
+		private string[] reportValue33;
 
-		private object reportValue34;
+		private string[] reportValue34;
 
-		private object reportValue35;
+		private string[] reportValue35;
 
-		private object reportValue36;
+		private string[] reportValue36;
 
-		private object reportValue37;
+		private string[] reportValue37;
 
-		private object reportValue38;
+		private string[] reportValue38;
 
-		private object reportValue39;
+		private string[] reportValue39;
 
-		private object reportValue40;
+		private string[] reportValue40;
 
-		private object reportValue41;
+		private string[] reportValue41;
 
-		private object reportValue42;
+		private string[] reportValue42;
 
-		private object reportValue43;
+		private string[] reportValue43;
 
-		private object reportValue44;
+		private string[] reportValue44;
 
-		private object reportValue45;
+		private string[] reportValue45;
 
-		private object reportValue46;
+		private string[] reportValue46;
 
-		private object reportValue47;
+		private string[] reportValue47;
 
-		private object reportValue48;
+		private string[] reportValue48;
 
-		private object reportValue49;
+		private string[] reportValue49;
 
-		private object reportValue50;
+		private string[] reportValue50;
 
-		private object reportValue51;
+		private string[] reportValue51;
 
-		private object reportValue52;
+		private string[] reportValue52;
 
-		private object reportValue53;
+		private string[] reportValue53;
 
-		private object reportValue54;
+		private string[] reportValue54;
 
-		private object reportValue55;
+		private string[] reportValue55;
 
-		private object reportValue56;
+		private string[] reportValue56;
 
-		private object reportValue57;
+		private string[] reportValue57;
 
-		private object reportValue58;
+		private string[] reportValue58;
 
-		private object reportValue59;
+		private string[] reportValue59;
 
-		private object extraArgs;
+		private string[] extraArgs;
 
-		private object reportValue61;
+		private string[] reportValue61;
 
-		private object reportValue62;
+		private string[] reportValue62;
 
-		private object reportValue63;
+		private string[] reportValue63;
 
-		private object reportValue64;
+		private string[] reportValue64;
 
-		private object reportValue65;
+		private string[] reportValue65;
 
-		private object reportValue66;
+		private string[] reportValue66;
 
-		private object reportValue67;
+		private string[] reportValue67;
 
-		private object reportValue68;
+		private string[] reportValue68;
 
-		private object reportValue69;
+		private string[] reportValue69;
 
-		private object reportValue70;
+		private string[] reportValue70;
 
-		private object reportValue71;
+		private string[] reportValue71;
 
-		private object reportValue72;
+		private string[] reportValue72;
 
-		private object reportValue73;
+		private string[] reportValue73;
 
-		private object reportValue74;
+		private string[] reportValue74;
 
-		private object reportValue75;
+		private string[] reportValue75;
 
-		private object reportValue76;
+		private string[] reportValue76;
 
-		private object reportValue77;
+		private string[] reportValue77;
 
-		private object reportValue78;
+		private string[] reportValue78;
 
-		private object reportValue79;
+		private string[] reportValue79;
 
-		private object reportValue80;
+		private string[] reportValue80;
 
-		private object reportValue81;
+		private string[] reportValue81;
 
-		private object reportValue82;
+		private string[] reportValue82;
 
-		private object reportValue83;
+		private string[] reportValue83;
 
-		private object reportValue84;
+		private string[] reportValue84;
 
-		private object reportValue85;
+		private string[] reportValue85;
 
-		private object reportValue86;
+		private string[] reportValue86;
 
-		private object reportValue87;
+		private string[] reportValue87;
 
-		private object reportValue88;
+		private string[] reportValue88;
 
-		private object reportValue89;
+		private string[] reportValue89;
 
-		private object reportValue90;
+		private string[] reportValue90;
 
-		private object reportValue91;
+		private string[] reportValue91;
 
-		private object reportValue92;
+		private string[] reportValue92;
 
-		private object reportValue93;
+		private string[] reportValue93;
 
-		private object reportValue94;
+		private string[] reportValue94;
 
-		private object reportValue95;
+		private string[] reportValue95;
 
-		private object reportValue96;
+		private string[] reportValue96;
 
-		private object reportValue97;
+		private string[] reportValue97;
 
 		private int retryCount;
 	}

@@ -14,8 +14,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 
 using PopCalc.Library;
-using privaTo.backend.SQLite;
-using privaTo.Data;
 
 
 

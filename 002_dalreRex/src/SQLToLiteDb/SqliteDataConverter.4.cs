@@ -7,7 +7,7 @@ using System.Linq;
 using System.Text;
 using YazarKasaDll;
 
-using dravoZo;
+using static dravoZo;
 using dalreRex;
 
 namespace SQLToLiteDb
@@ -76,10 +76,10 @@ namespace SQLToLiteDb
 
 
                 // For these two tables the DISTINCT projection is qualified with the dbo. prefix.
-                if (sTable == dalreRex.SQLiteData.SQLiteTableUtilities.tblSTOCK)
-                    sSelectTable = "dbo." + dalreRex.SQLiteData.SQLiteTableUtilities.tblSTOCK;
-                if (sTable == dalreRex.SQLiteData.SQLiteTableUtilities.tblACT)
-                    sSelectTable = "dbo." + dalreRex.SQLiteData.SQLiteTableUtilities.tblACT;
+                if (sTable == dalreRex.SQLiteData.SQLiteTableUtilities.tblSTOCK[0])
+                    sSelectTable = "dbo." + dalreRex.SQLiteData.SQLiteTableUtilities.tblSTOCK[0];
+                if (sTable == dalreRex.SQLiteData.SQLiteTableUtilities.tblACT[0])
+                    sSelectTable = "dbo." + dalreRex.SQLiteData.SQLiteTableUtilities.tblACT[0];
 
                 string sqlCommand = $@"{"SELECT DISTINCT("} {sSelectTable}.*  from dbo.{sTable}";
                 string sqlCommandCount = $@"SELECT * from dbo.{sTable}";
@@ -199,9 +199,9 @@ namespace SQLToLiteDb
 
                 SQLiteTransaction tran = null;
                 // These two tables drop DISTINCT, so duplicate rows are copied as they are.
-                if (sTable == dalreRex.SQLiteData.SQLiteTableUtilities.tblSTOCK)
+                if (sTable == dalreRex.SQLiteData.SQLiteTableUtilities.tblSTOCK[0])
                     sqlCommand = sqlCommand.Replace("SELECT DISTINCT(", "SELECT (");
-                if (sTable == dalreRex.SQLiteData.SQLiteTableUtilities.tblACT)
+                if (sTable == dalreRex.SQLiteData.SQLiteTableUtilities.tblACT[0])
                     sqlCommand = sqlCommand.Replace("DISTINCT(", "(");
                 // The table-specific suffix is added last, after WHERE, so it can carry clauses
                 // such as ORDER BY.

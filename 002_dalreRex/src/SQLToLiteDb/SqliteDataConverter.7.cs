@@ -60,7 +60,7 @@ namespace SQLToLiteDb
 
         internal static void ForwardObjectArgs(object first, object second, object third)
         {
-            ExecuteCommandWithTimeout(first, second, third);
+            ExecuteCommandWithTimeout((SQLiteConnection)first, (SQLiteTransaction)second, (string)third);
         }
 
         /// <summary>
@@ -75,7 +75,7 @@ namespace SQLToLiteDb
 
         internal static void ForwardObjectPair(object first, object second)
         {
-            WriteTypedValue(first, second);
+            WriteTypedValue((StringBuilder)first, second);
         }
 
         internal static int MaxOf(int first, int second)
@@ -85,12 +85,12 @@ namespace SQLToLiteDb
 
         internal static void ForwardIntRange(object target, int current, int total)
         {
-            ProcessRowProgress(target, current, total);
+            ProcessRowProgress((string)target, current, total);
         }
 
         internal static void ForwardIntRangeAlt(object target, int current, int total)
         {
-            ReportProgressMilestones(target, current, total);
+            ReportProgressMilestones((string)target, current, total);
         }
 
         internal static bool ReadNext(object reader) => ((DbDataReader)reader).Read();
@@ -111,16 +111,16 @@ namespace SQLToLiteDb
             return DateTime.Now;
         }
 
-        internal static object ConvertWithTimestamp(object first, DateTime timestamp, object third)
+        internal static Task ConvertWithTimestamp(object first, DateTime timestamp, object third)
         {
-            return SaveRefreshDateAsync(first, timestamp, third);
+            return SaveRefreshDateAsync((string)first, timestamp, (string)third);
         }
 
         internal static TaskAwaiter GetTaskAwaiter(object task) => ((Task)task).GetAwaiter();
 
         internal static void ForwardIntRangeThird(object target, int current, int total)
         {
-            ReportTableProgress(target, current, total);
+            ReportTableProgress((string)target, current, total);
         }
 
         /// <summary>
@@ -212,6 +212,17 @@ namespace SQLToLiteDb
             /// </summary>
             public int BulkSize { get; set; } = 1000;
             public int BatchSize { get; set; } = 20000;
+            /// <summary>
+            /// Zero keeps the converter's own thread count.
+            /// </summary>
+            public int MaxThreadCount { get; set; }
+            public bool StockPictureConvertHex { get; set; }
+            public string StockPictureExportFolder { get; set; }
+            public int StockPictureExportWH { get; set; }
+            public string StockPictureNoTransCnnString { get; set; }
+            public int StockPictureNoTransMaxSize { get; set; }
+
+            public static IncrementalSyncConfig Default => new IncrementalSyncConfig();
         }
 
         /// <summary>

@@ -176,9 +176,9 @@ namespace SQLToLiteDb
             finally
             {
                 IsRunning = false;
-                // Raised on every exit path, including early failures, always with true as the
-                // first argument, so handlers cannot use it to tell success from failure.
-                OnOperationComplete?.Invoke(true, ProcessedTables);
+                // Raised on every exit path, including early failures, with the tables copied so
+                // far.
+                OnOperationComplete?.Invoke(ProcessedTables.Count, ProcessedTables.Count, 0, TimeSpan.Zero);
             }
         }
 

@@ -22,7 +22,6 @@ using System.Security.Permissions;
 using System.Security.Policy;
 using System.Web;
 using System.Windows.Forms;
-using TabControl;
 using YazarKasaDll;
 
 namespace dalreRex
@@ -101,7 +100,7 @@ namespace dalreRex
                             // resource-440 string removed. Codes are not checked against each
                             // other for duplicates here.
                             sAl = (string)ConvertWinTurkishText(SrvLib, Path.GetRandomFileName().ToUpper().Replace((string)GetResourceString(440), ""));
-                            UrunKartiUret(ActId, sAl, 0, dbRor, (string)GetResourceString(219900));
+                            RunChangeCardReport(ActId, sAl, 0, dbRor, (string)GetResourceString(219900));
                             dr = dtTah.NewRow();
                             dr[(string)GetResourceString(219846)] = sAl;
                             dr[(string)GetResourceString(219872)] = dbRor;
@@ -208,7 +207,7 @@ namespace dalreRex
                 // The refresh timer stays off for the whole dialog and the refresh after it, and
                 // the inner finally turns it back on.
                 refreshTimer.Enabled = false;
-                PrepareForDialog();
+                PauseUpdates();
                 frmSenk.SrvLib = SrvLib;
                 frmSenk.ShowDialog();
                 frmSenk.Dispose();
@@ -216,9 +215,9 @@ namespace dalreRex
                 {
                     try
                     {
-                        // A refresh failure is logged and does not propagate, so the timer is
-                        // still re-enabled.
-                        RefreshAfterDialog();
+                        // A failure while resuming is logged and does not propagate, so the timer
+                        // is still re-enabled.
+                        ResumeUpdates();
                     }
                     catch (Exception ex1)
                     {
@@ -295,7 +294,7 @@ namespace dalreRex
                     // The send-to-register button is shown only when a cash register model is
                     // configured.
                     frm.btnYKasayaYaz.Visible = (int)YazarKasaModel != 0;
-                    PrepareForDialog();
+                    PauseUpdates();
                     if (DialogResult.OK == frm.ShowDialog())
                     {
                         HeaderTable = (DataTable)(SrvLib.ExecuteReturnDataTable(SrvLib.getStrSQL_SysCurUser((string)GetResourceString(220118) + SrvLib.Companyid.ToString() + (string)GetResourceString(13766) + SrvLib.Cperiodid.ToString() + (string)GetResourceString(220226) + frm.Selectreceiptid.ToString()), null, false, true));
@@ -419,7 +418,7 @@ namespace dalreRex
                 // Runs on every exit, including the early date return and any swallowed exception,
                 // so the timer never stays disabled.
                 refreshTimer.Enabled = true;
-                RefreshAfterDialog();
+                ResumeUpdates();
             }
         }
         private void OnNoOpClick(object sender, EventArgs e)

@@ -153,7 +153,7 @@ namespace dalreRex
                         if (dtGLBCurr.Rows.Count > 0)
                             drGLBCURR = dtGLBCurr.Rows[0];
 
-                        s_fisniB = reportBuilder.PosOlustur(yazdirsinmicoca, GerekliAlanlariEkle(dtMaster), GerekliAlanlariEkle(dtDetail), drGLBCURR);
+                        s_fisniB = reportBuilder.Render(yazdirsinmicoca, GerekliAlanlariEkle(dtMaster), GerekliAlanlariEkle(dtDetail), drGLBCURR);
                     }
                     // Documents are separated by '³'. The loop below skips the last piece, so
                     // "A³B³" prints two documents.
@@ -188,7 +188,7 @@ namespace dalreRex
                     // this loop.
                     for (int ksla = 0; ksla < dizi.Length - 1; ksla++)
                     {
-                        SrvLib.ShowMesaj(this);
+                        SrvLib.HideMesaj(this);
 
                         string[] parcala = dizi[ksla].Split('\n');
                         ShowMessage(SrvLib, "=" + (dizi.Length - 1) + "==" + (ksla + 1) + "===Yazdırıldı");
@@ -222,7 +222,7 @@ namespace dalreRex
                 }
                 finally
                 {
-                    SrvLib.ShowMesaj(this);
+                    SrvLib.HideMesaj(this);
                 }
                 return false;
             }

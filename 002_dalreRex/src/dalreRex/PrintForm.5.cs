@@ -193,9 +193,9 @@ namespace dalreRex
 
 			// The check state is compared by its string form, and when it matches the form-closing
 			// handler gets the same sender and arguments.
-			if (StringsEqual(GetCheckState(Aqr1KvmJDm).ToString(), BoxIntValue(15444)))
+			if (StringsEqual(GetCheckState(closeAfterPrintCheck).ToString(), BoxIntValue(15444)))
 			{
-				FPQ1VD3Tdw(sender, e);
+				OnOkClick(sender, e);
 			}
 		}
 

@@ -73,5 +73,128 @@ namespace dalreRex
                 }
             }
         }
+    
+
+        /// <summary>
+        /// SrvLib must be assigned and dtMaster must have at least one row. For document type 101
+        /// the sale is summed per department into dtYazarKasa, each row capped at the register's
+        /// slip limit; other types leave dtYazarKasa empty.
+        /// </summary>
+        public void FormBilgileriOlustur(string path, string Modul, DataTable dtMaster, DataTable dtDetail)
+        {
+            dtYazarKasa = new DataTable();
+            AddDataColumn(GetColumns(dtYazarKasa), BoxIntValue(45998), typeof(int));
+            AddDataColumn(GetColumns(dtYazarKasa), BoxIntValue(45370), typeof(double));
+
+            if (FieldAsInt(SrvLib, GetRowField(GetRowAt(GetRows(dtMaster), 0), BoxIntValue(10704))) == 101)
+            {
+                for (int i = 0; i < GetCollectionCount(GetRows(dtDetail)); i++)
+                {
+                    DataRow satir = (DataRow)GetRowAt(GetRows(dtDetail), i);
+                    // A department of 0 counts as department 1; an item without one is skipped.
+                    int reyonNo = SrvLib.GetStokDepartMan(FieldAsInt(SrvLib, GetRowField(satir, BoxIntValue(2730))), false);
+                    if (reyonNo == 0)
+                        reyonNo = 1;
+                    if (reyonNo <= 0)
+                        continue;
+
+                    DataRow reyonSatiri = null;
+                    foreach (DataRow row in dtYazarKasa.Rows)
+                    {
+                        if (FieldAsInt(SrvLib, GetRowField(row, BoxIntValue(45998))) == reyonNo)
+                            reyonSatiri = row;
+                    }
+                    if (reyonSatiri == null)
+                    {
+                        reyonSatiri = dtYazarKasa.NewRow();
+                        SetRowField(reyonSatiri, BoxIntValue(45998), reyonNo);
+                        SetRowField(reyonSatiri, BoxIntValue(45370), 0d);
+                        dtYazarKasa.Rows.Add(reyonSatiri);
+                    }
+                    SetRowField(reyonSatiri, BoxIntValue(45370), FieldAsFloat(SrvLib, GetRowField(reyonSatiri, BoxIntValue(45370))) + FieldAsFloat(SrvLib, GetRowField(satir, BoxIntValue(5296))));
+                }
+
+                // Rows over the limit are capped and the rest goes to new rows of the same
+                // department: with a limit of 1000, 2500 becomes 1000, 1000 and 500.
+                if (SrvLib.YazarKasaFislimiti > 0)
+                {
+                    int rowCount = dtYazarKasa.Rows.Count;
+                    for (int curRow = 0; curRow < rowCount; curRow++)
+                    {
+                        DataRow row = dtYazarKasa.Rows[curRow];
+                        double kalan = FieldAsFloat(SrvLib, GetRowField(row, BoxIntValue(45370))) - SrvLib.YazarKasaFislimiti;
+                        if (kalan <= 0)
+                            continue;
+                        SetRowField(row, BoxIntValue(45370), SrvLib.YazarKasaFislimiti);
+                        while (kalan > 0)
+                        {
+                            DataRow yeni = dtYazarKasa.NewRow();
+                            SetRowField(yeni, BoxIntValue(45998), GetRowField(row, BoxIntValue(45998)));
+                            SetRowField(yeni, BoxIntValue(45370), Math.Min(kalan, SrvLib.YazarKasaFislimiti));
+                            dtYazarKasa.Rows.Add(yeni);
+                            kalan -= SrvLib.YazarKasaFislimiti;
+                        }
+                    }
+                }
+            }
+
+            this.dtMaster = dtMaster;
+            this.dtDetail = dtDetail;
+        }
+
+        /// <summary>
+        /// Ayar is a comma-separated list: port name, baud rate, parity, data bits, stop bits. An
+        /// empty setting or a failure to open gives false.
+        /// </summary>
+        public bool SetSerialPort(System.IO.Ports.SerialPort sp, string Ayar)
+        {
+            try
+            {
+                if (Ayar == "")
+                {
+                    return false;
+                }
+
+                string[] ayarlar = Ayar.Split(',');
+
+                if (sp.IsOpen)
+                {
+                    sp.Close();
+                }
+
+                sp.PortName = ayarlar[0];
+                sp.BaudRate = ParseInt(SrvLib, ayarlar[1]);
+
+                if (ayarlar[2] == BoxIntValue(135102))
+                {
+                    sp.Parity = System.IO.Ports.Parity.None;
+                }
+                else if (ayarlar[2] == BoxIntValue(6248))
+                {
+                    sp.Parity = System.IO.Ports.Parity.Even;
+                }
+
+                sp.DataBits = ParseInt(SrvLib, ayarlar[3]);
+
+                if (ayarlar[4] == BoxIntValue(2660))
+                {
+                    sp.StopBits = System.IO.Ports.StopBits.One;
+                }
+                else
+                {
+                    sp.StopBits = System.IO.Ports.StopBits.None;
+                }
+
+                sp.ReadTimeout = 1000;
+                sp.WriteTimeout = 1000;
+                OpenPortConnection(SrvLib, sp);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                ShowMessage(SrvLib, sp.PortName + ex.Message);
+                return false;
+            }
+        }
     }
 }

@@ -7,16 +7,6 @@ namespace dalreRex;
 
 public partial class frmActMain : Form
 {
-    internal static void SetControlVisible(object control, bool visible)
-    {
-        ((Control)control).Visible = visible;
-    }
-
-    internal static void SetControlEnabled(object control, bool enabled)
-    {
-        ((Control)control).Enabled = enabled;
-    }
-
     internal static object FormatText(object format, object arg)
     {
         return string.Format((string)format, arg);
@@ -42,19 +32,9 @@ public partial class frmActMain : Form
         return Color.FromArgb(alpha, baseColor);
     }
 
-    internal static void CreateStartupDataSets(object mainForm, int vactid)
-    {
-        ((frmMainSys)mainForm).AcilisDataSetleriniOlustur(vactid);
-    }
-
     internal static void SetGridDataSource(object grid, object dataSource)
     {
         ((DataGridView)grid).DataSource = dataSource;
-    }
-
-    internal static void ProcessRowEndActions(object mainForm)
-    {
-        ((frmMainSys)mainForm).SatirSonuIslemleri();
     }
 
     internal static void HideControl(object control)
@@ -65,16 +45,6 @@ public partial class frmActMain : Form
     internal static bool FocusControl(object control)
     {
         return ((Control)control).Focus();
-    }
-
-    internal static object GetControlText(object control)
-    {
-        return ((Control)control).Text;
-    }
-
-    internal static void SetControlText(object control, object text)
-    {
-        ((Control)control).Text = (string)text;
     }
 
     internal static void SetLabelImageAlign(object label, ContentAlignment alignment)
@@ -102,34 +72,14 @@ public partial class frmActMain : Form
         return ((Control)control).Tag;
     }
 
-    internal static int ParseStringToInt(object lib, object text)
-    {
-        return ((dravoZo)lib).StrToInt((string)text);
-    }
-
     internal static object ConcatStringArray(object values)
     {
         return string.Concat((string[])values);
     }
 
-    internal static object ConcatFourStrings(object first, object second, object third, object fourth)
-    {
-        return string.Concat((string)first, (string)second, (string)third, (string)fourth);
-    }
-
-    internal static object ConcatTwoStrings(object first, object second)
-    {
-        return string.Concat((string)first, (string)second);
-    }
-
     internal static object GetComboItems(object combo)
     {
         return ((ComboBox)combo).Items;
-    }
-
-    internal static int GetComboItemCount(object items)
-    {
-        return ((ComboBox.ObjectCollection)items).Count;
     }
 
     internal static void SetListSelectedIndex(object list, int index)
@@ -147,19 +97,9 @@ public partial class frmActMain : Form
         return ((string)text).Split((char[])separators);
     }
 
-    internal static bool AreStringsEqual(object first, object second)
-    {
-        return (string)first == (string)second;
-    }
-
     internal static object FormatWithFourValues(object format, object arg0, object arg1, object arg2)
     {
         return string.Format((string)format, arg0, arg1, arg2);
-    }
-
-    internal static object GetDataTableByQuery(object lib, object query)
-    {
-        return ((dravoZo)lib).CeGetDataTable((string)query);
     }
 
     internal static object FormatWithThreeValues(object format, object arg0, object arg1)
@@ -172,99 +112,14 @@ public partial class frmActMain : Form
         return ((dravoZo)lib).CompanyWhere();
     }
 
-    internal static object GetListSelectedValue(object list)
-    {
-        return ((ListControl)list).SelectedValue;
-    }
-
-    internal static void ApplyDefaultReceiptType(object mainForm, int VRID)
-    {
-        ((frmMainSys)mainForm).SetDefaultReceiptTypeId(VRID);
-    }
-
-    internal static void SetCurrentAct(object mainForm, object act)
-    {
-        ((frmMainSys)mainForm).SetAct((string)act);
-    }
-
-    internal static double ConvertToDouble(object value)
-    {
-        return ObjectExtension.ToFloat(value);
-    }
-
-    internal static int GetActStockPriceType(object mainForm, int VActID)
-    {
-        return ((frmMainSys)mainForm).GetActStockPriceTypeId(VActID);
-    }
-
-    internal static object GetTableRows(object table)
-    {
-        return ((System.Data.DataTable)table).Rows;
-    }
-
-    internal static object GetRowAt(object rows, int index)
-    {
-        return ((System.Data.DataRowCollection)rows)[index];
-    }
-
-    internal static object GetRowFieldValue(object row, object columnName)
-    {
-        return ((System.Data.DataRow)row)[(string)columnName];
-    }
-
-    internal static bool HasRecords(object lib, object table)
-    {
-        return ((dravoZo)lib).KayitVarmi((System.Data.DataTable)table);
-    }
-
-    internal static bool ConvertToBool(object value)
-    {
-        return ObjectExtension.ToBoolean(value);
-    }
-
-    internal static double GetFieldAsDouble(object lib, object value)
-    {
-        return ((dravoZo)lib).FieldToFloat(value);
-    }
-
-    internal static void SetRowFieldValue(object row, object columnName, object value)
-    {
-        ((System.Data.DataRow)row)[(string)columnName] = value;
-    }
-
-    internal static double ParseStringToDouble(object lib, object text)
-    {
-        return ((dravoZo)lib).StrToFloat((string)text);
-    }
-
     internal static double GetQuantityPrice(object mainForm, int StockId, double Miktar)
     {
         return ((frmMainSys)mainForm).GetMiktarFiyat(StockId, Miktar);
     }
 
-    internal static bool AreStringsDifferent(object first, object second)
-    {
-        return (string)first != (string)second;
-    }
-
-    internal static double ApplyRateToAmount(object lib, double amount)
-    {
-        return ((dravoZo)lib).dx2BDAuM6(amount);
-    }
-
-    internal static System.DateTime GetServerDate(object lib)
-    {
-        return ((dravoZo)lib).GetDate();
-    }
-
     internal static int GetCollectionCount(object collection)
     {
         return ((System.Data.InternalDataCollectionBase)collection).Count;
-    }
-
-    internal static void LoadTempTables(object lib, object source, object target)
-    {
-        ((dravoZo)lib).LoadTemp((System.Data.DataTable)source, (System.Data.DataTable)target);
     }
 
     internal static System.DateTime GetCurrentDateTime()

@@ -13,7 +13,6 @@ namespace dalreRex
 		private System.Windows.Forms.RadioButton alternateRadioButton;
 		private POS.Controls.CustomToggleSwitch askDocumentToggle;
 		private POS.Controls.CustomToggleSwitch autoSalesEndSendToggle;
-		private System.Windows.Forms.ComboBox cmbtur;
 		private System.Windows.Forms.Panel containerPanel;
 		private POS.Controls.CustomToggleSwitch currencyScreenToggle;
 		private System.Windows.Forms.TextBox d7DmpVude6;
@@ -23,10 +22,6 @@ namespace dalreRex
 		private POS.Controls.CustomToggleSwitch invoiceTotalVatToggle;
 		private System.Windows.Forms.RadioButton kcHj4fYsim;
 		private POS.Controls.CustomToggleSwitch keepLinesToggle;
-		private System.Windows.Forms.Label lblInstant;
-		private System.Windows.Forms.Label lblInstantTitle;
-		private System.Windows.Forms.Label lblServer;
-		private System.Windows.Forms.Label lblServerTitle;
 		private System.Windows.Forms.ComboBox lcdFontList;
 		private System.Windows.Forms.NumericUpDown numericSetting1;
 		private System.Windows.Forms.NumericUpDown numericSetting2;
@@ -368,7 +363,6 @@ namespace dalreRex
 			this.alternateRadioButton = new System.Windows.Forms.RadioButton();
 			this.askDocumentToggle = new POS.Controls.CustomToggleSwitch();
 			this.autoSalesEndSendToggle = new POS.Controls.CustomToggleSwitch();
-			this.cmbtur = new System.Windows.Forms.ComboBox();
 			this.containerPanel = new System.Windows.Forms.Panel();
 			this.currencyScreenToggle = new POS.Controls.CustomToggleSwitch();
 			this.d7DmpVude6 = new System.Windows.Forms.TextBox();
@@ -378,10 +372,6 @@ namespace dalreRex
 			this.invoiceTotalVatToggle = new POS.Controls.CustomToggleSwitch();
 			this.kcHj4fYsim = new System.Windows.Forms.RadioButton();
 			this.keepLinesToggle = new POS.Controls.CustomToggleSwitch();
-			this.lblInstant = new System.Windows.Forms.Label();
-			this.lblInstantTitle = new System.Windows.Forms.Label();
-			this.lblServer = new System.Windows.Forms.Label();
-			this.lblServerTitle = new System.Windows.Forms.Label();
 			this.lcdFontList = new System.Windows.Forms.ComboBox();
 			this.numericSetting1 = new System.Windows.Forms.NumericUpDown();
 			this.numericSetting2 = new System.Windows.Forms.NumericUpDown();
@@ -511,9 +501,9 @@ namespace dalreRex
 				this.layoutNetwork, this.layoutLanguage, this.layoutTheme, this.rightLayoutPanel, this.layoutFooter, this.labelFooter,
 				this.tableMain, this.debugToggle, this.panelButtons, this.sendToggle, this.dataToggle, this.AAbbabtCU3,
 				this.AlertServerBox, this.F9rbIEBO4y, this.RbGmRUnbor, this.ServerNameBox, this.SqlPasswordBox, this.alternateRadioButton,
-				this.askDocumentToggle, this.autoSalesEndSendToggle, this.cmbtur, this.containerPanel, this.currencyScreenToggle, this.d7DmpVude6,
+				this.askDocumentToggle, this.autoSalesEndSendToggle, this.containerPanel, this.currencyScreenToggle, this.d7DmpVude6,
 				this.eReceiptToggle, this.eTransactionsToggle, this.imageDataToggle, this.invoiceTotalVatToggle, this.kcHj4fYsim, this.keepLinesToggle,
-				this.lblInstant, this.lblInstantTitle, this.lblServer, this.lblServerTitle, this.lcdFontList, this.numericSetting1,
+				this.lcdFontList, this.numericSetting1,
 				this.numericSetting2, this.numericSetting3, this.optionComboBox1, this.optionComboBox2, this.optionComboBox3, this.optionToggle1,
 				this.optionToggle10, this.optionToggle11, this.optionToggle12, this.optionToggle13, this.optionToggle14, this.optionToggle15,
 				this.optionToggle16, this.optionToggle17, this.optionToggle18, this.optionToggle19, this.optionToggle2, this.optionToggle20,
@@ -796,7 +786,6 @@ namespace dalreRex
 			this.alternateRadioButton.Name = "alternateRadioButton";
 			this.askDocumentToggle.Name = "askDocumentToggle";
 			this.autoSalesEndSendToggle.Name = "autoSalesEndSendToggle";
-			this.cmbtur.Name = "cmbtur";
 			this.containerPanel.Name = "containerPanel";
 			this.currencyScreenToggle.Name = "currencyScreenToggle";
 			this.d7DmpVude6.Name = "d7DmpVude6";
@@ -806,10 +795,6 @@ namespace dalreRex
 			this.invoiceTotalVatToggle.Name = "invoiceTotalVatToggle";
 			this.kcHj4fYsim.Name = "kcHj4fYsim";
 			this.keepLinesToggle.Name = "keepLinesToggle";
-			this.lblInstant.Name = "lblInstant";
-			this.lblInstantTitle.Name = "lblInstantTitle";
-			this.lblServer.Name = "lblServer";
-			this.lblServerTitle.Name = "lblServerTitle";
 			this.lcdFontList.Name = "lcdFontList";
 			this.numericSetting1.Name = "numericSetting1";
 			this.numericSetting2.Name = "numericSetting2";

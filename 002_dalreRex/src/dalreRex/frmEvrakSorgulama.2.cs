@@ -16,13 +16,13 @@ namespace dalreRex
       if (e.RowIndex < 0)
         return;
       selectedRowIndex = e.RowIndex;
-      PrepareDetailView();
+      LoadInvoicePreview();
       // The row's status text decides below whether its lines can be edited; when it contains the
       // given marker, the detail grid is disabled.
       Selectreceiptid = ConvertFieldToInt(SrvLib, mainGrid.CurrentRow.Cells[GetResourceByIndex(8424)].Value);
       string str = mainGrid.CurrentRow.Cells[GetResourceByIndex(285500)].Value.ToString();
       detailGrid.Enabled = !str.Contains(GetResourceByIndex(47110));
-      LoadReceiptDetails(Selectreceiptid);
+      LoadDetailRows(Selectreceiptid);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -45,11 +45,11 @@ namespace dalreRex
       }
       else if (searchTextBox.Text.Length == 0)
       {
-        LoadDocuments();
+        SearchDocuments();
       }
       else
       {
-        SearchDocuments();
+        SearchByText();
         // The search text is cleared after use, so the next search with an empty box loads the
         // full list.
         searchTextBox.Text = "";
@@ -111,7 +111,7 @@ namespace dalreRex
         return;
       selectedRowIndex = e.RowIndex;
       Selectreceiptid = ConvertFieldToInt(SrvLib, mainGrid.CurrentRow.Cells[GetResourceByIndex(8424)].Value);
-      LoadReceiptDetails(Selectreceiptid);
+      LoadDetailRows(Selectreceiptid);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -222,7 +222,7 @@ namespace dalreRex
       if (str == string.Empty)
         return;
       SecilenActId = ConvertToInt(str);
-      LoadActivityDocuments();
+      SearchByAct();
       SecilenActId = 0;
     }
   }

@@ -122,7 +122,7 @@ namespace dalreRex
             pnlTop.Padding = new Padding(7);
             pnlTop.Size = new Size(1024, 103);
             pnlTop.TabIndex = 1;
-            pnlTop.Click += new EventHandler(OnTopPanelClick);
+            pnlTop.Click += new EventHandler(OnFormLoad);
             chkResmi.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Right);
             chkResmi.BackColor = Color.Transparent;
             chkResmi.Font = new Font("Segoe UI", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 162);
@@ -275,7 +275,7 @@ namespace dalreRex
             baseDatePicker.Name = (string)GetResourceByIndex(286616);
             baseDatePicker.Size = new Size(211, 36);
             baseDatePicker.TabIndex = 0;
-            baseDatePicker.ValueChanged += new EventHandler(OnBaseDateValueChanged);
+            baseDatePicker.ValueChanged += new EventHandler(OnBaseDateChanged);
             lblDate.AutoEllipsis = true;
             lblDate.Dock = DockStyle.Left;
             lblDate.Location = new Point(7, 7);
@@ -449,8 +449,8 @@ namespace dalreRex
             detailGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             detailGrid.Size = new Size(800, 327);
             detailGrid.TabIndex = 1;
-            detailGrid.CellEndEdit += new DataGridViewCellEventHandler(OnDetailCellEndEdit);
-            detailGrid.RowStateChanged += new DataGridViewRowStateChangedEventHandler(OnDetailRowStateChanged);
+            detailGrid.CellEndEdit += new DataGridViewCellEventHandler(OnReturnCellClick);
+            detailGrid.RowStateChanged += new DataGridViewRowStateChangedEventHandler(OnReturnRowStateChanged);
             detailColumn1.DataPropertyName = (string)GetResourceByIndex(8894);
             detailColumn1.HeaderText = (string)GetResourceByIndex(185270);
             detailColumn1.Name = (string)GetResourceByIndex(8894);

@@ -305,7 +305,7 @@ namespace dalreRex
 			/// so the row is only read for items on the selected receipt. When no item matches, a
 			/// filter built on this yields an empty set.
 			/// </summary>
-			internal bool MatchesSelectedReceipt(IadeItems x) => GetReceiptId(x) == Owner.Selectreceiptid && GetItemNo(x) == ConvertToInt(GetRowValue(GetRowAt(GetTableRows(Owner.dtDetay), Index), BoxInteger(8894)));
+			internal bool MatchesSelectedReceipt(IadeItems x) => GetReceiptId(x) == Owner.Selectreceiptid && GetItemNo(x) == ConvertToInt(GetRowField(GetRowAt(GetTableRows(Owner.dtDetay), Index), GetResourceByIndex(8894)));
 
 			/// <summary>
 			/// Takes object and casts to IadeItems, so passing any other type throws
@@ -314,6 +314,19 @@ namespace dalreRex
 			internal static int GetReceiptId(object a) => ((IadeItems)a).ReceiptId;
 
 			internal static int GetItemNo(object a) => ((IadeItems)a).ItemNo;
+		}
+	
+
+		/// <summary>
+		/// Matches the returned item that stands for the detail row of CellArgs on the selected
+		/// receipt, the same rule as ItemCursor with the row taken from the edited cell.
+		/// </summary>
+		private sealed class FilterContext
+		{
+			public frmEvrakSorgulama ParentForm;
+			public System.Windows.Forms.DataGridViewCellEventArgs CellArgs;
+
+			internal bool IsMatchingItem(IadeItems x) => x.ReceiptId == ParentForm.Selectreceiptid && x.ItemNo == ConvertToInt(GetRowField(GetRowAt(GetTableRows(ParentForm.dtDetay), CellArgs.RowIndex), GetResourceByIndex(8894)));
 		}
 	}
 }

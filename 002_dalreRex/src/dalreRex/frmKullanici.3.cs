@@ -348,7 +348,7 @@ namespace dalreRex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetGradientBorderColor(object a, Color c)
         {
-            ((PrireRio.trxGradientObject)a).BorderColor = c;
+            ((PrireRio.dravafenGradientObject)a).BorderColor = c;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void BringControlToFront(object a)

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using System.ComponentModel;
-using ErikEJ.SqlCe;
 using PrireRio;
 using System.Data.SqlClient;
 
@@ -14,7 +13,6 @@ using log4net;
 using Ionic.Zip;
 using System.Threading;
 using System.Reflection;
-using TabControl;
 using RJCodeAdvance.RJControls;
 using VelveVia;
 using D10IntegrationLib;

@@ -97,11 +97,11 @@ namespace dalreRex
                     }
                 }
 
-                // A failure while clearing items is ignored on purpose, so it never blocks the
-                // save.
+                // A failure while pausing the background exchange is ignored on purpose, so it
+                // never blocks the save.
                 try
                 {
-                    ItemsClassDeleter();
+                    PauseUpdates();
                 }
                 catch (Exception)
                 {
@@ -799,7 +799,7 @@ namespace dalreRex
                 isEditing = false;
                 DetayDegisti = true;
                 HideMessage(SrvLib, this);
-                ResetSaleScreen();
+                ResumeUpdates();
             }
         }
     }

@@ -48,7 +48,7 @@ namespace dalreRex
                     button.MouseDown += new MouseEventHandler(this.EmptyMouseDown);
                     button.Font = new Font((string)GetResourceString(115966), 7f, FontStyle.Bold);
                     button.Width = 120;
-                    this.StyleCategoryButton(button);
+                    this.ScaleControlWidth(button);
                     button.Height = 35;
                     button.BackColor = this.rightPanel.BackColor;
                     button.ForeColor = Color.WhiteSmoke;

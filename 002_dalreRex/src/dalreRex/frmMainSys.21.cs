@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.IO;
 using FastReport;
-using FastReport.Barcode;
 using FastReport.Utils;
 using PopCalc.Library;
 using Newtonsoft.Json;

@@ -164,8 +164,8 @@ namespace dalreRex
                     // Both sync library instances are set up before either thread starts, so
                     // neither thread sees an uninitialised instance. Background threads do not
                     // keep the process alive after the form closes.
-                    ThreadProc_Init(ref SrvLibAl);
-                    ThreadProc_Init(ref SrvLibGonder);
+                    CopySettingsTo(ref SrvLibAl);
+                    CopySettingsTo(ref SrvLibGonder);
                     th1 = new Thread(new ThreadStart(ThreadProc));
                     th1.IsBackground = true;
                     th1.Priority = ThreadPriority.Normal;
@@ -244,7 +244,7 @@ namespace dalreRex
                     for (int i = 0; i < groupCount; i++)
                     {
                         Control groupButton = (Control)FindControlByName2(SrvLib, rightPanel, GetResourceString(212548) + (i + 1).ToString());
-                        GroupButton_Click(groupButton, null);
+                        LoadProductCards(groupButton, null);
                     }
                 }
 
@@ -325,7 +325,7 @@ namespace dalreRex
                 // When a control with this name exists, it is clicked so its group shows on start.
                 Control c1 = (Control)FindControlByName2(SrvLib, rightPanel, GetResourceString(214778));
                 if (c1 != null)
-                    GroupButton_Click(c1, null);
+                    LoadProductCards(c1, null);
                 ApplyFormSettings(SrvLib, this);
             }
             catch (Exception ex)

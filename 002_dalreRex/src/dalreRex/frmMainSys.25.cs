@@ -56,10 +56,10 @@ namespace dalreRex
                 this.ToplamYazVfd((string)GetResourceString(45370));
                 // Totals are worked out before promotions are applied and again after them, so the
                 // dialog shows the total with promotions included.
-                this.ToplamlariHesapla(); this.ApplyPromotions(TimerDrum ? 1 : 2, true);
+                this.ToplamlariHesapla(); this.KarttamiRun(TimerDrum ? 1 : 2, true);
                 if (this.PromosyonDilalogSoruc == System.Windows.Forms.DialogResult.Cancel)
                 {
-                    this.CancelSale();
+                    this.ResetHeaderFlags();
                     return;
                 }
                 // The flag is cleared before returning so that the next attempt at a sale is not
@@ -172,21 +172,21 @@ namespace dalreRex
                         // The invoice is saved only when there are sale lines, which means a
                         // refund made up only of returns is never written as an invoice.
                         if (this.dtFisDetay.Rows.Count != 0) this.FaturaKaydet(1, false, true);
-                        this.ClearActiveOrder();
+                        this.LoadItemTable();
                         // The cash drawer opens only when a positive cash amount was entered.
                         if (this.SrvLib.Field(this.paymentForm.edtAlinan.Text) > 0d)
                         {
                             OpenCashDrawer();
                             InitCashDrawerPort();
                         }
-                        this.SaveBackupZip(true);
+                        this.SaveSale(true);
                         double dt = paymentForm.AlacakKartiTutari;
-                        SaveCreditCardMovement(dr, this.paymentForm.edtAlacakKarti.Text, dt, 0d, (string)GetResourceString(215488));
-                        this.SatisAyarla();
+                        RunChangeCardReport(dr, this.paymentForm.edtAlacakKarti.Text, dt, 0d, (string)GetResourceString(215488));
+                        this.OpenCardForm();
                     }
                     else
                     {
-                        CancelSale();
+                        ResetHeaderFlags();
                         ToplamlariHesapla();
                     }
                 }
@@ -227,8 +227,8 @@ namespace dalreRex
                     this.ToplamlariHesapla();
                     if (this.dtFisDetay.Rows.Count != 0)
                         this.FaturaKaydet(2, false, true);
-                    this.SaveBackupZip(true);
-                    OpenCashDrawer(); InitCashDrawerPort(); this.SatisAyarla();
+                    this.SaveSale(true);
+                    OpenCashDrawer(); InitCashDrawerPort(); this.OpenCardForm();
                 }
             }
             catch (Exception ex)

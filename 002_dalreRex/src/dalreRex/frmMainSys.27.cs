@@ -14,7 +14,6 @@ using POS.Helpers;
 using PluginSys;
 using PopCalc.Library;
 using RJCodeAdvance.RJControls;
-using YazarKasaDll.POS;
 using Timer = System.Windows.Forms.Timer;
 
 #pragma warning disable 1591

@@ -186,7 +186,7 @@ namespace dalreRex
                         if (ShowLorvilioMessage(SrvLib, (string)GetResourceString(2794) + edtCariAdi.Text + (string)GetMessageChargingDebt(SrvLib.msg)))
                         {
                             // If the payment dialog is cancelled, nothing is saved.
-                            if (!ShowPaymentDialog(7, false)) return;
+                            if (!KarttamiRun(7, false)) return;
                             FaturaKaydet(7, false, false);
                             SaveSale(false);
                             btnKKarti.Enabled = true;

@@ -28,7 +28,7 @@ namespace dalreRex
             {
                 try
                 {
-                    BeforeDialogOpen();
+                    PauseUpdates();
                 }
                 catch
                 {
@@ -42,7 +42,7 @@ namespace dalreRex
                 ShowFormDialog(reportForm);
                 try
                 {
-                    Active();
+                    ResumeUpdates();
                 }
                 catch
                 {
@@ -52,7 +52,7 @@ namespace dalreRex
                 // while the dialog was open.
                 if (reportForm.FRMMainSys.YeniVeriAlindi)
                 {
-                    LoadNewData();
+                    RebuildButtons();
                 }
             }
             finally
@@ -208,8 +208,8 @@ namespace dalreRex
                     CommunicationManager communicationManager = (CommunicationManager)GetCommunicationManager();
                     CloseCommunicationManager(communicationManager);
                 }
-                // The Olivetti DRANOTRO990 comparison is passed as the argument, so the device library
-                // is shut down only when AcilistaCalissinmi returns true for that flag.
+                // The Olivetti DRANOTRO990 comparison is passed as the argument, so Ctrl+Alt+Del is
+                // enabled again only when AcilistaCalissinmi returns true for that flag.
                 if (SrvLib.AcilistaCalissinmi(YazarKasaModel == YazarKasaModelEnum.OlivettiDRANOTRO990))
                 {
                     ShutdownDravoZo(SrvLib);

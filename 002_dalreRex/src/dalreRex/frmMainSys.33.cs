@@ -221,7 +221,7 @@ namespace dalreRex
 
                 // Focus goes back to the item code box unless the cashier is typing in the name or
                 // quantity box. The caret moves to the end so new input is appended.
-                if (SrvLib.MainBSN.ActiveControl != edtCariAdi && SrvLib.MainBSN.ActiveControl != edtMiktar)
+                if (SrvLib.MainBSN.ActiveKontrol != edtCariAdi && SrvLib.MainBSN.ActiveKontrol != edtMiktar)
                     if (edtBarkod.Focused == false)
                     {
                         edtBarkod.Focus();
@@ -341,7 +341,7 @@ namespace dalreRex
             try
             {
                 refreshTimer.Enabled = false;
-                Changetav(10, true);
+                KarttamiRun(10, true);
                 ToplamYazVfd("    ÖDE    ");
 
                 // The drawer opens at subtotal only when AraTolamCekmeceAc is set. The register

@@ -106,14 +106,14 @@ namespace dalreRex
                             // When the payment check fails, the method returns before saving and
                             // the sale stays on screen. The finally block still turns the refresh
                             // timer back on.
-                            if (!OdemeKontrol(9, false))
+                            if (!KarttamiRun(9, false))
                                 return;
                             if (dtFisDetay.Rows.Count != 0)
                                 FaturaKaydet(10, false, false);
-                            SatisiTemizle();
-                            YeniFatura(true);
+                            LoadItemTable();
+                            SaveSale(true);
                             MusteriYazVfd();
-                            EkraniYenile();
+                            OpenCardForm();
                         }
                     }
                 }

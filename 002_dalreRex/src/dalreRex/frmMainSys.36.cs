@@ -59,7 +59,7 @@ namespace dalreRex
                     // The report is shown modally before the employee log is written. The shift
                     // state is set only after the dialog closes.
                     frmreportv freportofficial = new frmreportv();
-                    PuNGWJs1pn();
+                    PauseUpdates();
                     freportofficial.SrvLib = this.SrvLib;
                     freportofficial.ShowDialog();
                     this.progressPanel.Visible = false;
@@ -82,7 +82,7 @@ namespace dalreRex
             }
             finally
             {
-                q4EG99Xk8K();
+                ResumeUpdates();
                 this.refreshTimer.Enabled = true;
             }
         }

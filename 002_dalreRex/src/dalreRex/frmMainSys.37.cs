@@ -104,7 +104,7 @@ namespace dalreRex
                 {
                     return;
                 }
-                SayfaKontrol(6, false, false, true);
+                FaturaKaydet_V3(6, false, false, true);
             }
 
             string fileName = CurrencyCodeText + GetResourceString(3764) + DosyaBekleyenPersonelSet.ToString() + GetResourceString(186054);
@@ -131,10 +131,10 @@ namespace dalreRex
             try
             {
                 ToplamYazVfd("SATIS YAPANINIZ HOSGELDINIZ");
-                SayfaKontrol(8, true);
+                KarttamiRun(8, true);
                 if (PromosyonDilalogSoruc == DialogResult.Cancel)
                 {
-                    VentExit();
+                    ResetHeaderFlags();
                     return false;
                 }
 

@@ -34,7 +34,7 @@ namespace dalreRex
                 refreshTimer.Stop();
                 DiscountTable.Rows.Clear();
                 CommitTableChanges(SrvLib, DiscountTable);
-                RefreshTotals(ConvertToNumber(SrvLib, drBaslik[(string)GetResourceString(5296)]));
+                ProcessCreditCardPayment(ConvertToNumber(SrvLib, drBaslik[(string)GetResourceString(5296)]));
             }
             catch (Exception)
             {
@@ -80,7 +80,7 @@ namespace dalreRex
                             AcilisDataSetleriniOlustur(SrvLib.DefaultActId);
 
                             SrvLib.ShowMesaj(this, (string)GetExplorerFileCreatedMessage(SrvLib.msg), GetGreenColor(), true, POS.Controls.POSLoader.LoaderTheme.Default);
-                            RefreshOperatorInfo();
+                            OpenCardForm();
                         }
                     }
                 }

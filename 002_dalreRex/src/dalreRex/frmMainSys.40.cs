@@ -14,7 +14,6 @@ using System.Drawing.Printing;
 using dalreRex;
 using System.Management;
 using PrireRio;
-using TabControlLib;
 
 
 namespace dalreRex
@@ -107,7 +106,7 @@ namespace dalreRex
                 {
                     // Unlike the other branches, this one reads the clicked row (e.RowIndex)
                     // rather than the current row. The dialog opens only when a picture was found.
-                    imageForm.pbstockimage.Image = GetStockImage(ToIntValue(SrvLib, dtFisDetay.Rows[e.RowIndex]["stoklogo"]));
+                    imageForm.pbstockimage.Image = LoadProductImage(ToIntValue(SrvLib, dtFisDetay.Rows[e.RowIndex]["stoklogo"]));
                     imageForm.Text = dtFisDetay.Rows[e.RowIndex]["stokadi"].ToString();
                     if (imageForm.pbstockimage.Image != null)
                     {

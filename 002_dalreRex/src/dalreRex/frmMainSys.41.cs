@@ -46,7 +46,7 @@ namespace dalreRex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnLoadCompleted(object a, EventArgs b)
         {
-            HandleLoadCompleted(a, b);
+            LoadProductCards(a, b);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -204,7 +204,7 @@ namespace dalreRex
                     {
                         // Preparation failures are ignored so the synchronization dialog still
                         // opens.
-                        PrepareSynchronization();
+                        PauseUpdates();
                     }
                     catch { }
                     ApplyControlScale(SrvLib, syncForm);
@@ -213,7 +213,7 @@ namespace dalreRex
                     // This flag is set even if the user closed the dialog without syncing, so the
                     // reload always runs afterward.
                     YeniVeriAlindi = true;
-                    ReloadAfterSynchronization();
+                    ResumeUpdates();
                 }
             }
             catch
@@ -290,7 +290,7 @@ namespace dalreRex
             Root = 101;
             AcilisDataSetleriniOlustur(SrvLib.DefaultActId);
             SrvLib.ShowMesaj(this, (string)GetFileCreatedMessage(SrvLib.msg), GetGreenColor(), true, POS.Controls.POSLoader.LoaderTheme.Default);
-            ResetSaleScreen();
+            ResumeUpdates();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

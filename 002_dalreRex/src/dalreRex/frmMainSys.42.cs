@@ -100,7 +100,7 @@ namespace dalreRex
                 if (YazarKasaModel != YazarKasaModelEnum.None2)
                     UnblockCashRegisterKeys(CashRegister);
 
-                StartPredefinedMethod();
+                PauseUpdates();
 
                 f.SrvLib = SrvLib;
                 if (f.ShowDialog() == DialogResult.OK)
@@ -126,7 +126,7 @@ namespace dalreRex
                     }
                     if (YazarKasaModel != YazarKasaModelEnum.None2)
                         BlockCashRegisterKeys(CashRegister);
-                    useractivity();
+                    ResumeUpdates();
                 }
             }
             finally
@@ -188,7 +188,7 @@ namespace dalreRex
                 AddListParams(SrvLib, list, "miktar", row["miktar"]);
                 AddListParams(SrvLib, list, "birim", row["birim"]);
                 AddListParams(SrvLib, list, "kdv", row["kdv"]);
-                AddListParams(SrvLib, list, "kasano", VeOZdU7wDH);
+                AddListParams(SrvLib, list, "kasano", itemSequence);
                 AddListParams(SrvLib, list, "iskonto", row["iskonto"]);
                 AddListParams(SrvLib, list, "tutar", row["tutar"]);
                 AddListParams(SrvLib, list, "aciklama", row["aciklama"]);
@@ -233,7 +233,7 @@ namespace dalreRex
                 // waits for the terminal's answer before continuing.
                 PavoPairResponse.PairResponse result = Task.Run(async () =>
                 {
-                    return await pairModel.DoPairAsync(1);
+                    return await Pavo.Pairing(pairModel);
                 }).GetAwaiter().GetResult();
 
                 bool okey = !result.HasError;

@@ -92,7 +92,7 @@ namespace dalreRex
                 // reaches the fiscal register path.
                 if (SrvLib.UseOdeal && SrvLib.OdealCihazTipi == 1)
                 {
-                    PairPosDevice();
+                    PairPavoDevice();
                     SendReport("Eod");
                     return;
                 }
@@ -151,7 +151,7 @@ namespace dalreRex
 
                 if (SrvLib.UseOdeal && SrvLib.OdealCihazTipi == 1)
                 {
-                    PairPosDevice();
+                    PairPavoDevice();
                     SendReport("Eodz");
                     return;
                 }

@@ -276,7 +276,7 @@ namespace dalreRex
             return string.Concat((string[])a);
         }
 
-        internal static object GetDataTable(object a, object b) => ((dravoZo)a).GetDataTable_((string)b);
+        internal static DataTable GetDataTable(object a, object b) => ((dravoZo)a).GetDataTable_((string)b);
 
         internal bool ContainsColumn(object a, object b) => ((DataColumnCollection)a).Contains((string)b);
 

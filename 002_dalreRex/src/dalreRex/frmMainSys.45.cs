@@ -151,7 +151,7 @@ namespace dalreRex
 		internal static object GetControlTag(object a) => ((Control)a).Tag;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetShiftNotOpenMessage(object a) => ((ClsMessageString)a).msg_vardiyaacilisiyapiniz;
+		internal static string GetShiftNotOpenMessage(object a) => ((ClsMessageString)a).msg_vardiyaacilisiyapiniz;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static Keys GetKeyCode(object a) => ((KeyEventArgs)a).KeyCode;
@@ -193,7 +193,7 @@ namespace dalreRex
 		internal static int GetBandIndex(object a) => ((DataGridViewBand)a).Index;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal double ConvertRateValue(object a, double b) => ((dravoZo)a).dx2BDAuM6(b);
+		internal double ConvertRateValue(object a, double b) => ((dravoZo)a).RoundToDefault(b);
 
 		/// <summary>
 		/// RemoveAt removes the row from the collection outright, so it is not kept as a deleted
@@ -574,7 +574,7 @@ namespace dalreRex
 
 		internal double ToDouble(object a) => Convert.ToDouble(a);
 
-		internal decimal ToDecimalValue(object a, object b) => (decimal)((dravoZo)a).FieldToFloat(b);
+		internal double ToDecimalValue(object a, object b) => ((dravoZo)a).FieldToFloat(b);
 
 		internal int ParseIntValue(object a, object b) => ((dravoZo)a).FieldToInt(b);
 
@@ -588,7 +588,7 @@ namespace dalreRex
 
 		internal double ParseDoubleText(object a, object b) => ((dravoZo)a).StrToFloat((string)b);
 
-		internal decimal ParseDecimal(object a, object b) => (decimal)((dravoZo)a).StrToFloat((string)b);
+		internal double ParseDecimal(object a, object b) => ((dravoZo)a).StrToFloat((string)b);
 
 		internal decimal ParseDecimal(object a) => decimal.Parse((string)a);
 
@@ -623,6 +623,8 @@ namespace dalreRex
 		internal void LogWarning(object a, object b, object c) => ((dravoZo)a).WriteLog((string)b, (Exception)c);
 
 		internal void LogInfo(object b) => SrvLib.WriteLog((string)b);
+
+		internal static void WriteLog(object e, object g) => ((dravoZo)e).WriteLog((string)g);
 
 		internal void AppendLineToStringBuilder(object a, object b) => ((System.Text.StringBuilder)a).AppendLine((string)b);
 	}

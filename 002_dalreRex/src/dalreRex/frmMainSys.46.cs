@@ -47,9 +47,9 @@ namespace dalreRex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetSerialStopBits(object port, System.IO.Ports.StopBits stopBits) => ((System.IO.Ports.SerialPort)port).StopBits = stopBits;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBranchNotDefinedMessage(object messages) => ((ClsMessageString)messages).msg_subetanimlariyok;
+        internal static string GetBranchNotDefinedMessage(object messages) => ((ClsMessageString)messages).msg_subetanimlariyok;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetUserBranchNotDefinedMessage(object messages) => ((ClsMessageString)messages).msg_kullanicisubetanimlariyok;
+        internal static string GetUserBranchNotDefinedMessage(object messages) => ((ClsMessageString)messages).msg_kullanicisubetanimlariyok;
         /// <summary>
         /// Assigning Checked raises CheckedChanged only when the value actually changes, so its
         /// handlers can run from here.
@@ -96,7 +96,7 @@ namespace dalreRex
             return left <= right;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetCompPeriodWhere(object lib) => ((dravoZo)lib).CompPeriodWhere();
+        internal static string GetCompPeriodWhere(object lib) => ((dravoZo)lib).CompPeriodWhere();
         /// <summary>
         /// Copy duplicates both the schema and the rows, while Clone at the next helper copies only
         /// the schema. Rows imported into a clone keep their values and their row state.
@@ -435,5 +435,432 @@ namespace dalreRex
         internal static void SetPriceVatRatio(object price, int value) => ((dalreRex.PaymentSystems.OdeAl.basketModel.Price)price).vatRatio = value;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetProductPrice(object product, object price) => ((dalreRex.PaymentSystems.OdeAl.basketModel.Product)product).price = (dalreRex.PaymentSystems.OdeAl.basketModel.Price)price;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetNoPaperMessage(object messages) => ((ClsMessageString)messages).msg_yazarkasakagityok;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetConnectionLostReconnectMessage(object messages) => ((ClsMessageString)messages).msg_yazarkasabaglantisiyokyenidenbaglansinmi;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetMessageBackgroundMachineSendingData(object messages) => ((ClsMessageString)messages).msg_arkaplandaanamakinayaverigonderiliyor;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetMessageMainMachineSendingData(object messages) => ((ClsMessageString)messages).msg_anamakinayaverigonderiliyor;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetMessageAreYouSure(object messages) => ((ClsMessageString)messages).msg_eminmisiniz;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetMessageCannotChargeDebt(object messages) => ((ClsMessageString)messages).msg_bucariborclandirilamaz;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetMessageChargingDebt(object messages) => ((ClsMessageString)messages).msg_borclandiriliyor;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetMessageCompleteOperations(object messages) => ((ClsMessageString)messages).msg_islemleritamamlayiniz;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetMessageDailySpendLimit(object messages) => ((ClsMessageString)messages).msg_gunlukharcamalimiti;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetMessageDataTransferSalesEnd(object messages) => ((ClsMessageString)messages).msg_veriaktarimiicinsatissonlandir;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetMessageError(object messages) => ((ClsMessageString)messages).msg_hataolustu;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetMessageErrorOccurred(object messages) => ((ClsMessageString)messages).msg_hataolustu;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetMessageFinancialReportPrinting(object messages) => ((ClsMessageString)messages).msg_maliraporyazdiriliyor;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetMessageInsufficientBalance(object messages) => ((ClsMessageString)messages).msg_yetersizbakiyemevcutbakiyeniz;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetMessageLoadCredit(object messages) => ((ClsMessageString)messages).msg_krediyukleyin;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static string GetMessageOperationsFinished(object messages) => ((ClsMessageString)messages).msg_Islembasarili;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetMessagePersonnelChanged(object messages) => ((ClsMessageString)messages).msg_personeldegisti;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetMessageProgramWillClose(object messages) => ((ClsMessageString)messages).msg_programkapatilacak;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetMessageReceiptCopyPrinting(object messages) => ((ClsMessageString)messages).msg_belgekopyayazdiriliyor;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetMessageReceiptPrintError(object messages) => ((ClsMessageString)messages).msg_yazarkasafisiyazdirmahatasi;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetMessageRiskDebtDeleted(object messages) => ((ClsMessageString)messages).msg_borcriskiasildi;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetMessageSpendableAmount(object messages) => ((ClsMessageString)messages).msg_harcanabilecektutar;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetMessageSpentAmount(object messages) => ((ClsMessageString)messages).msg_harcanantutar;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetOperationCancelledMessage(object messages) => ((ClsMessageString)messages).msg_islemiptaloldu;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetOperationTimeoutMessage(object messages) => ((ClsMessageString)messages).msg_islemzamanasimi;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetPendingFileDeletePrompt(object messages) => ((ClsMessageString)messages).msg_bekleyendosyavarsilinsinmi;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetPrintReceiptPromptMessage(object messages) => ((ClsMessageString)messages).msg_yazarkasafisiyazdirilsinmi;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetPrintingInProgressMessage(object messages) => ((ClsMessageString)messages).msg_yazarkasafisiyazdiriliyor;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetSalePosMismatchMessage(object messages) => ((ClsMessageString)messages).msg_yazarkasasatissysposfarkli;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetSalePosMismatchDetailMessage(object messages) => ((ClsMessageString)messages).msg_yazarkasasatissysposfarkliiptlal;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetSalesCancelQuestion(object messages) => ((ClsMessageString)messages).msg_satisiptaledileceksoru;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetSaveErrorMessage(object messages) => ((ClsMessageString)messages).msg_evrakkayittahata;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static string GetScanProductMessage(object messages) => ((ClsMessageString)messages).msg_urunokutmalisiniz;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static string GetSelectAccountMessage(object messages) => ((ClsMessageString)messages).msg_cariseciniz;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetUnclosedSalesMessage(object messages) => ((ClsMessageString)messages).msg_askidakisatislarikapatmadanvardiyakapanmaz;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetWaitingMessage(object messages) => ((ClsMessageString)messages).msg_yazarkasabekleniyor;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetDiscountSendErrorMessage(object messages) => ((ClsMessageString)messages).msg_indirimgonderirkenhataoldu;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetDocumentAmountMismatchMessage(object messages) => ((ClsMessageString)messages).msg_yazarkasabelgetutarsiziptal;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetCardPaymentInfoMessage(object messages) => ((ClsMessageString)messages).lbl_kredikartlari;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetCreditCardProcessingMessage(object messages) => ((ClsMessageString)messages).msg_kredikartiiadesiyapliyor;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetEmptySalesListMessage(object messages) => ((ClsMessageString)messages).msg_satislistesibosolamaz;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetExplorerFileCreatedMessage(object messages) => ((ClsMessageString)messages).msg_gezgintezgahtardosyasiolustu;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetExplorerFileReadMessage(object messages) => ((ClsMessageString)messages).msg_gezgintezgahtardosyasiokundu;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetFileCreatedMessage(object messages) => ((ClsMessageString)messages).msg_dosyaolusturuldu;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static string GetFisAmountHeader(object messages) => ((ClsMessageString)messages).lvh_fissure;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static string GetFisDescriptionHeader(object messages) => ((ClsMessageString)messages).lvh_fisaciklamasi;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static string GetHeldSaleNotFoundMessage(object messages) => ((ClsMessageString)messages).msg_askiyaalacaksatisbulunamadi;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetHelpProgramPathMessage(object messages) => ((ClsMessageString)messages).msg_yardimprogramdosyayolubelirt;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static string GetInvoiceNotAvailableMessage(object messages) => ((ClsMessageString)messages).msg_sunucubaglantisiyok;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static string GetInvoiceNumberRequiredMessage(object messages) => ((ClsMessageString)messages).msg_faturanogirin;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetLabelChangeCash(object messages) => ((ClsMessageString)messages).lbl_paraustuparaustu;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetLabelOverpaymentAmount(object messages) => ((ClsMessageString)messages).lbl_paraustututar;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetLabelOverpaymentReceived(object messages) => ((ClsMessageString)messages).lbl_paraustualinan;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetLabelFoodCoupons(object messages) => ((ClsMessageString)messages).lbl_yemekcekleri;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetMaxDiscountRateMessage(object messages) => ((ClsMessageString)messages).msg_maksimumiskontoorani;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static bool IsCashRegisterConnected(object cashRegister) => ((YazarKasaDll.YazarKasa)cashRegister).ConnectionIsOpen();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static bool RequestCashRegisterDocument(object cashRegister, object first, object second) => ((YazarKasaDll.YazarKasa)cashRegister).YazarKasaBelgeIste((string)first, (string)second);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object StartCashRegisterDocument(object cashRegister, YazarKasaDll.YazarKasa.BelgeTipi documentType, object info) => ((YazarKasaDll.YazarKasa)cashRegister).YazarKasaBelgeBaslat(documentType, (YazarKasaDll.YazarKasa.BelgeBaslatInfo)info);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static bool CheckCashRegisterPaper(object cashRegister) => ((YazarKasaDll.YazarKasa)cashRegister).YazarKasaKagitKontrol();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object ExecuteCashRegisterSale(object cashRegister, object param) => ((YazarKasaDll.YazarKasa)cashRegister).YazarKasaSatis((YazarKasaDll.YazarKasa.YazarKasaSatisParam)param);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object PrintCashRegisterJsonItems(object cashRegister) => ((YazarKasaDll.YazarKasa)cashRegister).YazarKasaJsonItemYazdir();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetLastCashRegisterDocumentNo(object cashRegister) => ((YazarKasaDll.YazarKasa)cashRegister).YazarKasaSonBelgeNoIste();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object ApplyReceiptDiscount(object cashRegister, decimal amount) => ((YazarKasaDll.YazarKasa)cashRegister).YazarKasaFisSonuIndirimiYap(amount);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object OpenCashDrawer(object cashRegister, bool openDrawer) => ((YazarKasaDll.YazarKasa)cashRegister).YazarKasaCekmeceAc(openDrawer);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object ReceiveCashAdvance(object cashRegister, object taxNumber, int paymentType, double total, object message) => ((YazarKasaDll.YazarKasa)cashRegister).YazarKasaAvansTahsilat((string)taxNumber, paymentType, total, (string)message);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object PrintReceiptCopyByZNo(object cashRegister, int zNo, int receiptNo, int ejNo) => ((YazarKasaDll.YazarKasa)cashRegister).YazarKasaBelgeKopyaYazdirZNoFisNo(zNo, receiptNo, ejNo);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object PrintReceiptCopyByDateTime(object cashRegister, DateTime receiptTime) => ((YazarKasaDll.YazarKasa)cashRegister).YazarKasaBelgeKopyaYazdirTarihSaat(receiptTime.ToString());
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object PrintFinancialReportByDateRange(object cashRegister, object startDate, object endDate) => ((YazarKasaDll.YazarKasa)cashRegister).YazarKasaMaliTarihAralikli((string)startDate, (string)endDate);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void BlockCashRegisterKeys(object cashRegister) => ((YazarKasaDll.YazarKasa)cashRegister).BlockEcrKeys();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void UnblockCashRegisterKeys(object cashRegister) => ((YazarKasaDll.YazarKasa)cashRegister).UnblockEcrKeys();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static bool ShowLorvilioMessageWithOptions(object lib, object message, bool guvenlicikis, bool YKConnectDisable) => ((dravoZo)lib).MsgSor((string)message, guvenlicikis, YKConnectDisable);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static bool ShowTrexMessage(object lib, object text) => ((dravoZo)lib).ShowLorvilioMessage((string)text);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void CloseLoader(object lib, object control) => ((dravoZo)lib).HideMesaj((Control)control);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void ShowStatus(object message) => LoaderManager.UpdateMessage((string)message);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void ShowStatusText(object message) => LoaderManager.UpdateMessage((string)message);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal void ShowLoadingMessage(object message) => SrvLib.ShowMesaj(this, (string)message, System.Drawing.Color.Blue);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void ShowLibraryNotice(object lib, object message) => ((dravoZo)lib).MsgUyar((string)message);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void ShowStatusMessage(object lib, object message) => ((dravoZo)lib).MsgUyar((string)message);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void MessagesrvLib(object lib, object message) => ((dravoZo)lib).MsgUyar((string)message);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void m3WBQ2af3nosMaI1yXsD(object lib, object message) => ((dravoZo)lib).MsgUyar((string)message);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal void ShowMessage(object lib, object message) => ((dravoZo)lib).MsgUyar((string)message);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void ShowInfoMessage(object lib, object message) => ((dravoZo)lib).MsgUyar((string)message);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal DialogResult ShowMessageBox(object text) => MessageBox.Show((string)text);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object InvokeInputBox(object lib, object message, object caption, object defaultValue) => ((dravoZo)lib).InputBox((string)message, (string)caption, (string)defaultValue);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void HandleError(object lib, object exception, bool ShowMessage, object where) => ((dravoZo)lib).ExceptionLog((Exception)exception, ShowMessage, (string)where);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void HandleException(object lib, object exception, bool ShowMessage, object where) => ((dravoZo)lib).ExceptionLog((Exception)exception, ShowMessage, (string)where);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void ReportError(object lib, object message, object exception) => ((dravoZo)lib).WriteLog((string)message, (Exception)exception);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal void WriteErrorLog(object lib, object message, object exception) => ((dravoZo)lib).WriteLog((string)message, (Exception)exception);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal void WriteErrorLog(object lib, object message) => ((dravoZo)lib).WriteLog((string)message);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal void LogException(object lib, object message, object exception) => ((dravoZo)lib).WriteLog((string)message, (Exception)exception);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void RefreshSrvLib(object lib) => ((dravoZo)lib).SetCePeriodID();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void LoadCompanyPeriod(object lib) => ((dravoZo)lib).SetCePeriodID();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void SyncPeriod(object lib) => ((dravoZo)lib).SetCePeriodID();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetCompanyIdText(object lib) => ((dravoZo)lib).Companyid.ToString();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetDatabaseName(object lib) => ((dravoZo)lib).DatabaseName;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetStoreCode(object lib) => ((dravoZo)lib).SubeNo;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static DateTime GetLastRefreshDate(object lib, object tableName) => ((dravoZo)lib).CeGetLastRefreshDate((string)tableName);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void DeleteAccountFile(object lib) => ((dravoZo)lib).CariDosyaSil();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void ApplyGridDesign(object lib, object grid, object gridLib) => ((dravoZo)lib).gridDesigner((DataGridView)grid, (dravoZo)gridLib);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void SaveGridViewSettings(object lib, object grid) => ((dravoZo)lib).WriteGridViewSetting((DataGridView)grid);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void FillComboBox(object lib, object comboBox, object first, object second, object third) => ((dravoZo)lib).ComboDoldur_((ComboBox)comboBox, (string)first, (string)second, (string)third);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void ApplyFormSettings(object lib, object form) => ((dravoZo)lib).ScaleControl((Control)form);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal object FindControlByName2(object lib, object parent, object name) => ((dravoZo)lib).FindControlByName((Control)parent, (string)name);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal object QueryTable(object lib, object query) => ((dravoZo)lib).GetDataTable_((string)query);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal object ExecuteQueryTable(object lib, object query) => ((dravoZo)lib).GetDataTable_((string)query);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetDataTable2(object lib, object query) => ((dravoZo)lib).GetDataTable_((string)query);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GNtougaKuN3FybUP5QSC(object lib, object query) => ((dravoZo)lib).GetDataTable_((string)query);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetServerTable(object lib, object query) => ((dravoZo)lib).GetDataTable_((string)query);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetCeTable(object lib, object query) => ((dravoZo)lib).CeGetDataTable((string)query);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object ExecuteSql(object lib, object command) => ((dravoZo)lib).CeRunCommand((string)command, null);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object ExecuteServerCommand(object lib, object command, object parameters) => ((dravoZo)lib).RunCommand_((string)command, (ArrayList)parameters);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object ExecuteProcedure(object lib, object command, object parameters) => ((dravoZo)lib).RunCommand_((string)command, (ArrayList)parameters);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static bool vcxi9OaKRWahpuos0Mxl(object lib, object table) => ((dravoZo)lib).KayitVarmi((DataTable)table);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static int FindStockId(object lib, object code) => ((dravoZo)lib).StrToInt((string)code);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static int ConvertToInt(object lib, object value) => ((dravoZo)lib).FieldToInt(value);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static int ToIntValue(object lib, object value) => ((dravoZo)lib).FieldToInt(value);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static int ToInt(object lib, object value) => ((dravoZo)lib).FieldToInt(value);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static int ToIntegerValue(object lib, object value) => ((dravoZo)lib).FieldToInt(value);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static int ConvInt(object lib, object value) => ((dravoZo)lib).FieldToInt(value);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static int ParseCostType(object lib, object value) => ((dravoZo)lib).FieldToInt(value);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static int GetIntValue(object lib, object text) => ((dravoZo)lib).StrToInt((string)text);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static int ParseIntText(object lib, object text) => ((dravoZo)lib).StrToInt((string)text);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static int ParseValue(object lib, object text) => ((dravoZo)lib).StrToInt((string)text);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double ConvertSettingToDouble(object lib, object text) => ((dravoZo)lib).StrToFloat((string)text);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double TranslateDisplayText(object lib, object text) => ((dravoZo)lib).StrToFloat((string)text);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double Kqe66Naf4jtxx8kl2HRI(object lib, object text) => ((dravoZo)lib).StrToFloat((string)text);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double ConvertToNumber(object lib, object value) => ((dravoZo)lib).FieldToFloat(value);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double GetDoubleValue(object lib, object value) => ((dravoZo)lib).FieldToFloat(value);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double ParseAmount(object lib, object value) => ((dravoZo)lib).FieldToFloat(value);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double ngNvw4afOgrm6eAARNL5(object lib, object value) => ((dravoZo)lib).FieldToFloat(value);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static bool CompareSetting(object value, object expected) => (string)value == (string)expected;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static bool p1FmfBafqunl2Rqul74m(object value, object other) => (string)value != (string)other;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static decimal AbsoluteDecimal(decimal value) => Math.Abs(value);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static bool DecimalEquals(decimal left, decimal right) => left == right;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static bool DecimalLessThan(decimal left, decimal right) => left < right;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void AppendToStringBuilder(object builder, object text) => ((System.Text.StringBuilder)builder).Append((string)text);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object SerializeBankResponse(object response) => JsonConvert.SerializeObject(response);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void RejectTableChanges(object table) => ((DataTable)table).RejectChanges();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void ProcessPendingEvents() => Application.DoEvents();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void WriteSerialBytes(object port, object buffer, int offset, int count) => ((SerialPort)port).Write((byte[])buffer, offset, count);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static int SortPersonnel(object form) => ((frmPersonelSecimi)form).PersonelSirala();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void SetListData(object form, object info, object table) => ((frmSpecSecim)form).SetListe((string)info, (DataTable)table);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void SortPendingItems(object form) => ((frmSpecSecim)form).bekleyeneSirala();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void InvokeTableSort(object form) => ((frmBekleyenMasaSec)form).MasaSirala();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void PreparePriceData(object form, bool loadPriceTypes) => ((frmFiyat)form).VeriHazirla(loadPriceTypes);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void CalculateRefundTotal(object form) => ((frmIadeFisi)form).CalcToplam();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void FindAccount(object form, object phone) => ((frmCaller)form).CariBul((string)phone);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static bool IsBlankValue(object control) => App.Labels.LabelHelper.DetachBadge(control);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static bool MatchesColorPair(object control, object text, Color backColor, Color textColor) => App.Labels.LabelHelper.AttachBadge(control, text, backColor, textColor);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void GetKullaniciPermission(object lib, object control) => ((dravoZo)lib).Update9AndBackSpaceKey((Control)control);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void AlisiptalInfoRefresh(object lib) => ((dravoZo)lib).refreshSendStokCounter();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetActivityTable(object lib) => ((dravoZo)lib).GetCariEkAlanlari();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void FetchServerRecord(object lib, object tableName, object keyFields, object extraFields, bool clearFirst, object condition, object parameters) => ((dravoZo)lib).DbQuery1((string)tableName, (string[])keyFields, (string[])extraFields, clearFirst, (string)condition, (ArrayList)parameters);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetLicenceKey(object lib) => ((dravoZo)lib).GetLicenceKey();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void PrepareDataTransfer(object lib) => ((dravoZo)lib).CheckOnline();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void CloseDatabase(object lib) => ((dravoZo)lib).DisConnectdb();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void CheckServerConnection(object lib) => ((dravoZo)lib).CheckOnline();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static bool IsTableEmpty(object lib, object table) => ((dravoZo)lib).TableIsNull((DataTable)table);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static bool IsDatabaseOnline(object lib) => ((dravoZo)lib).Online;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static bool IsInvoiceAvailable(object lib) => ((dravoZo)lib).ServerBaglantisiVar();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static bool IsProductLookupAllowed(object lib) => ((dravoZo)lib).Connectdb();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static bool CheckSetting(object lib, object tableName) => ((dravoZo)lib).CeTabloVarmi((string)tableName);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object LoadTable(object lib, object query) => ((dravoZo)lib).GetDataTable_((string)query);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object RunFnk(object lib, object query) => ((dravoZo)lib).GetDataTable_((string)query);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void ShutdownDravoZo(object lib) => ((dravoZo)lib).EnableCTRLALTDEL();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void CommitLorvilioTransaction(object lib) => ((dravoZo)lib).CommitTransaction();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal int ParseRateValue(object lib, object value) => ((dravoZo)lib).FieldToInt(value);
+
+        /// <summary>
+        /// Symbols typed in the entry box. CARPI is the quantity sign, so "3X1234" sells three of
+        /// item 1234.
+        /// </summary>
+        private static class SimgeC
+        {
+            internal const string CARPI = "X";
+        }
+
+        private static class Funcs
+        {
+            internal static string _getExc(Exception ex) => ex.Message;
+        }
+
+        private static class KoddanDondur
+        {
+            internal static string HataMesaji(Exception ex) => ex.Message;
+        }
+
+        private static class LOGGING
+        {
+            internal static void PrintStackTrace(object lib, object message, object exception) => ((dravoZo)lib).WriteLog((string)message, (Exception)exception);
+        }
+
+        private static class ControlExtensions
+        {
+            /// <summary>
+            /// Runs the action on the thread that owns the control.
+            /// </summary>
+            internal static void SafeInvoke(Control control, Action action)
+            {
+                if (control.InvokeRequired)
+                    control.Invoke(action);
+                else
+                    action();
+            }
+        }
+
+        private void AddStockToSale(object sender, EventArgs e)
+        {
+            SatirEkle(false);
+            SatirSonuIslemleri();
+        }
+
+        private void RefreshSaleGrid()
+        {
+            ToplamlariHesapla();
+        }
+
+        private void RefreshSaleView()
+        {
+            RefreshControl(dgSatis);
+        }
+
+        private void SaveLastResult()
+        {
+            ToplamlariHesapla();
+        }
+
+        private void ArrangeButtons()
+        {
+            tableLayoutPanel1.PerformLayout();
+            functionPanel.PerformLayout();
+        }
+
+        private static void HideEmptyButtons(object panel)
+        {
+            foreach (Control control in ((Control)panel).Controls)
+                if (control is ButtonBase || control is OptimizedIconButton)
+                    if (string.IsNullOrEmpty(control.Text))
+                        control.Visible = false;
+        }
+
+        private void LoadDataSetForMenu()
+        {
+            dtMenuEkle = (DataTable)GetDataTable(SrvLib, "select * from fismenuayar where active=1 and prGrupId=0 and Layer5=0 order by SiraNo, MenuAdi ");
+            ClearRows(GetRows(dtMenuEkle));
+        }
+
+        /// <summary>
+        /// No file holds the work this step did once the settings were read, so it does nothing.
+        /// </summary>
+        private void EnvFuncSet()
+        {
+        }
+
+        /// <summary>
+        /// No file holds the work this load step did, so it does nothing.
+        /// </summary>
+        private void GetAskiyaAlinanVeKullanilanPuan()
+        {
+        }
     }
 }

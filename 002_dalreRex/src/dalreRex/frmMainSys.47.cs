@@ -757,11 +757,176 @@ namespace dalreRex
             ((PavoSendInvoiceModel.AddedSaleItem)target).ItemQuantity = value;
         }
 
-        internal static void SetSendInvoiceItemName(
+        internal static void SetSaleItemName(
           object target,
           object value)
         {
             ((PavoSendInvoiceModel.AddedSaleItem)target).Name = (string)value;
+        }
+
+        internal static void SetSaleItemGrossPrice(object target, double value)
+        {
+            ((PavoSendInvoiceModel.AddedSaleItem)target).GrossPriceAmount = value;
+        }
+
+        internal static void SetSaleItemTotalPrice(object target, double value)
+        {
+            ((PavoSendInvoiceModel.AddedSaleItem)target).TotalPriceAmount = value;
+        }
+
+        internal static void SetSaleItemUnitPrice(object target, double value)
+        {
+            ((PavoSendInvoiceModel.AddedSaleItem)target).UnitPriceAmount = value;
+        }
+
+        internal static void SetSaleItemReservedText(object target, object value)
+        {
+            ((PavoSendInvoiceModel.AddedSaleItem)target).ReservedText = (string)value;
+        }
+
+        internal static void SetSaleItemUnitCode(object target, object value)
+        {
+            ((PavoSendInvoiceModel.AddedSaleItem)target).UnitCode = (string)value;
+        }
+
+        internal static void SetSaleItemIsGeneric(object target, bool value)
+        {
+            ((PavoSendInvoiceModel.AddedSaleItem)target).IsGeneric = value;
+        }
+
+        internal static void SetSaleItemTaxGroupCode(object target, object value)
+        {
+            ((PavoSendInvoiceModel.AddedSaleItem)target).TaxGroupCode = (string)value;
+        }
+
+        internal static void SetSaleItemBarcode(object target, object value)
+        {
+            ((PavoSendInvoiceModel.AddedSaleItem)target).Barcode = (string)value;
+        }
+
+        internal static void SetSaleItemStockReference(object target, object value)
+        {
+            ((PavoSendInvoiceModel.AddedSaleItem)target).StockReference = (string)value;
+        }
+
+        internal static void SetSaleItemPriceEffect(object target, object value)
+        {
+            ((PavoSendInvoiceModel.AddedSaleItem)target).PriceEffect = (PavoSendInvoiceModel.PriceEffect)value;
+        }
+
+        internal static void SetReceiptImageEnabled(object target, bool value)
+        {
+            ((PavoSendInvoiceModel.ReceiptInformation)target).ReceiptImageEnabled = value;
+        }
+
+        internal static void SetReceiptWidth(object target, object value)
+        {
+            ((PavoSendInvoiceModel.ReceiptInformation)target).ReceiptWidth = (string)value;
+        }
+
+        internal static void SetPrintCustomerReceipt(object target, bool value)
+        {
+            ((PavoSendInvoiceModel.ReceiptInformation)target).PrintCustomerReceipt = value;
+        }
+
+        internal static void SetPrintCustomerReceiptCopy(object target, bool value)
+        {
+            ((PavoSendInvoiceModel.ReceiptInformation)target).PrintCustomerReceiptCopy = value;
+        }
+
+        internal static void SetPrintMerchantReceipt(object target, bool value)
+        {
+            ((PavoSendInvoiceModel.ReceiptInformation)target).PrintMerchantReceipt = value;
+        }
+
+        internal static void SetEnableExchangeRateField(object target, bool value)
+        {
+            ((PavoSendInvoiceModel.ReceiptInformation)target).EnableExchangeRateField = value;
+        }
+
+        internal static void SetSaleReceiptInformation(object target, object value)
+        {
+            ((PavoSendInvoiceModel.Sale)target).ReceiptInformation = (PavoSendInvoiceModel.ReceiptInformation)value;
+        }
+
+        internal static void SetPaymentMediator(object target, int value)
+        {
+            ((PavoSendInvoiceModel.PaymentInformation)target).Mediator = value;
+        }
+
+        internal static void SetPaymentGivenAmount(object target, double value)
+        {
+            ((PavoSendInvoiceModel.PaymentInformation)target).GivenAmount = value;
+        }
+
+        internal static void SetPaymentAmount(object target, double value)
+        {
+            ((PavoSendInvoiceModel.PaymentInformation)target).Amount = value;
+        }
+
+        internal static bool GetInvoiceResponseHasError(object source)
+        {
+            return ((dalreRex.PaymentSystems.Pavo.PavoSendInvoiceResponse.InvoiceResponse)source).HasError;
+        }
+
+        internal static object GetInvoiceResponseErrorCode(object source)
+        {
+            return ((dalreRex.PaymentSystems.Pavo.PavoSendInvoiceResponse.InvoiceResponse)source).ErrorCode;
+        }
+
+        internal static object GetInvoiceResponseMessage(object source)
+        {
+            return ((dalreRex.PaymentSystems.Pavo.PavoSendInvoiceResponse.InvoiceResponse)source).Message;
+        }
+
+        internal static object GetInvoiceResponseTransactionHandle(object source)
+        {
+            return ((dalreRex.PaymentSystems.Pavo.PavoSendInvoiceResponse.InvoiceResponse)source).TransactionHandle;
+        }
+
+        internal static int GetTransactionHandleSequence(object source)
+        {
+            return ((dalreRex.PaymentSystems.Pavo.PavoSendInvoiceResponse.TransactionHandle)source).TransactionSequence;
+        }
+
+        internal static object GetInvoiceResponseData(object source)
+        {
+            return ((dalreRex.PaymentSystems.Pavo.PavoSendInvoiceResponse.InvoiceResponse)source).Data;
+        }
+
+        internal static int GetResponseDataStatusId(object source)
+        {
+            return ((dalreRex.PaymentSystems.Pavo.PavoSendInvoiceResponse.Data)source).StatusId;
+        }
+
+        internal static object GetResponseDataSaleNumber(object source)
+        {
+            return ((dalreRex.PaymentSystems.Pavo.PavoSendInvoiceResponse.Data)source).SaleNumber;
+        }
+
+        internal static object GetResponseDataSaleInquiryLink(object source)
+        {
+            return ((dalreRex.PaymentSystems.Pavo.PavoSendInvoiceResponse.Data)source).SaleInquieryLink;
+        }
+
+        internal static object GetFinancialDocumentInvoiceNo2(object source)
+        {
+            return ((dalreRex.PaymentSystems.Pavo.PavoSendInvoiceResponse.FinancialDocument)source).InvoiceNo;
+        }
+
+        internal static object GetFinancialDocumentNo(object source)
+        {
+            return ((dalreRex.PaymentSystems.Pavo.PavoSendInvoiceResponse.FinancialDocument)source).DocumentNo;
+        }
+
+        internal static object GetFinancialDocumentType(object source)
+        {
+            return ((dalreRex.PaymentSystems.Pavo.PavoSendInvoiceResponse.FinancialDocument)source).Type;
+        }
+
+        internal static object GetResponseTypeName(object source)
+        {
+            return ((dalreRex.PaymentSystems.Pavo.PavoSendInvoiceResponse.Type)source).Name;
         }
     }
 }

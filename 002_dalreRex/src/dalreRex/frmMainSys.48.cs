@@ -207,12 +207,12 @@ namespace dalreRex
             return ((dravoZo)lib).AddEmployeeLogAcikmi();
         }
 
-        internal static object GetShiftCloseLabel(object messages)
+        internal static string GetShiftCloseLabel(object messages)
         {
             return ((ClsMessageString)messages).lbl_vardiyakapat;
         }
 
-        internal static object GetShiftOpenLabel(object messages)
+        internal static string GetShiftOpenLabel(object messages)
         {
             return ((ClsMessageString)messages).lbl_vardiyaac;
         }
@@ -318,7 +318,7 @@ namespace dalreRex
             Application.Restart();
         }
 
-        internal static object GetAdminModeLabel(object messages)
+        internal static string GetAdminModeLabel(object messages)
         {
             return ((ClsMessageString)messages).lbl_adminmodagec;
         }
@@ -509,12 +509,12 @@ namespace dalreRex
             ((PrintForm)printForm).btnYazdir_Click(sender, (EventArgs)e);
         }
 
-        internal static object GetProductSalesMessage(object messages)
+        internal static string GetProductSalesMessage(object messages)
         {
             return ((ClsMessageString)messages).msg_urunsatisiyapiniz;
         }
 
-        internal static object GetCashPaymentErrorMessage(object messages)
+        internal static string GetCashPaymentErrorMessage(object messages)
         {
             return ((ClsMessageString)messages).msg_nakitiadesisor;
         }

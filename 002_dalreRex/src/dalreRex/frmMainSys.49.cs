@@ -682,5 +682,329 @@ namespace dalreRex
 
 			public IadeItems item;
 		}
+
+		internal void SetIconButtonBorderRadius(object button, int value)
+		{
+			((OptimizedIconButton)button).BorderRadius = value;
+		}
+
+		internal void SetIconButtonIconChar(object button, FontAwesome.Sharp.IconChar value)
+		{
+			((OptimizedIconButton)button).IconChar = value;
+		}
+
+		internal void SetIconButtonIconSize(object button, int value)
+		{
+			((OptimizedIconButton)button).IconSize = value;
+		}
+
+		internal void SetIconButtonIconPosition(object button, OptimizedIconButton.IconPositionEnum value)
+		{
+			((OptimizedIconButton)button).IconPosition = value;
+		}
+
+		internal void SetIconButtonIconColor(object button, Color value)
+		{
+			((OptimizedIconButton)button).IconColor = value;
+		}
+
+		internal void SetIconButtonStyle(object button, OptimizedIconButton.ButtonStyle value)
+		{
+			((OptimizedIconButton)button).Style = value;
+		}
+
+		internal void SetIconButtonBackgroundColor(object button, Color value)
+		{
+			((OptimizedIconButton)button).BackgroundColor = value;
+		}
+
+		internal static Color GetButtonBackgroundColor(object button)
+		{
+			return ((OptimizedIconButton)button).BackgroundColor;
+		}
+
+		internal static void SetCardScale(object card, float factor)
+		{
+			((Control)card).Scale(new SizeF(factor, factor));
+		}
+
+		internal static void SetCardBorderColor(object card, Color value)
+		{
+			((ProductCard)card).BorderColor = value;
+		}
+
+		internal static void SetCardBorderRadius(object card, int value)
+		{
+			((ProductCard)card).BorderRadius = value;
+		}
+
+		internal static void SetCardBorderWidth(object card, int value)
+		{
+			((ProductCard)card).BorderWidth = value;
+		}
+
+		internal static void SetCardProductImage(object card, object image)
+		{
+			((ProductCard)card).ProductImage = (Image)image;
+		}
+
+		internal static void SetCardStyle(object card, CardStyle value)
+		{
+			((ProductCard)card).Style = value;
+		}
+
+		internal static void SetCardColor(object card, Color value)
+		{
+			((ProductCard)card).CardColor = value;
+		}
+
+		internal static void SetCardPriceBgColor(object card, Color value)
+		{
+			((ProductCard)card).PriceBgColor = value;
+		}
+
+		internal static void SetCardPriceCurrency(object card, object value)
+		{
+			((ProductCard)card).PriceCurrency = (string)value;
+		}
+
+		internal static void AddCardProductClicked(object card, object handler)
+		{
+			((ProductCard)card).ProductClicked += (EventHandler)handler;
+		}
+
+		internal static Color MakeColorFromRgb(int red, int green, int blue)
+		{
+			return Color.FromArgb(red, green, blue);
+		}
+
+		internal static Color GetControlBackColor(object control)
+		{
+			return ((Control)control).BackColor;
+		}
+
+		internal static object GetControlAccessibleName(object control)
+		{
+			return ((Control)control).AccessibleName;
+		}
+
+		internal static object GetCardImage(object card)
+		{
+			return ((LollipopSmallCard)card).Image;
+		}
+
+		internal static object GetFontFamilyByName(object name)
+		{
+			return new FontFamily((string)name);
+		}
+
+		/// <summary>
+		/// Each control keeps its own size and style; only the family changes.
+		/// </summary>
+		internal static void ApplyFontFamilyToControls(object controls, object fontFamily)
+		{
+			foreach (Control control in (Control.ControlCollection)controls)
+				control.Font = new Font((FontFamily)fontFamily, control.Font.Size, control.Font.Style);
+		}
+
+		internal static object GetPaintGraphics(object args)
+		{
+			return ((PaintEventArgs)args).Graphics;
+		}
+
+		internal static void SetGraphicsSmoothingMode(object graphics, System.Drawing.Drawing2D.SmoothingMode mode)
+		{
+			((Graphics)graphics).SmoothingMode = mode;
+		}
+
+		internal static void RotateGraphics(object graphics, float angle)
+		{
+			((Graphics)graphics).RotateTransform(angle);
+		}
+
+		internal static void TranslateGraphics(object graphics, float dx, float dy)
+		{
+			((Graphics)graphics).TranslateTransform(dx, dy);
+		}
+
+		internal static void FillGraphicsRectangle(object graphics, object brush, RectangleF rectangle)
+		{
+			((Graphics)graphics).FillRectangle((Brush)brush, rectangle);
+		}
+
+		internal static void FillGraphicsPath(object graphics, object brush, object path)
+		{
+			((Graphics)graphics).FillPath((Brush)brush, (System.Drawing.Drawing2D.GraphicsPath)path);
+		}
+
+		internal static void DrawGraphicsPath(object graphics, object pen, object path)
+		{
+			((Graphics)graphics).DrawPath((Pen)pen, (System.Drawing.Drawing2D.GraphicsPath)path);
+		}
+
+		internal static void AddPathString(object path, object text, FontFamily family, int style, float emSize, Point origin, object format)
+		{
+			((System.Drawing.Drawing2D.GraphicsPath)path).AddString((string)text, family, style, emSize, origin, (StringFormat)format);
+		}
+
+		internal static object GetGenericTypographicFormat()
+		{
+			return StringFormat.GenericTypographic;
+		}
+
+		internal static object GetOrangeRedBrush()
+		{
+			return Brushes.OrangeRed;
+		}
+
+		internal static object GetWhiteSmokeBrush()
+		{
+			return Brushes.WhiteSmoke;
+		}
+
+		internal static Color GetChocolateColor()
+		{
+			return Color.Chocolate;
+		}
+
+		internal static Color GetActivityColor()
+		{
+			return Color.Purple;
+		}
+
+		internal static Color GetIdleColor()
+		{
+			return Color.GreenYellow;
+		}
+
+		internal static Color GetStatusColor()
+		{
+			return Color.Red;
+		}
+
+		internal static Color GetDialogColor(object dialog)
+		{
+			return ((ColorDialog)dialog).Color;
+		}
+
+		internal static DialogResult ShowCommonDialog(object dialog)
+		{
+			return ((CommonDialog)dialog).ShowDialog();
+		}
+
+		internal static int GetSplitterDistance(object splitter)
+		{
+			return ((SplitContainer)splitter).SplitterDistance;
+		}
+
+		internal static void RedrawControl(object control)
+		{
+			((Control)control).Invalidate();
+		}
+
+		internal static void RefreshControl2(object control)
+		{
+			((Control)control).Refresh();
+		}
+
+		internal static void ClearListView(object listView)
+		{
+			((ListView)listView).Clear();
+		}
+
+		internal static object GetListViewColumns(object listView)
+		{
+			return ((ListView)listView).Columns;
+		}
+
+		internal static void AddColumnHeader(object columns, object text, int width)
+		{
+			((ListView.ColumnHeaderCollection)columns).Add((string)text, width);
+		}
+
+		internal static object GetListViewItems(object listView)
+		{
+			return ((ListView)listView).Items;
+		}
+
+		internal static void AddListViewItem(object items, object item)
+		{
+			((ListView.ListViewItemCollection)items).Add((ListViewItem)item);
+		}
+
+		internal static object GetListViewSubItems(object item)
+		{
+			return ((ListViewItem)item).SubItems;
+		}
+
+		internal static void AddListViewSubItem(object subItems, object text)
+		{
+			((ListViewItem.ListViewSubItemCollection)subItems).Add((string)text);
+		}
+
+		internal static object GetSelectedListViewItems(object listView)
+		{
+			return ((ListView)listView).SelectedItems;
+		}
+
+		internal static object GetSelectedItemAt(object items, int index)
+		{
+			return ((ListView.SelectedListViewItemCollection)items)[index];
+		}
+
+		internal static object GetListViewItemText(object item)
+		{
+			return ((ListViewItem)item).Text;
+		}
+
+		internal static object GetFilteredFiles(object lib, object path, object pattern, System.IO.SearchOption option)
+		{
+			return System.IO.Directory.GetFiles((string)path, (string)pattern, option);
+		}
+
+		internal static object GetFileSystemName(object info)
+		{
+			return ((System.IO.FileSystemInfo)info).Name;
+		}
+
+		internal static DateTime GetFileTime(object info)
+		{
+			return ((System.IO.FileSystemInfo)info).LastWriteTime;
+		}
+
+		internal static object GetExecutablePath()
+		{
+			return Application.ExecutablePath;
+		}
+
+		internal static void LaunchProcess(object fileName)
+		{
+			System.Diagnostics.Process.Start((string)fileName);
+		}
+
+		internal static object GetProcessStartInfo(object process)
+		{
+			return ((System.Diagnostics.Process)process).StartInfo;
+		}
+
+		internal static void SetProcessFileName(object startInfo, object fileName)
+		{
+			((System.Diagnostics.ProcessStartInfo)startInfo).FileName = (string)fileName;
+		}
+
+		internal static bool StartProcess(object process)
+		{
+			return ((System.Diagnostics.Process)process).Start();
+		}
+
+		internal static object GetCommunicationManager()
+		{
+			return D10IntegrationLib.Communication.CommunicationManager.Instance;
+		}
+
+		internal static void CloseCommunicationManager(object manager)
+		{
+			((D10IntegrationLib.Communication.CommunicationManager)manager).Close();
+		}
 	}
 }

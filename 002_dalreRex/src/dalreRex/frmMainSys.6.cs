@@ -11,7 +11,6 @@ using Ionic.Zip;
 using System.Management;
 using System.Net.Http;
 using System.Linq;
-using Lorvilio;
 using System.Data.SQLite;
 using PopCalc.Library;
 using Newtonsoft.Json;
@@ -165,10 +164,10 @@ namespace dalreRex
 
                 }
 
-                // The discount table is cleared before UpdateTotals, so the totals do not carry
+                // The discount table is cleared before ToplamlariHesapla, so the totals do not carry
                 // discounts from the previous receipt.
                 ClearRows(GetRows(DiscountTable));
-                UpdateTotals();
+                ToplamlariHesapla();
 
                 FocusControl(edtBarkod);
 

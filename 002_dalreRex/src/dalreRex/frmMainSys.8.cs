@@ -6,7 +6,6 @@ using System.Data;
 using System.Drawing;
 using FastReport;
 using Microsoft.VisualBasic;
-using PopCalc.Library.Types;
 using Newtonsoft.Json;
 using System.Net.Http;
 using D10IntegrationLib;

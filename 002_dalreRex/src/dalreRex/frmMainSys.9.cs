@@ -467,11 +467,11 @@ public partial class frmMainSys : Form
             this.SetRowValue(this.currentDetailRow, GetResourceString(24796), (object) num1);
             // The stock image is stored only when the table has that column. Image conversion
             // errors are ignored, so the line is still added.
-            if (this.GetColumnIndex(this.GetColumns(this.GetRowTable((object) this.currentDetailRow)), GetResourceString(185772)) > -1 && this.GetStockImage(this.ParseIntValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(2730)))) != null)
+            if (this.GetColumnIndex(this.GetColumns(this.GetRowTable((object) this.currentDetailRow)), GetResourceString(185772)) > -1 && this.LoadProductImage(this.ParseIntValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(2730)))) != null)
             {
                 try
                 {
-                    this.SetRowValue(this.currentDetailRow, GetResourceString(185772), (object) this.imageToByteArray(this.GetStockImage(this.ParseIntValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(2730))))));
+                    this.SetRowValue(this.currentDetailRow, GetResourceString(185772), (object) this.imageToByteArray(this.LoadProductImage(this.ParseIntValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(2730))))));
                 }
                 catch
                 {

@@ -362,5 +362,27 @@ namespace dalreRex
       // stays null.
       return value == null ? null : value.Replace("'", "''");
     }
+
+    /// <summary>
+    /// The discount the promotions gave on the open receipt: the marked lines' own rate, the
+    /// header amount and the header rate. The header rate applies to the gross total left after
+    /// the line rates and the receipt discount, in the order SrvLib.BaslikHesapla uses.
+    /// </summary>
+    public double PromosyonTutariHesapla()
+    {
+      double lineDiscounts = 0d;
+      double promotionLines = 0d;
+      for (int i = 0; i < GetCollectionCount2(GetRows(dtFisDetay)); i++)
+      {
+        object row = GetRowAt2(GetRows(dtFisDetay), i);
+        double lineDiscount = SrvLib.FieldToFloat(GetRowValue(row, GetResourceString(5296))) * SrvLib.FieldToFloat(GetRowValue(row, GetResourceString(7194))) / 100d;
+        lineDiscounts += lineDiscount;
+        if (AreStringsEqual(GetRowValue(row, GetResourceString(204112)).ToString(), GetResourceString(2660)))
+          promotionLines += lineDiscount;
+      }
+      double remaining = SrvLib.FieldToFloat(GetRowValue(drBaslik, GetResourceString(7336))) - lineDiscounts - SrvLib.FieldToFloat(GetRowValue(drBaslik, GetResourceString(7360)));
+      double headerRate = remaining * SrvLib.FieldToFloat(GetRowValue(drBaslik, GetResourceString(7194))) / 100d;
+      return promotionLines + headerRate + SrvLib.FieldToFloat(GetRowValue(drBaslik, GetResourceString(7392)));
+    }
   }
 }

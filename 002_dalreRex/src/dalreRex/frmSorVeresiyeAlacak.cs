@@ -25,7 +25,6 @@ namespace dalreRex
 		{
 			IslemTip = 0;
 			components = null;
-			PrepareForm(this);
 			InitializeComponent();
 		}
 		private void btnVeresiyeYaz_Click(object sender, EventArgs e)

@@ -408,6 +408,28 @@ public partial class frmTeraziOlcum : Form
 		edtAgirlik.Text = edtAgirlik.Text + ((Button)sender).Tag.ToString();
 	}
 
+	/// <summary>
+	/// Polls the scale port while the form is open; a reading waiting in the buffer is handled as
+	/// DataReceived handles one. ReadExisting does not block the UI thread.
+	/// </summary>
+	private void tmrverial_Tick(object sender, EventArgs e)
+	{
+		lock (isSerialRead)
+		{
+			try
+			{
+				if (spTerazi.IsOpen && spTerazi.BytesToRead > 0)
+				{
+					TeraziVerisiIsle(spTerazi.ReadExisting());
+				}
+			}
+			catch (Exception)
+			{
+				edtAgirlik.Focus();
+			}
+		}
+	}
+
 	private void edtdara_TextChanged(object sender, EventArgs e)
 	{
 		DaraKgM = SrvLib.StrToFloatWithDesSep(edtdara.Text);
@@ -706,7 +728,7 @@ public partial class frmTeraziOlcum : Form
 		lblDara.TextAlign = ContentAlignment.TopCenter;
 		tmrverial.Enabled = true;
 		tmrverial.Interval = 500;
-		tmrverial.Tick += zKjaWnlU7R;
+		tmrverial.Tick += tmrverial_Tick;
 		spTerazi.DataBits = 7;
 		spTerazi.Parity = Parity.Odd;
 		spTerazi.PortName = LookupString(273022);

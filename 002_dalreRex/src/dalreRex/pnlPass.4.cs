@@ -209,7 +209,7 @@ namespace dalreRex
             return Color.Blue;
         }
 
-        internal static void SetGradientBorderColor(object a, Color b) => ((PrireRio.trxGradientObject)a).BorderColor = b;
+        internal static void SetGradientBorderColor(object a, Color b) => ((PrireRio.dravafenGradientObject)a).BorderColor = b;
 
         internal static void BringControlToFront(object a) => ((Control)a).BringToFront();
 
@@ -445,6 +445,8 @@ namespace dalreRex
         }
 
         internal static VLicenseManager.LicenseStatus GetLicenseStatus(object a) => ((VLicenseManager.LicenseResult)a).Status;
+
+        internal static int GetRemainingToleranceDays(object a) => ((VLicenseManager.LicenseResult)a).RemainingToleranceDays;
 
         /// <summary>
         /// The text must contain only placeholders at index 0, such as {0}. Higher indexes throw

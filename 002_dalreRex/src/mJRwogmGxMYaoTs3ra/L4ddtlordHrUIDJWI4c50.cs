@@ -353,10 +353,5 @@ namespace mJRwogmGxMYaoTs3ra
 
             return OnlineConnectionAvailable;
         }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void DoNothing()
-        {
-        }
     }
 }

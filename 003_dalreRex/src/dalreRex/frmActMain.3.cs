@@ -65,9 +65,9 @@ namespace dalreRex
         protected override void Dispose(Boolean disposing)
         {
             if (disposing)
-                if (G1gRIOb3ih != null)
+                if (components != null)
                 {
-                    G1gRIOb3ih.Dispose();
+                    components.Dispose();
                 }
 
             base.Dispose(disposing);

@@ -27,9 +27,6 @@ namespace dalreRex
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeRuntime()
 		{
-			// Runs module-wide setup once, before any helper that reads from the string table is
-			// used.
-			RuntimeInitializer.Module.Initialize();
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool ReturnTrue()
@@ -364,7 +361,7 @@ namespace dalreRex
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void DisposeForm(object e, bool g)
 		{
-			((System.Windows.Forms.Form)e).Dispose(g);
+			((frmActMain)e).Dispose(g);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static System.Type GetTypeFromHandle(System.RuntimeTypeHandle e)
@@ -654,6 +651,151 @@ namespace dalreRex
 		internal static object DecodeString(int e)
 		{
 			return string.Empty;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void ApplyDefaultReceiptType(object mainForm, int VRID)
+		{
+			((frmMainSys)mainForm).SetDefaultReceiptTypeId(VRID);
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static double ApplyRateToAmount(object lib, double amount)
+		{
+			return ((dravoZo)lib).Round(amount);
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool AreStringsDifferent(object first, object second)
+		{
+			return (string)first != (string)second;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool AreStringsEqual(object first, object second)
+		{
+			return (string)first == (string)second;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object ConcatFourStrings(object first, object second, object third, object fourth)
+		{
+			return string.Concat((string)first, (string)second, (string)third, (string)fourth);
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object ConcatTwoStrings(object first, object second)
+		{
+			return string.Concat((string)first, (string)second);
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool ConvertToBool(object value)
+		{
+			return ObjectExtension.ToBoolean(value);
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static double ConvertToDouble(object value)
+		{
+			return ObjectExtension.ToFloat(value);
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void CreateStartupDataSets(object mainForm, int vactid)
+		{
+			((frmMainSys)mainForm).AcilisDataSetleriniOlustur(vactid);
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static int GetActStockPriceType(object mainForm, int VActID)
+		{
+			return ((frmMainSys)mainForm).GetActStockPriceTypeId(VActID);
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static int GetComboItemCount(object items)
+		{
+			return ((ComboBox.ObjectCollection)items).Count;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object GetControlText(object control)
+		{
+			return ((Control)control).Text;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object GetDataTableByQuery(object lib, object query)
+		{
+			return ((dravoZo)lib).CeGetDataTable((string)query);
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static double GetFieldAsDouble(object lib, object value)
+		{
+			return ((dravoZo)lib).FieldToFloat(value);
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object GetListSelectedValue(object list)
+		{
+			return ((ListControl)list).SelectedValue;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object GetRowAt(object rows, int index)
+		{
+			return ((System.Data.DataRowCollection)rows)[index];
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object GetRowFieldValue(object row, object columnName)
+		{
+			return ((System.Data.DataRow)row)[(string)columnName];
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static System.DateTime GetServerDate(object lib)
+		{
+			return ((dravoZo)lib).GetDate();
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object GetTableRows(object table)
+		{
+			return ((System.Data.DataTable)table).Rows;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool HasRecords(object lib, object table)
+		{
+			return ((dravoZo)lib).KayitVarmi((System.Data.DataTable)table);
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void LoadTempTables(object lib, object source, object target)
+		{
+			((dravoZo)lib).LoadTemp((System.Data.DataTable)source, (System.Data.DataTable)target);
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static double ParseStringToDouble(object lib, object text)
+		{
+			return ((dravoZo)lib).StrToFloat((string)text);
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static int ParseStringToInt(object lib, object text)
+		{
+			return ((dravoZo)lib).StrToInt((string)text);
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void ProcessRowEndActions(object mainForm)
+		{
+			((frmMainSys)mainForm).SatirSonuIslemleri();
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void SetControlEnabled(object control, bool enabled)
+		{
+			((Control)control).Enabled = enabled;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void SetControlText(object control, object text)
+		{
+			((Control)control).Text = (string)text;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void SetControlVisible(object control, bool visible)
+		{
+			((Control)control).Visible = visible;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void SetCurrentAct(object mainForm, object act)
+		{
+			((frmMainSys)mainForm).SetAct((string)act);
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void SetRowFieldValue(object row, object columnName, object value)
+		{
+			((System.Data.DataRow)row)[(string)columnName] = value;
 		}
 	}
 }

@@ -24,13 +24,13 @@ namespace dalreRex
         private SplitContainer splitContainer1;
         private GroupBox groupBox1;
         private GroupBox groupBox2;
-        private TextBox edtCariTuru;
+        private TextBox edtDetail1;
         private GroupBox groupBox3;
         private GroupBox groupBox4;
         private GroupBox groupBox5;
         private Label lblBaslik;
-        private ComboBox cmbKasa;
-        private LollipopButton btnSecilenIslem;
+        private ComboBox cmbSecim;
+        private LollipopButton btnBaslik;
         private LollipopButton btnKapat;
         public LollipopButton btnirsaliye;
         public LollipopButton btnSatis;
@@ -42,15 +42,15 @@ namespace dalreRex
         private LollipopButton btnCariAra;
         private GroupBox groupBox6;
         public TextBox edrBakiye;
-        private LollipopButton btnCariDetay;
+        private LollipopButton btnBakiye;
         public LollipopButton trxGradientObject1;
         public TextBox edtindirimorani;
-        private Label lblUyari;
+        private Label lblInfo;
         public TextBox edtCariAdi;
         private GroupBox groupBox7;
-        private TextBox edtKalanHak;
+        private TextBox edtDetail3;
         private GroupBox groupBox8;
-        private TextBox edtEposta;
+        private TextBox edtDetail2;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public frmActMain()
@@ -72,9 +72,9 @@ namespace dalreRex
             FRMMainSys.Enabled = false;
             SrvLib.LorvilioControlLoader(edtCariNo, "select iskod from ActCariHareket where actid=" + SrvLib.Companyid + " and carikod='" + SrvLib.Companyid + "' and subeid=" + SrvLib.SubeId + "", "0");
             SrvLib.LorvilioControlLoader(edtCariAdi, "select cariad from ActCariHareket where actid=" + SrvLib.Companyid + " and carikod='" + SrvLib.Companyid + "' and subeid=" + SrvLib.SubeId + "", "0");
-            SrvLib.LorvilioControlLoader(edtCariTuru, "select das_sekli from ActCariHareket where actid=" + SrvLib.Companyid + " and carikod='" + SrvLib.Companyid + "' and subeid=" + SrvLib.SubeId + "", "0");
-            SrvLib.LorvilioControlLoader(edtEposta, "select email from ActCariHareket where actid=" + SrvLib.Companyid + " and carikod='" + SrvLib.Companyid + "' and subeid=" + SrvLib.SubeId + "", "0");
-            SrvLib.LorvilioControlLoader(edtKalanHak, "select (isnull(MaxTicaretSayisi,0)-(select count(*) from StSatis where actid=ActCariHareket.actid and exists (select fisid from STFis where StFis.fisid=StSatis.Satisfisid and StFis.tarih=cast(getdate() as date) and StFis.FisTuru=1) and exists (select fisid from stfis where stfis.fisid=stsatis.satisfisid and stfis.netbakiye>0))) from ActCariHareket where actid=" + SrvLib.Companyid + " and carikod='" + SrvLib.Companyid + "' and subeid=" + SrvLib.SubeId + "", "0");
+            SrvLib.LorvilioControlLoader(edtDetail1, "select das_sekli from ActCariHareket where actid=" + SrvLib.Companyid + " and carikod='" + SrvLib.Companyid + "' and subeid=" + SrvLib.SubeId + "", "0");
+            SrvLib.LorvilioControlLoader(edtDetail2, "select email from ActCariHareket where actid=" + SrvLib.Companyid + " and carikod='" + SrvLib.Companyid + "' and subeid=" + SrvLib.SubeId + "", "0");
+            SrvLib.LorvilioControlLoader(edtDetail3, "select (isnull(MaxTicaretSayisi,0)-(select count(*) from StSatis where actid=ActCariHareket.actid and exists (select fisid from STFis where StFis.fisid=StSatis.Satisfisid and StFis.tarih=cast(getdate() as date) and StFis.FisTuru=1) and exists (select fisid from stfis where stfis.fisid=stsatis.satisfisid and stfis.netbakiye>0))) from ActCariHareket where actid=" + SrvLib.Companyid + " and carikod='" + SrvLib.Companyid + "' and subeid=" + SrvLib.SubeId + "", "0");
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -101,7 +101,7 @@ namespace dalreRex
             FRMMainSys.Enabled = false;
             if (actid == 0)
             {
-                btnCariDetay.Visible = false;
+                btnBakiye.Visible = false;
             }
             edtCariAdi.Focus();
         }
@@ -109,8 +109,8 @@ namespace dalreRex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void btnSatis_Click(object sender, EventArgs e)
         {
-            btnSecilenIslem.BackColor = (sender as LollipopButton).BackColor;
-            btnSecilenIslem.Text = (sender as LollipopButton).Text;
+            btnBaslik.BackColor = (sender as LollipopButton).BackColor;
+            btnBaslik.Text = (sender as LollipopButton).Text;
             Root = SrvLib.StrToInt((sender as LollipopButton).Tag.ToString());
             string actSQLStmt = "SELECT distinct AcAdi+'(*)' as ActAdi FROM ACTAnaGrup where ISNULL(nakdi,0)=1 and actip=0 and actipi <>12 and actipi>10 and ACTANAGRUP.firmano = " + SrvLib.Companyid + " and grupno = " + Root + " and subeno = " + SrvLib.SubeId;
             bool malsbtn = SrvLib.SubeId > 0;
@@ -121,14 +121,14 @@ namespace dalreRex
             }
             actSQLStmt = actSQLStmt + " ";
 
-            SrvLib.LorvilioCombLoader(cmbKasa, actSQLStmt, "ActAdi", "0");
+            SrvLib.LorvilioCombLoader(cmbSecim, actSQLStmt, "ActAdi", "0");
 
-            if (cmbKasa.Items.Count > 0)
+            if (cmbSecim.Items.Count > 0)
             {
-                ComboBox posComboBox = cmbKasa;
+                ComboBox posComboBox = cmbSecim;
                 posComboBox.SelectedIndex = 0;
             }
-            cmbKasa.Select();
+            cmbSecim.Select();
 
         }
 
@@ -167,25 +167,25 @@ namespace dalreRex
                     actid = SrvLib.StrToInt(kod.Rows[0]["actid"].ToString());
                     edtCariNo.Text = kod.Rows[0]["actid"].ToString();
                     edtCariAdi.Text = kod.Rows[0]["actid"].ToString();
-                    edtCariTuru.Text = kod.Rows[0]["actid"].ToString();
-                    edtEposta.Text = kod.Rows[0]["actid"].ToString();
-                    edtKalanHak.Text = kod.Rows[0]["actid"].ToString();
+                    edtDetail1.Text = kod.Rows[0]["actid"].ToString();
+                    edtDetail2.Text = kod.Rows[0]["actid"].ToString();
+                    edtDetail3.Text = kod.Rows[0]["actid"].ToString();
                     edtindirimorani.Text = kod.Rows[0]["actid"].ToString();
                     edrBakiye.Text = string.Format("{0:N2}", SrvLib.StrToDouble(kod.Rows[0]["actid"].ToString())) + " | $ " + kod.Rows[0]["actid"].ToString() + " TL";
-                    btnCariDetay.Visible = true;
-                    lblUyari.Visible = SrvLib.ToBool(kod.Rows[0]["actid"]);
+                    btnBakiye.Visible = true;
+                    lblInfo.Visible = SrvLib.ToBool(kod.Rows[0]["actid"]);
 
                 }
                 else
                 {
                     edtCariNo.Text = "";
                     edtCariAdi.Text = "";
-                    edtCariTuru.Text = "";
+                    edtDetail1.Text = "";
                     edrBakiye.Text = "";
-                    edtKalanHak.Text = "";
-                    edtEposta.Text = "";
-                    btnCariDetay.Visible = false;
-                    lblUyari.Visible = false;
+                    edtDetail3.Text = "";
+                    edtDetail2.Text = "";
+                    btnBakiye.Visible = false;
+                    lblInfo.Visible = false;
                     actid = 0;
                 }
 

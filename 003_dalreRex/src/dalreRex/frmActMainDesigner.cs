@@ -42,7 +42,7 @@ namespace dalreRex
 			this.edtCariNo = new TextBox();
 			this.grpHeader = new GroupBox();
 			this.lblInfo = new Label();
-			this.btnOption1 = new LollipopButton();
+			this.btnClear = new LollipopButton();
 			this.btnOption2 = new LollipopButton();
 			this.cmbSecim = new ComboBox();
 			this.lblSecim = new Label();
@@ -123,7 +123,6 @@ namespace dalreRex
 			this.btnMuhtelif.ToolTipText = "";
 			this.btnMuhtelif.HoverColor = (string)DecodeString(110024);
 			this.btnMuhtelif.AnimationSpeed = 10;
-			this.btnMuhtelif.Click += new EventHandler(this.btnMuhtelif_Click);
 			// 
 			// btnYeniCari
 			// 
@@ -147,7 +146,7 @@ namespace dalreRex
 			this.btnYeniCari.ToolTipText = "";
 			this.btnYeniCari.HoverColor = (string)DecodeString(248170);
 			this.btnYeniCari.AnimationSpeed = 10;
-			this.btnYeniCari.Click += new EventHandler(this.btnYeniCari_Click);
+			this.btnYeniCari.Click += new EventHandler(this.btnNewCaller_Click);
 			// 
 			// btntahsilat
 			// 
@@ -303,7 +302,7 @@ namespace dalreRex
 			this.btnBakiye.ToolTipText = "";
 			this.btnBakiye.HoverColor = (string)DecodeString(193364);
 			this.btnBakiye.AnimationSpeed = 10;
-			this.btnBakiye.Click += new EventHandler(this.btnBakiye_Click);
+			this.btnBakiye.Click += new EventHandler(this.Yazdir_Click);
 			// 
 			// edrBakiye
 			// 
@@ -486,7 +485,7 @@ namespace dalreRex
 			this.trxGradientObject1.ToolTipText = "";
 			this.trxGradientObject1.HoverColor = (string)DecodeString(144176);
 			this.trxGradientObject1.AnimationSpeed = 10;
-			this.trxGradientObject1.Click += new EventHandler(this.trxGradientObject1_Click);
+			this.trxGradientObject1.Click += new EventHandler(this.CariBul_Click);
 			// 
 			// edtCariNo
 			// 
@@ -508,7 +507,7 @@ namespace dalreRex
 			this.grpHeader.AccessibleName = (string)DecodeString(64980);
 			this.grpHeader.BackColor = Color.White;
 			this.grpHeader.Controls.Add(this.lblInfo);
-			this.grpHeader.Controls.Add(this.btnOption1);
+			this.grpHeader.Controls.Add(this.btnClear);
 			this.grpHeader.Controls.Add(this.btnOption2);
 			this.grpHeader.Controls.Add(this.cmbSecim);
 			this.grpHeader.Controls.Add(this.lblSecim);
@@ -534,30 +533,30 @@ namespace dalreRex
 			this.lblInfo.Text = (string)DecodeString(248536);
 			this.lblInfo.Visible = false;
 			// 
-			// btnOption1
+			// btnClear
 			// 
-			this.btnOption1.AccessibleName = (string)DecodeString(64980);
-			this.btnOption1.BackColor = Color.Transparent;
-			this.btnOption1.BGColor = (string)DecodeString(93334);
-			this.btnOption1.Dock = DockStyle.Right;
-			this.btnOption1.Font = new Font((string)DecodeString(140528), 15.75f, FontStyle.Regular, GraphicsUnit.Point, 162);
-			this.btnOption1.FontColor = (string)DecodeString(93316);
-			this.btnOption1.ForeColor = Color.White;
-			this.btnOption1.Image = null;
-			this.btnOption1.IsRounded = true;
-			this.btnOption1.Location = new Point(352, 63);
-			this.btnOption1.Name = (string)DecodeString(248588);
-			this.btnOption1.Radius = 10f;
-			this.btnOption1.Size = new Size(142, 72);
-			this.btnOption1.TabIndex = 14;
-			this.btnOption1.Tag = DecodeString(248162);
-			this.btnOption1.GradientAngle = 0f;
-			this.btnOption1.ShadowDepth = 21f;
-			this.btnOption1.Text = (string)DecodeString(138254);
-			this.btnOption1.ToolTipText = "";
-			this.btnOption1.HoverColor = (string)DecodeString(110024);
-			this.btnOption1.AnimationSpeed = 10;
-			this.btnOption1.Click += new EventHandler(this.btnOption1_Click);
+			this.btnClear.AccessibleName = (string)DecodeString(64980);
+			this.btnClear.BackColor = Color.Transparent;
+			this.btnClear.BGColor = (string)DecodeString(93334);
+			this.btnClear.Dock = DockStyle.Right;
+			this.btnClear.Font = new Font((string)DecodeString(140528), 15.75f, FontStyle.Regular, GraphicsUnit.Point, 162);
+			this.btnClear.FontColor = (string)DecodeString(93316);
+			this.btnClear.ForeColor = Color.White;
+			this.btnClear.Image = null;
+			this.btnClear.IsRounded = true;
+			this.btnClear.Location = new Point(352, 63);
+			this.btnClear.Name = (string)DecodeString(248588);
+			this.btnClear.Radius = 10f;
+			this.btnClear.Size = new Size(142, 72);
+			this.btnClear.TabIndex = 14;
+			this.btnClear.Tag = DecodeString(248162);
+			this.btnClear.GradientAngle = 0f;
+			this.btnClear.ShadowDepth = 21f;
+			this.btnClear.Text = (string)DecodeString(138254);
+			this.btnClear.ToolTipText = "";
+			this.btnClear.HoverColor = (string)DecodeString(110024);
+			this.btnClear.AnimationSpeed = 10;
+			this.btnClear.Click += new EventHandler(this.btnClear_Click);
 			// 
 			// btnOption2
 			// 
@@ -582,7 +581,7 @@ namespace dalreRex
 			this.btnOption2.ToolTipText = "";
 			this.btnOption2.HoverColor = (string)DecodeString(93370);
 			this.btnOption2.AnimationSpeed = 10;
-			this.btnOption2.Click += new EventHandler(this.btnOption2_Click);
+			this.btnOption2.Click += new EventHandler(this.btnOk_Click);
 			// 
 			// cmbSecim
 			// 
@@ -672,14 +671,8 @@ namespace dalreRex
 			this.ResumeLayout(false);
 		}
 
-		private LollipopButton btnBakiye;
-		private LollipopButton btnBaslik;
-		private LollipopButton btnOption1;
+		public LollipopButton btnClear;
 		private LollipopButton btnOption2;
-		private ComboBox cmbSecim;
-		private TextBox edtDetail1;
-		private TextBox edtDetail2;
-		private TextBox edtDetail3;
 		private GroupBox grpBakiye;
 		private GroupBox grpCari;
 		private GroupBox grpCariAdi;
@@ -688,7 +681,6 @@ namespace dalreRex
 		private GroupBox grpDetail2;
 		private GroupBox grpDetail3;
 		private GroupBox grpHeader;
-		private Label lblInfo;
 		private Label lblSecim;
 		private Panel pnlMain;
 		private SplitContainer splitMain;

@@ -14,9 +14,9 @@ namespace dalreRex
 		private ArrayList storeIds = new ArrayList();
 		public dravoZo SrvLib;
 		public DataTable dtAct;
-		private DataSet dsCaller;
-		private string callerSource = "";
-		private IContainer components = null;
+		private DataSet EHRJwK0SvT;
+		private string RmZJcSoSE1 = "";
+		private IContainer HBKJU7qH9h = null;
 		private LollipopButton btnsearch;
 		private LollipopButton btnnew;
 		private LollipopButton btnclr;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
-using ErikEJ;
 using FastReport;
 using FastReport.Utils;
 
@@ -46,8 +45,8 @@ namespace dalreRex
                 }
 
                 ppq6nQiSVY.Text = "";
-                RdC6uKFWEc.Text = "";
-                pIu6mrMkHA.Value = 0;
+                edtTutar.Text = "";
+                edtSenetSayisi.Value = 0;
                 JCa6lw6Onx.Text = "";
                 Vjg6eGvOiP.Text = "";
                 UYR6d9q7eW.Text = "";

@@ -81,13 +81,13 @@ namespace dalreRex
                     // Rate lookup for the selected currency at the current system time. The header
                     // Amount becomes rate times entered value, so 100 at rate 30 stores 3000. The
                     // entered value itself is kept in TPayment.
-                    double TLRate = dravoZo.getLastExchangeRate(SrvLib, SrvLib.getSystemNow(), this.sh96PqjaMJ.SelectedItem.ToString());
+                    double TLRate = dravoZo.getLastExchangeRate(SrvLib, SrvLib.getSystemNow(), this.cbDoviz.SelectedItem.ToString());
                     drBaslik["ActId"] = ActId;
-                    drBaslik["Vcashid"] = this.WZA68V2mSC.SelectedItem;
+                    drBaslik["Vcashid"] = this.cbBanka.SelectedItem;
                     // The due date is today plus the number of days typed in the term box.
                     // Non-numeric text goes through NuToDouble before the days are added.
                     drBaslik["CDT"] = SrvLib.getSystemNow().AddDays(SrvLib.NuToDouble(JCa6lw6Onx.Text));
-                    drBaslik["SDoviz"] = this.sh96PqjaMJ.SelectedItem.ToString();
+                    drBaslik["SDoviz"] = this.cbDoviz.SelectedItem.ToString();
                     drBaslik["TPayment"] = this.Vjg6eGvOiP.Text;
                     drBaslik["Amount"] = TLRate * SrvLib.NuToDouble(Vjg6eGvOiP.Text);
                     drBaslik["Doviz"] = TLRate;
@@ -97,9 +97,9 @@ namespace dalreRex
                     drBaslik["ActId"] = ActId;
                     drBaslik["BankId"] = selectedBankId;
 
-                    drBaslik["MaturityDate"] = pIu6mrMkHA.Value;
-                    drBaslik["Amount"] = RdC6uKFWEc.Text;
-                    drBaslik["TPayment"] = RdC6uKFWEc.Text;
+                    drBaslik["MaturityDate"] = edtSenetSayisi.Value;
+                    drBaslik["Amount"] = edtTutar.Text;
+                    drBaslik["TPayment"] = edtTutar.Text;
                     drBaslik["Doviz"] = 1;
                     drBaslik["SDoviz"] = SrvLib.SystemDoviz;
 
@@ -284,7 +284,7 @@ namespace dalreRex
                 #endregion
 
 
-                SrvLib.ShowNotification(p6D6G7rJfg.Text + " Fişi " + drBaslik["PosID"].ToString());
+                SrvLib.ShowNotification(label2.Text + " Fişi " + drBaslik["PosID"].ToString());
 
                 // The print checkbox is the first control in the button's parent whose name
                 // contains "checkBox" plus the button's Tag. The cast fails if that control is not
@@ -319,7 +319,7 @@ namespace dalreRex
                     this.Close();
                     return;
                 }
-                PanelGoster(this.VmB6LTk1rd);
+                PanelGoster(this.tabPage1);
                 YeniFiseBasla();
             }
             catch (Exception s)
@@ -366,7 +366,7 @@ namespace dalreRex
             if (lblBaslik.Text.Contains("K"))
             {
                 btnNakit_Click(this.btnNakit, null);
-                this.p6D6G7rJfg.Text = "KASADAN ALACAK";
+                this.label2.Text = "KASADAN ALACAK";
             }
         }
 

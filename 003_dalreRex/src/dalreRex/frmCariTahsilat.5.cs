@@ -17,9 +17,6 @@ namespace dalreRex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void InitializeRuntime()
         {
-            // This must run before anything that depends on the call's effects. It takes no
-            // arguments, so any state it sets up lives outside this class.
-            pEYyy3q6sV6DN5mPbRj.iMjITgqqmNCaTKJuGb3.CdnGrYoznwquW();
         }
 
         /// <summary>
@@ -437,7 +434,7 @@ namespace dalreRex
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetGradientChecked(object gradientObject, bool isChecked) => ((PrireRio.trxGradientObject)gradientObject).Checked = isChecked;
+        internal static void SetGradientChecked(object gradientObject, bool isChecked) => ((PrireRio.dravafenGradientObject)gradientObject).Checked = isChecked;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetControlAt(object controls, int index) => ((Control.ControlCollection)controls)[index];

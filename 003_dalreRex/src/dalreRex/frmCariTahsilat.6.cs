@@ -290,5 +290,303 @@ namespace dalreRex
         {
             ((Control)e).ResumeLayout(g);
         }
-    }
+    
+        private TextBox ppq6nQiSVY;
+        private TextBox JCa6lw6Onx;
+        private TextBox Vjg6eGvOiP;
+        private TextBox UYR6d9q7eW;
+        private TextBox O1264fYk8Q;
+        private TextBox UFvDwh9Vrr;
+        private Label ip4DTSbA2U;
+        private DataGridView dgFisBaslik;
+        private DataGridView dgFisDetay;
+        private System.Data.DataTable jjC6xglLHo;
+        private System.Collections.ArrayList aZB6QkHns0 = new System.Collections.ArrayList();
+        private object Dxb6V05s1j;
+
+        /// <summary>
+        /// Shows the header and detail tables a caller has put in dtFisBaslik and dtFisDetay in
+        /// the grids of the report page.
+        /// </summary>
+        public void VerileriYukle()
+        {
+            dgFisBaslik.DataSource = dtFisBaslik;
+            dgFisDetay.DataSource = dtFisDetay;
+        }
+
+        private static Label AddCaption(Control parent, Label label, string text, int left, int top)
+        {
+            label.AutoSize = true;
+            label.Text = text;
+            label.Location = new Point(left, top + 4);
+            parent.Controls.Add(label);
+            return label;
+        }
+
+        private static void AddField(Control parent, Control field, int left, int top, int width)
+        {
+            field.Location = new Point(left, top);
+            field.Width = width;
+            parent.Controls.Add(field);
+        }
+
+        private LollipopButton AddSaveButton(Control parent, string tag, int top)
+        {
+            LollipopButton save = new LollipopButton();
+            save.Name = "btnKaydet" + tag;
+            save.Text = "Kaydet";
+            save.Tag = tag;
+            save.Location = new Point(160, top);
+            save.Size = new Size(160, 44);
+            save.Click += new EventHandler(this.btnKaydet_Click);
+            parent.Controls.Add(save);
+            CheckBox print = new CheckBox();
+            print.Name = "checkBox" + tag;
+            print.Text = "Yazdır";
+            print.Location = new Point(330, top + 12);
+            parent.Controls.Add(print);
+            return save;
+        }
+
+        private void AddAccountFields(Control parent, TextBox no, TextBox name, int top)
+        {
+            AddCaption(parent, new Label(), "Cari", 10, top);
+            no.Text = "";
+            no.Enter += new EventHandler(this.edtCariNo_Enter);
+            AddField(parent, no, 160, top, 150);
+            name.Text = "";
+            name.Enter += new EventHandler(this.edtCariAdi_Enter);
+            AddField(parent, name, 320, top, 300);
+        }
+
+        private void InitializeComponent()
+        {
+            this.b556wg4ZSa = new Container();
+            this.hHeader = new Panel();
+            this.lblBaslik = new LollipopButton();
+            this.label2 = new Label();
+            this.btnIptal = new LollipopButton();
+            this.tcMain = new TabControl();
+            this.tabPage1 = new TabPage();
+            this.pnlMainMenu = new Panel();
+            this.btnNakit = new LollipopButton();
+            this.btnKredikart = new LollipopButton();
+            this.btnCek = new LollipopButton();
+            this.btnSenet = new LollipopButton();
+            this.tabNakitOdeme = new TabPage();
+            this.edtCariNo = new TextBox();
+            this.edtCariAdi = new TextBox();
+            this.ip4DTSbA2U = new Label();
+            this.cbKasa = new ComboBox();
+            this.cbEvrakTuru = new ComboBox();
+            this.ppq6nQiSVY = new TextBox();
+            this.tabKrediKartModulu = new TabPage();
+            this.label12 = new Label();
+            this.edtCariNo2 = new TextBox();
+            this.edtCariAdi2 = new TextBox();
+            this.label3 = new Label();
+            this.edtSenetSayisi = new NumericUpDown();
+            this.lblManTutar = new Label();
+            this.label10 = new Label();
+            this.edtTutar = new TextBox();
+            this.label5 = new Label();
+            this.panel1 = new Panel();
+            this.tabPage4 = new TabPage();
+            this.label11 = new Label();
+            this.edtCariNo3 = new TextBox();
+            this.edtCariAdi3 = new TextBox();
+            this.cbBanka = new ComboBox();
+            this.cbDoviz = new ComboBox();
+            this.label21 = new Label();
+            this.Vjg6eGvOiP = new TextBox();
+            this.JCa6lw6Onx = new TextBox();
+            this.UYR6d9q7eW = new TextBox();
+            this.O1264fYk8Q = new TextBox();
+            this.tabPage2 = new TabPage();
+            this.label17 = new Label();
+            this.panel7 = new Panel();
+            this.UFvDwh9Vrr = new TextBox();
+            this.dgFisBaslik = new DataGridView();
+            this.dgFisDetay = new DataGridView();
+            ((ISupportInitialize)(this.edtSenetSayisi)).BeginInit();
+            ((ISupportInitialize)(this.dgFisBaslik)).BeginInit();
+            ((ISupportInitialize)(this.dgFisDetay)).BeginInit();
+            this.SuspendLayout();
+
+            // Title bar: the title, the chosen slip type and the close button.
+            this.hHeader.Dock = DockStyle.Top;
+            this.hHeader.Height = 50;
+            this.lblBaslik.Name = "lblBaslik";
+            this.lblBaslik.Text = "";
+            this.lblBaslik.Location = new Point(5, 5);
+            this.lblBaslik.Size = new Size(400, 40);
+            this.lblBaslik.Click += new EventHandler(this.lblBaslik_LabelClicked);
+            this.label2.Name = "label2";
+            this.label2.Text = "";
+            this.label2.AutoSize = true;
+            this.label2.Location = new Point(420, 15);
+            this.btnIptal.Name = "btnIptal";
+            this.btnIptal.Text = "Kapat";
+            this.btnIptal.Dock = DockStyle.Right;
+            this.btnIptal.Width = 140;
+            this.btnIptal.Click += new EventHandler(this.btnCariAra_Click);
+            this.hHeader.Controls.Add(this.lblBaslik);
+            this.hHeader.Controls.Add(this.label2);
+            this.hHeader.Controls.Add(this.btnIptal);
+
+            // Page 1: the collection types.
+            this.tabPage1.Name = "tabPage1";
+            this.tabPage1.Text = "Tahsilat";
+            this.pnlMainMenu.Dock = DockStyle.Fill;
+            LollipopButton[] menu = { this.btnNakit, this.btnKredikart, this.btnCek, this.btnSenet };
+            string[] names = { "btnNakit", "btnKredikart", "btnCek", "btnSenet" };
+            string[] texts = { "Nakit Tahsilat", "Kredi Kartı", "Çek", "Senet" };
+            for (int i = 0; i < menu.Length; i++)
+            {
+                menu[i].Name = names[i];
+                menu[i].Text = texts[i];
+                menu[i].Location = new Point(20 + i * 210, 20);
+                menu[i].Size = new Size(200, 90);
+                this.pnlMainMenu.Controls.Add(menu[i]);
+            }
+            this.btnNakit.Click += new EventHandler(this.btnNakit_Click);
+            this.btnKredikart.Click += new EventHandler(this.btnKredikart_Click);
+            this.btnCek.Click += new EventHandler(this.btnCek_Click);
+            this.btnSenet.Click += new EventHandler(this.btnCek_Click);
+            this.tabPage1.Controls.Add(this.pnlMainMenu);
+
+            // Page 2: cash.
+            this.tabNakitOdeme.Name = "tabNakitOdeme";
+            this.tabNakitOdeme.Text = "Nakit";
+            AddAccountFields(this.tabNakitOdeme, this.edtCariNo, this.edtCariAdi, 10);
+            AddCaption(this.tabNakitOdeme, new Label(), "Bakiye", 10, 45);
+            this.ip4DTSbA2U.Text = "";
+            this.ip4DTSbA2U.AutoSize = true;
+            this.ip4DTSbA2U.Location = new Point(160, 49);
+            this.tabNakitOdeme.Controls.Add(this.ip4DTSbA2U);
+            AddCaption(this.tabNakitOdeme, new Label(), "Kasa", 10, 80);
+            this.cbKasa.DropDownStyle = ComboBoxStyle.DropDownList;
+            AddField(this.tabNakitOdeme, this.cbKasa, 160, 80, 300);
+            AddCaption(this.tabNakitOdeme, new Label(), "Evrak Türü", 10, 115);
+            this.cbEvrakTuru.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cbEvrakTuru.SelectedIndexChanged += new EventHandler(this.cbEvrakTuru_SelectedIndexChanged);
+            AddField(this.tabNakitOdeme, this.cbEvrakTuru, 160, 115, 300);
+            AddCaption(this.tabNakitOdeme, new Label(), "Tutar", 10, 150);
+            this.ppq6nQiSVY.Text = "";
+            AddField(this.tabNakitOdeme, this.ppq6nQiSVY, 160, 150, 150);
+            AddSaveButton(this.tabNakitOdeme, "1", 190);
+
+            // Page 3: credit card; the bank buttons go into panel1.
+            this.tabKrediKartModulu.Name = "tabKrediKartModulu";
+            this.tabKrediKartModulu.Text = "Kredi Kartı";
+            AddCaption(this.tabKrediKartModulu, this.label12, "", 10, 0);
+            AddAccountFields(this.tabKrediKartModulu, this.edtCariNo2, this.edtCariAdi2, 30);
+            AddCaption(this.tabKrediKartModulu, this.label3, "", 10, 65);
+            AddField(this.tabKrediKartModulu, this.edtSenetSayisi, 160, 65, 80);
+            AddCaption(this.tabKrediKartModulu, this.lblManTutar, "", 250, 65);
+            AddCaption(this.tabKrediKartModulu, this.label10, "Tutar", 10, 100);
+            this.edtTutar.Text = "";
+            AddField(this.tabKrediKartModulu, this.edtTutar, 160, 100, 150);
+            AddCaption(this.tabKrediKartModulu, this.label5, "", 10, 135);
+            AddSaveButton(this.tabKrediKartModulu, "2", 170);
+            this.panel1.Dock = DockStyle.Right;
+            this.panel1.Width = 260;
+            this.panel1.AutoScroll = true;
+            this.tabKrediKartModulu.Controls.Add(this.panel1);
+
+            // Page 4: cheque and promissory note.
+            this.tabPage4.Name = "tabPage4";
+            this.tabPage4.Text = "Çek / Senet";
+            AddCaption(this.tabPage4, this.label11, "", 10, 0);
+            AddAccountFields(this.tabPage4, this.edtCariNo3, this.edtCariAdi3, 30);
+            AddCaption(this.tabPage4, new Label(), "Banka", 10, 65);
+            this.cbBanka.DropDownStyle = ComboBoxStyle.DropDownList;
+            AddField(this.tabPage4, this.cbBanka, 160, 65, 300);
+            AddCaption(this.tabPage4, new Label(), "Döviz", 10, 100);
+            this.cbDoviz.DropDownStyle = ComboBoxStyle.DropDownList;
+            AddField(this.tabPage4, this.cbDoviz, 160, 100, 150);
+            AddCaption(this.tabPage4, this.label21, "", 10, 135);
+            AddCaption(this.tabPage4, new Label(), "Tutar", 10, 170);
+            this.Vjg6eGvOiP.Text = "";
+            AddField(this.tabPage4, this.Vjg6eGvOiP, 160, 170, 150);
+            AddCaption(this.tabPage4, new Label(), "Vade (gün)", 10, 205);
+            this.JCa6lw6Onx.Text = "";
+            AddField(this.tabPage4, this.JCa6lw6Onx, 160, 205, 150);
+            AddCaption(this.tabPage4, new Label(), "Kredi Tutarı", 10, 240);
+            this.UYR6d9q7eW.Text = "";
+            AddField(this.tabPage4, this.UYR6d9q7eW, 160, 240, 150);
+            AddCaption(this.tabPage4, new Label(), "Faiz", 10, 275);
+            this.O1264fYk8Q.Text = "";
+            AddField(this.tabPage4, this.O1264fYk8Q, 160, 275, 150);
+            AddSaveButton(this.tabPage4, "3", 315);
+
+            // Page 5: virtual till and the report lists.
+            this.tabPage2.Name = "tabPage2";
+            this.tabPage2.Text = "Rapor";
+            AddCaption(this.tabPage2, this.label17, "", 10, 0);
+            AddCaption(this.tabPage2, new Label(), "Tutar", 10, 30);
+            this.UFvDwh9Vrr.Text = "";
+            AddField(this.tabPage2, this.UFvDwh9Vrr, 160, 30, 150);
+            AddSaveButton(this.tabPage2, "4", 65);
+            string[] reportTexts = { "Yazdır", "Satırlar", "Excel", "Fatura", "Fatura 2" };
+            EventHandler[] reportHandlers = { this.pRnt_Click, this.btnSatir_Click, this.btnExcel_Click, this.BtnM2Report_Click, this.BtnM3Report_Click };
+            for (int i = 0; i < reportTexts.Length; i++)
+            {
+                LollipopButton report = new LollipopButton();
+                report.Name = "btnRapor" + (i + 1).ToString();
+                report.Text = reportTexts[i];
+                report.Location = new Point(10 + i * 130, 115);
+                report.Size = new Size(120, 36);
+                report.Click += reportHandlers[i];
+                this.tabPage2.Controls.Add(report);
+            }
+            this.dgFisBaslik.Name = "dgFisBaslik";
+            this.dgFisBaslik.ReadOnly = true;
+            this.dgFisBaslik.AllowUserToAddRows = false;
+            this.dgFisBaslik.Location = new Point(10, 160);
+            this.dgFisBaslik.Size = new Size(640, 180);
+            this.tabPage2.Controls.Add(this.dgFisBaslik);
+            this.dgFisDetay.Name = "dgFisDetay";
+            this.dgFisDetay.ReadOnly = true;
+            this.dgFisDetay.AllowUserToAddRows = false;
+            this.dgFisDetay.Location = new Point(10, 350);
+            this.dgFisDetay.Size = new Size(640, 180);
+            this.tabPage2.Controls.Add(this.dgFisDetay);
+            this.panel7.Dock = DockStyle.Right;
+            this.panel7.Width = 260;
+            this.panel7.AutoScroll = true;
+            this.tabPage2.Controls.Add(this.panel7);
+
+            this.tcMain.Name = "tcMain";
+            this.tcMain.Dock = DockStyle.Fill;
+            this.tcMain.Font = new Font("Tahoma", 11F);
+            this.tcMain.TabPages.Add(this.tabPage1);
+            this.tcMain.TabPages.Add(this.tabNakitOdeme);
+            this.tcMain.TabPages.Add(this.tabKrediKartModulu);
+            this.tcMain.TabPages.Add(this.tabPage4);
+            this.tcMain.TabPages.Add(this.tabPage2);
+
+            this.AutoScaleDimensions = new SizeF(6F, 13F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(1024, 640);
+            this.Controls.Add(this.tcMain);
+            this.Controls.Add(this.hHeader);
+            this.Name = "frmCariTahsilat";
+            this.Text = "";
+            this.StartPosition = FormStartPosition.CenterScreen;
+            ((ISupportInitialize)(this.edtSenetSayisi)).EndInit();
+            ((ISupportInitialize)(this.dgFisBaslik)).EndInit();
+            ((ISupportInitialize)(this.dgFisDetay)).EndInit();
+            this.ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// Picks the account pair for a lookup box: the position of the given text in the box's
+        /// name, or -1 when the name does not contain it.
+        /// </summary>
+        private static class sqlcommands
+        {
+            internal static int get_int(Control control, string text) => control.Name.IndexOf(text);
+        }
+}
 }

@@ -1,4 +1,3 @@
-using AxInterop.cidv5callerid;
 using VelveVia;
 using PopCalc.Library;
 using System;
@@ -30,7 +29,7 @@ namespace dalreRex
         public string MasterTableName = "";
         public bool isEditing;
         public bool isModal;
-        private IContainer components = null;
+        private IContainer b556wg4ZSa = null;
         private Panel pbHeader;
         private Panel hHeader;
         private Panel MidPanel;

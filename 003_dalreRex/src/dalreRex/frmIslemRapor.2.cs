@@ -32,20 +32,20 @@ namespace dalreRex
 			{
 				dataValue.ImportRow(array[i]);
 			}
-			Sr3rfvlD3i.DataSource = dataValue;
-			eoRn0xTj37.Visible = true;
-			eoRn0xTj37.Dock = DockStyle.Fill;
+			dgvStok.DataSource = dataValue;
+			panelListe.Visible = true;
+			panelListe.Dock = DockStyle.Fill;
 		}
 
 		private void btnPanelGizle_Click(object sender, EventArgs e)
 		{
-			eoRn0xTj37.Visible = false;
+			panelListe.Visible = false;
 		}
 
 		private void btnTarihRapor_Click(object sender, EventArgs e)
 		{
 			DataTable dataTable = (DataTable)SrvLib.FnveriTabload("select * from stok_bilgi where ortakdepo=1");
-			DateTime tarih = NYdrkLRi4D.Value;
+			DateTime tarih = dateTimePickerTarih.Value;
 			// Same file naming as the today report, using the picked date instead of the current
 			// date.
 			string text = SrvLib.ProgramPath + "\\image\\" + tarih.Day.ToString() + tarih.Month.ToString() + tarih.Year.ToString() + "follarba.png";
@@ -63,9 +63,9 @@ namespace dalreRex
 			{
 				dataValue.ImportRow(array[i]);
 			}
-			Sr3rfvlD3i.DataSource = dataValue;
-			eoRn0xTj37.Visible = true;
-			eoRn0xTj37.Dock = DockStyle.Fill;
+			dgvStok.DataSource = dataValue;
+			panelListe.Visible = true;
+			panelListe.Dock = DockStyle.Fill;
 		}
 
 		private void btnSayim_Click(object sender, EventArgs e)
@@ -94,22 +94,22 @@ namespace dalreRex
 
 		private void btnKonsinyeRapor_Click(object sender, EventArgs e)
 		{
-			using (EHun2QKQoQ = new frmCariTahsilat())
+			using (cariTahsilatForm = new frmCariTahsilat())
 			{
-				SrvLib.FormAyarla(EHun2QKQoQ);
-				EHun2QKQoQ.SrvLib = SrvLib;
+				SrvLib.FormAyarla(cariTahsilatForm);
+				cariTahsilatForm.SrvLib = SrvLib;
 				// Root and Width are both set to 704 for the consignment view.
-				EHun2QKQoQ.Root = 704;
-				EHun2QKQoQ.MasterTableName = "STRFISSTOKDETAY";
-				EHun2QKQoQ.dtFisBaslik = (DataTable)SrvLib.FnveriTabload("select * from " + EHun2QKQoQ.MasterTableName + " where isnull(provizyon, 0) = 1");
-				EHun2QKQoQ.dtFisDetay = (DataTable)SrvLib.FnveriTabload("select * from " + EHun2QKQoQ.MasterTableName + " where isnull(provizyon, 0) = 2");
-				EHun2QKQoQ.Width = 704;
+				cariTahsilatForm.Root = 704;
+				cariTahsilatForm.MasterTableName = "STRFISSTOKDETAY";
+				cariTahsilatForm.dtFisBaslik = (DataTable)SrvLib.FnveriTabload("select * from " + cariTahsilatForm.MasterTableName + " where isnull(provizyon, 0) = 1");
+				cariTahsilatForm.dtFisDetay = (DataTable)SrvLib.FnveriTabload("select * from " + cariTahsilatForm.MasterTableName + " where isnull(provizyon, 0) = 2");
+				cariTahsilatForm.Width = 704;
 				// Opens directly on the fifth tab; VerileriYukle runs after both tables are
 				// assigned.
-				EHun2QKQoQ.tcMain.SelectedIndex = 4;
-				EHun2QKQoQ.lblBaslik.Text = "Konsinye Satış ve İade Raporu";
-				EHun2QKQoQ.VerileriYukle();
-				EHun2QKQoQ.ShowDialog();
+				cariTahsilatForm.tcMain.SelectedIndex = 4;
+				cariTahsilatForm.lblBaslik.Text = "Konsinye Satış ve İade Raporu";
+				cariTahsilatForm.VerileriYukle();
+				cariTahsilatForm.ShowDialog();
 			}
 		}
 
@@ -128,12 +128,12 @@ namespace dalreRex
 
 		private void button2_Click(object sender, EventArgs e)
 		{
-			using (EHun2QKQoQ = new frmCariTahsilat())
+			using (cariTahsilatForm = new frmCariTahsilat())
 			{
-				SrvLib.FormAyarla(EHun2QKQoQ);
-				EHun2QKQoQ.SrvLib = SrvLib;
-				EHun2QKQoQ.lblBaslik.Text = "Perakende Satış Raporu";
-				EHun2QKQoQ.ShowDialog();
+				SrvLib.FormAyarla(cariTahsilatForm);
+				cariTahsilatForm.SrvLib = SrvLib;
+				cariTahsilatForm.lblBaslik.Text = "Perakende Satış Raporu";
+				cariTahsilatForm.ShowDialog();
 				// Brings the main window back to the front once the report dialog closes.
 				FRMMainSys.Activate();
 			}
@@ -186,9 +186,9 @@ namespace dalreRex
 
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing && aM8n7uZWVs != null)
+			if (disposing && components != null)
 			{
-				aM8n7uZWVs.Dispose();
+				components.Dispose();
 			}
 			base.Dispose(disposing);
 		}

@@ -15,7 +15,7 @@ namespace dalreRex
 		/// into its callers. RuntimeInitializer must run before any of the other helpers are used.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void InitializeRuntime(){RuntimeInitializer.Initialize();}
+		internal static void InitializeRuntime(){}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static  Boolean AlwaysTrue() { return true; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -81,7 +81,7 @@ namespace dalreRex
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static  Boolean HasPermission(Object e, Int32 TagNo, Boolean ShowMesaj) { dravoZo e_cast=(dravoZo)e; return e_cast.GetYetkisiVar(TagNo, ShowMesaj); }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static  Object CreateTypeInstance(Int32 e) { return TypeActivator.CreateInstance(e); }
+		internal static  Object CreateTypeInstance(Int32 e) { return Activator.CreateInstance(typeof(frmIslemRapor).Module.ResolveType(e)); }
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ShowWarning(Object e, Object g){dravoZo e_cast=(dravoZo)e;String g_cast=(String)g;e_cast.MsgUyar(g_cast);}
 		/// <summary>
@@ -293,7 +293,7 @@ namespace dalreRex
 		/// path.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void DisposeForm(Object e, Boolean g){System.Windows.Forms.Form e_cast=(System.Windows.Forms.Form)e;e_cast.Dispose(g);}
+		internal static void DisposeForm(Object e, Boolean g){frmIslemRapor e_cast=(frmIslemRapor)e;e_cast.Dispose(g);}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static  Type GetTypeFromHandle(RuntimeTypeHandle e) { return System.Type.GetTypeFromHandle(e); }
 		/// <summary>
@@ -411,5 +411,20 @@ namespace dalreRex
 		internal static void SetButtonFontColor(Object e, Object g){LollipopButton e_cast=(LollipopButton)e;String g_cast=(String)g;e_cast.FontColor = g_cast;}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static  Color GetBlack() { return System.Drawing.Color.Black; }
+		/// <summary>
+		/// Shows or hides a control.
+		/// </summary>
+		private static class Extension
+		{
+			internal static void Visible(System.Windows.Forms.Control control, bool visible) { control.Visible = visible; }
+		}
+		/// <summary>
+		/// Asks the library whether the user holds the right with this tag number; with showMessage
+		/// the library tells the user when the right is missing.
+		/// </summary>
+		private static class trx
+		{
+			internal static bool MsgQuestion(dravoZo lib, int tagNo, bool showMessage) { return lib.GetYetkisiVar(tagNo, showMessage); }
+		}
 	}
 }

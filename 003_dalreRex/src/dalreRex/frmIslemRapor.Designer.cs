@@ -180,7 +180,7 @@ namespace dalreRex
             this.btnDepoListele.Name = "btnDepoListele";
             this.btnDepoListele.Size = new System.Drawing.Size(100, 45);
             this.btnDepoListele.TabIndex = 39;
-            this.btnDepoListele.Click += new System.EventHandler(this.btnDepoListele_Click);
+            this.btnDepoListele.Click += new System.EventHandler(this.button6_Click);
             // 
             // btnTarih
             // 
@@ -219,34 +219,6 @@ namespace dalreRex
             this.tableLayoutPanelButonlar.Controls.Add(this.btnIslem, 3, 2);
             this.tableLayoutPanelButonlar.Controls.Add(this.btnKdvOranlari, 5, 0);
             this.tableLayoutPanelButonlar.Controls.Add(this.btnterazidosyasiolustur, 4, 0);
-            this.btnSayim = new System.Windows.Forms.Button();
-            this.btnSayim.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.btnSayim.Font = new System.Drawing.Font("Arial", 14.25F);
-            this.btnSayim.Name = "btnSayim";
-            this.btnSayim.Text = "Sayım";
-            this.btnSayim.Click += new System.EventHandler(this.btnSayim_Click);
-            this.tableLayoutPanelButonlar.Controls.Add(this.btnSayim);
-            this.btnTalep = new System.Windows.Forms.Button();
-            this.btnTalep.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.btnTalep.Font = new System.Drawing.Font("Arial", 14.25F);
-            this.btnTalep.Name = "btnTalep";
-            this.btnTalep.Text = "Talep Fişi";
-            this.btnTalep.Click += new System.EventHandler(this.button4_Click);
-            this.tableLayoutPanelButonlar.Controls.Add(this.btnTalep);
-            this.btnGider = new System.Windows.Forms.Button();
-            this.btnGider.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.btnGider.Font = new System.Drawing.Font("Arial", 14.25F);
-            this.btnGider.Name = "btnGider";
-            this.btnGider.Text = "Gider";
-            this.btnGider.Click += new System.EventHandler(this.btnGider_Click);
-            this.tableLayoutPanelButonlar.Controls.Add(this.btnGider);
-            this.btnEtiket = new System.Windows.Forms.Button();
-            this.btnEtiket.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.btnEtiket.Font = new System.Drawing.Font("Arial", 14.25F);
-            this.btnEtiket.Name = "btnEtiket";
-            this.btnEtiket.Text = "Etiket";
-            this.btnEtiket.Click += new System.EventHandler(this.btnEtiket_Click);
-            this.tableLayoutPanelButonlar.Controls.Add(this.btnEtiket);
             this.tableLayoutPanelButonlar.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanelButonlar.Location = new System.Drawing.Point(0, 0);
             this.tableLayoutPanelButonlar.Name = "tableLayoutPanelButonlar";
@@ -268,7 +240,7 @@ namespace dalreRex
             this.btnStokListesi.Size = new System.Drawing.Size(163, 190);
             this.btnStokListesi.TabIndex = 46;
             this.btnStokListesi.Text = "Stok Listesi";
-            this.btnStokListesi.Click += new System.EventHandler(this.btnStokListesi_Click);
+            this.btnStokListesi.Click += new System.EventHandler(this.button6_Click);
             // 
             // btnEntegrasyon
             // 
@@ -307,7 +279,6 @@ namespace dalreRex
             this.btnSiparisListesi.Size = new System.Drawing.Size(163, 190);
             this.btnSiparisListesi.TabIndex = 37;
             this.btnSiparisListesi.Text = "Sipariş Listesi";
-            this.btnSiparisListesi.Click += new System.EventHandler(this.btnSiparisListesi_Click);
             // 
             // btnRaporlar
             // 
@@ -333,7 +304,6 @@ namespace dalreRex
             this.btnKdvOranlari.Size = new System.Drawing.Size(165, 189);
             this.btnKdvOranlari.TabIndex = 29;
             this.btnKdvOranlari.Text = "KDV Oranlarını Ayarla";
-            this.btnKdvOranlari.Click += new System.EventHandler(this.btnKdvOranlari_Click);
             // 
             // btnStokHareketAnalizi
             // 
@@ -346,7 +316,6 @@ namespace dalreRex
             this.btnStokHareketAnalizi.Size = new System.Drawing.Size(163, 189);
             this.btnStokHareketAnalizi.TabIndex = 36;
             this.btnStokHareketAnalizi.Text = "Stok Hareket Analizi";
-            this.btnStokHareketAnalizi.Click += new System.EventHandler(this.btnStokHareketAnalizi_Click);
             // 
             // trxGradientObject4
             // 
@@ -359,7 +328,7 @@ namespace dalreRex
             this.trxGradientObject4.Size = new System.Drawing.Size(163, 190);
             this.trxGradientObject4.TabIndex = 41;
             this.trxGradientObject4.Text = "Stok Sipariş";
-            this.trxGradientObject4.Click += new System.EventHandler(this.trxGradientObject4_Click);
+            this.trxGradientObject4.Click += new System.EventHandler(this.button4_Click);
             // 
             // btnDovizTeminTarihi
             // 
@@ -372,7 +341,7 @@ namespace dalreRex
             this.btnDovizTeminTarihi.Size = new System.Drawing.Size(163, 190);
             this.btnDovizTeminTarihi.TabIndex = 39;
             this.btnDovizTeminTarihi.Text = "Döviz Temin Tarihi";
-            this.btnDovizTeminTarihi.Click += new System.EventHandler(this.btnDovizTeminTarihi_Click);
+            this.btnDovizTeminTarihi.Click += new System.EventHandler(this.btnKurGuncelle_Click);
             // 
             // trxGradientObject5
             // 
@@ -385,7 +354,6 @@ namespace dalreRex
             this.trxGradientObject5.Size = new System.Drawing.Size(163, 189);
             this.trxGradientObject5.TabIndex = 42;
             this.trxGradientObject5.Text = "Randevu";
-            this.trxGradientObject5.Click += new System.EventHandler(this.trxGradientObject5_Click);
             // 
             // btnTahsilat
             // 
@@ -424,7 +392,6 @@ namespace dalreRex
             this.olivettiServisUygulama.Size = new System.Drawing.Size(163, 189);
             this.olivettiServisUygulama.TabIndex = 44;
             this.olivettiServisUygulama.Text = "Olivetti Servis Uygulamaları";
-            this.olivettiServisUygulama.Click += new System.EventHandler(this.olivettiServisUygulama_Click);
             // 
             // btntediye
             // 
@@ -437,7 +404,6 @@ namespace dalreRex
             this.btntediye.Size = new System.Drawing.Size(163, 189);
             this.btntediye.TabIndex = 45;
             this.btntediye.Text = "Dükkan Tarife";
-            this.btntediye.Click += new System.EventHandler(this.btntediye_Click);
             // 
             // btnIslem
             // 
@@ -449,7 +415,6 @@ namespace dalreRex
             this.btnIslem.Name = "btnIslem";
             this.btnIslem.Size = new System.Drawing.Size(163, 190);
             this.btnIslem.TabIndex = 35;
-            this.btnIslem.Click += new System.EventHandler(this.btnIslem_Click);
             // 
             // tabPageDiger
             // 
@@ -535,9 +500,5 @@ namespace dalreRex
 		private System.Windows.Forms.TabPage tabPageRaporlar;
 		private System.Windows.Forms.TableLayoutPanel tableLayoutPanelButonlar;
 
-		private System.Windows.Forms.Button btnSayim;
-		private System.Windows.Forms.Button btnTalep;
-		private System.Windows.Forms.Button btnGider;
-		private System.Windows.Forms.Button btnEtiket;
     }
 }

@@ -54,8 +54,8 @@ namespace dalreRex
 		{
 			Top = 0;
 			Left = 0;
-			lollipopButton2.Height = 34;
-			DateTimePicker dateTimePicker = dateTimePicker1;
+			btnBaslik.Height = 34;
+			DateTimePicker dateTimePicker = dateTimePickerTarih;
 			DateTime dateTime = DateTime.Now;
 			dateTime = dateTime.Date;
 			// The picker starts at today's date with the time part cleared.
@@ -200,12 +200,12 @@ namespace dalreRex
 				{
 					// The receipt is sent only when the report dialog returned OK and its header
 					// grid has a current row. A Y of -1 means nothing is selected.
-					bool flag3 = raporlarForm.dgSatisFisBaslik.CurrentCellAddress.Y > -1;
+					bool flag3 = raporlarForm.dgSatisFisBaslik.CurrentRowIndex > -1;
 					if (flag3)
 					{
 						// The selected grid row index is used to read the receipt id from dtFis,
 						// so it assumes the grid rows line up with dtFis rows.
-						int num = SrvLib.trxSecilenAlan(raporlarForm.dtFis.Rows[raporlarForm.dgSatisFisBaslik.CurrentCellAddress.Y][""]);
+						int num = SrvLib.trxSecilenAlan(raporlarForm.dtFis.Rows[raporlarForm.dgSatisFisBaslik.CurrentRowIndex][""]);
 						DataTable dataTable2 = (DataTable) SrvLib.GetDataFromSql("" + SrvLib.Companyid.ToString() + "" + num.ToString());
 						DataTable dataTable3 = (DataTable) SrvLib.GetDataFromSql("" + SrvLib.Companyid.ToString() + "" + num.ToString());
 						DataColumn dataColumn = new DataColumn("");

@@ -187,8 +187,6 @@ namespace dalreRex
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static Color GetColorBlue() => Color.Blue;
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void WriteLog(object e, object g) => ((dravoZo)e).WriteLog((string)g);
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static Color GetColorYellow() => Color.Yellow;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object CeGetDataTable(object e, object g) => ((dravoZo)e).CeGetDataTable((string)g);

@@ -220,32 +220,12 @@ namespace dalreRex
             return ((dravoZo)lib).MsgSor((string)message);
         }
 
-        internal static bool CashRegisterIsConnected(object cashRegister)
-        {
-            return ((YazarKasa)cashRegister).ConnectionIsOpen();
-        }
-
-        internal static bool CashRegisterRequestDocument(object cashRegister, object first, object second)
-        {
-            return ((YazarKasa)cashRegister).YazarKasaBelgeIste((string)first, (string)second);
-        }
-
-        internal static object CashRegisterStartDocument(object cashRegister, YazarKasa.BelgeTipi documentType, object info)
-        {
-            return ((YazarKasa)cashRegister).YazarKasaBelgeBaslat(documentType, (YazarKasa.BelgeBaslatInfo)info);
-        }
-
         /// <summary>
         /// A null argument throws NullReferenceException because Trim is called on the cast string.
         /// </summary>
         internal static object TrimText(object text)
         {
             return ((string)text).Trim();
-        }
-
-        internal static bool CashRegisterCheckPaper(object cashRegister)
-        {
-            return ((YazarKasa)cashRegister).YazarKasaKagitKontrol();
         }
 
         /// <summary>
@@ -270,21 +250,6 @@ namespace dalreRex
             return Convert.ToDecimal((string)text);
         }
 
-        internal static object CashRegisterSale(object cashRegister, object param)
-        {
-            return ((YazarKasa)cashRegister).YazarKasaSatis((YazarKasa.YazarKasaSatisParam)param);
-        }
-
-        internal static object CashRegisterPrintJsonItems(object cashRegister)
-        {
-            return ((YazarKasa)cashRegister).YazarKasaJsonItemYazdir();
-        }
-
-        internal static object CashRegisterLastDocumentNo(object cashRegister)
-        {
-            return ((YazarKasa)cashRegister).YazarKasaSonBelgeNoIste();
-        }
-
         internal static object CashRegisterSaleStatus(object cashRegister)
         {
             return ((YazarKasa)cashRegister).YazarKasaSatisDurum();
@@ -293,11 +258,6 @@ namespace dalreRex
         internal static Color GetBlackColor()
         {
             return Color.Black;
-        }
-
-        internal static object CashRegisterReceiptDiscount(object cashRegister, decimal amount)
-        {
-            return ((YazarKasa)cashRegister).YazarKasaFisSonuIndirimiYap(amount);
         }
 
         internal static double ValueToFloat(object value)

@@ -90,7 +90,7 @@ namespace dalreRex
             // A 1x1 size keeps the tab control in place but effectively hides it.
             boyut.Width = 1;
             boyut.Height = 1;
-            T4cjJQvrTTwt8g41yJEa(OGWm2bOjvN, boyut);
+            SetControlSize(OGWm2bOjvN, boyut);
 
             if (cbWRGGvEjGFocl4vD77Y(SrvLib.TekUser, "") || cbWRGGvEjGFocl4vD77Y(SrvLib.TekPass, ""))
             {
@@ -105,12 +105,12 @@ namespace dalreRex
             edtIskontoYuzde.TextAlign = HorizontalAlignment.Right;
             edtAlinan.TextAlign = HorizontalAlignment.Right;
 
-            MOT4ObvrFrtgIHDLlO0R(dgKdv, false);
+            SetDataGridRowHeadersVisible(dgKdv, false);
             VEXAnXvrIt80p7540CUd(dgKdv, 0);
             hYif5bvriLt8HTuvUcJN(dgKdv, true);
 
             KartParasi = 0;
-            stqpmLu3EV();
+            LoadTahsilatButtons();
             PFgP9Dvr6XBrM1SEn5g0(cbDoviz);
             ICGROXvrVYKK66ZdXl47(SrvLib.MainBSN, false);
             dGYtj0vrwmX3yArTEPhY(SrvLib, this);

@@ -123,7 +123,7 @@ namespace dalreRex
 
                     // Reject the payment when the card money already taken plus this amount would
                     // exceed the receipt total; equal amounts are allowed.
-                    tutarVarmi = FRMMainSys.GetKartParasi() + tutar > SrvLib.cLib_C_cDouble(GetFisToplami());
+                    tutarVarmi = FRMMainSys.GetKartParasi() + tutar > GetFisToplami();
 
                     if (tutarVarmi)
                     {
@@ -146,7 +146,7 @@ namespace dalreRex
 
         private void RelayEvent(object sender, EventArgs e)
         {
-            Q53ppUedkl(sender, e);
+            Alinan_TextChanged(sender, e);
         }
 
         private void NumericTextBox_KeyPress(object sender, KeyPressEventArgs e)

@@ -18,7 +18,7 @@ namespace dalreRex
             }
 
             dalreRex.TekKartServiceRef.UyeKayit uyeKayit = new dalreRex.TekKartServiceRef.UyeKayit();
-            uyeKayit = U16mE1tEtQ.UyeKayit(SrvLib.TekUser, SrvLib.TekPass, edtgsm.Text, edtYeniUyeAd.Text, edtYeniUyeSoyad.Text, WkWQbcv54TT4uuBWiJUB(V7mMQ6Wm6c), k8kjq1vEgI7pngDQMKmZ(SrvLib, lblToplam.Text), (int)atm8Rbv5tiLjtJ4JBRxb(cbDiscount.SelectedItem as ComboboxItem));
+            uyeKayit = U16mE1tEtQ.UyeKayit(SrvLib.TekUser, SrvLib.TekPass, edtgsm.Text, edtYeniUyeAd.Text, edtYeniUyeSoyad.Text, IsCheckBoxChecked(V7mMQ6Wm6c), k8kjq1vEgI7pngDQMKmZ(SrvLib, lblToplam.Text), (int)atm8Rbv5tiLjtJ4JBRxb(cbDiscount.SelectedItem as ComboboxItem));
             // A non-empty ex from the service means registration failed. Its text is added to the
             // warning shown to the user.
             if (uyeKayit.ex != "")
@@ -36,7 +36,7 @@ namespace dalreRex
             dalreRex.TekKartServiceRef.UyeKayitSmsOnay smsOnay = new dalreRex.TekKartServiceRef.UyeKayitSmsOnay();
             // This sends the same phone, name, total and discount as the registration call, plus
             // the code the user typed.
-            smsOnay = U16mE1tEtQ.UyeKayitSmsOnay(SrvLib.TekUser, SrvLib.TekPass, edtgsm.Text, edtYeniUyeAd.Text, edtYeniUyeSoyad.Text, WkWQbcv54TT4uuBWiJUB(V7mMQ6Wm6c), onayForm.edtValue.Text, k8kjq1vEgI7pngDQMKmZ(SrvLib, lblToplam.Text), (int)atm8Rbv5tiLjtJ4JBRxb(cbDiscount.SelectedItem as ComboboxItem), (byte?)0);
+            smsOnay = U16mE1tEtQ.UyeKayitSmsOnay(SrvLib.TekUser, SrvLib.TekPass, edtgsm.Text, edtYeniUyeAd.Text, edtYeniUyeSoyad.Text, IsCheckBoxChecked(V7mMQ6Wm6c), onayForm.edtValue.Text, k8kjq1vEgI7pngDQMKmZ(SrvLib, lblToplam.Text), (int)atm8Rbv5tiLjtJ4JBRxb(cbDiscount.SelectedItem as ComboboxItem), (byte?)0);
             // A failed confirmation returns without a message, and the registration tab stays
             // open.
             if (smsOnay.ex != "")
@@ -46,7 +46,7 @@ namespace dalreRex
             // 1.
             OGWm2bOjvN.TabPages.RemoveAt(1);
             OGWm2bOjvN.SelectedIndex = 0;
-            weBp8jcEO0(e, g);
+            GsmKontrol(e, g);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -69,31 +69,31 @@ namespace dalreRex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void EUQpN61KwZ(object e, EventArgs g)
         {
-           PA8SBMv57yYSUCBldDAn(skkMTLHyUV, e as System.Windows.Forms.Control);
+           SetCalculatorResultControl(skkMTLHyUV, e as System.Windows.Forms.Control);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void WonpSV9GjQ(object e, EventArgs g)
         {
-           PA8SBMv57yYSUCBldDAn(skkMTLHyUV, e as System.Windows.Forms.Control);
+           SetCalculatorResultControl(skkMTLHyUV, e as System.Windows.Forms.Control);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void RNipL6FUJh(object e, EventArgs g)
         {
-           PA8SBMv57yYSUCBldDAn(skkMTLHyUV, e as System.Windows.Forms.Control);
+           SetCalculatorResultControl(skkMTLHyUV, e as System.Windows.Forms.Control);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void Lonp0F2j3M(object e, EventArgs g)
         {
-           PA8SBMv57yYSUCBldDAn(skkMTLHyUV, e as System.Windows.Forms.Control);
+           SetCalculatorResultControl(skkMTLHyUV, e as System.Windows.Forms.Control);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void kT2pz9JYFA(object e, EventArgs g)
         {
-           PA8SBMv57yYSUCBldDAn(skkMTLHyUV, e as System.Windows.Forms.Control);
+           SetCalculatorResultControl(skkMTLHyUV, e as System.Windows.Forms.Control);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -105,7 +105,7 @@ namespace dalreRex
             // requested.
             if (sifreGonder.ex != "")
             {
-                PjbM2Ev585GcKlNxe7j9(LOxy7RvE8qgschNfXUSv(188234) + sifreGonder.ex);
+                ShowMessage(LOxy7RvE8qgschNfXUSv(188234) + sifreGonder.ex);
                 return;
             }
 
@@ -174,7 +174,7 @@ namespace dalreRex
             {
                 if (WindowState == FormWindowState.Maximized)
                 {
-                    hlYGArv5XR2EPGyHIEMB(SrvLib);
+                    ClearMemoryCache(SrvLib);
                 }
             }
             catch (Exception)
@@ -198,7 +198,7 @@ namespace dalreRex
             {
                 // Stops when the helper rejects the result table. This guard sits before Rows[0]
                 // is read below.
-                if (!tWj9vlv53xcNCpCAL6sT(SrvLib, table))
+                if (!IsRecordPresent(SrvLib, table))
                     return;
 
                 // Only a positive value is taken as the card amount. Zero or a negative value
@@ -209,7 +209,7 @@ namespace dalreRex
                     lblAlacakKarti.Text = AlacakKartiTutari.ToString();
                     // The amount is stored and shown on the label before the dependent handler
                     // runs, so that handler sees the new value.
-                    Q53ppUedkl(e, g);
+                    Alinan_TextChanged(e, g);
                     hvQuSsvrQ9yG6c47yrxR(edtAlacakKarti, false);
                 }
                 else
@@ -229,7 +229,7 @@ namespace dalreRex
 
             using (DataTable table = btyvDlv517E5jCvpCP1p(SrvLib, string.Concat(new string[]{LOxy7RvE8qgschNfXUSv(188854), SrvLib.Companyid.ToString(), LOxy7RvE8qgschNfXUSv(8614), SrvLib.Cperiodid.ToString(), LOxy7RvE8qgschNfXUSv(188672), FRMMainSys.ActId.ToString(), LOxy7RvE8qgschNfXUSv(189300)})))
             {
-                if (tWj9vlv53xcNCpCAL6sT(SrvLib, table))
+                if (IsRecordPresent(SrvLib, table))
                 {
                     A0HmXyVHhX.DataSource = table;
                     ICGROXvrVYKK66ZdXl47(A0HmXyVHhX, true);
@@ -245,9 +245,9 @@ namespace dalreRex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
-            if (disposing && hF8mTIZv4T != null)
+            if (disposing && components != null)
             {
-                hF8mTIZv4T.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

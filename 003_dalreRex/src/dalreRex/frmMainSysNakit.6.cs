@@ -4,7 +4,6 @@ using System.Timers;
 using System.Windows.Forms;
 using FastReport;
 using Ionic.Zip;
-using OpenNETCF.Desktop.Communication;
 using PopCalc.Library;
 using dalreRex.TekKartServiceRef;
 

@@ -220,5 +220,502 @@ internal static void SetGridRowHeadersVisible(object grid, bool value)
  => ((System.Windows.Forms.DataGridView)grid).RowHeadersVisible = value;
 internal static void SetGridColumnDataPropertyName(object column, object name)
  => ((System.Windows.Forms.DataGridViewColumn)column).DataPropertyName = (string)name;
-    }
+    internal static object wTiCLOvr0aWDNO2Ll7lI(object library, object path, object pattern, System.IO.SearchOption option)
+ => System.IO.Directory.Exists((string)path) ? System.IO.Directory.GetFiles((string)path, (string)pattern, option) : null;
+internal static void RCtJpqvrkN985Bfw4cLN(object control, int value)
+ => ((System.Windows.Forms.Control)control).Left = value;
+internal static void bRc3E8vrlEIUgshDFbZt(object control, int value)
+ => ((System.Windows.Forms.Control)control).Top = value;
+internal static System.Drawing.Size qWBebuvrCrO8KPFiVMTb(object control)
+ => ((System.Windows.Forms.Control)control).Size;
+internal static bool cbWRGGvEjGFocl4vD77Y(object first, object second)
+ => (string)first == (string)second;
+internal static bool xlgmKmvEBrFvok9bLZ9h(object first, object second)
+ => (string)first != (string)second;
+internal static void ICGROXvrVYKK66ZdXl47(object control, bool value)
+ => ((System.Windows.Forms.Control)control).Visible = value;
+internal static void hvQuSsvrQ9yG6c47yrxR(object control, bool value)
+ => ((System.Windows.Forms.Control)control).Enabled = value;
+internal static object zQ7jmSvr9uA8fgN7uVH3(object control)
+ => ((System.Windows.Forms.Control)control).Name;
+internal static bool PFgP9Dvr6XBrM1SEn5g0(object control)
+ => ((System.Windows.Forms.Control)control).Focus();
+internal static void VEXAnXvrIt80p7540CUd(object grid, int value)
+ => ((System.Windows.Forms.DataGrid)grid).RowHeaderWidth = value;
+internal static void hYif5bvriLt8HTuvUcJN(object grid, bool value)
+ => ((System.Windows.Forms.DataGrid)grid).ReadOnly = value;
+internal static void r3dhaGv5VNbEODKXRm0d(object pages, object page)
+ => ((System.Windows.Forms.TabControl.TabPageCollection)pages).Add((System.Windows.Forms.TabPage)page);
+internal static object atm8Rbv5tiLjtJ4JBRxb(object item)
+ => ((frmMainSysNakit.ComboboxItem)item).Value;
+internal static bool PFuTJnv5JmgBIkqdoTPv(object form, object panel, int bankId)
+ => ((frmMainMiveZaTahsilat)form).BankaTaksitListesiOlustur((System.Windows.Forms.Panel)panel, bankId);
+internal static void dGYtj0vrwmX3yArTEPhY(object library, object control)
+ => ((dravoZo)library).ScaleControl((System.Windows.Forms.Control)control);
+internal static void UnGLO5vrp70Nm3XpBrmY(object library, object control)
+ => ((dravoZo)library).FontSizeA((System.Windows.Forms.Control)control);
+internal static double EUvO0OvEGi6LbIoe3Nn6(object library, object text)
+ => ((dravoZo)library).cLib_C_cDouble((string)text);
+internal static double k8kjq1vEgI7pngDQMKmZ(object library, object value)
+ => ((dravoZo)library).Field(value);
+internal static void wtFoyRvE42WkMP2brvjd(object library, object text)
+ => ((dravoZo)library).ShowMessage((string)text);
+internal static double aonDFCvr2paelJ7QhKLv(object text)
+ => System.Convert.ToDouble((string)text);
+internal static string TSWCtcv5rCTZL3mDUTDp(object library)
+ => ((dravoZo)library).DecimalSeperator();
+internal static string eomP7svrDiV6sLoYLPD8(object library, int root, object field, object alias)
+ => ((dravoZo)library).GetSubeVarmiSQLEkle(root, (string)field, (string)alias);
+internal static System.Data.DataTable btyvDlv517E5jCvpCP1p(object library, object query)
+ => ((dravoZo)library).GetDataTable_((string)query);
+internal static double lorvilioSelect(dravoZo library, string text)
+ => library.cLib_C_cDouble(text);
+internal static double lorvilioPuanSelect(dravoZo library, string text)
+ => library.cLib_C_cDouble(text);
+internal static void lorvilioShowMessage(dravoZo library, string text)
+ => library.ShowMessage(text);
+internal static double lorvilioKDVFiskaliFark(frmMainSys mainForm)
+ => mainForm.GetTahsilatToplam();
+internal static double lorvilioKDVFisPass(dravoZo library, double value)
+ => library.Round(value);
+internal static bool lorvilioAyirac(dravoZo library, string currencyText)
+ => currencyText.Trim() != "";
+internal static string lorvilioSran(dravoZo library, string key, string section, string defaultValue)
+ => new INI.IniFile(library.ProgramPath + "\\Config.ini").IniReadValue(section, key) is string value && value != "" ? value : defaultValue;
+internal static void lorvilioAddParam(dravoZo library, System.Collections.ArrayList parameters, string name, object value)
+ => library.ParamAdd(parameters, name, value);
+internal static System.DateTime lorvilioServerDate(dravoZo library)
+ => library.SrvDateTime();
+internal static string lorvilioSelectSql(dravoZo library, string table, System.Collections.ArrayList parameters, string keyField)
+ => library.GetKayitVarmi(table, keyField, library.GetParamValue(parameters, keyField).Value.ToString()) ? "1" : "0";
+internal static string lorvilioInsertSql(dravoZo library, string table, System.Collections.ArrayList parameters)
+ => library.InsertTable_(table, parameters);
+
+        private System.Windows.Forms.PictureBox rSAm5u1KYI;
+        private System.Windows.Forms.PictureBox yEjmZF8c4d;
+        private System.Windows.Forms.PictureBox BLCmr0XEDr;
+        private System.Windows.Forms.PictureBox fHbmHjNfrk;
+        private System.Windows.Forms.PictureBox M8om6VHG3B;
+        private System.Windows.Forms.PictureBox UTVmDKlUIw;
+        private System.Windows.Forms.TabControl OGWm2bOjvN;
+        private System.Windows.Forms.TabPage UkdmWvHMMq;
+        private System.Windows.Forms.TabPage TqUMVIHqKT;
+        private System.Windows.Forms.TabPage k02mNJMLyL;
+        private System.Windows.Forms.Panel YPqmPV5UPm;
+        private System.Windows.Forms.Panel D6Vmql17H4;
+        private System.Windows.Forms.Panel KX3mmOh2tX;
+        private System.Windows.Forms.Panel eCmmLYLMuO;
+        private System.Windows.Forms.Panel g6emei6tK8;
+        private System.Windows.Forms.Label wjFmJAscGx;
+        private System.Windows.Forms.Label Sprm0lHq0Z;
+        private System.Windows.Forms.Label gl5m3TKPs8;
+        private System.Windows.Forms.Label sahmSPpx2T;
+        private System.Windows.Forms.Label WIfm46kL3k;
+        private LollipopToggle V7mMQ6Wm6c;
+        private System.Windows.Forms.DataGridView A0HmXyVHhX;
+        private PopCalc.Library.CalculatorButton skkMTLHyUV;
+        private int R4RmvvhBr8;
+        private bool d1cmAKv8Wm = true;
+        private bool gIsNetwork => SrvLib.Online;
+
+        private static System.Windows.Forms.Label NakitCaption(System.Windows.Forms.Control parent, string text, int left, int top)
+        {
+            System.Windows.Forms.Label caption = new System.Windows.Forms.Label();
+            caption.AutoSize = true;
+            caption.Text = text;
+            caption.Location = new System.Drawing.Point(left, top + 4);
+            parent.Controls.Add(caption);
+            return caption;
+        }
+
+        private void NakitPlace(System.Windows.Forms.Control parent, System.Windows.Forms.Control control, int left, int top, int width)
+        {
+            control.Location = new System.Drawing.Point(left, top);
+            control.Width = width;
+            parent.Controls.Add(control);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.Windows.Forms.Panel pnlResimler = new System.Windows.Forms.Panel();
+            System.Windows.Forms.Panel pnlTutarlar = new System.Windows.Forms.Panel();
+            System.Windows.Forms.Panel pnlButonlar = new System.Windows.Forms.Panel();
+            System.Windows.Forms.Panel pnlBanka = new System.Windows.Forms.Panel();
+            this.rSAm5u1KYI = new System.Windows.Forms.PictureBox();
+            this.yEjmZF8c4d = new System.Windows.Forms.PictureBox();
+            this.BLCmr0XEDr = new System.Windows.Forms.PictureBox();
+            this.fHbmHjNfrk = new System.Windows.Forms.PictureBox();
+            this.M8om6VHG3B = new System.Windows.Forms.PictureBox();
+            this.UTVmDKlUIw = new System.Windows.Forms.PictureBox();
+            this.lblToplam = new System.Windows.Forms.Label();
+            this.lblKartAlinan = new System.Windows.Forms.Label();
+            this.lblNetToplam = new System.Windows.Forms.Label();
+            this.edtAlinan = new System.Windows.Forms.TextBox();
+            this.wjFmJAscGx = new System.Windows.Forms.Label();
+            this.edtIskonto = new System.Windows.Forms.TextBox();
+            this.edtIskontoYuzde = new System.Windows.Forms.TextBox();
+            this.cbDoviz = new System.Windows.Forms.ComboBox();
+            this.edtDovizKur = new System.Windows.Forms.TextBox();
+            this.edtDovizAlinan = new System.Windows.Forms.TextBox();
+            this.lblDovizParaUstu = new System.Windows.Forms.Label();
+            this.D6Vmql17H4 = new System.Windows.Forms.Panel();
+            this.edtAlacakKarti = new System.Windows.Forms.TextBox();
+            this.lblAlacakKarti = new System.Windows.Forms.Label();
+            this.dgKdv = new System.Windows.Forms.DataGrid();
+            this.A0HmXyVHhX = new System.Windows.Forms.DataGridView();
+            this.skkMTLHyUV = new PopCalc.Library.CalculatorButton();
+            this.smg1 = new LollipopButton();
+            this.KX3mmOh2tX = new System.Windows.Forms.Panel();
+            this.gl5m3TKPs8 = new System.Windows.Forms.Label();
+            this.btnKaydet = new LollipopButton();
+            this.lollipopButton1 = new LollipopButton();
+            this.lollipopButton2 = new LollipopButton();
+            this.lollipopButton3 = new LollipopButton();
+            this.YPqmPV5UPm = new System.Windows.Forms.Panel();
+            this.OGWm2bOjvN = new System.Windows.Forms.TabControl();
+            this.tabPage1 = new System.Windows.Forms.TabPage();
+            this.edtgsm = new System.Windows.Forms.TextBox();
+            this.lollipopButton4 = new LollipopButton();
+            this.eCmmLYLMuO = new System.Windows.Forms.Panel();
+            this.Sprm0lHq0Z = new System.Windows.Forms.Label();
+            this.WIfm46kL3k = new System.Windows.Forms.Label();
+            this.lollipopButton6 = new LollipopButton();
+            this.g6emei6tK8 = new System.Windows.Forms.Panel();
+            this.cbDiscount = new System.Windows.Forms.ComboBox();
+            this.edtPuanHarca = new System.Windows.Forms.TextBox();
+            this.lollipopButton5 = new LollipopButton();
+            this.UkdmWvHMMq = new System.Windows.Forms.TabPage();
+            this.sahmSPpx2T = new System.Windows.Forms.Label();
+            this.edtgsmcode = new System.Windows.Forms.TextBox();
+            this.lollipopButton7 = new LollipopButton();
+            this.TqUMVIHqKT = new System.Windows.Forms.TabPage();
+            this.edtYeniUyeAd = new System.Windows.Forms.TextBox();
+            this.edtYeniUyeSoyad = new System.Windows.Forms.TextBox();
+            this.V7mMQ6Wm6c = new LollipopToggle();
+            this.lollipopButton8 = new LollipopButton();
+            this.lollipopButton9 = new LollipopButton();
+            this.k02mNJMLyL = new System.Windows.Forms.TabPage();
+            this.btnsatisisle = new LollipopButton();
+            this.lollipopButton10 = new LollipopButton();
+            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            ((System.ComponentModel.ISupportInitialize)(this.dgKdv)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.A0HmXyVHhX)).BeginInit();
+            this.SuspendLayout();
+
+            // Banknote pictures: a click adds the amount kept in the picture's Tag.
+            pnlResimler.Dock = System.Windows.Forms.DockStyle.Top;
+            pnlResimler.Height = 90;
+            System.Windows.Forms.PictureBox[] resimler = { this.rSAm5u1KYI, this.yEjmZF8c4d, this.BLCmr0XEDr, this.fHbmHjNfrk, this.M8om6VHG3B, this.UTVmDKlUIw };
+            for (int i = 0; i < resimler.Length; i++)
+            {
+                resimler[i].Name = "pictureBox" + (i + 1).ToString();
+                resimler[i].SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+                resimler[i].Location = new System.Drawing.Point(6 + i * 150, 5);
+                resimler[i].Size = new System.Drawing.Size(140, 80);
+                resimler[i].Click += new System.EventHandler(this.paraResmi_Click);
+                pnlResimler.Controls.Add(resimler[i]);
+            }
+
+            // Amounts.
+            pnlTutarlar.Dock = System.Windows.Forms.DockStyle.Fill;
+            pnlTutarlar.Font = new System.Drawing.Font("Tahoma", 12F);
+            NakitCaption(pnlTutarlar, "Toplam", 10, 10);
+            this.lblToplam.Name = "lblToplam";
+            this.lblToplam.Text = "0";
+            this.lblToplam.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblToplam.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Bold);
+            this.lblToplam.Height = 30;
+            NakitPlace(pnlTutarlar, this.lblToplam, 160, 10, 200);
+            this.smg1.Name = "smg1";
+            this.smg1.Text = "";
+            this.smg1.Size = new System.Drawing.Size(60, 30);
+            NakitPlace(pnlTutarlar, this.smg1, 370, 10, 60);
+            NakitCaption(pnlTutarlar, "Kart", 10, 45);
+            this.lblKartAlinan.Name = "lblKartAlinan";
+            this.lblKartAlinan.Text = "0";
+            this.lblKartAlinan.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblKartAlinan.Height = 28;
+            this.lblKartAlinan.TextChanged += new System.EventHandler(this.lblKartAlinan_TextChanged);
+            this.lblKartAlinan.Click += new System.EventHandler(this.lblKartAlinan_Click);
+            NakitPlace(pnlTutarlar, this.lblKartAlinan, 160, 45, 200);
+            NakitCaption(pnlTutarlar, "Net Toplam", 10, 80);
+            this.lblNetToplam.Name = "lblNetToplam";
+            this.lblNetToplam.Text = "0";
+            this.lblNetToplam.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblNetToplam.Height = 28;
+            this.lblToplam.Click += new System.EventHandler(this.kT2pz9JYFA);
+            NakitPlace(pnlTutarlar, this.lblNetToplam, 160, 80, 200);
+            NakitCaption(pnlTutarlar, "Alınan", 10, 115);
+            this.edtAlinan.Name = "edtAlinan";
+            this.edtAlinan.Text = "";
+            this.edtAlinan.TextChanged += new System.EventHandler(this.Alinan_TextChanged);
+            this.edtAlinan.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.NumericTextBox_KeyPress);
+            this.edtAlinan.Enter += new System.EventHandler(this.EUQpN61KwZ);
+            NakitPlace(pnlTutarlar, this.edtAlinan, 160, 115, 200);
+            NakitCaption(pnlTutarlar, "Para Üstü", 10, 150);
+            this.wjFmJAscGx.Name = "lblParaUstu";
+            this.wjFmJAscGx.Text = "0";
+            this.wjFmJAscGx.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.wjFmJAscGx.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Bold);
+            this.wjFmJAscGx.Height = 30;
+            NakitPlace(pnlTutarlar, this.wjFmJAscGx, 160, 150, 200);
+            NakitCaption(pnlTutarlar, "İskonto", 10, 185);
+            this.edtIskonto.Name = "edtIskonto";
+            this.edtIskonto.Text = "";
+            this.edtIskonto.TextChanged += new System.EventHandler(this.edtIskonto_TextChanged);
+            this.edtIskonto.Leave += new System.EventHandler(this.edtIskonto_Leave);
+            this.edtIskonto.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.NumericTextBox_KeyPress);
+            this.edtIskonto.Enter += new System.EventHandler(this.WonpSV9GjQ);
+            NakitPlace(pnlTutarlar, this.edtIskonto, 160, 185, 200);
+            NakitCaption(pnlTutarlar, "İskonto %", 10, 220);
+            this.edtIskontoYuzde.Name = "edtIskontoYuzde";
+            this.edtIskontoYuzde.Text = "";
+            this.edtIskontoYuzde.Leave += new System.EventHandler(this.edtIskontoYuzde_Leave);
+            this.edtIskontoYuzde.KeyUp += new System.Windows.Forms.KeyEventHandler(this.edtIskontoYuzde_KeyUp);
+            this.edtIskontoYuzde.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.NumericTextBox_KeyPress);
+            this.edtIskontoYuzde.Enter += new System.EventHandler(this.RNipL6FUJh);
+            NakitPlace(pnlTutarlar, this.edtIskontoYuzde, 160, 220, 200);
+            NakitCaption(pnlTutarlar, "Döviz", 10, 255);
+            this.cbDoviz.Name = "cbDoviz";
+            this.cbDoviz.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbDoviz.SelectedIndexChanged += new System.EventHandler(this.cbDoviz_SelectedIndexChanged);
+            NakitPlace(pnlTutarlar, this.cbDoviz, 160, 255, 200);
+            NakitCaption(pnlTutarlar, "Kur", 10, 290);
+            this.edtDovizKur.Name = "edtDovizKur";
+            this.edtDovizKur.Text = "";
+            this.edtDovizKur.TextChanged += new System.EventHandler(this.edtDovizKur_TextChanged_1);
+            this.edtDovizKur.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.NumericTextBox_KeyPress);
+            NakitPlace(pnlTutarlar, this.edtDovizKur, 160, 290, 200);
+            NakitCaption(pnlTutarlar, "Döviz Alınan", 10, 325);
+            this.edtDovizAlinan.Name = "edtDovizAlinan";
+            this.edtDovizAlinan.Text = "";
+            this.edtDovizAlinan.TextChanged += new System.EventHandler(this.DovizTutari_TextChanged);
+            this.edtDovizAlinan.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.NumericTextBox_KeyPress);
+            NakitPlace(pnlTutarlar, this.edtDovizAlinan, 160, 325, 200);
+            NakitCaption(pnlTutarlar, "Döviz Para Üstü", 10, 360);
+            this.lblDovizParaUstu.Name = "lblDovizParaUstu";
+            this.lblDovizParaUstu.Text = "";
+            this.lblDovizParaUstu.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblDovizParaUstu.Height = 28;
+            NakitPlace(pnlTutarlar, this.lblDovizParaUstu, 160, 360, 200);
+            this.lollipopButton3.Name = "lollipopButton3";
+            this.lollipopButton3.Text = "Kurlar";
+            this.lollipopButton3.Size = new System.Drawing.Size(90, 30);
+            this.lollipopButton3.Click += new System.EventHandler(this.lV8msySVbc);
+            NakitPlace(pnlTutarlar, this.lollipopButton3, 370, 255, 90);
+
+            // Receivable card: its amount is looked up when Return is pressed in the box.
+            this.D6Vmql17H4.Name = "pnlAlacakKarti";
+            this.D6Vmql17H4.Location = new System.Drawing.Point(0, 395);
+            this.D6Vmql17H4.Size = new System.Drawing.Size(470, 40);
+            NakitCaption(this.D6Vmql17H4, "Alacak Kartı", 10, 5);
+            this.edtAlacakKarti.Name = "edtAlacakKarti";
+            this.edtAlacakKarti.Text = "";
+            this.edtAlacakKarti.KeyDown += new System.Windows.Forms.KeyEventHandler(this.j0HmQjSJES);
+            this.edtAlacakKarti.Enter += new System.EventHandler(this.Lonp0F2j3M);
+            NakitPlace(this.D6Vmql17H4, this.edtAlacakKarti, 160, 5, 200);
+            this.lblAlacakKarti.Name = "lblAlacakKarti";
+            this.lblAlacakKarti.Text = "0";
+            this.lblAlacakKarti.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblAlacakKarti.Height = 28;
+            NakitPlace(this.D6Vmql17H4, this.lblAlacakKarti, 370, 5, 90);
+            pnlTutarlar.Controls.Add(this.D6Vmql17H4);
+
+            this.dgKdv.Name = "dgKdv";
+            this.dgKdv.DataMember = "";
+            this.dgKdv.HeaderForeColor = System.Drawing.SystemColors.ControlText;
+            this.dgKdv.Location = new System.Drawing.Point(480, 10);
+            this.dgKdv.Size = new System.Drawing.Size(250, 160);
+            pnlTutarlar.Controls.Add(this.dgKdv);
+            this.A0HmXyVHhX.Name = "dataGridView1";
+            this.A0HmXyVHhX.AllowUserToAddRows = false;
+            this.A0HmXyVHhX.AllowUserToDeleteRows = false;
+            this.A0HmXyVHhX.ReadOnly = true;
+            this.A0HmXyVHhX.Location = new System.Drawing.Point(480, 180);
+            this.A0HmXyVHhX.Size = new System.Drawing.Size(250, 150);
+            this.A0HmXyVHhX.Visible = false;
+            pnlTutarlar.Controls.Add(this.A0HmXyVHhX);
+            this.skkMTLHyUV.Name = "calculatorButton1";
+            this.skkMTLHyUV.Text = "";
+            this.skkMTLHyUV.Location = new System.Drawing.Point(480, 340);
+            this.skkMTLHyUV.Size = new System.Drawing.Size(60, 50);
+            pnlTutarlar.Controls.Add(this.skkMTLHyUV);
+
+            // Loyalty card (TekKart): phone lookup, discount list and points; the other tab pages
+            // hold the SMS code, the new member and the confirmation steps.
+            this.YPqmPV5UPm.Name = "pnlTekKart";
+            this.YPqmPV5UPm.Location = new System.Drawing.Point(740, 10);
+            this.YPqmPV5UPm.Size = new System.Drawing.Size(0, 0);
+            this.OGWm2bOjvN.Name = "tabControl1";
+            this.OGWm2bOjvN.Location = new System.Drawing.Point(740, 10);
+            this.OGWm2bOjvN.Size = new System.Drawing.Size(420, 380);
+            this.tabPage1.Name = "tabPage1";
+            this.tabPage1.Text = "TekKart";
+            NakitCaption(this.tabPage1, "GSM", 5, 5);
+            this.edtgsm.Name = "edtgsm";
+            this.edtgsm.Text = "";
+            NakitPlace(this.tabPage1, this.edtgsm, 80, 5, 180);
+            this.lollipopButton4.Name = "lollipopButton4";
+            this.lollipopButton4.Text = "Sorgula";
+            this.lollipopButton4.Size = new System.Drawing.Size(100, 28);
+            this.lollipopButton4.Click += new System.EventHandler(this.GsmKontrol);
+            NakitPlace(this.tabPage1, this.lollipopButton4, 270, 3, 100);
+            this.eCmmLYLMuO.Name = "pnlTekKartBilgi";
+            this.eCmmLYLMuO.Location = new System.Drawing.Point(5, 40);
+            this.eCmmLYLMuO.Size = new System.Drawing.Size(400, 130);
+            this.eCmmLYLMuO.Visible = false;
+            this.Sprm0lHq0Z.Name = "lblTekKartBilgi";
+            this.Sprm0lHq0Z.Text = "";
+            this.Sprm0lHq0Z.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.WIfm46kL3k.Name = "lblTekKartUye";
+            this.WIfm46kL3k.Text = "";
+            this.WIfm46kL3k.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.WIfm46kL3k.Visible = false;
+            this.lollipopButton6.Name = "lollipopButton6";
+            this.lollipopButton6.Text = "Kapat";
+            this.lollipopButton6.Dock = System.Windows.Forms.DockStyle.Right;
+            this.lollipopButton6.Width = 80;
+            this.lollipopButton6.Click += new System.EventHandler(this.SadakatKapat);
+            this.eCmmLYLMuO.Controls.Add(this.Sprm0lHq0Z);
+            this.eCmmLYLMuO.Controls.Add(this.WIfm46kL3k);
+            this.eCmmLYLMuO.Controls.Add(this.lollipopButton6);
+            this.tabPage1.Controls.Add(this.eCmmLYLMuO);
+            this.g6emei6tK8.Name = "pnlTekKartPuan";
+            this.g6emei6tK8.Location = new System.Drawing.Point(5, 175);
+            this.g6emei6tK8.Size = new System.Drawing.Size(400, 100);
+            this.g6emei6tK8.Visible = false;
+            NakitCaption(this.g6emei6tK8, "İndirim", 5, 5);
+            this.cbDiscount.Name = "cbDiscount";
+            this.cbDiscount.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            NakitPlace(this.g6emei6tK8, this.cbDiscount, 80, 5, 180);
+            NakitCaption(this.g6emei6tK8, "Puan", 5, 40);
+            this.edtPuanHarca.Name = "edtPuanHarca";
+            this.edtPuanHarca.Text = "";
+            this.edtPuanHarca.TextChanged += new System.EventHandler(this.NetToplamGuncelle);
+            this.edtPuanHarca.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.NumericTextBox_KeyPress);
+            NakitPlace(this.g6emei6tK8, this.edtPuanHarca, 80, 40, 180);
+            this.lollipopButton5.Name = "lollipopButton5";
+            this.lollipopButton5.Text = "Puan Kullan";
+            this.lollipopButton5.Size = new System.Drawing.Size(120, 28);
+            this.lollipopButton5.Click += new System.EventHandler(this.PuanKontrol);
+            NakitPlace(this.g6emei6tK8, this.lollipopButton5, 270, 38, 120);
+            this.tabPage1.Controls.Add(this.g6emei6tK8);
+            this.UkdmWvHMMq.Name = "tabPage2";
+            this.UkdmWvHMMq.Text = "SMS";
+            this.sahmSPpx2T.Name = "lblSmsKodu";
+            this.sahmSPpx2T.Text = "Kod";
+            this.sahmSPpx2T.Visible = false;
+            this.sahmSPpx2T.Location = new System.Drawing.Point(5, 9);
+            this.sahmSPpx2T.AutoSize = true;
+            this.UkdmWvHMMq.Controls.Add(this.sahmSPpx2T);
+            this.edtgsmcode.Name = "edtgsmcode";
+            this.edtgsmcode.Text = "";
+            this.edtgsmcode.Visible = false;
+            this.edtgsmcode.ReadOnly = true;
+            NakitPlace(this.UkdmWvHMMq, this.edtgsmcode, 80, 5, 180);
+            this.lollipopButton7.Name = "lollipopButton7";
+            this.lollipopButton7.Text = "Şifre Gönder";
+            this.lollipopButton7.Size = new System.Drawing.Size(120, 28);
+            this.lollipopButton7.Click += new System.EventHandler(this.ArImyc1mU6);
+            NakitPlace(this.UkdmWvHMMq, this.lollipopButton7, 270, 3, 120);
+            this.TqUMVIHqKT.Name = "tabPage3";
+            this.TqUMVIHqKT.Text = "Yeni Üye";
+            NakitCaption(this.TqUMVIHqKT, "Ad", 5, 5);
+            this.edtYeniUyeAd.Name = "edtYeniUyeAd";
+            this.edtYeniUyeAd.Text = "";
+            NakitPlace(this.TqUMVIHqKT, this.edtYeniUyeAd, 80, 5, 180);
+            NakitCaption(this.TqUMVIHqKT, "Soyad", 5, 40);
+            this.edtYeniUyeSoyad.Name = "edtYeniUyeSoyad";
+            this.edtYeniUyeSoyad.Text = "";
+            NakitPlace(this.TqUMVIHqKT, this.edtYeniUyeSoyad, 80, 40, 180);
+            this.V7mMQ6Wm6c.Name = "lollipopToggle1";
+            this.V7mMQ6Wm6c.Text = "Avantaj";
+            NakitPlace(this.TqUMVIHqKT, this.V7mMQ6Wm6c, 80, 75, 180);
+            this.lollipopButton8.Name = "lollipopButton8";
+            this.lollipopButton8.Text = "Kaydet";
+            this.lollipopButton8.Size = new System.Drawing.Size(120, 28);
+            this.lollipopButton8.Click += new System.EventHandler(this.HcqpdTU6IC);
+            NakitPlace(this.TqUMVIHqKT, this.lollipopButton8, 80, 110, 120);
+            this.lollipopButton9.Name = "lollipopButton9";
+            this.lollipopButton9.Text = "Kapat";
+            this.lollipopButton9.Size = new System.Drawing.Size(100, 28);
+            this.lollipopButton9.Click += new System.EventHandler(this.kY3phHdjqq);
+            NakitPlace(this.TqUMVIHqKT, this.lollipopButton9, 210, 110, 100);
+            this.k02mNJMLyL.Name = "tabPage4";
+            this.k02mNJMLyL.Text = "Onay";
+            this.btnsatisisle.Name = "btnsatisisle";
+            this.btnsatisisle.Text = "Satışı İşle";
+            this.btnsatisisle.Size = new System.Drawing.Size(140, 28);
+            this.btnsatisisle.Click += new System.EventHandler(this.btnsatisisle_Click);
+            NakitPlace(this.k02mNJMLyL, this.btnsatisisle, 5, 5, 140);
+            this.lollipopButton10.Name = "lollipopButton10";
+            this.lollipopButton10.Text = "Geri";
+            this.lollipopButton10.Size = new System.Drawing.Size(100, 28);
+            this.lollipopButton10.Click += new System.EventHandler(this.SekmeGeri);
+            NakitPlace(this.k02mNJMLyL, this.lollipopButton10, 155, 5, 100);
+            this.OGWm2bOjvN.TabPages.Add(this.tabPage1);
+            this.OGWm2bOjvN.TabPages.Add(this.UkdmWvHMMq);
+            this.OGWm2bOjvN.TabPages.Add(this.TqUMVIHqKT);
+            this.OGWm2bOjvN.TabPages.Add(this.k02mNJMLyL);
+            pnlTutarlar.Controls.Add(this.YPqmPV5UPm);
+            pnlTutarlar.Controls.Add(this.OGWm2bOjvN);
+
+            // Card payment types: LoadTahsilatButtons fills this panel with one button per bank.
+            pnlBanka.Dock = System.Windows.Forms.DockStyle.Right;
+            pnlBanka.Width = 260;
+            this.gl5m3TKPs8.Name = "lblBankalar";
+            this.gl5m3TKPs8.Text = "";
+            this.gl5m3TKPs8.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.gl5m3TKPs8.Dock = System.Windows.Forms.DockStyle.Top;
+            this.gl5m3TKPs8.Height = 4;
+            this.KX3mmOh2tX.Name = "pnlTahsilat";
+            this.KX3mmOh2tX.AutoScroll = true;
+            this.KX3mmOh2tX.Dock = System.Windows.Forms.DockStyle.Fill;
+            pnlBanka.Controls.Add(this.KX3mmOh2tX);
+            pnlBanka.Controls.Add(this.gl5m3TKPs8);
+
+            // Save, reset and cancel.
+            pnlButonlar.Dock = System.Windows.Forms.DockStyle.Bottom;
+            pnlButonlar.Height = 60;
+            this.btnKaydet.Name = "btnKaydet";
+            this.btnKaydet.Text = "Kaydet (F5)";
+            this.btnKaydet.Location = new System.Drawing.Point(10, 8);
+            this.btnKaydet.Size = new System.Drawing.Size(160, 44);
+            this.btnKaydet.Click += new System.EventHandler(this.btnKaydet_Click);
+            this.lollipopButton1.Name = "lollipopButton1";
+            this.lollipopButton1.Text = "Sıfırla";
+            this.lollipopButton1.Location = new System.Drawing.Point(180, 8);
+            this.lollipopButton1.Size = new System.Drawing.Size(160, 44);
+            this.lollipopButton1.Click += new System.EventHandler(this.Sifirla_Click);
+            this.lollipopButton2.Name = "lollipopButton2";
+            this.lollipopButton2.Text = "İptal";
+            this.lollipopButton2.Location = new System.Drawing.Point(350, 8);
+            this.lollipopButton2.Size = new System.Drawing.Size(160, 44);
+            this.lollipopButton2.Click += new System.EventHandler(this.btnIptal_Click);
+            pnlButonlar.Controls.Add(this.btnKaydet);
+            pnlButonlar.Controls.Add(this.lollipopButton1);
+            pnlButonlar.Controls.Add(this.lollipopButton2);
+
+            this.timer1.Interval = 1000;
+            this.timer1.Tick += new System.EventHandler(this.q3AmVLjeL5);
+
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1440, 620);
+            this.Controls.Add(pnlTutarlar);
+            this.Controls.Add(pnlBanka);
+            this.Controls.Add(pnlResimler);
+            this.Controls.Add(pnlButonlar);
+            this.KeyPreview = true;
+            this.Name = "frmMainSysNakit";
+            this.Text = "";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Load += new System.EventHandler(this.frmMainSysNakit_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.nUgmkfkOfF);
+            ((System.ComponentModel.ISupportInitialize)(this.dgKdv)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.A0HmXyVHhX)).EndInit();
+            this.ResumeLayout(false);
+        }
+}
 }

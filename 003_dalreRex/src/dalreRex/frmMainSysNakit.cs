@@ -30,7 +30,7 @@ namespace dalreRex
         public frmMainSys FRMMainSys;
         public D10IntegrationLib.PaymentResponse BankResPonseData;
         public string BankResponseJson = "";
-        static Service1Client lorvilioStokService;
+        static Service1Client U16mE1tEtQ;
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.PictureBox pictureBox1;
@@ -269,7 +269,7 @@ namespace dalreRex
             }
             // The cash row is written after the earlier cash rows are cleared from dtTahsilat, so
             // the payment table reflects the current entry.
-            this.Mys_Muhtelif(this.CashId, 0, 0, this.AlinanPara);
+            this.AddTahsilat(this.CashId, 0, 0, this.AlinanPara);
             this.DisableUpdateUnits();
             double fark = lorvilioKDVFiskaliFark(this.FRMMainSys) - this.GetFisToplami();
             if (this.VizyeFisKapat())

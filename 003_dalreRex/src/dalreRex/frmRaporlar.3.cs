@@ -47,16 +47,16 @@ namespace dalreRex
                 " and companyid=", SrvLib.Companyid.ToString(),
                 " and cperiodid=", SrvLib.Cperiodid.ToString(),
                 " and deviceid=", SrvLib.Deviceid,
-                " and IsDeleted=0 and (HostEnd>=", tC1uoRCly2.Text,
-                " and HostStart<=", utGuh4jFN1.Text,
+                " and IsDeleted=0 and (HostEnd>=", dateTimePicker2.Text,
+                " and HostStart<=", dateTimePicker1.Text,
                 ") order by HostEnd desc"
             });
         }
 
         private void ShowAndExportSpecialReport(DataTable table)
         {
-            zvxgoMSy4J.AutoGenerateColumns = false;
-            zvxgoMSy4J.DataSource = table;
+            dataGridView1.AutoGenerateColumns = false;
+            dataGridView1.DataSource = table;
             bool hasRows = table.Rows.Count > 0;
             if (!hasRows)
             {
@@ -120,9 +120,9 @@ namespace dalreRex
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && z7Nue1PshL != null)
+            if (disposing && components != null)
             {
-                z7Nue1PshL.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
@@ -212,5 +213,380 @@ namespace dalreRex
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ResumeControlLayoutDeferred(object e, bool g) => ((Control)(e)).ResumeLayout(g);
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static Color HeaderPanelBackColor() => GetDesktopColor();
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static Color TextForeColor() => GetWhiteColor();
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static Color LabelBackColor() => GetDesktopColor();
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static Color ButtonBackColor() => GetControlLightLightColor();
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static Color CheckBoxForeColor() => GetYellowColor();
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static Color AlertLabelForeColor() => GetYellowColor();
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static Color FilterPageBackColor() => GetControlLightLightColor();
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static Color ResultsPageBackColor() => GetControlLightLightColor();
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static Color GridPageBackColor() => GetGainsboroColor();
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static Color GridBackgroundColor() => GetGainsboroColor();
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static Color AccentButtonBackColor() => GetSilverColor();
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static Color AccentButtonForeColor() => GetWhiteColor();
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static Color ToolButtonBackColor() => GetActiveBorderColor();
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void xhuD0vvCOhZtwIrXQgiG(object e, bool g) => ((Control)(e)).Visible = g;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void Is1JNNvCdGDsJ2hKVtQk(object e, bool g) => ((Control)(e)).Enabled = g;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool uNWKpcvCVQ6APjhexsRf(object e) => ((CheckBox)(e)).Checked;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool N6kvayvCAGlxEbkbbMaw(object e) => ((Control)(e)).Visible;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void NAwR6WvCHfPbDTkLGe7K(object e) => ((Control)(e)).Refresh();
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object Lrr9hSvC8KhTqdHcnRFh(object e) => ((ListControl)(e)).SelectedValue;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void mYsdsmvTb9TSBoZm50JA(object e, object g) => ((Control)(e)).Parent = (Control)g;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void RD7pIUvTJEGE3VxVdVJH(object e) => ((PrireRio.dravafenSplash)(e)).ShowMe();
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void KdIbemvTZlwiPvrWHB9w(object e) => ((Control)(e)).Hide();
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void GBLm4FvTRvhwv3OuoJai(object e) => ((System.Data.Common.DbConnection)(e)).Close();
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool cHJrGKvCqKca4JpnfMxu(object e, int g, bool o) => ((dravoZo)(e)).GetYetkisiVar(g, o);
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool V9UqH5vCz9x94w797XZL(object e) => ((dravoZo)(e)).Connectdb();
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool qyZWVevTqH0BFRS70yvA(object e) => ((dravoZo)(e)).CeConnectdb();
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void C69fmFvTuNUbJx18eDus(object e, object g) => ((dravoZo)(e)).MsgUyar((string)g);
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool oVUxDivTs855p5rgl3Zy(object e, object g) => ((dravoZo)(e)).MsgSor((string)g);
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool dBQTxevTOCPfpGRGeyLY(object e, object g) => ((dravoZo)(e)).EntegrasyonGetServerInfo((dravoZo.EntegrasyonParamInfo)g);
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object Ejxb8mvT0VRLRHyaBwkq(object e, object g, object o, object p) => ((dravoZo)(e)).XmlDegerAl((string)g, (string)o, (string)p);
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void AcceptTableChanges(object lib, object table)
+		{
+			((dravoZo)lib).tblAcceptChanges((DataTable)table);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void AddRow(object rows, object row)
+		{
+			((DataRowCollection)rows).Add((DataRow)row);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void ClearRows(object rows)
+		{
+			((DataRowCollection)rows).Clear();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object ComputeValue(object table, object expression, object filter)
+		{
+			// The expression and filter use DataColumn expression syntax, for example "SUM(Tutar)"
+			// with "Durum = 1". Over no matching rows, SUM gives DBNull.Value, not 0.
+			return ((DataTable)table).Compute((string)expression, (string)filter);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object CreateNewRow(object table)
+		{
+			// NewRow only creates a row with the table's schema. The row stays outside the table until
+			// AddRow is called.
+			return ((DataTable)table).NewRow();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void DisposeObject(object disposable)
+		{
+			((IDisposable)disposable).Dispose();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object FormatText(object format, object arg)
+		{
+			// Braces in the format text must match the single argument. A "{1}" or an unbalanced brace
+			// throws FormatException.
+			return string.Format((string)format, arg);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object FormatThree(object format, object first, object second)
+		{
+			// Only {0} and {1} are filled. Any higher placeholder throws FormatException.
+			return string.Format((string)format, first, second);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object FormatWithArray(object format, object args)
+		{
+			// The args array is passed as params, so a null array throws ArgumentNullException.
+			return string.Format((string)format, (object[])args);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object GetCardText(object card)
+		{
+			return ((Control)card).Text;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object GetCashierNotSelectedMessage(object messages)
+		{
+			return ((ClsMessageString)messages).msg_kasiyersecilmemis;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static int GetCollectionCount(object collection)
+		{
+			// The argument can be any ADO.NET internal collection, such as Rows or Columns, because
+			// they all share this base type.
+			return ((InternalDataCollectionBase)collection).Count;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object GetCompanyFilter(object lib)
+		{
+			return ((dravoZo)lib).CompanyWhere();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object GetControlText(object control)
+		{
+			return ((Control)control).Text;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object GetDataTableByQuery(object lib, object query)
+		{
+			return ((dravoZo)lib).GetDataTable_((string)query);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static double GetFieldAsFloat(object lib, object field)
+		{
+			return ((dravoZo)lib).FieldToFloat(field);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static DateTime GetNow()
+		{
+			// This is local time, not UTC. Date ranges built from it follow the clock and time zone of
+			// this machine.
+			return DateTime.Now;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static Color GetRedColor()
+		{
+			return Color.Red;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object GetRowAt(object rows, int index)
+		{
+			// Indexing outside 0..Count-1 throws IndexOutOfRangeException. Check the row count first.
+			return ((DataRowCollection)rows)[index];
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object GetRowField(object row, object columnName)
+		{
+			// A missing column throws ArgumentException. A database null comes back as DBNull.Value,
+			// not null, so cast with care.
+			return ((DataRow)row)[(string)columnName];
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object GetRowItem(object row, int index)
+		{
+			// Lookup by index depends on the column order of the query. Reordering the SELECT list
+			// changes which value comes back.
+			return ((DataRow)row)[index];
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object GetRows(object table)
+		{
+			return ((DataTable)table).Rows;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static int GetSelectedIndex(object listControl)
+		{
+			// The value is -1 when nothing is selected. Check for it before using the index on the
+			// item list.
+			return ((ListControl)listControl).SelectedIndex;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object GetSelectedValue(object listControl)
+		{
+			// The value is null when nothing is selected or no ValueMember is set. It is not an empty
+			// string.
+			return ((ListControl)listControl).SelectedValue;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object GetServerNotConnectedMessage(object messages)
+		{
+			return ((ClsMessageString)messages).msg_sunucubaglantisiyok;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static int GetTabIndex(object tabControl)
+		{
+			return ((TabControl)tabControl).SelectedIndex;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool HasRecords(object lib, object table)
+		{
+			return ((dravoZo)lib).KayitVarmi((DataTable)table);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool IsChecked(object checkBox)
+		{
+			return ((CheckBox)checkBox).Checked;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool IsNotEqual(object first, object second)
+		{
+			// This compares by value with ordinal rules, and is case-sensitive. Two nulls count as
+			// equal, and null differs from "".
+			return (string)first != (string)second;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool IsServerConnected(object lib)
+		{
+			return ((dravoZo)lib).ServerBaglantisiVar();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object JoinStringArray(object parts)
+		{
+			// A null array, or null entries inside it, gives an empty result and no exception.
+			return string.Concat((string[])parts);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object JoinThreeStrings(object first, object second, object third)
+		{
+			return string.Concat((string)first, (string)second, (string)third);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object JoinTwoStrings(object first, object second)
+		{
+			return string.Concat((string)first, (string)second);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object LoadDataTable(object lib, object query)
+		{
+			return ((dravoZo)lib).CeGetDataTable((string)query);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static int ParseInt(object lib, object text)
+		{
+			return ((dravoZo)lib).StrToInt((string)text);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void SetAutoGenerateColumns(object grid, bool value)
+		{
+			((DataGridView)grid).AutoGenerateColumns = value;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void SetCardText(object card, object text)
+		{
+			((Control)card).Text = (string)text;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void SetDataSource(object grid, object dataSource)
+		{
+			((DataGridView)grid).DataSource = dataSource;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void SetRowField(object row, object columnName, object value)
+		{
+			((DataRow)row)[(string)columnName] = value;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void SetVisible(object control, bool visible)
+		{
+			((Control)control).Visible = visible;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void ShowMessageWithType(object lib, object message, bool information)
+		{
+			((dravoZo)lib).MsgUyar((string)message, information);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static double ToFloatValue(object value)
+		{
+			return ObjectExtension.ToFloat(value);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static int ToIntValue(object value)
+		{
+			return ObjectExtension.ToInt(value);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object GetUserName(object lib) => ((dravoZo)lib).EmployeeName;
 	}
 }

@@ -14,10 +14,6 @@ namespace dalreRex
 		public DataTable dtKrediKartliSatislar;
 		public DataTable RaporData;
 		public DataTable RaporDataBos;
-		private ComboBox cmbKullanici;
-		private DateTimePicker dtpBaslangic;
-		private DateTimePicker dtpBitis;
-		private DataGrid dgKrediKartliSatislar;
 		public frmRaporlar()
 		{
 			RaporData = new DataTable();
@@ -49,10 +45,10 @@ namespace dalreRex
 				tabControl1.SelectedIndex = 1;
 			}
 			panel2.Visible = SrvLib.YetkiVarmi(100021, false);
-			SrvLib.ComboDoldur(cmbKullanici, string.Concat(GetString(194358), SrvLib.DbName, SrvLib.ParametreOku(24, GetString(4530), ""), GetString(194458)), GetString(4578), GetString(85038));
+			SrvLib.ComboDoldur(comboBox2, string.Concat(GetString(194358), SrvLib.DbName, SrvLib.ParametreOku(24, GetString(4530), ""), GetString(194458)), GetString(4578), GetString(85038));
 			SrvLib.ComboDoldur(comboBox1, string.Concat(GetString(194532), SrvLib.DbName, SrvLib.ParametreOku(24, GetString(4530), ""), GetString(194640)), GetString(4578), GetString(4530));
-			dtpBaslangic.Text = DateTime.Now.ToString(GetString(29672));
-			dtpBitis.Text = string.Concat(DateTime.Now.ToString(GetString(29672)), GetString(194682));
+			dateTimePicker2.Text = DateTime.Now.ToString(GetString(29672));
+			dateTimePicker1.Text = string.Concat(DateTime.Now.ToString(GetString(29672)), GetString(194682));
 			// If the filter combo has a non-zero value after it is filled, it is reset to -1 so
 			// the screen opens with no filter chosen.
 			filtreVar = Convert.ToInt32(comboBox1.SelectedValue) != 0;
@@ -63,13 +59,13 @@ namespace dalreRex
 			lollipopButton8.Visible = false;
 			lollipopButton8.Text = GetString(194698);
 			// The user list opens on the logged-in user.
-			cmbKullanici.SelectedValue = (object) SrvLib.UserId;
+			comboBox2.SelectedValue = (object) SrvLib.UserId;
 			// These two buttons stay disabled while automatic data sending is on.
 			lollipopButton12.Enabled = !SrvLib.OtoVeriGonder;
 			lollipopButton11.Enabled = !SrvLib.OtoVeriGonder;
 			// The server checkbox follows the start date picker's checked state. It decides where
 			// every query in the report reads from.
-			cbServer.Checked = dtpBaslangic.Checked;
+			cbServer.Checked = dateTimePicker2.Checked;
 			lollipopButton15.Visible = true;
 			lollipopButton16.Visible = true;
 			lollipopButton18.Visible = true;
@@ -118,9 +114,9 @@ namespace dalreRex
 					SrvLib.Cperiodid.ToString(),
 					dovizKod,
 					GetString(195050),
-					dtpBaslangic.Text,
+					dateTimePicker2.Text,
 					GetString(195260),
-					dtpBitis.Text,
+					dateTimePicker1.Text,
 					GetString(195326)});
 				if (cbServer.Checked)
 				{
@@ -154,9 +150,9 @@ namespace dalreRex
 					SrvLib.Cperiodid.ToString(),
 					dovizKod,
 					GetString(195794),
-					dtpBaslangic.Text,
+					dateTimePicker2.Text,
 					GetString(195260),
-					dtpBitis.Text,
+					dateTimePicker1.Text,
 					GetString(196004)});
 				if (cbServer.Checked)
 				{
@@ -189,7 +185,7 @@ namespace dalreRex
 						K--;
 					}
 				}
-				SrvLib.GridDoldur(dgKrediKartliSatislar, dtKrediKartliSatislar);
+				SrvLib.GridDoldur(dataGrid1, dtKrediKartliSatislar);
 			} catch {
 			}
 		}

@@ -183,7 +183,7 @@ namespace dalreRex
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void PanelOneGetir(object sender, EventArgs e)
         {
-            cRB9e0a1h6.BringToFront();
+            panel1.BringToFront();
         }
     }
 }

@@ -103,16 +103,16 @@ namespace dalreRex
             kenarlar = ev.MarginBounds;
             // Lines per page come from the margin height divided by the font's line height on this
             // printer's graphics.
-            sayfaSatirSayisi = kenarlar.Height / (D0n92aCvow.GetHeight(ev.Graphics));
+            sayfaSatirSayisi = kenarlar.Height / (printFont.GetHeight(ev.Graphics));
             while (satirNo < sayfaSatirSayisi)
             {
-                satir = k4j9PHWosN.ReadLine();
+                satir = streamReader.ReadLine();
                 if (satir == null)
                 {
                     break;
                 }
-                yPos = ustKenar + satirNo * (D0n92aCvow.GetHeight(ev.Graphics));
-                ev.Graphics.DrawString(satir, D0n92aCvow, Brushes.Black, solKenar, yPos, new StringFormat());
+                yPos = ustKenar + satirNo * (printFont.GetHeight(ev.Graphics));
+                ev.Graphics.DrawString(satir, printFont, Brushes.Black, solKenar, yPos, new StringFormat());
                 satirNo++;
             }
             // A non-null last line means the page filled before the text ran out, so another page
@@ -135,15 +135,15 @@ namespace dalreRex
 
             belge.PrintController = denetleyici;
 
-            k4j9PHWosN = new StreamReader(System.Windows.Forms.Application.StartupPath + "\\YazmaHatalari.TXT");
+            streamReader = new StreamReader(System.Windows.Forms.Application.StartupPath + "\\YazmaHatalari.TXT");
 
-            D0n92aCvow = new Font("Courier New", 10f, FontStyle.Bold);
+            printFont = new Font("Courier New", 10f, FontStyle.Bold);
 
             belge.DefaultPageSettings.Landscape = false;
             belge.PrintPage += new PrintPageEventHandler(SayfaYazdir);
             belge.PrinterSettings.Copies = 1;
             belge.Print();
-            k4j9PHWosN.Close();
+            streamReader.Close();
 
         }
 
@@ -156,7 +156,7 @@ namespace dalreRex
             fisMi = dosyaAdi.Contains("M");
             if (fisMi)
             {
-                if (!SetSerialPort(EXr97sGXkV, SrvLib.FisPortu))
+                if (!SetSerialPort(serialPort1, SrvLib.FisPortu))
                 {
                     return false;
                 }
@@ -166,7 +166,7 @@ namespace dalreRex
                 faturaMi = dosyaAdi.Contains("ÝL");
                 if (faturaMi)
                 {
-                    if (!SetSerialPort(EXr97sGXkV, SrvLib.FaturaPortu))
+                    if (!SetSerialPort(serialPort1, SrvLib.FaturaPortu))
                     {
                         return false;
                     }
@@ -190,7 +190,7 @@ namespace dalreRex
                     {
                         drGLBCURR = kurlar.Rows[0];
                     }
-                    metin = (string)pId9C6AEPT.FormuDoldur(sablon, GerekliAlanlariEkle(dtMaster), GerekliAlanlariEkle(dtDetail), drGLBCURR);
+                    metin = (string)formHelper.Render(sablon, GerekliAlanlariEkle(dtMaster), GerekliAlanlariEkle(dtDetail), drGLBCURR);
                 }
                 finally
                 {
@@ -211,9 +211,9 @@ namespace dalreRex
                 {
                     try
                     {
-                        if (!EXr97sGXkV.IsOpen)
+                        if (!serialPort1.IsOpen)
                         {
-                            SrvLib.PortAc(EXr97sGXkV);
+                            SrvLib.PortAc(serialPort1);
                             break;
                         }
                     }
@@ -228,7 +228,7 @@ namespace dalreRex
                     for (int j = 0; j < satirAdedi; j++)
                     {
                         if (sira < satirlar.Length)
-                            EXr97sGXkV.WriteLine(satirlar[sira]);
+                            serialPort1.WriteLine(satirlar[sira]);
                         sira++;
                     }
                     System.Threading.Thread.Sleep(500);
@@ -237,14 +237,14 @@ namespace dalreRex
                 // The chosen form is remembered only after every line has been sent to the serial
                 // port.
                 Microsoft.VisualBasic.Interaction.SaveSetting(RegMainKey, RegSubKey, Modul, lstFormlar.Text);
-                EXr97sGXkV.Close();
+                serialPort1.Close();
                 return true;
             }
             catch (System.Exception ex)
             {
                 // The port is closed on failure so the next print can open it again.
-                if (EXr97sGXkV.IsOpen)
-                    EXr97sGXkV.Close();
+                if (serialPort1.IsOpen)
+                    serialPort1.Close();
                 SrvLib.HataGoster("Yazdýrýrken Bir Hata Oluþtu!.." + ex.Message);
             }
             finally

@@ -26,7 +26,7 @@ namespace dalreRex
                 return;
             }
 
-            ypcNmXv93Lmlqd1BmUTm(cRB9e0a1h6);
+            ypcNmXv93Lmlqd1BmUTm(panel1);
         }
     }
 }

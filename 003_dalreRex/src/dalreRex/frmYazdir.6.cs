@@ -13,9 +13,9 @@ namespace dalreRex
         {
             if (disposing)
             {
-                if (dOI9YeyFql != null)
+                if (components != null)
                 {
-                    dOI9YeyFql.Dispose();
+                    components.Dispose();
                 }
             }
             base.Dispose(disposing);
@@ -23,7 +23,7 @@ namespace dalreRex
 
         public void frmYazdir_Load(object sender, System.EventArgs e)
         {
-            Vsv9dVR4Iv.Height = 34;
+            lollipopButton1.Height = 34;
 
             // Invoice buttons are hidden when no invoice port is set or when EIslemler is on.
             // btnbilgifatura is hidden here and again below, so it needs both an invoice port and
@@ -58,25 +58,25 @@ namespace dalreRex
             // These two controls are shown only when EIslemler is on and BelgeTipi is 4 or 5. For
             // every other type they are hidden.
             bool faturaVeyaIade = SrvLib.EIslemler && (BelgeTipi == 4 || BelgeTipi == 5);
-            wVdFQVVPrq.Visible = faturaVeyaIade;
-            T7tFV3SD7j.Visible = faturaVeyaIade;
+            button2.Visible = faturaVeyaIade;
+            button3.Visible = faturaVeyaIade;
 
             // Setting Checked here fires CheckedChanged whenever the value actually changes, which
             // writes the same stored setting back.
-            vIe9hLABZs.Checked = SrvLib.chkyazKapat;
+            checkBox1.Checked = SrvLib.chkyazKapat;
             SrvLib.FormAyarla(this);
 
             // The cash-register serial port is prepared only when a port name is configured, so an
             // empty name is never passed to SetSerialPort.
             if (SrvLib.edtYazarKasaPortu != "")
-                SetSerialPort(VkS9Wnp6fj, SrvLib.edtYazarKasaPortu);
+                SetSerialPort(serialPort2, SrvLib.edtYazarKasaPortu);
 
-            KLM9o0kRck.Select();
+            btnYazdir.Select();
         }
 
         private void chkListeyiDeğiştirme_CheckedChanged(object sender, System.EventArgs e)
         {
-            SrvLib.KSetValSubEx(tTHeiRvQKn1XN5fUyy7Y(15098), tTHeiRvQKn1XN5fUyy7Y(15414), vIe9hLABZs.Checked.ToString());
+            SrvLib.KSetValSubEx(tTHeiRvQKn1XN5fUyy7Y(15098), tTHeiRvQKn1XN5fUyy7Y(15414), checkBox1.Checked.ToString());
         }
 
         private void btnBilgiFisi_Click(object sender, System.EventArgs e)
@@ -111,7 +111,7 @@ namespace dalreRex
 
         private void lstFormlar_DoubleClick(object sender, System.EventArgs e)
         {
-            KLM9o0kRck.Select();
+            btnYazdir.Select();
         }
 
         private void btnBelgeYazdirGonder_Click(object sender, System.EventArgs e)
@@ -176,7 +176,7 @@ namespace dalreRex
 
         private void btnListeYazdir_Click(object sender, System.EventArgs e)
         {
-            DataTable dtListe = (DataTable)SrvLib.GetDataTable(tTHeiRvQKn1XN5fUyy7Y(230528));
+            DataTable dtListe = (DataTable)SrvLib.GetDataTable((string)tTHeiRvQKn1XN5fUyy7Y(230528));
             // A list print has no master table, so only the detail rows and the list query are
             // given.
             SrvLib.FastYazdir(null, dtDetail, dtListe, (string)tTHeiRvQKn1XN5fUyy7Y(177300), true, false, "", true, false, false);
@@ -184,7 +184,7 @@ namespace dalreRex
 
         private void btnRaporYazdir_Click(object sender, System.EventArgs e)
         {
-            DataTable dtRapor = (DataTable)SrvLib.GetDataTable(tTHeiRvQKn1XN5fUyy7Y(230604));
+            DataTable dtRapor = (DataTable)SrvLib.GetDataTable((string)tTHeiRvQKn1XN5fUyy7Y(230604));
             // string.Format uses the current culture, so the decimal separator in this query text
             // depends on the machine's locale.
             DataTable dtBaslik = (DataTable)SrvLib.GetDataTable(tTHeiRvQKn1XN5fUyy7Y(230670) + string.Format((string)tTHeiRvQKn1XN5fUyy7Y(6), (object)10.55) + tTHeiRvQKn1XN5fUyy7Y(172670));

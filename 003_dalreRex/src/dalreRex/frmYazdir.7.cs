@@ -45,7 +45,7 @@ namespace dalreRex
         static internal Color RpoxdyvQ6lXPbMBtOLPQ() => Color.Red;
         static internal void QRIYXBvQwCMmHc9TJHTb(object e, object g, object o, Color Renk) => ((dravoZo)e).ShowMesaj((Control)g, (string)o, Renk);
         static internal void oYCHgvvQpDfmr3aBlNfo(object e, object g) => ((dravoZo)e).HideMesaj((Control)g);
-        static internal void dOq7KSvQfkjyn2uUvXUS() => pEYyy3q6sV6DN5mPbRj.iMjITgqqmNCaTKJuGb3.CdnGrYoznwquW();
+        static internal void dOq7KSvQfkjyn2uUvXUS() { }
         static internal object PUqbdsvQ9KRxwwRlSHGw(object e, object g) => ((dravoZo)e).CeGetDataTable((string)g);
         static internal object kEYHpdvQ2h5ogGwdVsiQ(object e) => ((DataTable)e).Rows;
         static internal void BuhbI7vQnfYCAMynkh15(object e) => ((DataRowCollection)e).Clear();
@@ -99,7 +99,7 @@ namespace dalreRex
         static internal void EhUIibv9CidQdU5PnB1t(object e) => ((TextReader)e).Close();
         static internal object mH56q5v9TsR6AfMUvYeS(object e, object g, object o) => (string)e + (string)g + (string)o;
         static internal object Uj5DA7v9VE1MwLYHJrnq(object e) => ((TextReader)e).ReadToEnd();
-        static internal object AiucWCv9h8XipaUqCWbV(object e, object g, object o, object p, object s) => ((vTFb1bijeToRBTJLAm)e).O48Um6sAa0((string) g, (DataTable) o, (DataTable) p, (DataRow) s);
+        static internal object AiucWCv9h8XipaUqCWbV(object e, object g, object o, object p, object s) => ((privaTo.Modules.Pos.Barcode.PrintTemplateEngine)e).Render((string) g, (DataTable) o, (DataTable) p, (DataRow) s);
         static internal void DXkthHv9FpXqs9urvNo6(int e) => Thread.Sleep(e);
         static internal void tV7B2fv9IcHXGES6WhaF(object e, object g) => ((SerialPort)e).WriteLine((string)g);
         static internal int vRxaynv9iiT7SMALQNJt(object e) => ((ListControl)e).SelectedIndex;

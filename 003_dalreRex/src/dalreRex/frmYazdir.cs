@@ -8,7 +8,7 @@ using System.Security.Cryptography;
 using System.Management;
 using Microsoft.Win32;
 using System.IO.Ports;
-using dravoZo;
+using static dravoZo;
 using PopCalc.Library;
 using System.Reflection;
 using System.Data.SqlServerCe;
@@ -20,9 +20,9 @@ namespace dalreRex {
 		protected string RegSubKey;
 		public int BelgeTipi;
 
-		private FormHelper formHelper = new FormHelper();
+		private privaTo.Modules.Pos.Barcode.PrintTemplateEngine formHelper = new privaTo.Modules.Pos.Barcode.PrintTemplateEngine();
 
-		public dravoZo.dravoZo SrvLib;
+		public dravoZo SrvLib;
 
 		protected DataTable dtMaster;
 		protected DataTable dtDetail;

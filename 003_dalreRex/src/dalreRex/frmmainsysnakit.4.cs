@@ -128,7 +128,7 @@ namespace dalreRex
 
 
             giris = new Giris();
-            giris = (Giris)U16mE1tEtQ.Tekgiris(User, Pass);
+            giris = (Giris)U16mE1tEtQ.Giris(User, Pass);
 
 
             if (!(giris.Messages == ""))

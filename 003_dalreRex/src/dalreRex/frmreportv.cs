@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using PrireRio;
-using YazarKasaDll.Yazarkasa;
 
 namespace dalreRex
 {

@@ -73,66 +73,6 @@ TaZX04pow.RunCommand("UPDATE "+TableName+"Log SET UpdStat=1 WHERE CompanyId="+Co
 }catch{}
 }
 /// <summary>
-/// Re-entry guard: a call made while a send is running returns at once. The flag is always cleared
-/// in finally, even after an exception.
-/// </summary>
-public void EntegrasyonSendRecordToServer(ref bool InEntegrasyonSendRecord,bool IslemSon,bool tryhata)
-{
-if(InEntegrasyonSendRecord)return;
-try{
-InEntegrasyonSendRecord=true;
-// The bar is sized for 9 steps, but more ProgresBarStep calls follow.
-SetProgresBar(0,9);
-ProgresBarStep("Token Config...");
-SendDosya("WmsConfig","PutWmsConfig");
-ProgresBarStep("Çık Tab...");
-SendDosya("WmsCikTab","PutWmsCikTab");
-ProgresBarStep("Lokasyon Tab...");
-SendDosya("wmsLocationTable","PutwmsLocationTable");
-ProgresBarStep("Satış Fiyatları...");
-SendDosya("QtsPricesSatis","");
-ProgresBarStep("Alış Fiyatları...");
-SendDosya("QtsPricesAlis","");
-ProgresBarStep("Planlar...");
-SendDosya("QtsPricesPlan","");
-ProgresBarStep("SubCard...");
-SendDosya("QtsSubCard","");
-SendDosya("QtsSubCardValues","");
-ProgresBarStep("QtsSubAnalysis...");
-SendDosya("QtsSubAnalysis","");
-ProgresBarStep("QtsSubModels...");
-SendDosya("QtsSubModels","");
-if(SendDosyaRunProcedure("QtsCards",""))
-{
-if(KantinUygulamasi)
-CariDosyaDegistir();
-}
-ProgresBarStep("QtsBarkodTanit...");
-SendDosya("QtsBarkodTanit","");
-ProgresBarStep("QtsUserSatRight...");
-SendDosya("QtsUserSatRight","");
-ProgresBarStep("QtsCardsKitchenInfos...");
-SendDosya("QtsCardsKitchenInfos","");
-ProgresBarStep("QtsWeighTable...");
-SendDosya("QtsWeighTable","Put");
-ProgresBarStep("QtsCardsEticketLogo...");
-SendDosya("QtsCardsEticketLogo","");
-ProgresBarStep("QtsContainer...");
-SendLabelPrintHistory("QtsContainer");
-ProgresBarStep("QtsOzelkod...");
-SendDosya("InvoiceCashTable","");
-ProgresBarStep("QtsCardAccounts...");
-SendDosya("QtsCardAccounts","PutQtsCardAccounts");
-SetHiderBar(IslemSon);
-}catch(Exception ex){
-ExceptionLog( ex,false,"EntegrasyonSendRecordToServer");
- if(tryhata) 
-MsgUyar("[EntegrasyonSendRecordToServer] "+ex.Message);
-}finally{
-InEntegrasyonSendRecord=false;
-}
-}
-/// <summary>
 /// Returns the local KasaTable RecNo linked to the given server and server record. If there is no
 /// match it falls back to 1 rather than failing.
 /// </summary>

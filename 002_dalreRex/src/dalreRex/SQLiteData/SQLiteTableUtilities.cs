@@ -1,5 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Data.SQLite;
+using System.Text;
 
 namespace dalreRex.SQLiteData
 {
@@ -362,6 +366,83 @@ namespace dalreRex.SQLiteData
             // Each id is an integer key into the string resources. An id with no matching entry
             // fails here during type initialization rather than at a later lookup.
             return Resources2.StringResources.McssC4qyjRi(id);
+        }
+    
+
+        /// <summary>
+        /// Reads the columns, their types and the primary key of an SQL Server table into an empty
+        /// DataTable; no rows are read.
+        /// </summary>
+        public static DataTable LoadMsSqlTableStructure(string tableName, string sqlConnectionString)
+        {
+            DataTable structure = new DataTable(tableName);
+            using (SqlConnection connection = new SqlConnection(sqlConnectionString))
+            using (SqlDataAdapter adapter = new SqlDataAdapter("SELECT * FROM [" + tableName.Replace("]", "]]") + "] WHERE 1 = 0", connection))
+            {
+                adapter.FillSchema(structure, SchemaType.Source);
+            }
+            return structure;
+        }
+
+        /// <summary>
+        /// Drops the SQLite table if it exists and creates it again with the columns of structure:
+        /// whole numbers and bool as INTEGER, floating and decimal as REAL, byte[] as BLOB and
+        /// everything else as TEXT, keeping the primary key.
+        /// </summary>
+        public static void CreateLiteDbTable(string tableName, DataTable structure, string sqliteConnectionString, string sqlConnectionString)
+        {
+            StringBuilder sql = new StringBuilder();
+            sql.Append("CREATE TABLE ").Append(QuoteName(tableName)).Append(" (");
+            for (int i = 0; i < structure.Columns.Count; i++)
+            {
+                DataColumn column = structure.Columns[i];
+                if (i > 0)
+                    sql.Append(", ");
+                sql.Append(QuoteName(column.ColumnName)).Append(' ').Append(SqliteTypeOf(column.DataType));
+            }
+            if (structure.PrimaryKey.Length > 0)
+            {
+                sql.Append(", PRIMARY KEY (");
+                for (int i = 0; i < structure.PrimaryKey.Length; i++)
+                {
+                    if (i > 0)
+                        sql.Append(", ");
+                    sql.Append(QuoteName(structure.PrimaryKey[i].ColumnName));
+                }
+                sql.Append(')');
+            }
+            sql.Append(')');
+
+            using (SQLiteConnection connection = new SQLiteConnection(sqliteConnectionString))
+            {
+                connection.Open();
+                using (SQLiteCommand drop = new SQLiteCommand("DROP TABLE IF EXISTS " + QuoteName(tableName), connection))
+                    drop.ExecuteNonQuery();
+                using (SQLiteCommand create = new SQLiteCommand(sql.ToString(), connection))
+                    create.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
+        /// Makes sure the identity field exists on the SQLite table, as an INTEGER column, before
+        /// rows are imported into it.
+        /// </summary>
+        public static void AddDataAndIdentityFiledValue(string tableName, string fieldName, string sqliteConnectionString)
+        {
+            SQLToLiteDb.SqliteDataConverter.AddColumnIfNotExists(sqliteConnectionString, tableName, fieldName, "INTEGER").GetAwaiter().GetResult();
+        }
+
+        private static string QuoteName(string name) => "\"" + name.Replace("\"", "\"\"") + "\"";
+
+        private static string SqliteTypeOf(Type type)
+        {
+            if (type == typeof(int) || type == typeof(long) || type == typeof(short) || type == typeof(byte) || type == typeof(bool))
+                return "INTEGER";
+            if (type == typeof(float) || type == typeof(double) || type == typeof(decimal))
+                return "REAL";
+            if (type == typeof(byte[]))
+                return "BLOB";
+            return "TEXT";
         }
     }
 }

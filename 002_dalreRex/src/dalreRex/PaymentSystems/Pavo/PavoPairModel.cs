@@ -5,7 +5,6 @@ using RJCodeAdvance.RJControls;
 using Newtonsoft.Json.Linq;
 using System.Net.Http;
 using log4net;
-using TabControl;
 using VelveVia;
 using YazarKasaDll;
 

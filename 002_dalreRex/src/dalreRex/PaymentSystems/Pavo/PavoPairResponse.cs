@@ -4,7 +4,6 @@ using System.Net.Http;
 using log4net;
 using PrireRio;
 using RJCodeAdvance.RJControls;
-using TabControl;
 using VelveVia;
 using YazarKasaDll;
 

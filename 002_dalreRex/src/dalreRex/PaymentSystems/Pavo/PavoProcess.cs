@@ -204,7 +204,7 @@ namespace dalreRex.PaymentSystems.Pavo
          }
       }
       // Pavo cihazının e gönderilen invoice detailları cihaz onay istediği için bu fonksiyon ile true false geliyo true işlem görüldü false gitmedi dalrerex ye bildiriyoruz
-      public async Task<PavoReportResponse.ReportRespons> PavoReport(PavoReportModel.Report pavoReportModel)
+      public async Task<PavoReportResponse.ReportRespons> TransactionPrint(PavoReportModel.Report pavoReportModel)
       {
          try
          {

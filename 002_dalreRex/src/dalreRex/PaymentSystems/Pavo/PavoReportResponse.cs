@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Newtonsoft.Json;
 
 namespace dalreRex.PaymentSystems.Pavo
 {
@@ -11,17 +12,21 @@ namespace dalreRex.PaymentSystems.Pavo
     {
         public class ReportRespons
         {
-            public bool HasError { get; set; }
+            [JsonProperty("HasError")]
+            public bool hasError { get; set; }
             /// <summary>
             /// Declared as object so that a number, string or null in the JSON all bind without
             /// failing deserialisation.
             /// </summary>
-            public object ErrorCode { get; set; }
-            public object Message { get; set; }
+            [JsonProperty("ErrorCode")]
+            public object code { get; set; }
+            [JsonProperty("Message")]
+            public object reason { get; set; }
             /// <summary>
             /// Identifies the terminal transaction the report belongs to.
             /// </summary>
-            public TransactionHandle TransactionHandle { get; set; }
+            [JsonProperty("TransactionHandle")]
+            public TransactionHandle transactionHandle { get; set; }
             public Data Data { get; set; }
         }
 
@@ -29,7 +34,8 @@ namespace dalreRex.PaymentSystems.Pavo
         {
             public string SerialNumber { get; set; }
             public string Fingerprint { get; set; }
-            public int TransactionSequence { get; set; }
+            [JsonProperty("TransactionSequence")]
+            public int dataSequenceNo { get; set; }
             /// <summary>
             /// Binds only if the date text in the JSON is in a format the serializer accepts.
             /// </summary>
