@@ -697,7 +697,6 @@ internal static string lorvilioInsertSql(dravoZo library, string table, System.C
             pnlButonlar.Controls.Add(this.lollipopButton1);
             pnlButonlar.Controls.Add(this.lollipopButton2);
 
-            this.timer1.Interval = 1000;
             this.timer1.Tick += new System.EventHandler(this.q3AmVLjeL5);
 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
