@@ -604,7 +604,7 @@ namespace POS.Controls
             float hoverScale = 1f;
             // The region clips the button to a rounded rectangle with 16 px corners, so the flat
             // button has no square corners.
-            button.Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, button.Width, button.Height, 16, 16));
+            button.Region = new Region(RoundedShapes.RoundedPathBuilder.CreateRoundedRectangle(0, 0, button.Width, button.Height, 8));
             button.FlatAppearance.BorderSize = 0;
 
             GraphicsPath shadowPath = new GraphicsPath();
