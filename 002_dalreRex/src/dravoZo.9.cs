@@ -44,6 +44,7 @@ public partial class dravoZo
     public void SetActiveKontrol(Object ac)
     {
         if (virtualKeyboard == null) virtualKeyboard = new POS.Controls.VirtualKeyboardForm();
+        MainBSN.ActiveKontrol = (System.Windows.Forms.Control)ac;
 
         string tip = null;
         object etiket = ((System.Windows.Forms.Control)ac).Tag;

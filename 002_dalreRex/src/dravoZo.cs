@@ -64,7 +64,7 @@ public partial class dravoZo
     public string ProbilSerialNo;
     public bool ExpiredLicence;
 
-    public ContextMenuStrip globalContextMenu;
+    public ContextMenuStrip globalContextMenu = new ContextMenuStrip();
 
     #endregion Field
 
@@ -198,7 +198,7 @@ public partial class dravoZo
     public frmSplash FRMSplash;
     public dravafenSplash FRMProgress;
 
-    public trxButtonSetNumber MainBSN;
+    public trxButtonSetNumber MainBSN = new trxButtonSetNumber { Visible = false };
     public Button VKlavye;
     #endregion TumFormlar
 
@@ -206,7 +206,7 @@ public partial class dravoZo
     public StreamWriter WriteIniFile;
     //Version and licence
 
-    public string AppName;
+    public string AppName = string.Empty;
 
     #region Common Setting
     public DataView myDataView;
@@ -617,8 +617,7 @@ public partial class dravoZo
     #endregion Grid lerin görünümünü kaydetme, yeniden yükleme
     public void AttachContextMenuToGrid(DataGridView dgv)
     {
-        // globalContextMenu must already exist here, or Items throws NullReferenceException. The
-        // menu is built only while it has no items.
+        // The shared menu is built only while it has no items.
         if (globalContextMenu.Items.Count == 0)
             BuildGridContextMenu();
 

@@ -49,9 +49,9 @@ namespace dalreRex
 
         private void ApplyFormToServerSettings()
         {
-            SrvLib.ServerName = d7DmpVude6.Text;
+            SrvLib.ServerName = ServerNameBox.Text;
             SrvLib.DatabaseName = DatabaseNameBox.Text;
-            SrvLib.Sqlpass = RbGmRUnbor.Text;
+            SrvLib.Sqlpass = SqlPasswordBox.Text;
             SrvLib.Sqluser = SqlUserBox.Text;
 
             // Company and period are reset to 0 first, so an empty company selection leaves 0

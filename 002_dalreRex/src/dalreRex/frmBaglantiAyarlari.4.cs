@@ -175,9 +175,11 @@ namespace dalreRex
 
         private void PersistSettings(object sender, EventArgs e)
         {
+            SaveControlsToServer();
+            WriteIniFromControls();
             WriteXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(16746), GetToggleCheckState(enableToggle));
             WriteXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(17268), disabledRadioButton.Checked.ToString());
-            WriteXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(152438), kcHj4fYsim.Checked.ToString());
+            WriteXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(152438), alternateRadioButton.Checked.ToString());
             WriteXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(17232), valueTextBox.Text);
             WriteXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(17140), GetToggleCheckState(sliderToggle));
             WriteXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(17184), GetToggleCheckState(secondToggle));

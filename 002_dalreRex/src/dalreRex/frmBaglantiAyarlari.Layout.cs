@@ -7,7 +7,6 @@ namespace dalreRex
 		private System.Windows.Forms.TextBox AAbbabtCU3;
 		private System.Windows.Forms.TextBox AlertServerBox;
 		private System.Windows.Forms.TextBox F9rbIEBO4y;
-		private System.Windows.Forms.TextBox RbGmRUnbor;
 		private System.Windows.Forms.TextBox ServerNameBox;
 		private System.Windows.Forms.TextBox SqlPasswordBox;
 		private System.Windows.Forms.RadioButton alternateRadioButton;
@@ -15,12 +14,10 @@ namespace dalreRex
 		private POS.Controls.CustomToggleSwitch autoSalesEndSendToggle;
 		private System.Windows.Forms.Panel containerPanel;
 		private POS.Controls.CustomToggleSwitch currencyScreenToggle;
-		private System.Windows.Forms.TextBox d7DmpVude6;
 		private POS.Controls.CustomToggleSwitch eReceiptToggle;
 		private POS.Controls.CustomToggleSwitch eTransactionsToggle;
 		private POS.Controls.CustomToggleSwitch imageDataToggle;
 		private POS.Controls.CustomToggleSwitch invoiceTotalVatToggle;
-		private System.Windows.Forms.RadioButton kcHj4fYsim;
 		private POS.Controls.CustomToggleSwitch keepLinesToggle;
 		private System.Windows.Forms.ComboBox lcdFontList;
 		private System.Windows.Forms.NumericUpDown numericSetting1;
@@ -357,7 +354,6 @@ namespace dalreRex
 			this.AAbbabtCU3 = new System.Windows.Forms.TextBox();
 			this.AlertServerBox = new System.Windows.Forms.TextBox();
 			this.F9rbIEBO4y = new System.Windows.Forms.TextBox();
-			this.RbGmRUnbor = new System.Windows.Forms.TextBox();
 			this.ServerNameBox = new System.Windows.Forms.TextBox();
 			this.SqlPasswordBox = new System.Windows.Forms.TextBox();
 			this.alternateRadioButton = new System.Windows.Forms.RadioButton();
@@ -365,12 +361,10 @@ namespace dalreRex
 			this.autoSalesEndSendToggle = new POS.Controls.CustomToggleSwitch();
 			this.containerPanel = new System.Windows.Forms.Panel();
 			this.currencyScreenToggle = new POS.Controls.CustomToggleSwitch();
-			this.d7DmpVude6 = new System.Windows.Forms.TextBox();
 			this.eReceiptToggle = new POS.Controls.CustomToggleSwitch();
 			this.eTransactionsToggle = new POS.Controls.CustomToggleSwitch();
 			this.imageDataToggle = new POS.Controls.CustomToggleSwitch();
 			this.invoiceTotalVatToggle = new POS.Controls.CustomToggleSwitch();
-			this.kcHj4fYsim = new System.Windows.Forms.RadioButton();
 			this.keepLinesToggle = new POS.Controls.CustomToggleSwitch();
 			this.lcdFontList = new System.Windows.Forms.ComboBox();
 			this.numericSetting1 = new System.Windows.Forms.NumericUpDown();
@@ -500,9 +494,9 @@ namespace dalreRex
 				this.layoutPrinter, this.layoutCustomer, this.panelLicense, this.panelAbout, this.labelAboutTitle, this.panelFooter,
 				this.layoutNetwork, this.layoutLanguage, this.layoutTheme, this.rightLayoutPanel, this.layoutFooter, this.labelFooter,
 				this.tableMain, this.debugToggle, this.panelButtons, this.sendToggle, this.dataToggle, this.AAbbabtCU3,
-				this.AlertServerBox, this.F9rbIEBO4y, this.RbGmRUnbor, this.ServerNameBox, this.SqlPasswordBox, this.alternateRadioButton,
-				this.askDocumentToggle, this.autoSalesEndSendToggle, this.containerPanel, this.currencyScreenToggle, this.d7DmpVude6,
-				this.eReceiptToggle, this.eTransactionsToggle, this.imageDataToggle, this.invoiceTotalVatToggle, this.kcHj4fYsim, this.keepLinesToggle,
+				this.AlertServerBox, this.F9rbIEBO4y, this.ServerNameBox, this.SqlPasswordBox, this.alternateRadioButton,
+				this.askDocumentToggle, this.autoSalesEndSendToggle, this.containerPanel, this.currencyScreenToggle,
+				this.eReceiptToggle, this.eTransactionsToggle, this.imageDataToggle, this.invoiceTotalVatToggle, this.keepLinesToggle,
 				this.lcdFontList, this.numericSetting1,
 				this.numericSetting2, this.numericSetting3, this.optionComboBox1, this.optionComboBox2, this.optionComboBox3, this.optionToggle1,
 				this.optionToggle10, this.optionToggle11, this.optionToggle12, this.optionToggle13, this.optionToggle14, this.optionToggle15,
@@ -610,6 +604,7 @@ namespace dalreRex
 			this.textZoom.Name = "textZoom";
 			this.labelCurrency.Name = "labelCurrency";
 			this.modeComboBox2.Name = "modeComboBox2";
+			this.modeComboBox2.Items.AddRange(new object[] { "Yok", "HuginFt202", "InterINPOS", "OlivettiDRANOTRO990", "OlivettiMx975", "Profilo", "IngenicoIDE280" });
 			this.toggleRightToLeft.Name = "toggleRightToLeft";
 			this.buttonLanguageAdd.Name = "buttonLanguageAdd";
 			this.buttonLanguageRemove.Name = "buttonLanguageRemove";
@@ -780,7 +775,6 @@ namespace dalreRex
 			this.AAbbabtCU3.Name = "AAbbabtCU3";
 			this.AlertServerBox.Name = "AlertServerBox";
 			this.F9rbIEBO4y.Name = "F9rbIEBO4y";
-			this.RbGmRUnbor.Name = "RbGmRUnbor";
 			this.ServerNameBox.Name = "ServerNameBox";
 			this.SqlPasswordBox.Name = "SqlPasswordBox";
 			this.alternateRadioButton.Name = "alternateRadioButton";
@@ -788,12 +782,10 @@ namespace dalreRex
 			this.autoSalesEndSendToggle.Name = "autoSalesEndSendToggle";
 			this.containerPanel.Name = "containerPanel";
 			this.currencyScreenToggle.Name = "currencyScreenToggle";
-			this.d7DmpVude6.Name = "d7DmpVude6";
 			this.eReceiptToggle.Name = "eReceiptToggle";
 			this.eTransactionsToggle.Name = "eTransactionsToggle";
 			this.imageDataToggle.Name = "imageDataToggle";
 			this.invoiceTotalVatToggle.Name = "invoiceTotalVatToggle";
-			this.kcHj4fYsim.Name = "kcHj4fYsim";
 			this.keepLinesToggle.Name = "keepLinesToggle";
 			this.lcdFontList.Name = "lcdFontList";
 			this.numericSetting1.Name = "numericSetting1";

@@ -567,8 +567,9 @@ namespace dalreRex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void DisposeForm(object form, bool disposing)
         {
-            ((frmEvrakSorgulama)form).Dispose(disposing);
+            ((frmEvrakSorgulama)form).DisposeBase(disposing);
         }
+        private void DisposeBase(bool disposing) { base.Dispose(disposing); }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SuspendControlLayout(object control)
         {

@@ -72,7 +72,6 @@ namespace dalreRex
         /// Looks up a string in the resource store by its integer key; the result comes back as
         /// object for the string wrappers below.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static object GetLookupValue(int a) { return Resources2.StringResources.McssC4qyjRi(a); }
         /// <summary>
         /// String concatenation treats a null part as empty, so a null argument adds nothing rather
         /// than throwing.
@@ -178,7 +177,6 @@ namespace dalreRex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static System.DateTime GetPickerValue(object a) => ((System.Windows.Forms.DateTimePicker)a).Value;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static void BuildBankList(object a, int VRoot) => ((dalreRex.frmCariTahsilat)a).BankaListesiOlustur(VRoot);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static void SetTabSelectedIndex(object a, int b) => ((System.Windows.Forms.TabControl)a).SelectedIndex = b;
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static object GetBankPaymentLabel(object a) => ((ClsMessageString)a).lbl_bankayayatanpara;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static void SetControlText(object a, object b) => ((System.Windows.Forms.Control)a).Text = (string)b;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static void StartNewReceipt(object a) => ((dalreRex.frmCariTahsilat)a).YeniFiseBasla();
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static void StartPrinterApp(object a) => ((YazarKasaDll.OlivettiDRANOTRO990)a).AppStart();

@@ -134,60 +134,6 @@ namespace dalreRex
             frm.ShowDialog();
         }
 
-        private void PostCashCollection(object sender, EventArgs e)
-        {
-            frmCariTahsilat frm = null;
-            try
-            {
-                // The field keeps a reference to the open form; it still points at the disposed
-                // form after this method returns.
-                cashCollectionForm = new frmCariTahsilat();
-                frm = cashCollectionForm;
-                ApplyControlScale(SrvLib, frm);
-                frm.SrvLib = SrvLib;
-                frm.lblBaslik.Text = (string)GetLookupValue(169972);
-                frm.ShowDialog();
-                // Machine data is sent only after the dialog closes normally; an exception skips
-                // it.
-                SendMainMachineData(FRMMainSys);
-            }
-            finally
-            {
-                if (frm != null) ((IDisposable)frm).Dispose();
-            }
-        }
-        private void OpenCashCollection(object sender, EventArgs e)
-        {
-            frmCariTahsilat frm = null;
-            try
-            {
-                cashCollectionForm = new frmCariTahsilat();
-                frm = cashCollectionForm;
-                ApplyControlScale(SrvLib, frm);
-                frm.SrvLib = SrvLib;
-                frm.Root = 704;
-                frm.MasterTableName = (string)GetLookupValue(43100);
-
-                // Header and detail tables are loaded before BuildBankList and StartNewReceipt,
-                // which run on this form state.
-                frm.dtFisBaslik = (DataTable)GetDataTableByCommand(SrvLib, GetLookupValue(8464) + frm.MasterTableName + GetLookupValue(79412));
-                frm.dtFisDetay = (DataTable)GetDataTableByCommand(SrvLib, GetLookupValue(8464) + frm.MasterTableName + GetLookupValue(170482));
-                BuildBankList(frm, 704);
-                // Tab index 4 is chosen before the receipt starts so the dialog opens on that
-                // page.
-                frm.tcMain.SelectedIndex = 4;
-                SetControlText(frm.lblBaslik, GetBankPaymentLabel(SrvLib.msg));
-                StartNewReceipt(frm);
-
-                frm.ShowDialog();
-
-            }
-            finally
-            {
-                if (frm != null) ((IDisposable)frm).Dispose();
-            }
-        }
-
 
         private void OpenCurrencyUpdate(object sender, EventArgs e)
         {

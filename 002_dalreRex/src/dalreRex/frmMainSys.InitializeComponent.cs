@@ -36,7 +36,7 @@ namespace dalreRex
         private Button folderButton;
         private Button ng5O4LpEwa;
         private Button mSmgyUffuF;
-        private Button btnVardiya;
+        private Button btnSenkronizasyon;
         private Button btnUrunSorgula;
         private Button btnSorgulama;
         private Button btnXRapor;
@@ -44,7 +44,6 @@ namespace dalreRex
         private Button btnMaliRapor;
         private Button btnEkuRapor;
         private Button btnYkDurum;
-        private Button btnYkBakim;
         private Button btnOdemeSistem;
         private Button btnOnayEkrani;
         private Button btnNumarator;
@@ -60,6 +59,7 @@ namespace dalreRex
         private Button btnPlugin;
         private Button btnToplamNakit;
         private Button btnYenidenBaslat;
+        private Button btnReset;
         private Button btnFiyatTipi;
 
         public bool zrCZeSausk;
@@ -258,11 +258,13 @@ namespace dalreRex
             lineButton = NewIconButton("lineButton", "");
             addItemButton = NewIconButton("addItemButton", "");
             removeItemButton = NewIconButton("removeItemButton", "");
-            printReceiptButton = NewIconButton("printReceiptButton", "Yazdır");
+            // Register-panel button: Tag 0 stops the operation; the Mx975 load makes it the mode switch.
+            printReceiptButton = NewIconButton("printReceiptButton", "İşlemi Durdur");
+            printReceiptButton.Tag = 0;
             cancelSaleButton = NewIconButton("cancelSaleButton", "");
             paymentButton = NewIconButton("paymentButton", "");
             saveButton = NewIconButton("saveButton", "");
-            syncButton = NewIconButton("syncButton", "Senkronizasyon");
+            syncButton = NewIconButton("syncButton", "Vardiya");
             closeButton = NewIconButton("closeButton", "Çıkış");
             reportButton = NewIconButton("reportButton", "İşlemler");
             btnNewSale.Click += OnRefreshTimerTick;
@@ -272,8 +274,8 @@ namespace dalreRex
             btnFiyatGor.Click += OnBarcodeSearch;
             btnAskidakiler.Click += OnPendingReceiptsClick;
             btnVazgec.Click += btnVazgec_Click;
-            printReceiptButton.Click += PrintButtonClick;
-            syncButton.Click += OnSynchronizeClick;
+            printReceiptButton.Click += OnStatusRefresh;
+            syncButton.Click += OnSyncButtonClick;
             closeButton.Click += SendToFiscalPrinter;
             reportButton.Click += OpenTransactionReport;
 
@@ -291,7 +293,7 @@ namespace dalreRex
             folderButton = NewFunctionButton("folderButton", "", null);
             ng5O4LpEwa = NewFunctionButton("ng5O4LpEwa", "BAV Fiyat", OnBavPriceClick);
             mSmgyUffuF = NewFunctionButton("mSmgyUffuF", "", null);
-            btnVardiya = NewFunctionButton("btnVardiya", "Vardiya", OnSyncButtonClick);
+            btnSenkronizasyon = NewFunctionButton("btnSenkronizasyon", "Senkronizasyon", OnSynchronizeClick);
             btnUrunSorgula = NewFunctionButton("btnUrunSorgula", "Ürün Sorgula", OnProductLookupClick);
             btnSorgulama = NewFunctionButton("btnSorgulama", "Fiş Sorgula", OnReceiptSearchClick);
             btnXRapor = NewFunctionButton("btnXRapor", "X Raporu", OnDeviceCheckClick);
@@ -299,7 +301,6 @@ namespace dalreRex
             btnMaliRapor = NewFunctionButton("btnMaliRapor", "Mali Rapor", ExecuteFinancialReport);
             btnEkuRapor = NewFunctionButton("btnEkuRapor", "EKÜ Rapor", ExecuteCashReport);
             btnYkDurum = NewFunctionButton("btnYkDurum", "Yazarkasa", OnCashRegisterStatusClick);
-            btnYkBakim = NewFunctionButton("btnYkBakim", "Yazarkasa Bakım", OnStatusRefresh);
             btnOdemeSistem = NewFunctionButton("btnOdemeSistem", "Ödeme Sistemi", OnPaymentProcessClick);
             btnOnayEkrani = NewFunctionButton("btnOnayEkrani", "Onay Ekranı", OnApprovalScreenClick);
             btnNumarator = NewFunctionButton("btnNumarator", "Numaratör", OnNumeratorClick);
@@ -315,6 +316,7 @@ namespace dalreRex
             btnPlugin = NewFunctionButton("btnPlugin", "Eklenti", OnPluginClick);
             btnToplamNakit = NewFunctionButton("btnToplamNakit", "Toplam Nakit", OnCashButtonClick);
             btnYenidenBaslat = NewFunctionButton("btnYenidenBaslat", "Yeniden Başlat", OnRefreshTick);
+            btnReset = NewFunctionButton("btnReset", "Küçült", MinimizeWindowIfNeeded);
             btnFiyatTipi = NewFunctionButton("btnFiyatTipi", "Fiyat Tipi", LoadPriceDetails);
 
             // Right side of the splitter: sale area.
@@ -355,6 +357,7 @@ namespace dalreRex
             KeyDown += OnFormKeyDown;
             Load += frmMainSys_Load;
             FormClosed += OnFormClosed;
+            SizeChanged += ShowWindowNormal;
             ResumeLayout(false);
         }
 

@@ -139,6 +139,60 @@ namespace dalreRex
 			}
 		}
 
+		private void PostCashCollection(object sender, EventArgs e)
+		{
+			frmCariTahsilat frm = null;
+			try
+			{
+				// The field keeps a reference to the open form; it still points at the disposed
+				// form after this method returns.
+				cariTahsilatForm = new frmCariTahsilat();
+				frm = cariTahsilatForm;
+				ScaleControlWith(SrvLib, frm);
+				frm.SrvLib = SrvLib;
+				frm.lblBaslik.Text = (string)GetLookupValue(169972);
+				frm.ShowDialog();
+				// Machine data is sent only after the dialog closes normally; an exception skips
+				// it.
+				SendDataToMainMachine(FRMMainSys);
+			}
+			finally
+			{
+				if (frm != null) ((IDisposable)frm).Dispose();
+			}
+		}
+		private void OpenCashCollection(object sender, EventArgs e)
+		{
+			frmCariTahsilat frm = null;
+			try
+			{
+				cariTahsilatForm = new frmCariTahsilat();
+				frm = cariTahsilatForm;
+				ScaleControlWith(SrvLib, frm);
+				frm.SrvLib = SrvLib;
+				frm.Root = 704;
+				frm.MasterTableName = (string)GetLookupValue(43100);
+
+				// Header and detail tables are loaded before BuildBankList and StartNewReceipt,
+				// which run on this form state.
+				frm.dtFisBaslik = (DataTable)CeGetDataTable(SrvLib, GetLookupValue(8464) + frm.MasterTableName + GetLookupValue(79412));
+				frm.dtFisDetay = (DataTable)CeGetDataTable(SrvLib, GetLookupValue(8464) + frm.MasterTableName + GetLookupValue(170482));
+				BuildBankList(frm, 704);
+				// Tab index 4 is chosen before the receipt starts so the dialog opens on that
+				// page.
+				frm.tcMain.SelectedIndex = 4;
+				SetControlText(frm.lblBaslik, GetBankPaymentLabel(SrvLib.msg));
+				StartNewReceipt(frm);
+
+				frm.ShowDialog();
+
+			}
+			finally
+			{
+				if (frm != null) ((IDisposable)frm).Dispose();
+			}
+		}
+
 		private void btnKurGuncelle_Click(object sender, EventArgs e)
 		{
 			frmcurrupdate frmcurrupdate = new frmcurrupdate();

@@ -45,6 +45,11 @@ namespace dalreRex
             this.tabPageDiger = new System.Windows.Forms.TabPage();
             this.btnBaslik = new dalreRex.LollipopButton();
             this.btnterazidosyasiolustur = new dalreRex.LollipopButton();
+            this.btnSayim = new dalreRex.LollipopButton();
+            this.btnGider = new dalreRex.LollipopButton();
+            this.btnEtiket = new dalreRex.LollipopButton();
+            this.btnKonsinyeRapor = new dalreRex.LollipopButton();
+            this.button2 = new dalreRex.LollipopButton();
             this.tabControl1.SuspendLayout();
             this.tabPageRaporlar.SuspendLayout();
             this.panelListe.SuspendLayout();
@@ -219,13 +224,19 @@ namespace dalreRex
             this.tableLayoutPanelButonlar.Controls.Add(this.btnIslem, 3, 2);
             this.tableLayoutPanelButonlar.Controls.Add(this.btnKdvOranlari, 5, 0);
             this.tableLayoutPanelButonlar.Controls.Add(this.btnterazidosyasiolustur, 4, 0);
+            this.tableLayoutPanelButonlar.Controls.Add(this.btnSayim, 0, 3);
+            this.tableLayoutPanelButonlar.Controls.Add(this.btnGider, 1, 3);
+            this.tableLayoutPanelButonlar.Controls.Add(this.btnEtiket, 2, 3);
+            this.tableLayoutPanelButonlar.Controls.Add(this.btnKonsinyeRapor, 3, 3);
+            this.tableLayoutPanelButonlar.Controls.Add(this.button2, 4, 3);
             this.tableLayoutPanelButonlar.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanelButonlar.Location = new System.Drawing.Point(0, 0);
             this.tableLayoutPanelButonlar.Name = "tableLayoutPanelButonlar";
-            this.tableLayoutPanelButonlar.RowCount = 3;
-            this.tableLayoutPanelButonlar.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 33.33333F));
-            this.tableLayoutPanelButonlar.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 33.33333F));
-            this.tableLayoutPanelButonlar.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 33.33333F));
+            this.tableLayoutPanelButonlar.RowCount = 4;
+            this.tableLayoutPanelButonlar.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 25F));
+            this.tableLayoutPanelButonlar.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 25F));
+            this.tableLayoutPanelButonlar.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 25F));
+            this.tableLayoutPanelButonlar.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 25F));
             this.tableLayoutPanelButonlar.Size = new System.Drawing.Size(1016, 586);
             this.tableLayoutPanelButonlar.TabIndex = 44;
             // 
@@ -354,6 +365,7 @@ namespace dalreRex
             this.trxGradientObject5.Size = new System.Drawing.Size(163, 189);
             this.trxGradientObject5.TabIndex = 42;
             this.trxGradientObject5.Text = "Randevu";
+            this.trxGradientObject5.Click += new System.EventHandler(this.OpenCashCollection);
             // 
             // btnTahsilat
             // 
@@ -404,6 +416,7 @@ namespace dalreRex
             this.btntediye.Size = new System.Drawing.Size(163, 189);
             this.btntediye.TabIndex = 45;
             this.btntediye.Text = "Dükkan Tarife";
+            this.btntediye.Click += new System.EventHandler(this.PostCashCollection);
             // 
             // btnIslem
             // 
@@ -449,6 +462,56 @@ namespace dalreRex
             this.btnterazidosyasiolustur.Text = "Terazi Tartım Plan.";
             this.btnterazidosyasiolustur.Click += new System.EventHandler(this.btnFiyatAktar_Click);
             // 
+            // btnSayim
+            // 
+            this.btnSayim.BackColor = System.Drawing.Color.Transparent;
+            this.btnSayim.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.btnSayim.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.btnSayim.Image = null;
+            this.btnSayim.Name = "btnSayim";
+            this.btnSayim.Text = "Sayım";
+            this.btnSayim.Click += new System.EventHandler(this.btnSayim_Click);
+            // 
+            // btnGider
+            // 
+            this.btnGider.BackColor = System.Drawing.Color.Transparent;
+            this.btnGider.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.btnGider.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.btnGider.Image = null;
+            this.btnGider.Name = "btnGider";
+            this.btnGider.Text = "Gider";
+            this.btnGider.Click += new System.EventHandler(this.btnGider_Click);
+            // 
+            // btnEtiket
+            // 
+            this.btnEtiket.BackColor = System.Drawing.Color.Transparent;
+            this.btnEtiket.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.btnEtiket.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.btnEtiket.Image = null;
+            this.btnEtiket.Name = "btnEtiket";
+            this.btnEtiket.Text = "Etiket";
+            this.btnEtiket.Click += new System.EventHandler(this.btnEtiket_Click);
+            // 
+            // btnKonsinyeRapor
+            // 
+            this.btnKonsinyeRapor.BackColor = System.Drawing.Color.Transparent;
+            this.btnKonsinyeRapor.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.btnKonsinyeRapor.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.btnKonsinyeRapor.Image = null;
+            this.btnKonsinyeRapor.Name = "btnKonsinyeRapor";
+            this.btnKonsinyeRapor.Text = "Konsinye Satış ve İade Raporu";
+            this.btnKonsinyeRapor.Click += new System.EventHandler(this.btnKonsinyeRapor_Click);
+            // 
+            // button2
+            // 
+            this.button2.BackColor = System.Drawing.Color.Transparent;
+            this.button2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.button2.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.button2.Image = null;
+            this.button2.Name = "button2";
+            this.button2.Text = "Perakende Satış Raporu";
+            this.button2.Click += new System.EventHandler(this.button2_Click);
+            // 
             // frmIslemRapor
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
@@ -480,6 +543,11 @@ namespace dalreRex
         #endregion
 
 		private dalreRex.LollipopButton btnBaslik;
+		private dalreRex.LollipopButton btnSayim;
+		private dalreRex.LollipopButton btnGider;
+		private dalreRex.LollipopButton btnEtiket;
+		private dalreRex.LollipopButton btnKonsinyeRapor;
+		private dalreRex.LollipopButton button2;
 		private dalreRex.LollipopButton btnDepoListele;
 		private dalreRex.LollipopButton btnDovizTeminTarihi;
 		private dalreRex.LollipopButton btnIslem;

@@ -79,7 +79,7 @@ namespace wdgWNVoADH17Y4KeZo
                     dravoZo.SetCeLib();
 
 					dravoZo.ProgramPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + "\\";
-					dravoZo.ProgramPath = dravoZo.ProgramPath.Replace(@"file:\", "");                    
+					dravoZo.ProgramPath = dravoZo.ProgramPath.Replace(@"file:\", "").Replace("file:", "");                    
 					dravoZo.ReportPath = dravoZo.ProgramPath + @"Reports\";
 
                     dravoZo.GetSystemIni();
@@ -122,7 +122,7 @@ namespace wdgWNVoADH17Y4KeZo
                 // fresh one gets the program path before the log is written.
                 dravoZo dravoZo2 = new dravoZo();
                 dravoZo2.ProgramPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + "\\";
-                dravoZo2.ProgramPath = dravoZo2.ProgramPath.Replace(@"file:\", "");
+                dravoZo2.ProgramPath = dravoZo2.ProgramPath.Replace(@"file:\", "").Replace("file:", "");
                 dravoZo2.ReportPath = dravoZo2.ProgramPath + @"Reports\";
 
                 MessageBox.Show(ex.Message);

@@ -590,7 +590,7 @@ namespace POS.Controls
                     double adjustmentRatio = ((double)currentWidth / totalWidth) * scaleRatio;
                     foreach (DataGridViewColumn column in dataGridView.Columns)
                     {
-                        column.Width = (int)(column.Width * adjustmentRatio);
+                        column.Width = Math.Max(column.MinimumWidth, (int)(column.Width * adjustmentRatio));
                     }
                     break;
             }

@@ -1,0 +1,69 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Tests.Main.Session
+{
+    // A3: the connection & device settings screen, save and company refresh sides.
+    public class SettingsTests
+    {
+        private static dalreRex.frmBaglantiAyarlari NewScreen(dravoZo lib)
+        {
+            // As the login screen's settings button creates it.
+            dalreRex.frmBaglantiAyarlari form = new dalreRex.frmBaglantiAyarlari();
+            form.SrvLib = lib;
+            return form;
+        }
+
+        private static void SetText(object form, string name, string text) => ((Control)SessionKit.Field(form, name)).Text = text;
+
+        [Fact]
+        public void Save_WritesDeviceSettingsAndIni_ThenStopsAtHiddenSettingsFile()
+        {
+            dravoZo lib = SessionKit.NewLib();
+            using (dalreRex.frmBaglantiAyarlari form = NewScreen(lib))
+            {
+                SetText(form, "HostBox", "KASA-3");
+                SetText(form, "DeviceCodeBox", "127.0.0.1");
+                SetText(form, "IniFirstBox", "/opt/py");
+
+                // The rest of the save writes under the settings file whose name is hidden.
+                Assert.Throws<IOException>(() => SessionKit.Click(SessionKit.Field(form, "buttonSave")));
+
+                JObject saved = JObject.Parse(File.ReadAllText(Path.Combine(lib.ProgramPath, "ayarlar")));
+                Assert.Equal("KASA-3", (string)saved["bilgisayarID"]);
+                Assert.Equal("127.0.0.1", (string)saved["bilgisayarIP"]);
+                Assert.Equal("/opt/py", new INI.IniFile(lib.ProgramPath + @"\pyth.ini").IniReadValue("sistem", "pythonFolder"));
+            }
+        }
+
+        [Fact]
+        public void CompanyRefresh_UsesTypedConnection_AndLeavesListEmptyWithoutServer()
+        {
+            dravoZo lib = SessionKit.NewLib();
+            // As the screen's load does before the company list is refreshed.
+            // Named-pipe server names fail at once under Mono (a TCP attempt waits out its 15 s).
+            lib.GetSystemIni();
+            lib.ServerName = "np:127.0.0.1";
+            lib.Connectdb();
+            using (dalreRex.frmBaglantiAyarlari form = NewScreen(lib))
+            {
+                form.initload = false;
+                SetText(form, "ServerNameBox", "np:localhost");
+                SetText(form, "SqlPasswordBox", "pw");
+                SetText(form, "DatabaseNameBox", "posdb");
+                ComboBox company = (ComboBox)SessionKit.Field(form, "CompanyComboBox");
+
+                SessionKit.Call(company, "OnDropDown", EventArgs.Empty);
+
+                Assert.Equal("np:localhost", lib.ServerName);
+                Assert.Equal("pw", lib.Sqlpass);
+                Assert.Equal("posdb", lib.DatabaseName);
+                Assert.Equal(0, lib.Companyid);
+                Assert.Null(company.DataSource);
+            }
+        }
+    }
+}

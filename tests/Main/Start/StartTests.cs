@@ -1,0 +1,119 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Tests.Main.Start
+{
+    // Start of the till (A1) and the login screen's refusal of a user it cannot find (A2).
+    public class StartTests
+    {
+        private static string TempDir()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "w1s-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir + "/";
+        }
+
+        private static object Field(object target, string name)
+        {
+            return target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(target);
+        }
+
+        // Closes with OK every message box the program opens while run() runs; returns their texts.
+        private static List<string> AnswerMessages(Action run)
+        {
+            List<string> texts = new List<string>();
+            Timer timer = new Timer { Interval = 150 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f is POS.Controls.POSMessageBox && f.Visible && f.DialogResult == DialogResult.None)
+                    {
+                        texts.Add(((TextBox)Field(f, "txtMessage")).Text);
+                        f.DialogResult = DialogResult.OK;
+                        break;
+                    }
+                }
+            };
+            timer.Start();
+            try { run(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return texts;
+        }
+
+        [Fact]
+        public void Start_KioskSplashSettings_ThenLoginScreenThatWillAskForConnectionSettings()
+        {
+            // As Program.Main joins them (the loop ending other copies of the program is left out).
+            using (KeyboardHook hook = new KeyboardHook(KeyboardHook.Parameters.None))
+            {
+                dravoZo lib = new dravoZo();
+                hook.SrvLib = lib;
+
+                // No Windows start-up entry under Mono: not a kiosk, so the code restores
+                // Ctrl+Alt+Del and the Start menu; without user32 its own catch takes the failure.
+                Assert.False(lib.AcilistaCalissinmi(false));
+                lib.EnableCTRLALTDEL();
+                lib.ShowStartMenu();
+
+                using (dalreRex.frmAcilis splash = new dalreRex.frmAcilis())
+                {
+                    splash.Show();
+                    Application.DoEvents();
+                    Assert.True(splash.Visible);
+                    Assert.NotNull(splash.BackgroundImage);
+
+                    lib.ProjeEkranWidth = 1024; lib.ProjeEkranHeight = 768;
+                    lib.SetCeLib();
+                    lib.ProgramPath = TempDir();
+                    Assert.True(lib.GetSystemIni());
+                    // The settings file's name is hidden, so only the defaults are read and no
+                    // company or branch is set: the login screen's load asks for connection settings.
+                    Assert.Equal("Verdana, 10pt", lib.AppFont);
+                    Assert.Equal(0, lib.SubeId);
+                    Assert.Equal(0, lib.Companyid);
+
+                    using (dalreRex.frmMainSys main = new dalreRex.frmMainSys())
+                    using (dalreRex.frmKullanici login = new dalreRex.frmKullanici())
+                    {
+                        main.SrvLib = lib;
+                        login.SrvLib = lib;
+                        login.Hide();
+                        Assert.False(login.Visible);
+                        Assert.Equal(DialogResult.None, login.DialogResult);
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void Login_RefusesUnknownOrEmptyUserCode_WithItsOwnMessage()
+        {
+            // Behind the licence check: the login screen as Program.Main creates it, its button
+            // pressed without the load having run.
+            dravoZo lib = new dravoZo();
+            lib.ProgramPath = TempDir();
+            lib.GetSystemIni();
+            using (dalreRex.frmKullanici login = new dalreRex.frmKullanici())
+            {
+                login.SrvLib = lib;
+                TextBox code = (TextBox)Field(login, "nPXfXKZh2a");
+                foreach (string typed in new[] { "9999", "" })
+                {
+                    code.Text = typed;
+                    Button giris = (Button)Field(login, "LwyfgTGmX0");
+                    List<string> shown = AnswerMessages(() => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(giris, new object[] { EventArgs.Empty }));
+                    Assert.Equal(new[] { lib.msg.KullaniciBulunamadi }, shown);
+                    Assert.NotEqual(DialogResult.OK, login.DialogResult);
+                    Assert.Equal("", lib.EmployeeName ?? "");
+                }
+                // The refusal is written to the program's log as well.
+                Assert.Equal(2, File.ReadAllLines(lib.ProgramPath + "dbLog.cs").Length);
+            }
+        }
+    }
+}
