@@ -46,7 +46,7 @@ public partial class dravoZo
     public DataTable dsTemp;
     public double ServerSnFarki;
 
-    public List<IadeItems> IadeItemList;
+    public List<IadeItems> IadeItemList = new List<IadeItems>();
 
 
 

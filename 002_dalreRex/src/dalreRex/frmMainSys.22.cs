@@ -104,6 +104,7 @@ namespace dalreRex
             bool showCustomer = StringsDiffer(GetXmlValue(SrvLib, GetResourceString(17756), GetResourceString(153718), "").ToString(), "");
             if (showCustomer)
                 MusteriYazVfd();
+            axCIDv51.Start();
 
             AppDomain currentDomain = AppDomain.CurrentDomain;
             // The handler is attached before the try block, so exceptions from the sync threads

@@ -13,12 +13,12 @@ namespace dalreRex
         {
             if (SrvLib.KasaMusteriGostergesi && CashRegister != null)
             {
-                bool simdi = CashRegister.YKModel == YazarKasa.YazarKasaModel.RawBilgi;
+                bool simdi = CashRegister.YKModel == YazarKasa.YazarKasaModel.OlivettiDRANOTRO990;
                 if (simdi)
                 {
                     string str = amountLabel.Text + GetResourceString(220900);
                     string str1 = Tip + GetResourceString(220910);
-                    // On the raw-model display each line is cut to 19 characters. The type text
+                    // On the register's display each line is cut to 19 characters. The type text
                     // goes on the first line and the amount on the second.
                     if (str.Length > 19)
                     {

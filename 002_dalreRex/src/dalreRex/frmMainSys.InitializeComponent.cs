@@ -216,6 +216,11 @@ namespace dalreRex
             refreshTimer = new Timer(components) { Interval = 1000 };
             refreshTimer.Tick += RefreshDisplay;
 
+            // Caller-ID device: incoming calls and line levels go to the caller panel.
+            axCIDv51 = new Axcidv5callerid.AxCIDv5 { Name = "axCIDv51", Visible = false };
+            axCIDv51.OnCallerID += OnCallerIdReceived;
+            axCIDv51.OnSignalA += OnSignalLevelChanged;
+
             // Payment buttons (F10 cash, F2 exact cash, F3 card, F11 on account).
             btnNakit = NewIconButton("btnNakit", "Nakit F10");
             btnPesin = NewIconButton("btnPesin", "Peşin F2");
@@ -273,6 +278,7 @@ namespace dalreRex
             btnIade.Click += OnReturnClick;
             btnFiyatGor.Click += OnBarcodeSearch;
             btnAskidakiler.Click += OnPendingReceiptsClick;
+            btnAskiyaAl.Click += OnLoadReceipts;
             btnVazgec.Click += btnVazgec_Click;
             printReceiptButton.Click += OnStatusRefresh;
             syncButton.Click += OnSyncButtonClick;
@@ -347,6 +353,7 @@ namespace dalreRex
             Controls.Add(mainSplitter);
             Controls.Add(PanelBackground);
             Controls.Add(overlayPanel);
+            Controls.Add(axCIDv51);
 
             // The form: F-keys reach OnFormKeyDown before the focused control.
             AutoScaleMode = AutoScaleMode.Font;
@@ -362,5 +369,6 @@ namespace dalreRex
         }
 
         private Panel salesPanel;
+        private Axcidv5callerid.AxCIDv5 axCIDv51;
     }
 }
