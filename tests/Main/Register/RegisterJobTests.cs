@@ -7,6 +7,8 @@ using YazarKasaDll;
 
 namespace Tests.Main.Register
 {
+    using YazarKasa = YazarKasaDll.YazarKasa;
+
     // Cash in/out and register maintenance from the sale screen and the operations screen.
     [Collection("Register")]
     public class RegisterJobTests

@@ -10,6 +10,8 @@ using YazarKasaDll;
 
 namespace Tests.Main.Register
 {
+    using YazarKasa = YazarKasaDll.YazarKasa;
+
     [CollectionDefinition("Register", DisableParallelization = true)]
     public class RegisterCollection { }
 
