@@ -237,12 +237,13 @@ namespace dalreRex
                     HideEmptyButtons(PanelBackgroundButton);
                 }
 
+                RebuildButtons();
                 if (IsCardReaderEnabled)
                 {
                     ShowLoadingMessage(GetShortcutsLoadingMessage(SrvLib.msg));
-                    // Group buttons are named by a prefix plus 1 through groupCount. Clicking each
-                    // one here loads its shortcuts before the user does.
-                    for (int i = 0; i < groupCount; i++)
+                    // Group buttons are named by a prefix plus 1 through the group count that
+                    // RebuildButtons kept. Clicking each one here loads its shortcuts before the user does.
+                    for (int i = 0; i < retryCount2; i++)
                     {
                         Control groupButton = (Control)FindControlByName2(SrvLib, rightPanel, GetResourceString(212548) + (i + 1).ToString());
                         LoadProductCards(groupButton, null);

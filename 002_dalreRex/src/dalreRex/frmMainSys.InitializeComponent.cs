@@ -82,7 +82,6 @@ namespace dalreRex
         private string returnDocumentNo = string.Empty;
         private int selectedSerialId;
         private int variantId;
-        private int groupCount;
         private int hryxiPHRRB;
         private ArrayList barcodeList = new ArrayList();
         private DataTable paramTable;
@@ -124,6 +123,7 @@ namespace dalreRex
             edtBarkod.Controls.Add(lblEditorText);
             edtBarkod.Controls.Add(lblFiyat1);
             edtMiktar = new TextBox { Name = "edtMiktar", Dock = DockStyle.Left, Width = 80, Font = new Font(FontFamily.GenericSansSerif, 16f) };
+            edtMiktar.KeyDown += HandleQuantityKeyDown;
             edtCariAdi = new Label { Name = "edtCariAdi", Text = "", Dock = DockStyle.Top, Height = 24 };
             lblUser = new Label { Name = "lblUser", Text = "", Dock = DockStyle.Top, Height = 20 };
             unitComboBox = new ComboBox { Name = "unitComboBox", Dock = DockStyle.Right, Width = 90, DropDownStyle = ComboBoxStyle.DropDownList };
