@@ -215,7 +215,7 @@ namespace dalreRex
 
             // Pairing happens only while the stored sequence is zero, so the device is paired once
             // per session unless the sequence is reset.
-            bool ld = (hryxiPHRRB == 0);
+            bool ld = (retryCount == 0);
             if (ld)
             {
                 PavoPairModel.Pair pairModel = new PavoPairModel.Pair()
@@ -246,7 +246,7 @@ namespace dalreRex
 
                 // The terminal's next transaction sequence is one past the sequence returned by
                 // pairing; it is non-zero afterward, so later calls skip pairing.
-                hryxiPHRRB = result.TransactionHandle.TransactionSequence + 1;
+                retryCount = result.TransactionHandle.TransactionSequence + 1;
             }
         }
         #endregion Odeal Pair

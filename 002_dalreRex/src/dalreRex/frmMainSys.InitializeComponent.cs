@@ -82,7 +82,6 @@ namespace dalreRex
         private string returnDocumentNo = string.Empty;
         private int selectedSerialId;
         private int variantId;
-        private int hryxiPHRRB;
         private ArrayList barcodeList = new ArrayList();
         private DataTable paramTable;
 

@@ -87,7 +87,8 @@ namespace dalreRex
             }
 
             boyut = qWBebuvrCrO8KPFiVMTb(OGWm2bOjvN);
-            // A 1x1 size keeps the tab control in place but effectively hides it.
+            // The tab control is docked in the loyalty panel, so the next layout gives it the
+            // panel's size again.
             boyut.Width = 1;
             boyut.Height = 1;
             SetControlSize(OGWm2bOjvN, boyut);

@@ -546,10 +546,9 @@ internal static string lorvilioInsertSql(dravoZo library, string table, System.C
             // hold the SMS code, the new member and the confirmation steps.
             this.YPqmPV5UPm.Name = "pnlTekKart";
             this.YPqmPV5UPm.Location = new System.Drawing.Point(740, 10);
-            this.YPqmPV5UPm.Size = new System.Drawing.Size(0, 0);
+            this.YPqmPV5UPm.Size = new System.Drawing.Size(420, 380);
             this.OGWm2bOjvN.Name = "tabControl1";
-            this.OGWm2bOjvN.Location = new System.Drawing.Point(740, 10);
-            this.OGWm2bOjvN.Size = new System.Drawing.Size(420, 380);
+            this.OGWm2bOjvN.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Text = "TekKart";
             NakitCaption(this.tabPage1, "GSM", 5, 5);
@@ -658,8 +657,8 @@ internal static string lorvilioInsertSql(dravoZo library, string table, System.C
             this.OGWm2bOjvN.TabPages.Add(this.UkdmWvHMMq);
             this.OGWm2bOjvN.TabPages.Add(this.TqUMVIHqKT);
             this.OGWm2bOjvN.TabPages.Add(this.k02mNJMLyL);
+            this.YPqmPV5UPm.Controls.Add(this.OGWm2bOjvN);
             pnlTutarlar.Controls.Add(this.YPqmPV5UPm);
-            pnlTutarlar.Controls.Add(this.OGWm2bOjvN);
 
             // Card payment types: LoadTahsilatButtons fills this panel with one button per bank.
             pnlBanka.Dock = System.Windows.Forms.DockStyle.Right;
