@@ -196,7 +196,7 @@ public partial class dravoZo
     public WarningDialog WarningForm;
     public frmArama FRMArama;
     public frmSplash FRMSplash;
-    public dravafenSplash FRMProgress;
+    public dravafenSplash FRMProgress = new dravafenSplash();
 
     public trxButtonSetNumber MainBSN = new trxButtonSetNumber { Visible = false };
     public Button VKlavye;

@@ -1,0 +1,95 @@
+using System.Reflection;
+using System.Windows.Forms;
+using dalreRex;
+using Xunit;
+using static Tests.Main.BackOffice.BackOffice;
+
+namespace Tests.Main.BackOffice
+{
+    // Rules and error paths the back-office jobs rest on.
+    public class BackOfficeRuleTests
+    {
+        [Fact] // F2: the document root comes from the title ("Nakit Tediye" pays out) and from the button's name
+        public void CollectionRootFollowsTitleAndButton()
+        {
+            using (var form = new frmCariTahsilat { SrvLib = NewLib() })
+            {
+                Opened(() => Press(form.btnNakit));
+                Assert.Equal(406, form.Root);
+                form.lblBaslik.Text = "Nakit Tediye";
+                Opened(() => Press(form.btnNakit));
+                Assert.Equal(403, form.Root);
+                Opened(() => Press(form.btnCek));
+                Assert.Equal(503, form.Root);
+                Assert.Equal("Çek No", Field<Label>(form, "label21").Text);
+                Opened(() => Press(form.btnSenet));
+                Assert.Equal(511, form.Root);
+                Assert.Equal("Senet No", Field<Label>(form, "label21").Text);
+            }
+        }
+
+        [Fact] // F11: a 13-digit code with a weighing prefix carries its quantity in digits 8-12
+        public void StockCountReadsQuantityFromWeighedBarcode()
+        {
+            var lib = NewLib();
+            lib.MikBarBas = "27,28";
+            lib.MikBarBolen = "1000,100";
+            using (var form = new frmSayim { SrvLib = lib })
+            {
+                var code = Field<TextBox>(form, "txtStokAra");
+                code.Text = "2812345001239";
+                Opened(() => Key(code, Keys.Return));
+                Assert.Equal((123 / 100.0).ToString(), Field<TextBox>(form, "txtMiktar").Text);
+                Assert.Equal("2812345", code.Text);
+            }
+        }
+
+        [Fact] // F12: '*' typed in the quantity box is the decimal sign
+        public void RequestQuantityTakesStarAsDecimalPoint()
+        {
+            using (var form = new frmTalepFisi { SrvLib = NewLib() })
+            {
+                var qty = Field<TextBox>(form, "txtStokMiktar");
+                qty.Text = "2*5";
+                typeof(Control).GetMethod("OnKeyUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(qty, new object[] { new KeyEventArgs(Keys.Multiply) });
+                Assert.Equal("2.5", qty.Text);
+            }
+        }
+
+        [Fact] // F13: the amount takes digits and one decimal point; no amount or bank, no save
+        public void ExpenseAmountFilterAndSaveGuard()
+        {
+            using (var form = new frmGider { SrvLib = NewLib() })
+            {
+                var amount = Field<TextBox>(form, "edtTutar");
+                bool Refused(char c)
+                {
+                    var e = new KeyPressEventArgs(c);
+                    typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(amount, new object[] { e });
+                    return e.Handled;
+                }
+                amount.Text = "12";
+                Assert.False(Refused('5'));
+                Assert.True(Refused('a'));
+                Assert.False(Refused('.'));
+                amount.Text = "12.5";
+                Assert.True(Refused('.'));
+                Press(Field<Control>(form, "btnKaydet"));
+                Assert.Equal(DialogResult.None, form.DialogResult);
+            }
+        }
+
+        [Fact] // F6: sending from the reports screen needs the central server; without it the user is told and nothing is sent
+        public void ReportSendStopsWhenOffline()
+        {
+            var lib = NewLib();
+            using (var form = new frmRaporlar { SrvLib = lib })
+            {
+                var opened = Opened(() => Press(Field<Control>(form, "lollipopButton24")));
+                Assert.Equal(new[] { "POSMessageBox" }, opened);
+                Assert.False(lib.Online);
+                Assert.Null(lib.FRMProgress.Parent);
+            }
+        }
+    }
+}
