@@ -9,11 +9,12 @@ namespace Tests.PrireRio
 {
     public class GridColumnTests
     {
-        static DataGrid Grid(Form form, DataTable dt, params DataGridColumnStyle[] cols)
+        // The columns as the program builds them: dravoZo.KolonOlusturTextBox / KolonOlusturCheckBox.
+        static DataGrid Grid(Form form, DataTable dt, Action<dravoZo, DataGrid, DataGridTableStyle> addColumn)
         {
-            var grid = new DataGrid { Dock = DockStyle.Fill };
+            var grid = new DataGrid { Dock = DockStyle.Fill, BackColor = Color.Yellow };
             var ts = new DataGridTableStyle { MappingName = dt.TableName };
-            foreach (var c in cols) ts.GridColumnStyles.Add(c);
+            addColumn(new dravoZo(), grid, ts);
             grid.TableStyles.Add(ts);
             form.Controls.Add(grid);
             grid.DataSource = dt;
@@ -32,9 +33,8 @@ namespace Tests.PrireRio
             dt.Rows.Add(DBNull.Value);
             using (var form = new Form { ClientSize = new Size(400, 300) })
             {
-                var col = new trxDataGridTextBoxColumn { MappingName = "TUTAR", Format = "N2", Width = 120, NullText = "", AlternatingBackColor = Color.Yellow };
-                var grid = Grid(form, dt, col);
-                col.Owner = grid;
+                var grid = Grid(form, dt, (lib, g, ts) => lib.KolonOlusturTextBox(g, ts, "TUTAR", 120, "Tutar", HorizontalAlignment.Right, "N2"));
+                var col = (trxDataGridTextBoxColumn)grid.TableStyles[0].GridColumnStyles[0];
                 grid.CurrentCell = new DataGridCell(0, 0);
                 Assert.True(col.HostedControl.Visible);
                 Assert.Equal(1234.5m.ToString("N2"), col.HostedControl.Text);
@@ -52,10 +52,10 @@ namespace Tests.PrireRio
             }
         }
 
-        // A check-box column edits bool cells; with ThreeState a null cell is the third state and
-        // is written back as null.
+        // A check-box column edits bool cells: two states only, so a null cell shows unchecked and
+        // the edit is written back to its row.
         [Fact]
-        public void CheckBoxColumnKeepsTheThirdStateForNull()
+        public void CheckBoxColumnWritesTheEditBack()
         {
             var dt = new DataTable("SEC");
             dt.Columns.Add("SECILI", typeof(bool));
@@ -63,14 +63,12 @@ namespace Tests.PrireRio
             dt.Rows.Add(true);
             using (var form = new Form { ClientSize = new Size(400, 300) })
             {
-                var col = new trxDataGridCheckBoxColumn { MappingName = "SECILI", ThreeState = true, Alignment = HorizontalAlignment.Center };
-                var grid = Grid(form, dt, col);
-                col.Owner = grid;
+                var grid = Grid(form, dt, (lib, g, ts) => lib.KolonOlusturCheckBox(g, ts, "SECILI", 60, "Seç"));
+                var col = (trxDataGridCheckBoxColumn)grid.TableStyles[0].GridColumnStyles[0];
                 grid.CurrentCell = new DataGridCell(0, 0);
                 var cb = (CheckBox)col.HostedControl;
-                Assert.Equal(CheckState.Indeterminate, cb.CheckState);
+                Assert.Equal(CheckState.Unchecked, cb.CheckState);
                 grid.CurrentCell = new DataGridCell(1, 0);
-                Assert.Equal(DBNull.Value, dt.Rows[0]["SECILI"]);
                 Assert.Equal(CheckState.Checked, cb.CheckState);
                 cb.CheckState = CheckState.Unchecked;
                 grid.CurrentCell = new DataGridCell(0, 0);

@@ -1,5 +1,4 @@
 using System;
-using System.Data.SQLite;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -33,19 +32,6 @@ namespace Tests.Main.Selling
             return main;
         }
 
-        // The local database's file name is hidden text, so the service's database is pointed at a
-        // temp SQLite file holding the tables a test needs.
-        public static void LocalDb(dravoZo lib, params string[] sql)
-        {
-            SQLiteConnection con = new SQLiteConnection("Data Source=" + lib.ProgramPath + "local.db");
-            con.Open();
-            foreach (string s in sql)
-                using (SQLiteCommand cmd = new SQLiteCommand(s, con))
-                    cmd.ExecuteNonQuery();
-            object db = Field(lib, "database");
-            db.GetType().GetField("Connection").SetValue(db, con);
-        }
-
         public static object Call(object target, string name, params object[] args)
         {
             for (Type t = target.GetType(); t != null; t = t.BaseType)
@@ -64,16 +50,6 @@ namespace Tests.Main.Selling
             {
                 FieldInfo f = t.GetField(name, Any);
                 if (f != null) return f.GetValue(target);
-            }
-            throw new MissingFieldException(name);
-        }
-
-        public static void SetField(object target, string name, object value)
-        {
-            for (Type t = target.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, Any);
-                if (f != null) { f.SetValue(target, value); return; }
             }
             throw new MissingFieldException(name);
         }

@@ -35,7 +35,7 @@ namespace Tests.Main.Session
         }
 
         [Fact]
-        public void ExitAndRestart_AreRefused_WhileSaleHasLinesOrDataIsBeingSent()
+        public void ExitAndRestart_AreRefused_WhileSaleHasLinesOrDataIsBeingSent_MinimiseIsNot()
         {
             dalreRex.frmMainSys main = NewMain(SessionKit.NewLib());
             main.dtFisDetay.Columns.Add("x");
@@ -51,17 +51,10 @@ namespace Tests.Main.Session
             Assert.Equal(3, shown.Count);
             Assert.False(main.IsDisposed);
             Assert.True(main.ThreadDevam);
+            // Minimising is not refused.
+            SessionKit.Click(Ctl(main, "btnReset"));
+            Assert.Equal(FormWindowState.Minimized, main.WindowState);
             main.Dispose();
-        }
-
-        [Fact]
-        public void Minimise_MovesSaleScreenOffAndMinimises()
-        {
-            using (dalreRex.frmMainSys main = NewMain(SessionKit.NewLib()))
-            {
-                SessionKit.Click(Ctl(main, "btnReset"));
-                Assert.Equal(FormWindowState.Minimized, main.WindowState);
-            }
         }
 
         [Fact]

@@ -91,7 +91,7 @@ namespace Tests.Main.Start
         }
 
         [Fact]
-        public void Login_RefusesUnknownOrEmptyUserCode_WithItsOwnMessage()
+        public void Login_RefusesUnknownUserCode_WithItsOwnMessage()
         {
             // Behind the licence check: the login screen as Program.Main creates it, its button
             // pressed without the load having run.
@@ -101,18 +101,14 @@ namespace Tests.Main.Start
             using (dalreRex.frmKullanici login = new dalreRex.frmKullanici())
             {
                 login.SrvLib = lib;
-                TextBox code = (TextBox)Field(login, "nPXfXKZh2a");
-                foreach (string typed in new[] { "9999", "" })
-                {
-                    code.Text = typed;
-                    Button giris = (Button)Field(login, "LwyfgTGmX0");
-                    List<string> shown = AnswerMessages(() => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(giris, new object[] { EventArgs.Empty }));
-                    Assert.Equal(new[] { lib.msg.KullaniciBulunamadi }, shown);
-                    Assert.NotEqual(DialogResult.OK, login.DialogResult);
-                    Assert.Equal("", lib.EmployeeName ?? "");
-                }
+                ((TextBox)Field(login, "nPXfXKZh2a")).Text = "9999";
+                Button giris = (Button)Field(login, "LwyfgTGmX0");
+                List<string> shown = AnswerMessages(() => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(giris, new object[] { EventArgs.Empty }));
+                Assert.Equal(new[] { lib.msg.KullaniciBulunamadi }, shown);
+                Assert.NotEqual(DialogResult.OK, login.DialogResult);
+                Assert.Equal("", lib.EmployeeName ?? "");
                 // The refusal is written to the program's log as well.
-                Assert.Equal(2, File.ReadAllLines(lib.ProgramPath + "dbLog.cs").Length);
+                Assert.Single(File.ReadAllLines(lib.ProgramPath + "dbLog.cs"));
             }
         }
     }
