@@ -55,3 +55,10 @@ namespace Startup2
         }
     }
 }
+
+public static class RuntimeInitializer
+{
+    public static void Initialize()
+    {
+    }
+}

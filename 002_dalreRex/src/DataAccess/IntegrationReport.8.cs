@@ -91,7 +91,7 @@ namespace DataAccess
             SaveXmlWithValue(arrayList, (string)LookupByIndex(7710), (object)actTrans.TransDate);
             DataTable dataTable = ExecuteQuery((string)LookupByIndex(10750), arrayList);
             // The item number is the value read from the first row of the query for this company,
-            // period, account and date, plus one. It must be read before nAssPcUimC posts, so that
+            // period, account and date, plus one. It must be read before InsertAccountTransaction posts, so that
             // each entry gets its own number.
             actTrans.ItemNo = ConvertStringToInt(Context, GetFieldValue(GetRowByIndex(GetRows(dataTable), 0), LookupByIndex(8894)).ToString()) + 1;
             actTrans.Description = GetFieldValue(row, LookupByIndex(9376)).ToString();

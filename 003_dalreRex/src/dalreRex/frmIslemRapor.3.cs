@@ -15,7 +15,7 @@ namespace dalreRex
 		/// into its callers. RuntimeInitializer must run before any of the other helpers are used.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void InitializeRuntime(){}
+		internal static void InitializeRuntime(){RuntimeInitializer.Initialize();}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static  Boolean AlwaysTrue() { return true; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
