@@ -56,9 +56,86 @@ namespace Startup2
     }
 }
 
+namespace Startup
+{
+    public static class Bootstrapper
+    {
+        public static void Ep9UeIizKqTLW()
+        {
+        }
+    }
+}
+
+namespace AppStartup
+{
+    public static class Initializer
+    {
+        public static void YLbHNmRzvN9MI()
+        {
+        }
+    }
+}
+
+namespace eu9CZJTA0s6HwDwitXJ
+{
+    public static class N1PhcCTTI55duKkZIwY
+    {
+        public static void JNosIwMz4pLBb()
+        {
+        }
+    }
+}
+
+namespace SharedStateHost
+{
+    public static class AppSetup
+    {
+        public static void M899fCxzuB0pA()
+        {
+        }
+    }
+}
+
+namespace DiagnosticsCore
+{
+    public static class TraceLogger
+    {
+        public static void Initialize()
+        {
+        }
+    }
+}
+
+namespace AppCore
+{
+    public static class AppStarter
+    {
+        public static void QLdmHfUzgBT7S()
+        {
+        }
+    }
+}
+
+namespace pEYyy3q6sV6DN5mPbRj
+{
+    public static class iMjITgqqmNCaTKJuGb3
+    {
+        public static void CdnGrYoznwquW()
+        {
+        }
+    }
+}
+
 public static class RuntimeInitializer
 {
     public static void Initialize()
+    {
+    }
+}
+
+public static class ResourceInitializer
+{
+    public static void JyYRrImzGrvcg()
     {
     }
 }

@@ -91,6 +91,7 @@ namespace CardReaders
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void Initialize()
         {
+            AppStartup.Initializer.YLbHNmRzvN9MI();
         }
 
 

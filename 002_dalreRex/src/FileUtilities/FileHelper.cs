@@ -147,6 +147,7 @@ namespace FileUtilities
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public FileHelper()
         {
+            Startup2.Bootstrapper.uj3vWEezK0GwS();
         }
 
     }

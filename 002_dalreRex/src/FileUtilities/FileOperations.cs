@@ -262,6 +262,7 @@ namespace FileUtilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeTracing()
         {
+            DiagnosticsCore.TraceLogger.Initialize();
         }
 
     }

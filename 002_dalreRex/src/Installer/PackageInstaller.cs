@@ -219,6 +219,7 @@ namespace Installer
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeLibrary()
         {
+            Startup.Bootstrapper.Ep9UeIizKqTLW();
         }
 
 

@@ -63,6 +63,7 @@ internal sealed partial class JsObjectEventSink : Sellalor.Elvovik.IJSObjectEven
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	internal static void ResetSharedState()
 	{
+		Startup2.Bootstrapper.Initialize();
 	}
 
 }

@@ -55,6 +55,7 @@ namespace LocalizedResources
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void InitializeDependencies()
         {
+            ResourceInitializer.JyYRrImzGrvcg();
         }
 
 

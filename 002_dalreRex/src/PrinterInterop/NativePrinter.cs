@@ -78,6 +78,7 @@ namespace PrinterInterop
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeComponents()
         {
+            eu9CZJTA0s6HwDwitXJ.N1PhcCTTI55duKkZIwY.JNosIwMz4pLBb();
         }
 
         [StructLayout(LayoutKind.Sequential)]
@@ -98,6 +99,7 @@ namespace PrinterInterop
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static void InitializeFields()
             {
+                eu9CZJTA0s6HwDwitXJ.N1PhcCTTI55duKkZIwY.JNosIwMz4pLBb();
             }
 
         }

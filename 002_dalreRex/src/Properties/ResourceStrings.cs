@@ -102,6 +102,7 @@ namespace Properties
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void Initialize()
         {
+            AppStartup.Initializer.YLbHNmRzvN9MI();
         }
 
     }

@@ -67,6 +67,7 @@ namespace Resources
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeRuntime()
 		{
+			Startup2.Bootstrapper.uj3vWEezK0GwS();
 		}
 
 

@@ -71,6 +71,7 @@ namespace Resources {
 
         internal static void InitializeAppEnvironment()
         {
+            SharedStateHost.AppSetup.M899fCxzuB0pA();
         }
 
     }

@@ -208,6 +208,7 @@ namespace App.Labels
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void InitializeLibrary()
         {
+            Startup2.Bootstrapper.uj3vWEezK0GwS();
         }
 
         private partial class BadgeLabel : Label
@@ -278,6 +279,7 @@ namespace App.Labels
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void InitializeStartup()
             {
+                Startup2.Bootstrapper.uj3vWEezK0GwS();
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

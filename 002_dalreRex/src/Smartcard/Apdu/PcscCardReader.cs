@@ -126,6 +126,7 @@ namespace Smartcard.Apdu
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void Initialize()
         {
+            AppCore.AppStarter.QLdmHfUzgBT7S();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -111,6 +111,7 @@ namespace Ui.EventBridge
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ReleaseSharedState()
         {
+            Startup2.Bootstrapper.Initialize();
         }
 
     }

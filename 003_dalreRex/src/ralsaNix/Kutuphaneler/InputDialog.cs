@@ -191,6 +191,7 @@ namespace ralsaNix.Kutuphaneler
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeRuntime()
 		{
+			pEYyy3q6sV6DN5mPbRj.iMjITgqqmNCaTKJuGb3.CdnGrYoznwquW();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
