@@ -181,7 +181,11 @@ namespace FileUtilities
         public FileOperations()
         {
             InitializeTracing();
+            InitializeInstance(this);
         }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static void InitializeInstance(object o) { }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool ValidateArchive(object a, object b, object c)

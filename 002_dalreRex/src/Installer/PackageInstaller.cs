@@ -157,8 +157,13 @@ namespace Installer
         [MethodImpl(MethodImplOptions.NoInlining)]
         public PackageInstaller()
         {
+            // The library initialisation runs before the instance setup call.
             InitializeLibrary();
+            cg4JIQby8AyWmp5FCLh(this);
         }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static void cg4JIQby8AyWmp5FCLh(object o) { }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool VerifyPackage(object source, object fileName, object directory)

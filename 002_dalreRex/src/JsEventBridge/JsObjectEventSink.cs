@@ -27,14 +27,20 @@ internal sealed partial class JsObjectEventSink : Sellalor.Elvovik.IJSObjectEven
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	internal JsObjectEventSink(Sellalor.Elvovik.JSObject a)
 	{
+		// IsReady always returns true, so the shared startup step runs on every sink construction,
+		// before the base setup and before owner is assigned.
 		if (IsReady())
 		{
 			ResetSharedState();
 		}
+		InitializeBase(this);
 		// The owner must be a JSObject; both event handlers cast it back and would throw
 		// InvalidCastException otherwise.
 		owner = a;
 	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	static void InitializeBase(object o) { }
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	internal static void InvokeExecuteMethod(object a, object b, object c)

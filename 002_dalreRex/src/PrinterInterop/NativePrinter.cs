@@ -64,7 +64,11 @@ namespace PrinterInterop
         public NativePrinter()
         {
             InitializeComponents();
+            pNTME73OQZyeI8LmmT2s(this);
         }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static void pNTME73OQZyeI8LmmT2s(object o) { }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object LoadString(int id)
@@ -94,7 +98,11 @@ namespace PrinterInterop
             public DocumentInfo()
             {
                 InitializeFields();
+                J9JTGNKsx9K4CCLDVZFx(this);
             }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            static void J9JTGNKsx9K4CCLDVZFx(object o) { }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static void InitializeFields()

@@ -19,7 +19,11 @@ namespace Resources
 		internal LocalizedStrings()
 		{
 			InitializeRuntime();
+			wbAqUwOS857Iv972aRYN(this);
 		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		static void wbAqUwOS857Iv972aRYN(object o) { }
 
 		[EditorBrowsable(EditorBrowsableState.Advanced)]
 		internal static ResourceManager ResourceManager

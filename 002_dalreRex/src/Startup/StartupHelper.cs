@@ -15,8 +15,10 @@ namespace Startup
 
         public StartupHelper()
         {
+            InitializeInstance(this);
         }
 
+        static void InitializeInstance(object o) { }
 
     }
 }

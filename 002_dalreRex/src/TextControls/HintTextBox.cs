@@ -35,9 +35,11 @@ namespace TextControls
 			this.showingHint = false;
 			this.hintColor = HintTextBox.GetDefaultHintColor();
 			this.hintText = HintTextBox.LookupHintText(117358);
-
+			InitializeControl(this);
 			this.SubscribeEvents(true);
 		}
+
+		static void InitializeControl(object o) { }
 
 		protected override void OnCreateControl()
 		{

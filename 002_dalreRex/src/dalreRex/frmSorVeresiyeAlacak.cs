@@ -25,8 +25,10 @@ namespace dalreRex
 		{
 			IslemTip = 0;
 			components = null;
+			PrepareForm(this);
 			InitializeComponent();
 		}
+		static void PrepareForm(object o) { }
 		private void btnVeresiyeYaz_Click(object sender, EventArgs e)
 		{
 			IslemTip = 0;

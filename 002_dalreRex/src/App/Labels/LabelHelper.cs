@@ -227,7 +227,12 @@ namespace App.Labels
                 // AutoSize measures with the label's font rather than this one.
                 badgeFont = new System.Drawing.Font((string)GetResourceString(22162), 8f,
                          System.Drawing.FontStyle.Bold);
+                // Part of construction, run after the font is created.
+                nNlh1GOUtZXo25R94D0Y(this);
             }
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            static void nNlh1GOUtZXo25R94D0Y(object o) { }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)

@@ -370,7 +370,7 @@ namespace POS.Controls
             _transparentBrush = new SolidBrush(Color.Transparent);
             _borderPen = new Pen(Color.Black, 1f);
             _textBrush = new SolidBrush(Color.Black);
-
+            InitializeControl(this);
 
             // Performans için çizim ayarları
             SetStyle(ControlStyles.UserPaint | 
@@ -403,6 +403,8 @@ namespace POS.Controls
             _bufferedContext = BufferedGraphicsManager.Current;
             _isProcessing = false;
         }
+
+        static void InitializeControl(object o) { }
 
         #endregion
 

@@ -203,6 +203,7 @@ namespace POS.Controls
 
         public ProductCard()
         {
+            InitializeControl(this);
 
             // UserPaint and AllPaintingInWmPaint route all drawing through OnPaint.
             // SupportsTransparentBackColor must be set before BackColor is set to Transparent
@@ -229,6 +230,8 @@ namespace POS.Controls
             // The constructor starts every card with the green palette.
             ApplyStyle(CardStyle.Green);
         }
+
+        static void InitializeControl(object o) { }
 
         #endregion
 

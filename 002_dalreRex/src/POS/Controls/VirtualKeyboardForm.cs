@@ -13,8 +13,9 @@ namespace POS.Controls
         /// </summary>
         public VirtualKeyboardForm()
         {
-            // Set window style
+            InitializeForm(this);
 
+            // Set window style
             this.FormBorderStyle = FormBorderStyle.None;
             this.StartPosition = FormStartPosition.Manual;
             this.TopMost = true;
@@ -33,6 +34,8 @@ namespace POS.Controls
             // edge at 720.
             this.Location = new Point(0, screenBounds.Height - this.Height);
         }
+
+        static void InitializeForm(object o) { }
 
         public void SetTargetControl(Control control, VirtualKeyboard.KeyboardMode VMode = VirtualKeyboard.KeyboardMode.Q)
         {

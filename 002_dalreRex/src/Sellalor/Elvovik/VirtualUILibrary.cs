@@ -110,7 +110,7 @@ namespace Sellalor.Elvovik
 
         public VirtualUILibrary()
         {
-
+            InitializeBase(this);
             // LibHandle is static, so the library is loaded once per process. If loading fails,
             // LoadLibrary returns zero and the next construction tries again.
             if (LibHandle == IntPtr.Zero)
@@ -123,5 +123,7 @@ namespace Sellalor.Elvovik
                 }
             }
         }
+
+        static void InitializeBase(object o) { }
     }
 }

@@ -67,9 +67,15 @@ namespace Ui.EventBridge
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal VirtualUiEventSink(VirtualUI virtualUi)
         {
+            // These two calls run before the field is assigned, so an event raised during them
+            // would see a null virtualUi.
             ReleaseSharedState();
+            InitializeInstance(this);
             this.virtualUi = virtualUi;
         }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static void InitializeInstance(object o) { }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void CloseUi(object virtualUi)

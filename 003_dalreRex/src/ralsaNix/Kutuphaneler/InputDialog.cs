@@ -197,8 +197,12 @@ namespace ralsaNix.Kutuphaneler
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public InputDialog()
 		{
+			// InitializeRuntime runs before the next call in the constructor.
 			InitializeRuntime();
-
+			mWxMHs6c2rQUuRbGj2W(this);
 		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		static void mWxMHs6c2rQUuRbGj2W(object o) { }
 	}
 }
