@@ -112,8 +112,14 @@ public partial class FontManager
 	public FontManager()
 	{
 		this.fontCollection = new PrivateFontCollection();
+		// The collection must exist before InitializeFonts runs, since every load adds to it.
+		FontManager.InitializeFonts(this);
 	}
 
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	private static void InitializeFonts(object manager)
+	{
+	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	private FontFamily LoadFontFamily(byte[] fontData)
