@@ -52,7 +52,6 @@ namespace dalreRex
         public OptimizedIconButton btnIadeyeAktar;
         private Label stateLabel;
         private TextBox searchTextBox;
-        private CheckBox defaultActCheckBox;
         private OptimizedIconButton exportButton;
         private DataGridViewTextBoxColumn DocumentColumn1;
         private DataGridViewTextBoxColumn DocumentColumn2;
@@ -62,7 +61,6 @@ namespace dalreRex
         private DataGridViewTextBoxColumn DocumentColumn6;
         private DataGridViewTextBoxColumn DocumentColumn7;
         private DataGridViewCheckBoxColumn DocumentCheckColumn;
-        private PictureBox invoicePreview;
         private DataGridViewTextBoxColumn DocumentColumn8;
         private DataGridViewTextBoxColumn DocumentColumn9;
         private DataGridViewTextBoxColumn DocumentColumn10;
@@ -127,9 +125,9 @@ namespace dalreRex
                 // clears the preview.
                 InvoiceResponse invoiceResponse = JsonConvert.DeserializeObject<InvoiceResponse>(OKCKodu);
                 if (invoiceResponse != null)
-                    SetPictureImage(this.invoicePreview, ConvertBase64ToImage(this.SrvLib, GetCustomerReceiptImage(GetResponseData(invoiceResponse))));
+                    SetPictureImage(this.pictDiger, ConvertBase64ToImage(this.SrvLib, GetCustomerReceiptImage(GetResponseData(invoiceResponse))));
                 else
-                    SetPictureImage(this.invoicePreview, null);
+                    SetPictureImage(this.pictDiger, null);
             }
             catch (Exception)
             {
@@ -214,7 +212,7 @@ namespace dalreRex
             }
             // This comes after the chosen-account block, so its clause replaces that one. The
             // chosen-account parameter is still in the list even so.
-            if (IsCheckBoxChecked(this.defaultActCheckBox))
+            if (IsCheckBoxChecked(this.chkOption))
               empty = (string) FormatString(GetResourceByIndex(284020), (object) this.SrvLib.DefaultActId);
             // Both branches build the same first four parts and differ only in the final part.
             if (AreStringsEqual(this.geldigiyer, GetResourceByIndex(184678)))
