@@ -23,7 +23,7 @@ namespace DRANOTROFrontOfficeProject
         }
     }
 
-    // Receipt and Z numbers, fiscal-memory and journal reports and the Z report come only from
+    // Receipt and Z numbers, card payments, fiscal-memory and journal reports and the Z report come only from
     // the fiscal device: they are answered with NOT_AVAILABLE, and the last receipt detail with null.
     public class FPUFuctions
     {
@@ -128,8 +128,11 @@ namespace DRANOTROFrontOfficeProject
             return receiptOpen ? (double)(total - paid) : 0d;
         }
 
+        // Type 19 is a bank card, which only the device and its bank can approve.
         public FPUResult TotalCalculating(int paymentType, decimal amount)
         {
+            if (paymentType == 19)
+                return Result(NOT_AVAILABLE, "Cihazdan alinamadi");
             FPUResult result = InReceipt();
             if (result.ErrorCode == 0)
                 paid += amount;

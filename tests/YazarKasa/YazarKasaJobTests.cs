@@ -136,6 +136,11 @@ namespace Tests.YazarKasa
             mx.YazarKasaBelgeBaslat(BelgeTipi.Satis, Kasa.Info());
             mx.YazarKasaSatis(Kasa.Line(1, 10m));
             Assert.Equal("-1", mx.YazarKasaTahsilat(card));
+            var olivetti = Kasa.Open(YazarKasaModel.OlivettiDRANOTRO990);
+            olivetti.YazarKasaKasiyerGiris(1, "");
+            olivetti.YazarKasaBelgeBaslat(BelgeTipi.Satis, Kasa.Info());
+            olivetti.YazarKasaSatis(Kasa.Line(1, 10m));
+            Assert.Equal("-1", olivetti.YazarKasaTahsilat(card));
             Assert.Equal("", YazarKasaDll.YazarKasa.BankPayReturnJson);
         }
 
