@@ -52,6 +52,11 @@ namespace Tests.YazarKasa
             new YazarKasaSatisParam { Miktar = qty, Fiyat = price, UrunAdi = "Su", PluNo = 1, Departman = 1 };
 
         public static BelgeBaslatInfo Info() => new BelgeBaslatInfo { tckno = "12345678901", invoiceno = "A1" };
+
+        // The Ingenico driver keeps GmpSmartDLL's last result code; the stand-in answers what only the
+        // register can give with 61451.
+        public static uint IngenicoLastCode => SrQ0y3ijJS1ge36wbl.LcjUyQh4XFtJ5KTjXD.LastErrorCode;
+        public const uint IngenicoNotPossible = 61451;
     }
 
     [Collection("YazarKasa")]
@@ -62,8 +67,8 @@ namespace Tests.YazarKasa
         {
             var hugin = Kasa.Open(YazarKasaModel.Hugin);
             Assert.True(hugin.ConnectionIsOpen());
-            // Without GmpSmartDLL the Ingenico driver reports a general error.
-            Assert.Equal(HataKod.GenelHata, Kasa.Of(YazarKasaModel.IngenicoIDE280).Open("127.0.0.1", 1, "ING1", ""));
+            // Through the GmpSmartDLL stand-in the Ingenico register answers its ping.
+            Assert.Equal(HataKod.Calisiyor, Kasa.Of(YazarKasaModel.IngenicoIDE280).Open("127.0.0.1", 1, "ING1", ""));
         }
 
         [Fact]
@@ -122,6 +127,16 @@ namespace Tests.YazarKasa
             Assert.Equal("", k.YazarKasaTahsilat(new YazarKasaTahsilatParam { OdemeTipi = OdemeTipi.Nakit, Tutar = 12.5m }));
             Assert.Equal("", k.YazarKasaBelgeKapat(new YazarKasaBelgeKapatParam()));
             Assert.Equal("-1", k.IptalEt());
+            // Ingenico: the receipt and Z numbers and the subtotal stay unanswered, the ticket a line
+            // returns is empty (total 0); the cash payment is taken, its last result code is 0.
+            var ingenico = Kasa.Open(YazarKasaModel.IngenicoIDE280);
+            Assert.Equal("", ingenico.YazarKasaBelgeBaslat(BelgeTipi.Satis, Kasa.Info()));
+            Assert.Equal("0", ingenico.YazarKasaSatis(Kasa.Line(1, 12.5m)));
+            Assert.Equal("", ingenico.YazarKasaAraToplam());
+            Assert.Equal(Kasa.IngenicoNotPossible, Kasa.IngenicoLastCode);
+            Assert.Equal("", ingenico.YazarKasaTahsilat(new YazarKasaTahsilatParam { OdemeTipi = OdemeTipi.Nakit, Tutar = 12.5m }));
+            Assert.Equal(0u, Kasa.IngenicoLastCode);
+            Assert.Equal("", ingenico.YazarKasaBelgeKapat(new YazarKasaBelgeKapatParam()));
         }
 
         [Fact]
@@ -141,6 +156,12 @@ namespace Tests.YazarKasa
             olivetti.YazarKasaBelgeBaslat(BelgeTipi.Satis, Kasa.Info());
             olivetti.YazarKasaSatis(Kasa.Line(1, 10m));
             Assert.Equal("-1", olivetti.YazarKasaTahsilat(card));
+            var ingenico = Kasa.Open(YazarKasaModel.IngenicoIDE280);
+            ingenico.YazarKasaBelgeBaslat(BelgeTipi.Satis, Kasa.Info());
+            ingenico.YazarKasaSatis(Kasa.Line(1, 10m));
+            // Ingenico answers "" either way; its last result code tells the refusal.
+            Assert.Equal("", ingenico.YazarKasaTahsilat(card));
+            Assert.Equal(Kasa.IngenicoNotPossible, Kasa.IngenicoLastCode);
             Assert.Equal("", YazarKasaDll.YazarKasa.BankPayReturnJson);
         }
 
@@ -171,6 +192,7 @@ namespace Tests.YazarKasa
         {
             Assert.Equal("", Kasa.Open(YazarKasaModel.OlivettiMx975).CreditTransaction(true));
             Assert.Equal("", Kasa.Open(YazarKasaModel.Hugin).YazarKasaCekmeceAc());
+            Assert.Equal("", Kasa.Open(YazarKasaModel.IngenicoIDE280).YazarKasaCekmeceAc());
         }
 
         [Fact]
@@ -204,6 +226,7 @@ namespace Tests.YazarKasa
         {
             Assert.Equal(0, Kasa.Open(YazarKasaModel.InterINPOS).XRapor("Ali"));
             Assert.Equal(0, Kasa.Open(YazarKasaModel.Hugin).XRapor("Ali"));
+            Assert.Equal(0, Kasa.Open(YazarKasaModel.IngenicoIDE280).XRapor("Ali"));
         }
 
         [Fact]
@@ -211,6 +234,7 @@ namespace Tests.YazarKasa
         {
             Assert.Equal(-1, Kasa.Open(YazarKasaModel.InterINPOS).ZRapor("Ali"));
             Assert.Equal(-1, Kasa.Open(YazarKasaModel.Profilo).ZRapor("Ali"));
+            Assert.Equal(-1, Kasa.Open(YazarKasaModel.IngenicoIDE280).ZRapor("Ali"));
         }
 
         [Fact]
