@@ -646,6 +646,7 @@ namespace dalreRex
 			this.labelBranch.Name = "labelBranch";
 			this.labelRegister.Name = "labelRegister";
 			this.PeriodComboBox.Name = "PeriodComboBox";
+			this.PeriodComboBox.Items.AddRange(new object[] { "0" });
 			this.labelCashier.Name = "labelCashier";
 			this.labelShift.Name = "labelShift";
 			this.toggleShiftClose.Name = "toggleShiftClose";
@@ -746,11 +747,13 @@ namespace dalreRex
 			this.timeoutTextBox.Name = "timeoutTextBox";
 			this.labelLicenseStatus.Name = "labelLicenseStatus";
 			this.baudComboBox.Name = "baudComboBox";
+			this.baudComboBox.Items.AddRange(new object[] { "0", "1" });
 			this.hostLabel.Name = "hostLabel";
 			this.retryTextBox.Name = "retryTextBox";
 			this.logToggle.Name = "logToggle";
 			this.labelLicenseAuto.Name = "labelLicenseAuto";
 			this.modeComboBox.Name = "modeComboBox";
+			this.modeComboBox.Items.AddRange(new object[] { "0" });
 			this.labelLicenseLanguage.Name = "labelLicenseLanguage";
 			this.comboLicenseRegion.Name = "comboLicenseRegion";
 			this.labelLicenseRegion.Name = "labelLicenseRegion";
@@ -792,8 +795,11 @@ namespace dalreRex
 			this.numericSetting2.Name = "numericSetting2";
 			this.numericSetting3.Name = "numericSetting3";
 			this.optionComboBox1.Name = "optionComboBox1";
+			this.optionComboBox1.Items.AddRange(new object[] { "0" });
 			this.optionComboBox2.Name = "optionComboBox2";
+			this.optionComboBox2.Items.AddRange(new object[] { "0" });
 			this.optionComboBox3.Name = "optionComboBox3";
+			this.optionComboBox3.Items.AddRange(new object[] { "0" });
 			this.optionToggle1.Name = "optionToggle1";
 			this.optionToggle10.Name = "optionToggle10";
 			this.optionToggle11.Name = "optionToggle11";
