@@ -512,7 +512,6 @@ namespace dalreRex
 			foreach (Control control in settings)
 			{
 				control.Size = new System.Drawing.Size(180, 28);
-				control.Text = (control is Label || control is ButtonBase || control is GroupBox) ? control.Name : "";
 				this.layoutSettings.Controls.Add(control);
 			}
 			this.panelMain.Name = "panelMain";
@@ -852,6 +851,8 @@ namespace dalreRex
 			this.subtotalDrawerToggle.Name = "subtotalDrawerToggle";
 			this.totalAmountSaleToggle.Name = "totalAmountSaleToggle";
 			this.winPrintToggle.Name = "winPrintToggle";
+			foreach (Control control in settings)
+				control.Text = (control is Label || control is ButtonBase || control is POS.Controls.OptimizedIconButton || control is GroupBox) ? control.Name : "";
 			this.itemListBox.Size = new System.Drawing.Size(180, 80);
 			this.itemListBox.Visible = false;
 			this.buttonSave.Click += new System.EventHandler(this.PersistSettings);
