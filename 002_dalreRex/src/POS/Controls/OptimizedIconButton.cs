@@ -865,6 +865,32 @@ namespace POS.Controls
         #region Event Handlers
 
         /// <summary>
+        /// Draws the rounded face in the normal or pressed colours, then the icon and the caption
+        /// in the rectangles CalculateLayout gives.
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (Width < 2 || Height < 2)
+                return;
+            CalculateLayout();
+            e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
+            _borderPen.Color = _isPressed ? _pressedBorderColor : _borderColor;
+            _borderPen.Width = _borderSize;
+            _textBrush.Color = _isPressed ? _pressedTextColor : _textColor;
+            using (GraphicsPath path = GetRoundedPath(new Rectangle(0, 0, Width - 1, Height - 1), _borderRadius))
+            using (SolidBrush back = new SolidBrush(_isPressed ? _pressedBackColor : _backgroundColor))
+            {
+                e.Graphics.FillPath(back, path);
+                if (_borderSize > 0)
+                    e.Graphics.DrawPath(_borderPen, path);
+            }
+            if (_iconImage != null)
+                e.Graphics.DrawImage(_iconImage, _iconRect);
+            e.Graphics.DrawString(Text, Font, _textBrush, _textRect, _stringFormat);
+        }
+
+        /// <summary>
         /// The control repaints on an enabled change, so the disabled look also follows the
         /// IsProcessing property.
         /// </summary>
