@@ -45,7 +45,7 @@ namespace dalreRex
 
             // After the settings dialog closes, the program exits if the executable is still
             // missing.
-            DosyaYok = !File.Exists(SrvLib.ProgramPath + "\\lorvilioPOS35.exe");
+            DosyaYok = !File.Exists(SrvLib.ProgramPath + "\\ralsaNix.exe");
 
             if (DosyaYok == true)
             {
@@ -204,12 +204,12 @@ namespace dalreRex
 
             // The settings dialog opens when the executable is missing, or when it is 20480 bytes
             // or smaller. In the size case, loading stops before the branch lookup and Baslat.
-            DosyaYok = !File.Exists(SrvLib.ProgramPath + "\\lorvilioPOS35.exe");
+            DosyaYok = !File.Exists(SrvLib.ProgramPath + "\\ralsaNix.exe");
             if (DosyaYok == true) {
                 fXNSDtxYgg(null, null);
             }
 
-            fi1 = new FileInfo(SrvLib.ProgramPath + "\\lorvilioPOS35.exe");
+            fi1 = new FileInfo(SrvLib.ProgramPath + "\\ralsaNix.exe");
             if (fi1.Exists == true) {
                 var tSize = fi1.Length <= 20480;
                 if (tSize == true) {
