@@ -46,7 +46,7 @@ namespace Tests.Main.Start
         }
 
         [Fact]
-        public void Start_KioskSplashSettings_ThenLoginScreenThatWillAskForConnectionSettings()
+        public void Start_SplashLoginAndConnectionSettings_ThenLicenceScreenRefuses()
         {
             // As Program.Main joins them (the loop ending other copies of the program is left out).
             using (KeyboardHook hook = new KeyboardHook(KeyboardHook.Parameters.None))
@@ -85,6 +85,29 @@ namespace Tests.Main.Start
                         login.Hide();
                         Assert.False(login.Visible);
                         Assert.Equal(DialogResult.None, login.DialogResult);
+
+                        // The login's load then opens the connection-settings screen as fXNSDtxYgg
+                        // does; its load runs to its end (after trying the empty server address).
+                        dalreRex.frmBaglantiAyarlari settings = new dalreRex.frmBaglantiAyarlari();
+                        lib.FormAyarla(settings);
+                        settings.SrvLib = lib;
+                        settings.Show();
+                        Application.DoEvents();
+                        Assert.False(settings.initload);
+                        Assert.Equal(2, ((ComboBox)Field(settings, "baudComboBox")).Items.Count);
+                        foreach (string combo in new[] { "baudComboBox", "modeComboBox", "optionComboBox1", "optionComboBox2", "optionComboBox3", "PeriodComboBox" })
+                            Assert.Equal(0, ((ComboBox)Field(settings, combo)).SelectedIndex);
+                        foreach (string button in new[] { "buttonSave", "buttonCancel", "buttonTestConnection" })
+                            Assert.Equal(button, ((Control)Field(settings, button)).Text);
+                        typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Field(settings, "buttonCancel"), new object[] { EventArgs.Empty });
+                        Assert.True(settings.IsDisposed);
+
+                        // Then the licence screen: no serial is stored, so its check refuses.
+                        using (LordaTia.frmLisans licence = new LordaTia.frmLisans())
+                        {
+                            licence.SrvLib = lib;
+                            Assert.False(licence.LisansKontrol());
+                        }
                     }
                 }
             }
