@@ -121,6 +121,11 @@ namespace dalreRex
 			YazarKasaMaliUygulamaCalisti = true;
 		}
 
+		private void ShowHelpMessage(object sender, EventArgs e)
+		{
+			StartAppAssistant(GetLookupValue(186126));
+		}
+
 		private void btnBilgi_Click(object sender, EventArgs e)
 		{
 			MessageBox.Show("Bilgi");

@@ -404,6 +404,7 @@ namespace dalreRex
             this.olivettiServisUygulama.Size = new System.Drawing.Size(163, 189);
             this.olivettiServisUygulama.TabIndex = 44;
             this.olivettiServisUygulama.Text = "Olivetti Servis Uygulamaları";
+            this.olivettiServisUygulama.Click += new System.EventHandler(this.ShowHelpMessage);
             // 
             // btntediye
             // 

@@ -1,3 +1,6 @@
+using System;
+using System.ComponentModel;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using dalreRex;
@@ -74,7 +77,7 @@ namespace Tests.Main.Register
         }
 
         [Fact]
-        public void FiscalAppButtonCancelsTheOpenReceiptOnTheOlivetti990()
+        public void Olivetti990FiscalAppButtonCancelsTheOpenReceipt_ServiceButtonStartsTheAssistant()
         {
             using (var main = Till.Open(model: YazarKasa.YazarKasaModel.OlivettiDRANOTRO990))
             {
@@ -82,15 +85,19 @@ namespace Tests.Main.Register
                 main.CashRegister.YazarKasaBelgeBaslat(YazarKasa.BelgeTipi.Satis, new YazarKasa.BelgeBaslatInfo());
                 Assert.NotEmpty(FPUFuctions.Instance.CheckOpenOperations());
                 bool shown = false, started = false;
+                Exception service = null;
                 Till.Answer(() => Till.Click(main, "reportButton"), f =>
                 {
                     shown = Till.Field<Control>(f, "btnOlivettiMaliAyar").Visible;
                     Till.Press(f, "btnOlivettiMaliAyar");
                     started = ((frmIslemRapor)f).YazarKasaMaliUygulamaCalisti;
+                    // The service button starts the register's assistant program, which is not on this machine.
+                    service = Assert.Throws<TargetInvocationException>(() => Till.Press(f, "olivettiServisUygulama")).InnerException;
                     f.Close();
                 });
                 Assert.True(shown);
                 Assert.True(started);
+                Assert.IsType<Win32Exception>(service);
                 Assert.Empty(FPUFuctions.Instance.CheckOpenOperations());
             }
         }
