@@ -143,24 +143,21 @@ namespace Tests.YazarKasa
         public void CardPaymentIsNotApproved()
         {
             var card = new YazarKasaTahsilatParam { OdemeTipi = OdemeTipi.Kredi_Karti, KrediKartiNo = 1, Tutar = 10m };
-            var hugin = Kasa.Open(YazarKasaModel.Hugin);
-            hugin.YazarKasaBelgeBaslat(BelgeTipi.Satis, Kasa.Info());
-            hugin.YazarKasaSatis(Kasa.Line(1, 10m));
-            Assert.Equal("ERR", hugin.YazarKasaTahsilat(card));
-            var mx = Kasa.Open(YazarKasaModel.OlivettiMx975);
-            mx.YazarKasaBelgeBaslat(BelgeTipi.Satis, Kasa.Info());
-            mx.YazarKasaSatis(Kasa.Line(1, 10m));
-            Assert.Equal("-1", mx.YazarKasaTahsilat(card));
-            var olivetti = Kasa.Open(YazarKasaModel.OlivettiDRANOTRO990);
-            olivetti.YazarKasaKasiyerGiris(1, "");
-            olivetti.YazarKasaBelgeBaslat(BelgeTipi.Satis, Kasa.Info());
-            olivetti.YazarKasaSatis(Kasa.Line(1, 10m));
-            Assert.Equal("-1", olivetti.YazarKasaTahsilat(card));
-            var ingenico = Kasa.Open(YazarKasaModel.IngenicoIDE280);
-            ingenico.YazarKasaBelgeBaslat(BelgeTipi.Satis, Kasa.Info());
-            ingenico.YazarKasaSatis(Kasa.Line(1, 10m));
+            // A one-line sale paid by card, as the till pays it on each register.
+            string PayByCard(YazarKasaModel model)
+            {
+                var k = Kasa.Open(model);
+                if (model == YazarKasaModel.OlivettiDRANOTRO990)
+                    k.YazarKasaKasiyerGiris(1, "");
+                k.YazarKasaBelgeBaslat(BelgeTipi.Satis, Kasa.Info());
+                k.YazarKasaSatis(Kasa.Line(1, 10m));
+                return k.YazarKasaTahsilat(card);
+            }
+            Assert.Equal("ERR", PayByCard(YazarKasaModel.Hugin));
+            Assert.Equal("-1", PayByCard(YazarKasaModel.OlivettiMx975));
+            Assert.Equal("-1", PayByCard(YazarKasaModel.OlivettiDRANOTRO990));
             // Ingenico answers "" either way; its last result code tells the refusal.
-            Assert.Equal("", ingenico.YazarKasaTahsilat(card));
+            Assert.Equal("", PayByCard(YazarKasaModel.IngenicoIDE280));
             Assert.Equal(Kasa.IngenicoNotPossible, Kasa.IngenicoLastCode);
             Assert.Equal("", YazarKasaDll.YazarKasa.BankPayReturnJson);
         }
