@@ -7,8 +7,8 @@ namespace AccountingIntegration {
     internal partial class IntegrationRunner {
         /// <summary>
         /// Copies a host table's rows into the local table of the same name, only rows whose code
-        /// is in codes when codes is non-null. Any exception is swallowed, so a failure part way
-        /// leaves earlier rows written and no script generated.
+        /// is in codes when codes is non-null. Any exception is passed on to the caller; a failure
+        /// part way leaves earlier rows written and no script generated.
         /// </summary>
         public void ProcessTable(string tableName, string[] codes)
         {
@@ -81,6 +81,7 @@ namespace AccountingIntegration {
             }
             catch
             {
+                throw;
             }
         }
 
