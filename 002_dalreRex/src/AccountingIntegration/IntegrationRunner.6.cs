@@ -252,6 +252,7 @@ namespace AccountingIntegration
                                 exists = false;
                                 if (selectQuery != "")
                                 {
+                                    keyValues.Clear();
                                     for (int i = 0; i < keyColumns.Length; i++)
                                         AddXmlParameterValue(keyValues, keyColumns[i], sourceRow[keyColumns[i]]);
                                     targetTable = ExecuteQuery(selectQuery, keyValues);
