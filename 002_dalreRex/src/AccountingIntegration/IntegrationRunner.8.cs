@@ -314,7 +314,7 @@ namespace AccountingIntegration
                         (string)ResolveService(6694)
                     };
                     ProcDict.Clear();
-                    AddCommandParameters(Host, ProcDict, ResolveService(36488), (object)ReadTimestamp((string)((object[])slot26)[0]));
+                    AddCommandParameters(Host, ProcDict, ResolveService(36488), (object)ReadTimestamp((string)((object[])slot11)[0]));
                     logSQL += Search((string)((object[])slot11)[0], qstr, (string[])slot11, false, (string)ResolveService(6296) + GetCompanyWhereClause(Host) + ResolveService(84248) + ((dravoZo)Host).Companyid.ToString() + ResolveService(83172), ProcDict);
                 }
 
@@ -434,6 +434,7 @@ namespace AccountingIntegration
                     (string)ResolveService(4174),
                     (string)ResolveService(6092)
                 };
+                ProcDict.Clear();
                 // When resetSecondTimestamp is set, the same fixed parsed value is used instead of
                 // this table's stored last transfer time.
                 if (resetSecondTimestamp) AddCommandParameters(Host, ProcDict, ResolveService(36488), (object)ParseDateTime(Host, ResolveService(17776)));
@@ -444,6 +445,7 @@ namespace AccountingIntegration
                     (string)ResolveService(4174),
                     (string)ResolveService(8022)
                 };
+                ProcDict.Clear();
                 AddCommandParameters(Host, ProcDict, ResolveService(36488), (object)ReadTimestamp((string)((object[])slot28)[0]));
                 logSQL += Search((string)((object[])slot28)[0], qstr, (string[])slot28, false, (string)ResolveService(6296) + GetCompanyWhereClause(Host) + ResolveService(86234), ProcDict);
 
@@ -499,7 +501,7 @@ namespace AccountingIntegration
                     (string)ResolveService(86696)
                 };
                 ProcDict.Clear();
-                AddCommandParameters(Host, ProcDict, ResolveService(36488), (object)ReadTimestamp((string)((object[])slot41)[0]));
+                AddCommandParameters(Host, ProcDict, ResolveService(36488), (object)ReadTimestamp((string)((object[])slot42)[0]));
                 logSQL += Search((string)((object[])slot42)[0], qstr, (string[])slot42, false, (string)ResolveService(6296) + GetCompanyWhereClause(Host) + ResolveService(85650), ProcDict);
                 if (fullSync)
                 {
