@@ -168,9 +168,9 @@ namespace AccountingIntegration
                     this.Context.Owner.Host,
                     parameters,
                     GetResourceString(36488),
-                    this.Context.Owner.ReadTimestamp(((string[])this.Context.Owner.slot26)[0]));
+                    this.Context.Owner.ReadTimestamp(((string[])this.Context.Owner.slot11)[0]));
 
-                // The query runs against slot11, while the timestamp above is read with slot26's
+                // The query runs against slot11, and the timestamp above is read with slot11's
                 // first element as its key. Changing either slot here changes which table's
                 // last-change time filters the query.
                 this.EntegrasyonSonucu = (string)ConcatTwo(
