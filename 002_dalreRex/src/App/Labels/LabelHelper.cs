@@ -256,9 +256,9 @@ namespace App.Labels
                     0.0f, GetControlWidth(this),
                     GetControlHeight(this), 5f);
 
-                // The fill always uses this fixed colour.
+                // The fill uses the background colour given on attach.
                 FillBadgePath(GetGraphics(e),
-                    new System.Drawing.SolidBrush(BadgeFillColor()), path);
+                    new System.Drawing.SolidBrush(BackgroundColor), path);
 
                 // Centring on both axes over the client rectangle keeps the text in the middle of
                 // the badge as AutoSize changes its size.
