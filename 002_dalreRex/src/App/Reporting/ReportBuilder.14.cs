@@ -106,10 +106,9 @@ namespace App.Reporting
                 columns[0] = (string)LookupString(4192);
                 columns[1] = (string)LookupString(4104);
                 columns[2] = (string)LookupString(6712);
-                // The date filter is matched against Slot26[0] while the report is built from
-                // Slot11, so changing either slot array affects this step in a different way from
-                // the others.
-                AddReportParam(Context.Owner.Host, parameters, LookupString(36214), Context.Owner.GetMatchingDate(Context.Owner.Slot26[0]));
+                // The date filter is matched against Slot11[0], the same table the report is
+                // built from, so the filter and the report stay on one source.
+                AddReportParam(Context.Owner.Host, parameters, LookupString(36214), Context.Owner.GetMatchingDate(Context.Owner.Slot11[0]));
                 // Companyid is converted with ToString and placed between two fragments, which
                 // ties the rows to the host's current company.
                 EntegrasyonSonucu = (string)ConcatTwo(EntegrasyonSonucu, Context.Owner.BuildReport(Context.Owner.Slot11[0], columns, Context.Owner.Slot11, false, (string)ConcatArray(new string[] { (string)LookupString(6314), (string)GetCompanyWhere(Context.Owner.Host), (string)LookupString(84094), ((dravoZo)Context.Owner.Host).Companyid.ToString(), (string)LookupString(83018) }), parameters));
