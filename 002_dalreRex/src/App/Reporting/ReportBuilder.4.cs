@@ -18,8 +18,8 @@ namespace App.Reporting
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void ExportRows(string tableName, string[] rowKeys)
 		{
-			// Any failure ends the export silently, so rows handled before the failure stay
-			// exported and the caller gets no signal.
+			// Any failure ends the export and is passed on to the caller; rows handled before
+			// the failure stay exported.
 			try
 			{
 				bool hasKeys = rowKeys != null;
@@ -81,6 +81,7 @@ namespace App.Reporting
 			}
 			catch
 			{
+				throw;
 			}
 		}
 
