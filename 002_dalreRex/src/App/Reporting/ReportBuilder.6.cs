@@ -302,13 +302,13 @@ namespace App.Reporting
 								bool exists = false;
 								if (lookupQuery != "")
 								{
+									keyValues.Clear();
 									for (int keyIndex = 0; keyIndex < keyColumns.Length; keyIndex++)
 									{
 										AddXmlParameter(keyValues, keyColumns[keyIndex], sourceTable.Rows[rowIndex][keyColumns[keyIndex]]);
 									}
-									// keyValues is never cleared between rows, so parameters for
-									// earlier rows stay in the list passed to the lookup and later
-									// to the update.
+									// keyValues is cleared for each row, so only this row's keys
+									// are passed to the lookup and later to the update.
 									targetTable = QueryTable(lookupQuery, keyValues);
 									if (targetTable != null)
 									{
