@@ -209,7 +209,7 @@ internal partial class ReportBuilder {
 				SetStatus(Host, GetString(84036));
 				columns = new string[] { GetString(4192), GetString(4104), GetString(6712) };
 				parameters.Clear();
-				AddParameter(Host, parameters, GetString(36214), GetMatchingDate(Slot26[0]));
+				AddParameter(Host, parameters, GetString(36214), GetMatchingDate(Slot11[0]));
 				messages = messages + BuildReport(Slot11[0], columns, Slot11, false, GetString(6314) + GetTablePrefix(Host) + GetString(84094) + ((dravoZo)Host).Companyid.ToString() + GetString(83018), parameters);
 			}
 			SetStatus(Host, GetString(84264));
@@ -315,7 +315,7 @@ internal partial class ReportBuilder {
 			SetStatus(Host, GetString(86488));
 			columns = new string[] { GetString(4192), GetString(47862), GetString(86542) };
 			parameters.Clear();
-			AddParameter(Host, parameters, GetString(36214), GetMatchingDate(Slot41[0]));
+			AddParameter(Host, parameters, GetString(36214), GetMatchingDate(Slot42[0]));
 			messages = messages + BuildReport(Slot42[0], columns, Slot42, false, GetString(6314) + GetTablePrefix(Host) + GetString(85496), parameters);
 			if (includeDefinitions)
 			{
