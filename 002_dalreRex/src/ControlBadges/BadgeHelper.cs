@@ -193,9 +193,8 @@ namespace ControlBadges
 				// Corner radius 5 over the full control size, so the background tracks the
 				// auto-sized bounds.
 				GraphicsPath graphicsPath = (GraphicsPath)CreateRoundedPath(0, 0, GetControlWidth(this), GetControlHeight(this), 5);
-				// The fill is always Tomato; HighlightColor is stored but this paint routine does
-				// not read it.
-				FillPath2(GetGraphics(e), new SolidBrush(GetFillColor()), graphicsPath);
+				// The fill uses the HighlightColor given when the badge was applied.
+				FillPath2(GetGraphics(e), new SolidBrush(HighlightColor), graphicsPath);
 				// The text is centred both ways within the client area, drawn over the rounded
 				// fill.
 				DrawText(GetGraphics(e), GetControlText(this), badgeFont, new SolidBrush(TextColor), ToRectangleF(GetClientRectangle(this)), format);
