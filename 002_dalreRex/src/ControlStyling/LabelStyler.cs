@@ -32,9 +32,8 @@ namespace ControlStyling
                 // The path covers the whole label with a corner radius of 5, so the fill uses the
                 // label's current size on every paint.
                 GraphicsPath graphicsPath = (GraphicsPath)CreateRoundedPath(0f, 0f, GetLabelWidth(this), GetLabelHeight(this), 5f);
-                // The fill always uses the fixed colour from GetFillColor; the FillColor field set
-                // at registration is not read here.
-                FillRoundedPath(GetGraphics(e), new SolidBrush(GetFillColor()), graphicsPath);
+                // The fill uses the FillColor field set at registration.
+                FillRoundedPath(GetGraphics(e), new SolidBrush(this.FillColor), graphicsPath);
                 // Text is centred in both directions within the client area and drawn with this
                 // label's bold 8-point font and the ForeColor field, which hides the inherited
                 // Control.ForeColor property.
