@@ -47,7 +47,7 @@ namespace DataAccess
             SaveXmlWithValue(stockJArr, "Root", a.Root);
             SaveXmlWithValue(stockJArr, "RootId", a.RootId);
             // Identity25 is always sent as this fixed string, never taken from the transaction.
-            SaveXmlWithValue(stockJArr, "Identity25", "00000000-0000-0000-0000-00000000000000");
+            SaveXmlWithValue(stockJArr, "Identity25", "00000000-0000-0000-0000-000000000000");
             SaveXmlWithValue(stockJArr, "RootReceiptNo", a.RootReceiptNo);
             SaveXmlWithValue(stockJArr, "RootReceiptItemNo", a.RootReceiptItemNo);
             SaveXmlWithValue(stockJArr, "DepotId", a.DepotId);
