@@ -90,12 +90,11 @@ namespace DataAccess {
                 columns[0] = (string)GetString(6342);
                 columns[1] = (string)GetString(6254);
                 columns[2] = (string)GetString(8894);
-                // The date value is taken from reportValue22, not from reportValue05 which is
-                // exported below; changing either array shifts this step independently.
-                AddParameters(this.Context.Owner.Context, parameters, GetString(39948), this.Context.Owner.ReadDateValue((string)((object[])this.Context.Owner.reportValue22)[0]));
-                // Exports from reportValue05 while the date parameter above is read from
-                // reportValue22, so this step's date follows the company step's source rather than
-                // its own.
+                // The date value is taken from reportValue05, the same array that is exported
+                // below.
+                AddParameters(this.Context.Owner.Context, parameters, GetString(39948), this.Context.Owner.ReadDateValue((string)((object[])this.Context.Owner.reportValue05)[0]));
+                // Exports from reportValue05, the same array the date parameter above is read
+                // from, so this step's date follows its own source.
                 this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.HomsQlZUtu((string)((object[])this.Context.Owner.reportValue05)[0], columns, (string[])this.Context.Owner.reportValue05, false, (string)ConcatArray(new string[] { (string)GetString(8496), (string)GetCompanyFilter(this.Context.Owner.Context), (string)GetString(86894), ((dravoZo)this.Context.Owner.Context).Companyid.ToString(), (string)GetString(85700) }), parameters));
                 if (!this.Context.ShowProgress) {
                     return;
