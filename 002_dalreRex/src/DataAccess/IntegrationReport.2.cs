@@ -124,7 +124,7 @@ namespace DataAccess
         public bool RowExists(string a, string b)
         {
             DataTable c = ExecuteQuery("select cal_code from invoice_master where " + a + " = '" + b?.Replace("'", "''") + LookupByIndex(2794), null);
-            return c.Rows.Count > 0;
+            return c != null && c.Rows.Count > 0;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
