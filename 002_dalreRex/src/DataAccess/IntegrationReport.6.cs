@@ -338,7 +338,7 @@ namespace DataAccess
                         (string) LookupByIndex(8894)
                     };
                     value.Clear();
-                    AddParameters(Context, value, LookupByIndex(39948), ReadDateValue(reportValue22[0]));
+                    AddParameters(Context, value, LookupByIndex(39948), ReadDateValue(reportValue05[0]));
                     report += ExportTable(reportValue05[0], columns, reportValue05, false,
                         string.Concat(LookupByIndex(8496), GetCompanyWhere(Context), LookupByIndex(86894),
                             Context.Companyid.ToString(), LookupByIndex(85700)), value);
@@ -545,7 +545,7 @@ namespace DataAccess
                     (string) LookupByIndex(89588)
                 };
                 value.Clear();
-                AddParameters(Context, value, LookupByIndex(39948), ReadDateValue(reportValue37[0]));
+                AddParameters(Context, value, LookupByIndex(39948), ReadDateValue(reportValue38[0]));
                 report += ExportTable(reportValue38[0], columns, reportValue38, false,
                     string.Concat(LookupByIndex(8496), GetCompanyWhere(Context), LookupByIndex(88296)), value);
 
