@@ -174,7 +174,7 @@ namespace DataAccess
                     trans.Price = ParseFloat(Context, GetFieldValue(row, LookupByIndex(7490)).ToString());
                 }
 
-                // Total always uses the full line quantity, even when the line is split into lots.
+                // Total starts from the full line quantity; the lot loop replaces it with each lot's total.
                 trans.Total = trans.Price * ParseFloat(Context, GetFieldValue(row, LookupByIndex(5328)).ToString());
                 trans.CurrPrice = trans.Price;
                 // Amounts are kept in the system currency, so the exchange rate is fixed at 1 and
@@ -230,6 +230,7 @@ namespace DataAccess
                         trans.Credit = trans.QExit * trans.Price;
                     }
                     trans.CurrTotal = trans.Debit + trans.Credit;
+                    trans.Total = trans.CurrTotal;
                     BuildFields(trans);
                     trans.ItemNo++;
                 }
