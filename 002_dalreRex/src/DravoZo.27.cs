@@ -56,14 +56,14 @@ public partial class dravoZo
 		ArrayList keyPrms = new ArrayList();
 		CeAddParams(keyPrms, "HarId", DR["OzId"].ToString());
 		// keyPrms is reused by the DELETE below, so both statements match the same HarId rows.
-		DataTable Srch = CeGetDataTableForParams("SELECT OzId FROM IcSektorriEkle" + CompPeriodWhere() + " AND HarId=@HarId", keyPrms);
+		DataTable Srch = CeGetDataTableForParams("SELECT * FROM IcSektorriEkle" + CompPeriodWhere() + " AND HarId=@HarId", keyPrms);
 		try
 		{
 			ArrayList prms = new ArrayList();
-			// prms is never cleared, so each later row is inserted with the parameters of the
-			// earlier rows still in the list.
+			// prms is cleared for each row, so every row is inserted with its own parameters only.
 			for (i = 0; i <= Srch.Rows.Count - 1L; i++)
 			{
+				prms.Clear();
 				for (j = 0; j <= Srch.Columns.Count - 1L; j++)
 					AddParams_(prms, Srch.Columns[j].ColumnName, Srch.Rows[i][Srch.Columns[j].ColumnName]);
 
@@ -83,11 +83,11 @@ public partial class dravoZo
 
 	public void EntegrasyonSendRecordToServer(bool IslemSon, bool tryhata, bool AutoSend = true, bool OnlyAct = false)
 	{
+		// Reentry guard: a second call while a send is running returns at once and leaves the
+		// flag set.
+		if (InEntegrasyonSendRecord) return;
 		try
 		{
-			// Reentry guard: a second call while a send is running returns at once, and the
-			// finally still resets the flag.
-			if (InEntegrasyonSendRecord) return;
 			EntegrasyonSendRecordToServerSucces = false;
 
 			InEntegrasyonSendRecord = true;
