@@ -111,8 +111,8 @@ namespace FileTransfer {
 
         public static void moveFilesToTemp(string fileName, string directory) {
             DirectoryInfo directoryInfo = new DirectoryInfo(directory);
-            // The pattern has no wildcard, so at most the one exact file matches.
-            FileInfo[] files_ = directoryInfo.GetFiles(fileName + "_");
+            // The pattern matches every file whose name starts with fileName + "_".
+            FileInfo[] files_ = directoryInfo.GetFiles(fileName + "_*");
             FileInfo[] info = files_;
             for (int i = 0; i < info.Length; i++) {
                 FileInfo file = info[i];
