@@ -35,10 +35,10 @@ namespace FileUtilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ExtractWithValidation(object a, object b, object c, bool e)
         {
-            // The extraction only depends on e; the download result in sonuc is not consulted, so
-            // a failed download still leads to an attempt to unpack whatever file is at the path.
+            // The extraction depends on e and on the download result in sonuc, so a failed
+            // download never leads to an attempt to unpack whatever file is at the path.
             bool sonuc = ValidateArchive(a, b, c);
-            if (e)
+            if (e && sonuc)
             {
                 // GETFILEDIR: BEGIN
                 String path = (String)CombinePaths(c, b); // GETFILEDIR: END
