@@ -99,10 +99,9 @@ namespace Integration
                 Parameter[0] = (string)GetString(4192);
                 Parameter[1] = (string)GetString(4104);
                 Parameter[2] = (string)GetString(6712);
-                AddParameters(context.bridge.Context, errorList, GetString(36182), context.bridge.GetDateFromRows((string)((object[])context.bridge.StateSlot26)[0]));
-                // The last-update date is read from StateSlot26 while the table list comes from
-                // StateSlot11, so this group reuses the date recorded for the company batch rather
-                // than its own.
+                AddParameters(context.bridge.Context, errorList, GetString(36182), context.bridge.GetDateFromRows((string)((object[])context.bridge.StateSlot11)[0]));
+                // The last-update date and the table list are both read from StateSlot11, so this
+                // group uses its own recorded date.
                 EntegrasyonSonucu = (string)ConcatTwo(EntegrasyonSonucu, context.bridge.BuildAllPeriodsReport((string)((object[])context.bridge.StateSlot11)[0], Parameter, (string[])context.bridge.StateSlot11, false,
                     (string)ConcatArray(new string[] { (string)GetString(6314), (string)GetCompanyWhere(context.bridge.Context), (string)GetString(84054), ((dravoZo)context.bridge.Context).Companyid.ToString(), (string)GetString(82978) }), errorList));
                 if (context.ShowProgress)
