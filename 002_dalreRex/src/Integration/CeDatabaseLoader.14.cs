@@ -320,9 +320,9 @@ namespace Integration
                     subtotal_degerleri[0] = (string)GetString(4192);
                     subtotal_degerleri[1] = (string)GetString(47830);
                     subtotal_degerleri[2] = (string)GetString(86502);
-                    // The date parameter here is read from slot 41, while the report below reads
-                    // slot 42.
-                    AddParameters(context.bridge.Context, klParamListe, GetString(36182), (object)context.bridge.GetDateFromRows((string)((object[])context.bridge.StateSlot41)[0]));
+                    // The date parameter here is read from slot 42, the same slot the report below
+                    // reads.
+                    AddParameters(context.bridge.Context, klParamListe, GetString(36182), (object)context.bridge.GetDateFromRows((string)((object[])context.bridge.StateSlot42)[0]));
                     EntegrasyonSonucu = (string)ConcatTwo(EntegrasyonSonucu, context.bridge.BuildAllPeriodsReport((string)((object[])context.bridge.StateSlot42)[0], subtotal_degerleri, (string[])context.bridge.StateSlot42, false, (string)ConcatThree(GetString(6314), GetCompanyWhere(context.bridge.Context), GetString(85456)), klParamListe));
                     ShowProgress = context.ShowProgress;
                     if (ShowProgress)
