@@ -58,6 +58,7 @@ namespace Integration
             }
             catch
             {
+                throw;
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)] public void AddParameters(ArrayList parameters, string name)
