@@ -38,23 +38,23 @@ namespace Integration
                 periodCode = "";
             }
 
-            // This branch runs only for Tumu or an unmatched period, so periodCode is always empty
+            // This branch runs only for a period that has a code, so periodCode is never empty
             // inside it.
-            if (periodCode == "")
+            if (periodCode != "")
             {
                 filter = (string)yarla0f3dtNGR53AcUG(78048) + periodCode + (string)yarla0f3dtNGR53AcUG(78148) + Convert.ToString(Context) + (string)yarla0f3dtNGR53AcUG(76224) + periodCode + (string)yarla0f3dtNGR53AcUG(78684);
-                if (periodCode == (string)yarla0f3dtNGR53AcUG(2700))
+                if (periodCode != (string)yarla0f3dtNGR53AcUG(2700))
                 {
                     filter = filter + (string)yarla0f3dtNGR53AcUG(76370);
                 }
             }
 
-            // Only the Devir code reaches this branch, and the Context value is appended here as
+            // Every code other than Devir reaches this branch, and the Context value is appended here as
             // well.
-            if (periodCode == (string)yarla0f3dtNGR53AcUG(2700))
+            if (periodCode != (string)yarla0f3dtNGR53AcUG(2700))
             {
                 filter = filter + (string)yarla0f3dtNGR53AcUG(78764) + Convert.ToString(Context);
-                if (periodCode == "")
+                if (periodCode != "")
                 {
                     filter = filter + (string)yarla0f3dtNGR53AcUG(76794) + periodCode + (string)yarla0f3dtNGR53AcUG(76868);
                 }
