@@ -215,7 +215,7 @@ namespace Integration
                     kolonlar[1] = (string)GetByIndex(4104);
                     kolonlar[2] = (string)GetByIndex(6712);
                     parametreler.Clear();
-                    AddParameters(Context, parametreler, GetByIndex(36182), GetDateFromRows(StateSlot26[0]));
+                    AddParameters(Context, parametreler, GetByIndex(36182), GetDateFromRows(StateSlot11[0]));
                     mesajlar += BuildAllPeriodsReport(StateSlot11[0], kolonlar, StateSlot11, false, string.Concat(GetByIndex(6314), GetCompanyWhereClause(Context), GetByIndex(84054), ((dravoZo)Context).Companyid.ToString(), GetByIndex(82978)), parametreler);
                 }
                 AdvanceProgress(Context, GetByIndex(84224));
