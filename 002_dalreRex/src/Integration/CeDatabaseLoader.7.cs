@@ -64,8 +64,8 @@ namespace Integration
                 ((dravoZo)Context).clearStokKoduList();
                 // Each Output row's first field becomes a quoted SQL literal with embedded single
                 // quotes doubled, e.g. O'Neil becomes 'O''Neil'. If Output is empty, itemList
-                // stays empty and the query text ends in "in ()".
-                var items = ((dravoZo)Context).execSQL(String.Format(@"select * from stokp where TbiItemNo in ({0})", itemList));
+                // stays empty and the query uses "in (NULL)", which matches no rows.
+                var items = ((dravoZo)Context).execSQL(String.Format(@"select * from stokp where TbiItemNo in ({0})", itemList == "" ? "NULL" : itemList));
                 StateSlot06 = QueryTable("select * from stokpSDurumCache", null);
                 bool found = false;
                 bool sameState = false;
@@ -329,10 +329,10 @@ namespace Integration
             // This message is shown before the repair steps run, so it appears even if they later
             // fail.
             showMessage("Veritabanı başarı ile onarıldı.");
-            // Corrupted rows are deleted first, then recovery runs, and the file is shrunk last to
-            // reclaim space.
-            RepairDatabase(engine, null, RepairOption.DeleteCorruptedRows);
+            // Recovery runs first, then remaining corrupted rows are deleted, and the file is shrunk
+            // last to reclaim space.
             RepairDatabase(engine, null, RepairOption.RecoverCorruptedRows);
+            RepairDatabase(engine, null, RepairOption.DeleteCorruptedRows);
             ShrinkDatabase(engine);
         }
 
