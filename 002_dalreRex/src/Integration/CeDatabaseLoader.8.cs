@@ -90,6 +90,7 @@ namespace Integration
 			this.AddParametersWithValue(arrayLists, "PERIODID", ((dravoZo.dravoZo)this.Context).Cperiodid);
 			this.AddParametersWithValue(arrayLists, "FATURAID", actTrans.ActId);
 			this.AddParametersWithValue(arrayLists, "FAITARIH", actTrans.TransDate);
+			this.AddParametersWithValue(arrayLists, "FBEDEL", e);
 			DataTable dataTable = this.QueryTable("SELECT * FROM TEAFATURADETAY WHERE FATURAID=@FATURAID AND FIRMAID=@FIRMAID AND FAITARIH=@FAITARIH AND FBEDEL=@FBEDEL", arrayLists);
 			// The new line number is the first returned row's SIRANO plus one, so a second entry
 			// for the same document ends up one higher again.
@@ -236,9 +237,11 @@ namespace Integration
 			this.AddParametersWithValue(arrayLists, "FATURAID", a.ActId);
 			this.AddParametersWithValue(arrayLists, "SIRANO", a.ItemNo);
 			this.AddParametersWithValue(arrayLists, "ACIKLAMA", a.Description);
+			this.AddParametersWithValue(arrayLists, "ISLEMTURU", a.TransType);
 			this.AddParametersWithValue(arrayLists, "FIRMAID", ((dravoZo.dravoZo)this.Context).Companyid);
 			this.AddParametersWithValue(arrayLists, "PERIODID", ((dravoZo.dravoZo)this.Context).Cperiodid);
 			this.AddParametersWithValue(arrayLists, "cBanka", a.Root);
+			this.AddParametersWithValue(arrayLists, "depo", a.DepotId);
 			this.AddParametersWithValue(arrayLists, "creditext_id", a.RootId);
 			this.AddParametersWithValue(arrayLists, "creditext_SOURCE", "CIRO");
 			this.AddParametersWithValue(arrayLists, "fRoot_Item_No", a.RootReceiptItemNo);
