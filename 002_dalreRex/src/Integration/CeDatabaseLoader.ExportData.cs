@@ -345,6 +345,7 @@ namespace Integration
 								found = false;
 								if (IsStringNotEqual(existingQuery, ""))
 								{
+									ClearList(keyParameters);
 									for (int i = 0; i < keyColumns.Length; i++)
 									{
 										AddParametersWithValue(keyParameters, keyColumns[i], GetRowValue(sourceRow, keyColumns[i]));
