@@ -252,7 +252,7 @@ namespace Integration
                 dravoZo lib = (dravoZo)this.Context;
                 // The company id, user id and requested id are joined into the command text in
                 // that order.
-                using (DataTable table = lib.GetDataTable("Exec zfislogargeturlistesi" + lib.Companyid.ToString() + ", " + lib.UserId.ToString() + ", " + id.ToString()))
+                using (DataTable table = lib.GetDataTable("Exec zfislogargeturlistesi " + lib.Companyid.ToString() + ", " + lib.UserId.ToString() + ", " + id.ToString()))
                 {
                     // TablesControl runs only when the caller asks for it and the query returned
                     // at least one row. An empty result never triggers it.
