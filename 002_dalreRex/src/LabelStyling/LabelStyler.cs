@@ -29,7 +29,7 @@ namespace LabelStyling
 
                 var e = hWDKXTRqWqas4PllEy.bAUY9FFCa4083TuGZ5.prBLsh8PGM(0, 0, Width, Height, 5); 
 
-                a.Graphics.FillPath(new SolidBrush(Color.Tomato), e);
+                a.Graphics.FillPath(new SolidBrush(OutlineColor), e);
                 a.Graphics.DrawString(Text, (Font)textFont, new SolidBrush(TextColor), ClientRectangle, c);
             }
             protected override void OnClick(EventArgs a)
