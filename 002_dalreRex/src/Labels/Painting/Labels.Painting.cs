@@ -38,7 +38,7 @@ namespace Labels.Painting
 				SetCompositingQuality(GetGraphics(e), CompositingQuality.HighQuality);
 				// The rounded path spans the whole control, with a corner radius of 5.
 				GraphicsPath path = (GraphicsPath)CreateRoundedPath(0f, 0f, GetControlWidth(this), GetControlHeight(this), 5f);
-				FillGraphicsPath(GetGraphics(e), new SolidBrush(GetAccentColor()), path);
+				FillGraphicsPath(GetGraphics(e), new SolidBrush(FillColor), path);
 				// The text is centred both ways inside the client area, using the bold 8-point
 				// font built in the constructor.
 				DrawLabelText(GetGraphics(e), GetControlText(this), labelFont, new SolidBrush(TextColor), ToRectangleF(GetClientRectangle(this)), stringFormat);
