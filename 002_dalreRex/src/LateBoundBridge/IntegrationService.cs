@@ -356,6 +356,7 @@ namespace LateBoundBridge
 									found = false;
 									if (StringNotEquals(keyQuery, ""))
 									{
+										ClearList(keyParameters);
 										for (int k = 0; k < keyColumns.Length; k++)
 										{
 											AddXmlParameter(keyParameters, keyColumns[k], GetRowField(sourceRow, keyColumns[k]));
