@@ -208,16 +208,38 @@ public class MiveZaSliderShow : UserControl
         AllImageFielsNames = new string[count];
 
         FileInfo[] f = realFiles;
+        int shown = 0;
 
         for (int i = 0; i < f.Length; i++)
         {
             FileInfo file = f[i];
-            AllImageFielsNames[i] = file.FullName;
+            AllImageFielsNames[shown] = file.FullName;
 
-            AddThumbnail(file.Name, file.FullName, left, top, i);
+            AddThumbnail(file.Name, file.FullName, left, top, shown);
+
+            // A file that cannot be decoded gets no thumbnail and no place in the order.
+            if (myPicture[shown].Image == null)
+            {
+                continue;
+            }
+
+            shown++;
 
             // Thumbnails sit left to right, 140 pixels apart: x = 40, 180, 320, …
             left += picture_miss_size + 10;
+        }
+
+        if (shown < count)
+        {
+            Array.Resize(ref myPicture, shown);
+            Array.Resize(ref AllImageFielsNames, shown);
+            count = shown;
+        }
+
+        if (count == 0)
+        {
+            Image_Found = false;
+            return;
         }
 
         picture_left = 0;
@@ -296,13 +318,21 @@ public class MiveZaSliderShow : UserControl
         {
             if (i == picture_left)
             {
-                myPicture[i].Left = myPicture[i].Left - 20;
+                if (myPicture[i].BorderStyle != BorderStyle.FixedSingle)
+                {
+                    myPicture[i].Left = myPicture[i].Left - 20;
+                }
 
                 myPicture[i].Size = new Size(picture_miss_size + 10, picture_miss_height);
                 myPicture[i].BorderStyle = BorderStyle.FixedSingle;
             }
             else
             {
+                if (myPicture[i].BorderStyle == BorderStyle.FixedSingle)
+                {
+                    myPicture[i].Left = myPicture[i].Left + 20;
+                }
+
                 myPicture[i].Size = new Size(picture_miss_size - 20, picture_miss_height - 40);
                 myPicture[i].BorderStyle = BorderStyle.None;
             }
@@ -358,7 +388,7 @@ public class MiveZaSliderShow : UserControl
             return;
         }
 
-        Panel_ShowPicture.Image = Image.FromFile(AllImageFielsNames[picture_left]);
+        ShowImageFile(AllImageFielsNames[picture_left]);
         HighlightCurrentImage();
 
         // When not playing, navigation only swaps the picture and the highlight, with no slide.
@@ -428,7 +458,17 @@ public class MiveZaSliderShow : UserControl
             block_y = 0;
         }
 
-        Panel_ShowPicture.Image = Image.FromFile(AllImageFielsNames[picture_left]);
+        ShowImageFile(AllImageFielsNames[picture_left]);
+    }
+
+    private void ShowImageFile(string path)
+    {
+        Image previous = Panel_ShowPicture.Image;
+        Panel_ShowPicture.Image = Image.FromFile(path);
+        if (previous != null)
+        {
+            previous.Dispose();
+        }
     }
 
     #region ıtems
