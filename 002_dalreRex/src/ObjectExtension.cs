@@ -126,7 +126,7 @@ public static class ObjectExtension
         }
 
         if (theResult.Length > 0)
-            result = theResult.ToString().Replace(" ", "").Trim(new char[] { ' ' });
+            result = theResult.ToString().Trim(new char[] { ' ' });
         else
             result = "";
 
@@ -164,7 +164,7 @@ public static class ObjectExtension
         }
 
         if (theResult.Length > 0)
-            result = theResult.ToString().Replace(" ", "").Trim(new char[] { ' ' });
+            result = theResult.ToString().Trim(new char[] { ' ' });
         else
             result = "";
 
@@ -206,7 +206,7 @@ public static class ObjectExtension
         }
 
         if (theResult.Length > 0)
-            result = theResult.ToString().Replace(" ", "").Trim(new char[] { ' ' });
+            result = theResult.ToString().Trim(new char[] { ' ' });
         else
             result = "";
 
