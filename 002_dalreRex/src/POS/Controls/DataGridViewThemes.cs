@@ -665,7 +665,7 @@ namespace POS.Controls
                 PropertyInfo controlProperty = typeof(Control).GetProperty("DoubleBuffered", BindingFlags.Instance | BindingFlags.NonPublic);
                 if (controlProperty != null)
                 {
-                    controlProperty.SetValue(target, false, null);
+                    controlProperty.SetValue(target, true, null);
                 }
 
                 DataGridView grid = target as DataGridView;
