@@ -10,9 +10,9 @@ namespace POS.Controls
     {
         private ContextMenuStrip contextMenu;
         /// <summary>
-        /// Holds columns taken out of the grid, keyed by HeaderText. Every hide path uses
+        /// Holds columns taken out of the grid, keyed by HeaderText. The other hide paths use
         /// Dictionary.Add, so hiding a second column with a header already in here throws
-        /// ArgumentException.
+        /// ArgumentException there.
         /// </summary>
         private Dictionary<string, DataGridViewColumn> hiddenColumns;
         private Panel columnControlPanel;
@@ -369,6 +369,7 @@ namespace POS.Controls
         public void LoadData(DataTable dataTable)
         {
             // Binding a DataTable can create columns, and each one raises ColumnAdded.
+            hiddenColumns.Clear();
             this.DataSource = dataTable;
             UpdateColumnSelector();
         }
@@ -428,6 +429,7 @@ namespace POS.Controls
 
         private void HideColumn(DataGridViewColumn column)
         {
+            if (hiddenColumns.ContainsKey(column.HeaderText)) return;
             hiddenColumns.Add(column.HeaderText, column);
             this.Columns.Remove(column);
             UpdateColumnSelector();
