@@ -13,11 +13,11 @@ namespace POS.Controls
                 return Enum.GetValues(typeof(IconChar)).Cast<IconChar>().ToArray();
 
             // Case-insensitive search in IconChar names
-            query = query.ToLower();
+            query = query.ToLowerInvariant();
             // Each match is parsed back from its own name, so results keep declaration order; enum
             // names are unique, so no icon is returned twice.
             return Enum.GetNames(typeof(IconChar))
-                .Where(name => name.ToLower().Contains(query))
+                .Where(name => name.ToLowerInvariant().Contains(query))
                 .Select(name => (IconChar)Enum.Parse(typeof(IconChar), name))
                 .ToArray();
         }
