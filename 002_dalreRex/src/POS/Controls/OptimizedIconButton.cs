@@ -772,7 +772,7 @@ namespace POS.Controls
             _iconRect = Rectangle.Empty;
 
             // İkon ve metin arasındaki boşluk
-            int spacing = Math.Max(6, (int)(Width * 0.09));
+            int spacing = _iconSpacing;
 
             if (_iconChar != IconChar.None && _iconImage != null)
             {
@@ -795,15 +795,13 @@ namespace POS.Controls
                         break;
 
                     case IconPositionEnum.Top:
-                        // For vertical placement the gap is taken from the height instead of the
-                        // width. Example: Height 40 gives (int)3.6 = 3, which is raised to 6.
-                        spacing = Math.Max(6, (int)(Height * 0.09));
+                        // For vertical placement the same IconSpacing gap is used above and below
+                        // the icon.
                         _iconRect = new Rectangle((Width - _iconSize) / 2, spacing, _iconSize, _iconSize);
                         _textRect = new Rectangle(0, _iconRect.Bottom + spacing, Width, Height - _iconRect.Bottom - spacing * 2);
                         break;
 
                     case IconPositionEnum.Bottom:
-                        spacing = Math.Max(6, (int)(Height * 0.09));
                         _iconRect = new Rectangle((Width - _iconSize) / 2, Height - _iconSize - spacing, _iconSize, _iconSize);
                         _textRect = new Rectangle(0, spacing, Width, _iconRect.Top - spacing * 2);
                         break;
