@@ -436,15 +436,15 @@ namespace POS.Controls
                     }
                 }
 
-                // Reached only when no size down to 11 pt fit; the text is set to 11 pt and keeps
-                // its full measured height.
+                // Reached only when no size down to 11 pt fit; the text is set to 11 pt and its
+                // height is limited to the available space, so it scrolls.
                 if (defaultFontSize < 11f)
                 {
                     txtMessage.Font = new Font(fontFamily, 11f, fontStyle, GraphicsUnit.Point);
                     SizeF minSize = g.MeasureString(txtMessage.Text, txtMessage.Font, txtMessage.Width);
                     float minLineHeight = txtMessage.Font.GetHeight(g) * 1.2f;
                     int minTextHeight = (int)Math.Ceiling(minLineHeight * 3f);
-                    txtMessage.Height = Math.Max((int)Math.Ceiling(minSize.Height), minTextHeight);
+                    txtMessage.Height = Math.Min(Math.Max((int)Math.Ceiling(minSize.Height), minTextHeight), availableHeight);
                 }
 
                 SizeF finalSize = g.MeasureString(txtMessage.Text, txtMessage.Font, txtMessage.Width);
@@ -462,8 +462,9 @@ namespace POS.Controls
                 int textStartY = txtMessage.Location.Y + txtMessage.Height + 15;
                 buttonPanel.Location = new Point(0, textStartY);
                 int formHeight = textStartY + buttonPanel.Height + 15;
-                // This height is not capped again, so after an 11 pt fallback the form can end up
-                // taller than 80% of the screen.
+                // This height is capped again, so after an 11 pt fallback the form stays within
+                // 80% of the screen.
+                formHeight = Math.Min(formHeight, maxHeight);
                 Size = new Size(Width, formHeight);
                 CreateRoundedPath();
                 Region = new Region(roundedPath);
@@ -551,8 +552,7 @@ namespace POS.Controls
             buttonPanel.Controls.Clear();
             _primaryButton = null;
             // The panel flows right to left, so the button created last, the primary one, sits at
-            // the far right. AbortRetryIgnore and RetryCancel add no buttons, leaving Enter and
-            // Escape without an action.
+            // the far right.
             switch (buttons)
             {
                 case MessageBoxButtons.OK:
@@ -573,6 +573,13 @@ namespace POS.Controls
                     _primaryButton = CreateButton("Evet", DialogResult.Yes, true);
                     break;
                 case MessageBoxButtons.AbortRetryIgnore:
+                    CreateButton("Yoksay", DialogResult.Ignore, false);
+                    CreateButton("Durdur", DialogResult.Abort, false);
+                    _primaryButton = CreateButton("Yeniden Dene", DialogResult.Retry, true);
+                    break;
+                case MessageBoxButtons.RetryCancel:
+                    CreateButton("İptal", DialogResult.Cancel, false);
+                    _primaryButton = CreateButton("Yeniden Dene", DialogResult.Retry, true);
                     break;
             }
             // AcceptButton is also set inside CreateButton; setting it here again keeps it on the
