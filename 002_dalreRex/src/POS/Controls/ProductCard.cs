@@ -227,8 +227,8 @@ namespace POS.Controls
 
             this.bufferedContext = BufferedGraphicsManager.Current;
 
-            // The constructor starts every card with the green palette.
-            ApplyStyle(CardStyle.Green);
+            // The constructor starts every card with the palette of its current style.
+            ApplyStyle(style);
         }
 
         static void InitializeControl(object o) { }
@@ -371,17 +371,17 @@ namespace POS.Controls
             string priceText;
             if (price >= 1000)
             {
-                // Every branch uses the same two-decimal pattern with a ₺ prefix, so 12.5 shows as
-                // "₺12.50". The decimal separator follows the current culture.
-                priceText = string.Format("₺{0:0.00}", price);
+                // Every branch uses the same two-decimal pattern with the PriceCurrency prefix, so
+                // 12.5 shows as "₺12.50" by default. The decimal separator follows the current culture.
+                priceText = string.Format("{0}{1:0.00}", priceCurrency, price);
             }
             else if (price >= 100)
             {
-                priceText = string.Format("₺{0:0.00}", price);
+                priceText = string.Format("{0}{1:0.00}", priceCurrency, price);
             }
             else
             {
-                priceText = string.Format("₺{0:0.00}", price);
+                priceText = string.Format("{0}{1:0.00}", priceCurrency, price);
             }
 
             // Fiyat yazısı
