@@ -129,7 +129,15 @@ namespace POS.Controls
         {
             // Every layout switch rebuilds all keys from scratch, so styles and buttons from the
             // previous mode must be cleared first or cells would be added on top of stale ones.
+            Control[] oldKeys = new Control[buttonPanel.Controls.Count];
+            buttonPanel.Controls.CopyTo(oldKeys, 0);
             buttonPanel.Controls.Clear();
+            foreach (Control key in oldKeys)
+            {
+                Font keyFont = key.Font;
+                key.Dispose();
+                keyFont.Dispose();
+            }
             buttonPanel.ColumnStyles.Clear();
             buttonPanel.RowStyles.Clear();
 
@@ -341,6 +349,12 @@ namespace POS.Controls
             if (text == "⏎")
             {
                 HandleEnter();
+                return;
+            }
+
+            if (text == "⌫")
+            {
+                ClearLastTypedCharacter();
                 return;
             }
 
