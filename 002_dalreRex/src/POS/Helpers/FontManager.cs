@@ -5,6 +5,7 @@ using System.Drawing.Text;
 using System.Windows.Forms;
 using System.Reflection;
 using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
 
 namespace POS.Helpers
 {
@@ -16,6 +17,8 @@ namespace POS.Helpers
     {
         public static PrivateFontCollection privateFontCollection;
         public static string currentFontName = "Ubuntu";
+        private static List<IntPtr> fontMemoryPointers = new List<IntPtr>();
+        private static ConditionalWeakTable<DataGridView, object> scaledGrids = new ConditionalWeakTable<DataGridView, object>();
 
         [DllImport("gdi32.dll")]
         private static extern IntPtr AddFontMemResourceEx(IntPtr pbFont, uint cbFont, IntPtr pdv, [System.Runtime.InteropServices.In] ref uint pcFonts);
@@ -187,7 +190,8 @@ namespace POS.Helpers
                 // Font'u PrivateFontCollection'a ekle
                 privateFontCollection.AddMemoryFont(pointerFont, fontData.Length);
                 
-                Marshal.FreeCoTaskMem(pointerFont);
+                // Bellek koleksiyon kullanıldığı sürece tutulur, Cleanup'ta serbest bırakılır
+                fontMemoryPointers.Add(pointerFont);
             }
             catch (Exception ex)
             {
@@ -356,7 +360,7 @@ namespace POS.Helpers
                     }
                     
                     // Alt kontrolleri de recursive olarak işle
-                    if (control.Controls.Count > 0)
+                    if (control.Controls.Count > 0 && !(control is TabControlExtender))
                     {
                         ApplyFontToControls(control.Controls, fontFamily);
                     }
@@ -491,6 +495,8 @@ namespace POS.Helpers
                 // Hücre formatlamada varsayılan fontu zorla
                 dataGridView.CellFormatting -= HandleCellFormatting;
                 dataGridView.CellFormatting += HandleCellFormatting;
+
+                scaledGrids.GetValue(dataGridView, key => new object());
             }
             catch (Exception ex)
             {
@@ -643,7 +649,8 @@ namespace POS.Helpers
             foreach (Control control in tabControl.SelectedTab.Controls)
             {
                 var dataGridView = control as DataGridView;
-                if (dataGridView == null)
+                object scaledMark;
+                if (dataGridView == null || scaledGrids.TryGetValue(dataGridView, out scaledMark))
                 {
                     continue;
                 }
@@ -696,6 +703,12 @@ namespace POS.Helpers
             }
             
             privateFontCollection = null;
+
+            foreach (IntPtr pointer in fontMemoryPointers)
+            {
+                Marshal.FreeCoTaskMem(pointer);
+            }
+            fontMemoryPointers.Clear();
         }
     }
 }
