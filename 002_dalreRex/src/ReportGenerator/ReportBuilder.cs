@@ -423,10 +423,10 @@ namespace ReportGenerator
 			}
 
 			string[] rowLines = text.Split('\n');
-			// Text ends with a line break, so the split adds one trailing empty line. For example,
-			// 10 rows with 5 per page give 11 lines, 2 full pages plus a third holding only that
-			// empty line.
-			int pageCount = rowLines.Length / linesPerPage;
+			// Text ends with a line break, so the split adds one trailing empty line, which is left
+			// out of the page count. For example, 10 rows with 5 per page give 11 lines and 2 full
+			// pages.
+			int pageCount = (rowLines.Length - 2) / linesPerPage;
 			string[] pages = new string[1];
 			if (pageCount > 0)
 			{
@@ -488,7 +488,7 @@ namespace ReportGenerator
 			for (int k = detailTable.Rows.Count - 1; k >= 0; k--)
 			{
 				DataRow row = detailTable.Rows[k];
-				if (detailTable.Columns.IndexOf(LoadResourceString(5328)) > -1 && Convert.ToDecimal(row[LoadResourceString(5328)]) == decimal.Zero)
+				if (detailTable.Columns.IndexOf(LoadResourceString(5328)) > -1 && !row.IsNull(LoadResourceString(5328)) && Convert.ToDecimal(row[LoadResourceString(5328)]) == decimal.Zero)
 				{
 					detailTable.Rows.RemoveAt(k);
 				}
