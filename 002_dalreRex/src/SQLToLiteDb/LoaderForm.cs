@@ -305,14 +305,14 @@ namespace SQLToLiteDb
                 lblDetails.Text = "Tüm tablolar aktarıldı.";
             }
             
-            // The dialog closes itself 1.5 s after any outcome, and always with DialogResult.OK,
-            // so callers must check Cancelled to tell the outcomes apart.
+            // The dialog closes itself 1.5 s after any outcome, with DialogResult.Abort on error
+            // and OK otherwise, so callers must check Cancelled to tell cancellation from success.
             var closeTimer = new Timer();
             closeTimer.Interval = 1500;
             closeTimer.Tick += delegate(object s, EventArgs args)
             {
                 closeTimer.Stop();
-                this.DialogResult = DialogResult.OK;
+                this.DialogResult = (e.Error != null && !e.Cancelled && !_cancelled) ? DialogResult.Abort : DialogResult.OK;
                 this.Close();
             };
             closeTimer.Start();
