@@ -157,7 +157,8 @@ namespace SQLToLiteDb
                             {
                                 try
                                 {
-                                    await ProcessTableAsync(mssqlConnectionString, optimizedSqliteConnectionString, tableName);
+                                    var tableResult = await ProcessTableAsync(mssqlConnectionString, optimizedSqliteConnectionString, tableName);
+                                    tableResults.Add(tableResult);
                                 }
                                 finally
                                 {

@@ -134,7 +134,7 @@ namespace SQLToLiteDb
             return Task.Run(() => CreateIndexesFromMssql(sqliteConnectionString, mssqlConnectionString));
         }
 
-        private static async Task ProcessTableAsync(string mssqlConnectionString, string sqliteConnectionString, string tableName)
+        private static async Task<TableResult> ProcessTableAsync(string mssqlConnectionString, string sqliteConnectionString, string tableName)
         {
             int rows = await Task.Run(() => CopyTableWithRetry(tableName, mssqlConnectionString, sqliteConnectionString));
             lock (ProcessedTables)
@@ -143,6 +143,9 @@ namespace SQLToLiteDb
                 TableInfo.databaseTablolar.Add(new TableInfo { TableName = tableName });
                 ReportProgress(tableName, rows, true);
             }
+            var tableResult = new TableResult { TableName = tableName, Success = true };
+            tableResult.SetRowCount(rows);
+            return tableResult;
         }
 
         private static async Task<bool> SynchronizeTablesAsync(string mssqlConnectionString, string sqliteConnectionString, IncrementalSyncConfig config, BackgroundWorker worker)
