@@ -33,7 +33,7 @@ namespace SQLToLiteDb
 
                 // Find all temporary tables
                 using var command = new SQLiteCommand(
-                    "SELECT name FROM sqlite_master WHERE type='table' AND name LIKE 'Temp_%'",
+                    "SELECT name FROM sqlite_master WHERE type='table' AND name LIKE 'Temp\\_%' ESCAPE '\\'",
                     connection);
 
                 // All names are read and the reader is closed before any DROP runs, so no table is
@@ -59,7 +59,7 @@ namespace SQLToLiteDb
                 // Drop each temporary table
                 foreach (var tableName in tempTables)
                 {
-                    if (tableName == "StockPictureNoTrans" && StockPictureNoTrans) continue;
+                    if (string.Equals(tableName, "Temp_StockPictureNoTrans", StringComparison.OrdinalIgnoreCase) && StockPictureNoTrans) continue;
                     if (forceDrop)
                     {
                         // Square brackets quote the name. IF EXISTS keeps the loop going if the
