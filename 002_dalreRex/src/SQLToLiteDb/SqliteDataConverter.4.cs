@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Data.SqlClient;
+using System.Globalization;
 
 using System.Linq;
 using System.Text;
@@ -81,8 +82,8 @@ namespace SQLToLiteDb
                 if (sTable == dalreRex.SQLiteData.SQLiteTableUtilities.tblACT[0])
                     sSelectTable = "dbo." + dalreRex.SQLiteData.SQLiteTableUtilities.tblACT[0];
 
-                string sqlCommand = $@"{"SELECT DISTINCT("} {sSelectTable}.*  from dbo.{sTable}";
-                string sqlCommandCount = $@"SELECT * from dbo.{sTable}";
+                string sqlCommand = $@"{"SELECT DISTINCT "} {sSelectTable}.*  from dbo.{sTable}";
+                string sqlCommandCount = $@"SELECT COUNT(*) from dbo.{sTable}";
                 string sqlWhere = "";
 
                 if (sTable == "dbo.COMP")
@@ -105,7 +106,7 @@ namespace SQLToLiteDb
                             if (sTable == "lorvilio_core_trans_stock```FULLLOAD``")
                                 sqlWhere = sqlWhere + $@" and { "[@DateKey]"} <={FiscalYear} ";
                             if (sTable == "task/execute")
-                                sqlWhere = sqlWhere + " [@DateKey] =" + PeriodNumber.ToString();
+                                sqlWhere = sqlWhere + " AND [@DateKey] =" + PeriodNumber.ToString();
                         }
                 }
 
@@ -129,25 +130,24 @@ namespace SQLToLiteDb
                 }
 
                 // The incremental filter needs incremental sync on, a non-empty source and a local
-                // watermark. dMax is written in the current culture's DateTime text.
+                // watermark. dMax is written as quoted invariant ISO date text.
                 if (IsIncrementalSync() & bDateRange && dMax != DateTime.MinValue)
                 {
                     if (sqlWhere != "") sqlWhere = sqlWhere + " AND";
-                    sqlWhere = sqlWhere + $" {"_recid__>"} {dMax}";
+                    sqlWhere = sqlWhere + $" _Verilestarihi > '{dMax.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}'";
                     // For dbo.COMP the watermark replaces every earlier clause instead of being
                     // added to them.
                     if (sTable == "dbo.COMP")
-                        sqlWhere = $" {"_recid__>"} {dMax}";
+                        sqlWhere = $" _Verilestarihi > '{dMax.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}'";
                 }
 
                 if (sqlWhere != "")
                 {
-                    // dbo.COMP has no " WHERE" added here, so sqlWhere is placed directly after
-                    // the TOP query text.
+                    // dbo.COMP gets " WHERE" and sqlWhere after the TOP query text.
                     if (sTable == "dbo.COMP")
                     {
-                        sqlCommand = sqlCommand + sqlWhere;
-                        sqlCommandCount = sqlCommandCount + $" WHERE {"_recid__>"} {dMax}";
+                        sqlCommand = sqlCommand + " WHERE" + sqlWhere;
+                        sqlCommandCount = sqlCommandCount + " WHERE" + sqlWhere;
                     }
                     else if (sTable == "dbo.CUST")
                     {
@@ -200,9 +200,9 @@ namespace SQLToLiteDb
                 SQLiteTransaction tran = null;
                 // These two tables drop DISTINCT, so duplicate rows are copied as they are.
                 if (sTable == dalreRex.SQLiteData.SQLiteTableUtilities.tblSTOCK[0])
-                    sqlCommand = sqlCommand.Replace("SELECT DISTINCT(", "SELECT (");
+                    sqlCommand = sqlCommand.Replace("SELECT DISTINCT ", "SELECT ");
                 if (sTable == dalreRex.SQLiteData.SQLiteTableUtilities.tblACT[0])
-                    sqlCommand = sqlCommand.Replace("DISTINCT(", "(");
+                    sqlCommand = sqlCommand.Replace("SELECT DISTINCT ", "SELECT ");
                 // The table-specific suffix is added last, after WHERE, so it can carry clauses
                 // such as ORDER BY.
                 sqlCommand = sqlCommand + GetTableSuffix(sTable);
@@ -345,8 +345,9 @@ namespace SQLToLiteDb
                                 }
                                 // Covers a read that ends before record reaches the count, for
                                 // example when fewer rows arrive than counted.
-                                if (sb.Length > 0 && tran != null)
+                                if (sb.Length > 0)
                                 {
+                                    if (tran == null) tran = myConnectionsLite.BeginTransaction();
                                     ForwardObjectArgs(myConnectionsLite, tran, sb.ToString());
                                     tran.Commit();
 
