@@ -66,7 +66,7 @@ namespace SQLToLiteDb
 
                     if ((string)tblName == "tblStockPayment")
                     {
-                        actSelectCmd = string.Concat("rev_id > ", (object)FiscalYear);
+                        actSelectCmd = string.Concat(actSelectCmd, " where rev_id > ", (object)FiscalYear);
                     }
 
                     if (FilteredTables.Contains((string)tblName))
@@ -106,9 +106,9 @@ namespace SQLToLiteDb
                     if (UseVersionFilter() & hasVersionPast && DateTime.Compare(lastVersion, DateTime.MinValue) > 0)
                     {
                         if (actCheckSql != "") actCheckSql = string.Concat(actCheckSql, " and ");
-                        actCheckSql = string.Concat(actCheckSql, string.Concat(" (version > '", (object)lastVersion));
+                        actCheckSql = string.Concat(actCheckSql, string.Concat(" (version > '", (object)lastVersion, "') "));
                         if ((string)tblName == "tblStockPayment")
-                            actCheckSql = string.Concat(" (cast(dt as int) >= 2147483648)", (object)lastVersion);
+                            actCheckSql = string.Concat(actCheckSql, " and (cast(dt as int) >= 2147483648)");
                     }
 
                     // For tblStockPayment the condition text is appended without a where keyword,
@@ -117,7 +117,7 @@ namespace SQLToLiteDb
                     {
                         if ((string)tblName == "tblStockPayment")
                         {
-                            actSelectCmd = string.Concat(actSelectCmd, actCheckSql);
+                            actSelectCmd = string.Concat(actSelectCmd, " and ", actCheckSql);
                         }
                         else
                         {
@@ -153,8 +153,10 @@ namespace SQLToLiteDb
                     }
 
                     // OFFSET/FETCH paging depends on a stable row order. Here that order is rev_id
-                    // ascending.
+                    // ascending, or the first column for other tables.
                     if ((string)tblName == "tblSTOCKMOVE") actSelectCmd = string.Concat(actSelectCmd, " ORDER BY rev_id ", " ASC ");
+
+                    if ((string)tblName != "tblSTOCKMOVE" && (string)tblName != "tblStockPayment") actSelectCmd = string.Concat(actSelectCmd, " ORDER BY 1 ", " ASC ");
 
                     if ((string)tblName == "tblStockPayment") actSelectCmd = string.Concat(actSelectCmd, " ORDER BY rev_id ", " ASC ");
 
@@ -272,6 +274,7 @@ namespace SQLToLiteDb
                                                     ForwardObjectArgs(s, trans, sb.ToString());
                                                     SetBuilderLength(sb, 0);
                                                 }
+                                                rowsInStatement = 0;
                                                 CommitTransaction(trans);
                                                 ForwardIntRangeAlt(tblName, copiedRows, tableRows);
                                                 DisposeTransaction(trans);
