@@ -31,7 +31,7 @@ namespace SQLToLiteDb
                         JOIN sys.tables t ON idx.object_id = t.object_id
                         JOIN sys.index_columns ic ON idx.object_id = ic.object_id AND idx.index_id = ic.index_id
                         JOIN sys.columns col ON ic.object_id = col.object_id AND ic.column_id = col.column_id
-                    WHERE idx.type > 0 AND idx.is_hypothetical = 0";
+                    WHERE idx.type > 0 AND idx.is_hypothetical = 0 AND ic.is_included_column = 0";
 
                 // An empty pending list means no filter, so every table's indexes are copied.
                 if (SqliteDataConverter.pendingTables.Count > 0)
@@ -98,11 +98,11 @@ namespace SQLToLiteDb
                                         foreach (var idx in indexGroups[tableName])
                                         {
                                             // The index name, table name and column list come
-                                            // straight from the SQL Server catalog, unquoted, and
-                                            // are spliced into the statement text; IF NOT EXISTS
+                                            // straight from the SQL Server catalog, quoted as
+                                            // identifiers, and are spliced into the statement text; IF NOT EXISTS
                                             // makes a rerun skip indexes that already exist
                                             // instead of failing.
-                                            string createIndexQueryParallel = $"CREATE {(idx.IsUnique ? "UNIQUE" : "")} INDEX IF NOT EXISTS {idx.IndexName} ON {idx.TableName} ({idx.Columns})";
+                                            string createIndexQueryParallel = $"CREATE {(idx.IsUnique ? "UNIQUE" : "")} INDEX IF NOT EXISTS {QuoteIdentifier(idx.IndexName)} ON {QuoteIdentifier(idx.TableName)} ({string.Join(",", idx.Columns.Split(',').Select(c => QuoteIdentifier(c)))})";
                                             using (SQLiteCommand sqliteCommandParallel = new SQLiteCommand(createIndexQueryParallel, sqliteCnParallel, transaction))
                                             {
                                                 sqliteCommandParallel.CommandTimeout = 600;
