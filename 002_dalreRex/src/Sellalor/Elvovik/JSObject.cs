@@ -28,6 +28,7 @@ namespace Sellalor.Elvovik
 		{
 			if (connectionPoint != null)
 			{
+				connectionPoint.Unadvise(connectionCookie);
 				connectionPoint = null;
 				connectionCookie = 0;
 			}
