@@ -100,12 +100,13 @@ namespace TextControls
 		{
 			this.showingHint = false;
 			this.SetStyle(ControlStyles.UserPaint, false);
-			// Null when the hint was never shown; the current font is then left as it is.
+			// Null when the hint was never shown or its font was already put back; the current font is then left as it is.
 			if (this.savedFont == null)
 			{
 				return;
 			}
-			this.Font = new Font(this.savedFont.FontFamily, this.savedFont.Size, this.savedFont.Style, this.savedFont.Unit);
+			this.Font = this.savedFont;
+			this.savedFont = null;
 		}
 
 		private void OnFontChangedHandler(object a, EventArgs c)
