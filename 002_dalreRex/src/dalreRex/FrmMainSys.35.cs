@@ -350,8 +350,9 @@ namespace dalreRex
                                     SrvLib.ShowMesaj((string)GetMessageReceiptPrintError(SrvLib.msg));
                                 }
                             }
-                            catch (Exception)
+                            catch (Exception ex)
                             {
+                                SrvLib.ShowMesaj(ex.Message);
                             }
                             finally
                             {
@@ -409,13 +410,14 @@ namespace dalreRex
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    SrvLib.ShowMesaj(ex.Message);
                 }
             }
             finally
             {
-                // Runs on every exit, including the early date return and any swallowed exception,
+                // Runs on every exit, including the early date return and any reported exception,
                 // so the timer never stays disabled.
                 refreshTimer.Enabled = true;
                 ResumeUpdates();
