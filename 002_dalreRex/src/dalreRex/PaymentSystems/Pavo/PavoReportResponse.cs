@@ -51,9 +51,9 @@ namespace dalreRex.PaymentSystems.Pavo
             public string reportResult { get; set; }
             public List<string> images { get; set; }
             /// <summary>
-            /// Each item is itself a Data, so reports can nest to any depth.
+            /// Each item is a Data2 holding one report's totals, payment types and VAT lines.
             /// </summary>
-            public List<Data> datas { get; set; }
+            public List<Data2> datas { get; set; }
         }
 
         public class Data2
