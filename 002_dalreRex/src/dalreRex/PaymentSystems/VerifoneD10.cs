@@ -325,12 +325,12 @@ namespace dalreRex.PaymentSystems
                     foreach (SlipLine slipLine in slipInfo.parsedSlipLines)
                     {
                         System.Drawing.FontStyle fontStyle = System.Drawing.FontStyle.Regular;
-                        float fontSize = slip.SelectionFont.Size * 1f;
-                        // Lines with format 2 are drawn at double size. Every other format keeps
-                        // the current size.
+                        float fontSize = slip.Font.Size * 1f;
+                        // Lines with format 2 are drawn at double size. Every other format uses
+                        // the box's base size.
                         if (slipLine.format == 2)
                         {
-                            fontSize = slip.SelectionFont.Size * 2f;
+                            fontSize = slip.Font.Size * 2f;
                         }
                         slip.SelectionFont = new System.Drawing.Font(slip.SelectionFont.FontFamily, fontSize, fontStyle);
                         slip.AppendText(slipLine.decodedData);
