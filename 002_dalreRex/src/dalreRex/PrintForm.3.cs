@@ -8,6 +8,7 @@ using System.Drawing.Text;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -15,6 +16,7 @@ namespace dalreRex
 {
     public partial class PrintForm :Form
     {
+        private string yazdirilacakMetin = "";
         /// <summary>
         /// Returns true only when the main printout went to the printer; the extra copy's result
         /// never changes the return value.
@@ -88,7 +90,7 @@ namespace dalreRex
             pd.PrintPage +=
             new PrintPageEventHandler(OnPrintPage);
             inputReader = new StreamReader
-            (Application.StartupPath + "/trexlt.exe");
+            (new MemoryStream(Encoding.UTF8.GetBytes(yazdirilacakMetin ?? "")), Encoding.UTF8);
             headerFont = new Font("Tahoma", 10, FontStyle.Bold);
             pd.PrinterSettings.PrinterName = SrvLib.FaturaPortu;
             pd.DefaultPageSettings.Landscape = false;
@@ -160,6 +162,7 @@ namespace dalreRex
                     dizi = s_fisniB.Split('³');
                     if (SrvLib.UseWinPrint)
                     {
+                        yazdirilacakMetin = s_fisniB.Replace("³", "");
 
                         SetupPrinting();
 
