@@ -38,10 +38,15 @@ namespace dalreRex
                                 return null;
                             if (!await GetToken())
                                 return null;
-                            // After a fresh token the lookup runs again from the start; a server
-                            // that keeps answering 401 to new tokens keeps this recursion going
-                            // with no upper bound.
-                            return await GetTurMob(vknTckn);
+                            // After a fresh token the request is sent once more; a second 401
+                            // fails the status check below.
+                            using (var retry = new HttpRequestMessage(HttpMethod.Get, request.RequestUri))
+                            {
+                                retry.Headers.Add("X-Auth-Token", "turmob");
+                                retry.Headers.Add("Authorization", "Bearer " + LastToken.access_token);
+                                retry.Headers.Add("X-Client-Id", "CLIENT_ID_PLACEHOLDER");
+                                response = await _client.SendAsync(retry);
+                            }
                         }
                     response.EnsureSuccessStatusCode();
 
@@ -82,9 +87,15 @@ namespace dalreRex
                         {
                             await GetToken();
                             // Unlike GetTurMob, a 403 also renews the token here, and the retry
-                            // happens even when GetToken reports failure, so a persistent 401 or
-                            // 403 repeats the request without limit.
-                            return await GetGibUser(vknTckn);
+                            // happens even when GetToken reports failure; it is sent once, and a
+                            // second 401 or 403 fails the status check below.
+                            using (var retry = new HttpRequestMessage(HttpMethod.Get, request.RequestUri))
+                            {
+                                retry.Headers.Add("X-Auth-Token", "turmob");
+                                retry.Headers.Add("Authorization", "Bearer " + LastToken.access_token);
+                                retry.Headers.Add("X-Client-Id", "CLIENT_ID_PLACEHOLDER");
+                                response = await _client.SendAsync(retry);
+                            }
                         }
                     response.EnsureSuccessStatusCode();
                     var responseString = await response.Content.ReadAsStringAsync();
