@@ -55,8 +55,8 @@ namespace dalreRex
 
                 if (CustomerTable.Rows.Count == 1)
                 {
-                    actid = SrvLib.StrToInt(CustomerTable.Rows[0]["id"].ToString());
-                    using (DataTable AccountTable = (DataTable)SrvLib.CeGetDataTable(string.Format(Resources2.StringResources.McssC4qyjRi(341340), SrvLib.Companyid, actid)))
+                    int foundId = SrvLib.StrToInt(CustomerTable.Rows[0]["id"].ToString());
+                    using (DataTable AccountTable = (DataTable)SrvLib.CeGetDataTable(string.Format(Resources2.StringResources.McssC4qyjRi(341340), SrvLib.Companyid, foundId)))
                     {
                         // An account whose status column equals 5 is refused with a warning and
                         // the form is left unfilled; the method returns false here.
@@ -87,6 +87,8 @@ namespace dalreRex
                     {
                         BalanceLabel.SetRoundedShadowWithBorder(1, 1, null, Color.Tomato);
                     }
+
+                    actid = foundId;
 
                     if (SrvLib.EIslemler)
                     {
