@@ -228,8 +228,7 @@ namespace dalreRex
             FocusControl(DeviceIdBox);
 
             // When the startup path equals message 2306, modeComboBox2 is set to index 3 and
-            // locked. Its index is set again from the stored value further down, while it stays
-            // disabled.
+            // locked. The stored value further down is applied only when the path does not match.
             if (AreStringsEqual(GetStartupPath(), LookupMessageById(2306)))
             {
                 SetSelectedIndex2(modeComboBox2, 3);
@@ -263,9 +262,10 @@ namespace dalreRex
             // The stored font is selected only after the list is filled, so it can match an added
             // family name.
             SetComboSelectedItem(lcdFontList, SrvLib.AppFont);
-            // This runs after the startup-path check, so the stored index replaces the fixed 3 set
-            // there.
-            SetSelectedIndex2(modeComboBox2, ParseStringToInt(SrvLib, ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(148204), "")));
+            // This runs after the startup-path check and is skipped when that check locked the
+            // combo at the fixed 3.
+            if (!AreStringsEqual(GetStartupPath(), LookupMessageById(2306)))
+                SetSelectedIndex2(modeComboBox2, ParseStringToInt(SrvLib, ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(148204), "")));
 
             // Cleared only after every control has been populated, so it stays true throughout the
             // loading above.
