@@ -163,13 +163,13 @@ namespace dalreRex
                     {
                         this.lblServerTitle.@Text = String.Format(this.lblServerTitle.@Text, fSettings.PROGRAM_VERSIYON_TIPI, fSettings.VERSIYON);
                         // DoEvents pumps the message queue so each assignment is painted before
-                        // the next line replaces it.
-                        this.lblServer.Text = MESAJ[i].ToString(); Application.DoEvents();
+                        // the next line is added.
+                        this.lblServer.Text = String.Join(Environment.NewLine, MESAJ, 0, i + 1); Application.DoEvents();
                     }
                     for (int i = 0; i < MESAJ_CAY.Length; i++)
                     {
                         this.lblInstantTitle.@Text = String.Format(this.lblInstantTitle.@Text, fSettings.PROGRAM_VERSIYON_TIPI, fSettings.VERSIYON);
-                        this.lblInstant.Text = MESAJ_CAY[i].ToString(); Application.DoEvents();
+                        this.lblInstant.Text = String.Join(Environment.NewLine, MESAJ_CAY, 0, i + 1); Application.DoEvents();
                     }
                     
 
