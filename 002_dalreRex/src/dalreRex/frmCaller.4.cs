@@ -52,8 +52,9 @@ namespace dalreRex
             {
                 edtactname.Text = gibuser.data.name;
                 // Both Tag values take the first "FATURA_PK" alias found.
-                edtactname.Tag = gibuser.data.aliases.Where(x => x.type == "FATURA_PK").FirstOrDefault().alias;
-                edtactno.Tag = gibuser.data.aliases.Where(x => x.type == "FATURA_PK").FirstOrDefault().createdOn.ToString();
+                var pkAlias = gibuser.data.aliases.Where(x => x.type == "FATURA_PK").FirstOrDefault();
+                edtactname.Tag = pkAlias?.alias;
+                edtactno.Tag = pkAlias?.createdOn.ToString();
 
                 // A registry match leaves the toggle checked and disabled.
                 ActiveToggle.Checked = true;
@@ -70,7 +71,8 @@ namespace dalreRex
                 {
                     edtactname.Text = TurMobControl.data.identityTitle;
                     NoteBox.Text = TurMobControl.data.taxOfficeName;
-                    PhoneBox.Text = "";
+                    if ((sender as RJButton).Name == "btntckn")
+                        PhoneBox.Text = "";
                 }
             }
         }
