@@ -187,8 +187,9 @@ namespace dalreRex
         SetAutoCompleteCustomSource(this.PriceBox, null);
         SetFormDialogResult(this, DialogResult.OK);
       }
-      catch (Exception)
+      catch (Exception ex)
       {
+        MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
       }
     }
 
