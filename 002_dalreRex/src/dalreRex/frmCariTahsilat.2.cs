@@ -45,7 +45,7 @@ namespace dalreRex
 
                 // The transaction opens only after both selection checks, so those early returns
                 // leave nothing open. The later returns on a zero amount and on a failed terminal
-                // payment happen after it has opened.
+                // payment happen after it has opened, so they roll it back.
                 BeginTransaction(SrvLib);
                 drBaslik[(string)LookupMessage(6342)] = SrvLib.Companyid;
                 drBaslik[(string)LookupMessage(8644)] = SrvLib.Cperiodid;
@@ -162,6 +162,7 @@ namespace dalreRex
                             PrintSlip(GetControlText(GetSlipLines(response)));
                             HideMessage(SrvLib, this);
                             ShowInfoMessage(SrvLib, taksitResponse.Item2, true);
+                            RollbackTransaction(SrvLib);
                             return;
                         }
                     }
@@ -194,6 +195,7 @@ namespace dalreRex
                 if (ConvertFieldToFloat(SrvLib, drBaslik[(string)LookupMessage(5296)]) <= 0d)
                 {
                     ShowMessage(SrvLib, GetZeroGreaterMessage(SrvLib.msg));
+                    RollbackTransaction(SrvLib);
                     return;
                 }
                 // The form keeps a single header row. It is added the first time and overwritten
