@@ -42,7 +42,11 @@ namespace dalreRex
 
         private void OnResultCellClick(object sender, DataGridViewCellEventArgs e)
         {
-            DataRow row = labelData.Rows[resultGrid.CurrentRow.Index];
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
+            DataRow row = ((DataRowView)resultGrid.Rows[e.RowIndex].DataBoundItem).Row;
             if (e.ColumnIndex != 7)
             {
                 bool isChecked = Convert.ToBoolean(row[(string)LookupItem(176804)]);
