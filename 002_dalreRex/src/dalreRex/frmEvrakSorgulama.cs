@@ -115,11 +115,9 @@ namespace dalreRex
                 DataTable dataSource = GetGridDataSource(this.mainGrid) as DataTable;
                 if (dataSource == null)
                     return;
-                int rowIndex = GetBandIndex(GetCurrentRow(this.mainGrid));
-                // The grid's band index is used directly as the DataTable row index, so this picks
-                // the right receipt only while the grid shows rows in the table's own order.
-                // Sorting or filtering the grid would break that match.
-                DataRow dataRow = (DataRow)GetRowAt(GetTableRows(dataSource), rowIndex);
+                // The DataTable row is taken from the current grid row's bound item, so the match
+                // holds whatever order the grid shows its rows in.
+                DataRow dataRow = ((DataRowView)this.mainGrid.CurrentRow.DataBoundItem).Row;
                 string OKCKodu = GetRowField(dataRow, GetResourceByIndex(209748)).ToString();
                 // A field holding JSON null deserializes to null, which takes the else branch and
                 // clears the preview.
