@@ -151,7 +151,10 @@ namespace dalreRex
                         LookupText(181216), EkSQL }));
 
                     // Echoes the first price row to the customer display.
-                    FRMMAIN.MusteriGosterkesiSatirEkle(LookupText(181284), dt.Rows[0][LookupText(7776)].ToString(), LookupText(2660), LookupText(4542), lblFiyat.Text);
+                    if (dt.Rows.Count > 0)
+                    {
+                        FRMMAIN.MusteriGosterkesiSatirEkle(LookupText(181284), dt.Rows[0][LookupText(7776)].ToString(), LookupText(2660), LookupText(4542), lblFiyat.Text);
+                    }
                 }
                 else
                 {
@@ -229,9 +232,9 @@ namespace dalreRex
             {
                 if (dgvIalist.CurrentRow != null && dgvIalist.CurrentRow.Index > -1)
                 {
-                    // Relies on grid row order matching dt, since the grid is bound directly to
-                    // dt.
-                    FiyatTipId = SrvLib.FieldToInt(dt.Rows[dgvIalist.CurrentRow.Index][LookupText(19290)]);
+                    // Reads the bound row behind the current grid row, so grid sorting does not
+                    // matter.
+                    FiyatTipId = SrvLib.FieldToInt(((DataRowView)dgvIalist.CurrentRow.DataBoundItem).Row[LookupText(19290)]);
                 }
             }
 
