@@ -187,6 +187,7 @@ namespace dalreRex
                 // Only the quantity not yet returned is brought over. This must run before the
                 // price lines below, which divide by it. Example: 5 sold, 2 returned gives 3.
                 yeniSatir["INV_AMOUNT"] = Convert.ToDouble(yeniSatir["INV_AMOUNT"]) - Convert.ToDouble(yeniSatir["RETURNED_AMOUNT"]);
+                if (Convert.ToDouble(yeniSatir["INV_AMOUNT"]) <= 0) continue;
                 // Division binds tighter than addition, so only INV_EXPTOT is spread per unit,
                 // over the quantity left after the line above. Example: net price 10, expense
                 // total 6, remaining quantity 3 gives 10 + 6 / 3 = 12.
