@@ -37,7 +37,7 @@ namespace dalreRex
                     {
                         int GelenStokKod = Convert.ToInt32(dt2.Rows[i]["StokKodu"]);
 
-                        DataTable dtoran = SrvLib.trexser.lorvilioGetDataTable("select Oran,Deger from StokFiyat where istatus = '0' and StokKodu=" + GelenStokKod.ToString() + " and FirmaNo=" + SrvLib.Companyid.ToString() + " and SubeId=" + SrvLib.SubeId.ToString());
+                        DataTable dtoran = SrvLib.trexser.lorvilioGetDataTable("select Oran,Deger from StokFiyat where istatus = '0' and StokKodu=" + GelenStokKod.ToString() + " and StokFiyatTip =" + SrvLib.DefaultStockPriceTypeId.ToString() + " and FirmaNo=" + SrvLib.Companyid.ToString() + " and SubeId=" + SrvLib.SubeId.ToString());
 
                         try
                         {
