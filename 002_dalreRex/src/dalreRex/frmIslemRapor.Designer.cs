@@ -60,6 +60,7 @@ namespace dalreRex
 
                 if (!AskConfirmation(SrvLib, strMesaj))
                 {
+                    this.SrvLib.RollBackTransaction("");
                     return;
                 }
 
