@@ -155,9 +155,10 @@ namespace dalreRex
             }
             catch (Exception ex)
             {
-                // Any failure here is logged and shown, but the greeting and the OK result below
-                // still follow.
+                // Any failure here is logged and shown, and the greeting and the OK result below
+                // are skipped.
                 SrvLib.WriteMsgWithLogRec(ex.Message, ex);
+                return;
             }
             SrvLib.WaitClick(this, SrvLib.msg.Hosgeldiniz + SrvLib.EmployeeName + DecryptString(177050) + SrvLib.msg.Sube + SrvLib.SubeAdi, GoodBootScreen());
             // Holds the form for two seconds so the greeting stays visible before the dialog
