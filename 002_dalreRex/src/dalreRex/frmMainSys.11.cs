@@ -36,7 +36,7 @@ namespace dalreRex
                     {
                         if (AreStringsEqual(GetRowValue(promoRow, GetResourceString(6342)).ToString(), ""))
                         {
-                            if (PuanPromosyonUygula(FisTamamibittisidedanCalisiyor, GetRowValue(promoRow, GetResourceString(8424)).ToString(), ref pointTable))
+                            if (!PuanPromosyonUygula(FisTamamibittisidedanCalisiyor, GetRowValue(promoRow, GetResourceString(8424)).ToString(), ref pointTable))
                             {
                                 return false;
                             }
