@@ -73,13 +73,13 @@ namespace dalreRex {
             AddCeParams(SrvLib, parameters, GetResourceString(10596), g);
             AddCeParams(SrvLib, parameters, GetResourceString(10580), 0);
             InsertCeTable(SrvLib, GetResourceString(42530), parameters);
-            // Runs after the insert, reusing e and g; e is written with the current culture's
-            // ToString.
+            // Runs after the insert, reusing e and g; both are written with the invariant
+            // culture.
             ExecuteSql(SrvLib, ConcatStringArray(new string[] {
                 (string)GetResourceString(205638),
-                e.ToString(),
+                e.ToString(System.Globalization.CultureInfo.InvariantCulture),
                 (string)GetResourceString(205674),
-                (string)FormatTwoArgs(GetResourceString(205296), g),
+                string.Format(System.Globalization.CultureInfo.InvariantCulture, (string)GetResourceString(205296), g),
                 (string)GetResourceString(4324),
                 SrvLib.SystemDoviz,
                 (string)GetResourceString(205710)
