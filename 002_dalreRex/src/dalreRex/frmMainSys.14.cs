@@ -422,6 +422,7 @@ namespace dalreRex
                 {
                     if (!PrintFiscalReceipt(HeaderTable, dtFisDetay))
                     {
+                        RollbackCeTransaction(SrvLib);
                         SrvLib.ShowMesaj(this, (string)GetRetryMessage(SrvLib.msg), GetRedColor(), true, POS.Controls.POSLoader.LoaderTheme.Default);
                         return;
                     }
@@ -475,6 +476,7 @@ namespace dalreRex
                         }
                         if (!receiptClosed)
                         {
+                            RollbackCeTransaction(SrvLib);
                             SrvLib.ShowMesaj(this, (string)GetRetryMessage(SrvLib.msg), GetRedColor(), true, POS.Controls.POSLoader.LoaderTheme.Default);
                             return;
                         }
@@ -623,11 +625,10 @@ namespace dalreRex
 
                 if (CeTableExists(SrvLib, GetResourceString(28904)) && HasRows(SrvLib, dtMenuEkle))
                 {
-                    // Parameters are cleared once, before the loop, and not again between menu
-                    // rows.
-                    ClearArrayList(parameters);
+                    // Parameters are cleared for each menu row.
                     for (int menuIndex = 0; menuIndex < GetCollectionCount2(GetRows(dtMenuEkle)); menuIndex++)
                     {
+                        ClearArrayList(parameters);
                         object menuRow = GetRowAt2(GetRows(dtMenuEkle), menuIndex);
                         SetRowValue(menuRow, GetResourceString(8424), PendingLineCount);
                         for (int columnIndex = 0; columnIndex < GetCollectionCount2(GetColumns(dtMenuEkle)); columnIndex++)
