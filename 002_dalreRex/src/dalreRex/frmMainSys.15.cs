@@ -97,18 +97,16 @@ namespace dalreRex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool ValidateAndNotify(string resultCode)
         {
-            // The register receipt is cancelled and the transaction rolled back before the result
-            // code is checked, so this runs on every call, including when the code matches and
-            // true is returned.
-            CancelCashRegisterReceipt(CashRegister);
-            RollbackCeTransaction(SrvLib);
-
-            // Only this one result code counts as success. Any other code shows the print error
-            // with the code and the register's last message, then returns false.
+            // Only this one result code counts as success. Any other code cancels the register
+            // receipt, rolls back the transaction, shows the print error with the code and the
+            // register's last message, then returns false.
             if (AreStringsEqual(resultCode, GetResourceString(208890)))
             {
                 return true;
             }
+
+            CancelCashRegisterReceipt(CashRegister);
+            RollbackCeTransaction(SrvLib);
 
             SrvLib.ShowMesaj(this, (string)FormatText(GetReceiptPrintErrorMessage(SrvLib.msg), resultCode, GetCashRegisterLastMessage(CashRegister)), GetRedColor(), true, POSLoader.LoaderTheme.Default);
             return false;
@@ -171,7 +169,7 @@ namespace dalreRex
                 // flag and the setting.
                 SetControlVisible(frm.btnfatura, false);
 
-                if (ToBooleanValue(GetRowValue(GetRowAt2(GetRows(workOData), 0), GetResourceString(95688))))
+                if (GetCollectionCount2(GetRows(workOData)) > 0 && ToBooleanValue(GetRowValue(GetRowAt2(GetRows(workOData), 0), GetResourceString(95688))))
                 {
                     SetControlVisible(frm.btnEarsiv, false);
                     SetControlVisible(frm.btnEFatura, true);
