@@ -37,7 +37,7 @@ namespace dalreRex
             // This copies the tax number into the identity field, and the next check fills an
             // empty tax number from the identity field, so when either one is set both end up with
             // a value.
-            if (StringsMatch(GetRowValue(dr, GetResourceString(54266)).ToString(), ""))
+            if (!StringsMatch(GetRowValue(dr, GetResourceString(54266)).ToString(), ""))
                 SetRowValue(dr, GetResourceString(95444), GetRowValue(dr, GetResourceString(54266)));
 
             if (AreStringsEqual(GetRowValue(dr, GetResourceString(54266)).ToString(), ""))
