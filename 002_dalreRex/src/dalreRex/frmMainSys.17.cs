@@ -102,7 +102,7 @@ namespace dalreRex
 
             // Blank customer fields get default values before the party is built. A non-empty
             // second id column overwrites the first, and a blank second id is filled from the
-            // first, so both end up equal. Non-empty city and district are replaced with a fixed
+            // first, so both end up equal. Blank city and district are filled with a fixed
             // value. The default customer gets one flag cleared and a fixed id.
             DataRow customerRow = (DataRow)GetRowAt2(GetRows(ExecuteQuery(SrvLib, FormatText(GetResourceString(209034), (object)SrvLib.Companyid, (object)ActId))), 0);
             if (AreStringsEqual(GetRowValue(customerRow, GetResourceString(20552)).ToString(), ""))
@@ -113,9 +113,9 @@ namespace dalreRex
                 SetRowValue(customerRow, GetResourceString(95444), GetRowValue(customerRow, GetResourceString(54266)));
             if (AreStringsEqual(GetRowValue(customerRow, GetResourceString(54266)).ToString(), ""))
                 SetRowValue(customerRow, GetResourceString(54266), GetRowValue(customerRow, GetResourceString(95444)));
-            if (AreStringsDifferent(GetRowValue(customerRow, GetResourceString(95516)).ToString(), ""))
+            if (AreStringsEqual(GetRowValue(customerRow, GetResourceString(95516)).ToString(), ""))
                 SetRowValue(customerRow, GetResourceString(95516), GetResourceString(209172));
-            if (AreStringsDifferent(GetRowValue(customerRow, GetResourceString(95528)).ToString(), ""))
+            if (AreStringsEqual(GetRowValue(customerRow, GetResourceString(95528)).ToString(), ""))
                 SetRowValue(customerRow, GetResourceString(95528), GetResourceString(209172));
             if (SrvLib.DefaultActId == ActId)
             {
@@ -487,24 +487,28 @@ namespace dalreRex
                 throw new Exception((string)GetResourceString(209690));
             }
 
-            object invoiceDocument = Enumerable.FirstOrDefault<PavoSendInvoiceResponse.FinancialDocument>((IEnumerable<PavoSendInvoiceResponse.FinancialDocument>)((PavoSendInvoiceResponse.Data)invoiceData).FinancialDocuments);
+            object invoiceDocument = Enumerable.FirstOrDefault<PavoSendInvoiceResponse.FinancialDocument>((IEnumerable<PavoSendInvoiceResponse.FinancialDocument>)((PavoSendInvoiceResponse.Data)invoiceData).FinancialDocuments ?? new List<PavoSendInvoiceResponse.FinancialDocument>());
             SetRowValue(headerRow, GetResourceString(209748), SerializeToJsonFormatted(invoiceResponse, Formatting.Indented));
             SetRowValue(headerRow, GetResourceString(45134), GetResponseDataSaleNumber(invoiceData));
-            SetRowValue(headerRow, GetResourceString(8910), GetFinancialDocumentInvoiceNo2(invoiceDocument));
-            SetRowValue(headerRow, GetResourceString(11058), GetFinancialDocumentInvoiceNo2(invoiceDocument));
+            // With no document the invoice and document numbers are left as they were.
+            if (invoiceDocument != null)
+            {
+                SetRowValue(headerRow, GetResourceString(8910), GetFinancialDocumentInvoiceNo2(invoiceDocument));
+                SetRowValue(headerRow, GetResourceString(11058), GetFinancialDocumentInvoiceNo2(invoiceDocument));
+            }
             // Document kind 5 is stored when the type name matches the fixed text or when there is
             // no type. Otherwise kind 4 is stored.
-            if (GetFinancialDocumentType(invoiceDocument) != null)
+            if (invoiceDocument != null && GetFinancialDocumentType(invoiceDocument) != null)
                 SetRowValue(headerRow, GetResourceString(45184), (object)(AreStringsEqual(GetResponseTypeName(GetFinancialDocumentType(invoiceDocument)), GetResourceString(108312)) ? 5 : 4));
             else
                 SetRowValue(headerRow, GetResourceString(45184), (object)5);
             SetRowValue(headerRow, GetResourceString(209440), GetResponseDataSaleInquiryLink(invoiceData));
             SetRowValue(headerRow, GetResourceString(206808), GetResourceString(209466));
             // The document number goes to one of two columns depending on that same type match. If
-            // FirstOrDefault finds no document, or the type is null, these reads run on null.
-            if (AreStringsEqual(GetResponseTypeName(GetFinancialDocumentType(invoiceDocument)), GetResourceString(108312)))
+            // the type is null, it counts as a match, the same as for the kind above.
+            if (invoiceDocument != null && (GetFinancialDocumentType(invoiceDocument) == null || AreStringsEqual(GetResponseTypeName(GetFinancialDocumentType(invoiceDocument)), GetResourceString(108312))))
                 SetRowValue(headerRow, GetResourceString(45264), GetFinancialDocumentNo(invoiceDocument));
-            else
+            else if (invoiceDocument != null)
                 SetRowValue(headerRow, GetResourceString(45244), GetFinancialDocumentNo(invoiceDocument));
             // A successful send moves the stored sequence forward one step for the next sale.
             retryCount++;
