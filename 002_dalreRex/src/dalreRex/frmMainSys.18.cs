@@ -459,13 +459,14 @@ namespace dalreRex
                     }
 
                     paymentParam.FisSonuMesaji = closeParam.FisSonuMesaji;
-                    // The split assumes at least two parts once the reply is longer than two
-                    // characters. A third part, when present, is the journal number.
+                    // The second part, when present, is the receipt number. A third part, when
+                    // present, is the journal number.
                     if (Root == 101 && GetStringLength(documentResult) > 2)
                     {
                         string[] receiptNumbers = (string[])SplitByChars(documentResult, new char[] { '|' });
                         paymentParam.ZNo = (string)TrimString(receiptNumbers[0]);
-                        paymentParam.FisNo = (string)TrimString(receiptNumbers[1]);
+                        if (receiptNumbers.Length > 1)
+                            paymentParam.FisNo = (string)TrimString(receiptNumbers[1]);
                         if (receiptNumbers.Length > 2)
                             paymentParam.EjNo = (string)TrimString(receiptNumbers[2]);
                     }
