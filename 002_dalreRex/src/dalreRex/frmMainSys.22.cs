@@ -41,7 +41,9 @@ namespace dalreRex
             Marshal.Copy(fontData, 0, fontMemory, (int)fontStream.Length);
             fontCollection.AddMemoryFont(fontMemory, (int)fontStream.Length);
             fontStream.Close();
-            FreeUnmanagedMemory(fontMemory);
+            // The font collection reads from this memory for as long as the form exists, so it is
+            // released only when the form is disposed.
+            this.Disposed += (s, a) => FreeUnmanagedMemory(fontMemory);
             // Families[0] needs the resource to hold at least one font family; an empty collection
             // throws here, before the try block.
             WeightResultLabel.Font = new Font(fontCollection.Families[0], 32f);
