@@ -85,7 +85,14 @@ public partial class frmMainSys : Form
                 if (sender == null)
                     return;
                 LockWindow(SrvLib, GetControlHandle2(this));
+                Control[] oldCards = new Control[buttonFlowPanel.Controls.Count];
+                buttonFlowPanel.Controls.CopyTo(oldCards, 0);
                 ClearControls(GetControls(buttonFlowPanel));
+                foreach (Control oldCard in oldCards)
+                {
+                    if (oldCard != sender)
+                        oldCard.Dispose();
+                }
                 SetControlWidth(ContentPanel, GetIntValue(SrvLib, ProgramLocation));
                 SetControlHeight(ContentPanel, GetIntValue(SrvLib, ModelCodeText));
                 for (int index = 0; index < GetArrangedElementCount(GetControls(buttonFlowPanel)); ++index)
