@@ -2,6 +2,7 @@ namespace dalreRex
 {
     using System;
     using System.Collections;
+    using System.Globalization;
     using System.Data;
     using System.Windows.Forms;
     using System.Runtime.CompilerServices;
@@ -73,8 +74,9 @@ namespace dalreRex
                     OpenCardForm();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                SrvLib.ShowMessage(ex.Message);
             }
             finally
             {
@@ -98,9 +100,9 @@ namespace dalreRex
                 GetResourceString(217840),
                 aciklama == null ? null : aciklama.Replace("'", "''"),
                 GetResourceString(217882),
-                Tutar.ToString(),
+                Tutar.ToString(CultureInfo.InvariantCulture),
                 GetResourceString(217914),
-                Kur.ToString()
+                Kur.ToString(CultureInfo.InvariantCulture)
             }));
             try
             {
