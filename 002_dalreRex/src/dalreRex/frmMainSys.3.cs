@@ -60,7 +60,7 @@ namespace dalreRex
                     {
                         SrvLib.OtomatikAnaliz("aytimeriptal", null);
 
-                        iconLabel.Image = FontAwesome.Sharp.FormsIconHelper.ToBitmap(FontAwesome.Sharp.IconChar.NetworkWired, Color.GreenYellow, 30, 0d, FontAwesome.Sharp.FlipOrientation.Normal);
+                        iconLabel.Invoke(new Action(() => iconLabel.Image = FontAwesome.Sharp.FormsIconHelper.ToBitmap(FontAwesome.Sharp.IconChar.NetworkWired, Color.GreenYellow, 30, 0d, FontAwesome.Sharp.FlipOrientation.Normal)));
 
                         // syncLock is shared with ThreadProc, so pulling changes and sending
                         // records never run at the same time.
@@ -80,7 +80,8 @@ namespace dalreRex
                                     SrvLib.ExecuteQuery("BEGIN TRANSACTION;" + Environment.NewLine + "UPDATE (SELECT * FROM aysistemtable LIMIT 1) SET sis_bilgi_data_differs=1,pos_stok_changed=1,pos_satis_changed=0,fis_changed=0,pos_cari_changed=0;" + Environment.NewLine + "COMMIT;", null);
                                 }
 
-                                SrvLib.OtomatikAnaliz("aytabledegisimivar" + dtChange.Rows[0]["fis_changed"].ToString(), null);
+                                if (SrvLib.HasRows(dtChange))
+                                    SrvLib.OtomatikAnaliz("aytabledegisimivar" + dtChange.Rows[0]["fis_changed"].ToString(), null);
 
                                 if (SrvLib.HasRows(dtChange))
                                 {
