@@ -197,8 +197,10 @@ namespace dalreRex
                         }
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    ShowWarning(SrvLib, (string)GetMessageError(SrvLib.msg) + ex.Message);
+                    LogError(SrvLib, GetResourceString(218374), ex);
                 }
             }
             finally
@@ -209,12 +211,12 @@ namespace dalreRex
 
         public void GetCariKartFromServer()
         {
+            // A call made while a fetch is in progress returns at once.
+            if (InGetKart) return;
             try
             {
                 try
                 {
-                    // A call made while a fetch is in progress returns at once.
-                    if (InGetKart) return;
                     InGetKart = true;
                     // The refresh mark only ever moves forward here.
                     if (lastCustomerRefresh < GetLastRefreshDate(SrvLib, "CARI_KARTI")) lastCustomerRefresh = GetLastRefreshDate(SrvLib, "CARI_KARTI");
@@ -335,8 +337,9 @@ namespace dalreRex
                         if (g != null) g.Dispose();
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    ShowWarning(SrvLib, (string)GetMessageError(SrvLib.msg) + ex.Message);
                 }
             }
             finally
