@@ -244,6 +244,7 @@ namespace dalreRex
                 // not shown.
                 if (SortPersonnel(employeePicker) == 0)
                 {
+                    refreshTimer.Enabled = true;
                     return;
                 }
                 ApplyControlScale(SrvLib, employeePicker);
