@@ -91,8 +91,9 @@ namespace dalreRex
                     ToplamlariHesapla();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
