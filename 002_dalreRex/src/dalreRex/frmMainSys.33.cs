@@ -399,8 +399,10 @@ namespace dalreRex
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                SrvLib.ex_logla("KasaAvansOdeme" + ex.Message, ex);
+                SrvLib.MesajGoster(ex.Message);
             }
             finally
             {
