@@ -245,8 +245,10 @@ namespace dalreRex
                     }
                 }
             }
-            catch
+            catch (System.Exception ex)
             {
+                SrvLib.HideMesaj(this);
+                SrvLib.ShowMesaj(Conversions.ToString(GetMessageErrorOccurred(SrvLib.msg)) + ex.Message);
             }
             finally
             {
@@ -270,8 +272,10 @@ namespace dalreRex
                     }
                 }
             }
-            catch
+            catch (System.Exception ex)
             {
+                SrvLib.HideMesaj(this);
+                SrvLib.ShowMesaj(Conversions.ToString(GetMessageErrorOccurred(SrvLib.msg)) + ex.Message);
             }
             finally
             {
