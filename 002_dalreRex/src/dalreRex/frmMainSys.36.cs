@@ -169,7 +169,10 @@ namespace dalreRex
                 if (flag2)
                 {
                     DataGridViewCellStyle rowStyle = dgSatis.Rows[e.RowIndex].DefaultCellStyle;
-                    rowStyle.Font = new Font((string)GetResourceString(22162), this.fontSize, FontStyle.Bold);
+                    if (rowStyle.Font == null || !rowStyle.Font.Bold)
+                    {
+                        rowStyle.Font = new Font((string)GetResourceString(22162), this.fontSize, FontStyle.Bold);
+                    }
                     rowStyle.BackColor = ParseHtmlColor(GetResourceString(22144));
                     rowStyle.ForeColor = Color.White;
                     rowStyle.SelectionForeColor = Color.White;
