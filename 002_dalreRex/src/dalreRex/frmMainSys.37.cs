@@ -201,10 +201,10 @@ namespace dalreRex
                     {
                         drBaslik[(string)GetResourceString(209748)] = frm.BankResponseJson;
                         drBaslik[(string)GetResourceString(215370)] = SerializeBankResponse(frm.BankResPonseData);
-                        drBaslik[(string)GetResourceString(96732)] = frm.BankResPonseData.PaymentDataList.Where(PaymentTagHandlers.Instance.TagMatchesFirstKeyAlt).FirstOrDefault().value;
-                        drBaslik[(string)GetResourceString(215400)] = frm.BankResPonseData.PaymentDataList.Where(PaymentTagHandlers.Instance.TagMatchesSecondKeyAlt).FirstOrDefault().value;
-                        drBaslik[(string)GetResourceString(215424)] = frm.BankResPonseData.PaymentDataList.Where(PaymentTagHandlers.Instance.TagMatchesThirdKeyAlt).FirstOrDefault().value;
-                        drBaslik[(string)GetResourceString(215448)] = frm.BankResPonseData.PaymentDataList.Where(PaymentTagHandlers.Instance.TagMatchesFourthKeyAlt).FirstOrDefault().value;
+                        drBaslik[(string)GetResourceString(96732)] = (object)frm.BankResPonseData.PaymentDataList.Where(PaymentTagHandlers.Instance.TagMatchesFirstKeyAlt).FirstOrDefault()?.value ?? DBNull.Value;
+                        drBaslik[(string)GetResourceString(215400)] = (object)frm.BankResPonseData.PaymentDataList.Where(PaymentTagHandlers.Instance.TagMatchesSecondKeyAlt).FirstOrDefault()?.value ?? DBNull.Value;
+                        drBaslik[(string)GetResourceString(215424)] = (object)frm.BankResPonseData.PaymentDataList.Where(PaymentTagHandlers.Instance.TagMatchesThirdKeyAlt).FirstOrDefault()?.value ?? DBNull.Value;
+                        drBaslik[(string)GetResourceString(215448)] = (object)frm.BankResPonseData.PaymentDataList.Where(PaymentTagHandlers.Instance.TagMatchesFourthKeyAlt).FirstOrDefault()?.value ?? DBNull.Value;
                     }
 
                     drBaslik[(string)GetResourceString(9008)] = a - GetIadeToplam();
