@@ -178,7 +178,7 @@ namespace dalreRex
                 GetResourceString(221504)
             }));
 
-            if (TextEquals(gsm, ""))
+            if (!TextEquals(gsm, ""))
             {
                 DataRow callRow = callLog.NewRow();
                 callRow[(string)GetResourceString(188928)] = DateTime.Now.ToString();
