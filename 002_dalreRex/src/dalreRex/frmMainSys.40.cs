@@ -27,12 +27,14 @@ namespace dalreRex
         /// </summary>
         private void HandleSalesGridCellClick(object sender, DataGridViewCellEventArgs e)
         {
-            // Any exception is swallowed by the empty catch, so a failed edit leaves the row
-            // partly updated and that partial state is still committed and saved by the finally
-            // block.
+            // Any exception is shown to the user and the edits made to the current row during
+            // this click are cancelled before the finally block commits and saves.
+            DataRow editedRow = null;
             try
             {
                 if (dgSatis.CurrentRow == null) return;
+                editedRow = dtFisDetay.Rows[dgSatis.CurrentRow.Index];
+                editedRow.BeginEdit();
                 string pname = "lacivert1";
                 // A line whose "lacivert1" value is zero is ignored for every column, including
                 // the picture and staff columns, not only the price editors.
@@ -303,7 +305,7 @@ namespace dalreRex
 
                                 // Looks up a summary row for this product and company. Row 0 is
                                 // indexed without a count check, so an empty result throws, and
-                                // that exception is swallowed by the catch.
+                                // that exception is handled by the catch.
                                 DataTable summaryTable = GetDataTable(SrvLib, GetResourceString(221622) + SrvLib.Companyid.ToString() + GetResourceString(30498) + ToIntValue(SrvLib, dtFisDetay.Rows[dgSatis.CurrentRow.Index]["stoklogo"]).ToString());
                                 ActSummaryTable = summaryTable;
                                 using (summaryTable)
@@ -329,11 +331,14 @@ namespace dalreRex
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                if (editedRow != null) editedRow.CancelEdit();
+                ShowMessage(SrvLib, ex.Message);
             }
             finally
             {
+                if (editedRow != null) editedRow.EndEdit();
                 // Commit happens before the XML write so the saved file reflects the accepted row
                 // values.
                 CommitTableChanges(SrvLib, dtFisDetay);
