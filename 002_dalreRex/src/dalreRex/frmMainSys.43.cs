@@ -112,8 +112,10 @@ namespace dalreRex
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                SrvLib.HideMesaj(this);
+                SrvLib.ShowMesaj(ex.Message);
             }
             finally
             {
@@ -169,8 +171,10 @@ namespace dalreRex
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                SrvLib.HideMesaj(this);
+                SrvLib.ShowMesaj(ex.Message);
             }
             finally
             {
