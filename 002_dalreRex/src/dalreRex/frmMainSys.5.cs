@@ -50,7 +50,7 @@ namespace dalreRex
                         (string)GetResourceString(197804),
                         SrvLib.Companyid.ToString(),
                         (string)GetResourceString(171526),
-                        (string)GetControlText(edtCariAdi),
+                        ((string)GetControlText(edtCariAdi)).Replace("'", "''"),
                         (string)GetResourceString(2794)
                     })) as DataTable;
                     if (TableHasRows(SrvLib, ActSummaryTable))
@@ -80,7 +80,7 @@ namespace dalreRex
                         (string)GetResourceString(198074),
                         SrvLib.Companyid.ToString(),
                         (string)GetResourceString(171730),
-                        (string)GetControlText(ActCodeTextBox),
+                        ((string)GetControlText(ActCodeTextBox)).Replace("'", "''"),
                         (string)GetResourceString(2794)
                     })) as DataTable;
                     if (TableHasRows(SrvLib, ActSummaryTable))
