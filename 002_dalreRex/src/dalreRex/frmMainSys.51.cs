@@ -270,6 +270,7 @@ namespace dalreRex
                                 DeviceSerialNumber = pairModel.rPairingCode
                             };
                             db.Pos_Device_Logs.InsertOnSubmit(newDevice);
+                            db.SubmitChanges();
                         }
                     }
                 }
