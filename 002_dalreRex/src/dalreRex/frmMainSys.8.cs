@@ -127,7 +127,10 @@ namespace dalreRex
                     i = i + 1;
                 }
             }
-            catch { }
+            catch (Exception Ex)
+            {
+                SrvLib.CatchFunc("frmMainSys->LoadItemTable" + Ex.Message, Ex);
+            }
         }
 
         public void SatirEkle(bool Seri = false)
