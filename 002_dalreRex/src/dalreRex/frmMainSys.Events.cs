@@ -149,14 +149,13 @@ namespace dalreRex
                 }
                 if (edtBarkod.Text.Length > 2)
                 {
-                    // A three-character prefix recalls a saved receipt. Only the first prefix is
-                    // stripped before the id is parsed, so an entry with the second prefix does
-                    // not parse as an integer and lands in the catch.
+                    // A three-character prefix recalls a saved receipt. The matched prefix is
+                    // stripped before the id is parsed.
                     if (edtBarkod.Text.Substring(0, 3) == (string)GetResourceString(199822) || edtBarkod.Text.Substring(0, 3) == (string)GetResourceString(199832))
                     {
                         if (TableExists(SrvLib, GetResourceString(199842)))
                         {
-                            DataTable dt = SrvLib.DataAl("select * from tFisDetay(nolock) where FisMasterid=" + Convert.ToInt32(edtBarkod.Text.Replace((string)GetResourceString(199822), "")) + "  order by id");
+                            DataTable dt = SrvLib.DataAl("select * from tFisDetay(nolock) where FisMasterid=" + Convert.ToInt32(edtBarkod.Text.Substring(3)) + "  order by id");
                             try
                             {
                                 if (SrvLib.TableIsNull(dt))
