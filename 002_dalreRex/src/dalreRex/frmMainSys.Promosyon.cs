@@ -265,10 +265,10 @@ namespace dalreRex
                                 line[GetResourceString(5328)] = ConvertToDouble(SrvLib, line[GetResourceString(5328)]) - applyCount;
                                 dtFisDetay.Rows.Add(newLine);
                                 applyCount = 0;
-                                // This continue only advances the stock-row loop. applyCount is
+                                // This break leaves the stock-row loop. applyCount is
                                 // now 0, and the check after that loop ends the pass over the
                                 // receipt lines.
-                                continue;
+                                break;
                               }
                               applyCount -= ConvertToInt(SrvLib, line[GetResourceString(5328)]);
                             }
