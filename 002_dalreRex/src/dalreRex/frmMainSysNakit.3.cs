@@ -183,6 +183,7 @@ namespace dalreRex
                             if (GetFisToplami() < AlacakKartiTutari)
                             {
                                 InvokeShowWarning(SrvLib, LookupMessage(229236));
+                                AlacakKartiTutari = 0d;
                                 edtAlacakKarti.Text = "";
                                 return;
                             }
