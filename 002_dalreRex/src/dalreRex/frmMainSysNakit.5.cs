@@ -68,7 +68,9 @@ namespace dalreRex
         /// Dispose(bool) with true also releases child controls and components; this is the call
         /// the form's own Dispose path makes.
         /// </summary>
-        internal static void DisposeForm(object form, bool disposing) => ((Form)form).Dispose(disposing);
+        internal static void DisposeForm(object form, bool disposing) => ((frmMainSysNakit)form).DisposeBaseForm(disposing);
+
+        private void DisposeBaseForm(bool disposing) => base.Dispose(disposing);
 
         internal static Type GetTypeFromHandle(RuntimeTypeHandle handle)
         {
