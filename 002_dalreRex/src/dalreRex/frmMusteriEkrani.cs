@@ -166,10 +166,13 @@ namespace dalreRex
             // stopped.
             if (Directory.Exists(SrvLib.ReklamImagePath) == false)
             {
-                this.panel1.Visible = true;
-                this.miveZaSliderShow1.Visible = false;
-                this.miveZaSliderShow1.Start_Stop_Timer_1(false);
-                this.miveZaSliderShow1.Start_Stop_Timer_2(false);
+                this.BeginInvoke(new Action(() =>
+                {
+                    this.panel1.Visible = true;
+                    this.miveZaSliderShow1.Visible = false;
+                    this.miveZaSliderShow1.Start_Stop_Timer_1(false);
+                    this.miveZaSliderShow1.Start_Stop_Timer_2(false);
+                }));
                 return;
             }
 
@@ -194,7 +197,7 @@ namespace dalreRex
                 sCopy = Path.Combine(path, item.Name);
                 File.Copy(item.FullName, sCopy, true);
             }
-            miveZaSliderShow1.ImageFolder = path;
+            this.BeginInvoke(new Action(() => miveZaSliderShow1.ImageFolder = path));
         }
 
         private void dgSatis_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
