@@ -122,6 +122,12 @@ namespace dalreRex
             D10IntegrationLib.PaymentResponse response;
             string[] slipParts;
 
+            if (lstBanks.SelectedItems.Count != 1)
+            {
+                SrvLib.MsgUyar("Lütfen bir banka seçiniz.");
+                return;
+            }
+
             try
             {
                 txtRefundSlip.Clear();
@@ -136,8 +142,8 @@ namespace dalreRex
                 // Index 0 ("Cihaz İptal") cancels the payment; every other choice refunds it.
                 if (cmbCancelMethod.SelectedIndex == 0)
                 {
-                    // SelectedItem is null when no bank is selected. Substring(0, 4) assumes the
-                    // item text starts with the four-character account id added during load.
+                    // Substring(0, 4) assumes the item text starts with the four-character
+                    // account id added during load.
                     response = PaymentSystems.VerifoneD10.OdemeIptal(amount.ToString("#.##"), lstBanks.SelectedItem.ToString().Substring(0, 4), txtTransactionType.Text, txtReference.Text);
                 }
                 else
@@ -180,9 +186,9 @@ namespace dalreRex
             string[] slipParts;
 
             SlipPrinting.FisPortu = SrvLib.FisPortu;
-            // This reprint splits on '?' rather than "TERM NO:". Reading slipParts[2] throws
-            // unless the shown slip holds at least two '?' characters.
-            slipParts = txtRefundSlip.Text.Split('?');
+            // This reprint splits on "TERM NO:" like the first print. Reading slipParts[2] throws
+            // unless the shown slip holds the marker at least twice.
+            slipParts = Regex.Split(txtRefundSlip.Text, "TERM NO:");
             SlipPrinting.PrintSlip(slipParts[1]);
             SlipPrinting.PrintSlip(slipParts[2]);
         }
