@@ -120,8 +120,9 @@ namespace dalreRex
                 SetAutoGenerateColumns(reportGrid, false);
                 SetDataSource(reportGrid, dtKrediKartliSatislar);
             }
-            catch
+            catch (System.Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
     }
