@@ -101,7 +101,7 @@ namespace dalreRex
 			btnVazgec.Name = "qxTK8uHQZN";
 			btnVazgec.Size = new Size(469, 57);
 			btnVazgec.TabIndex = 2;
-			btnVazgec.Text = "ALACAK";
+			btnVazgec.Text = "VAZGEÇ";
 			btnVazgec.UseVisualStyleBackColor = false;
 			btnVazgec.Click += btnSatisVazgec_Click;
 
@@ -117,7 +117,7 @@ namespace dalreRex
 			btnAlacak.Name = "OsoKKBkay9";
 			btnAlacak.Size = new Size(469, 56);
 			btnAlacak.TabIndex = 0;
-			btnAlacak.Text = "VERESİYE";
+			btnAlacak.Text = "ALACAK";
 			btnAlacak.UseVisualStyleBackColor = false;
 			btnAlacak.Click += btnAlacakYaz_Click;
 
