@@ -282,8 +282,11 @@ public partial class frmTeraziOlcum : Form
 		{
 			// The buffer is emptied after every line, so the next DataReceived reads a fresh
 			// reading rather than a queued older one.
-			spTerazi.DiscardInBuffer();
-			spTerazi.DiscardInBuffer();
+			if (spTerazi.IsOpen)
+			{
+				spTerazi.DiscardInBuffer();
+				spTerazi.DiscardInBuffer();
+			}
 		}
 	}
 
