@@ -147,6 +147,8 @@ namespace dalreRex
             catch (Exception Ex)
             {
                 WriteLog2(SrvLib, Ex.Message, Ex);
+                SrvLib.MessageView(Ex.Message);
+                return;
             }
 
             SrvLib.ShowMesaj(this, string.Concat(GetCashierName(SrvLib.msg), SrvLib.EmployeeName, LookupString(192022), GetBranchName(SrvLib.msg), SrvLib.SubeAdi), System.Drawing.Color.Tomato, false, POS.Controls.POSLoader.LoaderTheme.Default);
