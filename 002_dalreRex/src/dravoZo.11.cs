@@ -124,8 +124,8 @@ public partial class dravoZo
             else
                 trans.Price = StrToFloat(GetDataRowValue(row, jutSJmiSastera4tms(7490)).ToString());
 
-            // The total is unit price times line quantity, for example 2.5 × 4 = 10. It is not
-            // recomputed per lot.
+            // The total is unit price times line quantity, for example 2.5 × 4 = 10. A line with
+            // lot rows gets each lot's own total in the loop below.
             trans.Total = trans.Price * StrToFloat(GetDataRowValue(row, jutSJmiSastera4tms(5328)).ToString());
             // Amounts are in the system currency at rate 1, so the currency price equals the
             // price.
@@ -170,9 +170,8 @@ public partial class dravoZo
                 (string)jutSJmiSastera4tms(12784), VRootId.ToString(),
                 (string)jutSJmiSastera4tms(12816), GetDataRowValue(row, jutSJmiSastera4tms(2730)).ToString()
             }));
-            // Each lot row overwrites the lot id, quantity and amount. Because there is only one
-            // insert, after the loop, a line with several lot rows is recorded with the last lot
-            // row's values only.
+            // Each lot row sets the lot id, quantity and amount, and is inserted as its own
+            // record with the next item number.
             for (int lotIndex = 0; lotIndex < GetDataCollectionCount(GetDataTableRows(lotLines)); lotIndex++)
             {
                 // This reassigns row, so any reads from row after this loop see the lot row, not
@@ -190,10 +189,14 @@ public partial class dravoZo
                     trans.Credit = trans.QExit * trans.Price;
                 }
                 trans.CurrTotal = trans.Debit + trans.Credit;
+                trans.Total = trans.CurrTotal;
+                InsertStockTrans(trans);
+                trans.ItemNo++;
             }
 
-            // Exactly one record is inserted per document line, whatever the number of lot rows.
-            InsertStockTrans(trans);
+            // A document line without lot rows is inserted once with the line's own values.
+            if (GetDataCollectionCount(GetDataTableRows(lotLines)) == 0)
+                InsertStockTrans(trans);
         }
     }
 }
