@@ -99,7 +99,7 @@ using System.Security.Permissions;
                 int stockId = StrToInt(fisrow["S_ID"].ToString());
 
                 // Looks up the still-open line by receipt and ITEM_NO; only the first returned
-                // row's ORDER_QUANTITY is used below.
+                // row's ORDER_QUANTITY and DELIVERED_QUANTITY are used below.
                 DataTable lineRows = GetDataTable_("SELECT * FROM " + masterTransTableName
                     + " WHERE STATUS = 0 AND C_ID = " + Companyid.ToString()
                     + " AND C_PER_ID = " + Cperiodid.ToString()
@@ -113,20 +113,20 @@ using System.Security.Permissions;
                     return;
                 }
 
-                // A delivery at or above the ordered amount closes the line. With ORDER_QUANTITY
-                // 10, delivering 10 sets STATUS 1; delivering 4 only stores 4 and the line stays
-                // open.
-                if (FieldToFloat(okk.Quantity) >= FieldToFloat(lineRows.Rows[0]["ORDER_QUANTITY"]))
+                // A delivered total (earlier deliveries plus this one) at or above the ordered
+                // amount closes the line. With ORDER_QUANTITY 10, delivering 4 then 6 sets
+                // STATUS 1; delivering 4 alone only stores 4 and the line stays open.
+                var deliveredTotal = FieldToFloat(lineRows.Rows[0]["DELIVERED_QUANTITY"]) + FieldToFloat(okk.Quantity);
+                if (deliveredTotal >= FieldToFloat(lineRows.Rows[0]["ORDER_QUANTITY"]))
                 {
-                    // Rows are matched by receipt and S_ID, so every line of this receipt with the
-                    // same stock is updated. DELIVERED_QUANTITY is set to this delivery's
-                    // quantity, not added to the earlier value.
+                    // Rows are matched by receipt and ITEM_NO, as in the lookup above.
+                    // DELIVERED_QUANTITY is set to the delivered total.
                     RunCommand_("UPDATE " + masterTransTableName
-                        + " SET STATUS = 1, DELIVERED_QUANTITY = " + okk.Quantity.ToString()
+                        + " SET STATUS = 1, DELIVERED_QUANTITY = " + deliveredTotal.ToString(System.Globalization.CultureInfo.InvariantCulture)
                         + " WHERE C_ID = " + Companyid.ToString()
                         + " AND C_PER_ID = " + Cperiodid.ToString()
                         + " AND RECEIPT_ID = " + receiptId.ToString()
-                        + " AND S_ID = " + stockId.ToString(), null);
+                        + " AND ITEM_NO = " + StrToInt(fisrow["ITEM_NO"].ToString()).ToString(), null);
 
                     // Queried after the update above, so the line just closed no longer counts as
                     // open.
@@ -149,11 +149,11 @@ using System.Security.Permissions;
                     // Partial delivery: quantity is stored but STATUS is left at 0, so a later
                     // delivery can still close the line.
                     RunCommand_("UPDATE " + masterTransTableName
-                        + " SET DELIVERED_QUANTITY = " + okk.Quantity.ToString()
+                        + " SET DELIVERED_QUANTITY = " + deliveredTotal.ToString(System.Globalization.CultureInfo.InvariantCulture)
                         + " WHERE C_ID = " + Companyid.ToString()
                         + " AND C_PER_ID = " + Cperiodid.ToString()
                         + " AND RECEIPT_ID = " + receiptId.ToString()
-                        + " AND S_ID = " + stockId.ToString(), null);
+                        + " AND ITEM_NO = " + StrToInt(fisrow["ITEM_NO"].ToString()).ToString(), null);
                 }
         }
 
