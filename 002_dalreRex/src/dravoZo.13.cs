@@ -227,6 +227,6 @@ public partial class dravoZo
         AddParams_(b, "@root_receipt_no", TempTrans.RootReceiptNo);
         AddParams_(b, "@root_receipt_item_no", TempTrans.RootReceiptItemNo);
         AddParams_(b, "@company_id", Companyid);
-        InsertTable_((string)("insert  into  cs_t ( cash_id,root_no,root_id,revrisk,lastpos,selfendorse,curr_code,curr_date,exrate,due_date,due_day ,cs_id,cs_type,bank_id,cs_no,bank_name,bank_checkno,cs_receipt_no,cs_receipt_id,trans_type,total,act_id ,root_no,cash_id,root_receipt_no,root_receipt_item_no,company_id,cperiod_id ) values (@cash_id,@root_no,@root_id,@revrisk,@lastpos,@selfendorse,@curr_code,@curr_date,@exrate,@due_date,@due_day,@cs_id,@cs_type,@bank_id,@cs_no,@bank_name,@bank_checkno,@cs_receipt_no,@cs_receipt_id,@trans_type,@total,@act_id,@root_no,@cash_id,@root_receipt_no,@root_receipt_item_no,@company_id,@cperiod_id)"), b);
+        InsertTable_((string)("insert  into  cs_t ( cash_id,root_no,root_id,revrisk,lastpos,selfendorse,curr_code,curr_date,exrate,due_date,due_day ,cs_id,cs_type,bank_id,cs_no,bank_name,bank_checkno,cs_receipt_no,cs_receipt_id,trans_type,total,act_id ,root_receipt_no,root_receipt_item_no,company_id,cperiod_id ) values (@cash_id,@root_no,@root_id,@revrisk,@lastpos,@selfendorse,@curr_code,@curr_date,@exrate,@due_date,@due_day,@cs_id,@cs_type,@bank_id,@cs_no,@bank_name,@bank_checkno,@cs_receipt_no,@cs_receipt_id,@trans_type,@total,@act_id,@root_receipt_no,@root_receipt_item_no,@company_id,@cperiod_id)"), b);
     }
 }
