@@ -18,9 +18,9 @@ public partial class dravoZo
         }
         if (b == "")
         {
-            // With no stored closing number, the first FISNO in ascending order for this ROOT
+            // With no stored closing number, the highest FISNO for this ROOT
             // becomes the base. g stays 0 when no SYSGLOBALVARS row exists.
-            dsTemp = CeGetDataTable("SELECT [FISNO] FROM " + CompPeriodWhere() + "EVRAK WHERE (ROOT=" + g + ") ORDER BY [FISNO]");
+            dsTemp = CeGetDataTable("SELECT [FISNO] FROM " + CompPeriodWhere() + "EVRAK WHERE (ROOT=" + g + ") ORDER BY [FISNO] DESC");
             if (dsTemp.Rows.Count > 0)
                 b = dsTemp.Rows[0]["FISNO"].ToString();
         }
@@ -59,7 +59,7 @@ public partial class dravoZo
         }
         if (b == "")
         {
-            dsTemp = GetDataTable_("SELECT [FISNO] FROM " + CompPeriodWhere() + "EVRAK WHERE (ROOT=" + Root + ") ORDER BY [FISNO]");
+            dsTemp = GetDataTable_("SELECT [FISNO] FROM " + CompPeriodWhere() + "EVRAK WHERE (ROOT=" + Root + ") ORDER BY [FISNO] DESC");
             if (dsTemp.Rows.Count > 0)
             {
                 b = dsTemp.Rows[0]["FISNO"].ToString();
