@@ -374,9 +374,9 @@ public partial class dravoZo
             // An empty or null TimeZoneCode counts as -1.5 hours. A code of 3 subtracts 3/24 of a
             // day from Stamp.
             logTable = CeGetDataTableForParams("select max(convert(datetime,I.Stamp-(convert(numeric(18,8),case when (JO.TimeZoneCode='' or JO.TimeZoneCode is null) then '-1.5' else JO.TimeZoneCode end)/24))) from dbo.V_AllLogTable as I inner join EmployeeDevice as ED on ED.DeviceID=@NLptitlhQx and I.EmployeeCode=ED.EmployeeCode CROSS join dbo.JOBPosition as JO where I.DeviceId=@NLptitlhQx and Func=1" + CompanyWhere() + " anc [5xKftBo5XTz1]>convert(nvarchar(7),dateadd(day,-3,Odcj2Yo5RNu))+'-01'", parameters);
-            // max() always returns one row, NULL when nothing matches, so any successful query
-            // returns true.
-            Result = KayitVarmi(logTable);
+            // max() always returns one row, NULL when nothing matches, so the value itself is
+            // checked.
+            Result = KayitVarmi(logTable) && logTable.Rows[0][0] != DBNull.Value;
         }
         catch
         {
