@@ -219,11 +219,12 @@ public partial class dravoZo
                         DataGridView datagridview = item as DataGridView;
                         for (int ti = 0; ti < datagridview.Columns.Count; ti++)
                         {
-                            ln = items.Find(delegate (Language i)
+                            Language cln = items.Find(delegate (Language i)
                             {
                                 return i.id == datagridview.Columns[ti].Name;
                             });
-                            datagridview.Columns[ti].HeaderText = ln.text;
+                            if (cln != null)
+                                datagridview.Columns[ti].HeaderText = cln.text;
                         }
                     }
 
