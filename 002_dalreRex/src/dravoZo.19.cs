@@ -278,9 +278,9 @@ public partial class dravoZo
             }
         }
         sqlParameter.ParameterName = "@" + ParameterName;
-        if (Value.ToString().Contains("True") || Value.ToString().Contains("False"))
+        if (Value is bool)
         {
-            Value = (object)0;
+            Value = (object)((bool)Value ? 1 : 0);
         }
         sqlParameter.Value = Value;
         if (!found)
@@ -296,23 +296,28 @@ public partial class dravoZo
 
     public void AddParams_(ArrayList SqlParams, string ParameterName, object Value, DbType VDbType)
     {
+        bool found = false;
         SqlParameter sqlParameter = new SqlParameter();
         foreach (SqlParameter item in SqlParams)
         {
             if (item.ParameterName == "@" + ParameterName)
             {
                 sqlParameter = item;
+                found = true;
                 break;
             }
         }
         sqlParameter.ParameterName = "@" + ParameterName;
-        sqlParameter.SqlDbType = (SqlDbType)VDbType;
+        sqlParameter.DbType = VDbType;
         if (Value.ToString().Contains("True") || Value.ToString().Contains("False"))
         {
             Value = (object)0;
         }
         sqlParameter.Value = Value;
-        SqlParams.Add(sqlParameter);
+        if (!found)
+        {
+            SqlParams.Add(sqlParameter);
+        }
     }
 
     public void AddParameterValue(string ParameterName, object Value, ArrayList SqlParams)
