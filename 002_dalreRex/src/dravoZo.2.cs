@@ -209,7 +209,9 @@ public partial class dravoZo
         CenterLabelAndPadTextBox(control, size);
 
         // System fonts and fonts of the same size are left undisposed.
-        if (oldFont != null && !oldFont.IsSystemFont)
+        if (oldFont != null && !oldFont.IsSystemFont
+            && !ReferenceEquals(oldFont, control.Parent?.Font)
+            && !ReferenceEquals(oldFont, Control.DefaultFont))
         {
             if (Math.Abs(oldFont.Size - num) > 0.01f)
             {
