@@ -141,9 +141,10 @@ public partial class dravoZo
 
                 return cmd;
             }
-            finally
+            catch
             {
                 if (cmd != null) ((IDisposable)cmd).Dispose();
+                throw;
             }
         }
         catch (SqlException ex)
