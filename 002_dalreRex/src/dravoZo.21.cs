@@ -149,6 +149,7 @@ public partial class dravoZo
             for (int i = 0; i < TempDataTable.Rows.Count; i++)
             {
                 BeginTransaction("");
+                arrList.Clear();
                 for (int z = 0; z < TempDataTable.Columns.Count; z++)
                 {
                     if (TempDataTable.Rows[i][TempDataTable.Columns[z].ColumnName].ToString() != "")
@@ -216,7 +217,7 @@ public partial class dravoZo
     {
         if (DepotID != "")
         {
-            DepotID = $@" and DepotId in (Select Id from tblDepot Where " + DepotID;
+            DepotID = $@" and DepotId in (Select Id from tblDepot Where " + DepotID + ")";
         }
         if (StrToInt(StockId) == 0)
         {
