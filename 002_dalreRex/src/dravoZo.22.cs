@@ -20,7 +20,7 @@ public partial class dravoZo
 		{
 			return null;
 		}
-		dsTemp = CeGetDataTable(string.Concat(new string[] { (string)jutSJmiSastera4tms(24122), DepotID, (string)jutSJmiSastera4tms(23926), Companyid.ToString(), (string)jutSJmiSastera4tms(24748), VBarkod, (string)jutSJmiSastera4tms(24788) }));
+		dsTemp = CeGetDataTable(string.Concat(new string[] { (string)jutSJmiSastera4tms(24122), DepotID, (string)jutSJmiSastera4tms(23926), Companyid.ToString(), (string)jutSJmiSastera4tms(24748), VBarkod.Replace("'", "''"), (string)jutSJmiSastera4tms(24788) }));
 		if (dsTemp == null)
 		{
 			return null;
@@ -63,11 +63,11 @@ public partial class dravoZo
 		if (dsTemp.Rows.Count == 0 && VBarkod.Length > 6 && MikBarBas.IndexOf(VBarkod.Substring(0, 2)) != -1)
 		{
 			VBarkod = VBarkod.Substring(0, 7);
-			dsTemp = CeGetDataTable(string.Concat(new string[] { (string)jutSJmiSastera4tms(25040), DepotID, (string)jutSJmiSastera4tms(25572), Companyid.ToString(), (string)jutSJmiSastera4tms(24748), VBarkod, (string)jutSJmiSastera4tms(24788) }));
+			dsTemp = CeGetDataTable(string.Concat(new string[] { (string)jutSJmiSastera4tms(25040), DepotID, (string)jutSJmiSastera4tms(25572), Companyid.ToString(), (string)jutSJmiSastera4tms(24748), VBarkod.Replace("'", "''"), (string)jutSJmiSastera4tms(24788) }));
 		}
 		if (dsTemp.Rows.Count == 0)
 		{
-			dsTemp = CeGetDataTable(string.Concat(new string[] { (string)jutSJmiSastera4tms(25730), DepotID, (string)jutSJmiSastera4tms(26228), Companyid.ToString(), (string)jutSJmiSastera4tms(26274), VBarkod, (string)jutSJmiSastera4tms(24788) }));
+			dsTemp = CeGetDataTable(string.Concat(new string[] { (string)jutSJmiSastera4tms(25730), DepotID, (string)jutSJmiSastera4tms(26228), Companyid.ToString(), (string)jutSJmiSastera4tms(26274), VBarkod.Replace("'", "''"), (string)jutSJmiSastera4tms(24788) }));
 		}
 		if (dsTemp == null)
 		{
@@ -75,7 +75,7 @@ public partial class dravoZo
 		}
 		if (dsTemp.Rows.Count == 0 && LotluIslem && ServerBaglantisiVar())
 		{
-			dsTemp = GetDataTable_(string.Concat(new string[] { (string)jutSJmiSastera4tms(26314), (string)(LotluIslem ? jutSJmiSastera4tms(27032) : jutSJmiSastera4tms(14300)), (string)jutSJmiSastera4tms(27070), SQDEPOT, (string)jutSJmiSastera4tms(27218), Companyid.ToString(), (string)jutSJmiSastera4tms(27708), VBarkod, (string)jutSJmiSastera4tms(2794) }));
+			dsTemp = GetDataTable_(string.Concat(new string[] { (string)jutSJmiSastera4tms(26314), (string)(LotluIslem ? jutSJmiSastera4tms(27032) : jutSJmiSastera4tms(14300)), (string)jutSJmiSastera4tms(27070), SQDEPOT, (string)jutSJmiSastera4tms(27218), Companyid.ToString(), (string)jutSJmiSastera4tms(27708), VBarkod.Replace("'", "''"), (string)jutSJmiSastera4tms(2794) }));
 		}
 		return dsTemp;
 	}
