@@ -69,6 +69,7 @@ public partial class dravoZo
                     {
                         packageEntry = true;
                         trans.StockId = firstRecordId;
+                        prms.Clear();
                         trans.ActId = FieldToInt(line[(string)jutSJmiSastera4tms(8292)]);
                         trans.TransDate = FieldToDateTime(line[(string)jutSJmiSastera4tms(7710)]);
                         AddParams_(prms, (string)jutSJmiSastera4tms(6342), Companyid);
@@ -123,6 +124,7 @@ public partial class dravoZo
                         // Each component exits under its own stock id, but date, depot, employee
                         // and receipt fields come from the package line.
                         trans.StockId = StrToInt(component[(string)jutSJmiSastera4tms(30614)].ToString());
+                        prms.Clear();
                         trans.ActId = FieldToInt(line[(string)jutSJmiSastera4tms(8292)]);
                         trans.TransDate = FieldToDateTime(line[(string)jutSJmiSastera4tms(7710)]);
                         AddParams_(prms, (string)jutSJmiSastera4tms(6342), Companyid);
@@ -178,6 +180,7 @@ public partial class dravoZo
                 if (packageEntry)
                 {
                     trans.StockId = packageStockId;
+                    prms.Clear();
                     AddParams_(prms, (string)jutSJmiSastera4tms(6342), Companyid);
                     AddParams_(prms, (string)jutSJmiSastera4tms(8644), Cperiodid);
                     AddParams_(prms, (string)jutSJmiSastera4tms(2730), trans.StockId);
@@ -195,6 +198,10 @@ public partial class dravoZo
                     // give a unit price of 8.6. A zero quantity gives a price of zero instead of a
                     // division by zero.
                     if (trans.QEntry > 0) trans.Price = totalCost / trans.QEntry; else trans.Price = 0;
+                    trans.Debit = totalCost;
+                    trans.Credit = 0;
+                    trans.CurrPrice = trans.Price;
+                    trans.CurrTotal = trans.Debit + trans.Credit;
                     trans.TransType = 3546;
                     InsertStockTrans(trans);
                 }
