@@ -45,7 +45,7 @@ public partial class dravoZo
             else if (VTableName == tempFinanceMoveTable_)
             {
                 TempDataTable = (DataTable)LookupByName(database, "SELECT * FROM " + VTableName +
-                    " WHERE CompanyId = " + Companyid.ToString() + " ORDER BY GroupNo INSERTCODE");
+                    " WHERE CompanyId = " + Companyid.ToString() + " ORDER BY GroupNo, INSERTCODE");
             }
             else if (VTableName == tempInvoiceTable_1)
             {
@@ -168,8 +168,8 @@ public partial class dravoZo
                     {
                         if ((row["UseSerialNo"].ToString() != "") & row["MODULENO"].ToString() == "3")
                         {
-                            RunCommand_("exec PrcCompSerialNoAuto " + Companyid.ToString() + " AND PeriodId=" + Cperiodid.ToString()
-                                + " AND INVID=" + StrToInt(row["AccRef"].ToString()).ToString(), null);
+                            RunCommand_("exec PrcCompSerialNoAuto " + Companyid.ToString() + "," + Cperiodid.ToString()
+                                + "," + StrToInt(row["AccRef"].ToString()).ToString(), null);
                             kayitAtla = true;
                         }
                         else if (row["UseSerialNo"].ToString() != "") kayitAtla = true;
@@ -374,9 +374,9 @@ public partial class dravoZo
         }
         catch (SqlException SqlException)
         {
-            // The named central transaction is rolled back only when the flag is off. The local
-            // transaction is always rolled back.
-            if (!yksatistablosunaverigonder) RollBackTransaction("--CURRENT_MOVE_" + VTableName);
+            // The named central transaction is rolled back unless the flag is on for the invoice
+            // or VAT table, whose rows open none. The local transaction is always rolled back.
+            if (!yksatistablosunaverigonder || (VTableName != tempInvoiceTable_1 && VTableName != trxVatCycleSettlementVirtual_40)) RollBackTransaction("--CURRENT_MOVE_" + VTableName);
             CeRollBackTransaction();
             ExceptionLog(SqlException, false, "dravoZo:GonderSql SendDosyaWithParam");
             SendFileRecord(VTableName, Keyfield, _invid);
@@ -387,7 +387,7 @@ public partial class dravoZo
         }
         catch (Exception Exception)
         {
-            if (!yksatistablosunaverigonder) RollBackTransaction("--CURRENT_MOVE_" + VTableName);
+            if (!yksatistablosunaverigonder || (VTableName != tempInvoiceTable_1 && VTableName != trxVatCycleSettlementVirtual_40)) RollBackTransaction("--CURRENT_MOVE_" + VTableName);
             CeRollBackTransaction();
             ExceptionLog(Exception, false, "dravoZo:GonderSql SendDosyaWithParam");
             SendFileRecord(VTableName, Keyfield, _invid);
