@@ -224,6 +224,7 @@ public partial class dravoZo
 					{
 						foreach (DataRow row2 in dataTable5.Rows)
 						{
+							arrayList.Clear();
 							AddParams_(arrayList, (string)GetString(6342), Companyid);
 							AddParams_(arrayList, (string)GetString(45048), tableMaxValue_);
 							AddParams_(arrayList, (string)GetString(8894), num);
@@ -252,7 +253,7 @@ public partial class dravoZo
 							AddParams_(arrayList, (string)GetString(46072), FieldToFloat(row2[(string)GetString(7776)]));
 							// This is the discount as a percentage of the line amount, rounded to
 							// 2 places. For example, a discount of 5 on 50 gives 10.00.
-							AddParams_(arrayList, (string)GetString(46086), RoundValue(FieldToFloat(row2[(string)GetString(7606)]) / FieldToFloat(row2[(string)GetString(5296)]) * 100.0, 2));
+							AddParams_(arrayList, (string)GetString(46086), (FieldToFloat(row2[(string)GetString(5296)]) == 0.0) ? 0.0 : RoundValue(FieldToFloat(row2[(string)GetString(7606)]) / FieldToFloat(row2[(string)GetString(5296)]) * 100.0, 2));
 							AddParams_(arrayList, (string)GetString(46098), 0);
 							AddParams_(arrayList, (string)GetString(46110), 0);
 							AddParams_(arrayList, (string)GetString(28234), row2[(string)GetString(28234)].ToString());
@@ -283,8 +284,8 @@ public partial class dravoZo
 					{
 						if (dataTable5 != null) dataTable5.Dispose();
 					}
-					// The local mark is committed before the main transaction. If the main commit
-					// then fails, the document is already marked.
+					// The local mark is committed after the main transaction. If the main commit
+					// fails, the local mark is rolled back as well.
 					CeBeginTransaction();
 					CeRunCommand(string.Concat(new string[]
 					{
@@ -295,8 +296,8 @@ public partial class dravoZo
 						(string)GetString(30826),
 						Companyid.ToString()
 					}), null);
-					CeCommitTransaction();
 					CommitTransaction();
+					CeCommitTransaction();
 				}
 			}
 			finally
