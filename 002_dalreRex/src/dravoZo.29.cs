@@ -9,7 +9,7 @@ public partial class dravoZo
         int Depar = 0;
         System.Data.DataTable Tbl = null;
         // StockId is an int, so the concatenated query gets only a number for it.
-        Tbl = CeGetDataTable("select tickPosMenu from CARI_STOKLAR where sto_Companyid = " + this.Companyid + " and sto_RECno = " + StockId);
+        Tbl = CeGetDataTable("select tickPosMenu, tickPosMenu2 from CARI_STOKLAR where sto_Companyid = " + this.Companyid + " and sto_RECno = " + StockId);
         try
         {
             System.Boolean RecVar;
@@ -251,8 +251,9 @@ public partial class dravoZo
                 }
             }
         }
-        catch
+        catch (System.Exception ex)
         {
+            this.WriteLog("CariDosyaOlustur:" + ex.Message, ex);
         }
     }
 
