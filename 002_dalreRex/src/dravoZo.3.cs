@@ -167,6 +167,10 @@ public partial class dravoZo
         {
             if (KayitVarmi(Q))
             {
+                if (!Identity)
+                {
+                    FileINI.IniWriteValue("AYAR", TransType, (Kayitsayisi + 1).ToString());
+                }
                 XmlNo = GetFisNoXml(TransType, Identity, false);
             }
         }
