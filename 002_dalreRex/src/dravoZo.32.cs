@@ -192,13 +192,13 @@ public partial class dravoZo
             {
                 continue;
             }
-            // A value is skipped when its text already appears anywhere in the list. For example,
-            // "A" is skipped after "AB" has been added.
-            if (text.Contains(dataTable.Rows[num2][Column].ToString()))
+            // A value is skipped when its bracketed text already appears in the list. For example,
+            // "A" is still added after "AB" has been added.
+            if (text.Contains("[" + dataTable.Rows[num2][Column].ToString() + "]"))
             {
                 continue;
             }
-            text = text + ",[" + dataTable.Rows[num2][Column].ToString() + "]";
+            text = text + "[" + dataTable.Rows[num2][Column].ToString() + "]";
             if (num2 != dataTable.Rows.Count - 1)
             {
                 text += ",";
