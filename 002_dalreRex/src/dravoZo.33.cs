@@ -346,8 +346,8 @@ public partial class dravoZo
                 if (aktarilmamisVar2)
                 {
                     result = true;
-                    Adet = Adet + StrToInt(dt2.Rows[0]["count"].ToString());
-                    toplam = (StrToFloat(toplam) + StrToFloat(dt2.Rows[0]["count"].ToString())).ToString();
+                    Adet = StrToInt(dt2.Rows[0]["count"].ToString());
+                    toplam = dt2.Rows[0]["count"].ToString();
                 }
             }
         }
