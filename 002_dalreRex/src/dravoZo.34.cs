@@ -24,7 +24,6 @@ public partial class dravoZo
 					continue;
 				}
 				RunCommand_("DELETE FROM tbldepostok with(ObjectTimeout=300) WHERE COMPANYID = " + Companyid + "  AND PERIODID = " + Cperiodid + "  AND FATID = " + altPaketTable.Rows[0]["FATID"].ToString(), null);
-				RunCommand_("DELETE FROM tblsiparispaket with(ObjectTimeout=300) WHERE COMPANYID = " + Companyid + "  AND PERIODID = " + Cperiodid + " AND KB = 0 AND FKODU = " + PaketKoduLiteral(paketRow["PKODU"]), null);
 				RunCommand_("UPDATE tblDEPO with(ObjectTimeout=300) SET POSTATU =29, ACTID=" + altPaketTable.Rows[0]["FATID"].ToString() + " WHERE COMPANYID = " + Companyid + "  AND PERIODID = " + Cperiodid + "; UPDATE VWDepotSTOK with(ObjectTimeout=300) SET POSTATU =29, ACTID=" + altPaketTable.Rows[0]["FATID"].ToString() + " WHERE COMPANYID = " + Companyid + "  AND PERIODID = " + Cperiodid + ";", null);
 			}
 
