@@ -16,8 +16,8 @@ public int PaketIrsaliyeOlustur(System.Data.DataTable dspaketList, int pdelivery
 		bool PostPony2Server=false;
 		PostPony2Server = GetServerParamValue("PostPony2Server");
 
-		// Only the row count is checked here, but the line loop below reads LotNo from this table
-		// by the detail row index, so it needs at least as many rows as the detail query returns.
+		// Only the row count is checked here; the line loop below reads LotNo from this table
+		// by matching the detail row's PosId.
 		System.Data.DataTable dsPaket = GetDataTable_("SELECT * FROM FTssParcelAttempt WITH (NOLOCK) WHERE " + CompPeriodWhere() + " AND ReceiptId=" + pdeliveryID.ToString());
             if (dsPaket.Rows.Count > 0)
             {
@@ -214,7 +214,8 @@ public int PaketIrsaliyeOlustur(System.Data.DataTable dspaketList, int pdelivery
 		                        // order-closing steps below rely on.
 		                        AddParams_((ArrayList)Params, "OrginReceiptId", orderReceiptId);
 		                        AddParams_((ArrayList)Params, "OrginItemNo", orderItemNo);
-		                        AddParams_((ArrayList)Params, "LotNo", dsPaket.Rows[st]["LotNo"]);
+		                        DataRow[] lotRows = dsPaket.Select("PosId='" + dtDetails.Rows[st]["PosId"].ToString() + "'");
+		                        AddParams_((ArrayList)Params, "LotNo", lotRows.Length != 0 ? lotRows[0]["LotNo"] : DBNull.Value);
 		                        InsertTable_("ITssSalesTransactionStocks", Params);
 		                        ItemNo++;
 		                    }
