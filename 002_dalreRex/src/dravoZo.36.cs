@@ -18,27 +18,28 @@ public partial class dravoZo {
         CeAddParams(sp, "@Stock0_id4", StockId);
         CeAddParams(sp, "@Stock0_id5", StockId);
         CeAddParams(sp, "@ActionId", ActId);
+        CeAddParams(sp, "@Company0_id0", Companyid);
         dsTemp = CeGetDataTableForParams(
             @"SELECT max(
-""Isk1"") as ""Isk1"" FROM (
-SELECT top 1 SF.""Isk1"" as ""Isk1""," + CompanyWhere() + @" AND SF.""StockfichesTypeId"" =7 AND SF.""IsActive""=1 AND SFL.""Cancel""='False' AND SF.""DiscardedFicheId"" is null AND SF.""ActionId"" = @ActionId AND SFL.""Quantity"" >0  AND StocksId = @Stock0_id0 order by SF.""FicheDate"" desc, SF.""StockFicheId"" desc
+""Isk1"") as ""Isk1"", max(""Isk2"") as ""Isk2"", max(""Isk3"") as ""Isk3"" FROM (
+SELECT * FROM (SELECT top 1 SF.""Isk1"" as ""Isk1"",SF.""Isk2"" as ""Isk2"",SF.""Isk3"" as ""Isk3"" FROM ""trexdb"".dbo.""StockficheLines"" AS SFL WITH (NOLOCK) FULL JOIN ""trexdb"".dbo.""Stockfiches"" AS SF WITH (NOLOCK) ON SF.""CompanyId"" = SFL.""CompanyId"" AND SF.""PeriodId"" = SFL.""PeriodId"" AND SF.""StockfichesHeaderId"" = SFL.""StockfichesHeaderId"" WHERE SF.""CompanyId"" = @Company0_id0 AND SF.""StockfichesTypeId"" =7 AND SF.""IsActive""=1 AND SFL.""Cancel""='False' AND SF.""DiscardedFicheId"" is null AND SF.""ActionId"" = @ActionId AND SFL.""Quantity"" >0  AND StocksId = @Stock0_id0 order by SF.""FicheDate"" desc, SF.""StockFicheId"" desc) AS B0
 UNION all 
-SELECT top 1 SF.""Isk1"" as ""Isk1"","+CompanyWhere() + @" AND SF.""StockfichesTypeId"" =6 AND SF.""IsActive""=1 AND SFL.""Cancel""='False' AND SF.""DiscardedFicheId"" is null AND SF.""ActionId"" = @ActionId AND SFL.""Quantity"" >0  AND StocksId = @Stock0_id1 order by SF.""FicheDate"" desc, SF.""StockFicheId"" desc
+SELECT * FROM (SELECT top 1 SF.""Isk1"" as ""Isk1"",SF.""Isk2"" as ""Isk2"",SF.""Isk3"" as ""Isk3"" FROM ""trexdb"".dbo.""StockficheLines"" AS SFL WITH (NOLOCK) FULL JOIN ""trexdb"".dbo.""Stockfiches"" AS SF WITH (NOLOCK) ON SF.""CompanyId"" = SFL.""CompanyId"" AND SF.""PeriodId"" = SFL.""PeriodId"" AND SF.""StockfichesHeaderId"" = SFL.""StockfichesHeaderId"" WHERE SF.""CompanyId"" = @Company0_id0 AND SF.""StockfichesTypeId"" =6 AND SF.""IsActive""=1 AND SFL.""Cancel""='False' AND SF.""DiscardedFicheId"" is null AND SF.""ActionId"" = @ActionId AND SFL.""Quantity"" >0  AND StocksId = @Stock0_id1 order by SF.""FicheDate"" desc, SF.""StockFicheId"" desc) AS B1
 UNION all 
-SELECT top 1 SF.""Isk1"" as ""Isk1"","+CompanyWhere() + @" AND SF.""StockfichesTypeId"" in (10,11)  AND SF.""IsActive""=1 AND SFL.""Cancel""='False' AND SF.""DiscardedFicheId"" is null AND SF.""ActionId"" = @ActionId AND SFL.""Quantity"" >0  AND StocksId = @Stock0_id2 order by SF.""FicheDate"" desc, SF.""StockFicheId"" desc
+SELECT * FROM (SELECT top 1 SF.""Isk1"" as ""Isk1"",SF.""Isk2"" as ""Isk2"",SF.""Isk3"" as ""Isk3"" FROM ""trexdb"".dbo.""StockficheLines"" AS SFL WITH (NOLOCK) FULL JOIN ""trexdb"".dbo.""Stockfiches"" AS SF WITH (NOLOCK) ON SF.""CompanyId"" = SFL.""CompanyId"" AND SF.""PeriodId"" = SFL.""PeriodId"" AND SF.""StockfichesHeaderId"" = SFL.""StockfichesHeaderId"" WHERE SF.""CompanyId"" = @Company0_id0 AND SF.""StockfichesTypeId"" in (10,11)  AND SF.""IsActive""=1 AND SFL.""Cancel""='False' AND SF.""DiscardedFicheId"" is null AND SF.""ActionId"" = @ActionId AND SFL.""Quantity"" >0  AND StocksId = @Stock0_id2 order by SF.""FicheDate"" desc, SF.""StockFicheId"" desc) AS B2
 UNION all 
-SELECT top 1 SF.""Isk1"" as ""Isk1"","+CompanyWhere() + @" AND SF.""StockfichesTypeId"" in (20,24,28,31)  AND SF.""IsActive""=1 AND SFL.""Cancel""='False' AND SF.""DiscardedFicheId"" is null AND SF.""ActionId"" = @ActionId AND SFL.""Quantity"" >0  AND StocksId = @Stock0_id3 order by SF.""FicheDate"" desc, SF.""StockFicheId"" desc
+SELECT * FROM (SELECT top 1 SF.""Isk1"" as ""Isk1"",SF.""Isk2"" as ""Isk2"",SF.""Isk3"" as ""Isk3"" FROM ""trexdb"".dbo.""StockficheLines"" AS SFL WITH (NOLOCK) FULL JOIN ""trexdb"".dbo.""Stockfiches"" AS SF WITH (NOLOCK) ON SF.""CompanyId"" = SFL.""CompanyId"" AND SF.""PeriodId"" = SFL.""PeriodId"" AND SF.""StockfichesHeaderId"" = SFL.""StockfichesHeaderId"" WHERE SF.""CompanyId"" = @Company0_id0 AND SF.""StockfichesTypeId"" in (20,24,28,31)  AND SF.""IsActive""=1 AND SFL.""Cancel""='False' AND SF.""DiscardedFicheId"" is null AND SF.""ActionId"" = @ActionId AND SFL.""Quantity"" >0  AND StocksId = @Stock0_id3 order by SF.""FicheDate"" desc, SF.""StockFicheId"" desc) AS B3
 UNION all 
-SELECT top 1 SF.""Isk1"" as ""Isk1"","+CompanyWhere() + @" AND SF.""StockfichesTypeId"" in (22,25,29,32)  AND SF.""IsActive""=1 AND SFL.""Cancel""='False' AND SF.""DiscardedFicheId"" is null AND SF.""ActionId"" = @ActionId AND SFL.""Quantity"" >0  AND StocksId = @Stock0_id4 order by SF.""FicheDate"" desc, SF.""StockFicheId"" desc
+SELECT * FROM (SELECT top 1 SF.""Isk1"" as ""Isk1"",SF.""Isk2"" as ""Isk2"",SF.""Isk3"" as ""Isk3"" FROM ""trexdb"".dbo.""StockficheLines"" AS SFL WITH (NOLOCK) FULL JOIN ""trexdb"".dbo.""Stockfiches"" AS SF WITH (NOLOCK) ON SF.""CompanyId"" = SFL.""CompanyId"" AND SF.""PeriodId"" = SFL.""PeriodId"" AND SF.""StockfichesHeaderId"" = SFL.""StockfichesHeaderId"" WHERE SF.""CompanyId"" = @Company0_id0 AND SF.""StockfichesTypeId"" in (22,25,29,32)  AND SF.""IsActive""=1 AND SFL.""Cancel""='False' AND SF.""DiscardedFicheId"" is null AND SF.""ActionId"" = @ActionId AND SFL.""Quantity"" >0  AND StocksId = @Stock0_id4 order by SF.""FicheDate"" desc, SF.""StockFicheId"" desc) AS B4
 UNION all 
-SELECT top 1 SF.""Isk1"" as ""Isk1"",SF.""CompanyId"",SFL.""Unitprice"",SFL.""Discount"",SFL.""DefaultPriceId"",SF.""FicheDate"",SFL.""StockficheLinesId"",SFL.""QuantityIsLotValues"",SFL.""StockfichesHeaderId"",SFL.""PeriodId"" FROM ""trexdb"".dbo.""StockficheLines"" AS SFL WITH (NOLOCK) FULL JOIN ""trexdb"".dbo.""Stockfiches"" AS SF WITH (NOLOCK) ON SF.""CompanyId"" = SFL.""CompanyId"" AND SF.""PeriodId"" = SFL.""PeriodId"" AND SF.""StockfichesHeaderId"" = SFL.""StockfichesHeaderId"" WHERE SF.""CompanyId"" = 20 AND (SF.""StockfichesTypeId"" >= 5 AND SF.""StockfichesTypeId"" <= 29) AND SF.""IsActive"" = 1 AND SFL.""Cancel"" = 'False' AND SF.""DiscardedFicheId"" IS NULL AND SF.""ActionId"" = @ActionId AND SFL.""Quantity"" >0  AND StocksId = @Stock0_id5 order by SF.""FicheDate"" desc, SF.""StockFicheId"" desc
+SELECT * FROM (SELECT top 1 SF.""Isk1"" as ""Isk1"",SF.""Isk2"" as ""Isk2"",SF.""Isk3"" as ""Isk3"" FROM ""trexdb"".dbo.""StockficheLines"" AS SFL WITH (NOLOCK) FULL JOIN ""trexdb"".dbo.""Stockfiches"" AS SF WITH (NOLOCK) ON SF.""CompanyId"" = SFL.""CompanyId"" AND SF.""PeriodId"" = SFL.""PeriodId"" AND SF.""StockfichesHeaderId"" = SFL.""StockfichesHeaderId"" WHERE SF.""CompanyId"" = @Company0_id0 AND (SF.""StockfichesTypeId"" >= 5 AND SF.""StockfichesTypeId"" <= 29) AND SF.""IsActive"" = 1 AND SFL.""Cancel"" = 'False' AND SF.""DiscardedFicheId"" IS NULL AND SF.""ActionId"" = @ActionId AND SFL.""Quantity"" >0  AND StocksId = @Stock0_id5 order by SF.""FicheDate"" desc, SF.""StockFicheId"" desc) AS B5
 ) AS  T",
             sp);
         // The outer aggregate always yields one row, so this check does not tell whether any
         // document matched. With no match, Isk1 comes back as an empty string from a null max.
         if (!KayitVarmi(dsTemp)) return;
-        // The result set has only the Isk1 column, so reading Isk2 or Isk3 throws, and nothing in
-        // this method catches it.
+        // The result set carries the Isk1, Isk2 and Isk3 columns read below; nothing in this
+        // method catches an error from them.
         Isk1 = dsTemp.Rows[0]["Isk1"].ToString();
         Isk2 = dsTemp.Rows[0]["Isk2"].ToString();
         Isk3 = dsTemp.Rows[0]["Isk3"].ToString();
@@ -72,9 +73,9 @@ SELECT top 1 SF.""Isk1"" as ""Isk1"",SF.""CompanyId"",SFL.""Unitprice"",SFL.""Di
                     // A lot-valued line stores its price per lot, so the query divides by quantity
                     // times lot size. For example, 120 for 2 lots of 12 gives 120*2/24 = 10 per
                     // unit. A zero divisor is replaced by 1 to avoid dividing by zero.
-                    // double.Parse depends on the current culture, and a failure here goes to the
-                    // catch block, which returns 0.
-                    Result = double.Parse(dsTemp.Rows[0]["Unitprice"].ToString());
+                    // double.Parse reads the text with the invariant culture, and a failure here
+                    // goes to the catch block, which returns 0.
+                    Result = double.Parse(dsTemp.Rows[0]["Unitprice"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
                     Isk1 = dsTemp.Rows[0]["Isk1"].ToString();
                     Isk2 = dsTemp.Rows[0]["Isk2"].ToString();
                     Isk3 = dsTemp.Rows[0]["Isk3"].ToString();
