@@ -22,7 +22,7 @@ public partial class dravoZo
             {
                 for (Sayac2 = 0; Sayac2 < dt.Columns.Count; Sayac2 += 1)
                 {
-                    if (Operators.CompareString(dt.Columns[Sayac2].DataType.Name, "businessName", false) == 0)
+                    if (Operators.CompareString(dt.Columns[Sayac2].DataType.Name, "String", false) == 0)
                         dt.Rows[Sayac1][dt.Columns[Sayac2].ColumnName] = TurkceWinToWin(dt.Rows[Sayac1][dt.Columns[Sayac2].ColumnName].ToString());
                 }
             }
@@ -60,8 +60,12 @@ public partial class dravoZo
             bool Bol1 = false;
             foreach (object Nesne in PrintReport2.Dictionary.Connections)
             {
-                Bol1 = Operators.CompareString((Nesne as FastReport.Data.MsSqlDataConnection).Name, Sqlconn.Name, false) == 0;
-                (Nesne as FastReport.Data.MsSqlDataConnection).ConnectionString = SqlConnectionString;
+                FastReport.Data.MsSqlDataConnection Baglanti = Nesne as FastReport.Data.MsSqlDataConnection;
+                if (Baglanti == null)
+                    continue;
+                if (Operators.CompareString(Baglanti.Name, Sqlconn.Name, false) == 0)
+                    Bol1 = true;
+                Baglanti.ConnectionString = SqlConnectionString;
             }
             if (!Bol1)
                 PrintReport2.Dictionary.Connections.Add(Sqlconn);
@@ -200,7 +204,7 @@ public partial class dravoZo
                     Text1.Encoding = Encoding.Unicode;
                     Text1.PrinterName = Yazici;
 
-                    PrintReport2.Export(Text1, Path.Combine(ProgramPath, "FastReports/CidMetro3inch.frx"));
+                    PrintReport2.Export(Text1, Path.Combine(ProgramPath, "CitroHeader.dat"));
                     // PaperSize sizes are in hundredths of an inch, so 210 × 620 is a 2.1 × 6.2
                     // inch page.
                     SetupPrinter(210, Yazici);
