@@ -284,10 +284,10 @@ public partial class dravoZo
 
             string unitColumn = (string)Nu8CY7ZX9cLeZrO9Qk(jutSJmiSastera4tms(5328), GetDataRowValue(row, jutSJmiSastera4tms(7754)).ToString());
 
-            // When the column at 7776 exists, the row amount itself feeds the currency total.
+            // When the column at 7776 is missing, the row amount itself feeds the currency total.
             // Otherwise the amount comes from the unit column for the row's type multiplied by
             // 7776, falling back to the amount when that unit value is not positive.
-            if (GetColumnIndex(GetColumns(dtFisDetay), jutSJmiSastera4tms(7776)) > -1)
+            if (GetColumnIndex(GetColumns(dtFisDetay), jutSJmiSastera4tms(7776)) == -1)
             {
                 currencyAmount += FieldToFloat(GetDataRowValue(row, jutSJmiSastera4tms(5296)));
             }
