@@ -111,10 +111,10 @@ public partial class dravoZo
             int parentLeft, parentRight, parentTop, parentBottom;
             if (topLevel)
             {
-                parentLeft = parent.Left;
-                parentRight = parent.Right;
-                parentTop = parent.Top;
-                parentBottom = parent.Bottom;
+                parentLeft = 0;
+                parentRight = parent.Width;
+                parentTop = 0;
+                parentBottom = parent.Height;
             }
             else
             {
@@ -190,7 +190,7 @@ public partial class dravoZo
         ShowSplash(FRMProgress);
         FRMProgress.pBar.Minimum = MinValue;
         FRMProgress.pBar.Maximum = MaxValue + 1;
-        FRMProgress.pBar.Value = 0;
+        FRMProgress.pBar.Value = MinValue;
         FRMProgress.BackColor = Color.Red;
         FRMProgress.lblKayitBilgisi.Text = ""; FRMProgress.lblKayitBilgisi.Visible = true;
         FRMProgress.BringToFront();
