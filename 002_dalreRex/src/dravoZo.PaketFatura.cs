@@ -223,11 +223,9 @@ public partial class dravoZo
 
                             AddParams_(iODTabloBilgisiParams, "CompAccID", GetCurrentTime());
                             AddParams_(iODTabloBilgisiParams, "ActId", row["ACTID"]);
-                            // These two lines read rowSiparis outside the null check, so a content
-                            // row with no matching order line throws, which aborts the whole
-                            // invoice.
-                            AddParams_(iODTabloBilgisiParams, "ClientLineNo", rowSiparis["ClientTransLine"]);
-                            AddParams_(iODTabloBilgisiParams, "OrderId", rowSiparis["Clientid"]);
+                            // A content row with no matching order line gets empty order links.
+                            AddParams_(iODTabloBilgisiParams, "ClientLineNo", rowSiparis != null ? rowSiparis["ClientTransLine"] : DBNull.Value);
+                            AddParams_(iODTabloBilgisiParams, "OrderId", rowSiparis != null ? rowSiparis["Clientid"] : DBNull.Value);
                             InsertTable_("ClientOrders_1", iODTabloBilgisiParams);
 
                             tempItemno++;
@@ -467,9 +465,9 @@ public partial class dravoZo
                     PaketStokHareketOlustur(rowSatir, 101, Clientid, FisNo, i + 1, StrToInt(dspaketList.Rows[0]["ACTID"].ToString()), DepotID, 3521, false);
                 }
 
-                // Every ClientOrders_1 row whose OrderId equals deliveryID is linked to the
+                // Every line of this invoice whose OrderId equals deliveryID is linked to the
                 // delivery through ClientOrders_3 with LinkType 1.
-                DataTable dsIrsaliye = GetDataTable_("Select * from ClientOrders_1 Where " + CompPeriodWhere() + " and OrderId = " + deliveryID.ToString());
+                DataTable dsIrsaliye = GetDataTable_("Select * from ClientOrders_1 Where " + CompPeriodWhere() + " and OrderId = " + deliveryID.ToString() + " and ClientId = " + Clientid.ToString());
 
                 for (int i = 0; i < dsIrsaliye.Rows.Count; i++)
                 {
