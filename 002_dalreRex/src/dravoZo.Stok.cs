@@ -65,9 +65,9 @@ public partial class dravoZo
         parameters = new ArrayList();
         CeAddParams(parameters, "@pcode", VCurrCode);
         CeAddParams(parameters, "@tdate", VKurDate);
-        // The highest FISNO wins, with the date only breaking ties, so a later-dated rate with a
-        // lower document number is not picked. Only the first row is read.
-        dsTemp = CeGetDataTableForParams("Select " + cField + " from (Select * from DOC_IP_PRICES where CURRENCY in (Select KurKod from CURRACC (nolock) where PCODE=@pcode and KurTipi=106) and CARD_TYPE<>1 and FIS_DATE<=@tdate and DOCTYPE=106) as Rates order by FISNO desc, FIS_DATE desc", parameters);
+        // The latest FIS_DATE wins, with the highest FISNO only breaking ties on the same date.
+        // Only the first row is read.
+        dsTemp = CeGetDataTableForParams("Select " + cField + " from (Select * from DOC_IP_PRICES where CURRENCY in (Select KurKod from CURRACC (nolock) where PCODE=@pcode and KurTipi=106) and CARD_TYPE<>1 and FIS_DATE<=@tdate and DOCTYPE=106) as Rates order by FIS_DATE desc, FISNO desc", parameters);
 
         // If no rate is found, the rate is 1, so the amount passes through unconverted.
         if (dsTemp.Rows.Count > 0)
