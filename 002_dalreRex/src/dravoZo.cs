@@ -549,7 +549,7 @@ public partial class dravoZo
 
             // Each DisplayIndex change shifts the other columns, so the final order follows the
             // order the entries are applied in.
-            dgv.Columns[key].DisplayIndex = Convert.ToInt32(t[(string)jutSJmiSastera4tms(368)]);
+            dgv.Columns[key].DisplayIndex = Math.Min(Convert.ToInt32(t[(string)jutSJmiSastera4tms(368)]), dgv.Columns.Count - 1);
 
             dgv.Columns[key].Visible = Convert.ToBoolean(t[(string)jutSJmiSastera4tms(396)]);
         }
