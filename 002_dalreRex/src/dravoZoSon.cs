@@ -42,7 +42,7 @@ public partial class dravoZo
             //INI DOSYASINDA SON KAYIT TARİHİ
             DateTime dtPos = ConvertToDateTime(ReadIniValue(ini, "Period", "LastSave"));
 
-            bool dtTheSameday = DatesEqual(dtPos, ConvertToDateTime("15.11.2016"));
+            bool dtTheSameday = DatesEqual(dtPos, GetDateTime());
             if (dtTheSameday)
             {
                 return;
@@ -60,6 +60,7 @@ public partial class dravoZo
             }
 
             //YENİ PERİOD/BÖLÜM EKLEME İŞLEMLERİ
+            dtPos = GetDateTime();
             prmNames.Clear();
             CeAddParams(prmNames, "companyid", Companyid);
             CeAddParams(prmNames, "id", NewPeriodID);
@@ -118,9 +119,12 @@ public partial class dravoZo
                 prmNames.Clear();
                 CeAddParams(prmNames, "postdate", posDate);
                 CeAddParams(prmNames, "deviceno", Deviceid);
+                CeAddParams(prmNames, "employeeid", EmployeeId);
+                CeAddParams(prmNames, "companyid", Companyid);
 
                 CeBeginTransaction();
-                CeRunCommand("update bybemployeelogs set enddate = '' " + CompanyWhere() + "  where employeeid=@employeeid and enddate ='1899-12-30 00:00:00.000'", prmNames);
+                CeRunCommand("update bybemployeelogs set enddate = @postdate where employeeid=@employeeid and enddate ='1899-12-30 00:00:00.000'" + CompanyWhere(), prmNames);
+                CeRunCommand("update bybperiod set blocked=1 where blocked=0 and companyid=@companyid", prmNames);
                 // This ini write is outside the database transaction, so a rollback does not
                 // restore LastSave.
                 WriteIniValue(ini, "Period", "LastSave", "");
@@ -173,13 +177,13 @@ public partial class dravoZo
             bool HasFormPersonel = InvokeStringCheck(database, "FormPersonel");
             if (HasFormPersonel)
             {
-                dsTemp = CeGetDataTable("Select id From bybPeriod where blocked=0 " + Companyid.ToString());
+                dsTemp = CeGetDataTable("Select id From bybPeriod where blocked=0 " + CompanyWhere());
                 if (KayitVarmi(dsTemp))
                 {
-                    Cperiodid = FieldToInt(dsTemp.Rows[0]["companyid"]);
+                    Cperiodid = FieldToInt(dsTemp.Rows[0]["id"]);
                 }
 
-                dsTemp = CeGetDataTable("SELECT * FROM bybControl " + Companyid.ToString());
+                dsTemp = CeGetDataTable("SELECT * FROM bybControl where companyid=" + Companyid.ToString());
                 if (KayitVarmi(dsTemp))
                 {
                     ///Sistem Dovizi
