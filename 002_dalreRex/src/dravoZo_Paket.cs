@@ -142,9 +142,9 @@ public partial class dravoZo
                 // movement and the entry depot an incoming one, so a transfer produces two
                 // movements per item.
                 if (cDepotID != -1)
-                    PaketStokHareketOlustur(drPaket, VRoot, increment, newReceiptNo, itemNo, StrToInt(dspaketDetay.Rows[0]["CurrDepositID"].ToString()), cDepotID, 3539, false);
+                    PaketStokHareketOlustur(drPaket, VRoot, increment, newReceiptNo, itemNo - 1, StrToInt(dspaketDetay.Rows[0]["CurrDepositID"].ToString()), cDepotID, 3539, false);
                 if (gDepotID != -1)
-                    PaketStokHareketOlustur(drPaket, VRoot, increment, newReceiptNo, itemNo, StrToInt(dspaketDetay.Rows[0]["CurrDepositID"].ToString()), gDepotID, 3539, true);
+                    PaketStokHareketOlustur(drPaket, VRoot, increment, newReceiptNo, itemNo - 1, StrToInt(dspaketDetay.Rows[0]["CurrDepositID"].ToString()), gDepotID, 3539, true);
             }
             paketNo = newReceiptNo;
             return increment;
@@ -236,7 +236,7 @@ public partial class dravoZo
         // The new ItemNo is one past the highest ItemNo for this stock before TransDate in the
         // current company and period. For example, a last ItemNo of 7 gives 8.
         dsTemp = GetDataTableForParams_("Select Top 1 ItemNo from Transactions where " + CompPeriodWhere() + " AND StockId=@StockID AND TransDate<@TransDate order by ItemNo DESC", beStok);
-        trans.ItemNo = StrToInt(dsTemp.Rows[0]["ItemNo"].ToString()) + 1;
+        trans.ItemNo = dsTemp.Rows.Count > 0 ? StrToInt(dsTemp.Rows[0]["ItemNo"].ToString()) + 1 : 1;
 
         InsertStockTrans(trans);
 
