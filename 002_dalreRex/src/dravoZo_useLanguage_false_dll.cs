@@ -266,7 +266,7 @@ public partial class dravoZo
 	internal double RoundToPlaces(double a, int b)
 	{
 		double result = a * this.Power(10.0, b);
-		if (RoundTo(Frac(result), 1) < 0.5)
+		if (Frac(result) < 0.49999)
 		{
 			result -= Frac(result);
 		}
