@@ -55,6 +55,7 @@ namespace mJRwogmGxMYaoTs3ra {
                 }
             }
             catch {
+                throw;
             }
         }
         
@@ -139,11 +140,13 @@ namespace mJRwogmGxMYaoTs3ra {
                             (string)(Ud0scMyuUbdJxX1Yt7K(Context)), @" WHERE StokLoGTBL_ID >(SELECT LastStokLogId FROM POSDEPOT WHERE Status=0 AND LocalDB=", 
                             marker});
                 if (((dravoZo)(Context)).UserDepotId > 0) {
-                    script = string.Concat(script, " AND DepotId ", 
+                    script = string.Concat(script, " AND DepotId=", 
                                 ((dravoZo)(Context)).UserDepotId.ToString());
                 }
-                script = string.Concat(script, 
-                            " AND POS.[Date] >= CONVERT(DATE, DATEADD(day,-7,GETDATE()))");
+                if (marker == "#" || marker == "##") {
+                    script = string.Concat(script, 
+                                " AND POS.[Date] >= CONVERT(DATE, DATEADD(day,-7,GETDATE()))");
+                }
                 if (marker != "#") {
                     script = string.Concat(script, 
                                 " AND POS.[Date] >= CONVERT(DATE, DATEADD(day,-30,GETDATE()))");
@@ -153,7 +156,7 @@ namespace mJRwogmGxMYaoTs3ra {
                 script = string.Concat(script, " AND VD.StokLog_Id=StokLog.StokLoGTBL_ID", 
                             (string)(Ud0scMyuUbdJxX1Yt7K(Context)));
                 if (((dravoZo)(Context)).UserDepotId > 0) {
-                    script = string.Concat(script, " AND DepotId ", 
+                    script = string.Concat(script, " AND DepotId=", 
                                 ((dravoZo)(Context)).UserDepotId.ToString());
                 }
                 if (marker != "") {
@@ -161,7 +164,7 @@ namespace mJRwogmGxMYaoTs3ra {
                                 (string)(IDLmNxy9YDx7dmJhAnq(77062)));
                 }
             }
-            script = string.Concat(" WHERE ", script, 
+            script = string.Concat((marker != "") ? "" : " WHERE 1=1", script, 
                         @" AND StokNumber IN(SELECT StokNumber from StokORT WHERE BayiKodu IN(SELECT BayiKod FROM KasaTopolojisiTBL WHERE KasaNumarasi=@kn))");
             script = string.Concat(script, 
                         @" GROUP BY UrunKodu, DepotId, StokNumber, barcode, UrunAdi, Miktar, Rezerve, Fikil, Brm, Brmcr, Etkenadi, Etkengram, Maliyet, t.Position ORDER BY [Position] DESC");
