@@ -20,8 +20,8 @@ namespace mJRwogmGxMYaoTs3ra
             try
             {
                 // Each parameter yields a "name = @name" pair from its ParameterName minus "@";
-                // for @Ad and @Tutar this gives "Ad = @Ad,Tutar = @Tutar" inside values(...), with
-                // condition appended as given.
+                // for @Ad and @Tutar this gives "Ad = @Ad,Tutar = @Tutar" as the set list, with
+                // condition appended after "where".
                 for (int i = 0; i < parameters.Count; i++)
                 {
                     // commandValues is only for the error log; a null parameter Value throws here
@@ -33,7 +33,7 @@ namespace mJRwogmGxMYaoTs3ra
                         columns += ",";
                 }
 
-                string commandText = "insert into " + tableName + " values(" + columns + ")" + condition;
+                string commandText = "update " + tableName + " set " + columns + " where " + condition;
                 return ExecuteScalarCommand(commandText, parameters);
             }
             catch (SqlCeException sqlCeException)
