@@ -139,8 +139,8 @@ namespace mJRwogmGxMYaoTs3ra
 				{
 					trans.Price = ToDouble(Context, row[GetText(5334)].ToString());
 				}
-				// Total always uses the full line quantity, even when the movement is split by
-				// lot, so per-lot rows carry the line total and not their own share.
+				// Total uses the full line quantity here; when the movement is split by lot,
+				// each per-lot row replaces it with its own share.
 				trans.Total = trans.Price * ToDouble(Context, row["MIKTAR"].ToString());
 				trans.CurrPrice = trans.Price;
 				trans.CurrCode = ((dravoZo)Context).SystemDoviz;
@@ -181,6 +181,7 @@ namespace mJRwogmGxMYaoTs3ra
 				{
 					DataRow lotRow = lots.Rows[lotIndex];
 					trans.StockLotsId = ToInt32(Context, lotRow["LOT_NO"].ToString());
+					trans.Total = trans.Price * ToDouble(Context, lotRow["MIKTAR"].ToString());
 					if (isEntry)
 					{
 						trans.TransType = 3549;
