@@ -96,14 +96,14 @@ namespace mJRwogmGxMYaoTs3ra
 				{
 					return;
 				}
-				// Reads the date from Slot026 while fetching from Slot011, so this report's
-				// "since" filter follows Slot026's stored date rather than Slot011's own.
+				// Reads the date from Slot011, the same slot it fetches from, so this report's
+				// "since" filter follows Slot011's own stored date.
 				string[] array = new string[3];
 				ArrayList arrayList = new ArrayList();
 				array[0] = GetText(4174);
 				array[1] = GetText(4086);
 				array[2] = GetText(6694);
-				AddParameter(Context.Owner.Context, arrayList, GetText(36488), Context.Owner.ReadDateValue(Context.Owner.Slot026[0]));
+				AddParameter(Context.Owner.Context, arrayList, GetText(36488), Context.Owner.ReadDateValue(Context.Owner.Slot011[0]));
 				// As in ExecuteCompanyQuery, the company id is placed inside the filter text
 				// between two fixed fragments.
 				EntegrasyonSonucu = string.Concat(EntegrasyonSonucu, Context.Owner.GetRecordsText(Context.Owner.Slot011[0], array, Context.Owner.Slot011, false, string.Concat(new string[]
