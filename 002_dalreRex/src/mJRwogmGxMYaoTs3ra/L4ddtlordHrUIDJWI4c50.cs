@@ -52,11 +52,11 @@ namespace mJRwogmGxMYaoTs3ra
                         codes += ",";
                     }
 
-                    codes += "\"" + item[0] + "\"";
+                    codes += "\"" + item[0].Replace("\"", "\"\"") + "\"";
                 }
 
                 ((dravoZo)Context).RefreshConnection();
-                DataTable codeTable = (DataTable)((dravoZo)Context).GetDataTable("select * from OzelKod where Kod = '" + codes + "'");
+                DataTable codeTable = (DataTable)((dravoZo)Context).GetDataTable("select * from OzelKod where Kod in (" + codes + ")");
                 ReferenceList = ExecuteQuery("select * from OzelKod", null);
                 bool found = false, changed = false;
                 string selectedName = "";
@@ -89,7 +89,7 @@ namespace mJRwogmGxMYaoTs3ra
                         AddXmlParameter(parameters[0], "Kod4", ((dravoZo)Context).CleanText(codeTable.Rows[i]["Kod4"].ToString()));
                         if (found)
                         {
-                            ExecuteWrappedCommand("OzelKod", parameters[0], "Kod = \"" + selectedName + "\"");
+                            ExecuteWrappedCommand("OzelKod", parameters[0], "Tanim = \"" + selectedName + "\"");
                         }
                         else
                         {
