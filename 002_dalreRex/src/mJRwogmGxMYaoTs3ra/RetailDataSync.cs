@@ -229,7 +229,7 @@ namespace mJRwogmGxMYaoTs3ra
                     AdvanceProgressBar(Context, LookupObject(84190));
                     columns = new string[] { (string)LookupObject(4174), (string)LookupObject(4086), (string)LookupObject(6694) };
                     ClearList(ar);
-                    AddParameter(Context, ar, LookupObject(36488), ReadDateValue(((string[])Slot026)[0]));
+                    AddParameter(Context, ar, LookupObject(36488), ReadDateValue(((string[])Slot011)[0]));
                     messages = (string)ConcatTwoStrings(messages, GetRecordsText(((string[])Slot011)[0], columns, (string[])Slot011, false, (string)ConcatStrings(new string[] { (string)LookupObject(6296), (string)GetCompanyFilter(Context), (string)LookupObject(84248), ((dravoZo)Context).Companyid.ToString(), (string)LookupObject(83172) }), ar));
                 }
                 AdvanceProgressBar(Context, LookupObject(84418));
@@ -290,6 +290,7 @@ namespace mJRwogmGxMYaoTs3ra
                 }
                 AdvanceProgressBar(Context, LookupObject(86006));
                 columns = new string[] { (string)LookupObject(4174), (string)LookupObject(6092) };
+                ClearList(ar);
                 // With resetSharedDate, the fixed date from LookupObject(17776) replaces
                 // SharedSlot's stored date, in the same way resetPrimaryDate does for Slot017.
                 if (resetSharedDate) AddParameter(Context, ar, LookupObject(36488), ParseDateTime(Context, LookupObject(17776)));
@@ -297,6 +298,7 @@ namespace mJRwogmGxMYaoTs3ra
                 messages = (string)ConcatTwoStrings(messages, GetRecordsText(((string[])SharedSlot)[0], columns, (string[])SharedSlot, false, (string)ConcatFourStrings(LookupObject(6296), GetCompanyFilter(Context), ReadProgramFile((string)LookupObject(6082)), LookupObject(86054)), ar));
                 AdvanceProgressBar(Context, LookupObject(86182));
                 columns = new string[] { (string)LookupObject(4174), (string)LookupObject(8022) };
+                ClearList(ar);
                 AddParameter(Context, ar, LookupObject(36488), ReadDateValue(((string[])Slot028)[0]));
                 messages = (string)ConcatTwoStrings(messages, GetRecordsText(((string[])Slot028)[0], columns, (string[])Slot028, false, (string)ConcatThreeStrings(LookupObject(6296), GetCompanyFilter(Context), LookupObject(86234)), ar));
                 if (fullSync)
