@@ -584,7 +584,7 @@ namespace privaTo.Modules.Pos.Barcode
 					string carried = "";
 					for (int n = 0; n < footerLines + 1; n++)
 					{
-						if (pageTotals.Count > 0 && n == 0)
+						if (pageTotals.Count > page && n == 0)
 						{
 							carried = string.Format(Text(124292), ParseNumber(pageTotals[page].ToString()));
 							carried = PadText(carried, margin, Text(124120));
