@@ -246,7 +246,6 @@ namespace InitialCore
                 return;
             }
 
-            ImagesLoaded = true;
             ImagesCount = images.Length;
 
             var TimingwithScroller_XCoordinateChanging = TimingwithScroller_XCoordinate;
@@ -270,6 +269,8 @@ namespace InitialCore
 
                 FileArray++;
             }
+
+            ImagesLoaded = true;
 
             // The counters are reset only after the arrays are rebuilt. DrawImageSlideShows then
             // indexes AllImageFielsNames with index 0, which exists whenever ImagesLoaded is true.
@@ -375,11 +376,12 @@ namespace InitialCore
                 switch (Condion)
                 {
                     case true:
-                        NewPictureBox[Counter_Working].Left = NewPictureBox[Counter_Working].Left - 20;
+                        NewPictureBox[Counter_Working].Left = TimingwithScroller_XCoordinate + Counter_Working * (FirstPicture_XL_Position + 10) - 20;
                         NewPictureBox[Counter_Working].Size = new Size(FirstPicture_XL_Position + 10, FirstPicture_YT_Position);
                         NewPictureBox[Counter_Working].BorderStyle = BorderStyle.FixedSingle;
                         break;
                     default:
+                        NewPictureBox[Counter_Working].Left = TimingwithScroller_XCoordinate + Counter_Working * (FirstPicture_XL_Position + 10);
                         NewPictureBox[Counter_Working].Size = new Size(FirstPicture_XL_Position - 20, FirstPicture_YT_Position - 40);
                         NewPictureBox[Counter_Working].BorderStyle = BorderStyle.None;
                         break;
@@ -459,7 +461,12 @@ namespace InitialCore
                 return;
             }
 
+            var PreviousImage = SliderPicture.Image;
             SliderPicture.Image = Image.FromFile(AllImageFielsNames[Disppaly_ControlNumber]);
+            if (PreviousImage != null)
+            {
+                PreviousImage.Dispose();
+            }
 
             HighlightCurrentImage();
 
@@ -533,7 +540,12 @@ namespace InitialCore
             }
 
             // The file is read a second time so the picture shown is a fresh copy of the file.
+            var ReplacedImage = SliderPicture.Image;
             SliderPicture.Image = Image.FromFile(AllImageFielsNames[Disppaly_ControlNumber]);
+            if (ReplacedImage != null)
+            {
+                ReplacedImage.Dispose();
+            }
         }
 
         /// <summary>
