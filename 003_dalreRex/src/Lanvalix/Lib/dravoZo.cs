@@ -267,10 +267,9 @@ namespace Lanvalix.Lib
             public SYSTEM_POWER_STATUS_EX2()
 
             {
-                // This assignment runs after the call, so ACLineStatus ends up as 1 when
-                // GetSystemPowerStatusEx2 returned true and 0 otherwise. Any value the call wrote
-                // into this field is replaced.
-                this.ACLineStatus = (byte)((PlatformInvokeManager.GetSystemPowerStatusEx2(this, true) == true) ? 1 : 0);
+                // GetSystemPowerStatusEx2 fills the fields of this instance, and ACLineStatus keeps
+                // the value the call wrote into it.
+                PlatformInvokeManager.GetSystemPowerStatusEx2(this, true);
             }
         }
 
@@ -312,10 +311,9 @@ namespace Lanvalix.Lib
             public SYSTEM_POWER_STATUS_EX()
 
             {
-                // ACLineStatus is assigned after GetSystemPowerStatusEx returns. It therefore
-                // holds 1 for a true result and 0 for false, replacing whatever the call stored
-                // there.
-                this.ACLineStatus = (byte)((PlatformInvokeManager.GetSystemPowerStatusEx(this, true) == true) ? 1 : 0);
+                // GetSystemPowerStatusEx fills the fields of this instance, and ACLineStatus keeps
+                // whatever the call stored there.
+                PlatformInvokeManager.GetSystemPowerStatusEx(this, true);
             }
         }
 
