@@ -224,26 +224,26 @@ namespace Obdelin.Controls
                 // offsets of 90, 180 and 270 degrees, so neighbouring gaps do not line up.
                 if (circle % 4 == 0)
                 {
-                    e.Graphics.DrawArc(new System.Drawing.Pen(circlesColor), rect, angle, 300f);
+                    using (System.Drawing.Pen pen = new System.Drawing.Pen(circlesColor)) e.Graphics.DrawArc(pen, rect, angle, 300f);
                 }
                 else if (circle % 4 == 1)
                 {
-                    e.Graphics.DrawArc(new System.Drawing.Pen(circlesColor), rect, 360 - angle + 90, 300f);
+                    using (System.Drawing.Pen pen = new System.Drawing.Pen(circlesColor)) e.Graphics.DrawArc(pen, rect, 360 - angle + 90, 300f);
                 }
                 else if (circle % 4 == 2)
                 {
-                    e.Graphics.DrawArc(new System.Drawing.Pen(circlesColor), rect, 360 - angle + 180, 300f);
+                    using (System.Drawing.Pen pen = new System.Drawing.Pen(circlesColor)) e.Graphics.DrawArc(pen, rect, 360 - angle + 180, 300f);
                 }
                 else
                 {
-                    e.Graphics.DrawArc(new System.Drawing.Pen(circlesColor), rect, 360 - angle + 270, 300f);
+                    using (System.Drawing.Pen pen = new System.Drawing.Pen(circlesColor)) e.Graphics.DrawArc(pen, rect, 360 - angle + 270, 300f);
                 }
             }
 
             SizeF size = e.Graphics.MeasureString(titleText, Font);
             // The caption is centred vertically on the whole control height, not on the arc
             // square.
-            e.Graphics.DrawString(titleText, Font, new System.Drawing.SolidBrush(ForeColor), diameter + 6f, (Height - size.Height) / 2f);
+            using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(ForeColor)) e.Graphics.DrawString(titleText, Font, brush, diameter + 6f, (Height - size.Height) / 2f);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
