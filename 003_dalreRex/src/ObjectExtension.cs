@@ -75,10 +75,10 @@ public static class ObjectExtension
     {
         try
         {
-            // An empty format string prints the double in its general form. Whole values come
-            // through as whole numbers: "12" gives 12. Values with a fraction, such as 12.5, keep
-            // their decimal point, so the Int32 parse throws and the catch returns 0.
-            var x = (dt.ToFloat()).ToString("");
+            // The "0" format prints the double as a whole number. Whole values come through as
+            // they are: "12" gives 12. Values with a fraction are rounded to a whole number
+            // before the Int32 parse.
+            var x = (dt.ToFloat()).ToString("0");
             return Convert.ToInt32(x);
         }
         catch
