@@ -355,6 +355,7 @@ namespace PosReporting
             foreach (DataRow row in table.Rows)
             {
                 string line = "";
+                bool rowHasSum = false;
                 for (int c = 0; c < cells.Length; c++)
                 {
                     bool isSum = false;
@@ -375,15 +376,7 @@ namespace PosReporting
                     if (isSum)
                     {
                         runningTotal += ToDouble(cellText);
-                        // Page totals advance only on sum cells, so rows are counted per sum cell;
-                        // with two sum cells a row is counted twice. The stored total is
-                        // cumulative, carrying all earlier pages forward.
-                        if (rowOnPage == linesPerPage)
-                        {
-                            pageTotals.Add(runningTotal);
-                            rowOnPage = 0;
-                        }
-                        rowOnPage++;
+                        rowHasSum = true;
                     }
 
                     if (cellText.Length > width)
@@ -401,6 +394,17 @@ namespace PosReporting
                     }
                     line = line + cellText;
                 }
+                // Page totals advance once per row that holds a sum cell. The stored total is
+                // cumulative, carrying all earlier pages forward.
+                if (rowHasSum)
+                {
+                    if (rowOnPage == linesPerPage)
+                    {
+                        pageTotals.Add(runningTotal);
+                        rowOnPage = 0;
+                    }
+                    rowOnPage++;
+                }
                 body = body + line + Text(LineBreakText);
             }
 
@@ -410,9 +414,9 @@ namespace PosReporting
 
             string[] bodyLines = body.Split(new char[] { '\n' });
             // For 25 body lines and 10 lines per page, pageCount is 2 and three pages are built,
-            // the last holding five lines; when the line count divides evenly, the last page is
-            // empty and stays null.
-            int pageCount = bodyLines.Length / linesPerPage;
+            // the last holding five lines; when the line count divides evenly, no empty page is
+            // added.
+            int pageCount = (bodyLines.Length - 2) / linesPerPage;
             string[] pages = new string[1];
             if (pageCount > 0)
             {
