@@ -36,7 +36,7 @@ namespace dalreRex
                 {
                     // Single quotes are doubled so a name containing an apostrophe stays inside
                     // the SQL string literal.
-                    fsuiV4v0ZY = (DataTable)SrvLib.GetAnyDataByCommandText("Select StocksName Ad From Stocks Where Companyid=" + SrvLib.Companyid + " And SalesAcc=1 And Unvan = '" + edtCariAdi.Text.Replace("'", "''") + "'");
+                    fsuiV4v0ZY = (DataTable)SrvLib.GetAnyDataByCommandText("Select StocksName, StocksId, BarkodCarpani, Unvan From Stocks Where Companyid=" + SrvLib.Companyid + " And SalesAcc=1 And Unvan = '" + edtCariAdi.Text.Replace("'", "''") + "'");
                     bool aktif = SrvLib.isActive(fsuiV4v0ZY);
                     if (aktif == true)
                     {
@@ -45,11 +45,11 @@ namespace dalreRex
                 }
                 else
                 {
-                    fsuiV4v0ZY = (DataTable)SrvLib.GetAnyDataByCommandText("Select StocksName Ad From Stocks where Companyid=" + SrvLib.Companyid + " And SalesAcc=1 And Unvan = '" + aHNi7NtjQn.Text.Replace("'", "''") + "'");
+                    fsuiV4v0ZY = (DataTable)SrvLib.GetAnyDataByCommandText("Select StocksName, StocksId, BarkodCarpani, Unvan From Stocks where Companyid=" + SrvLib.Companyid + " And SalesAcc=1 And Unvan = '" + aHNi7NtjQn.Text.Replace("'", "''") + "'");
                     bool aktif = SrvLib.isActive(fsuiV4v0ZY);
                     if (aktif == true)
                     {
-                        edtCariAdi.Text = fsuiV4v0ZY.Rows[0]["Stocks"].ToString();
+                        edtCariAdi.Text = fsuiV4v0ZY.Rows[0]["Unvan"].ToString();
                     }
                 }
 
