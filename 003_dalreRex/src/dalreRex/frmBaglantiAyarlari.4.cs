@@ -48,8 +48,8 @@ namespace dalreRex {
                     }));
                     // A match means another device already uses this number in the selected
                     // company, so saving stops before any setting is written. If the query returns
-                    // null, the ToString call throws and the catch below handles it.
-                    if (registeredDevice.ToString() == txtDeviceId.Text)
+                    // null, no other device uses this number and saving goes on.
+                    if (registeredDevice != null && registeredDevice.ToString() == txtDeviceId.Text)
                     {
                         SrvLib.ShowMessage("str114696");
                         return;
