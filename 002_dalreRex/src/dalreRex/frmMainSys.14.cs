@@ -754,11 +754,11 @@ namespace dalreRex
                 {
                     if (HasServerConnection(SrvLib))
                     {
+                        // Guards against a second send already in progress. The return leaves the
+                        // running send's flag set and still runs the outer finally block.
+                        if (SrvLib.InEntegrasyonSendRecord) return;
                         try
                         {
-                            // Guards against a second send already in progress. The return still
-                            // runs both finally blocks.
-                            if (SrvLib.InEntegrasyonSendRecord) return;
                             SrvLib.InEntegrasyonSendRecord = true;
                             SrvLib.ShowMesaj(this, (string)GetResourceString(208558), GetDarkBlueColor(), false, POS.Controls.POSLoader.LoaderTheme.Default);
                             SendFile(SrvLib, GetResourceString(8282), GetResourceString(8292));
