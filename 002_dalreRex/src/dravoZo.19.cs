@@ -309,9 +309,9 @@ public partial class dravoZo
         }
         sqlParameter.ParameterName = "@" + ParameterName;
         sqlParameter.DbType = VDbType;
-        if (Value.ToString().Contains("True") || Value.ToString().Contains("False"))
+        if (Value is bool)
         {
-            Value = (object)0;
+            Value = (object)((bool)Value ? 1 : 0);
         }
         sqlParameter.Value = Value;
         if (!found)
