@@ -181,8 +181,8 @@ namespace ralsaNix
 					trans.StockId.ToString()
 				}));
 
-				// Each lot overwrites the lot id, quantity and amount, so the save below uses the
-				// values of the last lot.
+				// Each lot sets the lot id, quantity and amount, and is saved as its own record with
+				// the next item number.
 				for (int sayac = 0; sayac < Lotlar.Rows.Count; sayac++)
 				{
 					row = Lotlar.Rows[sayac];
@@ -198,9 +198,14 @@ namespace ralsaNix
 						trans.Credit = trans.QExit * trans.Price;
 					}
 					trans.CurrTotal = trans.Debit + trans.Credit;
+					trans.Total = trans.CurrTotal;
+					StokHareketiKaydet(trans);
+					trans.ItemNo++;
 				}
 
-				StokHareketiKaydet(trans);
+				// A line without lot rows is saved once with the line's own values.
+				if (Lotlar.Rows.Count == 0)
+					StokHareketiKaydet(trans);
 			}
 		}
 	}
