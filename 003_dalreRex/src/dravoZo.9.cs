@@ -63,19 +63,20 @@ public void DeliveryOrderTransOlustur(DataRow fisrow, int VRoot, int VRootId, st
 		return;
 	}
 
-	DataTable dtOrderTrans = GetDataTable("SELECT Quantity FROM "+masterTransTableName+
+	DataTable dtOrderTrans = GetDataTable("SELECT Quantity, DeliveredQuantity FROM "+masterTransTableName+
 		" WHERE CompanyId="+Companyid.ToString()+" AND CperiodId="+Cperiodid.ToString()+" AND ReceiptId="+ot.ReceiptId.ToString()+" AND ItemNo="+StrToInt(fisrow["ItemNo"].ToString()).ToString());
 
 	if(dtOrderTrans.Rows.Count > 0)
 	{
-		// A delivery at or above the ordered quantity closes the line. For example, 10 delivered
-		// against 8 ordered sets Delivered=1, while 5 against 8 only records DeliveredQuantity.
-		if(FieldToFloat(ot.Quantity) >= FieldToFloat(dtOrderTrans.Rows[0]["Quantity"]))
+		// A delivered total (earlier deliveries plus this one) at or above the ordered quantity
+		// closes the line. For example, 5 then 3 delivered against 8 ordered sets Delivered=1,
+		// while 5 alone against 8 only records DeliveredQuantity.
+		double deliveredTotal = FieldToFloat(dtOrderTrans.Rows[0]["DeliveredQuantity"]) + FieldToFloat(ot.Quantity);
+		if(deliveredTotal >= FieldToFloat(dtOrderTrans.Rows[0]["Quantity"]))
 		{
 			// The invariant culture keeps the decimal separator a dot inside the SQL text whatever
-			// the machine's locale. The update matches on StockId, so every line of the receipt
-			// with that stock is changed.
-			RunCommand("UPDATE "+masterTransTableName+" SET Delivered=1, DeliveredQuantity="+ot.Quantity.ToString(CultureInfo.InvariantCulture)+" WHERE CompanyId= "+Companyid.ToString()+"  AND CPeriodId="+Cperiodid.ToString()+" AND ReceiptId= "+ot.ReceiptId.ToString()+" AND StockId="+StrToInt(fisrow["StockId"].ToString()).ToString(), null);
+			// the machine's locale. The update matches on ItemNo, as the lookup above does.
+			RunCommand("UPDATE "+masterTransTableName+" SET Delivered=1, DeliveredQuantity="+deliveredTotal.ToString(CultureInfo.InvariantCulture)+" WHERE CompanyId= "+Companyid.ToString()+"  AND CPeriodId="+Cperiodid.ToString()+" AND ReceiptId= "+ot.ReceiptId.ToString()+" AND ItemNo="+StrToInt(fisrow["ItemNo"].ToString()).ToString(), null);
 
 			bool isAdd;
 			DataTable dtProductionSonucVarmi = GetDataTable("SELECT COUNT(*) FROM "+masterTransTableName+
@@ -88,7 +89,7 @@ public void DeliveryOrderTransOlustur(DataRow fisrow, int VRoot, int VRootId, st
 		}
 		else
 		{
-			RunCommand("UPDATE "+masterTransTableName+" SET DeliveredQuantity="+ot.Quantity.ToString(CultureInfo.InvariantCulture)+" WHERE CompanyId= "+Companyid.ToString()+"  AND CPeriodId="+Cperiodid.ToString()+" AND ReceiptId= "+ot.ReceiptId.ToString()+" AND StockId="+StrToInt(fisrow["StockId"].ToString()).ToString(), null);
+			RunCommand("UPDATE "+masterTransTableName+" SET DeliveredQuantity="+deliveredTotal.ToString(CultureInfo.InvariantCulture)+" WHERE CompanyId= "+Companyid.ToString()+"  AND CPeriodId="+Cperiodid.ToString()+" AND ReceiptId= "+ot.ReceiptId.ToString()+" AND ItemNo="+StrToInt(fisrow["ItemNo"].ToString()).ToString(), null);
 		}
 	}
 }
