@@ -197,6 +197,10 @@ public partial class dravoZo
                     {
                         trans.Price = 0;
                     }
+                    trans.Debit = totalCost;
+                    trans.Credit = 0;
+                    trans.CurrPrice = trans.Price;
+                    trans.CurrTotal = trans.Debit + trans.Credit;
 
                     trans.TransType = 3546;
                     StockTransInsert(trans);
