@@ -68,6 +68,7 @@ public partial class dravoZo
                         trans.StockId = ficheId;
                         trans.ActId = FieldToInt(koliTable.Rows[row]["AcId"]);
                         trans.TransDate = FieldToDateTime(koliTable.Rows[row]["TransDate"]);
+                        parameters.Clear();
                         AddParams_(parameters, "CompanyID", Companyid);
                         AddParams_(parameters, "PPeriodId", Cperiodid);
                         AddParams_(parameters, "StockId", trans.StockId);
@@ -123,6 +124,7 @@ public partial class dravoZo
                         trans.StockId = StrToInt(itemRow["StockId"].ToString());
                         trans.ActId = FieldToInt(koliTable.Rows[row]["AcId"]);
                         trans.TransDate = FieldToDateTime(koliTable.Rows[row]["TransDate"]);
+                        parameters.Clear();
                         AddParams_(parameters, "CompanyID", Companyid);
                         AddParams_(parameters, "PPeriodId", Cperiodid);
                         AddParams_(parameters, "StockId", trans.StockId);
@@ -174,6 +176,7 @@ public partial class dravoZo
                 if (hasEntries)
                 {
                     trans.StockId = koliStockId;
+                    parameters.Clear();
                     AddParams_(parameters, "CompanyID", Companyid);
                     AddParams_(parameters, "PPeriodId", Cperiodid);
                     AddParams_(parameters, "StockId", trans.StockId);
