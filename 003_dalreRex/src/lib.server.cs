@@ -187,8 +187,9 @@ public partial class dravoZo
             for (i = 0; i < _TerminalRef.Length; i++)
                 XmlDegerYaz_(OflinePath + "*.txt" + Deviceid + "&" + ActID + "&" + Zaman + "&" + Tutar + "&" + status + "1" + _TerminalRef[i], "CASH", Tutar);
         }
-        catch
+        catch (Exception e)
         {
+            WriteLog("CariDosyaOlustur: " + e.Message);
         }
     }
     #region ---- functions ------
