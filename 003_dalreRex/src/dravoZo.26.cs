@@ -207,9 +207,9 @@ public partial class dravoZo
                     {
                         continue;
                     }
-                    // Substring check, not exact match: a value contained in an earlier one (e.g.
-                    // "A" after "'AB'") is skipped, so the list can miss distinct values.
-                    if (retv.Contains(value))
+                    // A value is skipped when its quoted text is already in the list; "A" is still
+                    // added after "'AB'".
+                    if (retv.Contains("'" + value + "'"))
                     {
                         continue;
                     }
