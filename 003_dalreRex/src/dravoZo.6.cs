@@ -227,9 +227,9 @@ public partial class dravoZo
 
             fiyatKolonu = Metin(3710) + dr[Metin(6170)].ToString();
 
-            // When the column is present, the line amount is taken as it is and the rate column is
+            // When the column is missing, the line amount is taken as it is and the rate column is
             // never read.
-            if (dtFisDetay.Columns.IndexOf(Metin(6192)) > -1)
+            if (dtFisDetay.Columns.IndexOf(Metin(6192)) == -1)
                 yerelToplam += FieldToFloat(dr[Metin(3678)]);
             else if (FieldToFloat(dr[fiyatKolonu]) > 0)
                 yerelToplam += FieldToFloat(dr[fiyatKolonu]) * FieldToFloat(dr[Metin(6192)]);
