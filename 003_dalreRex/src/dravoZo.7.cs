@@ -156,14 +156,14 @@ public partial class dravoZo
             int newWidth = 1;
             int newHeight = 1;
 
-            int parentLeft = e.Left;
-            int parentRight = e.Right;
-            int parentTop = e.Top;
-            int parentBottom = e.Bottom;
+            int parentLeft = 0;
+            int parentRight = e.Width;
+            int parentTop = 0;
+            int parentBottom = e.Height;
             int orgWidthParent = e.Width, orgHeightParent = e.Height;
 
-            // Only the outermost control uses its own Left and Top; nested children are positioned
-            // relative to their parent's client area, so the origin is reset to zero.
+            // Children are positioned relative to their parent's client area, so the origin is
+            // zero at every level.
             if (!first)
             {
                 parentLeft = 0;
