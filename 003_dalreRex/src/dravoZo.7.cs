@@ -245,7 +245,7 @@ public partial class dravoZo
         // The maximum is one above the requested value, so a full count of steps does not fill the
         // bar.
         FRMProgress.pBar.Maximum = MaxValue + 1;
-        FRMProgress.pBar.Value = 0;
+        FRMProgress.pBar.Value = MinValue;
 
         FRMProgress.BackColor = SystemColors.Highlight;
         FRMProgress.lblKayitBilgisi.Text = "";
