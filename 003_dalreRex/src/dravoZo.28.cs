@@ -156,7 +156,7 @@ public partial class dravoZo
 					bool bCikisDepoVar = !(cDepotID == -1);
 					if (bCikisDepoVar)
 					{
-						PaketStokHareketOlustur(row, VRoot, paketId, yeniPaketNo, itemNo, StrToInt(VQdeZsv9mRsg7KI2cjC(oOAWdmvQlhxLieS2p42(W3BTrwvfn1hk4geHFBf(dspaketDetay), 0), PN4U73SWitHabwGtnH(6768)).ToString()), cDepotID, 3539, false);
+						PaketStokHareketOlustur(row, VRoot, paketId, yeniPaketNo, itemNo - 1, StrToInt(VQdeZsv9mRsg7KI2cjC(oOAWdmvQlhxLieS2p42(W3BTrwvfn1hk4geHFBf(dspaketDetay), 0), PN4U73SWitHabwGtnH(6768)).ToString()), cDepotID, 3539, false);
 					}
 
 					// Likewise, -1 means "no entry depot". When both depots are set, each line
@@ -164,7 +164,7 @@ public partial class dravoZo
 					bool bGirisDepoVar = !(gDepotID == -1);
 					if (bGirisDepoVar)
 					{
-						PaketStokHareketOlustur(row, VRoot, paketId, yeniPaketNo, itemNo, StrToInt(VQdeZsv9mRsg7KI2cjC(oOAWdmvQlhxLieS2p42(W3BTrwvfn1hk4geHFBf(dspaketDetay), 0), PN4U73SWitHabwGtnH(6768)).ToString()), gDepotID, 3539, true);
+						PaketStokHareketOlustur(row, VRoot, paketId, yeniPaketNo, itemNo - 1, StrToInt(VQdeZsv9mRsg7KI2cjC(oOAWdmvQlhxLieS2p42(W3BTrwvfn1hk4geHFBf(dspaketDetay), 0), PN4U73SWitHabwGtnH(6768)).ToString()), gDepotID, 3539, true);
 					}
 				}
 			}
