@@ -261,8 +261,8 @@ public partial class dravoZo
 		AddParams_(paramList, (string)PN4U73SWitHabwGtnH(6126), stok.TransDate);
 		dsTemp = GetDataTableForParams_((string)j2kEC1Y5RWK7mdeAMe(PN4U73SWitHabwGtnH(47672), CompPeriodWhere(), PN4U73SWitHabwGtnH(47772)), paramList);
 		// The item number is one more than the value in the first row of the query result. An
-		// empty result throws here.
-		stok.ItemNo = StrToInt(VQdeZsv9mRsg7KI2cjC(oOAWdmvQlhxLieS2p42(W3BTrwvfn1hk4geHFBf(dsTemp), 0), PN4U73SWitHabwGtnH(7428)).ToString()) + 1;
+		// empty result gives 1.
+		stok.ItemNo = dsTemp.Rows.Count > 0 ? StrToInt(VQdeZsv9mRsg7KI2cjC(oOAWdmvQlhxLieS2p42(W3BTrwvfn1hk4geHFBf(dsTemp), 0), PN4U73SWitHabwGtnH(7428)).ToString()) + 1 : 1;
 		L1fZEfcPl(stok);
 		return true;
 	}
