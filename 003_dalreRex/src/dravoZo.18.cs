@@ -54,6 +54,7 @@ public partial class dravoZo
             for (int i = 0; i < sGJYG3Lt2.Rows.Count; i++)
             {
                 BeginTransaction();
+                List.Clear();
                 for (int j = 0; j < sGJYG3Lt2.Columns.Count; j++)
                 {
                     if (sGJYG3Lt2.Rows[i][sGJYG3Lt2.Columns[j].ToString()].ToString() != "")
