@@ -267,10 +267,8 @@ public partial class dravoZo
                     if (StrToInt(dt2.Rows[0]["xAdet"].ToString()) > 0)
                     {
                         Result = true;
-                        Adet = Adet + StrToInt(dt2.Rows[0]["xAdet"].ToString());
-                        // toplam is carried as text, so it is parsed, added and written back as a
-                        // string.
-                        toplam = (StrToFloat(toplam) + StrToFloat(dt2.Rows[0]["toplam"].ToString())).ToString();
+                        Adet = StrToInt(dt2.Rows[0]["xAdet"].ToString());
+                        toplam = dt2.Rows[0]["toplam"].ToString();
                     }
                 }
                 finally
