@@ -167,8 +167,8 @@ public partial class dravoZo
 
 							AddParams_(av, (string)GetString(11800), GetCompanyUnit());
 							AddParams_(av, (string)GetString(11406), packageRow[(string)GetString(6768)]);
-							AddParams_(av, (string)GetString(11430), detailRow[(string)GetString(7428)]);
-							AddParams_(av, (string)GetString(35696), detailRow[(string)GetString(6900)]);
+							AddParams_(av, (string)GetString(11430), detailRow != null ? detailRow[(string)GetString(7428)] : DBNull.Value);
+							AddParams_(av, (string)GetString(35696), detailRow != null ? detailRow[(string)GetString(6900)] : DBNull.Value);
 							InsertTable_((string)GetString(26836), av);
 							lineNo++;
 						}
