@@ -133,6 +133,17 @@ namespace Tests.Main.Session
             }
         }
 
+        // A send asked for while another send runs (the background pass and a foreground send)
+        // returns at once and leaves the running send's busy flag set.
+        [Fact]
+        public void BackgroundExchange_SendAskedWhileOneRuns_LeavesItsBusyFlag()
+        {
+            dravoZo lib = SessionKit.NewLib();
+            lib.InEntegrasyonSendRecord = true;
+            lib.EntegrasyonSendRecordToServer(true, false, true, false);
+            Assert.True(lib.InEntegrasyonSendRecord);
+        }
+
         [Fact]
         public void BackgroundExchange_PassChecksServer_AndStopsWhenAsked()
         {
