@@ -188,7 +188,7 @@ namespace DataAccess
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void ImportRecords(string tableName, string[] keys)
 		{
-			// Any failure ends the import silently; rows already applied stay applied.
+			// Any failure is passed on to the caller; rows already applied stay applied.
 			try
 			{
 				if (keys != null)
@@ -256,6 +256,7 @@ namespace DataAccess
 			}
 			catch
 			{
+				throw;
 			}
 		}
 
