@@ -23,10 +23,9 @@ namespace DataAccess
                 };
                 ArrayList parameterList = new ArrayList();
 
-                // The date parameter is read from the first entry of reportValue37, while the
-                // query below comes from reportValue38. The two arrays are read separately here,
-                // unlike the later sections, which take the date from the query's own first entry.
-                AddParameters(owner.Context, parameterList, GetString(39948), owner.ReadDateValue(((string[])owner.reportValue37)[0]));
+                // The date parameter is read from the first entry of reportValue38, the array the
+                // query below comes from, as in the later sections.
+                AddParameters(owner.Context, parameterList, GetString(39948), owner.ReadDateValue(((string[])owner.reportValue38)[0]));
 
                 string[] query = (string[])owner.reportValue38;
                 // The filter text is built as a fixed prefix, then the company filter, then a
