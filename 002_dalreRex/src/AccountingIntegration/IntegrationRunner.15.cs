@@ -271,8 +271,8 @@ namespace AccountingIntegration
 			}
 
 			/// <summary>
-			/// Runs with no gate. The timestamp parameter is read from slot41's table, while the
-			/// records are queried from slot42.
+			/// Runs with no gate. The timestamp parameter is read from slot42's table, the same
+			/// table the records are queried from.
 			/// </summary>
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal void SyncWarehouseTransfers()
@@ -282,7 +282,7 @@ namespace AccountingIntegration
 				array[0] = (string)GetResourceString(4174);
 				array[1] = (string)GetResourceString(48024);
 				array[2] = (string)GetResourceString(86696);
-				AddReportParam(this.Context.Owner.Host, arraylist, GetResourceString(36488), this.Context.Owner.ReadTimestamp((string)((object[])this.Context.Owner.slot41)[0]));
+				AddReportParam(this.Context.Owner.Host, arraylist, GetResourceString(36488), this.Context.Owner.ReadTimestamp((string)((object[])this.Context.Owner.slot42)[0]));
 				EntegrasyonSonucu = (string)ConcatTwo(EntegrasyonSonucu, this.Context.Owner.Search((string)((object[])this.Context.Owner.slot42)[0], array, (string[])this.Context.Owner.slot42, false, (string)ConcatThree(GetResourceString(6296), GetCompanyWhere(this.Context.Owner.Host), GetResourceString(85650)), arraylist));
 				bool showProgress = this.Context.ShowProgress;
 				if (!showProgress)
