@@ -363,7 +363,7 @@ namespace Integration
                 kolonlar[1] = (string)GetByIndex(47830);
                 kolonlar[2] = (string)GetByIndex(86502);
                 parametreler.Clear();
-                AddParameters(Context, parametreler, GetByIndex(36182), GetDateFromRows(StateSlot41[0]));
+                AddParameters(Context, parametreler, GetByIndex(36182), GetDateFromRows(StateSlot42[0]));
                 mesajlar += BuildAllPeriodsReport(StateSlot42[0], kolonlar, StateSlot42, false, string.Concat(GetByIndex(6314), GetCompanyWhereClause(Context), GetByIndex(85456)), parametreler);
                 if (addId)
                 {
