@@ -298,8 +298,8 @@ namespace mJRwogmGxMYaoTs3ra
 			}
 
 			/// <summary>
-			/// Audit records add a third column. The date parameter is read for Slot041's source,
-			/// while the records come from Slot042's source.
+			/// Audit records add a third column. The date parameter is read for Slot042's source,
+			/// the same source the records come from.
 			/// </summary>
 			[System.Runtime.CompilerServices.MethodImpl(
 				System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -311,7 +311,7 @@ namespace mJRwogmGxMYaoTs3ra
 				columns[1] = (string)VmlMV44utfoJxGd5YI22(48024);
 				columns[2] = (string)VmlMV44utfoJxGd5YI22(86696);
 				wxyV5M4upbTIjLgDg5Ud(Context.Owner.Context, parameters,
-				VmlMV44utfoJxGd5YI22(36488), (object)Context.Owner.ReadDateValue((string)((object[])Context.Owner.Slot041)[0]));
+				VmlMV44utfoJxGd5YI22(36488), (object)Context.Owner.ReadDateValue((string)((object[])Context.Owner.Slot042)[0]));
 				EntegrasyonSonucu = (string)qnakyk4ubc8WPm9KvuI7
 				(EntegrasyonSonucu, Context.Owner.GetRecordsText((string)((object[])Context.Owner.Slot042)[0], columns,
 				(string[])Context.Owner.Slot042, false,
