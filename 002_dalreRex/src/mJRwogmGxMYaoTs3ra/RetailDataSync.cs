@@ -336,7 +336,7 @@ namespace mJRwogmGxMYaoTs3ra
                 AdvanceProgressBar(Context, LookupObject(86642));
                 columns = new string[] { (string)LookupObject(4174), (string)LookupObject(48024), (string)LookupObject(86696) };
                 ClearList(ar);
-                AddParameter(Context, ar, LookupObject(36488), ReadDateValue(((string[])Slot041)[0]));
+                AddParameter(Context, ar, LookupObject(36488), ReadDateValue(((string[])Slot042)[0]));
                 messages = (string)ConcatTwoStrings(messages, GetRecordsText(((string[])Slot042)[0], columns, (string[])Slot042, false, (string)ConcatThreeStrings(LookupObject(6296), GetCompanyFilter(Context), LookupObject(85650)), ar));
                 if (fullSync)
                 {
