@@ -211,7 +211,7 @@ namespace AccountingIntegration
         public bool RecordExists(string tableName, string condition)
         {
             DataTable dataTable = ExecuteQuery(GetText(71860) + tableName + GetText(72008) + condition + GetText(134), null);
-            return dataTable.Rows.Count > 0;
+            return dataTable != null && dataTable.Rows.Count > 0;
         }
     }
 }
