@@ -336,7 +336,7 @@ namespace Integration
                 condition,
                 (string)GetString(134)
             }), null);
-            return RowCount(GetRows(table)) > 0;
+            return table != null && RowCount(GetRows(table)) > 0;
         }
 
     }
