@@ -330,9 +330,9 @@ namespace mJRwogmGxMYaoTs3ra
         {
             DataTable e = ExecuteQuery(string.Concat(DecryptString(71860), tableName, DecryptString(72008), condition, DecryptString(134)), null);
 
-            // This assumes ExecuteQuery returns a table. Unlike TableExistsLocally, there is no
-            // null check here, and the condition text is inserted as-is into the query.
-            return e.Rows.Count > 0;
+            // A failed query (null table) counts as no rows, as in TableExistsLocally. The
+            // condition text is inserted as-is into the query.
+            return e != null && e.Rows.Count > 0;
         }
     }
 }
