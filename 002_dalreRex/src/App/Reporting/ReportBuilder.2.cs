@@ -222,7 +222,8 @@ namespace App.Reporting
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool HasRows(string key, string value)
 		{
-			return V5UfiV3OGQcudxWAqub(wDMGlJ3fPCydxPypO4m(QueryTable((string)xho1Bq3yJTZG16cE0kT(new string[] { (string)BdQPScTlvpU5JuQTcc1(71702), key, (string)BdQPScTlvpU5JuQTcc1(71850), value, (string)BdQPScTlvpU5JuQTcc1(134) }), null))) > 0;
+			System.Data.DataTable table = QueryTable((string)xho1Bq3yJTZG16cE0kT(new string[] { (string)BdQPScTlvpU5JuQTcc1(71702), key, (string)BdQPScTlvpU5JuQTcc1(71850), value, (string)BdQPScTlvpU5JuQTcc1(134) }), null);
+			return table != null && V5UfiV3OGQcudxWAqub(wDMGlJ3fPCydxPypO4m(table)) > 0;
 		}
 	}
 }
