@@ -312,7 +312,7 @@ namespace qiUgJgXsceFS3nMuSr
 		{
 			DataTable MyDataTable = XMAsVc8Mr4((string)PKuUpisAS3dgQq2TwYM(new string[]{ (string)iSiyd4s1sOjOqYwc778(70464), TableName, (string)iSiyd4s1sOjOqYwc778(70612), FieldName, (string)iSiyd4s1sOjOqYwc778(140) }), null);
 			
-			return UutxFIOutprWmroXfyZ(xwUAOiszV0xXiHovpyK(MyDataTable)) > 0;
+			return MyDataTable != null && UutxFIOutprWmroXfyZ(xwUAOiszV0xXiHovpyK(MyDataTable)) > 0;
 		}
 		
 	}
