@@ -293,7 +293,8 @@ namespace DataAccess
         {
             ColumnFilter c = new ColumnFilter();
             c.columnName = b;
-            bool i = QueryTable("select * from sys_dbstrc where " + a + " = 1").AsEnumerable().Where(c.RowMatches).Any<DataRow>();
+            DataTable t = QueryTable("select * from sys_dbstrc where " + a + " = 1");
+            bool i = t != null && t.AsEnumerable().Where(c.RowMatches).Any<DataRow>();
             return i;
         }
     }
