@@ -317,10 +317,10 @@ namespace AccountingIntegration
             }
 
             WriteTrace("op.sqlite repair");
-            // Two repair passes run in this order, first deleting corrupted rows and then
-            // recovering them, and the file is shrunk afterwards to reclaim the freed space.
-            RepairDatabase(engine, null, RepairOption.DeleteCorruptedRows);
+            // Two repair passes run in this order, first recovering corrupted rows and then
+            // deleting those left, and the file is shrunk afterwards to reclaim the freed space.
             RepairDatabase(engine, null, RepairOption.RecoverCorruptedRows);
+            RepairDatabase(engine, null, RepairOption.DeleteCorruptedRows);
             ShrinkDatabase(engine);
         }
 
