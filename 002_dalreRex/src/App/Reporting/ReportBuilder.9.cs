@@ -313,10 +313,10 @@ namespace App.Reporting
                 return;
 
             ShowMessage(GetString(89436));
-            // Corrupted rows are first deleted and then a recovery pass is run, with a shrink
-            // afterwards to reclaim the freed space.
-            RepairDatabase(d, null, RepairOption.DeleteCorruptedRows);
+            // A recovery pass runs first and the corrupted rows left are then deleted, with a
+            // shrink afterwards to reclaim the freed space.
             RepairDatabase(d, null, RepairOption.RecoverCorruptedRows);
+            RepairDatabase(d, null, RepairOption.DeleteCorruptedRows);
             ShrinkDatabase(d);
         }
 
