@@ -292,8 +292,8 @@ namespace mJRwogmGxMYaoTs3ra
             if (!engine.Verify())
             {
                 MessageBox.Show("Veritabanı onarılıyor..");
-                RepairDatabase(engine, null, RepairOption.DeleteCorruptedRows);
                 RepairDatabase(engine, null, RepairOption.RecoverCorruptedRows);
+                RepairDatabase(engine, null, RepairOption.DeleteCorruptedRows);
                 ShrinkDatabase(engine);
             }
         }
