@@ -82,12 +82,12 @@ if(!damaged)
 return;
 }
 uT0nlm0ey0uWAkuDNV2(iSiyd4s1sOjOqYwc778(87720));
-// Deletes the corrupted rows before recovering the rest. Both passes use the engine's own
+// Recovers the corrupted rows before deleting those left. Both passes use the engine's own
 // connection string because none is passed.
 QbKyTV0W17LQl5jvySk(engine,null,System
-.Data.SqlServerCe.RepairOption.DeleteCorruptedRows);
-QbKyTV0W17LQl5jvySk(engine,null,System
 .Data.SqlServerCe.RepairOption.RecoverCorruptedRows);
+QbKyTV0W17LQl5jvySk(engine,null,System
+.Data.SqlServerCe.RepairOption.DeleteCorruptedRows);
 i9JOiZ0DVNwZ3xuOtEw(engine);
 }
 /// <summary>
