@@ -168,8 +168,8 @@ namespace AccountingIntegration
 					stockTrans.Price = this.ToDouble(this.Host, dataRow[this.DecryptString(5334)].ToString());
 				}
 
-				// Total uses the line quantity even when lots later split it, e.g. price 2.5 ×
-				// quantity 4 gives 10.
+				// Total uses the line quantity, e.g. price 2.5 × quantity 4 gives 10; each lot
+				// row below replaces it with its own total.
 				stockTrans.Total = stockTrans.Price * this.ToDouble(this.Host, dataRow[this.DecryptString(3318)].ToString());
 				stockTrans.CurrPrice = stockTrans.Price;
 				stockTrans.CurrCode = host.SystemDoviz;
@@ -226,6 +226,7 @@ namespace AccountingIntegration
 						stockTrans.Credit = stockTrans.QExit * stockTrans.Price;
 					}
 					stockTrans.CurrTotal = stockTrans.Debit + stockTrans.Credit;
+					stockTrans.Total = stockTrans.CurrTotal;
 					this.BuildStockTransactionParams(stockTrans);
 					stockTrans.ItemNo++;
 				}
