@@ -111,8 +111,8 @@ namespace Integration
 					transaction.Price = Context.ToDouble(line[(string)GetString(5352)].ToString());
 				}
 
-				// Total always comes from the line quantity, even when lots later split that
-				// quantity, e.g. price 2.5 and quantity 4 give 10.
+				// Total comes from the line quantity, e.g. price 2.5 and quantity 4 give 10; each
+				// lot row below replaces it with its own total.
 				transaction.Total = transaction.Price * Context.ToDouble(line[(string)GetString(3336)].ToString());
 				transaction.CurrPrice = transaction.Price;
 				transaction.CurrCode = Context.SystemDoviz;
@@ -146,8 +146,7 @@ namespace Integration
 
 				// The same transaction object is reused for each lot: only the lot id, quantity
 				// and amount change, and ItemNo is advanced after each write so lot rows get
-				// consecutive numbers. Lots whose quantities differ from the line still keep the
-				// line-level Total.
+				// consecutive numbers. Each lot's Total is its own amount.
 				for (int lot = 0; lot < lots.Rows.Count; lot++)
 				{
 					DataRow lotRow = lots.Rows[lot];
@@ -165,6 +164,7 @@ namespace Integration
 						transaction.Credit = transaction.QExit * transaction.Price;
 					}
 					transaction.CurrTotal = transaction.Debit + transaction.Credit;
+					transaction.Total = transaction.CurrTotal;
 					AppendTransactionFields(transaction);
 					transaction.ItemNo++;
 				}
