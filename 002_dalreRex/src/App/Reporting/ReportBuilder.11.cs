@@ -139,8 +139,8 @@ namespace App.Reporting
                     trans.Price = ToDouble(Host, row["NetPrice"].ToString());
                 }
 
-                // Total is always price times the document line quantity, even when the line is
-                // split into lots below.
+                // Total is price times the document line quantity; when the line is split into
+                // lots below, each lot row replaces it with its own total.
                 trans.Total = trans.Price * ToDouble(Host, row["Qty"].ToString());
                 trans.CurrPrice = trans.Price;
                 // Amounts are kept in the system currency at an exchange rate of 1, so CurrPrice
@@ -174,7 +174,7 @@ namespace App.Reporting
                                           " AND DocRootId = " + rootId.ToString() +
                                           " AND StockId = " + row["StockId"].ToString());
                 // Each lot row becomes its own ledger row. The same trans object is reused, so
-                // only StockLotsId, the quantity, Debit or Credit, and CurrTotal change between
+                // only StockLotsId, the quantity, Debit or Credit, CurrTotal and Total change between
                 // submissions. ItemNo is incremented after each one so every lot row gets the next
                 // number for the item and date.
                 for (int lotIndex = 0; lotIndex < lots.Rows.Count; lotIndex++)
@@ -195,6 +195,7 @@ namespace App.Reporting
                     }
 
                     trans.CurrTotal = trans.Debit + trans.Credit;
+                    trans.Total = trans.CurrTotal;
                     SubmitStockTrans(trans);
                     trans.ItemNo++;
                 }
