@@ -144,8 +144,8 @@ namespace qiUgJgXsceFS3nMuSr
                     trans.Price = DmN51XOz6uegkBQ8CKS(qdRsIUF8er, kefoAWOpj2rYJmHUTw8(row, iSiyd4s1sOjOqYwc778(5906)).ToString());
                 }
 
-                // The line value is price times the line quantity, for example 2.5 × 4 = 10. This
-                // uses the line quantity even when lots split it later.
+                // The line value is price times the line quantity, for example 2.5 × 4 = 10. When
+                // lots split the line later, each lot replaces it with its own value.
                 trans.Total = trans.Price * DmN51XOz6uegkBQ8CKS(qdRsIUF8er, kefoAWOpj2rYJmHUTw8(row, iSiyd4s1sOjOqYwc778(3710)).ToString());
                 trans.CurrPrice = trans.Price;
                 // Movements are kept in the system currency at rate 1, so the currency price
@@ -201,6 +201,7 @@ namespace qiUgJgXsceFS3nMuSr
                         trans.Credit = trans.QExit * trans.Price;
                     }
                     trans.CurrTotal = trans.Debit + trans.Credit;
+                    trans.Total = trans.CurrTotal;
 
                     auos1atYQZ(trans);
                     // Incrementing after each save gives lots consecutive item numbers. For
