@@ -208,6 +208,7 @@ namespace qiUgJgXsceFS3nMuSr
 								{
 									// Each key column value from the source row is added as a
 									// parameter for the lookup.
+									tfBsp2O5xavXBiuC1mX(keyValues);
 									for (int i = 0; i < g.Length; i++) VqxscjYVMp(keyValues, g[i], kefoAWOpj2rYJmHUTw8(KThvupOwTe3idpUVOjQ(xwUAOiszV0xXiHovpyK(sourceTable), row), g[i]));
 									targetTable = XMAsVc8Mr4(lookupQuery, keyValues);
 									exists = UutxFIOutprWmroXfyZ(xwUAOiszV0xXiHovpyK(targetTable)) > 0;
