@@ -322,6 +322,7 @@ namespace SQLToLiteDb
                                             ForwardObjectArgs(myConnectionsLite, tran, sb.ToString());
                                             sb.Length = 0;
                                         }
+                                        currentcount = 0;
 
                                         if (tran != null)
                                         {
