@@ -106,7 +106,7 @@ namespace SQLToLiteDb
                     if (UseVersionFilter() & hasVersionPast && DateTime.Compare(lastVersion, DateTime.MinValue) > 0)
                     {
                         if (actCheckSql != "") actCheckSql = string.Concat(actCheckSql, " and ");
-                        actCheckSql = string.Concat(actCheckSql, string.Concat(" (version > '", (object)lastVersion, "') "));
+                        actCheckSql = string.Concat(actCheckSql, string.Concat(" (version > '", lastVersion.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture), "') "));
                         if ((string)tblName == "tblStockPayment")
                             actCheckSql = string.Concat(actCheckSql, " and (cast(dt as int) >= 2147483648)");
                     }
