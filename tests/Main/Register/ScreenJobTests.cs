@@ -35,10 +35,11 @@ namespace Tests.Main.Register
                 {
                     sendToRegister = Till.Field<Control>(f, "btnYKasayaYaz").Visible;
                     Till.Press(f, "btnSearch");
-                    // Closing saves the grid layout under hidden keys and throws, so the test closes it.
+                    // Closing saves the grid layout under hidden keys and throws, so the test closes it;
+                    // the search shows that error instead of dropping it.
                     f.Dispose();
                 }, Till.Yes);
-                Assert.Equal(new[] { "frmEvrakSorgulama", "POSMessageBox" }, dialogs);
+                Assert.Equal(new[] { "frmEvrakSorgulama", "POSMessageBox", "POSMessageBox" }, dialogs);
                 Assert.True(sendToRegister);
                 Assert.Equal(0, main.dtFisDetay.Rows.Count);
             }
