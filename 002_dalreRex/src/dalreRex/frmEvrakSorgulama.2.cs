@@ -124,7 +124,7 @@ namespace dalreRex
       {
         // The printed-amount check only runs when YazarKaseBelgeSor is false.
         bool checkPrinted = !SrvLib.YazarKaseBelgeSor;
-        DataRow row = itemTable.Rows[mainGrid.CurrentRow.Index];
+        DataRow row = ((DataRowView)mainGrid.CurrentRow.DataBoundItem).Row;
         if (checkPrinted && ConvertFieldToDouble(SrvLib, row[GetResourceByIndex(9008)]) > 0.0)
         {
           ShowMessage(SrvLib, GetCannotPrintMessage(SrvLib.msg));
