@@ -153,15 +153,20 @@ namespace dalreRex
 
 		private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
 		{
+			if (e.RowIndex < 0)
+			{
+				return;
+			}
+			DataRow row = ((DataRowView)dataGridView1.Rows[e.RowIndex].DataBoundItem).Row;
 			if (e.ColumnIndex != 7)
 			{
-				bool sec = bool.Parse(dt.Rows[dataGridView1.CurrentRow.Index]["Sec"].ToString());
-				dt.Rows[dataGridView1.CurrentRow.Index]["Sec"] = !sec;
+				bool sec = bool.Parse(row["Sec"].ToString());
+				row["Sec"] = !sec;
 			}
 			else
 			{
-				dataGridView2.DataSource = SrvLib.GetDataTable_(LookupString(135422) + SrvLib.Companyid.ToString() + LookupString(135794) + dt.Rows[dataGridView1.CurrentRow.Index][LookupString(1064)].ToString());
-				lblAdet.Text = dt.Rows[dataGridView1.CurrentRow.Index]["StokAdi"].ToString();
+				dataGridView2.DataSource = SrvLib.GetDataTable_(LookupString(135422) + SrvLib.Companyid.ToString() + LookupString(135794) + row[LookupString(1064)].ToString());
+				lblAdet.Text = row["StokAdi"].ToString();
 				panelOnizleme.Dock = DockStyle.Right;
 				panelOnizleme.Visible = true;
 				panelEtiket.Visible = false;
