@@ -44,11 +44,11 @@ namespace dalreRex
                         return false;
                     }
 
-                    // A promotion with an empty condition is applied directly, and a successful
-                    // apply returns false.
+                    // A promotion with an empty condition is applied directly, and a failed apply
+                    // returns false.
                     if (dtPromo.Rows[i][wsStrConstLib.wspDbrPromoKosul].ToString() == "")
                     {
-                        if (PuanPromosyonUygula(o, dtPromo.Rows[i]["promosyon_id"].ToString())) return false;
+                        if (!PuanPromosyonUygula(o, dtPromo.Rows[i]["promosyon_id"].ToString())) return false;
                     }
                     else
                     {
