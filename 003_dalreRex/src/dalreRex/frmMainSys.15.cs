@@ -510,15 +510,14 @@ namespace dalreRex
 
                     SyncRecords(SrvLib);
 
-                    // Menu rows are tied to the saved receipt id. parametreler is cleared only
-                    // once before the loop, so each row inserted to SrMasaDizayn also carries the
-                    // parameters added for the rows before it.
+                    // Menu rows are tied to the saved receipt id. parametreler is cleared for
+                    // each row inserted to SrMasaDizayn.
                     sonFisId = ToInt(SrvLib, GetValue(drBaslik, "d1063"));
                     if (HasRows(SrvLib, dtMenuEkle))
                     {
-                        ClearCollection(parametreler);
                         for (int i = 0; i < GetCount(GetRows(dtMenuEkle)); i++)
                         {
+                            ClearCollection(parametreler);
                             SetValue(GetRow(GetRows(dtMenuEkle), i), "d1063", sonFisId);
                             for (int j = 0; j < GetCount(GetColumns(dtMenuEkle)); j++)
                                 if (
