@@ -111,8 +111,9 @@ namespace dalreRex
                             SrvLib.ServerMessageShow("Belge iptal edilemedi. Belgeyi kontrol ediniz.");
                         }
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        SrvLib.ServerMessageShow(ex.Message);
                     }
                 }
                 finally
