@@ -236,13 +236,16 @@ namespace dalreRex
                         }
 
                         // Both document fields get the same invoice number from the first
-                        // financial document. The sequence advances past the one the service used,
-                        // so the next call starts from there.
+                        // financial document, when there is one. The sequence advances past the
+                        // one the service used, so the next call starts from there.
                         SetRowValue(headerRow, GetResourceString(209748), SerializeToJsonFormatted(returnResponse, Formatting.Indented));
                         SetRowValue(headerRow, GetResourceString(45134), GetDataSaleNumber(GetPartialReturnData(returnResponse)));
-                        object returnDocument = Enumerable.FirstOrDefault<PavoPartialReturnResponse.FinancialDocument>((IEnumerable<PavoPartialReturnResponse.FinancialDocument>)((PavoPartialReturnResponse.Data)GetPartialReturnData(returnResponse)).FinancialDocuments);
-                        SetRowValue(headerRow, GetResourceString(8910), GetFinancialDocumentInvoiceNo(returnDocument));
-                        SetRowValue(headerRow, GetResourceString(11058), GetFinancialDocumentInvoiceNo(returnDocument));
+                        object returnDocument = Enumerable.FirstOrDefault<PavoPartialReturnResponse.FinancialDocument>((IEnumerable<PavoPartialReturnResponse.FinancialDocument>)((PavoPartialReturnResponse.Data)GetPartialReturnData(returnResponse)).FinancialDocuments ?? new List<PavoPartialReturnResponse.FinancialDocument>());
+                        if (returnDocument != null)
+                        {
+                            SetRowValue(headerRow, GetResourceString(8910), GetFinancialDocumentInvoiceNo(returnDocument));
+                            SetRowValue(headerRow, GetResourceString(11058), GetFinancialDocumentInvoiceNo(returnDocument));
+                        }
                         returnProcess.PartialReturnContext.SaleContext.TransactionSequence = GetPartialReturnTransactionSequence(GetPartialReturnTransactionHandle(returnResponse)) + 1;
                         retryCount = returnProcess.PartialReturnContext.SaleContext.TransactionSequence;
                         return true;
