@@ -134,5 +134,30 @@ namespace Tests.Main.Start
                 Assert.Single(File.ReadAllLines(lib.ProgramPath + "dbLog.cs"));
             }
         }
+
+        // A user chosen from the login screen's buttons and a typed password: when the user's
+        // details cannot be loaded (no SQL server here), the login logs the error and does not
+        // sign in.
+        [Fact]
+        public void Login_DoesNotSignInWhenTheUsersDetailsCannotBeLoaded()
+        {
+            dravoZo lib = new dravoZo();
+            lib.ProgramPath = TempDir();
+            lib.GetSystemIni();
+            using (dalreRex.frmKullanici login = new dalreRex.frmKullanici())
+            using (dalreRex.LollipopButton user = new dalreRex.LollipopButton { Tag = "7", Text = "KASIYER" })
+            {
+                login.SrvLib = lib;
+                // Wired as the load wires each user button.
+                user.Click += (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), login, "mjsS2RL0ym");
+                try { typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(user, new object[] { EventArgs.Empty }); }
+                // The password box's hint text is set through user32, which Mono lacks.
+                catch (TargetInvocationException e) when (e.InnerException is DllNotFoundException || e.InnerException is EntryPointNotFoundException) { }
+                ((TextBox)Field(login, "nPXfXKZh2a")).Text = "1234";
+                Button giris = (Button)Field(login, "LwyfgTGmX0");
+                AnswerMessages(() => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(giris, new object[] { EventArgs.Empty }));
+                Assert.NotEqual(DialogResult.OK, login.DialogResult);
+            }
+        }
     }
 }
