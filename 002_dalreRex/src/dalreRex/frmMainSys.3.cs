@@ -166,7 +166,7 @@ namespace dalreRex
 
                     if (SrvLibGonder.Online)
                     {
-                        iconLabel.Image = FontAwesome.Sharp.FormsIconHelper.ToBitmap(FontAwesome.Sharp.IconChar.NetworkWired, Color.GreenYellow, 30, 0d, FontAwesome.Sharp.FlipOrientation.Normal);
+                        iconLabel.Invoke(new Action(() => iconLabel.Image = FontAwesome.Sharp.FormsIconHelper.ToBitmap(FontAwesome.Sharp.IconChar.NetworkWired, Color.GreenYellow, 30, 0d, FontAwesome.Sharp.FlipOrientation.Normal)));
 
                         lock (syncLock)
                         {
@@ -182,7 +182,7 @@ namespace dalreRex
                             // records are sent.
                             if (bekleyen > 0 && dtFisDetay.Rows.Count == 0)
                             {
-                                iconLabel.Image = FontAwesome.Sharp.FormsIconHelper.ToBitmap(FontAwesome.Sharp.IconChar.NetworkWired, Color.Purple, 30, 0d, FontAwesome.Sharp.FlipOrientation.Normal);
+                                iconLabel.Invoke(new Action(() => iconLabel.Image = FontAwesome.Sharp.FormsIconHelper.ToBitmap(FontAwesome.Sharp.IconChar.NetworkWired, Color.Purple, 30, 0d, FontAwesome.Sharp.FlipOrientation.Normal)));
                                 SrvLibGonder.EntegrasyonSendRecordToServer(true, false, true, false);
                             }
 
@@ -193,7 +193,7 @@ namespace dalreRex
                     {
                         int bekleyen = Convert.ToInt32(((DataTable)SrvLib.GetDataTable("")).Rows[0][0]);
                         // Red means the server could not be reached.
-                        iconLabel.Image = FontAwesome.Sharp.FormsIconHelper.ToBitmap(FontAwesome.Sharp.IconChar.NetworkWired, Color.Red, 30, 0d, FontAwesome.Sharp.FlipOrientation.Normal);
+                        iconLabel.Invoke(new Action(() => iconLabel.Image = FontAwesome.Sharp.FormsIconHelper.ToBitmap(FontAwesome.Sharp.IconChar.NetworkWired, Color.Red, 30, 0d, FontAwesome.Sharp.FlipOrientation.Normal)));
                     }
                 }
                 catch (Exception ex)
