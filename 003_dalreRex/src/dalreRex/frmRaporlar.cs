@@ -186,7 +186,8 @@ namespace dalreRex
 					}
 				}
 				SrvLib.GridDoldur(dataGrid1, dtKrediKartliSatislar);
-			} catch {
+			} catch (Exception ex) {
+				MessageBox.Show(ex.Message);
 			}
 		}
 
