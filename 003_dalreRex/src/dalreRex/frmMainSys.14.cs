@@ -316,11 +316,10 @@ namespace dalreRex
                                                             dtFisDetay.Rows.Add(dr);
                                                             SrvLib.BeginSetRow(dtFisDetay);
                                                             adet = 0;
-                                                            // The loop continues with the next target row, not
-                                                            // the next line. adet is already 0 here, so a later
-                                                            // match on the same line subtracts again and leaves
-                                                            // adet negative.
-                                                            continue;
+                                                            // This break leaves the target-row loop. adet is now 0,
+                                                            // and the check after that loop ends the pass over the
+                                                            // lines.
+                                                            break;
                                                         }
                                                         adet = adet - SrvLib.intFld(dtFisDetay.Rows[i]["msatsnetmiktar"]);
                                                     }
