@@ -102,7 +102,7 @@ namespace dalreRex
                 try
                 {
                     // Turned off for the whole dialog; the outer finally turns it back on even
-                    // after the early return for an empty receipt or a swallowed error.
+                    // after the early return for an empty receipt or an error.
                     PFctxSyNmj.Enabled = false;
                     if (dtFisDetay.Rows.Count == 0)
                     {
@@ -128,8 +128,9 @@ namespace dalreRex
                         YeniFis();
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    SrvLib.mesajform(ex.Message.ToString());
                 }
             }
             finally
