@@ -176,8 +176,8 @@ namespace dalreRex
 			pUpFXlvbPFKaAA6EAB7A(PFctxSyNmj, true);
 		}
 		/// <summary>
-		/// Reprices every receipt line using the chosen price type. Exceptions are swallowed, and
-		/// the panel is always re-enabled.
+		/// Reprices every receipt line using the chosen price type. Exceptions are shown, and the
+		/// panel is always re-enabled.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnFiyatTipi_Click(object sender, EventArgs e)
@@ -223,8 +223,9 @@ namespace dalreRex
 							ajWDV3vvhYVeSo9p3FBw(form);
 					}
 				}
-				catch (Exception)
+				catch (Exception ex)
 				{
+					SrvLib.mesajform(ex.Message.ToString());
 				}
 			}
 			finally
