@@ -246,7 +246,7 @@ namespace dalreRex
           if (frmIadeFisi != null) frmIadeFisi.Dispose();
         }
       }
-      catch (Exception) { }
+      catch (Exception ex) { SrvLib.ErrorMessage("Hata:" + ex.Message); }
       finally
       {
         PFctxSyNmj.Enabled = true;
