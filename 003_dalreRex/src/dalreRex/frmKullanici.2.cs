@@ -164,6 +164,8 @@ namespace dalreRex
             catch (Exception ex)
             {
                 SrvLib.ErrorLog(ex.ToString());
+                SrvLib.MessageBoxShowError(ex.Message);
+                return;
             }
             this.SrvLib.ShowLCD(this, trString.Value(0x23e4c) + this.SrvLib.EmployeeName + trString.Value(0x23e62) + this.SrvLib.SubeAdi, Color.Green);
             // 0x7d0 is 2000 ms; the UI thread blocks so the welcome text stays visible before the
