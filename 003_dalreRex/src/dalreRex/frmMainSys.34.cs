@@ -11,11 +11,14 @@ namespace dalreRex
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void dgSatis_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            System.Data.DataRow editedRow = null;
             try
             {
                 try
                 {
                     if (dgSatis.CurrentCell == null) return;
+                    editedRow = dtFisDetay.Rows[dgSatis.CurrentCell.RowIndex];
+                    editedRow.BeginEdit();
 
                     string sStokMiktar = "miktar";
                     // A line with zero quantity cannot be edited in any column. This also keeps
@@ -197,8 +200,8 @@ namespace dalreRex
 
                                     // Weight scales with the new quantity, while volume is copied
                                     // per product without scaling. If the product has no row, the
-                                    // exception is swallowed by the empty catch, and the quantity
-                                    // change made above stays in place.
+                                    // exception is shown by the catch below, and the changes made
+                                    // above to this line are cancelled.
                                     using (fsuiV4v0ZY = SrvLib.GetDataTable("SELECT * FROM stokkart WHERE companyid=" + SrvLib.Companyid.ToString() + " AND stokid=" + SrvLib.ToInt(dtFisDetay.Rows[dgSatis.CurrentCell.RowIndex]["stokid"]).ToString()))
                                     {
                                         dtFisDetay.Rows[dgSatis.CurrentCell.RowIndex]["agirlik"] = SrvLib.ToDouble(fsuiV4v0ZY.Rows[0]["agirlik"]) * SrvLib.ToDouble(dtFisDetay.Rows[dgSatis.CurrentCell.RowIndex]["miktar"]);
@@ -222,13 +225,16 @@ namespace dalreRex
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    if (editedRow != null) editedRow.CancelEdit();
+                    SrvLib.mesajform(ex.Message.ToString());
                 }
             }
             finally
             {
-                // The stock sum check runs on every exit, including early returns and swallowed
+                if (editedRow != null) editedRow.EndEdit();
+                // The stock sum check runs on every exit, including early returns and handled
                 // exceptions.
                 SrvLib.CheckStockSum(dtFisDetay);
             }
