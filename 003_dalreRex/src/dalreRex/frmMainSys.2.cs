@@ -113,9 +113,9 @@ namespace dalreRex
                                     SrvLib.EntParamInfo.VKabulOlmamisTransfer = false;
                                     SrvLib.EntParamInfo.RunThread = true;
 
-                                    W2ejNZAAPq.Text = Language.DownloadSettings;
-                                    W2ejNZAAPq.LoadingText = Language.DownloadSettings;
-                                    W2ejNZAAPq.Visible = true;
+                                    Invoke(new Action(() => W2ejNZAAPq.Text = Language.DownloadSettings));
+                                    Invoke(new Action(() => W2ejNZAAPq.LoadingText = Language.DownloadSettings));
+                                    Invoke(new Action(() => W2ejNZAAPq.Visible = true));
                                     // The label goes through SetLabelTextThreadSave because this
                                     // method runs off the UI thread.
                                     SetLabelTextThreadSave(W2ejNZAAPq, Language.HareketlerIndiriliyor);
@@ -130,14 +130,14 @@ namespace dalreRex
                                     SrvLib.EntegrasyonVersion, Language.DeviceId, SrvLib.Deviceid, Language.EntegrasyonVersionuHareket }), null);
 
                                         SetLabelTextThreadSave(W2ejNZAAPq, Language.HareketlerIndirildi);
-                                        W2ejNZAAPq.LoadingText = Language.DownloadBalances;
-                                        W2ejNZAAPq.Text = Language.DownloadBalances;
+                                        Invoke(new Action(() => W2ejNZAAPq.LoadingText = Language.DownloadBalances));
+                                        Invoke(new Action(() => W2ejNZAAPq.Text = Language.DownloadBalances));
                                     }
                                     else
                                     {
                                         SetLabelTextThreadSave(W2ejNZAAPq, Language.AyarlarIndirilemedi);
-                                        W2ejNZAAPq.LoadingText = Language.IndirAyarlari;
-                                        W2ejNZAAPq.Text = Language.IndirAyarlari;
+                                        Invoke(new Action(() => W2ejNZAAPq.LoadingText = Language.IndirAyarlari));
+                                        Invoke(new Action(() => W2ejNZAAPq.Text = Language.IndirAyarlari));
                                     }
                                 }
                             }
@@ -196,9 +196,9 @@ namespace dalreRex
                         {
                             Thread2Runnig = true;
 
-                            W2ejNZAAPq.Text = Language.SendRecords;
-                            W2ejNZAAPq.LoadingText = Language.SendRecords;
-                            W2ejNZAAPq.Visible = true;
+                            Invoke(new Action(() => W2ejNZAAPq.Text = Language.SendRecords));
+                            Invoke(new Action(() => W2ejNZAAPq.LoadingText = Language.SendRecords));
+                            Invoke(new Action(() => W2ejNZAAPq.Visible = true));
 
                             // The pending receipt and invoice count is read from the first cell of
                             // the first row. An empty result throws, and the error is reported by
@@ -215,13 +215,13 @@ namespace dalreRex
                             if (FisSayisi > 0 && dtFisDetay.Rows.Count == 0)
                                 SrvLibGonder.EntegrasyonSendRecordToServer(ref mnB3nvWNEh, true, false);
 
-                            W2ejNZAAPq.Text = Language.DownloadBalances;
+                            Invoke(new Action(() => W2ejNZAAPq.Text = Language.DownloadBalances));
                             // The count is read again after sending, so the label shows what the
                             // server did not accept.
                             FisSayisi = Convert.ToInt32(((DataTable)SrvLib.SelectData(Language.SSPFisFaturaSayisi)).Rows[0][0]);
                             SetLabelTextThreadSave(W2ejNZAAPq, Language.RemainingRecordCount + FisSayisi.ToString() + Language.RecordWillBeSend);
-                            W2ejNZAAPq.LoadingText = Language.DownloadBalances;
-                            W2ejNZAAPq.Visible = true;
+                            Invoke(new Action(() => W2ejNZAAPq.LoadingText = Language.DownloadBalances));
+                            Invoke(new Action(() => W2ejNZAAPq.Visible = true));
                         }
                         finally
                         {
@@ -230,13 +230,13 @@ namespace dalreRex
                     }
                     else
                     {
-                        W2ejNZAAPq.Text = Language.Connecting;
+                        Invoke(new Action(() => W2ejNZAAPq.Text = Language.Connecting));
                         int FisSayisi = Convert.ToInt32(((DataTable)SrvLib.SelectData(Language.SSPFisFaturaSayisi)).Rows[0][0]);
                         SetLabelTextThreadSave(W2ejNZAAPq, Language.OfflineRecordCount + FisSayisi.ToString() + Language.RecordWillBeSend);
-                        W2ejNZAAPq.LoadingText = Language.Connecting;
+                        Invoke(new Action(() => W2ejNZAAPq.LoadingText = Language.Connecting));
                         // The offline count is still computed and written to the label, even
                         // though the control is then hidden.
-                        W2ejNZAAPq.Visible = false;
+                        Invoke(new Action(() => W2ejNZAAPq.Visible = false));
                     }
 
                 }
