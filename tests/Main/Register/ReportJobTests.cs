@@ -42,14 +42,14 @@ namespace Tests.Main.Register
         }
 
         // The open-sales check before a Z report asks the SQL server, which is not here: the
-        // report stops there and the register is never asked.
+        // report stops there, says so, and the register is never asked.
         [Fact]
         public void ZReportStopsAtTheServersOpenSalesCheck()
         {
             using (var main = Till.Open())
             {
                 var before = Till.Sent(main).Tag;
-                Assert.Empty(Till.Answer(() => Till.Click(main, "btnZRapor"), Till.Yes));
+                Assert.Equal(new[] { "POSMessageBox" }, Till.Answer(() => Till.Click(main, "btnZRapor"), Till.Yes));
                 Assert.Equal(before, Till.Sent(main).Tag);
                 Assert.True(Till.Field<Timer>(main, "refreshTimer").Enabled);
             }
