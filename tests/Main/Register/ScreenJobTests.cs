@@ -67,6 +67,25 @@ namespace Tests.Main.Register
             }
         }
 
+        // A refund needs one bank from the list: with none chosen the screen says so instead of
+        // failing on the missing bank.
+        [Fact]
+        public void PaymentTerminalRefundWithoutABankAsksForOne()
+        {
+            using (var main = Till.Open())
+            {
+                string message = null;
+                var dialogs = Till.Answer(() => Till.Click(main, "btnOdemeSistem"), f =>
+                {
+                    Till.Field<TextBox>(f, "txtAmount").Text = "10";
+                    Till.Press(f, "btnRefund");
+                    Till.Press(f, "btnExit");
+                }, box => { message = Till.Text(box); Till.Yes(box); });
+                Assert.Equal(new[] { "frmOdemSistemProcess", "POSMessageBox" }, dialogs);
+                Assert.Equal("Lütfen bir banka seçiniz.", message);
+            }
+        }
+
         // A Pavo return (document type 9) first looks its terminal up by hidden column names and SQL:
         // it stops there, before pairing with the terminal. A cash-only sale never reaches it.
         [Fact]
