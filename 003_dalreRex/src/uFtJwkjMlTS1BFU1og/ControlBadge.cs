@@ -168,7 +168,7 @@ namespace uFtJwkjMlTS1BFU1og
         private partial class BadgeLabel : Label
         {
             /// <summary>
-            /// The fill colour used in OnPaint comes from GetFillColor, not from this field.
+            /// The fill colour used in OnPaint.
             /// </summary>
             public Color BadgeColor;
             public Color TextColor;
@@ -196,7 +196,7 @@ namespace uFtJwkjMlTS1BFU1og
                 // The corner radius is 5. The path spans the label's full width and height, so the
                 // shape grows with the auto-sized text.
                 GraphicsPath path = (GraphicsPath)CreateRoundedPath(0f, 0f, GetWidth(this), GetHeight(this), 5f);
-                FillPath(GetGraphics(e), new SolidBrush(GetFillColor()), path);
+                FillPath(GetGraphics(e), new SolidBrush(BadgeColor), path);
                 DrawText(GetGraphics(e), GetText(this), badgeFont, new SolidBrush(TextColor), ToRectangleF(GetClientRectangle(this)), format);
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
