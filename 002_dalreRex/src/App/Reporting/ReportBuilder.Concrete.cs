@@ -18,9 +18,9 @@ using System.Collections;
                     var taskOut = new ArrayList();
                     // The date parameter is registered into taskOut before BuildReport runs,
                     // because BuildReport receives taskOut as its last argument. The matching date
-                    // is looked up from element 0 of Slot41, while the report itself is built from
-                    // Slot42.
-                    AddReportParam(Context.Owner.Host, taskOut, LookupString(36214), Context.Owner.GetMatchingDate((string)((object[])Context.Owner.Slot41)[0]));
+                    // is looked up from element 0 of Slot42, the slot the report itself is built
+                    // from.
+                    AddReportParam(Context.Owner.Host, taskOut, LookupString(36214), Context.Owner.GetMatchingDate((string)((object[])Context.Owner.Slot42)[0]));
 
                     // Element 0 of the slot array is passed as a single string, and the whole slot
                     // is passed again as a string array. The slot therefore needs to hold at least
