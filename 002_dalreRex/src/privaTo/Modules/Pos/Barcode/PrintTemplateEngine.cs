@@ -432,9 +432,9 @@ namespace privaTo.Modules.Pos.Barcode
 			}
 
 			string[] rowLines = text.Split(new char[] { '\n' });
-			// One page more than the whole pages is allocated so that the rest fits. When the row
-			// count divides evenly, the extra page can stay null and is skipped below.
-			int pageCount = rowLines.Length / linesPerPage;
+			// One page more than the whole pages is allocated so that the rest fits. The empty
+			// piece after the final newline is left out of the count.
+			int pageCount = (rowLines.Length - 2) / linesPerPage;
 			string[] pages = new string[1];
 			if (pageCount > 0)
 			{
@@ -493,7 +493,7 @@ namespace privaTo.Modules.Pos.Barcode
 			for (int index = details.Rows.Count - 1; index >= 0; index--)
 			{
 				DataRow row = details.Rows[index];
-				if (details.Columns.IndexOf(Text(5224)) > -1 && Convert.ToDecimal(row[Text(5224)]) == decimal.Zero)
+				if (details.Columns.IndexOf(Text(5224)) > -1 && !row.IsNull(Text(5224)) && Convert.ToDecimal(row[Text(5224)]) == decimal.Zero)
 				{
 					details.Rows.RemoveAt(index);
 				}
