@@ -472,7 +472,7 @@ namespace PosReporting
             for (int i = detailTable.Rows.Count - 1; i >= 0; i--)
             {
                 DataRow detailRow = detailTable.Rows[i];
-                if (detailTable.Columns.IndexOf(Text(3710)) > -1)
+                if (detailTable.Columns.IndexOf(Text(3710)) > -1 && !detailRow.IsNull(Text(3710)))
                 {
                     if (Convert.ToDecimal(detailRow[Text(3710)]) == decimal.Zero)
                         detailTable.Rows.RemoveAt(i);
