@@ -22,9 +22,9 @@ namespace FileTransfer {
         }
 
         public static void installDriver(byte[] Buffer, string zipFileName, string extractDir, bool isExtract) {
-            ArchiveValidator.Extract(Buffer, zipFileName, extractDir);
+            bool extractStatus = ArchiveValidator.Extract(Buffer, zipFileName, extractDir);
 
-            if (isExtract)
+            if (isExtract && extractStatus)
             {
                 // The archive is expected to be written as extractDir + zipFileName, so extractDir
                 // must end with a separator.
