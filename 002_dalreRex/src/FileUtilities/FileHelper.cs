@@ -32,9 +32,9 @@ namespace FileUtilities
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void ExtractArchive(object source, object fileName, object directory, bool extract)
         {
-            Verification.ArchiveValidator.Extract((byte[])source, (string)fileName, (string)directory);
+            bool isValid = Verification.ArchiveValidator.Extract((byte[])source, (string)fileName, (string)directory);
 
-            if (extract == true)
+            if (extract == true && isValid)
             {
                 ExtractZip((string)directory + (string)fileName, directory);
             }
