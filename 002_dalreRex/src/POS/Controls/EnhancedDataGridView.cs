@@ -10,9 +10,8 @@ namespace POS.Controls
     {
         private ContextMenuStrip contextMenu;
         /// <summary>
-        /// Holds columns taken out of the grid, keyed by HeaderText. The other hide paths use
-        /// Dictionary.Add, so hiding a second column with a header already in here throws
-        /// ArgumentException there.
+        /// Holds columns taken out of the grid, keyed by HeaderText. A column whose header is
+        /// already in here is not hidden.
         /// </summary>
         private Dictionary<string, DataGridViewColumn> hiddenColumns;
         private Panel columnControlPanel;
@@ -188,6 +187,7 @@ namespace POS.Controls
             if (columnIndex < 0) return;
 
             DataGridViewColumn column = this.Columns[columnIndex];
+            if (hiddenColumns.ContainsKey(column.HeaderText)) return;
             // The column goes into hiddenColumns before it leaves the grid, so the column object
             // stays referenced in between.
             hiddenColumns.Add(column.HeaderText, column);
@@ -285,7 +285,7 @@ namespace POS.Controls
                         var header = visibleColumns.SelectedItem.ToString();
                         // Looks the column up by header text and takes the first match.
                         var column = this.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.HeaderText == header);
-                        if (column != null)
+                        if (column != null && !hiddenColumns.ContainsKey(column.HeaderText))
                         {
                             hiddenColumns.Add(column.HeaderText, column);
                             this.Columns.Remove(column);
@@ -404,6 +404,7 @@ namespace POS.Controls
                     if (this.Columns[i].HeaderText == columnName)
                     {
                         DataGridViewColumn column = this.Columns[i];
+                        if (hiddenColumns.ContainsKey(column.HeaderText)) break;
                         hiddenColumns.Add(column.HeaderText, column);
                         this.Columns.Remove(column);
                         // Only the first column with a matching header is hidden. Stopping here
