@@ -163,5 +163,31 @@ namespace Tests.Main.Selling
                 Assert.Same(Till.Field(ret, "edtİadeNedeni"), ret.SrvLib.MainBSN.ActiveKontrol);
             }
         }
+
+        // The keyboard's letter layout ("Q" key on the number pad), with shift turned off, has a
+        // backspace key at the end of its digit row: it deletes the character before the caret,
+        // it does not type "⌫".
+        [Fact]
+        public void LetterKeyboard_DigitRowBackspace_DeletesTheLastCharacter()
+        {
+            using (var d = new Dialogs())
+            using (frmIadeFisi ret = new frmIadeFisi())
+            {
+                ret.SrvLib = Till.Lib();
+                TextBox reason = (TextBox)Till.Field(ret, "edtİadeNedeni");
+                reason.Text = "Bozuk";
+                reason.SelectionStart = reason.Text.Length;
+                d.Answer = f =>
+                {
+                    var keys = (TableLayoutPanel)Till.Field(((POS.Controls.VirtualKeyboardForm)f).KeyboardControl, "buttonPanel");
+                    Till.Click(keys.GetControlFromPosition(1, 0));
+                    Till.Click(keys.GetControlFromPosition(0, 4));
+                    Till.Click(keys.GetControlFromPosition(11, 0));
+                    return DialogResult.Cancel;
+                };
+                Till.Call(ret, "btnNedenKlavye_MouseUp", ret, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Assert.Equal("Bozu", reason.Text);
+            }
+        }
     }
 }
