@@ -28,6 +28,7 @@ namespace Sellalor.Elvovik
         {
             if (cp != null)
             {
+                cp.Unadvise(cookie);
                 cp = null;
             }
             cookie = 0;
