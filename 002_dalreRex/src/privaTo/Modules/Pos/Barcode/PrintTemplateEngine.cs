@@ -370,6 +370,7 @@ namespace privaTo.Modules.Pos.Barcode
 			foreach (DataRow row in table.Rows)
 			{
 				string built = "";
+				bool rowSummed = false;
 				for (int f = 0; f < fields.Length; f++)
 				{
 					bool summed = false;
@@ -392,14 +393,7 @@ namespace privaTo.Modules.Pos.Barcode
 					if (summed)
 					{
 						total += ParseNumber(value);
-						// count goes up once for each summed field, not once for each row. With
-						// two summed columns, a total is stored about every linesPerPage/2 rows.
-						if (count == linesPerPage)
-						{
-							pageTotals.Add(total);
-							count = 0;
-						}
-						count++;
+						rowSummed = true;
 					}
 					if (value.Length > size)
 					{
@@ -421,6 +415,17 @@ namespace privaTo.Modules.Pos.Barcode
 						}
 					}
 					built = built + value;
+				}
+				// count goes up once for each row that has a summed field, so a total is stored
+				// every linesPerPage rows.
+				if (rowSummed)
+				{
+					if (count == linesPerPage)
+					{
+						pageTotals.Add(total);
+						count = 0;
+					}
+					count++;
 				}
 				text = text + built + Text(21636);
 			}
