@@ -341,8 +341,8 @@ namespace ReportGenerator
 
 		/// <summary>
 		/// Renders one line per detail row from the single row template and splits the lines into
-		/// pages of linesPerPage. Each time linesPerPage total cells have been counted, the running
-		/// total is added to subtotals.
+		/// pages of linesPerPage. Each time linesPerPage rows with a total cell have been counted,
+		/// the running total is added to subtotals.
 		/// </summary>
 		protected string[] BuildRows(string[] lines, int rowIndex, int linesPerPage, int maxWidth, int indent, DataTable table, ref int endIndex, DataRow wordsRow, ref ArrayList subtotals)
 		{
@@ -360,12 +360,13 @@ namespace ReportGenerator
 			string text = "";
 			string[] cells = rowTemplate.Split('|');
 			// Starting the counter at 1 and resetting it to 0 before the increment means a
-			// subtotal is recorded after every linesPerPage total cells. The total is cumulative,
-			// not per page.
+			// subtotal is recorded after every linesPerPage rows with a total cell. The total is
+			// cumulative, not per page.
 			int totalCounter = 1;
 			foreach (DataRow row in table.Rows)
 			{
 				string line = "";
+				bool rowHasTotal = false;
 				for (int k = 0; k < cells.Length; k++)
 				{
 					bool isTotal = false;
@@ -385,12 +386,7 @@ namespace ReportGenerator
 					if (isTotal)
 					{
 						total += ParseNumber(cell);
-						if (totalCounter == linesPerPage)
-						{
-							subtotals.Add(total);
-							totalCounter = 0;
-						}
-						totalCounter++;
+						rowHasTotal = true;
 					}
 					if (cell.Length > width)
 					{
@@ -412,6 +408,15 @@ namespace ReportGenerator
 						}
 					}
 					line = line + cell;
+				}
+				if (rowHasTotal)
+				{
+					if (totalCounter == linesPerPage)
+					{
+						subtotals.Add(total);
+						totalCounter = 0;
+					}
+					totalCounter++;
 				}
 				text = text + line + LoadResourceString(22110);
 			}
