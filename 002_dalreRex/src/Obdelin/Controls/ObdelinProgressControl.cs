@@ -159,29 +159,29 @@ namespace Obdelin.Controls
 
 				if (start1)
 				{
-					g.DrawArc(new Pen(cColor), rect, rotation_angle, 300f);
+					using (Pen pen = new Pen(cColor)) g.DrawArc(pen, rect, rotation_angle, 300f);
 
 				}
 				else if (start2)
 				{
-					g.DrawArc(new Pen(cColor), rect,  360 - rotation_angle + 90 , 300f);
+					using (Pen pen = new Pen(cColor)) g.DrawArc(pen, rect,  360 - rotation_angle + 90 , 300f);
 
 				}
 				else if (start3)
 				{
-					g.DrawArc(new Pen(cColor), rect, 360 - rotation_angle + 180, 300f);
+					using (Pen pen = new Pen(cColor)) g.DrawArc(pen, rect, 360 - rotation_angle + 180, 300f);
 
 				}
 				else if (start4)
 				{
-					g.DrawArc(new Pen(cColor), rect, 360 - rotation_angle + 270, 300f);
+					using (Pen pen = new Pen(cColor)) g.DrawArc(pen, rect, 360 - rotation_angle + 270, 300f);
 				}
             }
 
 			//Draes the Text
 			SizeF sz = g.MeasureString(_TitleText, Font);
             // The caption starts 6 px right of the ring area and is vertically centred.
-            g.DrawString(_TitleText, Font, new SolidBrush(ForeColor), centerpoint + 6, (Height - sz.Height) / 2);
+            using (SolidBrush brush = new SolidBrush(ForeColor)) g.DrawString(_TitleText, Font, brush, centerpoint + 6, (Height - sz.Height) / 2);
         }
 
 		private void MyTimer_Tick(object sender, EventArgs e)
