@@ -60,7 +60,7 @@ namespace dalreRex
                     {
                         SrvLib.OtomatikAnaliz("aytimeriptal", null);
 
-                        iconLabel.Invoke(new Action(() => iconLabel.Image = FontAwesome.Sharp.FormsIconHelper.ToBitmap(FontAwesome.Sharp.IconChar.NetworkWired, Color.GreenYellow, 30, 0d, FontAwesome.Sharp.FlipOrientation.Normal)));
+                        iconLabel.Invoke(new Action(ShowIdleIcon));
 
                         // syncLock is shared with ThreadProc, so pulling changes and sending
                         // records never run at the same time.
@@ -81,10 +81,8 @@ namespace dalreRex
                                 }
 
                                 if (SrvLib.HasRows(dtChange))
-                                    SrvLib.OtomatikAnaliz("aytabledegisimivar" + dtChange.Rows[0]["fis_changed"].ToString(), null);
-
-                                if (SrvLib.HasRows(dtChange))
                                 {
+                                    SrvLib.OtomatikAnaliz("aytabledegisimivar" + dtChange.Rows[0]["fis_changed"].ToString(), null);
                                     if (dtChange.Rows[0]["fis_changed"].ToString() == "1")
                                     {
                                         SrvLib.OtomatikAnaliz("aytabledegisimivar" + dtChange.Rows[0]["fis_changed"].ToString() + "2gunisleme", null);
@@ -166,7 +164,7 @@ namespace dalreRex
 
                     if (SrvLibGonder.Online)
                     {
-                        iconLabel.Invoke(new Action(() => iconLabel.Image = FontAwesome.Sharp.FormsIconHelper.ToBitmap(FontAwesome.Sharp.IconChar.NetworkWired, Color.GreenYellow, 30, 0d, FontAwesome.Sharp.FlipOrientation.Normal)));
+                        iconLabel.Invoke(new Action(ShowIdleIcon));
 
                         lock (syncLock)
                         {
