@@ -40,13 +40,7 @@ namespace dalreRex
                                 return null;
                             // After a fresh token the request is sent once more; a second 401
                             // fails the status check below.
-                            using (var retry = new HttpRequestMessage(HttpMethod.Get, request.RequestUri))
-                            {
-                                retry.Headers.Add("X-Auth-Token", "turmob");
-                                retry.Headers.Add("Authorization", "Bearer " + LastToken.access_token);
-                                retry.Headers.Add("X-Client-Id", "CLIENT_ID_PLACEHOLDER");
-                                response = await _client.SendAsync(retry);
-                            }
+                            response = await SendAgain(_client, request.RequestUri);
                         }
                     response.EnsureSuccessStatusCode();
 
@@ -89,13 +83,7 @@ namespace dalreRex
                             // Unlike GetTurMob, a 403 also renews the token here, and the retry
                             // happens even when GetToken reports failure; it is sent once, and a
                             // second 401 or 403 fails the status check below.
-                            using (var retry = new HttpRequestMessage(HttpMethod.Get, request.RequestUri))
-                            {
-                                retry.Headers.Add("X-Auth-Token", "turmob");
-                                retry.Headers.Add("Authorization", "Bearer " + LastToken.access_token);
-                                retry.Headers.Add("X-Client-Id", "CLIENT_ID_PLACEHOLDER");
-                                response = await _client.SendAsync(retry);
-                            }
+                            response = await SendAgain(_client, request.RequestUri);
                         }
                     response.EnsureSuccessStatusCode();
                     var responseString = await response.Content.ReadAsStringAsync();
@@ -113,6 +101,17 @@ namespace dalreRex
                 return new GibUserModel.GibUser();
             }
 
+        }
+        // Sends the lookup once more with a new request carrying the current token.
+        private static async Task<HttpResponseMessage> SendAgain(HttpClient client, Uri uri)
+        {
+            using (var retry = new HttpRequestMessage(HttpMethod.Get, uri))
+            {
+                retry.Headers.Add("X-Auth-Token", "turmob");
+                retry.Headers.Add("Authorization", "Bearer " + LastToken.access_token);
+                retry.Headers.Add("X-Client-Id", "CLIENT_ID_PLACEHOLDER");
+                return await client.SendAsync(retry);
+            }
         }
         public static async Task<bool> GetToken()
         {
