@@ -237,11 +237,6 @@ namespace ControlBadges
 				return PathGeometry.RoundedPathBuilder.CreateRoundedPath(x, y, width, height, radius);
 			}
 
-			internal static System.Drawing.Color GetFillColor()
-			{
-				return System.Drawing.Color.Tomato;
-			}
-
 			internal static void FillPath2(object graphics, object brush, object path) => ((System.Drawing.Graphics)graphics).FillPath((System.Drawing.Brush)brush, (System.Drawing.Drawing2D.GraphicsPath)path);
 
 			internal static object GetControlText(object control) => ((System.Windows.Forms.Control)control).Text;

@@ -111,12 +111,6 @@ namespace ControlStyling
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static Color GetFillColor()
-            {
-                return Color.Tomato;
-            }
-
-            [MethodImpl(MethodImplOptions.NoInlining)]
             internal static void FillRoundedPath(object graphics, object brush, object path)
             {
                 ((Graphics)graphics).FillPath((Brush)brush, (GraphicsPath)path);

@@ -235,8 +235,6 @@ namespace uFtJwkjMlTS1BFU1og
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static object CreateRoundedPath(float x, float y, float width, float height, float radius) => sDu0GrSE1aEAJpFZmH.PaCgtQrfuZnlHDNTkS.Iy5Vl5qj7w(x, y, width, height, radius);
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static Color GetFillColor() => Color.Tomato;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             internal static void FillPath(object graphics, object brush, object path) => ((Graphics)graphics).FillPath((Brush)brush, (GraphicsPath)path);
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static object GetText(object control) => ((Control)control).Text;

@@ -328,10 +328,6 @@ namespace App.Labels
 
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal static System.Drawing.Color BadgeFillColor()
-                => System.Drawing.Color.Tomato;
-
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void FillBadgePath(object graphics, object brush, object path)
                 => ((global::System.Drawing.Graphics)graphics).FillPath((global::System.Drawing.Brush)brush, (global::System.Drawing.Drawing2D.GraphicsPath)path);
 

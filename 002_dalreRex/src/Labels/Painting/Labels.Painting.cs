@@ -116,12 +116,6 @@ namespace Labels.Painting
 			}
 
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			internal static Color GetAccentColor()
-			{
-				return Color.Tomato;
-			}
-
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			internal static void FillGraphicsPath(object graphics, object brush, object path)
 			{
 				((Graphics)graphics).FillPath((Brush)brush, (GraphicsPath)path);
