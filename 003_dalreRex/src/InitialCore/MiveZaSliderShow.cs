@@ -461,12 +461,7 @@ namespace InitialCore
                 return;
             }
 
-            var PreviousImage = SliderPicture.Image;
-            SliderPicture.Image = Image.FromFile(AllImageFielsNames[Disppaly_ControlNumber]);
-            if (PreviousImage != null)
-            {
-                PreviousImage.Dispose();
-            }
+            ShowImageFile(AllImageFielsNames[Disppaly_ControlNumber]);
 
             HighlightCurrentImage();
 
@@ -540,11 +535,16 @@ namespace InitialCore
             }
 
             // The file is read a second time so the picture shown is a fresh copy of the file.
-            var ReplacedImage = SliderPicture.Image;
-            SliderPicture.Image = Image.FromFile(AllImageFielsNames[Disppaly_ControlNumber]);
-            if (ReplacedImage != null)
+            ShowImageFile(AllImageFielsNames[Disppaly_ControlNumber]);
+        }
+
+        private void ShowImageFile(string path)
+        {
+            Image previous = SliderPicture.Image;
+            SliderPicture.Image = Image.FromFile(path);
+            if (previous != null)
             {
-                ReplacedImage.Dispose();
+                previous.Dispose();
             }
         }
 
