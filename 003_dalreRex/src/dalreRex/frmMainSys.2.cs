@@ -113,9 +113,12 @@ namespace dalreRex
                                     SrvLib.EntParamInfo.VKabulOlmamisTransfer = false;
                                     SrvLib.EntParamInfo.RunThread = true;
 
-                                    Invoke(new Action(() => W2ejNZAAPq.Text = Language.DownloadSettings));
-                                    Invoke(new Action(() => W2ejNZAAPq.LoadingText = Language.DownloadSettings));
-                                    Invoke(new Action(() => W2ejNZAAPq.Visible = true));
+                                    Invoke(new Action(() =>
+                                    {
+                                        W2ejNZAAPq.Text = Language.DownloadSettings;
+                                        W2ejNZAAPq.LoadingText = Language.DownloadSettings;
+                                        W2ejNZAAPq.Visible = true;
+                                    }));
                                     // The label goes through SetLabelTextThreadSave because this
                                     // method runs off the UI thread.
                                     SetLabelTextThreadSave(W2ejNZAAPq, Language.HareketlerIndiriliyor);
@@ -130,14 +133,20 @@ namespace dalreRex
                                     SrvLib.EntegrasyonVersion, Language.DeviceId, SrvLib.Deviceid, Language.EntegrasyonVersionuHareket }), null);
 
                                         SetLabelTextThreadSave(W2ejNZAAPq, Language.HareketlerIndirildi);
-                                        Invoke(new Action(() => W2ejNZAAPq.LoadingText = Language.DownloadBalances));
-                                        Invoke(new Action(() => W2ejNZAAPq.Text = Language.DownloadBalances));
+                                        Invoke(new Action(() =>
+                                        {
+                                            W2ejNZAAPq.LoadingText = Language.DownloadBalances;
+                                            W2ejNZAAPq.Text = Language.DownloadBalances;
+                                        }));
                                     }
                                     else
                                     {
                                         SetLabelTextThreadSave(W2ejNZAAPq, Language.AyarlarIndirilemedi);
-                                        Invoke(new Action(() => W2ejNZAAPq.LoadingText = Language.IndirAyarlari));
-                                        Invoke(new Action(() => W2ejNZAAPq.Text = Language.IndirAyarlari));
+                                        Invoke(new Action(() =>
+                                        {
+                                            W2ejNZAAPq.LoadingText = Language.IndirAyarlari;
+                                            W2ejNZAAPq.Text = Language.IndirAyarlari;
+                                        }));
                                     }
                                 }
                             }
@@ -196,9 +205,12 @@ namespace dalreRex
                         {
                             Thread2Runnig = true;
 
-                            Invoke(new Action(() => W2ejNZAAPq.Text = Language.SendRecords));
-                            Invoke(new Action(() => W2ejNZAAPq.LoadingText = Language.SendRecords));
-                            Invoke(new Action(() => W2ejNZAAPq.Visible = true));
+                            Invoke(new Action(() =>
+                            {
+                                W2ejNZAAPq.Text = Language.SendRecords;
+                                W2ejNZAAPq.LoadingText = Language.SendRecords;
+                                W2ejNZAAPq.Visible = true;
+                            }));
 
                             // The pending receipt and invoice count is read from the first cell of
                             // the first row. An empty result throws, and the error is reported by
@@ -220,8 +232,11 @@ namespace dalreRex
                             // server did not accept.
                             FisSayisi = Convert.ToInt32(((DataTable)SrvLib.SelectData(Language.SSPFisFaturaSayisi)).Rows[0][0]);
                             SetLabelTextThreadSave(W2ejNZAAPq, Language.RemainingRecordCount + FisSayisi.ToString() + Language.RecordWillBeSend);
-                            Invoke(new Action(() => W2ejNZAAPq.LoadingText = Language.DownloadBalances));
-                            Invoke(new Action(() => W2ejNZAAPq.Visible = true));
+                            Invoke(new Action(() =>
+                            {
+                                W2ejNZAAPq.LoadingText = Language.DownloadBalances;
+                                W2ejNZAAPq.Visible = true;
+                            }));
                         }
                         finally
                         {
