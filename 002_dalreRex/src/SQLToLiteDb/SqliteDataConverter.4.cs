@@ -133,12 +133,13 @@ namespace SQLToLiteDb
                 // watermark. dMax is written as quoted invariant ISO date text.
                 if (IsIncrementalSync() & bDateRange && dMax != DateTime.MinValue)
                 {
+                    string watermark = $" _Verilestarihi > '{dMax.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}'";
                     if (sqlWhere != "") sqlWhere = sqlWhere + " AND";
-                    sqlWhere = sqlWhere + $" _Verilestarihi > '{dMax.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}'";
+                    sqlWhere = sqlWhere + watermark;
                     // For dbo.COMP the watermark replaces every earlier clause instead of being
                     // added to them.
                     if (sTable == "dbo.COMP")
-                        sqlWhere = $" _Verilestarihi > '{dMax.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}'";
+                        sqlWhere = watermark;
                 }
 
                 if (sqlWhere != "")
@@ -199,9 +200,7 @@ namespace SQLToLiteDb
 
                 SQLiteTransaction tran = null;
                 // These two tables drop DISTINCT, so duplicate rows are copied as they are.
-                if (sTable == dalreRex.SQLiteData.SQLiteTableUtilities.tblSTOCK[0])
-                    sqlCommand = sqlCommand.Replace("SELECT DISTINCT ", "SELECT ");
-                if (sTable == dalreRex.SQLiteData.SQLiteTableUtilities.tblACT[0])
+                if (sTable == dalreRex.SQLiteData.SQLiteTableUtilities.tblSTOCK[0] || sTable == dalreRex.SQLiteData.SQLiteTableUtilities.tblACT[0])
                     sqlCommand = sqlCommand.Replace("SELECT DISTINCT ", "SELECT ");
                 // The table-specific suffix is added last, after WHERE, so it can carry clauses
                 // such as ORDER BY.
