@@ -22,6 +22,12 @@ namespace Tests.Main.Start
             return target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(target);
         }
 
+        // Raises the control's Click as a user's click does.
+        private static void Click(object control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
         // Closes with OK every message box the program opens while run() runs; returns their texts.
         private static List<string> AnswerMessages(Action run)
         {
@@ -99,7 +105,7 @@ namespace Tests.Main.Start
                             Assert.Equal(0, ((ComboBox)Field(settings, combo)).SelectedIndex);
                         foreach (string button in new[] { "buttonSave", "buttonCancel", "buttonTestConnection" })
                             Assert.Equal(button, ((Control)Field(settings, button)).Text);
-                        typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Field(settings, "buttonCancel"), new object[] { EventArgs.Empty });
+                        Click(Field(settings, "buttonCancel"));
                         Assert.True(settings.IsDisposed);
 
                         // Then the licence screen: no serial is stored, so its check refuses.
@@ -126,7 +132,7 @@ namespace Tests.Main.Start
                 login.SrvLib = lib;
                 ((TextBox)Field(login, "nPXfXKZh2a")).Text = "9999";
                 Button giris = (Button)Field(login, "LwyfgTGmX0");
-                List<string> shown = AnswerMessages(() => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(giris, new object[] { EventArgs.Empty }));
+                List<string> shown = AnswerMessages(() => Click(giris));
                 Assert.Equal(new[] { lib.msg.KullaniciBulunamadi }, shown);
                 Assert.NotEqual(DialogResult.OK, login.DialogResult);
                 Assert.Equal("", lib.EmployeeName ?? "");
@@ -150,12 +156,12 @@ namespace Tests.Main.Start
                 login.SrvLib = lib;
                 // Wired as the load wires each user button.
                 user.Click += (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), login, "mjsS2RL0ym");
-                try { typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(user, new object[] { EventArgs.Empty }); }
+                try { Click(user); }
                 // The password box's hint text is set through user32, which Mono lacks.
                 catch (TargetInvocationException e) when (e.InnerException is DllNotFoundException || e.InnerException is EntryPointNotFoundException) { }
                 ((TextBox)Field(login, "nPXfXKZh2a")).Text = "1234";
                 Button giris = (Button)Field(login, "LwyfgTGmX0");
-                AnswerMessages(() => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(giris, new object[] { EventArgs.Empty }));
+                AnswerMessages(() => Click(giris));
                 Assert.NotEqual(DialogResult.OK, login.DialogResult);
             }
         }
