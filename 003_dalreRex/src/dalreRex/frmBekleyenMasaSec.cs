@@ -33,7 +33,7 @@ namespace dalreRex
                 #region MEVCUT PANELLERIN GIZLENMESI
                 for (int i = 0; i < pnlMasa.Controls.Count; i++)
                 {
-                    if (pnlMasa.Controls[i].GetType().Name == "ContainerControl")
+                    if (pnlMasa.Controls[i].GetType().Name == "Panel")
                     {
                         pnlMasa.Controls[i].Visible = false;
                     }
