@@ -66,7 +66,7 @@ namespace dalreRex
 			// Escape once and reuse, since the same number is passed as all three quoted arguments
 			// of mp_get_caller.
 			string tel = SqlText(TelNo);
-			dtAct = SrvLib.GetDataTable(new StringBuilder("SELECT LINKEDSERVER,CARGROUP,CMPNAME,PRSCODE,CUSTCODE,CUSTNAME,edited,addr_name,conacttel FROM mp_get_caller(").Append(SrvLib.Companyid.ToString()).Append(",'").Append(tel)
+			dtAct = SrvLib.GetDataTable(new StringBuilder("SELECT * FROM mp_get_caller(").Append(SrvLib.Companyid.ToString()).Append(",'").Append(tel)
 				.Append("','")
 				.Append(tel)
 				.Append("','")
