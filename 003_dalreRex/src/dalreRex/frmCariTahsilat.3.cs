@@ -293,8 +293,8 @@ namespace dalreRex
                 if (checkBox1 != null)
                     if (checkBox1.Checked)
                     {
-                        DataTable dt = (DataTable)SrvLib.selectQuery("select t.*, c.*,Convert(NVARCHAR,t.Amount)+' 'SDoviz tlAmountStr from PosAll t " + SrvLib.SqlEkYaz() +
-                                                                "inner join ActAll c on c.ActId = t.ActId where t.PosId=" + dtFisBaslik.Rows[0]["ActId"].ToString());
+                        DataTable dt = (DataTable)SrvLib.selectQuery("select t.*, c.*,Convert(NVARCHAR,t.Amount)+' '+t.SDoviz tlAmountStr from PosAll t " + SrvLib.SqlEkYaz() +
+                                                                "inner join ActAll c on c.ActId = t.ActId where t.PosId=" + dtFisBaslik.Rows[0]["PosID"].ToString());
                         if (Root == 605)
                         {
                             SrvLib.FastYazdir(dtFisBaslik, dtFisBaslik, dt, "POSBANKAFIS.frx", false, false, "", true, true, false);
