@@ -189,6 +189,8 @@ namespace dalreRex
                     // the line insert have all succeeded.
                     this.SrvLib.CeCommitTransaction();
                     this.SrvLib.ShowMesaj(this, "Tahsilat Makbuzu Kaydedildi Makbuz No:" + baslikKayit["DmBsId"].ToString(), Color.Red, true);
+                    // Setting DialogResult closes the form when it is shown modally.
+                    this.DialogResult = DialogResult.OK;
                 }
                 catch (Exception exception)
                 {
@@ -196,8 +198,9 @@ namespace dalreRex
                     this.SrvLib.MsgUyar("Hata:Tahsilat Makbuzu Kaydedilmedi Hata:" + exception.Message);
                 }
             }
-            catch (Exception)
+            catch (Exception exception)
             {
+                this.SrvLib.MsgUyar("Hata:Tahsilat Makbuzu Kaydedilmedi Hata:" + exception.Message);
             }
         }
 
@@ -208,15 +211,14 @@ namespace dalreRex
             {
                 return;
             }
-            this.Kaydet();
             if (this.SrvLib.StrToFloat(this.edtTutar.Text) < 0.0)
             {
                 this.SrvLib.MsgUyar("Giriş yapmanız gereken tutar 0'dan büyük olmalıdır");
             }
             else
             {
-                // Setting DialogResult closes the form when it is shown modally.
-                this.DialogResult = DialogResult.OK;
+                // The form is closed with OK inside Kaydet only after a successful commit.
+                this.Kaydet();
             }
         }
 
