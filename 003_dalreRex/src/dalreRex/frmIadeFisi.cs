@@ -124,6 +124,7 @@ namespace dalreRex
                     if (BarkodParca.Length > 1)
                     {
                         this.FRMMainSys.edtMiktar.Text = BarkodParca[0];
+                        edtmik.Text = BarkodParca[0];
                         edtBarkod.Text = BarkodParca[1];
                     }
                     else
