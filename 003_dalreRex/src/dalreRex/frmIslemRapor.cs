@@ -126,8 +126,8 @@ namespace dalreRex
 				{
 					try
 					{
-						this.FRMMainSys.th1.Abort();
-						this.FRMMainSys.th2.Abort();
+						this.FRMMainSys.th1.Suspend();
+						this.FRMMainSys.th2.Suspend();
 					}
 					catch
 					{
