@@ -164,17 +164,21 @@ namespace dalreRex
 
 			string result = null;
 			int bytesRead = 0;
+			Decoder decoder = Encoding.UTF8.GetDecoder();
+			char[] chars = new char[Encoding.UTF8.GetMaxCharCount(buffer.Length)];
 			do
 			{
-				// Each chunk is decoded on its own, so a multi-byte UTF-8 character split across
-				// two reads comes out as replacement characters.
+				// One decoder serves all reads, so a multi-byte UTF-8 character split across
+				// two reads is carried over and decoded whole.
 				bytesRead = resStream.Read(buffer, 0, buffer.Length);
 				if (bytesRead != 0)
 				{
-					result = Encoding.UTF8.GetString(buffer, 0, bytesRead);
+					int charCount = decoder.GetChars(buffer, 0, bytesRead, chars, 0);
+					result = new string(chars, 0, charCount);
 					s.Append(result);
 				}
 			} while (bytesRead > 0);
+			s.Append(chars, 0, decoder.GetChars(buffer, 0, 0, chars, 0, true));
 
 			return s.ToString();
 
