@@ -57,8 +57,13 @@ namespace dalreRex
             {
                 return;
             }
-            // edttaksit has a Maximum of 12, so a TaksitSayi above 12 makes this assignment throw.
-            this.edttaksit.Value = this.SrvLib.StrToInt((sender as LollipopButton).Tag.ToString());
+            // edttaksit starts with a Maximum of 12; a larger TaksitSayi raises the Maximum first.
+            int taksit = this.SrvLib.StrToInt((sender as LollipopButton).Tag.ToString());
+            if (taksit > this.edttaksit.Maximum)
+            {
+                this.edttaksit.Maximum = taksit;
+            }
+            this.edttaksit.Value = taksit;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
