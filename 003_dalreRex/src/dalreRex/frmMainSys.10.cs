@@ -110,7 +110,7 @@ namespace dalreRex
 
                 bool isVFDROW = false;
                 // Display type "3132" writes one 40-character frame: the second line of the
-                // quantity text padded to 20, then the price line padded to 20.
+                // description padded to 20, then the price line padded to 20.
                 isVFDROW = (SrvLib.GostergeTipi == "3132");
 
                 if (isVFDROW)
@@ -125,9 +125,9 @@ namespace dalreRex
                     string str1 = "";
 
                     string[] SAT_ADET;
-                    // The quantity value is split on '\n' and its second line is used. A quantity
+                    // The description is split on '\n' and its second line is used. A description
                     // without '\n' throws here and the error goes to the log.
-                    SAT_ADET = (gDEifVevbc["Qty"]).ToString().Split('\n');
+                    SAT_ADET = description.Split('\n');
 
                     bool LenLimitADET = false;
                     LenLimitADET = SAT_ADET[1].Length > 20;
@@ -197,9 +197,9 @@ namespace dalreRex
                 ToplamlariHesapla();
 
                 UXSrTRvvpXxIiHelHGYb(eVTjSphkl8, "");
-                // After each line, quantity goes back to "2" and the other entry fields are
+                // After each line, quantity goes back to "1" and the other entry fields are
                 // cleared. Focus then returns to the first field, ready for the next item.
-                UXSrTRvvpXxIiHelHGYb(edtMiktar, "2");
+                UXSrTRvvpXxIiHelHGYb(edtMiktar, "1");
                 UXSrTRvvpXxIiHelHGYb(jaPiYSmDmn, "");
                 UXSrTRvvpXxIiHelHGYb(HOljor9afc, "");
                 UXSrTRvvpXxIiHelHGYb(i6YjWW3xkE, "");
