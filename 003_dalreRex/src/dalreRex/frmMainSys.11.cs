@@ -80,8 +80,8 @@ namespace dalreRex
 
             string start = drbr[(string)zECtv3vuZXEkYGg4ND0L(16302) + index.ToString()].ToString();
             string end = drbr[(string)zECtv3vuZXEkYGg4ND0L(160728) + index.ToString()].ToString();
-            bool hasTime = start != "" || end != ""
-                || (start == (string)zECtv3vuZXEkYGg4ND0L(160746) && end == (string)zECtv3vuZXEkYGg4ND0L(160746));
+            bool hasTime = (start != "" || end != "")
+                && !(start == (string)zECtv3vuZXEkYGg4ND0L(160746) && end == (string)zECtv3vuZXEkYGg4ND0L(160746));
             // With no start or end time for today, the weekday check alone decides.
             if (!hasTime)
                 return false;
