@@ -78,13 +78,13 @@ namespace dalreRex
             frmYKasaEvrakSec frm = new frmYKasaEvrakSec();
             frm.Owner = this;
             frm.SrvLib = SrvLib;
-            DataTable t1 = (DataTable)SrvLib.ExecSelect(string.Format("select * from [ef_ykasamp] where ActId = {0} and MpId = {1}", SrvLib.FAmpIDCrdKrediKart, ActId.ToString()));
+            DataTable t1 = (DataTable)SrvLib.ExecSelect(string.Format("select * from [ef_ykasamp] where ActId = {0} and MpId = {1}", ActId.ToString(), SrvLib.FAmpIDCrdKrediKart));
             bool kayitvar = t1.Rows.Count > 0;
             if (kayitvar)
             {
-                frm.edttaxnotcno.Text = t1.Rows[0]["donenbelgetipi"].ToString();
+                frm.edttaxnotcno.Text = t1.Rows[0]["vergino"].ToString();
                 if (t1.Rows[0]["donenbelgetipi"].ToString().Length > 0)
-                    frm.edttaxnotcno.Text = t1.Rows[0]["donenbelgetipi"].ToString();
+                    frm.edttaxnotcno.Text = t1.Rows[0]["vergino"].ToString();
                 else
                     frm.edttaxnotcno.Text = t1.Rows[0]["vergino"].ToString();
             }
