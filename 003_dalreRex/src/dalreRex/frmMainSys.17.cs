@@ -199,8 +199,7 @@ namespace dalreRex
 						}
 						SrvLib.BelgeBaslat(dtBaslik);
 						// The ready-wait here runs only in JSON mode, and the wait inside the item
-						// loop runs only when JSON mode is off. Answering "no" does not leave
-						// either loop. They poll again until ReadyStatus is true.
+						// loop runs only when JSON mode is off. Answering "no" fails the sale.
 						while (this.jsonYazdir)
 						{
 							if (this.YAZARKASA.ReadyStatus())
@@ -211,6 +210,8 @@ namespace dalreRex
 							{
 								continue;
 							}
+							flag = this.YazarKasaHatasi("Yazarkasa yanıt vermedi. Lütfen satışı tekrar gönderiniz.");
+							return flag;
 						}
 						int count = dtDetay.Rows.Count - 1;
 						for (int i = 0; i <= count; i++)
@@ -249,6 +250,8 @@ namespace dalreRex
 									{
 										continue;
 									}
+									flag = this.YazarKasaHatasi("Yazarkasa yanıt vermedi. Lütfen satışı tekrar gönderiniz.");
+									return flag;
 								}
 								YazarKasaDll.YazarKasa.YazarKasaSatisParam yazarKasaSatisParam = new YazarKasaDll.YazarKasa.YazarKasaSatisParam()
 								{
@@ -474,13 +477,16 @@ namespace dalreRex
 								return flag;
 							}
 						}
-						// This wait before closing also only ends when ReadyStatus becomes true.
+						// This wait before closing ends when ReadyStatus becomes true, or fails the
+						// sale when the user chooses not to wait.
 						while (!this.YAZARKASA.ReadyStatus())
 						{
 							if (SrvLib.SoruSor("Yazarkasa hazır değil. Beklensin mi?"))
 							{
 								continue;
 							}
+							flag = this.YazarKasaHatasi("Yazarkasa Belge Kapatma işleminde problem oluştu.Lütfen satışı tekrar gönderiniz.");
+							return flag;
 						}
 						yazarKasaBelgeKapatParam.BT = belgeTipi;
 						yazarKasaBelgeKapatParam.BBI = belgeBaslatInfo;
@@ -523,6 +529,8 @@ namespace dalreRex
 								{
 									continue;
 								}
+								flag = this.YazarKasaHatasi("Yazarkasa Belge Kapatma işleminde problem oluştu.Lütfen satışı tekrar gönderiniz.");
+								return flag;
 							}
 						}
 					}
