@@ -14,7 +14,7 @@ using System.Windows.Forms;
 		    {
 			    DataTable dt = null;
 			    string V = "";
-			    dt = SrvLib.GetDataTable(@"SELECT ISNULL(STOK_ISMI, '') AS STOK_ISMI FROM STOKFIS WHERE DONEMID=" + SrvLib.Companyid.ToString() + " AND STOK_KOD=" + Id);
+			    dt = SrvLib.GetDataTable(@"SELECT ISNULL(STOK_ISMI, '') AS STOK_ISMI FROM STOKFIS WHERE DONEMID=" + SrvLib.Companyid.ToString() + " AND STOK_KOD='" + (Id ?? "").Replace("'", "''") + "'");
 			    if(SrvLib.TableHasRecords(dt))
                 {
 				    V = dt.Rows[0]["STOK_ISMI"].ToString();
@@ -56,15 +56,18 @@ using System.Windows.Forms;
                 }
 		    }
 
+            private bool fisDetayXmlLoaded = false;
+
             [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
 		    private void frmFisDetay_Activated(object sender, EventArgs e)
 		    {
                 bool b = File.Exists(SrvLib.ProgramPath + Root.ToString() + "FisDetay.xml");
-                if (!b)
+                if (!b || fisDetayXmlLoaded)
                 {
                     return;
                 }
                 dtFisDetay.ReadXml(SrvLib.ProgramPath + Root.ToString() + "FisDetay.xml");
+                fisDetayXmlLoaded = true;
                 nTR5DXAMUu();
 		    }
 
