@@ -104,7 +104,8 @@ namespace dalreRex
                         if (renkler1.Length != 1)
                         {
                             kb.BGColor = ColorTranslator.ToHtml(Color.FromArgb(SrvLib.StrToInt(renkler1[0]), SrvLib.StrToInt(renkler1[1]), SrvLib.StrToInt(renkler1[2]), SrvLib.StrToInt(renkler1[3])));
-                            kb.BGColor = ColorTranslator.ToHtml(Color.FromArgb(SrvLib.StrToInt(renkler2[0]), SrvLib.StrToInt(renkler2[1]), SrvLib.StrToInt(renkler2[2]), SrvLib.StrToInt(renkler2[3])));
+                            if (renkler2.Length >= 4)
+                                kb.BGColor = ColorTranslator.ToHtml(Color.FromArgb(SrvLib.StrToInt(renkler2[0]), SrvLib.StrToInt(renkler2[1]), SrvLib.StrToInt(renkler2[2]), SrvLib.StrToInt(renkler2[3])));
                             kb.Cursor = Cursors.Hand;
                             kb.Font = new Font("Segoe UI", 8f, FontStyle.Regular);
                         }
