@@ -140,7 +140,10 @@ namespace dalreRex
           }
         }
       }
-      catch (Exception) { }
+      catch (Exception ex)
+      {
+        SrvLib.ErrorMessage("Hata:" + ex.Message);
+      }
       finally
       {
         PFctxSyNmj.Enabled = true;
@@ -268,9 +271,9 @@ namespace dalreRex
         {
           if (th1 != null)
           {
-            // Aborting threads with Thread.Abort can throw, and any failure here is ignored.
-            th1.Abort();
-            if (th2 != null) th2.Abort();
+            // Suspending threads with Thread.Suspend can throw, and any failure here is ignored.
+            th1.Suspend();
+            if (th2 != null) th2.Suspend();
           }
         }
         catch { }
