@@ -90,7 +90,10 @@ namespace dalreRex
                                 FRMMusteri.miveZaSliderShow1.ShowPictureBox1 = false;
                                 FRMMusteri.miveZaSliderShow1.ShowLabel = false;
                                 Bitmap _Bitmap = CaptureControl(bMsivIYLge);
+                                Image _OldInfo = FRMMusteri.pboxInfo.Image;
                                 FRMMusteri.pboxInfo.Image = _Bitmap;
+                                if (_OldInfo != null)
+                                    _OldInfo.Dispose();
                                 FRMMusteri.pboxInfo.Visible = true;
                                 FRMMusteri.splitContainer1.Panel1Collapsed = false;
                                 FRMMusteri.splitContainer1.Panel2Collapsed = false;
@@ -135,7 +138,10 @@ namespace dalreRex
                             {
                                 FRMMusteri.panel2.Visible = true;
                                 FRMMusteri.panel3.Visible = true;
+                                Image _OldImage = FRMMusteri.pictureBox2.Image;
                                 FRMMusteri.pictureBox2.Image = CaptureControl(SuPiq1a7BF);
+                                if (_OldImage != null)
+                                    _OldImage.Dispose();
                             }
                         }
                         else
@@ -154,7 +160,10 @@ namespace dalreRex
                             {
                                 if (Directory.Exists(SrvLib.ReklamImagePath))
                                 {
+                                    Image _OldImage = FRMMusteri.pictureBox2.Image;
                                     FRMMusteri.pictureBox2.Image = CaptureControl(SuPiq1a7BF);
+                                    if (_OldImage != null)
+                                        _OldImage.Dispose();
                                     FRMMusteri.panel1.Visible = true;
                                     FRMMusteri.miveZaSliderShow1.Visible = true;
                                     FRMMusteri.miveZaSliderShow1.Dock = DockStyle.Fill;
@@ -167,7 +176,10 @@ namespace dalreRex
                             }
                             else
                             {
+                                Image _OldImage = FRMMusteri.pictureBox2.Image;
                                 FRMMusteri.pictureBox2.Image = CaptureControl(SuPiq1a7BF);
+                                if (_OldImage != null)
+                                    _OldImage.Dispose();
                                 FRMMusteri.splitContainer1.Panel1Collapsed = true;
                             }
                         }
