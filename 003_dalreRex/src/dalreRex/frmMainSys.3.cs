@@ -125,7 +125,7 @@ namespace dalreRex
 					// When rf0i3oe3Yf is set, a MEMBERSTOCKPRICE row replaces the price chosen
 					// above.
 					if ( rf0i3oe3Yf == true ) {
-						DataTable dt2 = ( DataTable ) SrvLib.GetDataTable ( "SELECT URETIMYERIFIYATI1 FROM MEMBERSTOCKPRICE  WITH( NOLOCK )  WHERE COMPANYID=" + SrvLib.Companyid + " AND CUSTOMERID=" + fsuiV4v0ZY.Rows[0]["STOCKCARDID"].ToString( ) ) ;
+						DataTable dt2 = ( DataTable ) SrvLib.GetDataTable ( "SELECT URETIMYERIFIYATI1 FROM MEMBERSTOCKPRICE  WITH( NOLOCK )  WHERE COMPANYID=" + SrvLib.Companyid + " AND STOCKCARDID=" + fsuiV4v0ZY.Rows[0]["STOCKCARDID"].ToString( ) ) ;
 						try {
 							if ( SrvLib.HasRows ( dt2 ) ) {
 								jaPiYSmDmn.Text = dt2.Rows[ 0 ]["URETIMYERIFIYATI1"].ToString( ) ;
