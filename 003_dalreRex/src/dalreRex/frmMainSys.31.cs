@@ -156,9 +156,9 @@ namespace dalreRex
 
                 // Each employee has one parked-bill file, named by their id.
                 string dosya = eDH3C8C1lK + "\\" + VogiEBaibC.EmployeeId.ToString() + ".xml";
-                // Existing parked lines are merged into the open bill only when no parked bill is
-                // currently loaded, so reloading a parked bill does not duplicate its own lines.
-                if (DosyaBekleyenPersonelSet == 0 && File.Exists(dosya))
+                // Existing parked lines are merged into the open bill only when the file is not the
+                // parked bill currently loaded, so reloading a parked bill does not duplicate its own lines.
+                if (DosyaBekleyenPersonelSet != VogiEBaibC.EmployeeId && File.Exists(dosya))
                     dtFisDetay.ReadXml(dosya);
 
                 // The image column is removed before writing, keeping it out of the file.
