@@ -32,7 +32,7 @@ namespace dalreRex {
 			if (!(Directory.Exists(SrvLib.ProgramPath + "goruskut"))) { Directory.CreateDirectory(SrvLib.ProgramPath + "goruskut"); }
 			// The day's existing file is loaded first so that writing it back keeps the earlier
 			// calls.
-			if (File.Exists(logFile)) { dttmp.ReadXml(logFile); }
+			if (File.Exists(logFile)) { dttmp.ReadXml(logFile); dttmp.AcceptChanges(); }
 			// Single quotes are doubled so the number can sit inside the SQL string literals, and
 			// a null number becomes an empty string.
 			string safePhone = (phone ?? "").Replace("'", "''");
@@ -99,6 +99,11 @@ namespace dalreRex {
 		void EdtCariAdiMouseClick(object sender, MouseEventArgs e)
 		{
 			if (SrvLib.GetParamValue("STOK", "STOKFIYAT", "") != "EVET")
+			{
+				return;
+			}
+
+			if (dgSatis.CurrentRow == null)
 			{
 				return;
 			}
