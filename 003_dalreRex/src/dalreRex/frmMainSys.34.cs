@@ -177,7 +177,10 @@ namespace dalreRex
                                     {
                                         vSVH = GetMiktarFiyat(SrvLib.ToInt(dtFisDetay.Rows[dgSatis.CurrentCell.RowIndex]["stokid"]), SrvLib.ConvertCurrency(calKart.edtFiyat.Text.ToString()));
                                         if (vSVH > 0)
+                                        {
                                             dtFisDetay.Rows[dgSatis.CurrentCell.RowIndex]["fiyat"] = vSVH;
+                                            dtFisDetay.Rows[dgSatis.CurrentCell.RowIndex]["dovizfiyat"] = SrvLib.SystemDoviz == dtFisDetay.Rows[dgSatis.CurrentCell.RowIndex]["doviz"].ToString() ? vSVH : vSVH / SrvLib.ToDouble(dtFisDetay.Rows[dgSatis.CurrentCell.RowIndex]["kur"]);
+                                        }
                                     }
 
                                     vEskiMiktar = SrvLib.ToDouble(dtFisDetay.Rows[dgSatis.CurrentCell.RowIndex]["miktar"]);
