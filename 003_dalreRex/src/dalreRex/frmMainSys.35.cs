@@ -182,14 +182,14 @@ namespace dalreRex
                 // data arrived.
                 YeniVeriAlindi = true;
 
-                // The condition is true for any state other than Stopped, so Resume is attempted
-                // even on a thread that was never suspended.
+                // Resume is attempted only on a thread that is suspended or still has a suspend
+                // request pending (one that was sleeping when Suspend was called).
                 if (th1 != null)
-                    if (th1.ThreadState == System.Threading.ThreadState.Suspended || !(th1.ThreadState == System.Threading.ThreadState.Stopped))
+                    if ((th1.ThreadState & (System.Threading.ThreadState.Suspended | System.Threading.ThreadState.SuspendRequested)) != 0)
                         th1.Resume();
 
                 if (th2 != null)
-                    if (th2.ThreadState == System.Threading.ThreadState.Suspended || !(th2.ThreadState == System.Threading.ThreadState.Stopped))
+                    if ((th2.ThreadState & (System.Threading.ThreadState.Suspended | System.Threading.ThreadState.SuspendRequested)) != 0)
                         th2.Resume();
             }
         }
