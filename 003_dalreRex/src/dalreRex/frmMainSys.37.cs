@@ -142,7 +142,7 @@ namespace dalreRex
             oXmlDoc = new XmlDocument();
             oFs = new FileStream(SrvLib.ProgramPath + FileName, FileMode.Open, FileAccess.Read);
             oXmlDoc.Load(oFs);
-            oXml = oXmlDoc.SelectNodes("/columns/column");
+            oXml = oXmlDoc.SelectNodes("/*/column");
             i = 0;
             while (true)
             {
