@@ -50,7 +50,7 @@ namespace dalreRex
                     if (Functions.SubStr(eVTjSphkl8.Text, 0, 1).Equals("O"))
                     {
                         //urun oku
-                        eVTjSphkl8.Text = eVTjSphkl8.Text.Replace("O", "");
+                        eVTjSphkl8.Text = eVTjSphkl8.Text.Substring(1);
                         for (int i = 0; i < dtFisDetay.Rows.Count; i++)
                         {
                             if (dtFisDetay.Rows[i]["stokKodu"].ToString() == eVTjSphkl8.Text)
@@ -96,9 +96,8 @@ namespace dalreRex
                     {
                         if (SrvLib.AyarVarmi("PaketBarkod"))
                         {
-                            // Only "JKA" is stripped before the id is parsed; a "90P" code goes to
-                            // StrToInt with its prefix still on.
-                            using (DataTable dtPaket = SrvLib.GetDataTable("select * from TstkPaketDetay where paketId=" + SrvLib.StrToInt(eVTjSphkl8.Text.Replace("JKA", "")).ToString() + " order by sira"))
+                            // The three-character prefix is stripped before the id is parsed.
+                            using (DataTable dtPaket = SrvLib.GetDataTable("select * from TstkPaketDetay where paketId=" + SrvLib.StrToInt(eVTjSphkl8.Text.Substring(3)).ToString() + " order by sira"))
                             {
                                 if (SrvLib.DoluMu(dtPaket))
                                 {
