@@ -42,7 +42,7 @@ namespace dalreRex
             NHAjyZKWsK.Text = SrvLib.ToDouble(drBaslik["KrediKartiAdi1"]).ToString("n2") + " Adet" + SrvLib.ToDouble(drBaslik["KrediKartiSayi"]).ToString("n2");
             EyJjfbNpCc.Text = SrvLib.ToDouble(drBaslik["Bedelsiz"]).ToString("n2");
             QBjtLACsQN.Text = (SrvLib.ToDouble(drBaslik["GenelToplam"]) + SrvLib.ToDouble(drBaslik["Bedelsiz"])).ToString();
-            IvJiXylTFZ.Text = dtFisDetay.Rows.Count.ToString() + " Adet" + dtFisDetay.Compute("FisNo", "")?.ToString();
+            IvJiXylTFZ.Text = dtFisDetay.Rows.Count.ToString() + " Adet" + dtFisDetay.Compute("Max(FisNo)", "")?.ToString();
             SetVeresiyeButon();
             // Currency amounts are computed only for a positive net amount; otherwise all three
             // are reset to 0.00.
