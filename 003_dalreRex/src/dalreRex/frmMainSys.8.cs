@@ -7,8 +7,8 @@ namespace dalreRex
     {
         /// <summary>
         /// Adds each receipt line's quantity into the summary table, matching by key column;
-        /// unmatched items get a new row. Any exception is swallowed, so a failure mid-loop leaves
-        /// earlier lines already saved.
+        /// unmatched items get a new row. Any exception is reported to the user; a failure mid-loop
+        /// leaves earlier lines already saved.
         /// </summary>
         void SumDetailRows()
         {
@@ -49,8 +49,9 @@ namespace dalreRex
                     }
                 }
             }
-            catch
+            catch (Exception E)
             {
+                SrvLib.MsgQuick("frmMainSys.SumDetailRows " + E.Message);
             }
         }
         public void SatirEkle(bool Seri = false)
