@@ -184,7 +184,7 @@ namespace dalreRex {
                 // register limit. The item amount uses the raw entered quantity, before any
                 // package conversion.
                 if (YazarKasaModel != YazarKasaModelEnum.Yok && QAY3dqV2p3 == 1)
-                    if (SrvLib.YazarKasaFislimiti < SrvLib.ValAsFloat(drBaslik[ColNetTotal]) + Tutar * SrvLib.FloatVal(edtMiktar.Text)) {
+                    if (SrvLib.YazarKasaFislimiti < SrvLib.ValAsFloat(drBaslik[ColNetTotal]) + Tutar * (SrvLib.FloatVal(edtMiktar.Text) == 0 ? 1 : SrvLib.FloatVal(edtMiktar.Text))) {
                         SrvLib.MsgHndl("Nakit Fiş limitini geçmektesiniz.İzinden silip tekrar giriniz. KASA Fişlimiti " + SrvLib.YazarKasaFislimiti.ToString());
                         return;
                     }
@@ -192,7 +192,7 @@ namespace dalreRex {
                 if (SrvLib.KantinUygulamasi) {
                     // Canteen balance check. For example, with a balance of 50, a sale net total
                     // of 40 and 2 items at 6, the total is 52, so the item is rejected.
-                    if (bakiye < SrvLib.ValAsFloat(drBaslik[ColNetTotal]) + Tutar * SrvLib.FloatVal(edtMiktar.Text)) {
+                    if (bakiye < SrvLib.ValAsFloat(drBaslik[ColNetTotal]) + Tutar * (SrvLib.FloatVal(edtMiktar.Text) == 0 ? 1 : SrvLib.FloatVal(edtMiktar.Text))) {
                         SrvLib.MsgHndl("Bütçe yetersiz." + "Bakiye:" + bakiye.ToString("#,0.00") + " Okutmaya çalışılan");
                         return;
                     }
@@ -202,7 +202,7 @@ namespace dalreRex {
                         // rejected. For example, with a limit of 100, 60 already spent, a net
                         // total of 30 and an item of 10, the total is 100 and the item is
                         // rejected.
-                        if (gunlimit <= gunharcama + SrvLib.ValAsFloat(drBaslik[ColNetTotal]) + Tutar * SrvLib.FloatVal(edtMiktar.Text)) {
+                        if (gunlimit <= gunharcama + SrvLib.ValAsFloat(drBaslik[ColNetTotal]) + Tutar * (SrvLib.FloatVal(edtMiktar.Text) == 0 ? 1 : SrvLib.FloatVal(edtMiktar.Text))) {
                             SrvLib.MsgHndl("Gunluk Limit: " + gunlimit.ToString("#,0.00") + Environment.NewLine + "Gun İcinde yapılan harcama:" + gunharcama.ToString("#,0.00") + Environment.NewLine + "Kullanılabilir harcama limiti: " + (gunlimit - gunharcama).ToString("#,0.00"));
                             return;
                         }
@@ -221,6 +221,7 @@ namespace dalreRex {
                     // Tutar = Tutar / 24.
                     if (Nhei49Klon.SelectedIndex == 1) {
                         Mik = SrvLib.FloatVal(edtMiktar.Text);
+                        if (Mik == 0) Mik = 1;
 
                         Adet = Mik * SrvLib.FloatVal(fsuiV4v0ZY.Rows[0][ColPackQuantity].ToString()) / SrvLib.FloatVal(fsuiV4v0ZY.Rows[0][ColPackUnit].ToString());
                         Tutar = Tutar / Adet;
