@@ -258,7 +258,10 @@ namespace dalreRex
         private void edtIskonto_TextChanged(object sender, EventArgs e)
         {
             // Rounds the discount to two decimal places.
-            edtIskonto.Text = Math.Round(SrvLib.cLib_C_cDouble(edtIskonto.Text) * 100) / 100 + "";
+            double iskontoDegeri = SrvLib.cLib_C_cDouble(edtIskonto.Text);
+            double yuvarlanan = Math.Round(iskontoDegeri * 100) / 100;
+            if (yuvarlanan != iskontoDegeri)
+                edtIskonto.Text = yuvarlanan + "";
 
             bool sonuc = edtIskonto.Text == "Sosyo";
             if (!sonuc)
