@@ -264,6 +264,7 @@ namespace dalreRex
                 if (obj_dt.Rows[i]["PType"].ToString() == this.CashId.ToString())
                 {
                     obj_dt.Rows.RemoveAt(i);
+                    continue;
                 }
                 i++;
             }
