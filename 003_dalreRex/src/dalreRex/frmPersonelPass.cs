@@ -137,7 +137,12 @@ namespace dalreRex
 				edtpass.Text = "";
 				return;
 			}
-			edtpass.Text = edtpass.Text + ((LollipopButton)sender).Tag.ToString();
+			string tus = ((LollipopButton)sender).Tag.ToString();
+			if (tus.Length != 1 || !char.IsDigit(tus[0]))
+			{
+				return;
+			}
+			edtpass.Text = edtpass.Text + tus;
 			edtpass.Focus();
 			edtpass.SelectionStart = edtpass.Text.Length;
 		}
