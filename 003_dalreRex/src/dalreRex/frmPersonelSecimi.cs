@@ -113,9 +113,11 @@ namespace dalreRex
 
                     Control c = (Control)(SrvLib.FindControlByName(pnlPersoneller, "pbPersonel" + dr.Rows[i]["ID"].ToString()));
                     // A tile created by an earlier call is reshown instead of rebuilt, keeping its
-                    // photo and click handler. Its position is not recomputed.
+                    // photo and click handler. Its position is recomputed for the new order.
                     if (c != null)
                     {
+                        c.Left = kolonsayi * pnlPersonelSablon.Width + 3;
+                        c.Top = satirsayi * c.Height + 5;
                         c.Visible = true;
                         continue;
                     }
