@@ -210,13 +210,13 @@ namespace dalreRex
 
         private void btnTamm_Click(object sender, System.EventArgs e)
         {
+            Boolean DegTmm = false;
             try
             {
                 // The header and all lines go in one local transaction, so a failure in either
                 // catch rolls both back and the sheet is never left half saved.
                 SrvLib.CeBeginTransaction();
                 System.Collections.ArrayList prmList = new System.Collections.ArrayList();
-                Boolean DegTmm = false;
                 // A zero id means the sheet has never been saved. A new id is taken from the
                 // table's maximum value and kept in the field, so a second save of the same sheet
                 // updates it instead of inserting again.
@@ -256,6 +256,7 @@ namespace dalreRex
                 // The commit must come before the server send, so that only data that has been
                 // committed locally is handed on.
                 SrvLib.CeCommitTransaction();
+                DegTmm = false;
                 // The lines are cleared before btnCanDet_Click runs at the end. With no rows left
                 // it skips its cancel question and just returns to the sheet list.
                 dtFisDetay.Clear();
@@ -270,11 +271,13 @@ namespace dalreRex
             {
                 SrvLib.WriteLog("Sayım Kaydetme Sql Hata!!!\r\n" + ex.Message);
                 SrvLib.CeRollBackTransaction();
+                if (DegTmm) VStockCountId = 0;
             }
             catch (Exception ex)
             {
                 SrvLib.WriteLog("Sayım Kaydetme Hata!!!\r\n" + ex.Message);
                 SrvLib.CeRollBackTransaction();
+                if (DegTmm) VStockCountId = 0;
             }
         }
 
