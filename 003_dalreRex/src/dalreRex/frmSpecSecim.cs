@@ -57,11 +57,13 @@ public void bekleyeneSirala()
                     sutun = i % 6;
 
                     // A tile already built on an earlier call is found by its name, shown again,
-                    // and left as it was. Its labels keep their old text, and no second click
+                    // and moved to its current slot. Its labels keep their old text, and no second click
                     // handler is attached.
                     Control mevcutPanel = (Control)SrvLib.FindControlByName(this.panelListe, "SPECODE_PANEL" + dtListe.Rows[i][""].ToString());
                     if (mevcutPanel != null)
                     {
+                        mevcutPanel.Left = sutun * this.panelSpecTmp.Width + 3;
+                        mevcutPanel.Top = satir * this.panelSpecTmp.Height + 5 * satir;
                         mevcutPanel.Visible = true;
                         continue;
                     }
