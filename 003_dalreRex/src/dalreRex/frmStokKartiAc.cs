@@ -97,11 +97,11 @@ namespace dalreRex
 
                     if (DT.Rows.Count > 0)
                     {
-                        // Both SPECODE11 and SPECODE12 take APIBIRIM1 from the department row;
-                        // APIBIRIM2 is selected but never read. If the department has no row,
+                        // SPECODE11 takes APIBIRIM1 and SPECODE12 takes APIBIRIM2 from the
+                        // department row. If the department has no row,
                         // neither column is sent.
                         SrvLib.CeAddParams(DrrP_CeStkTanim, "SPECODE11", DT.Rows[0]["APIBIRIM1"].ToString());
-                        SrvLib.CeAddParams(DrrP_CeStkTanim, "SPECODE12", DT.Rows[0]["APIBIRIM1"].ToString());
+                        SrvLib.CeAddParams(DrrP_CeStkTanim, "SPECODE12", DT.Rows[0]["APIBIRIM2"].ToString());
                     }
 
                     SrvLib.CeInsertTable("STKTANIM", DrrP_CeStkTanim);
