@@ -334,11 +334,11 @@ namespace dalreRex
 		{
 			// An empty slip is never saved, and no message is shown.
 			if(dtFisDetay.Rows.Count==0) return;
+			bool yeniKayit = false;
 			try 
 			{
 				SrvLib.CeBeginTransaction();
 				System.Collections.ArrayList p=new System.Collections.ArrayList();
-				bool yeniKayit = false;
 				// A new slip takes its id from CeGetTableMaxValue; an existing one keeps its id
 				// and is updated in place.
 				if(VStockReqId == 0)
@@ -353,7 +353,7 @@ namespace dalreRex
 				SrvLib.CeAddParams(p,"Aciklama","TALEP");
 				SrvLib.CeAddParams(p,"EmployeeId",(object)SrvLib.EmployeeId);
 				SrvLib.CeAddParams(p,"StockReqId",(object)VStockReqId);
-				SrvLib.CeAddParams(p,"FisNo",SrvLib.GetFisNoXml("TalepFisi",true).ToString()); 
+				if(yeniKayit) SrvLib.CeAddParams(p,"FisNo",SrvLib.GetFisNoXml("TalepFisi",true).ToString()); 
 				SrvLib.CeAddParams(p,"Date",(object)SrvLib.GetDate());
 				SrvLib.CeAddParams(p,"WarehouseId",cmbDepo.SelectedValue);
 				SrvLib.CeAddParams(p,"UserDepotId",(object)SrvLib.UserDepotId);
@@ -395,11 +395,13 @@ namespace dalreRex
 			{
 				SrvLib.WriteLog("frmTalepFisi btnKaydet::"+ex.Message);
 				SrvLib.CeRollBackTransaction();
+				if(yeniKayit) VStockReqId=0;
 			}
 			catch(Exception ex)
 			{
 				SrvLib.WriteLog("frmTalepFisi btnKaydet::"+ex.Message);
 				SrvLib.CeRollBackTransaction();
+				if(yeniKayit) VStockReqId=0;
 			}
 		}
 
