@@ -200,11 +200,11 @@ namespace dalreRex
 				btnFiyatGonder.Visible = true;
 			}
 			// For this model the port is used only for the request and reply exchange in
-			// TeraziyeFiyatGonder, so the line handler stays off to keep the reply from being
+			// TeraziyeFiyatGonder, so the line handler is taken off to keep the reply from being
 			// consumed elsewhere.
-			if (SrvLib.TeraziModel != Str(5430))
+			if (SrvLib.TeraziModel == Str(5430))
 			{
-				spTerazi.DataReceived += new SerialDataReceivedEventHandler(spTerazi_DataReceived);
+				spTerazi.DataReceived -= new SerialDataReceivedEventHandler(spTerazi_DataReceived);
 			}
 			TeraziPortAc();
 			edtAgirlik.TextAlign = HorizontalAlignment.Right;
@@ -347,9 +347,8 @@ namespace dalreRex
 			{
 				'|'
 			});
-			// This tests the length of the reply text rather than the number of fields, so a reply
-			// with fewer than four fields makes array[3] throw.
-			if (cevap.Length >= 3)
+			// The weight is read only when the reply holds at least four fields.
+			if (array.Length >= 4)
 			{
 				// The fourth field is divided by 1000, so a field of 1250 is shown as 1.25.
 				edtAgirlik.Text = (Convert.ToDecimal(array[3].ToString()) / new decimal(1000)).ToString();
