@@ -73,6 +73,7 @@ namespace dalreRex
 
                     // Seri numara stok icinde var mi?
                     bSeriExist = (SrvLib.FieldToInt(dtDataTable.Rows[0]["Mevcut"]) > 0);
+                    lblUrunBilgi.Text = bSeriExist ? "Stokta" : "Stokta Değil";
 
                     if (bSeriExist)
                         dtStok = (DataTable)SrvLib.GetDataTable_("SELECT * FROM VIEW_HAREKETTAKIP_SERI WHERE StokID=" + dtDataTable.Rows[0]["ID"].ToString() + " AND " + SrvLib.SetPivotSqlIn("DepoID", "DEPO") + " ORDER BY KayitZamani");
@@ -98,6 +99,7 @@ namespace dalreRex
                 {
                     SrvLib.ShowMesaj(this, "'" + txtUrun.Text + "' Seri numarasına ulaşılamadı", Color.Red, true);
                     btnUrunAnalizi.Text = "";
+                    lblUrunBilgi.Text = "Stokta Değil";
                     txtUrun.Text = "";
                 }
 
