@@ -74,7 +74,7 @@ namespace dalreRex
             GerekliAlanlariEkle(dtDetail);
             // Single quotes in the document key are doubled so the value stays inside its SQL
             // string literal.
-            hareketler = (System.Data.DataTable)SrvLib.MalzemeHareketDataSetiniGetir("Where H.Insno = '" + SrvLib.CompInsno + "' And MTag = '" + dtMaster.Rows[0]["H"]?.ToString()?.Replace("'", "''"));
+            hareketler = (System.Data.DataTable)SrvLib.MalzemeHareketDataSetiniGetir("Where H.Insno = '" + SrvLib.CompInsno + "' And MTag = '" + dtMaster.Rows[0]["H"]?.ToString()?.Replace("'", "''") + "'");
             sonuc = SrvLib.FastYazdir(dtMaster, dtDetail, hareketler, raporAdi, false, false, port, false, false, false);
             if (sonuc)
             {
