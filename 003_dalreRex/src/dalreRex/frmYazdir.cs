@@ -127,7 +127,7 @@ namespace dalreRex {
 					if (ayarlar[4] == "") {
 						sp.StopBits = StopBits.One;
 					} else {
-						sp.StopBits = StopBits.None;
+						sp.StopBits = StopBits.Two;
 					}
 					sp.ReadTimeout = 1000;
 					sp.WriteTimeout = 1000;
