@@ -153,9 +153,11 @@ namespace dalreRex
                 cbDiscount.Items.Add(menuItem);
             }
 
-            // Index 0 needs at least one rate in the returned list; an empty list makes this
-            // assignment throw.
-            cbDiscount.SelectedIndex = 0;
+            // Index 0 is selected only when the returned list holds at least one rate.
+            if (cbDiscount.Items.Count > 0)
+            {
+                cbDiscount.SelectedIndex = 0;
+            }
             Sprm0lHq0Z.Text = "";
             eCmmLYLMuO.Visible = false;
             g6emei6tK8.Visible = false;
