@@ -117,10 +117,13 @@ namespace dalreRex
                 validDate = true;
                 if (cbDonemSubeler.Items.Count > 0)
                 {
-                    // Selects the last period; with validDate now true this raises
-                    // SelectedIndexChanged and fills the grid. An empty list leaves the grid as it
-                    // was.
-                    cbDonemSubeler.SelectedIndex = cbDonemSubeler.Items.Count - 1;
+                    // Selects the last period and, with validDate now true, fills the grid; when the
+                    // last period is already selected the handler is called directly. An empty list
+                    // leaves the grid as it was.
+                    if (cbDonemSubeler.SelectedIndex == cbDonemSubeler.Items.Count - 1)
+                        cbDonemSubeler_SelectedIndexChanged(cbDonemSubeler, e);
+                    else
+                        cbDonemSubeler.SelectedIndex = cbDonemSubeler.Items.Count - 1;
                 }
             }
             else
