@@ -45,7 +45,6 @@ public partial class dravoZo
         AddParams_(parameters, (string) PN4U73SWitHabwGtnH(7178), Cperiodid);
         AddParams_(parameters, (string) PN4U73SWitHabwGtnH(7598), trans.BankId);
         AddParams_(parameters, (string) PN4U73SWitHabwGtnH(6768), trans.ActId);
-        AddParams_(parameters, (string) PN4U73SWitHabwGtnH(7598), trans.BankId);
         AddParams_(parameters, (string) PN4U73SWitHabwGtnH(6126), trans.TransDate);
         AddParams_(parameters, (string) PN4U73SWitHabwGtnH(7428), trans.ItemNo);
         AddParams_(parameters, (string) PN4U73SWitHabwGtnH(9226), trans.TransType);
