@@ -280,7 +280,7 @@ public partial class dravoZo
 
         try
         {
-            SqlConnectionString = String.Format("Data Source={0};AttachDbFilename={1}.mdf;Initial Catalog=YerelVeri;User ID={2};Password={3};Application Name={4}_{5}_YerelLocal", ServerName, DatabaseName, Sqluser, Sqlpass, CihazAciklama, AppName);
+            SqlConnectionString = String.Format("Data Source={0};Initial Catalog={1};User ID={2};Password={3};Application Name={4}_{5}_YerelLocal", ServerName, DatabaseName, Sqluser, Sqlpass, CihazAciklama, AppName);
             if (dbConnectCont == null)
             {
                 dbConnectCont = new SqlConnection(SqlConnectionString);
