@@ -31,9 +31,8 @@ public partial class dravoZo
             if (dravoZo.KayıtVarmi(dsTemp))
                 Cperiodid = FieldToInt(dsTemp.Rows[0]["SPD_CURRENCY"]);
 
-            // The currency short code is looked up with Companyid, not with the Cperiodid read
-            // above.
-            dsTemp = CeGetDataTable("select DVZ_SHORTCODE from CMN_CURRENCY where DVZ_ID=" + Companyid.ToString());
+            // The currency short code is looked up with the Cperiodid read above.
+            dsTemp = CeGetDataTable("select DVZ_SHORTCODE from CMN_CURRENCY where DVZ_ID=" + Cperiodid.ToString());
 
             if (dravoZo.KayıtVarmi(dsTemp))
                 SystemDoviz = dsTemp.Rows[0]["DVZ_SHORTCODE"].ToString();
@@ -115,16 +114,16 @@ public partial class dravoZo
 
         foreach (DataRow Row in dt.Rows)
         {
-            // The loop runs once per column, so each row is checked twice. For ORDERDESC the
-            // parsed day count comes from the description text, not from the date difference.
+            // The loop stops after its first pass, so each row is checked once. The day count
+            // comes from the date difference column.
             foreach (var File in Row.ItemArray)
             {
-                Aktarilmis = (StringToInt(File.ToString(), true));
+                Aktarilmis = (StringToInt(Row["AKTARILMIS_MI"].ToString(), true));
                 SilmeIzni = (Row["ORDERDESC"].ToString() != "");
 
-                // Any non-empty ORDERDESC permits deletion, whatever its age. Only rows with an
-                // empty description depend on the KacGun day limit.
-                if (Aktarilmis > KacGun || SilmeIzni)
+                // Only rows with a non-empty ORDERDESC that are older than the KacGun day limit
+                // are deleted.
+                if (Aktarilmis > KacGun && SilmeIzni)
                 {
                     // Header and detail rows are deleted by ORDERDESC, so every order sharing that
                     // description goes at once. The two deletes are separate commands, so a
@@ -132,6 +131,7 @@ public partial class dravoZo
                     CeRunCommandText("Delete from order_inheaderce where [ORDERDESC]=" + QQ(Row["ORDERDESC"].ToString()) + ";");
                     CeRunCommandText("Delete from order_detailce where [ORDERDESC]=" +  QQ(Row["ORDERDESC"].ToString()) + ";");
                 }
+                break;
             }
         }
     }
