@@ -65,9 +65,10 @@ public partial class dravoZo
 
                 return objSqlCommand;
             }
-            finally
+            catch
             {
                 if (objSqlCommand != null) objSqlCommand.Dispose();
+                throw;
             }
         }
         catch (SqlException exp)
@@ -270,9 +271,12 @@ public partial class dravoZo
         // TableDirect opens the local table by name, with no SQL text, for row-by-row inserts
         // through a result set.
         SqlCeCommand cmd = new SqlCeCommand(tblname, (SqlCeConnection)TaZX04pow.Connection);
+        SqlCeResultSet rs = null;
+        try
+        {
         cmd.CommandType = CommandType.TableDirect;
 
-        SqlCeResultSet rs = cmd.ExecuteResultSet(ResultSetOptions.Updatable | ResultSetOptions.Scrollable);
+        rs = cmd.ExecuteResultSet(ResultSetOptions.Updatable | ResultSetOptions.Scrollable);
         rs.ReadFirst();
 
         for (int i = 0; i < dt.Rows.Count; i++)
@@ -297,6 +301,12 @@ public partial class dravoZo
         }
 
         Cursor.Current = Cursors.Default;
+        }
+        finally
+        {
+            if (rs != null) rs.Dispose();
+            cmd.Dispose();
+        }
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
