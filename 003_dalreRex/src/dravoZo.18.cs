@@ -196,7 +196,7 @@ public partial class dravoZo
             );
         }
 
-        if (dsTemp.Rows.Count == 0)
+        if (dsTemp != null && dsTemp.Rows.Count == 0)
         {
             dsTemp =
             CeGetDataTable(PN4U73SWitHabwGtnH(23500) +
