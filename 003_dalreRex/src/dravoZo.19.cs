@@ -22,7 +22,6 @@ public partial class dravoZo
                 (string)PN4U73SWitHabwGtnH(6998) + tableName + (string)PN4U73SWitHabwGtnH(25542) + Companyid.ToString()
                 + (string)PN4U73SWitHabwGtnH(25528) + keyField + (string)PN4U73SWitHabwGtnH(20556) + keyValue.ToString());
         }
-        int firstRowIndex = 0;
         SetNullFields(ref bfieB3Ok6);
         for (int rowIndex = 0; rowIndex < bfieB3Ok6.Rows.Count; rowIndex++)
         {
@@ -42,7 +41,7 @@ public partial class dravoZo
                     }
                     AddParams_(parameters, (string)PN4U73SWitHabwGtnH(7166), GetTableMaxValue_(tableName, (string)PN4U73SWitHabwGtnH(7166)));
                 }
-                if (bfieB3Ok6.Rows[firstRowIndex][columnName].ToString() == "")
+                if (row[columnName].ToString() == "")
                 {
                     continue;
                 }
