@@ -27,7 +27,7 @@ public string GetHexValue(string S, int Baslangic, int AlanBoyu, int HexNumber)
     string T = "";
     for (int i = 0; i < AlanBoyu; i++)
     {
-        if (i <= StringLength(Param))
+        if (i < StringLength(Param))
         {
             T = (string)ConcatStrings(T, ((char)(((byte[])GetEncodingBytes(GetTextEncoding(), Param))[i] - HexNumber)).ToString());
         }
