@@ -177,13 +177,14 @@ public partial class dravoZo
 					lParams.Clear();
 					int actionrow = 1;
 					// Every local line under the same filter becomes a movement line for this
-					// action. Because lParams is never cleared inside this loop, each insert is
-					// given all parameters added so far.
+					// action. Because lParams is cleared only at the start of each line, each insert
+					// is given all parameters added so far for that line.
 					DataTable table2 = (DataTable)TaZX04pow.QuerySelect(string.Concat(new string[] { (string)PN4U73SWitHabwGtnH(6998), tablo, (string)PN4U73SWitHabwGtnH(7124), CompPeriodWhere(), (string)PN4U73SWitHabwGtnH(7086), kosul.ToString() }));
 					try
 					{
 						foreach (DataRow row2 in table2.Rows)
 						{
+							lParams.Clear();
 							AddParams_(lParams, (string)PN4U73SWitHabwGtnH(4618), (object)Companyid);
 							AddParams_(lParams, (string)PN4U73SWitHabwGtnH(41386), lerID);
 							AddParams_(lParams, (string)PN4U73SWitHabwGtnH(7428), actionrow);
@@ -209,8 +210,8 @@ public partial class dravoZo
 							AddParams_(lParams, (string)PN4U73SWitHabwGtnH(42394), (object)FieldToFloat(row2[(string)PN4U73SWitHabwGtnH(6192)]));
 							// The discount percent is the discount over the total, times 100,
 							// rounded to 2 places. Example: 5 / 200 * 100 gives 2.5. A zero total
-							// leads to a floating-point division by zero.
-							AddParams_(lParams, (string)PN4U73SWitHabwGtnH(42408), (object)Math.Round(FieldToFloat(row2[(string)PN4U73SWitHabwGtnH(6022)]) / FieldToFloat(row2[(string)PN4U73SWitHabwGtnH(3678)]) * 100, 2));
+							// gives 0.
+							AddParams_(lParams, (string)PN4U73SWitHabwGtnH(42408), (object)(FieldToFloat(row2[(string)PN4U73SWitHabwGtnH(3678)]) == 0 ? 0d : Math.Round(FieldToFloat(row2[(string)PN4U73SWitHabwGtnH(6022)]) / FieldToFloat(row2[(string)PN4U73SWitHabwGtnH(3678)]) * 100, 2)));
 							AddParams_(lParams, (string)PN4U73SWitHabwGtnH(42420), (object)0);
 							AddParams_(lParams, (string)PN4U73SWitHabwGtnH(42432), (object)0);
 							AddParams_(lParams, (string)PN4U73SWitHabwGtnH(25994), (object)row2[(string)PN4U73SWitHabwGtnH(25994)].ToString());
@@ -243,13 +244,13 @@ public partial class dravoZo
 						if (table2 != null)
 							table2.Dispose();
 					}
-					// The local delete is committed before the main transaction. If
-					// CommitTransaction then throws, the local rows are already gone and the catch
-					// can only roll back the main side.
+					// The local delete is committed after the main transaction. If
+					// CommitTransaction throws, the local delete is still open and the catch
+					// rolls back both sides.
 					CeBeginTransaction();
 					CeRunCommand(string.Concat(new string[] { (string)PN4U73SWitHabwGtnH(12164), tablo, (string)PN4U73SWitHabwGtnH(41282), kosul, (string)PN4U73SWitHabwGtnH(28480), Companyid.ToString() }), null);
-					CeCommitTransaction();
 					CommitTransaction();
+					CeCommitTransaction();
 				}
 			}
 			finally
@@ -265,6 +266,12 @@ public partial class dravoZo
 			// point either transaction may still be open.
 			CeRollBackTransaction();
 			RollBackTransaction();
+		}
+		catch (Exception)
+		{
+			CeRollBackTransaction();
+			RollBackTransaction();
+			throw;
 		}
 	}
 }
