@@ -58,7 +58,8 @@ public partial class dravoZo
     {
         if (FRMUyari == null) { FRMUyari = new bralaFen.frmUyari(); }
 
-        FRMSplash.Refresh();
+        if (FRMSplash != null && !FRMSplash.IsDisposed)
+            FRMSplash.Refresh();
         ScaleControl(FRMUyari);
         // TekTus is set to true here for the single-button notice, while MsgSecim sets it to false
         // for the two-way choice.
@@ -77,12 +78,15 @@ public partial class dravoZo
         FRMUyari.btnHayir.BringToFront();
         FRMUyari.btnHayir.Focus();
 
+        Color eskiFormRenk = FRMUyari.BackColor;
+        Color eskiLblRenk = FRMUyari.lblSorUyar.BackColor;
         FRMUyari.BackColor = Color.Red;
         FRMUyari.lblSorUyar.BackColor = Color.Red;
 
         FRMUyari.ShowDialog();
-        // Only this refresh checks the splash form for null or disposal; the refresh before the
-        // dialog is shown has no such check.
+        FRMUyari.BackColor = eskiFormRenk;
+        FRMUyari.lblSorUyar.BackColor = eskiLblRenk;
+        // Both splash refreshes check the splash form for null or disposal.
         if (FRMSplash != null && !FRMSplash.IsDisposed)
             FRMSplash.Refresh();
     }
@@ -100,6 +104,11 @@ public partial class dravoZo
         FRMUyari.cbguvenlicik.Visible = false;
 
         FRMUyari.lblSorUyar.Text = Msj;
+        Color eskiFormRenk = FRMUyari.BackColor;
+        Color eskiLblRenk = FRMUyari.lblSorUyar.BackColor;
+        DockStyle eskiDock = FRMUyari.lblSorUyar.Dock;
+        Rectangle eskiLblSinir = FRMUyari.lblSorUyar.Bounds;
+        int eskiHayirSol = FRMUyari.btnHayir.Left;
         FRMUyari.lblSorUyar.Dock = DockStyle.Top;
         // The docked label fills the form height minus one button height, leaving a strip at the
         // bottom for the OK button.
@@ -125,6 +134,11 @@ public partial class dravoZo
         FRMUyari.lblSorUyar.BackColor = FRMUyari.BackColor;
 
         FRMUyari.ShowDialog();
+        FRMUyari.lblSorUyar.Dock = eskiDock;
+        FRMUyari.lblSorUyar.Bounds = eskiLblSinir;
+        FRMUyari.btnHayir.Left = eskiHayirSol;
+        FRMUyari.BackColor = eskiFormRenk;
+        FRMUyari.lblSorUyar.BackColor = eskiLblRenk;
         FRMUyari.Refresh();
     }
 
