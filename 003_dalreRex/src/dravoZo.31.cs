@@ -263,9 +263,14 @@ public partial class dravoZo
 					if (flag)
 					{
 						System.Data.SqlClient.SqlDataReader sqlDataReader = sqlCommand.ExecuteReader(System.Data.CommandBehavior.Default);
-						// The Read result is not checked, so an empty result makes GetValue throw;
-						// only SqlException is caught below, so other exceptions reach the caller.
-						sqlDataReader.Read();
+						// An empty result returns false before GetValue is reached; only
+						// SqlException is caught below, so other exceptions reach the caller.
+						if (!sqlDataReader.Read())
+						{
+							sqlDataReader.Close();
+							result = false;
+							return result;
+						}
 						string s = sqlDataReader.GetValue(0).ToString();
 						string s2 = sqlDataReader.GetValue(1).ToString();
 						// The second query uses the two values returned by the first one, so the
@@ -274,7 +279,12 @@ public partial class dravoZo
 						sqlCommand.CommandText = XmlLang.Str[65850] + this.LogoSQLSirket + XmlLang.Str[72] + this.LogoSQLDonem + XmlLang.Str[65900] + s2.Replace("'", "''") + XmlLang.Str[65952] + s.Replace("'", "''");
 						sqlDataReader.Close();
 						sqlDataReader = sqlCommand.ExecuteReader(System.Data.CommandBehavior.Default);
-						sqlDataReader.Read();
+						if (!sqlDataReader.Read())
+						{
+							sqlDataReader.Close();
+							result = false;
+							return result;
+						}
 						Bakiye = StrToFloat(sqlDataReader.GetValue(0).ToString());
 						sqlDataReader.Close();
 					}
