@@ -62,7 +62,7 @@ public partial class dravoZo
 			digits = (string)PN4U73SWitHabwGtnH(5430);
 		}
 		hasSeparator = xLNCRrJUAOo9nHWBcD5(text, DecimalSeperator()) > -1;
-		if (hasSeparator)
+		if (!hasSeparator)
 		{
 			result = amount;
 		}
@@ -85,7 +85,7 @@ public partial class dravoZo
 		// For example, value 1.234 with decimals 2 becomes 123.4. That rounds down to 123, and the
 		// result is 1.23.
 		amount = value * Power(10, decimals);
-		roundDown = RoundTo(Frac(amount), 1) < 0.5;
+		roundDown = Frac(amount) < 0.49999;
 		if (roundDown)
 		{
 			amount -= Frac(amount);
