@@ -80,9 +80,9 @@ public void DeliveryOrderTransOlustur(DataRow fisrow, int VRoot, int VRootId, st
 
 			bool isAdd;
 			DataTable dtProductionSonucVarmi = GetDataTable("SELECT COUNT(*) FROM "+masterTransTableName+
-				" WHERE CompanyId="+Companyid+" AND CperiodId="+Cperiodid+" AND ReceiptId="+ot.ReceiptId.ToString());
+				" WHERE CompanyId="+Companyid+" AND CperiodId="+Cperiodid+" AND ReceiptId="+ot.ReceiptId.ToString()+" AND (Delivered IS NULL OR Delivered<>1)");
 
-			isAdd = dtProductionSonucVarmi.Rows.Count == 0;
+			isAdd = dtProductionSonucVarmi.Rows.Count > 0 && FieldToInt(dtProductionSonucVarmi.Rows[0][0]) == 0;
 
 			if(isAdd)
 				RunCommand("UPDATE "+masterTransTableName+" SET BuyDispatchType=1 WHERE CompanyId="+Companyid.ToString()+"  AND CPeriodId="+Cperiodid.ToString()+" AND ReceiptId= "+ot.ReceiptId.ToString(), null);
