@@ -57,6 +57,11 @@ public partial class dravoZo
 		// Only the column layout of printer_list is kept; the rows are cleared before the print
 		// jobs are added.
 		dataTable.Rows.Clear();
+		dataTable.Columns.Add("Name", typeof(object));
+		dataTable.Columns.Add("Owner", typeof(object));
+		dataTable.Columns.Add("PaperStatus", typeof(object));
+		dataTable.Columns.Add("Notes", typeof(object));
+		dataTable.Columns.Add("Document", typeof(object));
 		try
 		{
 			string text = "localhost";
