@@ -172,8 +172,9 @@ namespace dravoZo
             }
             catch (Exception e)
             {
-                // Errors are only logged; the caller sees 0, the same value as a failed balance
-                // check.
+                // Errors roll back the work done so far and are logged; the caller sees 0, the
+                // same value as a failed balance check.
+                RollBackTransaction();
                 WriteLog("PaketSevkiyatOlustur Transaction rollback... : " + e.Message);
                 ReceiptNo = 0;
             }
