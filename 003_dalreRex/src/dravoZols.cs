@@ -36,8 +36,7 @@ public partial class dravoZo
             DemirbaseTaksitliHareketOlustur = GetServerParamValue("lorvilioSenet_DemirbaseTaksitliHareketOlustur"); 
         
             // Only checks whether the delivery already has order rows. If the result is empty,
-            // nothing is written and 0 is returned. The same rows are later read positionally by
-            // line index for Serialnr.
+            // nothing is written and 0 is returned.
             DataTable dt = GetDataTable_("SELECT * FROM Orders WHERE " + CompPeriodWhere() + " AND DeliveryID = " + pdeliveryID);
 
             if(dt.Rows.Count > 0)
@@ -204,7 +203,7 @@ public partial class dravoZo
                                 AddParams_(parameters, "Price", dr["Price"]);
                                 AddParams_(parameters, "VST", Quantity * Price);
                                 AddParams_(parameters, "Discount", StrToFloat(dr["Discount"].ToString()) / StrToFloat(dr["Quantity"].ToString()) * Quantity);
-                                AddParams_(parameters, "TransNettAmount", Quantity * Price - UnitDiscount);
+                                AddParams_(parameters, "TransNettAmount", Quantity * Price - Quantity * UnitDiscount);
                                 // Guards the per-unit net price against dividing by a zero shipped
                                 // quantity.
                                 if (Quantity == 0)
@@ -213,7 +212,7 @@ public partial class dravoZo
                                 }
                                 else
                                 {
-                                    AddParams_(parameters, "TransPriceNet", (Quantity * Price - UnitDiscount) / Quantity);
+                                    AddParams_(parameters, "TransPriceNet", (Quantity * Price - Quantity * UnitDiscount) / Quantity);
                                 }
                                 // VAT is the quantity times the net unit price times the rate
                                 // percent. Example: 4 units × (25 − 3) × 18 / 100 = 15.84.
@@ -236,10 +235,9 @@ public partial class dravoZo
                             AddParams_(parameters, "Operator", GetOperator());
                             AddParams_(parameters, "OrderReceiptID", productIDStr);
                             AddParams_(parameters, "OrderItemNo", warehouseIDStr);
-                            // Reads the serial from the Orders result at the same index as the
-                            // delivery row. This assumes both results line up row for row and that
-                            // dt has at least as many rows.
-                            AddParams_(parameters, "Serialnr", dt.Rows[columnNr]["Serialnr"]);
+                            // Reads the serial from the source order line, or leaves it empty
+                            // when no source order line was found.
+                            AddParams_(parameters, "Serialnr", dr != null ? dr["Serialnr"] : DBNull.Value);
                             InsertTable_("OrderItems", parameters);
                             rowItemNo++;
                         }
