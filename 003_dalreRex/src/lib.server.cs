@@ -159,7 +159,7 @@ public partial class dravoZo
             bool havecari = Directory.Exists(OflinePath);
             if (!havecari)
                 return;
-            files = getFiles(OflinePath + "*.txt", Deviceid + "_tahsilat_*", SearchOption.TopDirectoryOnly);
+            files = getFiles(OflinePath + "*.txt", "a_close_*" + Deviceid, SearchOption.TopDirectoryOnly);
             for (i = 0; i < files.Length; i++)
                 File.Move(files[i], files[i].Replace("a_close_", "a_ctahsilat_"));
         }
