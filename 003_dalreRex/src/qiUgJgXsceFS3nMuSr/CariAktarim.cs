@@ -86,6 +86,7 @@ namespace qiUgJgXsceFS3nMuSr
             }
             catch
             {
+                throw;
             }
 
         }
