@@ -31,8 +31,8 @@ namespace qiUgJgXsceFS3nMuSr
                     for (int i = 0; i < g.Count; i++)
                     {
                         // Builds a name:value trace of every parameter for the failure log; a null
-                        // Value throws here and lands in the generic catch.
-                        s += " @" + ((System.Data.SqlServerCe.SqlCeParameter)g[i]).ParameterName.Replace("@", "") + ":" + ((System.Data.SqlServerCe.SqlCeParameter)g[i]).Value.ToString();
+                        // Value is traced as empty text.
+                        s += " @" + ((System.Data.SqlServerCe.SqlCeParameter)g[i]).ParameterName.Replace("@", "") + ":" + Convert.ToString(((System.Data.SqlServerCe.SqlCeParameter)g[i]).Value);
 
                         o = o + ((System.Data.SqlServerCe.SqlCeParameter)g[i]).ParameterName.Replace("@", "");
                         p = p + ((System.Data.SqlServerCe.SqlCeParameter)g[i]).ParameterName;
