@@ -31,9 +31,8 @@ namespace ralsaNix.Islemler
                 g = (string)Metin(74206);
             }
 
-            // Only unmatched ranges build this middle part. Because g is empty here, its two slots
-            // in the array contribute nothing.
-            if (g == "")
+            // Only matched ranges build this middle part, with g filling its two slots in the array.
+            if (g != "")
             {
                 string[] values = new string[7]
                 {
@@ -48,8 +47,8 @@ namespace ralsaNix.Islemler
                 o = string.Concat(values);
             }
 
-            // This is true after the Devir branch, so carry-over gets its own suffix. The other
-            // matched ranges leave o empty at this point.
+            // This is true after the Devir branch, so carry-over gets its own suffix. Unmatched
+            // ranges leave o empty at this point.
             if (g == (string)Metin(3132))
             {
                 o = o + (string)Metin(77562) + (string)MetneCevir(qdRsIUF8er);
