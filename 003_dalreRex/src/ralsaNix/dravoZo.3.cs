@@ -308,9 +308,8 @@ namespace ralsaNix
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void CeBeginTransaction()
 		{
-            // In online mode the local calls are redirected to the central database, but only
-            // Begin does this. CeCommitTransaction and CeRollBackTransaction check only the local
-            // flag, so they leave a central transaction opened here untouched.
+            // In online mode the local calls are redirected to the central database, and
+            // CeCommitTransaction and CeRollBackTransaction redirect the same way.
             if (OnlineCalis)
             {
                 this.BeginTransaction();
@@ -357,6 +356,11 @@ namespace ralsaNix
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void CeCommitTransaction()
 		{
+            if (OnlineCalis)
+            {
+                this.CommitTransaction();
+                return;
+            }
             bool hasTrans_ = TaZX04pow.HasTransaction;
             if (!hasTrans_)
             {
@@ -380,6 +384,11 @@ namespace ralsaNix
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void CeRollBackTransaction()
 		{
+            if (OnlineCalis)
+            {
+                this.RollBackTransaction();
+                return;
+            }
 			bool LisUzun = TaZX04pow.HasTransaction;
 			if (!LisUzun)
 			{
