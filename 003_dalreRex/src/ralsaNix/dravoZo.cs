@@ -216,9 +216,9 @@ namespace ralsaNix
             // throws.
             DataRow RCs = dsTemp.Rows[0];
 
-            // This query filters on rootid only, not root. Only its first row supplies csid and
+            // This query filters on root and rootid. Only its first row supplies csid and
             // the cheque details.
-            DataTable TCs = GetDataTable_($"select * from {VTableName} where psCompanyCode = {CompanyWhere()} AND rootid = {VRootId}");
+            DataTable TCs = GetDataTable_($"select * from {VTableName} where psCompanyCode = {CompanyWhere()} AND root = {VRoot} AND rootid = {VRootId}");
 
             DataRow RCSTransLine = TCs.Rows[0];
 
