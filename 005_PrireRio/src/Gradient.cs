@@ -181,6 +181,7 @@ namespace PrireRio
         new Rectangle(0,0,BMP.Width,BMP.Height),
         new Rectangle(0,0,FPattern.Width,FPattern.Height),
         GraphicsUnit.Pixel);
+      G.Dispose();
       FPattern.Dispose();
       return BMP;
     }
