@@ -16,6 +16,8 @@ namespace PrireRio
         public string Baslik = "";
         string TagField = "TAG";
         string CaptionField = "CAPTION";
+        string _SonTagField = "TAG";
+        string _SonCaptionField = "CAPTION";
         EventHandler VClick;
         StreamWriter WriteIniFile;
 
@@ -119,6 +121,9 @@ namespace PrireRio
                 }
                 VButonSiraNo++;
             }
+            // Paging reuses the column names of the last build.
+            _SonTagField = TagField;
+            _SonCaptionField = CaptionField;
             // A later call without field names reads the TAG and CAPTION columns again.
             TagField = "TAG";
             CaptionField = "CAPTION";
@@ -142,6 +147,8 @@ namespace PrireRio
         private void btnOnceki_Click(object sender, EventArgs e)
         {
             if (_ButonSiraNo != 0) _ButonSiraNo -= 28;
+            TagField = _SonTagField;
+            CaptionField = _SonCaptionField;
             ButonOlustur(_dsData, _ButonSiraNo);
         }
         private void btnSonraki_Click(object sender, EventArgs e)
@@ -149,6 +156,8 @@ namespace PrireRio
             if (_Sayfa < _ToplamSayfa)
             {
                 _ButonSiraNo += 28;
+                TagField = _SonTagField;
+                CaptionField = _SonCaptionField;
                 ButonOlustur(_dsData, _ButonSiraNo);
             }
         }
