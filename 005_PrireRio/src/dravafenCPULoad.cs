@@ -49,12 +49,12 @@ namespace PrireRio
         private double[] CPU_new = new double[200];
         private double[] CPU_med = new double[200];
         private int contor;
+        private int Is_first_time = 1;
 
 		public double getCpuLoad()
 		{
-			// Reset on every call, so the delta branch below always runs, including on the first
-			// call when CPU_old still holds zeros.
-			int Is_first_time = 0;
+			// Kept across calls, so the delta branch below is skipped on the first call when
+			// CPU_old still holds zeros.
 			double CPU = 0;
             int thd_number = 0;
             int thd_processID = 0;
@@ -73,10 +73,9 @@ namespace PrireRio
                 CPU_new[i] = 0;
                 for (int j = 0; j < thread.thread_num; j++)
                 {
-                    // Every slot whose owner process matches receives the summed times of all that
-                    // process's threads, so a process with several threads is counted once per
-                    // thread.
-                    if (threads[i].th32OwnerProcessID == thread.CPU[j].ProcessID)
+                    // Only the first slot of each process receives the summed times of all that
+                    // process's threads, so a process with several threads is counted once.
+                    if (threads[i].th32OwnerProcessID == thread.CPU[j].ProcessID && Array.FindIndex(threads, t => t.th32OwnerProcessID == threads[i].th32OwnerProcessID) == i)
                         CPU_new[i] = CPU_new[i] + thread.CPU[j].thread_time;
                 }
             }
@@ -90,7 +89,7 @@ namespace PrireRio
                     CPU_med[i] += ((CPU_new[i] - CPU_old[i]) / 100);
                 }
 			}
-			Is_first_time = 1;
+			Is_first_time = 0;
 			// Returns a value only on every second call; the other calls return 0. The sum is
 			// halved to average the two accumulated samples, e.g. 5 and 3 give 4, and is then
 			// cleared.
@@ -241,9 +240,8 @@ namespace PrireRio
                             if(GetThreadTimes(te.th32ThreadID, ref NewThC, ref NewThE, ref NewThK, ref NewThU))
                             {
                                 CPU[thread_num].ProcessID = te.th32OwnerProcessID;
-                                // Only the low 32 bits of the kernel and user FILETIMEs are added,
-                                // so the value wraps when either low part overflows.
-                                CPU[thread_num].thread_time = (NewThK.DateTimeLow + NewThU.DateTimeLow) / 1000d;
+                                // The full 64-bit kernel and user FILETIMEs are added.
+                                CPU[thread_num].thread_time = ((((ulong)NewThK.DateTimeHigh << 32) | NewThK.DateTimeLow) + (((ulong)NewThU.DateTimeHigh << 32) | NewThU.DateTimeLow)) / 1000d;
                                 thread_num++;
                             }
                             //set dwSize for next v.32 structure
