@@ -77,7 +77,7 @@ namespace PrireRio
                 int punto = s.IndexOf(",");
                 if (punto != -1)
                 {
-                    digits[punto - 1].ShowDot = true;
+                    if (punto - 1 < digits.Count) digits[punto - 1].ShowDot = true;
                 }
                 else punto = s.IndexOf(".");
                 s = s.Replace(",", "");
@@ -106,7 +106,7 @@ namespace PrireRio
                 {
                     // The separator follows the digit it marks, so the dot goes on the digit at
                     // index punto - 1.
-                    digits[punto - 1].ShowDot = true;
+                    if (punto - 1 < digits.Count) digits[punto - 1].ShowDot = true;
                 }
                 GC.Collect();
             }
