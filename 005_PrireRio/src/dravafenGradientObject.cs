@@ -19,26 +19,29 @@ namespace PrireRio
         private System.IO.StreamWriter WriteIniFile;
         public void WriteLog(string msj)
         {
-
-            // CodeBase is a file URI, so the "file:" prefix is stripped to get a path. The log
-            // file is written next to the assembly, and each line starts with a local timestamp.
-            string asmExecutingDir = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
-            asmExecutingDir += @"\";
-            asmExecutingDir = asmExecutingDir.Replace("file:\\", "");
-
-
-            var logfile = new System.IO.FileInfo(asmExecutingDir + "LogFile.ini");
-            // Because WriteIniFile is evaluated when the using block starts, the block disposes
-            // the writer from the previous call, not the one that is opened here. That writer was
-            // already closed at the end of the previous call.
-            using (WriteIniFile)
+            try
             {
-                if (!logfile.Exists) { WriteIniFile = logfile.CreateText(); }
-                else { WriteIniFile = logfile.AppendText(); }
-                WriteIniFile.WriteLine(DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss ") + msj);
-                WriteIniFile.Close();
+                // CodeBase is a file URI, so the "file:" prefix is stripped to get a path. The log
+                // file is written next to the assembly, and each line starts with a local timestamp.
+                string asmExecutingDir = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+                asmExecutingDir += @"\";
+                asmExecutingDir = asmExecutingDir.Replace("file:\\", "");
+
+
+                var logfile = new System.IO.FileInfo(asmExecutingDir + "LogFile.ini");
+                // Because WriteIniFile is evaluated when the using block starts, the block disposes
+                // the writer from the previous call, not the one that is opened here. That writer was
+                // already closed at the end of the previous call.
+                using (WriteIniFile)
+                {
+                    if (!logfile.Exists) { WriteIniFile = logfile.CreateText(); }
+                    else { WriteIniFile = logfile.AppendText(); }
+                    WriteIniFile.WriteLine(DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss ") + msj);
+                    WriteIniFile.Close();
+                }
+                logfile = null;
             }
-            logfile = null;
+            catch { }
         }
         #endregion
 
@@ -561,7 +564,11 @@ namespace PrireRio
         {
             try
             {
-                // Checked is toggled on every mouse up, including for ButtonType and for a release
+                if (!this.Enabled)
+                {
+                    return;
+                }
+                // Checked is toggled on every mouse up of an enabled control, including for ButtonType and for a release
                 // outside the control; for a radio button a second click therefore unchecks it
                 // again.
                 FChecked = !FChecked;
