@@ -413,6 +413,8 @@ namespace PrireRio
                 if (value <= FMinValue)
                     return;
                 FMaxValue = value;
+                if (FValue > FMaxValue)
+                    FValue = FMaxValue;
                 Degree = ValueToDegree(FValue);
             }
         }
