@@ -173,7 +173,7 @@ namespace PrireRio
             {
                 if (e.KeyCode == Keys.Down)
                 {
-                    tsr.lbDegerList.Focus();
+                    if (tsr != null) tsr.lbDegerList.Focus();
                     return;
                 }
             }
