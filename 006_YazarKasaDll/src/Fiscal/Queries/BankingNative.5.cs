@@ -33,10 +33,13 @@ namespace Fiscal.Queries
 			byte[] input = (byte[])ToBytes(json);
 			byte[] output = new byte[200000];
 			int result = NativeDecryptPaymentRequest((byte[])buffer, length, input, output, output.Length);
-			// This reply is parsed whatever the result code, so the ref request is replaced even
+			// This reply is parsed only when the result code is zero, so the ref request is kept
 			// when the native call reports a failure.
-			string reply = (string)ToText(output);
-			request = Newtonsoft.Json.JsonConvert.DeserializeObject<GmpSampleSim.ST_PAYMENT_REQUEST>(reply);
+			if (result == 0)
+			{
+				string reply = (string)ToText(output);
+				request = Newtonsoft.Json.JsonConvert.DeserializeObject<GmpSampleSim.ST_PAYMENT_REQUEST>(reply);
+			}
 			return result;
 		}
 
@@ -108,10 +111,13 @@ namespace Fiscal.Queries
 			byte[] input = (byte[])ToBytes(json);
 			byte[] output = new byte[200000];
 			int result = NativeDecodeInvoiceInfo((byte[])buffer, length, input, output, output.Length);
-			// The reply is parsed regardless of the result code, so the ref invoice is overwritten
-			// even when the call reports a failure.
-			string reply = (string)ToText(output);
-			invoice = Newtonsoft.Json.JsonConvert.DeserializeObject<GmpSampleSim.ST_INVIOCE_INFO>(reply);
+			// The reply is parsed only when the result code is zero, so the ref invoice is kept
+			// when the call reports a failure.
+			if (result == 0)
+			{
+				string reply = (string)ToText(output);
+				invoice = Newtonsoft.Json.JsonConvert.DeserializeObject<GmpSampleSim.ST_INVIOCE_INFO>(reply);
+			}
 			return result;
 		}
 
