@@ -23,17 +23,20 @@ namespace Fiscal.Queries
             return result;
         }
         [ MethodImpl( MethodImplOptions.NoInlining ) ]
-        public static void ExchangeDatabaseResult( uint handle, ref GmpSampleSim.ST_DATABASE_RESULT ST_DATABASE_RESULT_INSTANCE )
+        public static uint ExchangeDatabaseResult( uint handle, ref GmpSampleSim.ST_DATABASE_RESULT ST_DATABASE_RESULT_INSTANCE )
         {
             var sInData = ( string )ToJson( (object)ST_DATABASE_RESULT_INSTANCE );
             var inBuff = ( byte[] )ToBytes( (object)sInData );
             var buff = new byte[ 200000 ];
-            // The return code is ignored here, so the reply is always parsed, even after a failed
-            // call, and the caller's structure is always overwritten with whatever the buffer
-            // holds.
-            NativeExchangeDatabaseResult( handle, inBuff, buff, buff.Length );
-            var sOutData = ( string )ToText( buff );
-            ST_DATABASE_RESULT_INSTANCE = JsonConvert.DeserializeObject<GmpSampleSim.ST_DATABASE_RESULT>( sOutData );
+            // Same accepted codes as ReceiveDatabaseResult: 0, 100 and 101 parse the reply,
+            // anything else leaves the structure as passed in.
+            var result = NativeExchangeDatabaseResult( handle, inBuff, buff, buff.Length );
+            if( result == 0 || result == 101 || result == 100 )
+            {
+                var sOutData = ( string )ToText( buff );
+                ST_DATABASE_RESULT_INSTANCE = JsonConvert.DeserializeObject<GmpSampleSim.ST_DATABASE_RESULT>( sOutData );
+            }
+            return result;
         }
         [ MethodImpl( MethodImplOptions.NoInlining ) ]
         public static uint ReadDatabaseResult( uint handle, object ALintDbl, ref GmpSampleSim.ST_DATABASE_RESULT ST_DATABASE_RESULT_INSTANCE )
