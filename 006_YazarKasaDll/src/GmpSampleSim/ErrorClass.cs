@@ -1,3 +1,5 @@
+using System.Windows.Forms;
+
 namespace GmpSampleSim
 {
   //////////////// PROVIDE ERROR HANDLING //////////////////////////
@@ -14,6 +16,9 @@ namespace GmpSampleSim
 
       // get error message 
       GMPSmartDLL.GetErrorMessage(errorCode, message);
+
+      // show error message
+      MessageBox.Show(GMP_Tools.SetEncoding(message).Split('\0')[0]);
     }
   }
 }
