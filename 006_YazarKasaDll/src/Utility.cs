@@ -14,7 +14,7 @@ public class Utility
     static readonly ushort[] pu16CrcTable =
     {
         0, 4129, 8258, 12387, 16516, 20645, 24774, 28903,33032, 37161, 41290, 45419, 49548, 53677, 57806, 61935,
-        4657, 528, 12915, 8786, 21173, 17044, 29431, 25316, 37689, 33560,45947, 41818, 54205, 50076, 62463, 58334,
+        4657, 528, 12915, 8786, 21173, 17044, 29431, 25302, 37689, 33560,45947, 41818, 54205, 50076, 62463, 58334,
         9314, 13379, 1056, 5121, 25830, 29895, 17572, 21637, 42346, 46411,34088, 38153, 58862, 62927, 50604, 54669,
         13907, 9842, 5649,1584, 30423, 26358, 22165, 18100, 46939, 42874, 38681, 34616,63455, 59390, 55197, 51132,
         18628, 22757, 26758, 30887, 2112, 6241,10242, 14371, 51660, 55789, 59790, 63919, 35144, 39273, 43274,
@@ -41,7 +41,7 @@ public class Utility
         Encoding chrEncoding;
         ushort tmpLen;
 
-        byte[] val = new byte[Value.Length / 2];
+        byte[] val = new byte[(Value.Length + 1) / 2];
 
         try
         {
@@ -52,7 +52,10 @@ public class Utility
             tmpLen = (ushort)Value.Length;
 
             buf = chrEncoding.GetBytes(Value);
-            GMP_AscToBcd(ref NumByteBuf, (ushort)(tmpLen / 2), ref buf, tmpLen);
+            if (!GMP_AscToBcd(ref NumByteBuf, (ushort)((tmpLen + 1) / 2), ref buf, tmpLen))
+            {
+                return null;
+            }
 
             for(int i = 0;i<val.Length;i++)
             {
