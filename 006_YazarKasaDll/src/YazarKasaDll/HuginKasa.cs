@@ -861,13 +861,12 @@ namespace YazarKasaDll
 			{
 				this.Log(LookupString(9704) + this.lastResponse.StatusCode.ToString());
 				this.Log(LookupString(9734) + this.lastResponse.ErrorCode.ToString());
-				// After closing a pending document this starts again recursively. The recursive
-				// result is discarded, and execution continues below with the lastResponse read
-				// before the close.
+				// After closing a pending document this starts again recursively and returns the
+				// recursive result.
 				if (this.lastResponse.StatusCode == 5)
 				{
 					this.Printer.CloseReceipt(false);
-					this.YazarKasaBelgeBaslat(BT, BBI);
+					return this.YazarKasaBelgeBaslat(BT, BBI);
 				}
 				// Status 2 voids the current document and reports failure, so the caller must
 				// start again.
@@ -1024,11 +1023,12 @@ namespace YazarKasaDll
 					YKSP.Departman = -1;
 				}
 				CPResponse cresponse = new CPResponse(this.Printer.PrintDepartment(YKSP.Departman, YKSP.Miktar, YKSP.Fiyat, YKSP.UrunAdi, 1));
-				// An adjustment is printed only when the rate is positive and the item printed.
-				// Code 3 matches AdjustmentType.PercentDiscount; the amount is passed as well.
-				if (YKSP.discountRate > 0.0 && cresponse.ErrorCode == 0)
+				// An adjustment is printed only when the rate or amount is positive and the item
+				// printed. Code 3 (PercentDiscount) is used with a positive rate, otherwise code 2
+				// (Discount); the amount is passed as well.
+				if ((YKSP.discountRate > 0.0 || YKSP.discountAmount > 0.0) && cresponse.ErrorCode == 0)
 				{
-					cresponse = new CPResponse(this.Printer.PrintAdjustment(3, (decimal)YKSP.discountAmount, (int)YKSP.discountRate));
+					cresponse = new CPResponse(this.Printer.PrintAdjustment(YKSP.discountRate > 0.0 ? 3 : 2, (decimal)YKSP.discountAmount, (int)YKSP.discountRate));
 				}
 				if (cresponse.ErrorCode == 0)
 				{
@@ -1208,15 +1208,20 @@ namespace YazarKasaDll
 					bankPayReturn.ZNUM = YKTP.ZNo;
 					bankPayReturn.RECEIPTNO = YKTP.FisNo;
 					bankPayReturn.EJNUM = YKTP.EjNo;
+					YazarKasa.BankPayReturnJson = JsonConvert.SerializeObject(bankPayReturn);
 					return LookupString(6902);
 				}
 				cpresponse = null;
-				// With both amounts positive, two payments are printed and only the cheque reply
-				// is checked. With both zero, cpresponse stays null and the result is "ERR" via
+				// With both amounts positive, two payments are printed and each reply is
+				// checked. With both zero, cpresponse stays null and the result is "ERR" via
 				// the catch.
 				if (amount > decimal.Zero)
 				{
 					cpresponse = new CPResponse(this.Printer.PrintPayment(paymentType, index, amount));
+					if (cpresponse.ErrorCode != 0)
+					{
+						return "ERR";
+					}
 				}
 				if (chequeAmount > decimal.Zero)
 				{
