@@ -839,7 +839,7 @@ namespace YazarKasaDll
             inposEcrSaleItem.name = "";
             // The advance is a single item of quantity 1 (1000 thousandths) at the full amount in
             // cents, in section 8.
-            inposEcrSaleItem.unitPrice = (ulong)(Toplam * 100.0);
+            inposEcrSaleItem.unitPrice = (ulong)Math.Round(Toplam * 100.0);
             inposEcrSaleItem.multiplier = 1000u;
             inposEcrSaleItem.discountRate = 0;
             inposEcrSaleItem.discountAmount = 0uL;
@@ -852,11 +852,11 @@ namespace YazarKasaDll
             // OdemeTipi 1 books cash, 2 books credit card; other values add no payment.
             if (OdemeTipi == 1)
             {
-                inposExtError = Inpos.InposExt.AddPayment(Inpos.PaymentType.CASH_1, (ulong)(Toplam * 100.0));
+                inposExtError = Inpos.InposExt.AddPayment(Inpos.PaymentType.CASH_1, (ulong)Math.Round(Toplam * 100.0));
             }
             if (OdemeTipi == 2)
             {
-                inposExtError = Inpos.InposExt.AddPayment(Inpos.PaymentType.CREDIT_CARD_0, (ulong)(Toplam * 100.0));
+                inposExtError = Inpos.InposExt.AddPayment(Inpos.PaymentType.CREDIT_CARD_0, (ulong)Math.Round(Toplam * 100.0));
             }
 
             DateTime now = DateTime.Now;
@@ -1017,6 +1017,7 @@ namespace YazarKasaDll
 
                 // A zero amount falls back to the cheque amount, so a cheque alone still drives
                 // the payment below.
+                bool cekOdeme = YKTP.Tutar == 0m && YKTP.Cek > 0m;
                 if (YKTP.Tutar == 0m)
                 {
                     YKTP.Tutar = YKTP.Cek;
@@ -1034,9 +1035,9 @@ namespace YazarKasaDll
                     }
                 }
 
-                // A cheque amount is booked as a REFUND_5 payment before any other payment; a
-                // failure stops the collection.
-                if (YKTP.Cek > 0m)
+                // A cheque amount given alongside an amount is booked as a REFUND_5 payment before
+                // any other payment; a failure stops the collection.
+                if (YKTP.Cek > 0m && !cekOdeme)
                 {
                     InposExtError cekError = Inpos.InposExt.AddPayment(Inpos.PaymentType.REFUND_5, (ulong)(YKTP.Cek * 100m));
                     if (cekError != InposExtError.IEE_SUCCESS_0)
@@ -1094,6 +1095,7 @@ namespace YazarKasaDll
                 }
 
                 DateTime now = DateTime.Now;
+                bool iadeEklendi = false;
                 // Only credit card payments reach this polling loop, because cash and CARD_3
                 // payments return just above.
                 while (DateTime.Now.Subtract(now).TotalSeconds < 90.0)
@@ -1130,9 +1132,10 @@ namespace YazarKasaDll
                     InposEcrSaleTotals receiptTotals = default(InposEcrSaleTotals);
                     inposExtError = Inpos.InposExt.ReceiptData(this.PrinterTimeout, ref this.ISR, ref receiptTotals);
 
-                    if (YKTP.IadeToplam > 0m)
+                    if (YKTP.IadeToplam > 0m && !iadeEklendi)
                     {
                         inposExtError = Inpos.InposExt.AddPayment(Inpos.PaymentType.REFUND_5, (ulong)(YKTP.IadeToplam * 100m));
+                        iadeEklendi = inposExtError == InposExtError.IEE_SUCCESS_0;
                     }
 
                     // Card payment counts as settled when the register's card total for the
