@@ -380,8 +380,8 @@ namespace YazarKasaDll
 		}
 
 		/// <summary>
-		/// Closes the active transaction only after a successful ticket query. The close result is
-		/// ignored, so the tree node is removed even when the close fails.
+		/// Closes the active transaction only after a successful ticket query. The tree node is
+		/// removed only when the close succeeds, and the close result is returned.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
 		private uint VoidCurrentTicket()
@@ -394,8 +394,11 @@ namespace YazarKasaDll
 				HandleErrorCode(num);
 				return num;
 			}
-			GmpNativeMethods.Fp3Close(CurrentInterface, GetTransactionHandle(CurrentInterface), 10000);
-			RemoveTransactionNode(CurrentInterface, GetTransactionHandle(CurrentInterface));
+			num = GmpNativeMethods.Fp3Close(CurrentInterface, GetTransactionHandle(CurrentInterface), 10000);
+			if (num == 0)
+			{
+				RemoveTransactionNode(CurrentInterface, GetTransactionHandle(CurrentInterface));
+			}
 			HandleErrorCode(num);
 			return num;
 		}
@@ -797,8 +800,7 @@ namespace YazarKasaDll
 					ST_PAYMENT_APPLICATION_INFO[] array2 = new ST_PAYMENT_APPLICATION_INFO[24];
 					ushort num5 = 949;
 					// Card payment needs at least one payment application on the device. With
-					// none, a message box is shown and num stays 0, so the method returns "" even
-					// though nothing was paid.
+					// none, a message box is shown and the failure string is returned.
 					num = BankingNative.QueryPaymentApplications(CurrentInterface, ref subType, ref applicationCount, ref array2, 24);
 					if (num != 0)
 					{
@@ -807,6 +809,7 @@ namespace YazarKasaDll
 					else if (applicationCount == 0)
 					{
 						MessageBox.Show(GetAppCaption(), GetAppTitle(), MessageBoxButtons.OK);
+						return GetResourceString(7552);
 					}
 					else
 					{
@@ -1229,8 +1232,10 @@ namespace YazarKasaDll
 		{
 			try
 			{
-				VoidCurrentTicket();
-				return "";
+				if (VoidCurrentTicket() == 0)
+				{
+					return "";
+				}
 			}
 			catch (Exception)
 			{
