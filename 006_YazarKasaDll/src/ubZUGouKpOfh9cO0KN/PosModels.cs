@@ -85,9 +85,9 @@ namespace ubZUGouKpOfh9cO0KN
             [MethodImpl(MethodImplOptions.NoInlining)]
             public Session()
             {
-                // A new session starts out signed in and not expired, so callers must clear this
-                // flag themselves when sign-in has not happened.
-                IsAuthenticated = true;
+                // A new session starts out not signed in and not expired, so callers must set this
+                // flag themselves once sign-in has happened.
+                IsAuthenticated = false;
                 IsExpired = false;
             }
         }
