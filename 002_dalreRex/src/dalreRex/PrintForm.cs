@@ -182,7 +182,7 @@ namespace dalreRex
                 }
                 else
                 {
-                    sp.StopBits = System.IO.Ports.StopBits.None;
+                    sp.StopBits = System.IO.Ports.StopBits.Two;
                 }
 
                 sp.ReadTimeout = 1000;
