@@ -205,12 +205,10 @@ public partial class frmTeraziOlcum : Form
 			tmrverial.Enabled = false;
 			btnFiyatGonder.Visible = SrvLib.TeraziModel == LookupString(7162);
 		}
-		if (SrvLib.TeraziModel == LookupString(7162))
-		{
-			// The designer already subscribed this handler. For this model it is removed so
-			// FiyatGonder's ReadExisting receives the scale's replies.
-			spTerazi.DataReceived -= spTerazi_DataReceived;
-		}
+		// The designer already subscribed this handler and the closing buttons take it off, so it
+		// is taken off here and added once. This model goes without it so FiyatGonder's
+		// ReadExisting receives the scale's replies.
+		spTerazi.DataReceived -= spTerazi_DataReceived;
 		if (SrvLib.TeraziModel != LookupString(7162))
 		{
 			spTerazi.DataReceived += spTerazi_DataReceived;
