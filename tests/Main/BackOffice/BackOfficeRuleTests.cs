@@ -1,3 +1,4 @@
+using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
 using dalreRex;
@@ -41,6 +42,31 @@ namespace Tests.Main.BackOffice
                 Opened(() => Key(code, Keys.Return));
                 Assert.Equal((123 / 100.0).ToString(), Field<TextBox>(form, "txtMiktar").Text);
                 Assert.Equal("2812345", code.Text);
+            }
+        }
+
+        [Fact] // F11: the local insert's text is hidden, so saving fails here; the sheet stays new for the next save
+        public void StockCountStaysNewAfterAFailedSave()
+        {
+            using (var form = new frmSayim { SrvLib = NewLib() })
+            {
+                Opened(() => Press(Field<Control>(form, "btnTamm")));
+                Assert.Equal(0, form.VStockCountId);
+            }
+        }
+
+        [Fact] // F12: likewise a request slip whose save fails
+        public void RequestSlipStaysNewAfterAFailedSave()
+        {
+            var lib = NewLib();
+            lib.ProgramPath = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "w7-" + System.Guid.NewGuid().ToString("N"))).FullName + "/";
+            using (var form = new frmTalepFisi { SrvLib = lib, dtFisDetay = new DataTable() })
+            {
+                form.dtFisDetay.Columns.Add("StokKodu");
+                form.dtFisDetay.Columns.Add("NetStok");
+                form.dtFisDetay.Rows.Add("S1", "2");
+                Opened(() => Press(Field<Control>(form, "btnKaydet")));
+                Assert.Equal(0, form.VStockReqId);
             }
         }
 

@@ -34,6 +34,17 @@ namespace Tests.Main.Session
         }
 
         [Fact]
+        public void SupervisorPassword_AdvanceAndReceiptKeysLeaveTheTypedDigits()
+        {
+            using (dalreRex.frmPersonelPass pass = new dalreRex.frmPersonelPass())
+            {
+                foreach (string key in new[] { "btnR1", "btnAvans", "btnR2", "btnFis" })
+                    SessionKit.Click(SessionKit.Field(pass, key));
+                Assert.Equal("12", pass.edtpass.Text);
+            }
+        }
+
+        [Fact]
         public void ShiftReport_GetWithoutServer_SaysConnectionFailedAndShowsNoPeriods()
         {
             dravoZo lib = SessionKit.NewLib();
