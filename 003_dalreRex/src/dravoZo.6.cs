@@ -169,7 +169,7 @@ public partial class dravoZo
 
                 ekVergi = Yuvarla(EkVergi(dr[Metin(5866)], FieldToFloat(dr[Metin(5926)])));
 
-                if (!FieldToBoolean(dr[Metin(5950)]))
+                if (dr.Table.Columns.IndexOf(Metin(5950)) != -1 && !FieldToBoolean(dr[Metin(5950)]))
                     ekVergi = FieldToFloat(dr[Metin(5968)]);
 
                 satirKdv = Yuvarla((FieldToFloat(dr[Metin(5866)]) + ekVergi) * FieldToFloat(dr[Metin(5742)]) / 100d);
@@ -402,7 +402,7 @@ public partial class dravoZo
         if (yerelDoviz)
             yerelToplam = dovizToplam * FieldToFloat(drBaslik[Metin(6052)]);
 
-        yerelToplam = yerelToplam - FieldToFloat(drBaslik[Metin(5840)]) - kdvFark + FieldToFloat(drBaslik[Metin(6206)]) + FieldToFloat(drBaslik[Metin(6246)]) - (FieldToFloat(drBaslik[Metin(6298)]) + FieldToFloat(drBaslik[Metin(6374)])) + ekTutar;
+        yerelToplam = yerelToplam - FieldToFloat(drBaslik[Metin(5840)]) - kdvFark + FieldToFloat(drBaslik[Metin(6206)]) + FieldToFloat(drBaslik[Metin(6246)]) - (FieldToFloat(drBaslik[Metin(6298)]) + FieldToFloat(drBaslik[Metin(6374)])) + FieldToFloat(drBaslik[Metin(6390)]) + ekTutar;
 
         drBaslik[Metin(3678)] = YuvarlaHane(FieldToFloat(drBaslik[Metin(3678)]), 2);
 
