@@ -106,8 +106,9 @@ public partial class dravoZo
                     {
                         SqlCeParameter current = (SqlCeParameter)enumerator.Current;
                         SqlParameter item = new SqlParameter();
-                        // Only DbType and Value are copied; name, direction and size are not, so
-                        // parameters match by position only.
+                        // DbType, Value and the parameter name are copied; direction and size are
+                        // not.
+                        item.ParameterName = current.ParameterName;
                         item.DbType = current.DbType;
                         item.Value = current.Value;
                         list.Add(item);
@@ -137,7 +138,8 @@ public partial class dravoZo
                     {
                         SqlParameter current = (SqlParameter)enumerator.Current;
                         SqlCeParameter item = new SqlCeParameter();
-                        // Same rule as the opposite conversion: only DbType and Value carry over.
+                        // Same rule as the opposite conversion: DbType, Value and name carry over.
+                        item.ParameterName = current.ParameterName;
                         item.DbType = current.DbType;
                         item.Value = current.Value;
                         list.Add(item);
