@@ -130,8 +130,9 @@ public partial class dravoZo
                     sql = "select top 1 " + fieldname + " from " + tblname;
                     sql = sql + " Where " + fieldname + " in ";
                     sql = sql + "(Select distinct top 10 " + fieldname + " from " + tblname + " Order by " + fieldname + " desc)";
-                    sql = sql + " and " + fieldname + " not in ";
+                    sql = sql + " and " + fieldname + " in ";
                     sql = sql + "(Select distinct top 1000  " + fieldname + " from " + tblname + " Order by " + fieldname + " desc)";
+                    sql = sql + " Order by " + fieldname + " desc";
                 }
                 else
                 {
@@ -139,8 +140,9 @@ public partial class dravoZo
                     sql = sql + " Where " + WhereString;
                     sql = sql + " and " + fieldname + " in ";
                     sql = sql + "(Select distinct top 10 " + fieldname + " from " + tblname + " Where " + WhereString + " Order by " + fieldname + " desc)";
-                    sql = sql + " and " + fieldname + " not in ";
+                    sql = sql + " and " + fieldname + " in ";
                     sql = sql + "(Select distinct top 1000  " + fieldname + " from " + tblname + " Where " + WhereString + " Order by " + fieldname + " desc)";
+                    sql = sql + " Order by " + fieldname + " desc";
                 }
 
                 dt = CeGetDataTable(sql);
@@ -208,7 +210,8 @@ public partial class dravoZo
                 DataTable dt = GetDataTable_("Select convert (datetime, GetDate(), 21) as Now");
                 // The six values are year, month, day, hour, minute and second, in DateTime
                 // constructor order.
-                DateTime serverBaglantisi = new DateTime(StrToInt(dt.Rows[0]["Now"].ToString()), StrToInt(dt.Rows[0]["Now"].ToString()), StrToInt(dt.Rows[0]["Now"].ToString()), StrToInt(dt.Rows[0]["Now"].ToString()), StrToInt(dt.Rows[0]["Now"].ToString()), StrToInt(dt.Rows[0]["Now"].ToString()));
+                DateTime serverNow = Convert.ToDateTime(dt.Rows[0]["Now"]);
+                DateTime serverBaglantisi = new DateTime(serverNow.Year, serverNow.Month, serverNow.Day, serverNow.Hour, serverNow.Minute, serverNow.Second);
                 {
                     // A reading from 2009 or earlier is treated as no usable server time. The flag
                     // is cleared, but the previous offset is left as it was.
@@ -252,7 +255,7 @@ public partial class dravoZo
                 {
                     Result = true;
                     Adet = StrToInt(dt.Rows[0]["xAdet"].ToString());
-                    toplam = dt.Rows[0]["toplam"].ToString();
+                    toplam = dt.Columns.Contains("toplam") ? dt.Rows[0]["toplam"].ToString() : "";
                 }
             }
             finally
@@ -268,7 +271,7 @@ public partial class dravoZo
                     {
                         Result = true;
                         Adet = StrToInt(dt2.Rows[0]["xAdet"].ToString());
-                        toplam = dt2.Rows[0]["toplam"].ToString();
+                        toplam = dt2.Columns.Contains("toplam") ? dt2.Rows[0]["toplam"].ToString() : "";
                     }
                 }
                 finally
