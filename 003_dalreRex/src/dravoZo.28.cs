@@ -18,7 +18,7 @@ public partial class dravoZo
 		string sFieldName;
 		string sSourceFieldName;
 
-		for (iCount = 0; iCount < QYWykqvnxICpO6nEXFl(Trx8yBbckbsVO0qEVfQ(Xer8XsJBlT0uu6sB3Dv(Dest))) - 1; iCount++)
+		for (iCount = 0; iCount < QYWykqvnxICpO6nEXFl(Trx8yBbckbsVO0qEVfQ(Xer8XsJBlT0uu6sB3Dv(Dest))); iCount++)
 		{
 			sFieldName = (string)YWHUxdbdVMJo7GIwOUK(nwysMhbKxbbEjCTVrs6(Trx8yBbckbsVO0qEVfQ(Xer8XsJBlT0uu6sB3Dv(Dest)), iCount));
 
@@ -65,10 +65,10 @@ public partial class dravoZo
 
 		// For each source column, the inner loop searches every destination column. With n source
 		// and m destination columns, that is n times m name comparisons.
-		for (iCountb = 0; iCountb < QYWykqvnxICpO6nEXFl(Trx8yBbckbsVO0qEVfQ(Xer8XsJBlT0uu6sB3Dv(Source))) - 1; iCountb++)
+		for (iCountb = 0; iCountb < QYWykqvnxICpO6nEXFl(Trx8yBbckbsVO0qEVfQ(Xer8XsJBlT0uu6sB3Dv(Source))); iCountb++)
 		{
 			sSourceFieldName = (string)YWHUxdbdVMJo7GIwOUK(nwysMhbKxbbEjCTVrs6(Trx8yBbckbsVO0qEVfQ(Xer8XsJBlT0uu6sB3Dv(Source)), iCountb));
-			for (iCount = 0; iCount < QYWykqvnxICpO6nEXFl(Trx8yBbckbsVO0qEVfQ(Xer8XsJBlT0uu6sB3Dv(Dest))) - 1; iCount++)
+			for (iCount = 0; iCount < QYWykqvnxICpO6nEXFl(Trx8yBbckbsVO0qEVfQ(Xer8XsJBlT0uu6sB3Dv(Dest))); iCount++)
 			{
 				if (OoMv2WvCvB8GLU7hk38(YWHUxdbdVMJo7GIwOUK(nwysMhbKxbbEjCTVrs6(Trx8yBbckbsVO0qEVfQ(Xer8XsJBlT0uu6sB3Dv(Dest)), iCount)), sSourceFieldName))
 				{
