@@ -533,7 +533,8 @@ public partial class dravoZo
             - vatTotal
             + FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7790)))
             + FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7830)))
-            - (FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7882))) + FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7958))));
+            - (FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7882))) + FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7958))))
+            + FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(7974)));
 
         SetDataRowValue(drBaslik, jutSJmiSastera4tms(5296), RoundToPlaces(FieldToFloat(GetDataRowValue(drBaslik, jutSJmiSastera4tms(5296))), 2));
 
