@@ -65,7 +65,7 @@ public partial class dravoZo
 			VBarkod = VBarkod.Substring(0, 7);
 			dsTemp = CeGetDataTable(string.Concat(new string[] { (string)jutSJmiSastera4tms(25040), DepotID, (string)jutSJmiSastera4tms(25572), Companyid.ToString(), (string)jutSJmiSastera4tms(24748), VBarkod.Replace("'", "''"), (string)jutSJmiSastera4tms(24788) }));
 		}
-		if (dsTemp.Rows.Count == 0)
+		if (dsTemp != null && dsTemp.Rows.Count == 0)
 		{
 			dsTemp = CeGetDataTable(string.Concat(new string[] { (string)jutSJmiSastera4tms(25730), DepotID, (string)jutSJmiSastera4tms(26228), Companyid.ToString(), (string)jutSJmiSastera4tms(26274), VBarkod.Replace("'", "''"), (string)jutSJmiSastera4tms(24788) }));
 		}
