@@ -23,7 +23,6 @@ public partial class dravoZo
             RemoveColumn(GetColumns(currentTable), jutSJmiSastera4tms(8198));
         }
 
-        int firstRow = 0;
         SetNullFields(ref currentTable);
 
         for (int x = 0; x < GetDataCollectionCount(GetDataTableRows(currentTable)); x++)
@@ -47,7 +46,7 @@ public partial class dravoZo
                     AddParams_(paramList, (string)jutSJmiSastera4tms(8632), GetTableMaxValue_(tableName, (string)jutSJmiSastera4tms(8632)));
                 }
 
-                if (!IsStringNotEqual(GetDataRowValue(GetDataRowByIndex(GetDataTableRows(currentTable), firstRow), columnName).ToString(), ""))
+                if (!IsStringNotEqual(GetDataRowValue(row, columnName).ToString(), ""))
                 {
                     continue;
                 }
