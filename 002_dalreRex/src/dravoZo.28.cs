@@ -311,6 +311,12 @@ public partial class dravoZo
 			CeRollBackTransaction();
 			RollBackTransaction("");
 		}
+		catch (System.Exception)
+		{
+			CeRollBackTransaction();
+			RollBackTransaction("");
+			throw;
+		}
 	}
 
 	internal string GetString(int id)
