@@ -68,6 +68,11 @@ public partial class dravoZo
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void CeCommitTransaction()
     {
+        if (OnlineCalis)
+        {
+            CommitTransaction();
+            return;
+        }
         if (database.IsEnabled == false) return;
         database.IsEnabled = false;
         database.PendingRecord.Commit();
@@ -87,6 +92,11 @@ public partial class dravoZo
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void CeRollBackTransaction()
     {
+        if (OnlineCalis)
+        {
+            RollBackTransaction("");
+            return;
+        }
         if (database.IsEnabled == false) return;
         database.IsEnabled = false;
         database.PendingRecord.Rollback();
