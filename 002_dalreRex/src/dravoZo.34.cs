@@ -125,6 +125,7 @@ public partial class dravoZo
 		}
 		catch (Exception ex)
 		{
+			RollBackTransaction("");
 			WriteLog("FrmMain>>PaketSevkiyatOlustur>>" + ex.Message, ex);
 			return 0;
 		}
