@@ -364,10 +364,12 @@ namespace Fiscal.Queries
             requestJson = (string)ToJson(invoiceInfo);
             requestBytes = (byte[])ToBytes(requestJson);
             result = NativeQueryOnlineInvoiceTicket(interfaceHandle, transactionHandle, requestBytes, buffer, buffer.Length, timeout);
-            // Unlike the other queries, the reply is parsed whether or not the result is zero, so
-            // the ticket is always replaced with whatever the buffer holds.
-            json = (string)ToText(buffer);
-            ticket = JsonConvert.DeserializeObject<GmpSampleSim.ST_TICKET>(json);
+            // As in the other queries, the ticket is replaced only when the result is zero.
+            if (result == 0)
+            {
+                json = (string)ToText(buffer);
+                ticket = JsonConvert.DeserializeObject<GmpSampleSim.ST_TICKET>(json);
+            }
             returnValue = result;
             return returnValue;
         }
@@ -386,10 +388,13 @@ namespace Fiscal.Queries
             requestJson = (string)ToJson(taxFreeInfo);
             requestBytes = (byte[])ToBytes(requestJson);
             result = NativeQueryTaxFreeTicket(interfaceHandle, transactionHandle, requestBytes, buffer, buffer.Length, timeout);
-            // The reply is parsed and the ticket replaced whatever the result code is; the
-            // tax-free info is sent but not read back.
-            json = (string)ToText(buffer);
-            ticket = JsonConvert.DeserializeObject<GmpSampleSim.ST_TICKET>(json);
+            // The ticket is replaced only when the result is zero; the tax-free info is sent but
+            // not read back.
+            if (result == 0)
+            {
+                json = (string)ToText(buffer);
+                ticket = JsonConvert.DeserializeObject<GmpSampleSim.ST_TICKET>(json);
+            }
             returnValue = result;
             return returnValue;
         }
