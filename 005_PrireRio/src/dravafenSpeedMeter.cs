@@ -430,6 +430,8 @@ namespace PrireRio
                 if (value >= FMaxValue)
                     return;
                 FMinValue = value;
+                if (FValue < FMinValue)
+                    FValue = FMinValue;
                 Degree = ValueToDegree(FValue);
             }
         }
