@@ -404,16 +404,23 @@ namespace YazarKasaDll
                 double uiRestPaymentAmount;
                 double uiChangeAmount;
 
-                // A cheque amount is paid before the main payment. If the cheque succeeds and
-                // Tutar is zero, the method returns the cheque's paid amount at once. Otherwise it
-                // goes on to the cash or card payment with Tutar, and the cheque's result is not
-                // reported separately.
+                // A cheque amount is paid before the main payment. A failed cheque ends the
+                // collection with the failure result. If the cheque succeeds and Tutar is zero, the
+                // method returns the cheque's paid amount at once; otherwise it goes on to the
+                // cash or card payment with Tutar.
                 if (YKTP.Cek > decimal.Zero)
                 {
                     var cekResult = floppy.bPayment(YKTP.GUID, ENUM_PAYMENT_TYPE.CheckPayment, (double)YKTP.Cek, 0, 0, orders, out iTransactionID, out iStatusCode,
                         out iCashRegisterReferanceID, out uiPaymentAmount, out uiRestPaymentAmount, out uiChangeAmount);
 
-                    if (cekResult && YKTP.Tutar == decimal.Zero)
+                    if (!cekResult)
+                    {
+                        Log("YazarKasaTahsilat hata : " + floppy.strGetLastResponseDescription());
+                        result = "";
+                        return result;
+                    }
+
+                    if (YKTP.Tutar == decimal.Zero)
                     {
                         result = uiPaymentAmount.ToString();
                         return result;
