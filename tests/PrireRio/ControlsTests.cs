@@ -64,6 +64,26 @@ namespace Tests.PrireRio
             Assert.Equal(dravafenOneDigit.Numbers.Blank, digits[0].Value);
         }
 
+        // A value with more integer digits than there are digits shows the leading ones.
+        [Fact]
+        public void DigitsTakeAValueWiderThanThemselves()
+        {
+            var d = new dravafenDigits();
+            d.Value = 123.4;
+            var digits = d.Controls.OfType<dravafenOneDigit>().ToList();
+            Assert.Equal(dravafenOneDigit.Numbers.One, digits[0].Value);
+            Assert.Equal(dravafenOneDigit.Numbers.Two, digits[1].Value);
+        }
+
+        // The down arrow in a search box whose list was never built leaves the box as it is.
+        [Fact]
+        public void TextSearchDownArrowBeforeAnyList()
+        {
+            var ts = new dravafenTextSearch { Text = "EL" };
+            Raise(ts.Controls.OfType<TextBox>().Single(), "OnKeyDown", new KeyEventArgs(Keys.Down));
+            Assert.Equal("EL", ts.Text);
+        }
+
         // The search box lists the rows' values under itself and a pick fills the box.
         [Fact]
         public void TextSearchListsValuesAndAPickFillsTheBox()
@@ -159,6 +179,22 @@ namespace Tests.PrireRio
             Assert.False(Field<dravafenGradientObject>(set, "btn3").Visible);
             Raise(btn1, "OnClick", EventArgs.Empty);
             Assert.Equal("T28", clicked);
+        }
+
+        // Paging keeps the column names the buttons were built with.
+        [Fact]
+        public void ButtonSetPagesWithItsOwnColumnNames()
+        {
+            var set = new dravafenButonSet();
+            var dt = new DataTable();
+            dt.Columns.Add("KOD");
+            dt.Columns.Add("AD");
+            for (int i = 0; i < 30; i++) dt.Rows.Add("K" + i, "Urun " + i);
+            set.ButonOlustur(dt, 0, "KOD", "AD");
+            Raise(Field<dravafenGradientObject>(set, "btnSonraki"), "OnClick", EventArgs.Empty);
+            var btn1 = Field<dravafenGradientObject>(set, "btn1");
+            Assert.Equal("Urun 28", btn1.Text);
+            Assert.Equal("K28", btn1.Tag);
         }
 
         // The number pad types into the active box: the first key replaces the selected text.

@@ -42,6 +42,26 @@ namespace Tests.YazarKasa
         }
 
         [Fact]
+        public void HuginPlainReceiptTakesAFixedLineDiscount()
+        {
+            var k = Kasa.Open(YazarKasaModel.Hugin);
+            k.YazarKasaBelgeBaslat(BelgeTipi.Satis, Kasa.Info());
+            var line = Kasa.Line(1, 10m); line.discountAmount = 2;
+            k.YazarKasaSatis(line);
+            Assert.Equal("8.00|0.00", k.YazarKasaAraToplam());
+        }
+
+        [Fact]
+        public void InposBooksAChequeAloneOnce()
+        {
+            var k = Kasa.Open(YazarKasaModel.InterINPOS);
+            k.YazarKasaBelgeBaslat(BelgeTipi.Satis, Kasa.Info());
+            k.YazarKasaSatis(Kasa.Line(1, 10m));
+            Assert.Equal("", k.YazarKasaTahsilat(new YazarKasaTahsilatParam { OdemeTipi = OdemeTipi.Nakit, Cek = 10m }));
+            Assert.Equal("10|10", k.YazarKasaAraToplam());
+        }
+
+        [Fact]
         public void Mx975TreatsErrorNumbersZeroAndTwoAsSuccess()
         {
             var mx = Kasa.Open(YazarKasaModel.OlivettiMx975).OlivettiMx975;
