@@ -122,13 +122,11 @@ namespace dalreRex
             string baslangic = pRow[GetResourceString(18964) + val.ToString()].ToString();
             string bitis = pRow[GetResourceString(204832) + val.ToString()].ToString();
 
-            if (baslangic != "" || bitis != "")
-                zamanVar = true;
-            else
-                zamanVar = baslangic == GetResourceString(204850) && bitis == GetResourceString(204850);
+            zamanVar = (baslangic != "" || bitis != "")
+                && !(baslangic == GetResourceString(204850) && bitis == GetResourceString(204850));
 
-            // When both times are empty, the check continues only if the empty string equals the
-            // resource value.
+            // With both times empty, or both holding the no-time value, the weekday check alone
+            // decides.
             if (!zamanVar)
                 return false;
 
