@@ -275,7 +275,7 @@ namespace dalreRex
                      Language.SSPStokFiyatListesi
                     , StockId.ToString()
                     , Language.Miktar
-                    , Miktar.ToString()
+                    , Miktar.ToString(System.Globalization.CultureInfo.InvariantCulture)
                     , Language.ORDERBYDESC
 
             }));
