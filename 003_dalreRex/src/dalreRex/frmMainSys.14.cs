@@ -295,6 +295,8 @@ namespace dalreRex
                                                     adantRid = sKurallar(SrvLib.isConsolidated(drPromo["kkmfiyatkurali"]), (DataRow)dtr.Rows[0], (DataRow)dt1.Rows[t]);
                                                     if (!adantRid)
                                                         continue;
+                                                    if (adet <= 0)
+                                                        break;
 
                                                     // The bank-card flag is only cleared once a line
                                                     // actually matches a target.
@@ -387,7 +389,7 @@ namespace dalreRex
                                             // The selected brand columns do not include _dvokadi,
                                             // so this lookup depends on what marka actually
                                             // returns.
-                                            dt1.Rows[t]["_dvokadi"] = marka.Rows[0]["_dvokadi"];
+                                            if (marka.Columns.Contains("_dvokadi")) dt1.Rows[t]["_dvokadi"] = marka.Rows[0]["_dvokadi"];
                                             dt1.Rows[t]["mmarkaadi"] = marka.Rows[0]["mmarkaadi"];
                                             // msatspromosyonkurali is read from the campaign row,
                                             // which was loaded with select *.
