@@ -245,6 +245,8 @@ namespace dalreRex
                           bool flag = RowsMatchForPromotion(ConvertFieldToBool(SrvLib, row[GetResourceString(206134)]), stock.Rows[0], dataTable.Rows[stockIndex]);
                           if (flag)
                           {
+                            if (applyCount <= 0)
+                              break;
                             if (hasPendingChanges && ConvertFieldToBool(SrvLib, row[GetResourceString(205808)]))
                               hasPendingChanges = false;
                             if (ConvertToDouble(SrvLib, line[GetResourceString(5328)]) > 1.0)
