@@ -463,7 +463,7 @@ namespace dalreRex
                             GetDataTable(SrvLib,
                                 ConcatAll(new string[]
                                 {
-                                    "select * from ", MasterTableName, " Where ", GetKeyFilter(SrvLib), " = ",
+                                    "select * from ", MasterTableName + "Sandalye", " Where ", GetKeyFilter(SrvLib), " = ",
                                     GetValue(drBaslik, "d1063")?.ToString(), " and d1216 = ",
                                     GetValue(GetRow(GetRows(dtFisDetay), i), "d1216")?.ToString()
                                 }));
@@ -503,7 +503,7 @@ namespace dalreRex
                         AddParameter(SrvLib, parametreler, @"FirmaID", (object)SrvLib.Companyid);
                         AddParameter(SrvLib, parametreler, @"d1379", SrvLib.Deviceid);
                         AddParameter(SrvLib, parametreler, @"d1355", id);
-                        ExecuteCommand(SrvLib, @"Update SrEInvoice Set IsOnlineVerify = 1", parametreler);
+                        ExecuteCommand(SrvLib, @"Update SrEInvoice Set IsOnlineVerify = 1 Where FirmaID = @FirmaID and d1379 = @d1379 and d1355 = @d1355", parametreler);
                     }
 
                     #endregion
@@ -602,21 +602,19 @@ namespace dalreRex
             finally
             {
                 // Always runs after the try starts, including on the early returns inside it.
-                // Editing mode ends and details are marked as changed. Calling Resume on an
-                // aborted thread can throw, and nothing here catches it.
+                // Editing mode ends and details are marked as changed. Only suspended threads
+                // are resumed.
                 isEditing = false;
                 DetayDegisti = true;
                 if (th1 != null)
                 {
-                    if (th1.ThreadState == ThreadState.Suspended ||
-                        th1.ThreadState != ThreadState.Stopped)
+                    if ((th1.ThreadState & ThreadState.Suspended) != 0)
                         th1.Resume();
                 }
 
                 if (th2 != null)
                 {
-                    if (th2.ThreadState == ThreadState.Suspended ||
-                        th2.ThreadState != ThreadState.Stopped)
+                    if ((th2.ThreadState & ThreadState.Suspended) != 0)
                         th2.Resume();
                 }
             }
