@@ -542,7 +542,7 @@ namespace dalreRex
                             AddCeParams(SrvLib, parameters, columnName, GetRowValue(detailRow, columnName));
                     }
 
-                    DataTable existingLines = (DataTable)GetCeTable(SrvLib, ConcatStringArray(new string[] { (string)GetResourceString(8464), MasterTableName, (string)GetResourceString(8590), (string)GetCompPeriodWhere(SrvLib), (string)GetResourceString(13158), GetRowValue(drBaslik, GetResourceString(8424))?.ToString(), (string)GetResourceString(183072), GetRowValue(detailRow, GetResourceString(8894))?.ToString() }));
+                    DataTable existingLines = (DataTable)GetCeTable(SrvLib, ConcatStringArray(new string[] { (string)GetResourceString(8464), (string)ConcatStrings(MasterTableName, GetResourceString(11316)), (string)GetResourceString(8590), (string)GetCompPeriodWhere(SrvLib), (string)GetResourceString(13158), GetRowValue(drBaslik, GetResourceString(8424))?.ToString(), (string)GetResourceString(183072), GetRowValue(detailRow, GetResourceString(8894))?.ToString() }));
                     // A line is updated only when editing and a stored line with the same number
                     // exists. Otherwise it is inserted, including new lines added during editing.
                     if (isEditing && GetCollectionCount2(GetRows(existingLines)) > 0)
