@@ -235,8 +235,7 @@ namespace dalreRex
                     try
                     {
                         bool bosmu = SrvLib.vRyhJdvvqHyCfPlA1dHm(dtPromo_mevcuttakiler);
-                        // When the helper reports the detail lookup as empty, the rule does not
-                        // apply.
+                        // When the detail lookup finds rows, the rule does not apply.
                         if (bosmu)
                         {
                             sonuc = false;
