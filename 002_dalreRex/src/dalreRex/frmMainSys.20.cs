@@ -100,7 +100,8 @@ namespace dalreRex
                         // four parts throws, and the catch below then ends the loop, so later
                         // categories get no button.
                         this.SetIconButtonBackgroundColor(button, Color.FromArgb(this.ParseInteger(this.SrvLib, colorParts[0]), this.ParseInteger(this.SrvLib, colorParts[1]), this.ParseInteger(this.SrvLib, colorParts[2]), this.ParseInteger(this.SrvLib, colorParts[3])));
-                        this.SetIconButtonBackgroundColor(button, Color.FromArgb(this.ParseInteger(this.SrvLib, secondParts[0]), this.ParseInteger(this.SrvLib, secondParts[1]), this.ParseInteger(this.SrvLib, secondParts[2]), this.ParseInteger(this.SrvLib, secondParts[3])));
+                        if (secondParts.Length >= 4)
+                            this.SetIconButtonBackgroundColor(button, Color.FromArgb(this.ParseInteger(this.SrvLib, secondParts[0]), this.ParseInteger(this.SrvLib, secondParts[1]), this.ParseInteger(this.SrvLib, secondParts[2]), this.ParseInteger(this.SrvLib, secondParts[3])));
                         button.ForeColor = Color.White;
                         button.Font = new Font((string)GetResourceString(115966), 8f, FontStyle.Regular);
                     }
