@@ -110,7 +110,9 @@ namespace dalreRex
                                 FRMMusteri.miveZaSliderShow1.Visible = true;
                                 FRMMusteri.miveZaSliderShow1.AutoScroll = false;
                                 FRMMusteri.miveZaSliderShow1.Enabled = false;
+                                Image oldImage = FRMMusteri.pboxInfo.Image;
                                 FRMMusteri.pboxInfo.Image= CaptureControl(PriceForm);
+                                if (oldImage != null) oldImage.Dispose();
                                 FRMMusteri.pboxInfo.Visible = true;
                                 FRMMusteri.splitContainer1.Panel1Collapsed = false;
                                 FRMMusteri.splitContainer1.Panel2Collapsed= false;
@@ -167,7 +169,9 @@ namespace dalreRex
                             {
                                 FRMMusteri.panel2.Visible = true;
                                 FRMMusteri.panel3.Visible = true;
+                                Image oldImage = FRMMusteri.pictureBox2.Image;
                                 FRMMusteri.pictureBox2.Image = CaptureControl(amountLabel);
+                                if (oldImage != null) oldImage.Dispose();
                             }
 
                         }
@@ -189,7 +193,9 @@ namespace dalreRex
                             {
                                 if (System.IO.Directory.Exists(SrvLib.ReklamImagePath))
                                 {
+                                    Image oldImage = FRMMusteri.pictureBox2.Image;
                                     FRMMusteri.pictureBox2.Image = CaptureControl(amountLabel);
+                                    if (oldImage != null) oldImage.Dispose();
                                     FRMMusteri.panel1.Visible = true;
                                     FRMMusteri.miveZaSliderShow1.Visible = true;
                                     FRMMusteri.miveZaSliderShow1.Dock=DockStyle.Fill;
@@ -203,7 +209,9 @@ namespace dalreRex
                             }
 
                             else {
+                                Image oldImage = FRMMusteri.pictureBox2.Image;
                                 FRMMusteri.pictureBox2.Image = CaptureControl(amountLabel);
+                                if (oldImage != null) oldImage.Dispose();
                                 FRMMusteri.splitContainer1.Panel1Collapsed = true;
                             }
 
