@@ -62,7 +62,7 @@ namespace dalreRex
                         {
                             string personelFile = CurrencyCodeText + GetResourceString(3764) + employeePicker.EmployeeId.ToString() + GetResourceString(186054);
 
-                            if (DosyaBekleyenPersonelSet == 0 && File.Exists(personelFile))
+                            if (DosyaBekleyenPersonelSet != employeePicker.EmployeeId && File.Exists(personelFile))
                             {
                                 dtFisDetay.ReadXml(personelFile);
                             }
