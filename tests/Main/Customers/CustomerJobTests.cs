@@ -75,6 +75,28 @@ namespace Tests.Main.Customers
             }
         }
 
+        [Fact] // B15: sending a recalled receipt to a member who has a parked receipt keeps both.
+        public void SendToStaffKeepsTheMembersParkedLines()
+        {
+            using (frmMainSys main = Shop.Open())
+            {
+                Shop.LocalDb(main.SrvLib);
+                string park = main.SrvLib.ProgramPath + "park";
+                Shop.Set(main, "CurrencyCodeText", park);
+                DataTable parked = Lines("Simit");
+                parked.TableName = "Fis";
+                parked.WriteXml(park + "7");
+                main.dtFisDetay = Lines("Çay");
+                main.dtFisDetay.TableName = "Fis";
+                main.DosyaBekleyenPersonelSet = 5;
+                Shop.Answer(() => Shop.Click(main, "btnPersoneleGonder"), d => { }, d => { ((frmPersonelSecimi)d).EmployeeId = 7; d.DialogResult = DialogResult.OK; });
+                DataTable saved = Lines();
+                saved.TableName = "Fis";
+                saved.ReadXml(park + "7");
+                Assert.Equal(new object[] { "Çay", "Simit" }, Array.ConvertAll(saved.Select(), r => r["StokAdi"]));
+            }
+        }
+
         [Fact] // B16: parking needs the parked-receipts folder; recall lists the parked receipts.
         public void ParkNeedsItsFolderAndRecallListsParkedReceipts()
         {
