@@ -13,6 +13,11 @@ namespace dalreRex
                 return;
             }
 
+            if (GetCurrentGridRow(dgSatis) == null)
+            {
+                return;
+            }
+
             frmStokFiyat priceForm = new frmStokFiyat();
             priceForm.SrvLib = SrvLib;
             SetControlText(priceForm.lblFiyat, FormatTwoArgs(GetResourceString(414), Kqe66Naf4jtxx8kl2HRI(SrvLib, GetRowValue(GetRowAt2(GetRows(dtFisDetay), GetBandIndex(GetCurrentGridRow(dgSatis))), GetResourceString(7776)).ToString())));
