@@ -120,6 +120,19 @@ namespace Tests.Main.Selling
             }
         }
 
+        // B6: a click on the sales grid while it holds no line opens no price dialog and does not fail.
+        [Fact]
+        public void SalesGridClick_WithNoLine_OpensNothing()
+        {
+            using (var d = new Dialogs())
+            using (frmMainSys main = Till.Main())
+            {
+                main.dtFisDetay = new System.Data.DataTable();
+                Till.Call(main, "OnSalesGridClick", main.dgSatis, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                Assert.Empty(d.Seen);
+            }
+        }
+
         // B7: the price-check button opens frmFiyat in barcode mode (bottom panel shown, sell button
         // hidden until a code is found); closing it leaves the sale as it was.
         [Fact]
