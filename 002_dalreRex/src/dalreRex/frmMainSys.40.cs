@@ -280,6 +280,7 @@ namespace dalreRex
                                     if (quantityPrice > 0)
                                     {
                                         dtFisDetay.Rows[dgSatis.CurrentRow.Index]["sabitfiyat"] = quantityPrice;
+                                        dtFisDetay.Rows[dgSatis.CurrentRow.Index][GetResourceString(14216)] = Equals(SrvLib.SystemDoviz, dtFisDetay.Rows[dgSatis.CurrentRow.Index][GetResourceString(7174)].ToString()) ? quantityPrice : quantityPrice / ToDoubleValue(SrvLib, dtFisDetay.Rows[dgSatis.CurrentRow.Index][GetResourceString(7636)]);
                                     }
                                 }
 
