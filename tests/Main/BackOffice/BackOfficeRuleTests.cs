@@ -1,5 +1,6 @@
 using System.Data;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using dalreRex;
 using Xunit;
@@ -103,6 +104,38 @@ namespace Tests.Main.BackOffice
                 Press(Field<Control>(form, "btnKaydet"));
                 Assert.Equal(DialogResult.None, form.DialogResult);
             }
+        }
+
+        [Fact] // F13: a save that fails is reported and does not close the screen as saved
+        public void ExpenseSaveFailureKeepsTheScreenOpen()
+        {
+            using (var form = new frmGider { SrvLib = NewLib() })
+            {
+                Field<TextBox>(form, "edtTutar").Text = "25";
+                Field<TextBox>(form, "txtBankaAdi").Text = "Kira";
+                var opened = Opened(() => Press(Field<Control>(form, "btnKaydet")));
+                Assert.Equal(new[] { "POSMessageBox" }, opened);
+                Assert.Equal(DialogResult.None, form.DialogResult);
+            }
+        }
+
+        [Fact] // F7: the background workers held for the sync run on after it
+        public void SyncLeavesTheBackgroundWorkersRunning()
+        {
+            var menu = NewMenu(out var main);
+            int ticks = 0;
+            var stop = new ManualResetEvent(false);
+            ThreadStart work = () => { while (!stop.WaitOne(10)) Interlocked.Increment(ref ticks); };
+            main.th1 = new Thread(work) { IsBackground = true };
+            main.th2 = new Thread(work) { IsBackground = true };
+            main.th1.Start();
+            main.th2.Start();
+            Opened(() => Press(menu.btnEntegrasyon));
+            int before = Volatile.Read(ref ticks);
+            Thread.Sleep(200);
+            Assert.True(Volatile.Read(ref ticks) > before);
+            stop.Set();
+            main.Dispose();
         }
 
         [Fact] // F6: sending from the reports screen needs the central server; without it the user is told and nothing is sent

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using dalreRex;
@@ -31,6 +32,36 @@ namespace Tests.Main.Payment
                 Assert.Equal("", pay.edtIskontoYuzde.Text);
             }
             sale.Dispose();
+        }
+
+        // C1: saving the cash entry replaces every cash row recorded before, also two in a row.
+        [Fact]
+        public void SavingCashReplacesEveryEarlierCashRow()
+        {
+            var sale = Till.Sale(Till.Lib(), 73.5);
+            using (var pay = Till.PaymentScreen(sale))
+            using (var d = new Dialogs())
+            {
+                pay.dtTahsilat.Rows.Add(0, pay.CashId, 0, 0, 0, 30d);
+                pay.dtTahsilat.Rows.Add(0, pay.CashId, 0, 0, 0, 43.5d);
+                pay.btnKaydet_Click(pay.btnKaydet, EventArgs.Empty);
+                DataRow cash = (DataRow)Assert.Single(pay.dtTahsilat.Rows);
+                Assert.Equal(73.5, (double)cash["tutar"]);
+            }
+            sale.Dispose();
+        }
+
+        // C3: a bank's instalment option above 12, once confirmed, is the instalment count taken.
+        [Fact]
+        public void InstalmentOptionAboveTwelveIsTaken()
+        {
+            using (var card = new frmMainMiveZaTahsilat { SrvLib = Till.Lib() })
+            using (var d = new Dialogs(f => { f.DialogResult = DialogResult.Yes; return true; }))
+            {
+                Priv.Call(card, "TaksitButon_Click", new LollipopButton { Tag = "18" }, EventArgs.Empty);
+                Assert.Contains("Taksit sayısı 18", d.Of<POS.Controls.POSMessageBox>());
+                Assert.Equal(18, card.edttaksit.Value);
+            }
         }
 
         // Points may be spent only after the card's SMS code has been confirmed.
