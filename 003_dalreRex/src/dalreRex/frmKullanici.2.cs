@@ -56,7 +56,7 @@ namespace dalreRex
                     // clears the code field and stops here.
                     using (DataTable table = (DataTable) SrvLib.mthCallFunction(trString.Value(0x23778) + SrvLib.Companyid.ToString() + trString.Value(0x2388c) + dtKullanici.Rows[0][trString.Value(0x14c2e)].ToString()))
                     {
-                        bool flag = table.Rows.Count > 0;
+                        bool flag = table != null && table.Rows.Count > 0;
                         if (!flag)
                         {
                             SrvLib.CloseLCD(this);
@@ -84,8 +84,8 @@ namespace dalreRex
                 SrvLib.ExecCommand(trString.Value(0x2394e), true);
                 return;
             }
-            // Any exception in this block is only logged; execution continues to the welcome
-            // message and an OK result with whatever fields were set before the failure.
+            // Any exception in this block is logged and shown, and stops the sign-in before the
+            // welcome message and the OK result.
             try
             {
                 SrvLib.Online = false;
