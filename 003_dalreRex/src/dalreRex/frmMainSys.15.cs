@@ -58,8 +58,8 @@ namespace dalreRex
 
                     #endregion
 
-                    // Aborts the worker threads so they cannot change the tables while the receipt
-                    // is written. Errors from Abort are swallowed so the save still goes ahead.
+                    // Suspends the worker threads so they cannot change the tables while the receipt
+                    // is written. Errors from Suspend are swallowed so the save still goes ahead.
                     try
                     {
                         #region thread leri durdurma
@@ -68,7 +68,7 @@ namespace dalreRex
                         {
                             if (th1.ThreadState != ThreadState.Stopped)
                             {
-                                th1.Abort();
+                                th1.Suspend();
                             }
                         }
 
@@ -76,7 +76,7 @@ namespace dalreRex
                         {
                             if (th2.ThreadState != ThreadState.Stopped)
                             {
-                                th2.Abort();
+                                th2.Suspend();
                             }
                         }
 
@@ -602,19 +602,19 @@ namespace dalreRex
             finally
             {
                 // Always runs after the try starts, including on the early returns inside it.
-                // Editing mode ends and details are marked as changed. Only suspended threads
-                // are resumed.
+                // Editing mode ends and details are marked as changed. The suspended threads,
+                // and any whose suspend is still pending, are resumed.
                 isEditing = false;
                 DetayDegisti = true;
                 if (th1 != null)
                 {
-                    if ((th1.ThreadState & ThreadState.Suspended) != 0)
+                    if ((th1.ThreadState & (ThreadState.Suspended | ThreadState.SuspendRequested)) != 0)
                         th1.Resume();
                 }
 
                 if (th2 != null)
                 {
-                    if ((th2.ThreadState & ThreadState.Suspended) != 0)
+                    if ((th2.ThreadState & (ThreadState.Suspended | ThreadState.SuspendRequested)) != 0)
                         th2.Resume();
                 }
             }
