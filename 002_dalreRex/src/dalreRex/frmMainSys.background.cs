@@ -180,7 +180,7 @@ namespace dalreRex
                 }
                 else
                 {
-                    sp.StopBits = StopBits.None;
+                    sp.StopBits = StopBits.Two;
                 }
 
                 OpenPort(SrvLib, sp);
