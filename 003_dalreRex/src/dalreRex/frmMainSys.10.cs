@@ -271,9 +271,8 @@ namespace dalreRex
 
                 sp.DataBits = SrvLib.NCStrToInt32(WarmayarPrm[3]);
 
-                // Any value other than "1" gives StopBits.None, which SerialPort rejects with an
-                // exception, so false is returned.
-                sp.StopBits = WarmayarPrm[4] == "1" ? StopBits.One : StopBits.None;
+                // Any value other than "1" gives two stop bits.
+                sp.StopBits = WarmayarPrm[4] == "1" ? StopBits.One : StopBits.Two;
 
                 dwpFDpvJtQALZR7m7oj0(SrvLib, sp);
 
