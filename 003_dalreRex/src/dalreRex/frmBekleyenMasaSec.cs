@@ -70,10 +70,12 @@ namespace dalreRex
                     x = a % 5;
 
                     // Panels are named "pnl"+MASAID, so a repeat call finds the panel built
-                    // earlier and only shows it again instead of adding a duplicate.
+                    // earlier and shows it again in its current slot instead of adding a duplicate.
                     Control ctrlBase = SrvLib.FindControlByName(pnlMasa, "pnl" + dtListe.Rows[a]["MASAID"].ToString()) as Control;
                     if (ctrlBase != null)
                     {
+                        ctrlBase.Left = x * pnlUstButtons.Width + 3;
+                        ctrlBase.Top = y * ctrlBase.Height + 5;
                         ctrlBase.Visible = true;
                     }
                     else
