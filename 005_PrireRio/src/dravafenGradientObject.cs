@@ -568,9 +568,9 @@ namespace PrireRio
                 {
                     return;
                 }
-                // Checked is toggled on every mouse up of an enabled control, including for ButtonType and for a release
-                // outside the control; for a radio button a second click therefore unchecks it
-                // again.
+                // Checked is toggled on every mouse up of an enabled control, including for
+                // ButtonType and for a release outside the control; for a radio button a second
+                // click therefore unchecks it again.
                 FChecked = !FChecked;
 
                 if (this.FControlType == dravafenGradientObject.ObjControlType.ButtonType || FControlType == dravafenGradientObject.ObjControlType.RadioButtonType)
