@@ -184,6 +184,17 @@ namespace dalreRex
             return bitmap;
         }
 
+        /// <summary>
+        /// Shows a capture of the control in the picture box and frees the picture it replaces.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ShowCapture(PictureBox box, Control control)
+        {
+            Image previous = box.Image;
+            box.Image = CaptureControl(control);
+            previous?.Dispose();
+        }
+
         [Obsolete("Bu Method Suspend de Hata Üretiyor.")]
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void PauseUpdates()

@@ -110,9 +110,7 @@ namespace dalreRex
                                 FRMMusteri.miveZaSliderShow1.Visible = true;
                                 FRMMusteri.miveZaSliderShow1.AutoScroll = false;
                                 FRMMusteri.miveZaSliderShow1.Enabled = false;
-                                Image oldImage = FRMMusteri.pboxInfo.Image;
-                                FRMMusteri.pboxInfo.Image= CaptureControl(PriceForm);
-                                if (oldImage != null) oldImage.Dispose();
+                                ShowCapture(FRMMusteri.pboxInfo, PriceForm);
                                 FRMMusteri.pboxInfo.Visible = true;
                                 FRMMusteri.splitContainer1.Panel1Collapsed = false;
                                 FRMMusteri.splitContainer1.Panel2Collapsed= false;
@@ -169,9 +167,7 @@ namespace dalreRex
                             {
                                 FRMMusteri.panel2.Visible = true;
                                 FRMMusteri.panel3.Visible = true;
-                                Image oldImage = FRMMusteri.pictureBox2.Image;
-                                FRMMusteri.pictureBox2.Image = CaptureControl(amountLabel);
-                                if (oldImage != null) oldImage.Dispose();
+                                ShowCapture(FRMMusteri.pictureBox2, amountLabel);
                             }
 
                         }
@@ -193,9 +189,7 @@ namespace dalreRex
                             {
                                 if (System.IO.Directory.Exists(SrvLib.ReklamImagePath))
                                 {
-                                    Image oldImage = FRMMusteri.pictureBox2.Image;
-                                    FRMMusteri.pictureBox2.Image = CaptureControl(amountLabel);
-                                    if (oldImage != null) oldImage.Dispose();
+                                    ShowCapture(FRMMusteri.pictureBox2, amountLabel);
                                     FRMMusteri.panel1.Visible = true;
                                     FRMMusteri.miveZaSliderShow1.Visible = true;
                                     FRMMusteri.miveZaSliderShow1.Dock=DockStyle.Fill;
@@ -209,9 +203,7 @@ namespace dalreRex
                             }
 
                             else {
-                                Image oldImage = FRMMusteri.pictureBox2.Image;
-                                FRMMusteri.pictureBox2.Image = CaptureControl(amountLabel);
-                                if (oldImage != null) oldImage.Dispose();
+                                ShowCapture(FRMMusteri.pictureBox2, amountLabel);
                                 FRMMusteri.splitContainer1.Panel1Collapsed = true;
                             }
 

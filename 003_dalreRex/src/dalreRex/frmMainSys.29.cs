@@ -45,6 +45,14 @@ namespace dalreRex
                 return bmp;
             }
         }
+        // Shows a capture of the control in the picture box and frees the picture it replaces.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void ShowCapture(PictureBox box, Control control)
+        {
+            Image previous = box.Image;
+            box.Image = CaptureControl(control);
+            previous?.Dispose();
+        }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void timer1_Tick(object sender, EventArgs e)
         {
@@ -89,11 +97,7 @@ namespace dalreRex
                                 FRMMusteri.miveZaSliderShow1.Visible = true;
                                 FRMMusteri.miveZaSliderShow1.ShowPictureBox1 = false;
                                 FRMMusteri.miveZaSliderShow1.ShowLabel = false;
-                                Bitmap _Bitmap = CaptureControl(bMsivIYLge);
-                                Image _OldInfo = FRMMusteri.pboxInfo.Image;
-                                FRMMusteri.pboxInfo.Image = _Bitmap;
-                                if (_OldInfo != null)
-                                    _OldInfo.Dispose();
+                                ShowCapture(FRMMusteri.pboxInfo, bMsivIYLge);
                                 FRMMusteri.pboxInfo.Visible = true;
                                 FRMMusteri.splitContainer1.Panel1Collapsed = false;
                                 FRMMusteri.splitContainer1.Panel2Collapsed = false;
@@ -138,10 +142,7 @@ namespace dalreRex
                             {
                                 FRMMusteri.panel2.Visible = true;
                                 FRMMusteri.panel3.Visible = true;
-                                Image _OldImage = FRMMusteri.pictureBox2.Image;
-                                FRMMusteri.pictureBox2.Image = CaptureControl(SuPiq1a7BF);
-                                if (_OldImage != null)
-                                    _OldImage.Dispose();
+                                ShowCapture(FRMMusteri.pictureBox2, SuPiq1a7BF);
                             }
                         }
                         else
@@ -160,10 +161,7 @@ namespace dalreRex
                             {
                                 if (Directory.Exists(SrvLib.ReklamImagePath))
                                 {
-                                    Image _OldImage = FRMMusteri.pictureBox2.Image;
-                                    FRMMusteri.pictureBox2.Image = CaptureControl(SuPiq1a7BF);
-                                    if (_OldImage != null)
-                                        _OldImage.Dispose();
+                                    ShowCapture(FRMMusteri.pictureBox2, SuPiq1a7BF);
                                     FRMMusteri.panel1.Visible = true;
                                     FRMMusteri.miveZaSliderShow1.Visible = true;
                                     FRMMusteri.miveZaSliderShow1.Dock = DockStyle.Fill;
@@ -176,10 +174,7 @@ namespace dalreRex
                             }
                             else
                             {
-                                Image _OldImage = FRMMusteri.pictureBox2.Image;
-                                FRMMusteri.pictureBox2.Image = CaptureControl(SuPiq1a7BF);
-                                if (_OldImage != null)
-                                    _OldImage.Dispose();
+                                ShowCapture(FRMMusteri.pictureBox2, SuPiq1a7BF);
                                 FRMMusteri.splitContainer1.Panel1Collapsed = true;
                             }
                         }
