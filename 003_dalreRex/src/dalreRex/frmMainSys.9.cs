@@ -180,11 +180,15 @@ namespace dalreRex {
                         return;
                     }
 
+                // An empty or zero quantity counts as one piece in the checks below.
+                double girilenMiktar = SrvLib.FloatVal(edtMiktar.Text);
+                if (girilenMiktar == 0) girilenMiktar = 1;
+
                 // The receipt limit compares the running net total plus this item against the
                 // register limit. The item amount uses the raw entered quantity, before any
                 // package conversion.
                 if (YazarKasaModel != YazarKasaModelEnum.Yok && QAY3dqV2p3 == 1)
-                    if (SrvLib.YazarKasaFislimiti < SrvLib.ValAsFloat(drBaslik[ColNetTotal]) + Tutar * (SrvLib.FloatVal(edtMiktar.Text) == 0 ? 1 : SrvLib.FloatVal(edtMiktar.Text))) {
+                    if (SrvLib.YazarKasaFislimiti < SrvLib.ValAsFloat(drBaslik[ColNetTotal]) + Tutar * girilenMiktar) {
                         SrvLib.MsgHndl("Nakit Fiş limitini geçmektesiniz.İzinden silip tekrar giriniz. KASA Fişlimiti " + SrvLib.YazarKasaFislimiti.ToString());
                         return;
                     }
@@ -192,7 +196,7 @@ namespace dalreRex {
                 if (SrvLib.KantinUygulamasi) {
                     // Canteen balance check. For example, with a balance of 50, a sale net total
                     // of 40 and 2 items at 6, the total is 52, so the item is rejected.
-                    if (bakiye < SrvLib.ValAsFloat(drBaslik[ColNetTotal]) + Tutar * (SrvLib.FloatVal(edtMiktar.Text) == 0 ? 1 : SrvLib.FloatVal(edtMiktar.Text))) {
+                    if (bakiye < SrvLib.ValAsFloat(drBaslik[ColNetTotal]) + Tutar * girilenMiktar) {
                         SrvLib.MsgHndl("Bütçe yetersiz." + "Bakiye:" + bakiye.ToString("#,0.00") + " Okutmaya çalışılan");
                         return;
                     }
@@ -202,7 +206,7 @@ namespace dalreRex {
                         // rejected. For example, with a limit of 100, 60 already spent, a net
                         // total of 30 and an item of 10, the total is 100 and the item is
                         // rejected.
-                        if (gunlimit <= gunharcama + SrvLib.ValAsFloat(drBaslik[ColNetTotal]) + Tutar * (SrvLib.FloatVal(edtMiktar.Text) == 0 ? 1 : SrvLib.FloatVal(edtMiktar.Text))) {
+                        if (gunlimit <= gunharcama + SrvLib.ValAsFloat(drBaslik[ColNetTotal]) + Tutar * girilenMiktar) {
                             SrvLib.MsgHndl("Gunluk Limit: " + gunlimit.ToString("#,0.00") + Environment.NewLine + "Gun İcinde yapılan harcama:" + gunharcama.ToString("#,0.00") + Environment.NewLine + "Kullanılabilir harcama limiti: " + (gunlimit - gunharcama).ToString("#,0.00"));
                             return;
                         }
@@ -220,8 +224,7 @@ namespace dalreRex {
                     // packages with a pack quantity of 12 and a pack unit of 1 gives Adet = 24 and
                     // Tutar = Tutar / 24.
                     if (Nhei49Klon.SelectedIndex == 1) {
-                        Mik = SrvLib.FloatVal(edtMiktar.Text);
-                        if (Mik == 0) Mik = 1;
+                        Mik = girilenMiktar;
 
                         Adet = Mik * SrvLib.FloatVal(fsuiV4v0ZY.Rows[0][ColPackQuantity].ToString()) / SrvLib.FloatVal(fsuiV4v0ZY.Rows[0][ColPackUnit].ToString());
                         Tutar = Tutar / Adet;
