@@ -83,10 +83,6 @@ namespace dalreRex
             if (kayitvar)
             {
                 frm.edttaxnotcno.Text = t1.Rows[0]["vergino"].ToString();
-                if (t1.Rows[0]["donenbelgetipi"].ToString().Length > 0)
-                    frm.edttaxnotcno.Text = t1.Rows[0]["vergino"].ToString();
-                else
-                    frm.edttaxnotcno.Text = t1.Rows[0]["vergino"].ToString();
             }
 
             if (SrvLib.EIslemler)
