@@ -114,24 +114,19 @@ public partial class dravoZo
 
         foreach (DataRow Row in dt.Rows)
         {
-            // The loop stops after its first pass, so each row is checked once. The day count
-            // comes from the date difference column.
-            foreach (var File in Row.ItemArray)
-            {
-                Aktarilmis = (StringToInt(Row["AKTARILMIS_MI"].ToString(), true));
-                SilmeIzni = (Row["ORDERDESC"].ToString() != "");
+            // The day count comes from the date difference column.
+            Aktarilmis = (StringToInt(Row["AKTARILMIS_MI"].ToString(), true));
+            SilmeIzni = (Row["ORDERDESC"].ToString() != "");
 
-                // Only rows with a non-empty ORDERDESC that are older than the KacGun day limit
-                // are deleted.
-                if (Aktarilmis > KacGun && SilmeIzni)
-                {
-                    // Header and detail rows are deleted by ORDERDESC, so every order sharing that
-                    // description goes at once. The two deletes are separate commands, so a
-                    // failure after the first leaves detail rows without a header.
-                    CeRunCommandText("Delete from order_inheaderce where [ORDERDESC]=" + QQ(Row["ORDERDESC"].ToString()) + ";");
-                    CeRunCommandText("Delete from order_detailce where [ORDERDESC]=" +  QQ(Row["ORDERDESC"].ToString()) + ";");
-                }
-                break;
+            // Only rows with a non-empty ORDERDESC that are older than the KacGun day limit
+            // are deleted.
+            if (Aktarilmis > KacGun && SilmeIzni)
+            {
+                // Header and detail rows are deleted by ORDERDESC, so every order sharing that
+                // description goes at once. The two deletes are separate commands, so a
+                // failure after the first leaves detail rows without a header.
+                CeRunCommandText("Delete from order_inheaderce where [ORDERDESC]=" + QQ(Row["ORDERDESC"].ToString()) + ";");
+                CeRunCommandText("Delete from order_detailce where [ORDERDESC]=" +  QQ(Row["ORDERDESC"].ToString()) + ";");
             }
         }
     }
