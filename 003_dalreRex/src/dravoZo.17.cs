@@ -274,33 +274,33 @@ public partial class dravoZo
         SqlCeResultSet rs = null;
         try
         {
-        cmd.CommandType = CommandType.TableDirect;
+            cmd.CommandType = CommandType.TableDirect;
 
-        rs = cmd.ExecuteResultSet(ResultSetOptions.Updatable | ResultSetOptions.Scrollable);
-        rs.ReadFirst();
+            rs = cmd.ExecuteResultSet(ResultSetOptions.Updatable | ResultSetOptions.Scrollable);
+            rs.ReadFirst();
 
-        for (int i = 0; i < dt.Rows.Count; i++)
-        {
-            SqlCeUpdatableRecord record = rs.CreateRecord();
-
-            // Values are matched by the local table's column names. Every local column must exist
-            // in dt, or the row lookup throws.
-            for (int result = 0; result < record.FieldCount; result++)
+            for (int i = 0; i < dt.Rows.Count; i++)
             {
-                record.SetValue(result, dt.Rows[i][(string)rs.ResultSetView.Columns[result]]);
+                SqlCeUpdatableRecord record = rs.CreateRecord();
+
+                // Values are matched by the local table's column names. Every local column must
+                // exist in dt, or the row lookup throws.
+                for (int result = 0; result < record.FieldCount; result++)
+                {
+                    record.SetValue(result, dt.Rows[i][(string)rs.ResultSetView.Columns[result]]);
+                }
+
+                // KeepCurrentPosition avoids moving the cursor after each insert.
+                rs.Insert(record, DbInsertOptions.KeepCurrentPosition);
+
+                // Progress is reported every 100 rows (0, 100, 200, ...) to limit UI updates.
+                if (i % 100 == 0)
+                {
+                    ProgresBarStep("" + i.ToString());
+                }
             }
 
-            // KeepCurrentPosition avoids moving the cursor after each insert.
-            rs.Insert(record, DbInsertOptions.KeepCurrentPosition);
-
-            // Progress is reported every 100 rows (0, 100, 200, ...) to limit UI updates.
-            if (i % 100 == 0)
-            {
-                ProgresBarStep("" + i.ToString());
-            }
-        }
-
-        Cursor.Current = Cursors.Default;
+            Cursor.Current = Cursors.Default;
         }
         finally
         {
