@@ -818,10 +818,7 @@ namespace PrireRio
                     Rectangle rc = this.ClientRectangle;
                     if (this.Parent != null)
                     {
-                        Color BgColor;
-                        BgColor = new Color();
-                        BgColor = this.Parent.BackColor;
-                        using (SolidBrush sb = new SolidBrush(BgColor))
+                        using (SolidBrush sb = new SolidBrush(this.Parent.BackColor))
                         {
                             gr2.FillRectangle(sb, 0, 0, this.Width, this.Height);
                         }
@@ -927,8 +924,6 @@ namespace PrireRio
                         #region Draw Image
                         if (ctrImage != null)
                         {
-                            Rectangle drawArea;
-                            drawArea = new Rectangle();
                             int xx = 0; int yy = 0;
                             // The image is centred in the whole control only when Text is exactly
                             // the empty string; with null text, the alignment cases are used
@@ -968,7 +963,7 @@ namespace PrireRio
                                 }
                             }
 
-                            drawArea = new Rectangle(xx, yy, ctrImage.Width, ctrImage.Height);
+                            Rectangle drawArea = new Rectangle(xx, yy, ctrImage.Width, ctrImage.Height);
 
                             // With TransparentImage on, the colour of the top-left pixel of the
                             // image is keyed out and drawn as transparent.
