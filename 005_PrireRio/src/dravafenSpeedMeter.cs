@@ -153,14 +153,12 @@ namespace PrireRio
             // Wedge from the two bottom corners to the rim points at the end (227) and the start
             // (-48) of the scale; filling it blanks the part of the rim below the dial that the
             // scale does not use.
-            Point[] pontiArrowOffsets = new Point[4]{
+            Point[] pontiWedge = new Point[4]{
                 new Point(this.ClientRectangle.Left, this.ClientRectangle.Bottom),
                 new Point(this.ClientRectangle.Right, this.ClientRectangle.Bottom),
                 new Point((int)(Width/2-(Width/2 - cThickness) * Math.Cos(DegToRad(227))), (int)(Width/2-(Width/2 - cThickness) * Math.Sin(DegToRad(227)))),
                 new Point((int)(Width/2-(Width/2 - cThickness) * Math.Cos(DegToRad(-48))), (int)(Width/2-(Width/2 - cThickness) * Math.Sin(DegToRad(-48))))
             };
-
-            Point[] pontiA = pontiArrowOffsets;
 
             Graphics g = null;
             // Graphics to the offscreen               
@@ -229,12 +227,12 @@ namespace PrireRio
                 if (FTransparentBack)
                 {
                     using (Brush sCenterTrans = new SolidBrush(base.Parent.BackColor))
-                        g.FillPolygon(sCenterTrans, pontiA);
+                        g.FillPolygon(sCenterTrans, pontiWedge);
                 }
                 else
                 {
                     using (Brush sCenterTrans = new SolidBrush(this.BackColor))
-                        g.FillPolygon(sCenterTrans, pontiA);
+                        g.FillPolygon(sCenterTrans, pontiWedge);
                 }
 
                 // draw the label
