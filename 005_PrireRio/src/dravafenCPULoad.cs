@@ -147,7 +147,7 @@ namespace PrireRio
             {
                 // Only dwSize is set before the first Thread32First call; the API reads it to know
                 // the buffer size.
-                byte[] aData = new byte[(uint)44];
+                byte[] aData = new byte[44];
                 SetUInt(aData, 0, 44);
                 return aData;
             }
