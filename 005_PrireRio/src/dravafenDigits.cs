@@ -86,17 +86,14 @@ namespace PrireRio
                 // that is missing or is not a digit, such as a minus sign, throws and shows Blank.
                 for (int i = 0; i < digits.Count; i++)
                 {
-                    dravafenOneDigit.Numbers n;
                     try
                     {
-                        n = (dravafenOneDigit.Numbers)Enum.ToObject(typeof(dravafenOneDigit.Numbers), int.Parse(s[i].ToString()));
-                        digits[i].Value = n;
+                        digits[i].Value = (dravafenOneDigit.Numbers)Enum.ToObject(typeof(dravafenOneDigit.Numbers), int.Parse(s[i].ToString()));
                         digits[i].ShowDot = false;
                     }
                     catch (Exception)
                     {
-                        n = dravafenOneDigit.Numbers.Blank;
-                        digits[i].Value = n;
+                        digits[i].Value = dravafenOneDigit.Numbers.Blank;
                     }
                 }
                 s = null;
