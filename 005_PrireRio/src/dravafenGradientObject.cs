@@ -410,15 +410,15 @@ namespace PrireRio
                     if (this.Capture)
                     {
 
-                        var loc1 = new Point(e.X, e.Y);
+                        var cursorCoordinates = new Point(e.X, e.Y);
                         // The control is redrawn only when the cursor crosses the client edge,
                         // which swaps between the pressed and raised look without repainting on
                         // every move.
-                        if (ClientRectangle.Contains(loc1) != ClientRectangle.Contains(lastCursorCoordinates))
+                        if (ClientRectangle.Contains(cursorCoordinates) != ClientRectangle.Contains(lastCursorCoordinates))
                         {
-                            DrawButton(ClientRectangle.Contains(loc1));
+                            DrawButton(ClientRectangle.Contains(cursorCoordinates));
                         }
-                        lastCursorCoordinates = loc1;
+                        lastCursorCoordinates = cursorCoordinates;
                     }
                 }
 
