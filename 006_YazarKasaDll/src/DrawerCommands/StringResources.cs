@@ -5,7 +5,7 @@ namespace DrawerCommands
     internal static class StringResources
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static string GLegwSmF6p(int id)
+        internal static string GetString(int id)
         {
             return string.Empty;
         }

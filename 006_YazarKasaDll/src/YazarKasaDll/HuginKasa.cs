@@ -1371,7 +1371,7 @@ namespace YazarKasaDll
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string LookupString(int id)
 		{
-			return (string)DrawerCommands.StringResources.GLegwSmF6p(id);
+			return DrawerCommands.StringResources.GetString(id);
 		}
 	}
 }

@@ -1260,7 +1260,7 @@ namespace YazarKasaDll
 		[System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string GetResourceString(int id)
 		{
-			return (string)DrawerCommands.StringResources.GLegwSmF6p(id);
+			return DrawerCommands.StringResources.GetString(id);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]

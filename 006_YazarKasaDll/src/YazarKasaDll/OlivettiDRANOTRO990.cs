@@ -40,7 +40,7 @@ namespace YazarKasaDll
         /// </summary>
         private static string LookupString(int id)
         {
-            return (string)DrawerCommands.StringResources.GLegwSmF6p(id);
+            return DrawerCommands.StringResources.GetString(id);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -1539,7 +1539,7 @@ namespace YazarKasaDll
         /// </summary>
         private static string GetLocalizedText(int id)
         {
-            return (string)DrawerCommands.StringResources.GLegwSmF6p(id);
+            return DrawerCommands.StringResources.GetString(id);
         }
     }
 

@@ -523,7 +523,7 @@ namespace YazarKasaDll
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ResolveDrawerCode(int kod)
         {
-            return DrawerCommands.StringResources.GLegwSmF6p(kod);
+            return DrawerCommands.StringResources.GetString(kod);
         }
 
         #region YazarKasaStatik
