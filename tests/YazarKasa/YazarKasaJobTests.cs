@@ -55,7 +55,7 @@ namespace Tests.YazarKasa
 
         // The Ingenico driver keeps GmpSmartDLL's last result code; the stand-in answers what only the
         // register can give with 61451.
-        public static uint IngenicoLastCode => SrQ0y3ijJS1ge36wbl.LcjUyQh4XFtJ5KTjXD.LastErrorCode;
+        public static uint IngenicoLastCode => FiscalPrinterInterop.LastErrorCodeStore.LastErrorCode;
         public const uint IngenicoNotPossible = 61451;
     }
 

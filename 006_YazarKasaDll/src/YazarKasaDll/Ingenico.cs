@@ -1266,7 +1266,7 @@ namespace YazarKasaDll
 		[System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetLastErrorCode(uint errorCode)
 		{
-			SrQ0y3ijJS1ge36wbl.LcjUyQh4XFtJ5KTjXD.kuTWjvtlA(errorCode);
+			FiscalPrinterInterop.LastErrorCodeStore.Store(errorCode);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]

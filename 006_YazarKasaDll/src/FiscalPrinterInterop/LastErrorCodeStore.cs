@@ -1,16 +1,16 @@
 using System.Runtime.CompilerServices;
 
-namespace SrQ0y3ijJS1ge36wbl
+namespace FiscalPrinterInterop
 {
     /// <summary>
     /// Keeps the last result code the fiscal printer returned.
     /// </summary>
-    internal static class LcjUyQh4XFtJ5KTjXD
+    internal static class LastErrorCodeStore
     {
         internal static uint LastErrorCode;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void kuTWjvtlA(uint errorCode)
+        internal static void Store(uint errorCode)
         {
             LastErrorCode = errorCode;
         }
