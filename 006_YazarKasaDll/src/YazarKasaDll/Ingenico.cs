@@ -1272,13 +1272,13 @@ namespace YazarKasaDll
 		[System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string GetAppCaption()
 		{
-			return (string)nXDDUGopp2HsDCtedL.wFGWwujThNAEblU6Bf.WauhkDCSIq();
+			return DrawerCommands.AppStrings.GetAppCaption();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string GetAppTitle()
 		{
-			return (string)nXDDUGopp2HsDCtedL.wFGWwujThNAEblU6Bf.ojEeAC0TP3();
+			return DrawerCommands.AppStrings.GetAppTitle();
 		}
 	}
 }

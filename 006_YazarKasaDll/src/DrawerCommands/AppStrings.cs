@@ -1,17 +1,17 @@
 using System.Runtime.CompilerServices;
 
-namespace nXDDUGopp2HsDCtedL
+namespace DrawerCommands
 {
-    internal static class wFGWwujThNAEblU6Bf
+    internal static class AppStrings
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static string WauhkDCSIq()
+        internal static string GetAppCaption()
         {
             return string.Empty;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static string ojEeAC0TP3()
+        internal static string GetAppTitle()
         {
             return string.Empty;
         }
