@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 
-namespace ubZUGouKpOfh9cO0KN
+namespace YazarKasaDll
 {
     class PosModels
     {
