@@ -21,9 +21,9 @@ namespace Fiscal.Queries
             byte[] abyRxBuffer = new byte[200000];
             uint unRet;
 
-            Str = (string)ToJson(stPaymentRequest);
+            Str = ToJson(stPaymentRequest);
 
-            byte[] test = (byte[])ToBytes(Str);
+            byte[] test = ToBytes(Str);
 
             // Length is passed through unchanged; it is separate from the buffer lengths that
             // travel beside each array.
@@ -33,14 +33,14 @@ namespace Fiscal.Queries
             // keeps the request and ticket it passed in, and the raw buffers are discarded.
             if (unRet == 0)
             {
-                Str = (string)ToText(abyRxBuffer);
+                Str = ToText(abyRxBuffer);
 
                 // The payment request is round-tripped: it goes out as JSON and the reply in
                 // abyRxBuffer overwrites it, so fields filled in by the native side reach the
                 // caller through the ref parameter.
                 stPaymentRequest = Newtonsoft.Json.JsonConvert.DeserializeObject<ST_PAYMENT_REQUEST>(Str);
 
-                Str = (string)ToText(abyTicketRaw);
+                Str = ToText(abyTicketRaw);
 
                 stTicket = Newtonsoft.Json.JsonConvert.DeserializeObject<ST_TICKET>(Str);
             }
@@ -56,15 +56,15 @@ namespace Fiscal.Queries
         {
             // The current message array is serialized and sent, and on success the reply replaces
             // the whole array, so its element count can change.
-            String Str = (string)ToJson(stUsrMessage);
+            String Str = ToJson(stUsrMessage);
 
-            byte[] test = (byte[])ToBytes(Str);
+            byte[] test = ToBytes(Str);
             byte[] abyRxBuffer = new byte[200000];           
             int iRet = NativeReceiveUserMessages((byte[])uiPollAddress, uiBaudRate,test, abyRxBuffer,abyRxBuffer.Length, uiTimeOut);
 
             if(iRet == 0)
             {                
-                Str = (string)ToText(abyRxBuffer);
+                Str = ToText(abyRxBuffer);
                 stUsrMessage =  Newtonsoft.Json.JsonConvert.DeserializeObject<ST_USER_MESSAGE[]>(Str);
             }
 
@@ -78,14 +78,14 @@ namespace Fiscal.Queries
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static int ExchangeUserMessages(object uiPollAddress,int uiBaudRate,ref ST_USER_MESSAGE[] stUsrMessage, ushort uiTimeOut)
         {
-            String Str = (string)ToJson(stUsrMessage);
-            byte[] test = (byte[])ToBytes(Str);            
+            String Str = ToJson(stUsrMessage);
+            byte[] test = ToBytes(Str);            
             byte[] abyRxBuffer = new byte[200000];           
             int iRet = NativeExchangeUserMessages((byte[])uiPollAddress, uiBaudRate, test, abyRxBuffer, abyRxBuffer.Length,uiTimeOut);
             
             if (iRet == 0) 
             {                
-                Str = (string)ToText(abyRxBuffer);
+                Str = ToText(abyRxBuffer);
              
                 stUsrMessage = Newtonsoft.Json.JsonConvert.DeserializeObject<ST_USER_MESSAGE[]>(Str);
               
@@ -103,7 +103,7 @@ namespace Fiscal.Queries
            
             if (unRet == 0)
             {
-                Str = (string)ToText(abyRxBuffer);
+                Str = ToText(abyRxBuffer);
 
                 myTicket = Newtonsoft.Json.JsonConvert.DeserializeObject<ST_TICKET>(Str);
                 // The decoded ticket is handed to CopyPair together with the caller's stTicket
@@ -128,10 +128,10 @@ namespace Fiscal.Queries
             uint unRet = NativeExecuteMultiple(unComportNo, ref ulBaudRate, abyTemp, abyTemp.Length, ref usNoOfRetCode, (byte[])ucAddress, usBaudRate, abyTicketRaw,abyTicketRaw.Length, Length);
             if (unRet == 0)
             {
-                Str = (string)ToText(abyTemp);
+                Str = ToText(abyTemp);
 
                 stResult = Newtonsoft.Json.JsonConvert.DeserializeObject<ST_MULTIPLE_RETURN_CODE[]>(Str);
-                Str = (string)ToText(abyTicketRaw);
+                Str = ToText(abyTicketRaw);
 
                 stTicket = Newtonsoft.Json.JsonConvert.DeserializeObject<ST_TICKET>(Str);
             }
@@ -153,20 +153,20 @@ namespace Fiscal.Queries
 
             ST_TICKET myTicket = new ST_TICKET();
 
-            abyReturnName = (byte[])ToBytes(ucRetName);
+            abyReturnName = ToBytes(ucRetName);
             
-            abyReturnHash = (byte[])ToBytes(ucRetHash);
+            abyReturnHash = ToBytes(ucRetHash);
             
-            abyDeviceName = (byte[])ToBytes(ucDevName);
+            abyDeviceName = ToBytes(ucDevName);
             
-            abyDeviceHash = (byte[])ToBytes(ucDevHash);
+            abyDeviceHash = ToBytes(ucDevHash);
             
-            abyTempLength = (byte[])ToBytes(inLength);
+            abyTempLength = ToBytes(inLength);
 
             uint unRet = NativeRunTicketRequest(unComportNo, ulBaudRate, iLength, abyReturnName,abyReturnHash,abyDeviceName,abyDeviceHash,abyTempLength,abyTicketRaw, abyTicketRaw.Length,errorBufferLength);
             if (unRet == 0)
             {
-                Str = (string)ToText(abyTicketRaw);
+                Str = ToText(abyTicketRaw);
                 myTicket = Newtonsoft.Json.JsonConvert.DeserializeObject<ST_TICKET>(Str);
                 CopyPair(stTicket, myTicket);
             }
@@ -185,11 +185,11 @@ namespace Fiscal.Queries
 
             ST_TICKET myTicket = new ST_TICKET();                                      
   
-            abyTemp = (byte[])ToBytes(creditNo);           
+            abyTemp = ToBytes(creditNo);           
             uint unRet = NativeSubmitTicketData(unComportNo, ulBaudRate, abyTemp, abyTicketRaw, abyTicketRaw.Length, Length);
             if (unRet == 0)
             {
-                String Str = (string)ToText(abyTicketRaw);
+                String Str = ToText(abyTicketRaw);
 
                 myTicket = Newtonsoft.Json.JsonConvert.DeserializeObject<ST_TICKET>(Str);
                 CopyPair(stTicket, myTicket);
@@ -212,7 +212,7 @@ namespace Fiscal.Queries
     
             if (unRet == 0)
             {
-                String Str = (string)ToText(abyRespBuffer);
+                String Str = ToText(abyRespBuffer);
 
                 myTicket = Newtonsoft.Json.JsonConvert.DeserializeObject<ST_TICKET>(Str);
                 CopyPair(stTicket, myTicket);
@@ -227,8 +227,8 @@ namespace Fiscal.Queries
             String Str;
             ST_TICKET myTicket = new ST_TICKET();
             
-            Str = (string)ToJson(loyaltyServiceReq);
-            byte[] test = (byte[])ToBytes(Str);
+            Str = ToJson(loyaltyServiceReq);
+            byte[] test = ToBytes(Str);
             byte[] abyTemp = new byte[200000];
 
             // The loyalty request and the ticket come back in two separate buffers, and each is
@@ -236,10 +236,10 @@ namespace Fiscal.Queries
             uint unRet = NativeLoyaltyRequest(unComportNo, ulBaudRate, test, abyTemp, abyTemp.Length, abyRespBuffer, abyRespBuffer.Length, Length);
             if (unRet == 0)
             {
-                Str = (string)ToText(abyTemp);
+                Str = ToText(abyTemp);
                 loyaltyServiceReq = Newtonsoft.Json.JsonConvert.DeserializeObject<ST_LOYALTY_SERVICE_REQ>(Str);
 
-                Str = (string)ToText(abyRespBuffer);
+                Str = ToText(abyRespBuffer);
                 myTicket = Newtonsoft.Json.JsonConvert.DeserializeObject<ST_TICKET>(Str);
                 CopyPair(stTicket, myTicket);
             }
@@ -258,16 +258,16 @@ namespace Fiscal.Queries
             
             // The header JSON string is passed straight to ToBytes without the string cast used
             // elsewhere.
-            byte[] test = (byte[])ToBytes(ToJson(stTransHdr));
+            byte[] test = ToBytes(ToJson(stTransHdr));
 
-            abyTransHdr = (byte[])ToBytes(ucRespAddress);
+            abyTransHdr = ToBytes(ucRespAddress);
 
             uint unRet = NativeSendTicketHeader(unComportNo, abyTransHdr, ref routerSerialNo, ref currentSerialNo, test, abyTemp, abyTemp.Length,Length);
 
             if (unRet == 0)
             {
                
-                Str = (string)ToText(abyTemp);
+                Str = ToText(abyTemp);
                 
                 stTransHdr = Newtonsoft.Json.JsonConvert.DeserializeObject<ST_TICKET_HEADER>(Str);
             }
@@ -279,8 +279,8 @@ namespace Fiscal.Queries
         {
             String Str;
 
-            Str = (string)ToJson(stTransHdr);
-            byte[] test = (byte[])ToBytes(Str);
+            Str = ToJson(stTransHdr);
+            byte[] test = ToBytes(Str);
             byte[] abyTemp= new byte[200000];            
             // usRetLength is written by the native side; the header is replaced from abyTemp only
             // when the call returns 0.
@@ -289,7 +289,7 @@ namespace Fiscal.Queries
             if (unRet == 0)
             {
 
-                Str = (string)ToText(abyTemp);
+                Str = ToText(abyTemp);
 
                 stTransHdr = Newtonsoft.Json.JsonConvert.DeserializeObject<ST_TICKET_HEADER>(Str);
             }
@@ -310,7 +310,7 @@ namespace Fiscal.Queries
 
             if (unRet == 0)
             {
-                Str = (string)ToText(abyRxBuffer);
+                Str = ToText(abyRxBuffer);
                
                 invoiceInfo = Newtonsoft.Json.JsonConvert.DeserializeObject<ST_ONLINE_INVIOCE_INFO>(Str);
 
@@ -331,7 +331,7 @@ namespace Fiscal.Queries
             // untouched.
             if (ret == 0 || ret == 101 || ret == 100)
             {
-                Str = (string)ToText(abyEJRecord);
+                Str = ToText(abyEJRecord);
 
                 stDatabaseResult = Newtonsoft.Json.JsonConvert.DeserializeObject<ST_DATABASE_RESULT>(Str);
             }

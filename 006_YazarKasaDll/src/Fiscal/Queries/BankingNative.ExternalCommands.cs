@@ -15,8 +15,8 @@ namespace Fiscal.Queries
         public static uint ProcessPayment(uint handle, ref ST_PAYMENT_REQUEST paymentRequest,
             ref ST_PAYMENT_RESPONSE ResponseData, int ServiceType)
         {
-            string inputData = (string)ToJson(paymentRequest);
-            byte[] inputDataBuffer = (byte[])ToBytes(inputData);
+            string inputData = ToJson(paymentRequest);
+            byte[] inputDataBuffer = ToBytes(inputData);
 
             byte[] TransactionInquiryData = new byte[200000];
             byte[] outputData = new byte[200000];
@@ -29,7 +29,7 @@ namespace Fiscal.Queries
             bool bResult = retcode == 0u;
             if (bResult)
             {
-                string TransactionInquiryStr = (string)ToText(TransactionInquiryData);
+                string TransactionInquiryStr = ToText(TransactionInquiryData);
                 // The caller's request is replaced only on success, so on a nonzero code it keeps
                 // the values it was sent with.
                 paymentRequest = JsonConvert.DeserializeObject<ST_PAYMENT_REQUEST>(TransactionInquiryStr);
@@ -37,7 +37,7 @@ namespace Fiscal.Queries
 
             // The response is parsed whatever the return code, so ResponseData is always
             // overwritten and the native side is expected to write a JSON reply even on failure.
-            string outputJsonBufferStr = (string)ToText(outputData);
+            string outputJsonBufferStr = ToText(outputData);
             ResponseData = JsonConvert.DeserializeObject<ST_PAYMENT_RESPONSE>(outputJsonBufferStr);
 
             return retcode;
@@ -54,7 +54,7 @@ namespace Fiscal.Queries
             bool bResult = retcode == 0u;
             if (bResult)
             {
-                string outputJsonBufferStr = (string)ToText(outputData);
+                string outputJsonBufferStr = ToText(outputData);
                 // bankResponses is replaced only when the call returns zero; otherwise the
                 // caller's array is left as it was.
                 bankResponses = JsonConvert.DeserializeObject<ST_MULTIPLE_BANK_RESPONSE[]>(outputJsonBufferStr);
@@ -66,8 +66,8 @@ namespace Fiscal.Queries
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static uint InquireTransaction(uint handle, ref ST_TRANS_INQUIRY transactionInquiry, int ServiceType)
         {
-            string TransactionInquiryJson = (string)ToJson(transactionInquiry);
-            byte[] TransactionInquiryDataBuffer = (byte[])ToBytes(TransactionInquiryJson);
+            string TransactionInquiryJson = ToJson(transactionInquiry);
+            byte[] TransactionInquiryDataBuffer = ToBytes(TransactionInquiryJson);
 
             // The inquiry reply buffer is 50000 bytes, smaller than the 200000-byte buffers used
             // for payment and batch replies.
@@ -79,7 +79,7 @@ namespace Fiscal.Queries
 
             if (bResult)
             {
-                var outputJsonBufferStr = (string)ToText(outputData);
+                var outputJsonBufferStr = ToText(outputData);
                 // On success the reply replaces the caller's inquiry record; on failure the record
                 // is left untouched.
                 transactionInquiry = JsonConvert.DeserializeObject<ST_TRANS_INQUIRY>(outputJsonBufferStr);

@@ -10,9 +10,9 @@ namespace Fiscal.Queries
         {
             // configData is sent as JSON bytes, while interfaceData is converted to bytes directly
             // without JSON serialization.
-            String configJson = (String)ToJson(configData);
-            Byte[] configBytes = (Byte[])ToBytes(configJson);
-            Byte[] interfaceBytes = (Byte[])ToBytes(interfaceData);
+            String configJson = ToJson(configData);
+            Byte[] configBytes = ToBytes(configJson);
+            Byte[] interfaceBytes = ToBytes(interfaceData);
             return CreateInterface(ref handle, interfaceBytes, closeDevice, configBytes);
         }
 
@@ -20,13 +20,13 @@ namespace Fiscal.Queries
         {
             // The native call writes the interface JSON into this fixed 50000-byte buffer.
             Byte[] buffer = new Byte[50000];
-            Byte[] idBytes = (Byte[])ToBytes(interfaceId);
+            Byte[] idBytes = ToBytes(interfaceId);
             UInt32 result = GetInterfaceXmlDataById(idBytes, buffer, buffer.Length);
             // data is replaced only on a zero result. On any other code the caller's value stays
             // as it was and the code is returned unchanged.
             if (result == 0)
             {
-                String json = (String)ToText(buffer);
+                String json = ToText(buffer);
                 data = JsonConvert.DeserializeObject<GmpSampleSim.ST_INTERFACE_XML_DATA>(json);
             }
             return result;
@@ -40,7 +40,7 @@ namespace Fiscal.Queries
             {
                 // This overload decodes the buffer with ConvertToAlternate, while the by-id and
                 // global loads use ToText.
-                String json = (String)ConvertToAlternate(buffer);
+                String json = ConvertToAlternate(buffer);
                 data = JsonConvert.DeserializeObject<GmpSampleSim.ST_INTERFACE_XML_DATA>(json);
             }
             return result;
@@ -50,16 +50,16 @@ namespace Fiscal.Queries
         {
             // The whole structure is serialized to JSON and handed to the native update. The
             // native result code is returned as is, with no check here.
-            String json = (String)ToJson(data);
-            Byte[] dataBytes = (Byte[])ToBytes(json);
-            Byte[] idBytes = (Byte[])ToBytes(interfaceId);
+            String json = ToJson(data);
+            Byte[] dataBytes = ToBytes(json);
+            Byte[] idBytes = ToBytes(interfaceId);
             return UpdateInterfaceXmlDataById(idBytes, dataBytes);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)] public static UInt32 SaveInterfaceByHandle(UInt32 handle, ref GmpSampleSim.ST_INTERFACE_XML_DATA data)
         {
-            String json = (String)ToJson(data);
-            Byte[] dataBytes = (Byte[])ToBytes(json);
+            String json = ToJson(data);
+            Byte[] dataBytes = ToBytes(json);
             return UpdateInterfaceXmlDataByHandle(handle, dataBytes);
         }
 
@@ -70,7 +70,7 @@ namespace Fiscal.Queries
             UInt32 result = GetGlobalXmlData(buffer, buffer.Length);
             if (result == 0)
             {
-                String json = (String)ToText(buffer);
+                String json = ToText(buffer);
                 data = JsonConvert.DeserializeObject<GmpSampleSim.ST_GLOBAL_XML_DATA>(json);
             }
             return result;
@@ -78,8 +78,8 @@ namespace Fiscal.Queries
 
         [MethodImpl(MethodImplOptions.NoInlining)] public static UInt32 SaveGlobalData(ref GmpSampleSim.ST_GLOBAL_XML_DATA data)
         {
-            String json = (String)ToJson(data);
-            Byte[] dataBytes = (Byte[])ToBytes(json);
+            String json = ToJson(data);
+            Byte[] dataBytes = ToBytes(json);
             return UpdateGlobalXmlData(dataBytes);
         }
 

@@ -31,7 +31,7 @@ namespace Fiscal.Queries
             {
                 // The reply is read as text from the whole buffer and parsed as JSON, so the
                 // native side is expected to leave the unused tail in a form ToText ignores.
-                json = (string)ToText(buffer);
+                json = ToText(buffer);
                 received = new GmpSampleSim.ST_TICKET();
                 received = JsonConvert.DeserializeObject<GmpSampleSim.ST_TICKET>(json);
                 // The caller's ticket reference is kept and filled through CopyPair rather than
@@ -62,7 +62,7 @@ namespace Fiscal.Queries
             success = result == 0;
             if (success)
             {
-                json = (string)ToText(buffer);
+                json = ToText(buffer);
                 received = new GmpSampleSim.ST_TICKET();
                 received = JsonConvert.DeserializeObject<GmpSampleSim.ST_TICKET>(json);
                 CopyPair(ticket, received);
@@ -87,12 +87,12 @@ namespace Fiscal.Queries
             uint returnValue = 0;
 
             buffer = new byte[200000];
-            requestBytes = (byte[])ToBytes(data);
+            requestBytes = ToBytes(data);
             result = NativeReadTicketFromHandle(interfaceHandle, transactionHandle, requestBytes, dataType, dataLength, buffer, buffer.Length, timeout);
             success = result == 0;
             if (success)
             {
-                json = (string)ToText(buffer);
+                json = ToText(buffer);
                 received = new GmpSampleSim.ST_TICKET();
                 received = JsonConvert.DeserializeObject<GmpSampleSim.ST_TICKET>(json);
                 CopyPair(ticket, received);
@@ -120,7 +120,7 @@ namespace Fiscal.Queries
             success = result == 0;
             if (success)
             {
-                json = (string)ToText(buffer);
+                json = ToText(buffer);
                 received = new GmpSampleSim.ST_TICKET();
                 received = JsonConvert.DeserializeObject<GmpSampleSim.ST_TICKET>(json);
                 CopyPair(ticket, received);
@@ -148,7 +148,7 @@ namespace Fiscal.Queries
             success = result == 0;
             if (success)
             {
-                json = (string)ToText(buffer);
+                json = ToText(buffer);
                 received = new GmpSampleSim.ST_TICKET();
                 received = JsonConvert.DeserializeObject<GmpSampleSim.ST_TICKET>(json);
                 CopyPair(ticket, received);
@@ -169,8 +169,8 @@ namespace Fiscal.Queries
 
             // The current array is serialized and sent as the request, so whatever the caller
             // passes in, including null, goes to the native side as JSON.
-            requestJson = (string)ToJson(uniqueIds);
-            requestBytes = (byte[])ToBytes(requestJson);
+            requestJson = ToJson(uniqueIds);
+            requestBytes = ToBytes(requestJson);
             // Reply buffer here is 50000 bytes, smaller than the ticket queries, which bounds how
             // many unique ids one call can return.
             buffer = new byte[50000];
@@ -178,7 +178,7 @@ namespace Fiscal.Queries
             success = result == 0;
             if (success)
             {
-                json = (string)ToText(buffer);
+                json = ToText(buffer);
                 // On success the caller's array is replaced by a new one from the reply;
                 // totalCount and returnedCount come back through the native call itself and are
                 // set by the native side whatever the result.
@@ -200,14 +200,14 @@ namespace Fiscal.Queries
 
             // The current card info is sent as the request body, so fields set by the caller reach
             // the native side.
-            requestJson = (string)ToJson(cardInfo);
-            requestBytes = (byte[])ToBytes(requestJson);
+            requestJson = ToJson(cardInfo);
+            requestBytes = ToBytes(requestJson);
             buffer = new byte[50000];
             result = NativeQueryCardInfo(interfaceHandle, option, requestBytes, buffer, buffer.Length, timeout);
             success = result == 0;
             if (success)
             {
-                json = (string)ToText(buffer);
+                json = ToText(buffer);
                 // The caller's card info is replaced only on a zero result; otherwise it keeps the
                 // request values.
                 cardInfo = JsonConvert.DeserializeObject<GmpSampleSim.ST_CARD_INFO>(json);
@@ -226,8 +226,8 @@ namespace Fiscal.Queries
             string json = null;
             uint returnValue = 0;
 
-            requestJson = (string)ToJson(cashiers);
-            requestBytes = (byte[])ToBytes(requestJson);
+            requestJson = ToJson(cashiers);
+            requestBytes = ToBytes(requestJson);
             buffer = new byte[200000];
             // index, count and status are passed by reference, so the native side can update them
             // even when the call fails; only the cashier array depends on a zero result.
@@ -235,7 +235,7 @@ namespace Fiscal.Queries
             success = result == 0;
             if (success)
             {
-                json = (string)ToText(buffer);
+                json = ToText(buffer);
                 cashiers = JsonConvert.DeserializeObject<GmpSampleSim.ST_CASHIER[]>(json);
             }
             returnValue = result;
@@ -258,7 +258,7 @@ namespace Fiscal.Queries
             success = result == 0;
             if (success)
             {
-                json = (string)ToText(buffer);
+                json = ToText(buffer);
                 echo = JsonConvert.DeserializeObject<GmpSampleSim.ST_ECHO>(json);
             }
             returnValue = result;
@@ -275,8 +275,8 @@ namespace Fiscal.Queries
             string json = null;
             uint returnValue = 0;
 
-            requestJson = (string)ToJson(pair);
-            requestBytes = (byte[])ToBytes(requestJson);
+            requestJson = ToJson(pair);
+            requestBytes = ToBytes(requestJson);
             buffer = new byte[200000];
             // The timeout parameter is not passed to the native call, so the default of 10000 has
             // no effect on this request.
@@ -284,7 +284,7 @@ namespace Fiscal.Queries
             success = result == 0;
             if (success)
             {
-                json = (string)ToText(buffer);
+                json = ToText(buffer);
                 // Only pairResponse is written; the pair request object is sent but never changed.
                 pairResponse = JsonConvert.DeserializeObject<GmpSampleSim.ST_GMP_PAIR_RESP>(json);
             }
@@ -302,8 +302,8 @@ namespace Fiscal.Queries
             string json = null;
             uint returnValue = 0;
 
-            requestJson = (string)ToJson(applications);
-            requestBytes = (byte[])ToBytes(requestJson);
+            requestJson = ToJson(applications);
+            requestBytes = ToBytes(requestJson);
             buffer = new byte[50000];
             // maxCount is handed to the native side as a limit, and totalCount and count are set
             // by reference; the array is replaced only on a zero result.
@@ -311,7 +311,7 @@ namespace Fiscal.Queries
             success = result == 0;
             if (success)
             {
-                json = (string)ToText(buffer);
+                json = ToText(buffer);
                 applications = JsonConvert.DeserializeObject<GmpSampleSim.ST_PAYMENT_APPLICATION_INFO[]>(json);
             }
             returnValue = result;
@@ -332,8 +332,8 @@ namespace Fiscal.Queries
             // Two separate 200000-byte buffers are used because the native call returns the
             // invoice and the ticket as two separate JSON texts.
             ticketBuffer = new byte[200000];
-            requestJson = (string)ToJson(invoiceInfo);
-            requestBytes = (byte[])ToBytes(requestJson);
+            requestJson = ToJson(invoiceInfo);
+            requestBytes = ToBytes(requestJson);
             invoiceBuffer = new byte[200000];
             result = NativeQueryInvoiceTicket(interfaceHandle, transactionHandle, requestBytes, invoiceBuffer, invoiceBuffer.Length, ticketBuffer, ticketBuffer.Length, timeout);
             success = result == 0;
@@ -341,9 +341,9 @@ namespace Fiscal.Queries
             {
                 // Both the invoice info and the ticket are replaced from their own buffers, and
                 // only when the result is zero.
-                json = (string)ToText(invoiceBuffer);
+                json = ToText(invoiceBuffer);
                 invoiceInfo = JsonConvert.DeserializeObject<GmpSampleSim.ST_INVIOCE_INFO>(json);
-                json = (string)ToText(ticketBuffer);
+                json = ToText(ticketBuffer);
                 ticket = JsonConvert.DeserializeObject<GmpSampleSim.ST_TICKET>(json);
             }
             returnValue = result;
@@ -361,13 +361,13 @@ namespace Fiscal.Queries
             uint returnValue = 0;
 
             buffer = new byte[200000];
-            requestJson = (string)ToJson(invoiceInfo);
-            requestBytes = (byte[])ToBytes(requestJson);
+            requestJson = ToJson(invoiceInfo);
+            requestBytes = ToBytes(requestJson);
             result = NativeQueryOnlineInvoiceTicket(interfaceHandle, transactionHandle, requestBytes, buffer, buffer.Length, timeout);
             // As in the other queries, the ticket is replaced only when the result is zero.
             if (result == 0)
             {
-                json = (string)ToText(buffer);
+                json = ToText(buffer);
                 ticket = JsonConvert.DeserializeObject<GmpSampleSim.ST_TICKET>(json);
             }
             returnValue = result;
@@ -385,14 +385,14 @@ namespace Fiscal.Queries
             uint returnValue = 0;
 
             buffer = new byte[200000];
-            requestJson = (string)ToJson(taxFreeInfo);
-            requestBytes = (byte[])ToBytes(requestJson);
+            requestJson = ToJson(taxFreeInfo);
+            requestBytes = ToBytes(requestJson);
             result = NativeQueryTaxFreeTicket(interfaceHandle, transactionHandle, requestBytes, buffer, buffer.Length, timeout);
             // The ticket is replaced only when the result is zero; the tax-free info is sent but
             // not read back.
             if (result == 0)
             {
-                json = (string)ToText(buffer);
+                json = ToText(buffer);
                 ticket = JsonConvert.DeserializeObject<GmpSampleSim.ST_TICKET>(json);
             }
             returnValue = result;

@@ -22,7 +22,7 @@ namespace Fiscal.Queries
             {
                 // The buffer is read only after a zero result. On failure its contents are never
                 // decoded, so a partly written or empty buffer cannot reach the JSON parser.
-                string ticketJson = (string)ToText(ticketBuffer);
+                string ticketJson = ToText(ticketBuffer);
                 GmpSampleSim.ST_TICKET received = new GmpSampleSim.ST_TICKET();
                 // The deserialized reply is a fresh object. Members missing from the JSON keep
                 // their default values, not values from the caller's ticket.
@@ -41,19 +41,19 @@ namespace Fiscal.Queries
             // The item reply and the ticket reply each get their own 200000 byte buffer. Both
             // lengths are passed so the native routine can bound each write separately.
             byte[] ticketBuffer = new byte[200000];
-            string itemJson = (string)ToJson(item);
+            string itemJson = ToJson(item);
             // The item goes to native code as bytes of its JSON form, serialized before the call.
             // Changes the native side makes to its own copy come back only through itemBuffer.
-            byte[] itemBytes = (byte[])ToBytes(itemJson);
+            byte[] itemBytes = ToBytes(itemJson);
             byte[] itemBuffer = new byte[200000];
             uint result = NativeReceiveItemTicket(interfaceHandle, transactionHandle, itemBytes, itemBuffer, itemBuffer.Length, ticketBuffer, ticketBuffer.Length, timeout);
             if (result == 0)
             {
-                string text = (string)ToText(itemBuffer);
+                string text = ToText(itemBuffer);
                 // On success the caller's item is replaced outright by the native reply, so any
                 // field the reply leaves out takes its default value.
                 item = Newtonsoft.Json.JsonConvert.DeserializeObject<GmpSampleSim.ST_ITEM>(text);
-                text = (string)ToText(ticketBuffer);
+                text = ToText(ticketBuffer);
                 GmpSampleSim.ST_TICKET received = new GmpSampleSim.ST_TICKET();
                 received = Newtonsoft.Json.JsonConvert.DeserializeObject<GmpSampleSim.ST_TICKET>(text);
                 CopyPair(ticket, received);
@@ -65,17 +65,17 @@ namespace Fiscal.Queries
         public static uint ReceivePaymentTicket(uint interfaceHandle, ulong transactionHandle, ref GmpSampleSim.ST_PAYMENT_REQUEST payment, ref GmpSampleSim.ST_TICKET ticket, int timeout)
         {
             byte[] ticketBuffer = new byte[200000];
-            string paymentJson = (string)ToJson(payment);
-            byte[] paymentBytes = (byte[])ToBytes(paymentJson);
+            string paymentJson = ToJson(payment);
+            byte[] paymentBytes = ToBytes(paymentJson);
             byte[] paymentBuffer = new byte[200000];
             // This call has the same shape as the item call: the request goes in as JSON bytes,
             // and the updated payment and the ticket come back in two separate buffers.
             uint result = NativeReceivePaymentTicket(interfaceHandle, transactionHandle, paymentBytes, paymentBuffer, paymentBuffer.Length, ticketBuffer, ticketBuffer.Length, timeout);
             if (result == 0)
             {
-                string text = (string)ToText(paymentBuffer);
+                string text = ToText(paymentBuffer);
                 payment = Newtonsoft.Json.JsonConvert.DeserializeObject<GmpSampleSim.ST_PAYMENT_REQUEST>(text);
-                text = (string)ToText(ticketBuffer);
+                text = ToText(ticketBuffer);
                 GmpSampleSim.ST_TICKET received = new GmpSampleSim.ST_TICKET();
                 received = Newtonsoft.Json.JsonConvert.DeserializeObject<GmpSampleSim.ST_TICKET>(text);
                 CopyPair(ticket, received);
@@ -86,15 +86,15 @@ namespace Fiscal.Queries
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static uint ReceivePaymentRequest(uint interfaceHandle, ref GmpSampleSim.ST_PAYMENT_REQUEST payment, int timeout)
         {
-            string paymentJson = (string)ToJson(payment);
-            byte[] paymentBytes = (byte[])ToBytes(paymentJson);
+            string paymentJson = ToJson(payment);
+            byte[] paymentBytes = ToBytes(paymentJson);
             byte[] paymentBuffer = new byte[200000];
             // No transaction handle is passed here, and no ticket is read back. Only the payment
             // request round-trips.
             uint result = NativeReceivePaymentRequest(interfaceHandle, paymentBytes, paymentBuffer, paymentBuffer.Length, timeout);
             if (result == 0)
             {
-                string text = (string)ToText(paymentBuffer);
+                string text = ToText(paymentBuffer);
                 payment = Newtonsoft.Json.JsonConvert.DeserializeObject<GmpSampleSim.ST_PAYMENT_REQUEST>(text);
             }
             return result;
@@ -104,15 +104,15 @@ namespace Fiscal.Queries
         public static uint ReceiveUserMessages(uint interfaceHandle, ulong transactionHandle, ref GmpSampleSim.ST_USER_MESSAGE[] messages, ushort messageCount, ref GmpSampleSim.ST_TICKET ticket, int timeout)
         {
             byte[] ticketBuffer = new byte[200000];
-            string messagesJson = (string)ToJson(messages);
-            byte[] messageBytes = (byte[])ToBytes(messagesJson);
+            string messagesJson = ToJson(messages);
+            byte[] messageBytes = ToBytes(messagesJson);
             byte[] messageBuffer = new byte[200000];
             // messageCount is forwarded exactly as the caller gives it. It is not taken from the
             // array's length, so the two can differ.
             uint result = NativeReceiveUserMessages(interfaceHandle, transactionHandle, messageBytes, messageBuffer, messageBuffer.Length, messageCount, ticketBuffer, ticketBuffer.Length, timeout);
             if (result == 0)
             {
-                string text = (string)ToText(messageBuffer);
+                string text = ToText(messageBuffer);
                 // Only the message array is read back on success. The caller's ticket argument is
                 // not updated by this wrapper.
                 messages = Newtonsoft.Json.JsonConvert.DeserializeObject<GmpSampleSim.ST_USER_MESSAGE[]>(text);
@@ -124,13 +124,13 @@ namespace Fiscal.Queries
         public static uint ExchangeUserMessages(uint interfaceHandle, ulong transactionHandle, ref GmpSampleSim.ST_USER_MESSAGE[] messages, ushort messageCount, ref GmpSampleSim.ST_TICKET ticket, int timeout)
         {
             byte[] ticketBuffer = new byte[200000];
-            string messagesJson = (string)ToJson(messages);
-            byte[] messageBytes = (byte[])ToBytes(messagesJson);
+            string messagesJson = ToJson(messages);
+            byte[] messageBytes = ToBytes(messagesJson);
             byte[] messageBuffer = new byte[200000];
             uint result = NativeExchangeUserMessages(interfaceHandle, transactionHandle, messageBytes, messageBuffer, messageBuffer.Length, messageCount, ticketBuffer, ticketBuffer.Length, timeout);
             if (result == 0)
             {
-                string text = (string)ToText(messageBuffer);
+                string text = ToText(messageBuffer);
                 messages = Newtonsoft.Json.JsonConvert.DeserializeObject<GmpSampleSim.ST_USER_MESSAGE[]>(text);
             }
             return result;
@@ -143,7 +143,7 @@ namespace Fiscal.Queries
             uint result = NativeExchangeTicket(interfaceHandle, transactionHandle, ticketBuffer, ticketBuffer.Length, timeout);
             if (result == 0)
             {
-                string ticketJson = (string)ToText(ticketBuffer);
+                string ticketJson = ToText(ticketBuffer);
                 GmpSampleSim.ST_TICKET received = new GmpSampleSim.ST_TICKET();
                 received = Newtonsoft.Json.JsonConvert.DeserializeObject<GmpSampleSim.ST_TICKET>(ticketJson);
                 CopyPair(ticket, received);
@@ -157,11 +157,11 @@ namespace Fiscal.Queries
             byte[] ticketBuffer = new byte[200000];
             // The data object is converted by ToBytes with no JSON step. dataLength comes from the
             // caller and is passed separately, not from dataBytes.Length.
-            byte[] dataBytes = (byte[])ToBytes(data);
+            byte[] dataBytes = ToBytes(data);
             uint result = NativeProcessTicket(interfaceHandle, transactionHandle, command, dataBytes, ticketBuffer, ticketBuffer.Length, dataLength, timeout);
             if (result == 0)
             {
-                string ticketJson = (string)ToText(ticketBuffer);
+                string ticketJson = ToText(ticketBuffer);
                 GmpSampleSim.ST_TICKET received = new GmpSampleSim.ST_TICKET();
                 received = Newtonsoft.Json.JsonConvert.DeserializeObject<GmpSampleSim.ST_TICKET>(ticketJson);
                 CopyPair(ticket, received);
@@ -175,14 +175,14 @@ namespace Fiscal.Queries
             byte[] ticketBuffer = new byte[200000];
             // The second object is converted before the first. Each still goes into its own
             // parameter position, so this order does not change what the native routine receives.
-            byte[] secondBytes = (byte[])ToBytes(secondData);
-            byte[] firstBytes = (byte[])ToBytes(firstData);
+            byte[] secondBytes = ToBytes(secondData);
+            byte[] firstBytes = ToBytes(firstData);
             // counter is passed by ref straight to native code, so any value written to it reaches
             // the caller whatever the result code is.
             uint result = NativeProcessTicketWithCounter(interfaceHandle, transactionHandle, option, value, flag, firstBytes, secondBytes, dataLength, ref counter, ticketBuffer, ticketBuffer.Length, timeout);
             if (result == 0)
             {
-                string ticketJson = (string)ToText(ticketBuffer);
+                string ticketJson = ToText(ticketBuffer);
                 GmpSampleSim.ST_TICKET received = new GmpSampleSim.ST_TICKET();
                 received = Newtonsoft.Json.JsonConvert.DeserializeObject<GmpSampleSim.ST_TICKET>(ticketJson);
                 CopyPair(ticket, received);
@@ -194,11 +194,11 @@ namespace Fiscal.Queries
         public static uint ProcessTicketRequest(uint interfaceHandle, ulong transactionHandle, int command, object data, ref GmpSampleSim.ST_TICKET ticket, ushort dataLength, int timeout)
         {
             byte[] ticketBuffer = new byte[200000];
-            byte[] dataBytes = (byte[])ToBytes(data);
+            byte[] dataBytes = ToBytes(data);
             uint result = NativeProcessTicketRequest(interfaceHandle, transactionHandle, command, dataBytes, ticketBuffer, ticketBuffer.Length, dataLength, timeout);
             if (result == 0)
             {
-                string ticketJson = (string)ToText(ticketBuffer);
+                string ticketJson = ToText(ticketBuffer);
                 GmpSampleSim.ST_TICKET received = new GmpSampleSim.ST_TICKET();
                 received = Newtonsoft.Json.JsonConvert.DeserializeObject<GmpSampleSim.ST_TICKET>(ticketJson);
                 CopyPair(ticket, received);
@@ -210,13 +210,13 @@ namespace Fiscal.Queries
         public static uint TransferTicket(uint interfaceHandle, ulong transactionHandle, byte option, object data, ref GmpSampleSim.ST_TICKET ticket, ushort dataLength, ref int counter, int timeout)
         {
             byte[] ticketBuffer = new byte[200000];
-            byte[] dataBytes = (byte[])ToBytes(data);
+            byte[] dataBytes = ToBytes(data);
             // The layout matches SubmitTicket: an option byte, the raw data, the ticket buffer,
             // the caller-given length and a ref counter.
             uint result = NativeTransferTicket(interfaceHandle, transactionHandle, option, dataBytes, ticketBuffer, ticketBuffer.Length, dataLength, ref counter, timeout);
             if (result == 0)
             {
-                string ticketJson = (string)ToText(ticketBuffer);
+                string ticketJson = ToText(ticketBuffer);
                 GmpSampleSim.ST_TICKET received = new GmpSampleSim.ST_TICKET();
                 received = Newtonsoft.Json.JsonConvert.DeserializeObject<GmpSampleSim.ST_TICKET>(ticketJson);
                 CopyPair(ticket, received);
@@ -228,13 +228,13 @@ namespace Fiscal.Queries
         public static uint SubmitTicket(uint interfaceHandle, ulong transactionHandle, byte option, object data, ref GmpSampleSim.ST_TICKET ticket, ushort dataLength, ref int counter, int timeout)
         {
             byte[] ticketBuffer = new byte[200000];
-            byte[] dataBytes = (byte[])ToBytes(data);
+            byte[] dataBytes = ToBytes(data);
             uint result = NativeSubmitTicket(interfaceHandle, transactionHandle, option, dataBytes, ticketBuffer, ticketBuffer.Length, dataLength, ref counter, timeout);
             if (result == 0)
             {
                 // Only this wrapper decodes its reply with ConvertToAlternate instead of ToText.
                 // Swapping one for the other changes how this reply's bytes become the JSON text.
-                string ticketJson = (string)ConvertToAlternate(ticketBuffer);
+                string ticketJson = ConvertToAlternate(ticketBuffer);
                 GmpSampleSim.ST_TICKET received = new GmpSampleSim.ST_TICKET();
                 received = Newtonsoft.Json.JsonConvert.DeserializeObject<GmpSampleSim.ST_TICKET>(ticketJson);
                 CopyPair(ticket, received);
