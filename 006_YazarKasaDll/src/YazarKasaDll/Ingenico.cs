@@ -1100,7 +1100,7 @@ namespace YazarKasaDll
 						}
 						GmpNativeMethods.GetErrorMessage(returnCodes[i].retcode, message);
 					}
-					m_listBatchCommand.Items[i].SubItems[2].Text = (string)GMP_Tools.SetEncoding(message);
+					m_listBatchCommand.Items[i].SubItems[2].Text = GMP_Tools.SetEncoding(message);
 				}
 			}
 			HandleErrorCode(num);

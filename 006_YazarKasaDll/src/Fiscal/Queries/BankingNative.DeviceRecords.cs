@@ -193,8 +193,7 @@ namespace Fiscal.Queries
 			string text = ToJson(value);
 			// The value is serialized to JSON first, so the result depends on the JSON text
 			// produced for the value, not on the object itself.
-			uint result = NativeHashText(text);
-			return result;
+			return NativeHashText(text);
 		}
 
 

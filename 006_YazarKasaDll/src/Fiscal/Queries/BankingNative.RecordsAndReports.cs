@@ -53,8 +53,7 @@ namespace Fiscal.Queries
 			byte[] output = new byte[50000];
 			// The output buffer is filled but never read, so the ref parameters are not updated;
 			// only the status code reaches the caller.
-			uint result = NativeEncryptFunctionParameters(handle, functionCode, input, output, output.Length, timeout);
-			return result;
+			return NativeEncryptFunctionParameters(handle, functionCode, input, output, output.Length, timeout);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -128,8 +127,7 @@ namespace Fiscal.Queries
 			byte[] input = ToBytes(json);
 			// No output buffer is passed and nothing is read back, so the ref invoice keeps the
 			// value the caller supplied.
-			int result = NativeDecodeOnlineInvoiceInfo((byte[])buffer, length, input);
-			return result;
+			return NativeDecodeOnlineInvoiceInfo((byte[])buffer, length, input);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -138,8 +136,7 @@ namespace Fiscal.Queries
 			string json = ToJson(taxFree);
 			byte[] input = ToBytes(json);
 			// Only the status code comes back; the ref taxFree is never reassigned.
-			int result = NativeDecodeTaxFreeInfo((byte[])buffer, length, input);
-			return result;
+			return NativeDecodeTaxFreeInfo((byte[])buffer, length, input);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
