@@ -601,7 +601,7 @@ namespace YazarKasaDll
 			uint num2 = 1u;
 			// Currency code 949 is the ISO 4217 numeric code for the Turkish lira and is used for
 			// every item and payment in this class.
-			ushort currency = 949;
+			ushort currency = (ushort)ECurrency.CURRENCY_TL;
 			byte b = 0;
 			if (YKSP.birim.Contains(GetResourceString(11144)) || YKSP.birim.Contains(GetResourceString(11152)) || YKSP.birim.Contains(GetResourceString(11164)))
 			{
@@ -750,7 +750,7 @@ namespace YazarKasaDll
 				// skipped. Cash is always sent, even when Tutar is zero.
 				if (YKTP.OdemeTipi == YazarKasa.OdemeTipi.Nakit)
 				{
-					ushort num2 = 949;
+					ushort num2 = (ushort)ECurrency.CURRENCY_TL;
 					ST_PAYMENT_REQUEST[] array = new ST_PAYMENT_REQUEST[1];
 					if (YKTP.Cek > decimal.Zero)
 					{
@@ -798,7 +798,7 @@ namespace YazarKasaDll
 					byte subType = 0;
 					byte applicationCount = 0;
 					ST_PAYMENT_APPLICATION_INFO[] array2 = new ST_PAYMENT_APPLICATION_INFO[24];
-					ushort num5 = 949;
+					ushort num5 = (ushort)ECurrency.CURRENCY_TL;
 					// Card payment needs at least one payment application on the device. With
 					// none, a message box is shown and the failure string is returned.
 					num = BankingNative.QueryPaymentApplications(CurrentInterface, ref subType, ref applicationCount, ref array2, 24);
