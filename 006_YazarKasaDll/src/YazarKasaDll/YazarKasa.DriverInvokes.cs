@@ -96,13 +96,13 @@ namespace YazarKasaDll
         /// format expected is whatever the chosen driver's YazarKasaMaliTarihAralikli parses.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object InvokeOlivettiDranotroFinancialDateRange(object o, object s, object ae) => ((OlivettiDRANOTRO990)o).YazarKasaMaliTarihAralikli((string)s, (string)ae);
+        internal static object InvokeOlivettiDranotroFinancialDateRange(object o, object startDate, object endDate) => ((OlivettiDRANOTRO990)o).YazarKasaMaliTarihAralikli((string)startDate, (string)endDate);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object InvokeOlivettiMxFinancialDateRange(object o, object s, object ae) => ((OlivettiMx975)o).YazarKasaMaliTarihAralikli((string)s, (string)ae);
+        internal static object InvokeOlivettiMxFinancialDateRange(object o, object startDate, object endDate) => ((OlivettiMx975)o).YazarKasaMaliTarihAralikli((string)startDate, (string)endDate);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object InvokeInPosFinancialDateRange(object o, object s, object ae) => ((InPos)o).YazarKasaMaliTarihAralikli((string)s, (string)ae);
+        internal static object InvokeInPosFinancialDateRange(object o, object startDate, object endDate) => ((InPos)o).YazarKasaMaliTarihAralikli((string)startDate, (string)endDate);
 
         /// <summary>
         /// Admin and sales mode switching exist only for OlivettiMx975 and return nothing, so a
@@ -200,7 +200,7 @@ namespace YazarKasaDll
         /// object like most helpers.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int InvokeOlivettiDranotroDisplayMessage(object o, object s, object ae) => ((OlivettiDRANOTRO990)o).YazarKasaEkranaBilgiYaz((string)s, (string)ae);
+        internal static int InvokeOlivettiDranotroDisplayMessage(object o, object satir1, object satir2) => ((OlivettiDRANOTRO990)o).YazarKasaEkranaBilgiYaz((string)satir1, (string)satir2);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object InvokeHuginCancelDocument(object o) => ((HuginKasa)o).YazarKasaBelgeIptal();

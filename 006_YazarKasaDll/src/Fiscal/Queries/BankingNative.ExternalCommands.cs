@@ -121,15 +121,15 @@ namespace Fiscal.Queries
             return GMP_Tools.SetEncoding((byte[])o);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void BlockCopyRange(object o, object s, int ae, int af)
+        internal static void BlockCopyRange(object target, object source, int start, int count)
         {
             // The parameters are passed on in the same order.
-            CopyTaxRates(o, s, ae, af);
+            CopyTaxRates(target, source, start, count);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void BlockCopyAlternate(object o, object s, int ae, int af)
+        internal static void BlockCopyAlternate(object target, object source, int start, int count)
         {
-            CopyDepartmentFields(o, s, ae, af);
+            CopyDepartmentFields(target, source, start, count);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void CopyPair(object o, object s)
