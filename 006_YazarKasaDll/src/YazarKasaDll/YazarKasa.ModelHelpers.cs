@@ -55,9 +55,9 @@ namespace YazarKasaDll
             else
             {
                 // A model with no drawer branch does not throw. It returns the text that
-                // ResolveDrawerCode gives for the fixed code, so callers get a string back for
+                // GetString gives for the fixed code, so callers get a string back for
                 // every model.
-                result = (string)ResolveDrawerCode(7552);
+                result = GetString(7552);
             }
             return result;
         }
@@ -521,7 +521,7 @@ namespace YazarKasaDll
         /// branch relies on it to return a string for models without their own drawer call.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ResolveDrawerCode(int kod)
+        internal static string GetString(int kod)
         {
             return DrawerCommands.StringResources.GetString(kod);
         }

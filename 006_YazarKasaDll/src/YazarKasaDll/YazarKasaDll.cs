@@ -106,7 +106,7 @@ namespace YazarKasaDll
                 default:
                     // Code 7552 is the shared unsupported-model response. Every dispatcher in this
                     // class falls back to it, so callers can compare against one value.
-                    rm = (string)ResolveDrawerCode(7552);
+                    rm = GetString(7552);
                     break;
             }
             return rm;
@@ -140,7 +140,7 @@ namespace YazarKasaDll
                     Mesaj = "";
                     break;
                 default:
-                    Mesaj = (string)ResolveDrawerCode(7552);
+                    Mesaj = GetString(7552);
                     break;
             }
             return Mesaj;
@@ -156,25 +156,25 @@ namespace YazarKasaDll
             switch (YKModel)
             {
                 case YazarKasaModel.InterINPOS:
-                    rm = (string)ResolveDrawerCode(7552);
+                    rm = GetString(7552);
                     break;
                 case YazarKasaModel.IngenicoIDE280:
-                    rm = (string)ResolveDrawerCode(7552);
+                    rm = GetString(7552);
                     break;
                 case YazarKasaModel.HuginFt202:
-                    rm = (string)ResolveDrawerCode(7552);
+                    rm = GetString(7552);
                     break;
                 case YazarKasaModel.OlivettiDRANOTRO990:
                     rm = OlivettiDRANOTRO990.YazarKasaGiderPusulasi(YKTP);
                     break;
                 case YazarKasaModel.OlivettiMx975:
-                    rm = (string)ResolveDrawerCode(7552);
+                    rm = GetString(7552);
                     break;
                 case YazarKasaModel.Profilo:
-                    rm = (string)ResolveDrawerCode(7552);
+                    rm = GetString(7552);
                     break;
                 default:
-                    rm = (string)ResolveDrawerCode(7552);
+                    rm = GetString(7552);
                     break;
             }
             return rm;
@@ -196,7 +196,7 @@ namespace YazarKasaDll
                     rm = OlivettiMx975.YazarKasaJsonItemYazdir();
                     break;
                 default:
-                    rm = (string)ResolveDrawerCode(7552);
+                    rm = GetString(7552);
                     break;
             }
             return rm;
@@ -226,7 +226,7 @@ namespace YazarKasaDll
                     rm = Profilo.YazarKasaSatis(YKSP);
                     break;
                 default:
-                    rm = (string)ResolveDrawerCode(7552);
+                    rm = GetString(7552);
                     break;
             }
             return rm;
@@ -244,14 +244,14 @@ namespace YazarKasaDll
                 case YazarKasaModel.OlivettiDRANOTRO990:
                 case YazarKasaModel.HuginFt202:
                 case YazarKasaModel.OlivettiMx975:
-                    Sonuc = (string)ResolveDrawerCode(7552);
+                    Sonuc = GetString(7552);
                     break;
                 case YazarKasaModel.InterINPOS:
                     // Inter takes the raw values here rather than a parameter object.
                     Sonuc = InterKasa.YazarKasaAvansTahsilat(VKN, OdemeTipi, Toplam, Mesaj);
                     break;
                 default:
-                    Sonuc = (string)ResolveDrawerCode(7552);
+                    Sonuc = GetString(7552);
                     break;
             }
             return Sonuc;
@@ -286,7 +286,7 @@ namespace YazarKasaDll
                     rm = Profilo.YazarKasaTahsilat(YKTP);
                     break;
                 default:
-                    rm = (string)ResolveDrawerCode(7552);
+                    rm = GetString(7552);
                     break;
             }
 
