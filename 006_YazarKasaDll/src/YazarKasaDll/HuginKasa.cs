@@ -558,8 +558,7 @@ namespace YazarKasaDll
 			try
 			{
 				HuginKasa.serviceState = ServiceState.Idle;
-				bool flag = this.ParseResponse(new CPResponse(this.Printer.GetLastDocumentInfo(false)), ref this.lastResponse);
-				if (flag)
+				if (this.ParseResponse(new CPResponse(this.Printer.GetLastDocumentInfo(false)), ref this.lastResponse))
 				{
 					// The reply order is reversed on purpose: the result is
 					// "ParamList[1]|ParamList[0]".
@@ -584,8 +583,7 @@ namespace YazarKasaDll
 			HuginKasa.serviceState = ServiceState.Idle;
 			try
 			{
-				bool flag = this.ParseResponse(new CPResponse(this.Printer.GetLastDocumentInfo(false)), ref this.lastResponse);
-				if (!flag)
+				if (!this.ParseResponse(new CPResponse(this.Printer.GetLastDocumentInfo(false)), ref this.lastResponse))
 				{
 					this.Log("Belge bilgisi alinamadý.");
 					return false;

@@ -966,9 +966,7 @@ namespace YazarKasaDll
                 InposEcrSaleTotals inposEcrSaleTotals = default(InposEcrSaleTotals);
 
                 InposExtError inposExtError = Inpos.InposExt.AddSaleItem(this.PrinterTimeout, ref InposEcrSaleItem, ref inposEcrSaleTotals);
-                bool flag = inposExtError == InposExtError.IEE_SUCCESS_0;
-
-                if (flag)
+                if (inposExtError == InposExtError.IEE_SUCCESS_0)
                 {
                     result = inposEcrSaleTotals.totalAmount.ToString();
                 }

@@ -1249,8 +1249,7 @@ namespace YazarKasaDll
 		{
 			uint num = 0u;
 			num = GmpNativeMethods.Fp3FunctionOpenDrawer(CurrentInterface);
-			bool flag = num == 0;
-			if (flag)
+			if (num == 0)
 			{
 				return GetResourceString(6896);
 			}
