@@ -305,20 +305,20 @@ namespace YazarKasaDll
             private string issuerId;
             private string merchantId;
             /// <summary>
-            /// bankResponse1 to bankResponse10 have no public property in this part of the class,
-            /// so they can be read or written only from inside the class.
+            /// processType to receiptNo get their public properties in the other part of this
+            /// partial class.
             /// </summary>
             private string posEm;
-            private string bankResponse1;
-            private string bankResponse2;
-            private string bankResponse3;
-            private string bankResponse4;
-            private string bankResponse5;
-            private string bankResponse6;
-            private string bankResponse7;
-            private string bankResponse8;
-            private string bankResponse9;
-            private string bankResponse10;
+            private string processType;
+            private string referenceNumber;
+            private string responseCode;
+            private string stanNum;
+            private string terminalId;
+            private string tranDate;
+            private string tranTime;
+            private string zNum;
+            private string ejNum;
+            private string receiptNo;
 
             public string ACQUIRERID
             {

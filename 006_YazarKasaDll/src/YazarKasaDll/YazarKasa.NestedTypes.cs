@@ -5,68 +5,67 @@ namespace YazarKasaDll
         public partial class BankPayReturn
         {
             /// <summary>
-            /// Each named property forwards to a numbered backing field declared in another part of
-            /// this partial class, so renaming a property keeps the stored value but a wrong field
-            /// number silently swaps two bank response values.
+            /// Each property below forwards to the backing field of its name, declared in the other
+            /// part of this partial class.
             /// </summary>
             public string PROCESSTYPE
             {
-                get { return bankResponse1; }
-                set { bankResponse1 = value; }
+                get { return processType; }
+                set { processType = value; }
             }
 
             public string REFERENCENUMBER
             {
-                get { return bankResponse2; }
-                set { bankResponse2 = value; }
+                get { return referenceNumber; }
+                set { referenceNumber = value; }
             }
 
             public string RESPONSECODE
             {
-                get { return bankResponse3; }
-                set { bankResponse3 = value; }
+                get { return responseCode; }
+                set { responseCode = value; }
             }
 
             public string STANNUM
             {
-                get { return bankResponse4; }
-                set { bankResponse4 = value; }
+                get { return stanNum; }
+                set { stanNum = value; }
             }
 
             public string TERMINALID
             {
-                get { return bankResponse5; }
-                set { bankResponse5 = value; }
+                get { return terminalId; }
+                set { terminalId = value; }
             }
 
             public string TRANDATE
             {
-                get { return bankResponse6; }
-                set { bankResponse6 = value; }
+                get { return tranDate; }
+                set { tranDate = value; }
             }
 
             public string TRANTIME
             {
-                get { return bankResponse7; }
-                set { bankResponse7 = value; }
+                get { return tranTime; }
+                set { tranTime = value; }
             }
 
             public string ZNUM
             {
-                get { return bankResponse8; }
-                set { bankResponse8 = value; }
+                get { return zNum; }
+                set { zNum = value; }
             }
 
             public string EJNUM
             {
-                get { return bankResponse9; }
-                set { bankResponse9 = value; }
+                get { return ejNum; }
+                set { ejNum = value; }
             }
 
             public string RECEIPTNO
             {
-                get { return bankResponse10; }
-                set { bankResponse10 = value; }
+                get { return receiptNo; }
+                set { receiptNo = value; }
             }
         }
 
