@@ -55,7 +55,7 @@ namespace dalreRex
             // 
             this.timer1.Enabled = true;
             this.timer1.Interval = 300;
-            this.timer1.Tick += new System.EventHandler(this.Kh3SoCdIcT);
+            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             // 
             // ImageList1
             // 
@@ -69,7 +69,7 @@ namespace dalreRex
             this.uVrfWZdxsn.Name = "uVrfWZdxsn";
             this.uVrfWZdxsn.Size = new System.Drawing.Size(1024, 80);
             this.uVrfWZdxsn.TabStop = false;
-            this.uVrfWZdxsn.Click += new System.EventHandler(this.zphSXJDEvj);
+            this.uVrfWZdxsn.Click += new System.EventHandler(this.BaslikResmi_Click);
             // 
             // CexffrETFG
             // 
@@ -95,9 +95,9 @@ namespace dalreRex
             this.nPXfXKZh2a.PasswordChar = '•';
             this.nPXfXKZh2a.Size = new System.Drawing.Size(385, 52);
             this.nPXfXKZh2a.TabIndex = 0;
-            this.nPXfXKZh2a.Click += new System.EventHandler(this.QBQSGWN39p);
-            this.nPXfXKZh2a.Enter += new System.EventHandler(this.pUvSiW13f6);
-            this.nPXfXKZh2a.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zDlSWla6vE);
+            this.nPXfXKZh2a.Click += new System.EventHandler(this.Sifre_Click);
+            this.nPXfXKZh2a.Enter += new System.EventHandler(this.Sifre_Enter);
+            this.nPXfXKZh2a.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Sifre_KeyDown);
             // 
             // tableLayoutPanel2 (keypad: digits, delete, login, exit, performance)
             // 
@@ -118,7 +118,7 @@ namespace dalreRex
                 digits[digit].Tag = digit.ToString();
                 digits[digit].Text = digit.ToString();
                 digits[digit].Dock = System.Windows.Forms.DockStyle.Fill;
-                digits[digit].Click += new System.EventHandler(this.vdgSCwSrJH);
+                digits[digit].Click += new System.EventHandler(this.TusTakimi_Click);
                 if (digit > 0)
                 {
                     this.tableLayoutPanel2.Controls.Add(digits[digit], (digit - 1) % 3, 2 - (digit - 1) / 3);
@@ -140,7 +140,7 @@ namespace dalreRex
             this.lollipopButton2.Name = "lollipopButton2";
             this.lollipopButton2.Tag = "Sil";
             this.lollipopButton2.Text = "Sil";
-            this.lollipopButton2.Click += new System.EventHandler(this.vdgSCwSrJH);
+            this.lollipopButton2.Click += new System.EventHandler(this.TusTakimi_Click);
             // 
             // LwyfgTGmX0 (login)
             // 
@@ -176,7 +176,7 @@ namespace dalreRex
             this.lollipopButton15.Name = "lollipopButton15";
             this.lollipopButton15.Size = new System.Drawing.Size(216, 44);
             this.lollipopButton15.Text = "Sube";
-            this.lollipopButton15.Click += new System.EventHandler(this.DEYSzv2fvm);
+            this.lollipopButton15.Click += new System.EventHandler(this.lollipopButton15_Click);
             // 
             // XWvfzrkWhu, X60K8wDbga, VMNK9BnFjb, CGpfORgCuL, ewpfoRjDon (branch, licence key, server, date, version)
             // 
@@ -207,7 +207,7 @@ namespace dalreRex
             this.GDWfExSC4c.Name = "btnAyar";
             this.GDWfExSC4c.Size = new System.Drawing.Size(104, 44);
             this.GDWfExSC4c.Text = "Ayar";
-            this.GDWfExSC4c.Click += new System.EventHandler(this.fXNSDtxYgg);
+            this.GDWfExSC4c.Click += new System.EventHandler(this.btnAyar_Click);
             // 
             // Ifff5wrc2P (licence)
             // 
@@ -247,7 +247,7 @@ namespace dalreRex
             this.linkLabel1.Name = "linkLabel1";
             this.linkLabel1.Size = new System.Drawing.Size(216, 22);
             this.linkLabel1.Text = "";
-            this.linkLabel1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.QfEScyWDJM);
+            this.linkLabel1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
             // 
             // btnClose
             // 
@@ -284,7 +284,7 @@ namespace dalreRex
             this.Name = "frmKullanici";
             this.ShowInTaskbar = false;
             this.Text = "";
-            this.Load += new System.EventHandler(this.XevSBDWBm2);
+            this.Load += new System.EventHandler(this.frmKullanici_Load);
             this.Shown += new System.EventHandler(this.frmKullanici_Shown);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tbUser_KeyDown);
             this.tableLayoutPanel2.ResumeLayout(false);

@@ -12,11 +12,11 @@ namespace dalreRex
 {
     public partial class frmKullanici : Form
     {
-        // Selected branch (F2ufIl4XJb) and selected user (xKlfvoT7TC); 0 means none chosen.
-        private int F2ufIl4XJb;
-        private int xKlfvoT7TC;
+        // Selected branch (seciliSubeId) and selected user (seciliKullaniciId); 0 means none chosen.
+        private int seciliSubeId;
+        private int seciliKullaniciId;
 
-        private void fXNSDtxYgg(object a, EventArgs c)
+        private void btnAyar_Click(object a, EventArgs c)
         {
             frmBaglantiAyarlari frmBaglanti;
             bool Yetki;
@@ -53,7 +53,7 @@ namespace dalreRex
             }
         }
 
-        private void zDlSWla6vE(object a, KeyEventArgs c) {
+        private void Sifre_KeyDown(object a, KeyEventArgs c) {
             bool Donus;
 
             // Enter acts like the login button, with the same sender and no event args.
@@ -63,16 +63,16 @@ namespace dalreRex
             }
         }
 
-        private void J6pSEg2Egl(object a, EventArgs c) {
+        private void SubeButonu_Click(object a, EventArgs c) {
             var Btn = a as LollipopButton;
 
             // Only a positive tag value rebuilds the user buttons. Otherwise the current buttons
             // stay.
-            F2ufIl4XJb = SrvLib.ToInt(Btn.Tag.ToString());
+            seciliSubeId = SrvLib.ToInt(Btn.Tag.ToString());
 
-            if (F2ufIl4XJb > 0) {
+            if (seciliSubeId > 0) {
                 z2AfKXSFCM.Controls.Clear();
-                JqQS5pi3w8();
+                KullanicilariListele();
             }
         }
 
@@ -80,7 +80,7 @@ namespace dalreRex
         /// Returns the user's stored photo. The image of CexffrETFG is returned when there is no
         /// row, no picture, or bytes that fail to decode.
         /// </summary>
-        private Bitmap x89SwBYoYi(int nUserID)
+        private Bitmap KullaniciResmiGetir(int nUserID)
         {
             DataTable dtx = null;
             Bitmap OriginalBitmap;
@@ -137,12 +137,12 @@ namespace dalreRex
             return OriginalBitmap;
         }
 
-        private void mjsS2RL0ym(object a, EventArgs c) {
+        private void KullaniciButonu_Click(object a, EventArgs c) {
             nPXfXKZh2a.Text = "";
 
             (a as LollipopButton).Focus();
 
-            xKlfvoT7TC = SrvLib.ToInt((a as LollipopButton).Tag.ToString());
+            seciliKullaniciId = SrvLib.ToInt((a as LollipopButton).Tag.ToString());
             LP3fBrawG2.Text = (a as LollipopButton).Text.ToString();
 
             // 0x1501 is the Win32 EM_SETCUEBANNER message, so the password box shows the chosen
@@ -150,7 +150,7 @@ namespace dalreRex
             SendMessage(nPXfXKZh2a.Handle, 0x1501, 0, LP3fBrawG2.Text);
         }
 
-        private void XevSBDWBm2(object a, EventArgs c)
+        private void frmKullanici_Load(object a, EventArgs c)
         {
             FileInfo fi1;
             DataTable dtSube;
@@ -166,7 +166,7 @@ namespace dalreRex
             BaglantiYok = SrvLib.SubeId == 0 || SrvLib.Companyid == 0;
             if (BaglantiYok == true) {
                 SrvLib.MesajGoster(SrvLib.msg.BaglantiAyarlariYok);
-                fXNSDtxYgg(null, null);
+                btnAyar_Click(null, null);
             }
 
             uVrfWZdxsn.BackgroundImage = Image.FromFile("arkaplan.jpg");
@@ -206,14 +206,14 @@ namespace dalreRex
             // or smaller. In the size case, loading stops before the branch lookup and Baslat.
             DosyaYok = !File.Exists(SrvLib.ProgramPath + "\\ralsaNix.exe");
             if (DosyaYok == true) {
-                fXNSDtxYgg(null, null);
+                btnAyar_Click(null, null);
             }
 
             fi1 = new FileInfo(SrvLib.ProgramPath + "\\ralsaNix.exe");
             if (fi1.Exists == true) {
                 var tSize = fi1.Length <= 20480;
                 if (tSize == true) {
-                    fXNSDtxYgg(null, null);
+                    btnAyar_Click(null, null);
                     return;
                 }
             }
@@ -231,19 +231,19 @@ namespace dalreRex
             SrvLib.Baslat();
         }
 
-        private void zphSXJDEvj(object a, EventArgs c)
+        private void BaslikResmi_Click(object a, EventArgs c)
         {
         }
 
-        private void QBQSGWN39p(object a, EventArgs c) {
+        private void Sifre_Click(object a, EventArgs c) {
             nPXfXKZh2a.Focus();
         }
 
-        private void pUvSiW13f6(object a, EventArgs c) {
+        private void Sifre_Enter(object a, EventArgs c) {
             nPXfXKZh2a.Focus();
         }
 
-        private void vdgSCwSrJH(object a, EventArgs c) {
+        private void TusTakimi_Click(object a, EventArgs c) {
             bool Silme;
 
             // The "Sil" tag removes the last character. Any other tag is appended as typed text.
@@ -261,11 +261,11 @@ namespace dalreRex
             }
         }
 
-        private void QfEScyWDJM(object sender, LinkLabelLinkClickedEventArgs e)
+        private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
         }
 
-        private void Kh3SoCdIcT(object a, EventArgs c) {
+        private void timer1_Tick(object a, EventArgs c) {
             bool Donus;
             string HaraketDisk;
             bool key;
@@ -295,12 +295,12 @@ namespace dalreRex
 
             // This runs after the USB check. The user prompt is set second, so it overrides the
             // role prompt when neither is chosen.
-            Donus = xKlfvoT7TC == 0;
+            Donus = seciliKullaniciId == 0;
             if (Donus == true) {
                 LP3fBrawG2.Text = SrvLib.msg.PosSeciniz;
             }
 
-            if (F2ufIl4XJb == 0) {
+            if (seciliSubeId == 0) {
                 LP3fBrawG2.Text = SrvLib.msg.KullaniciSeciniz;
             }
         }
@@ -308,19 +308,19 @@ namespace dalreRex
         /// <summary>
         /// Clears both selections and the label, then rebuilds the first row of buttons.
         /// </summary>
-        private void DEYSzv2fvm(object a, EventArgs c) {
-            xKlfvoT7TC = 0;
-            F2ufIl4XJb = 0;
+        private void lollipopButton15_Click(object a, EventArgs c) {
+            seciliKullaniciId = 0;
+            seciliSubeId = 0;
             LP3fBrawG2.Text = "";
             LP3fBrawG2.Image = null;
             z2AfKXSFCM.Controls.Clear();
-            BJbSF8BeQy();
+            SubeleriListele();
         }
 
         /// <summary>
         /// Fills the list panel with one button per branch of the company; a click selects it.
         /// </summary>
-        private void BJbSF8BeQy()
+        private void SubeleriListele()
         {
             ArrayList prms = new ArrayList();
             SrvLib.AddParams_(prms, "CompanyId", SrvLib.Companyid);
@@ -332,7 +332,7 @@ namespace dalreRex
                     btn.Size = new Size(180, 60);
                     btn.Tag = row["SubeId"].ToString();
                     btn.Text = row["SubeAdi"].ToString();
-                    btn.Click += new EventHandler(J6pSEg2Egl);
+                    btn.Click += new EventHandler(SubeButonu_Click);
                     z2AfKXSFCM.Controls.Add(btn);
                 }
             }
@@ -342,7 +342,7 @@ namespace dalreRex
         /// Fills the list panel with one button per POS user of the company, with the user's photo;
         /// a click selects the user.
         /// </summary>
-        private void JqQS5pi3w8()
+        private void KullanicilariListele()
         {
             ArrayList prms = new ArrayList();
             SrvLib.AddParams_(prms, "CompanyId", SrvLib.Companyid);
@@ -354,8 +354,8 @@ namespace dalreRex
                     btn.Size = new Size(180, 60);
                     btn.Tag = row["Id"].ToString();
                     btn.Text = row["Name"].ToString();
-                    btn.Image = x89SwBYoYi(SrvLib.StrToInt(row["Id"].ToString()));
-                    btn.Click += new EventHandler(mjsS2RL0ym);
+                    btn.Image = KullaniciResmiGetir(SrvLib.StrToInt(row["Id"].ToString()));
+                    btn.Click += new EventHandler(KullaniciButonu_Click);
                     z2AfKXSFCM.Controls.Add(btn);
                 }
             }

@@ -12,8 +12,8 @@ namespace dalreRex
 {
     public partial class frmKullanici : Form
     {
-        private static string eJyf4WbiJy;
-        private static string kqVflJIeeP;
+        private static string programAdi;
+        private static string programYolu;
 
         /// <summary>
         /// Runs once, before the first use of frmKullanici. The steps depend on their order, so
@@ -26,10 +26,10 @@ namespace dalreRex
             InitializeRuntime();
             // Must be set before the next line reads it. If it were still null there,
             // string.Concat would treat it as empty and the path would lose that part.
-            eJyf4WbiJy = (string)GetResourceString(2546);
+            programAdi = (string)GetResourceString(2546);
             // Application.StartupPath has no trailing separator, and Concat adds none. Any
             // separator between the parts has to come from the appended strings themselves.
-            kqVflJIeeP = (string)Concat4(GetStartupPath(), GetResourceString(3660), eJyf4WbiJy, GetResourceString(178624));
+            programYolu = (string)Concat4(GetStartupPath(), GetResourceString(3660), programAdi, GetResourceString(178624));
             // Built the same way as the path above: the startup folder plus one appended string,
             // with no separator added.
             updater = (string)Concat2(GetStartupPath(), GetResourceString(178636));
@@ -46,7 +46,7 @@ namespace dalreRex
         {
             return GHheRY7OEnsX0IEa8A.QnABpZhUcBKr9P9ral.EGP9t65miBa(a);
         }
-        internal static string DecryptString(int a)
+        internal static string GetString(int a)
         {
             return string.Empty;
         }

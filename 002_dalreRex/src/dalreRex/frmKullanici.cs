@@ -10,10 +10,10 @@ namespace dalreRex
         {
             if (SrvLib.SubeId > 0)
             {
-                F2ufIl4XJb = SrvLib.SubeId;
-                // Only runs when a branch id is set; otherwise xKlfvoT7TC keeps whatever value it
+                seciliSubeId = SrvLib.SubeId;
+                // Only runs when a branch id is set; otherwise seciliKullaniciId keeps whatever value it
                 // already had and the check below decides alone.
-                DataTable dtKllc = (DataTable)SrvLib.SqlExec(DecryptString(175440) + SqlText(nPXfXKZh2a.Text) + DecryptString(170));
+                DataTable dtKllc = (DataTable)SrvLib.SqlExec(GetString(175440) + SqlText(nPXfXKZh2a.Text) + GetString(170));
                 try
                 {
                     if (SrvLib.DtCheck(dtKllc))
@@ -28,14 +28,14 @@ namespace dalreRex
                             nPXfXKZh2a.Text = "";
                             return;
                         }
-                        DataTable dtYetki = (DataTable)SrvLib.SqlExec(DecryptString(175622) + SrvLib.Companyid.ToString() + DecryptString(175898) + SqlText(dtKllc.Rows[0][DecryptString(91452)].ToString()));
+                        DataTable dtYetki = (DataTable)SrvLib.SqlExec(GetString(175622) + SrvLib.Companyid.ToString() + GetString(175898) + SqlText(dtKllc.Rows[0][GetString(91452)].ToString()));
                         try
                         {
                             // A user with no rights rows for this company is rejected even though
                             // the password matched.
                             if (dtYetki.Rows.Count > 0)
                             {
-                                xKlfvoT7TC = SrvLib.ObjToInt(dtKllc.Rows[0][DecryptString(6012)]);
+                                seciliKullaniciId = SrvLib.ObjToInt(dtKllc.Rows[0][GetString(6012)]);
                             }
                             else
                             {
@@ -67,7 +67,7 @@ namespace dalreRex
             }
             // Zero means no user was resolved, either here or earlier, and nothing further is
             // loaded.
-            if (xKlfvoT7TC == 0)
+            if (seciliKullaniciId == 0)
             {
                 SrvLib.WriteMsgWithLogRec(SrvLib.msg.KullaniciBulunamadi, true);
                 return;
@@ -84,14 +84,14 @@ namespace dalreRex
                     SrvLib.WriteMsg(SrvLib.msg.SifreGiriniz);
                     return;
                 }
-                SrvLib.SqlExec(DecryptString(175934));
-                SrvLib.LogKaydet(DecryptString(175970), null);
-                DataTable dtBilgi = (DataTable)SrvLib.SqlExec(DecryptString(176070) + SqlText(nPXfXKZh2a.Text) + DecryptString(176254) + xKlfvoT7TC.ToString());
+                SrvLib.SqlExec(GetString(175934));
+                SrvLib.LogKaydet(GetString(175970), null);
+                DataTable dtBilgi = (DataTable)SrvLib.SqlExec(GetString(176070) + SqlText(nPXfXKZh2a.Text) + GetString(176254) + seciliKullaniciId.ToString());
                 // A null table means the online query failed, not that no row matched; an empty
                 // table is handled separately as a wrong password.
                 if (dtBilgi == null)
                 {
-                    dtBilgi = (DataTable)SrvLib.SqlExecOffline(DecryptString(176292) + SqlText(nPXfXKZh2a.Text) + DecryptString(176254) + xKlfvoT7TC.ToString());
+                    dtBilgi = (DataTable)SrvLib.SqlExecOffline(GetString(176292) + SqlText(nPXfXKZh2a.Text) + GetString(176254) + seciliKullaniciId.ToString());
                     if (dtBilgi == null)
                     {
                         SrvLib.WriteErrMsg(SrvLib.msg.BaglantiHatasi);
@@ -106,51 +106,51 @@ namespace dalreRex
                 }
                 // The admin flag is only changed when a row comes back, so a missing row leaves
                 // UserAdminmi at its previous value.
-                DataTable dtYonetici = (DataTable)SrvLib.SqlExec(DecryptString(176452) + SqlText(dtBilgi.Rows[0][DecryptString(91452)]?.ToString()) + DecryptString(170));
+                DataTable dtYonetici = (DataTable)SrvLib.SqlExec(GetString(176452) + SqlText(dtBilgi.Rows[0][GetString(91452)]?.ToString()) + GetString(170));
                 if (SrvLib.DtCheck(dtYonetici))
                 {
-                    SrvLib.UserAdminmi = SrvLib.ObjToBool(dtYonetici.Rows[0][DecryptString(6122)]);
+                    SrvLib.UserAdminmi = SrvLib.ObjToBool(dtYonetici.Rows[0][GetString(6122)]);
                 }
-                SrvLib.UserId = SrvLib.CleanStr(dtBilgi.Rows[0][DecryptString(91452)].ToString());
-                SrvLib.EmployeeId = SrvLib.CleanStr(dtBilgi.Rows[0][DecryptString(6012)].ToString());
-                SrvLib.EmployeeName = dtBilgi.Rows[0][DecryptString(6060)].ToString();
-                SrvLib.TekUser = dtBilgi.Rows[0][DecryptString(96710)].ToString();
-                SrvLib.TekPass = dtBilgi.Rows[0][DecryptString(96700)].ToString();
+                SrvLib.UserId = SrvLib.CleanStr(dtBilgi.Rows[0][GetString(91452)].ToString());
+                SrvLib.EmployeeId = SrvLib.CleanStr(dtBilgi.Rows[0][GetString(6012)].ToString());
+                SrvLib.EmployeeName = dtBilgi.Rows[0][GetString(6060)].ToString();
+                SrvLib.TekUser = dtBilgi.Rows[0][GetString(96710)].ToString();
+                SrvLib.TekPass = dtBilgi.Rows[0][GetString(96700)].ToString();
                 // Scale selling is on whenever the ini entry is non-empty, whatever its content.
-                SrvLib.TeraziliSatis = SrvLib.ReadIni(DecryptString(17340), DecryptString(137954), "") != "";
+                SrvLib.TeraziliSatis = SrvLib.ReadIni(GetString(17340), GetString(137954), "") != "";
 
-                dtBilgi = (DataTable)SrvLib.SqlExec(DecryptString(176542) + SqlText(SrvLib.GetUserId()) + DecryptString(176610) + SqlText(SrvLib.Deviceid) + DecryptString(170));
+                dtBilgi = (DataTable)SrvLib.SqlExec(GetString(176542) + SqlText(SrvLib.GetUserId()) + GetString(176610) + SqlText(SrvLib.Deviceid) + GetString(170));
                 if (dtBilgi != null && dtBilgi.Rows.Count > 0)
                 {
-                    SrvLib.CihazAciklama = dtBilgi.Rows[0][DecryptString(9102)].ToString();
-                    SrvLib.AlertServerName = dtBilgi.Rows[0][DecryptString(176658)].ToString();
+                    SrvLib.CihazAciklama = dtBilgi.Rows[0][GetString(9102)].ToString();
+                    SrvLib.AlertServerName = dtBilgi.Rows[0][GetString(176658)].ToString();
                     // The column is looked up first because the device table may not have it;
                     // without it LotluIslem keeps its previous value.
-                    if (dtBilgi.Columns.IndexOf(DecryptString(176684)) > -1)
+                    if (dtBilgi.Columns.IndexOf(GetString(176684)) > -1)
                     {
-                        SrvLib.LotluIslem = dtBilgi.Rows[0][DecryptString(176684)].ToString() == DecryptString(16886);
+                        SrvLib.LotluIslem = dtBilgi.Rows[0][GetString(176684)].ToString() == GetString(16886);
                     }
                 }
 
                 // These two lookups and the branch lookup read Rows without a null check, so a
                 // failed query lands in the catch below and skips the remaining settings.
-                dtBilgi = (DataTable)SrvLib.SqlExec(DecryptString(14482) + SqlText(SrvLib.GetUserId()) + DecryptString(176708));
+                dtBilgi = (DataTable)SrvLib.SqlExec(GetString(14482) + SqlText(SrvLib.GetUserId()) + GetString(176708));
                 if (dtBilgi.Rows.Count > 0)
                 {
-                    SrvLib.MikBarBas = dtBilgi.Rows[0][DecryptString(14626)].ToString();
+                    SrvLib.MikBarBas = dtBilgi.Rows[0][GetString(14626)].ToString();
                 }
 
-                dtBilgi = (DataTable)SrvLib.SqlExec(DecryptString(14482) + SqlText(SrvLib.GetUserId()) + DecryptString(176798));
+                dtBilgi = (DataTable)SrvLib.SqlExec(GetString(14482) + SqlText(SrvLib.GetUserId()) + GetString(176798));
                 if (dtBilgi.Rows.Count > 0)
                 {
-                    SrvLib.MikBarBolen = dtBilgi.Rows[0][DecryptString(14626)].ToString();
+                    SrvLib.MikBarBolen = dtBilgi.Rows[0][GetString(14626)].ToString();
                 }
 
-                dtBilgi = (DataTable)SrvLib.SqlExec(DecryptString(176876) + SrvLib.Companyid.ToString() + DecryptString(177014) + SrvLib.SubeId.ToString());
+                dtBilgi = (DataTable)SrvLib.SqlExec(GetString(176876) + SrvLib.Companyid.ToString() + GetString(177014) + SrvLib.SubeId.ToString());
                 if (dtBilgi.Rows.Count > 0)
                 {
-                    SrvLib.SubeNo = dtBilgi.Rows[0][DecryptString(96794)].ToString();
-                    SrvLib.SubeAdi = dtBilgi.Rows[0][DecryptString(96810)].ToString();
+                    SrvLib.SubeNo = dtBilgi.Rows[0][GetString(96794)].ToString();
+                    SrvLib.SubeAdi = dtBilgi.Rows[0][GetString(96810)].ToString();
                 }
             }
             catch (Exception ex)
@@ -160,7 +160,7 @@ namespace dalreRex
                 SrvLib.WriteMsgWithLogRec(ex.Message, ex);
                 return;
             }
-            SrvLib.WaitClick(this, SrvLib.msg.Hosgeldiniz + SrvLib.EmployeeName + DecryptString(177050) + SrvLib.msg.Sube + SrvLib.SubeAdi, GoodBootScreen());
+            SrvLib.WaitClick(this, SrvLib.msg.Hosgeldiniz + SrvLib.EmployeeName + GetString(177050) + SrvLib.msg.Sube + SrvLib.SubeAdi, GoodBootScreen());
             // Holds the form for two seconds so the greeting stays visible before the dialog
             // closes.
             Thread.Sleep(2000);
@@ -241,7 +241,7 @@ namespace dalreRex
 
         private bool GuncellemeKontrol()
         {
-            info = VersionInfo.Read(DecryptString(177058), DecryptString(177132), string.Concat(Application.StartupPath, DecryptString(3660)), 1);
+            info = VersionInfo.Read(GetString(177058), GetString(177132), string.Concat(Application.StartupPath, GetString(3660)), 1);
             // At least two entries are needed because index 1 is compared below; fewer means no
             // update is offered.
             bool vrsvar = info != null && info.Count > 1;
@@ -271,7 +271,7 @@ namespace dalreRex
             {
                 // Uses entries 3 and 4 from the info read in GuncellemeKontrol, which only checked
                 // for two entries, then closes this form.
-                frmUpdOn.dosyaKopyala(info[3], info[4], DecryptString(119252) + Application.StartupPath + DecryptString(3660), eJyf4WbiJy, kqVflJIeeP, DecryptString(177158), updater);
+                frmUpdOn.dosyaKopyala(info[3], info[4], GetString(119252) + Application.StartupPath + GetString(3660), programAdi, programYolu, GetString(177158), updater);
                 Close();
             }
         }

@@ -92,7 +92,7 @@ namespace Tests.Main.Start
                         Assert.False(login.Visible);
                         Assert.Equal(DialogResult.None, login.DialogResult);
 
-                        // The login's load then opens the connection-settings screen as fXNSDtxYgg
+                        // The login's load then opens the connection-settings screen as btnAyar_Click
                         // does; its load runs to its end (after trying the empty server address).
                         dalreRex.frmBaglantiAyarlari settings = new dalreRex.frmBaglantiAyarlari();
                         lib.FormAyarla(settings);
@@ -155,7 +155,7 @@ namespace Tests.Main.Start
             {
                 login.SrvLib = lib;
                 // Wired as the load wires each user button.
-                user.Click += (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), login, "mjsS2RL0ym");
+                user.Click += (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), login, "KullaniciButonu_Click");
                 try { Click(user); }
                 // The password box's hint text is set through user32, which Mono lacks.
                 catch (TargetInvocationException e) when (e.InnerException is DllNotFoundException || e.InnerException is EntryPointNotFoundException) { }
