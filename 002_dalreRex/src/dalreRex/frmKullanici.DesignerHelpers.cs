@@ -93,7 +93,7 @@ namespace dalreRex
         internal static bool IsNullOrEmpty(object a) { return string.IsNullOrEmpty((string)a); }
         internal static object GetAutoLoginMessage(object a) => ((ClsMessageString)a).msg_otogiris;
         internal static Color GetBlackColor() { return Color.Black; }
-        internal static Color GoodBootScreen() { return Color.Green; }
+        internal static Color GetGreenColor() { return Color.Green; }
         internal static void ShowLibMessage(object a, object c, object e, Color Renk, bool Hide) => ((dravoZo)a).ShowMesaj((Form)c, (string)e, Renk, Hide);
         internal static object GetNoUserSelectedMessage(object a) => ((ClsMessageString)a).msg_kullanicisecilmedi;
         internal static void SetSmallCardImage(object a, object c) => ((LollipopSmallCard)a).Image = (Image)c;

@@ -160,7 +160,7 @@ namespace dalreRex
                 SrvLib.WriteMsgWithLogRec(ex.Message, ex);
                 return;
             }
-            SrvLib.WaitClick(this, SrvLib.msg.Hosgeldiniz + SrvLib.EmployeeName + GetString(177050) + SrvLib.msg.Sube + SrvLib.SubeAdi, GoodBootScreen());
+            SrvLib.WaitClick(this, SrvLib.msg.Hosgeldiniz + SrvLib.EmployeeName + GetString(177050) + SrvLib.msg.Sube + SrvLib.SubeAdi, GetGreenColor());
             // Holds the form for two seconds so the greeting stays visible before the dialog
             // closes.
             Thread.Sleep(2000);
