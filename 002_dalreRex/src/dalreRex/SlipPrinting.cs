@@ -27,7 +27,7 @@ public static class SlipPrinting
 	private static void OnPrintPage(object sender, PrintPageEventArgs e)
 	{
 		// A new Font is built for every page.
-		e.Graphics.DrawString(slipText, new Font((string)StringResources.McssC4qyjRi(5624), 7.5f, FontStyle.Bold), Brushes.Black, 0.1f, 0.1f);
+		e.Graphics.DrawString(slipText, new Font(StringResources.GetString(5624), 7.5f, FontStyle.Bold), Brushes.Black, 0.1f, 0.1f);
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]

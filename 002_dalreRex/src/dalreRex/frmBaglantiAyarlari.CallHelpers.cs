@@ -65,7 +65,7 @@ namespace dalreRex
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object LookupMessageById(int id)
 		{
-			return Resources2.StringResources.McssC4qyjRi(id);
+			return Resources2.StringResources.GetString(id);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

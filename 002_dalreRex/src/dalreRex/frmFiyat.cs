@@ -61,7 +61,7 @@ namespace dalreRex
 
         static string LookupText(int id)
         {
-            return (string)Resources2.StringResources.McssC4qyjRi(id);
+            return Resources2.StringResources.GetString(id);
         }
 
         /// <summary>

@@ -217,7 +217,7 @@ namespace dalreRex
 
         private static string LookupString(int id)
         {
-            return (string)Resources2.StringResources.McssC4qyjRi(id);
+            return Resources2.StringResources.GetString(id);
         }
 
         private void InitializeComponent()

@@ -238,7 +238,7 @@ namespace dalreRex
         /// </summary>
         private static string GetResourceString(int id)
         {
-            return StringResources.McssC4qyjRi(id) as string;
+            return StringResources.GetString(id);
         }
 
         #endregion

@@ -60,7 +60,7 @@ namespace dalreRex
         private void btn_Click(object sender, EventArgs e)
         {
             string tus = ((OptimizedIconButton)sender).Tag.ToString();
-            if (tus == (string)StringResources.McssC4qyjRi(192684))
+            if (tus == StringResources.GetString(192684))
             {
                 aktifKontrol.Text = "";
                 return;
@@ -82,7 +82,7 @@ namespace dalreRex
             bool basamakKontrol = edtFiyat.Text.Length >= 9;
             if (basamakKontrol)
             {
-                SrvLib.MsgUyar((string)StringResources.McssC4qyjRi(314432));
+                SrvLib.MsgUyar(StringResources.GetString(314432));
                 return;
             }
 
@@ -100,19 +100,19 @@ namespace dalreRex
             }
 
             object deger = edtFiyat.Tag;
-            bool deger2 = ((deger != null) ? deger.ToString() : null) == (string)StringResources.McssC4qyjRi(221608);
+            bool deger2 = ((deger != null) ? deger.ToString() : null) == StringResources.GetString(221608);
             if (deger2)
             {
                 bool izinVerilenCharacter = decimal.TryParse(edtFiyat.Text, out decimal value);
                 if (!izinVerilenCharacter)
                 {
-                    MessageBox.Show((string)StringResources.McssC4qyjRi(314524));
+                    MessageBox.Show(StringResources.GetString(314524));
                     edtFiyat.Focus();
                     return;
                 }
                 // This reformats the accepted value and strips the character that btnVirgul
                 // inserts.
-                edtFiyat.Text = value.ToString((string)StringResources.McssC4qyjRi(179530)).Replace((string)StringResources.McssC4qyjRi(440), "");
+                edtFiyat.Text = value.ToString(StringResources.GetString(179530)).Replace(StringResources.GetString(440), "");
             }
             this.DialogResult = DialogResult.OK;
         }
@@ -121,12 +121,12 @@ namespace dalreRex
         {
             // Values below 0.001 do nothing. Unlike btnTamam, this button skips the length,
             // maximum and parse checks.
-            bool bosmu = ObjectExtension.ToFloat(edtFiyat.Text.Replace((string)StringResources.McssC4qyjRi(440), (string)StringResources.McssC4qyjRi(434))) < 0.001;
+            bool bosmu = ObjectExtension.ToFloat(edtFiyat.Text.Replace(StringResources.GetString(440), StringResources.GetString(434))) < 0.001;
             if (bosmu)
             {
                 return;
             }
-            bosmu = (edtFiyat.Text == "" || edtFiyat.Text == (string)StringResources.McssC4qyjRi(4542));
+            bosmu = (edtFiyat.Text == "" || edtFiyat.Text == StringResources.GetString(4542));
             if (bosmu)
             {
                 return;
@@ -159,9 +159,9 @@ namespace dalreRex
         {
             // The label always shows 5 decimals. edtFiyat is rounded to whole numbers only for one
             // Tag value. Example: a discount of 30 on RowPrice 200 gives 15.
-            lblRateCalc.Text = (string)StringResources.McssC4qyjRi(314588) + Math.Round((ObjectExtension.ToFloat(edtDiscountPrice.Text) / RowPrice) * 100, 5).ToString();
+            lblRateCalc.Text = StringResources.GetString(314588) + Math.Round((ObjectExtension.ToFloat(edtDiscountPrice.Text) / RowPrice) * 100, 5).ToString();
             object deger = edtFiyat.Tag;
-            if (((deger != null) ? deger.ToString() : null) == (string)StringResources.McssC4qyjRi(221598))
+            if (((deger != null) ? deger.ToString() : null) == StringResources.GetString(221598))
             {
                 edtFiyat.Text = Math.Round((ObjectExtension.ToFloat(edtDiscountPrice.Text) / RowPrice) * 100, 0).ToString();
             }
@@ -184,16 +184,16 @@ namespace dalreRex
         private void edtFiyat_TextChanged(object sender, EventArgs e)
         {
             object deger = edtFiyat.Tag;
-            bool tagEslesme = ((deger != null) ? deger.ToString() : null) == (string)StringResources.McssC4qyjRi(221598);
+            bool tagEslesme = ((deger != null) ? deger.ToString() : null) == StringResources.GetString(221598);
             if (!tagEslesme)
             {
                 return;
             }
             // Removing the last character fires TextChanged again, so the text is rechecked until
             // it no longer matches.
-            if (Regex.IsMatch(edtFiyat.Text, (string)StringResources.McssC4qyjRi(314596)))
+            if (Regex.IsMatch(edtFiyat.Text, StringResources.GetString(314596)))
             {
-                MessageBox.Show((string)StringResources.McssC4qyjRi(314612));
+                MessageBox.Show(StringResources.GetString(314612));
                 edtFiyat.Text = edtFiyat.Text.Remove(edtFiyat.Text.Length - 1);
             }
         }
@@ -272,7 +272,7 @@ namespace dalreRex
             this.pnlUst.Controls.Add(this.btnTamam);
             this.pnlUst.Dock = DockStyle.Top;
             this.pnlUst.Location = new Point(3, 3);
-            this.pnlUst.Name = (string)StringResources.McssC4qyjRi(154772);
+            this.pnlUst.Name = StringResources.GetString(154772);
             this.pnlUst.Padding = new Padding(2);
             this.pnlUst.Size = new Size(479, 54);
             this.pnlUst.TabIndex = 122;
@@ -282,10 +282,10 @@ namespace dalreRex
             this.lblStokAdi.BackColor = Color.FromArgb(101, 112, 130);
             this.lblStokAdi.BorderStyle = BorderStyle.FixedSingle;
             this.lblStokAdi.Dock = DockStyle.Fill;
-            this.lblStokAdi.Font = new Font((string)StringResources.McssC4qyjRi(115966), 9.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)162);
+            this.lblStokAdi.Font = new Font(StringResources.GetString(115966), 9.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)162);
             this.lblStokAdi.ForeColor = Color.WhiteSmoke;
             this.lblStokAdi.Location = new Point(113, 2);
-            this.lblStokAdi.Name = (string)StringResources.McssC4qyjRi(182380);
+            this.lblStokAdi.Name = StringResources.GetString(182380);
             this.lblStokAdi.Size = new Size(253, 50);
             this.lblStokAdi.TabIndex = 129;
             this.lblStokAdi.TextAlign = ContentAlignment.MiddleCenter;
@@ -316,30 +316,30 @@ namespace dalreRex
             this.pnlAlt.Controls.Add(this.btnTus6);
             this.pnlAlt.Dock = DockStyle.Fill;
             this.pnlAlt.Location = new Point(3, 57);
-            this.pnlAlt.Name = (string)StringResources.McssC4qyjRi(162562);
+            this.pnlAlt.Name = StringResources.GetString(162562);
             this.pnlAlt.Size = new Size(479, 307);
             this.pnlAlt.TabIndex = 126;
-            this.pnlAlt.Tag = (string)StringResources.McssC4qyjRi(7162);
+            this.pnlAlt.Tag = StringResources.GetString(7162);
             // 
             // lblFiyat
             // 
             this.lblFiyat.BackColor = Color.FromArgb(192, 255, 255);
             this.lblFiyat.BorderStyle = BorderStyle.FixedSingle;
-            this.lblFiyat.Font = new Font((string)StringResources.McssC4qyjRi(115966), 14.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)162);
+            this.lblFiyat.Font = new Font(StringResources.GetString(115966), 14.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)162);
             this.lblFiyat.ForeColor = Color.Black;
             this.lblFiyat.Location = new Point(291, 72);
-            this.lblFiyat.Name = (string)StringResources.McssC4qyjRi(314672);
+            this.lblFiyat.Name = StringResources.GetString(314672);
             this.lblFiyat.Size = new Size(176, 27);
             this.lblFiyat.TabIndex = 130;
-            this.lblFiyat.Text = (string)StringResources.McssC4qyjRi(189796);
+            this.lblFiyat.Text = StringResources.GetString(189796);
             this.lblFiyat.TextAlign = ContentAlignment.MiddleRight;
             // 
             // edtFiyat
             // 
             this.edtFiyat.BorderStyle = BorderStyle.FixedSingle;
-            this.edtFiyat.Font = new Font((string)StringResources.McssC4qyjRi(120904), 18f, FontStyle.Regular, GraphicsUnit.Point, (byte)162);
+            this.edtFiyat.Font = new Font(StringResources.GetString(120904), 18f, FontStyle.Regular, GraphicsUnit.Point, (byte)162);
             this.edtFiyat.Location = new Point(291, 35);
-            this.edtFiyat.Name = (string)StringResources.McssC4qyjRi(273250);
+            this.edtFiyat.Name = StringResources.GetString(273250);
             this.edtFiyat.Size = new Size(176, 35);
             this.edtFiyat.TabIndex = 0;
             this.edtFiyat.TextAlign = HorizontalAlignment.Right;
@@ -350,21 +350,21 @@ namespace dalreRex
             // 
             // lbcaption
             // 
-            this.lbcaption.Font = new Font((string)StringResources.McssC4qyjRi(185166), 15.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)162);
+            this.lbcaption.Font = new Font(StringResources.GetString(185166), 15.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)162);
             this.lbcaption.ForeColor = Color.Gray;
             this.lbcaption.Location = new Point(291, 6);
-            this.lbcaption.Name = (string)StringResources.McssC4qyjRi(314692);
+            this.lbcaption.Name = StringResources.GetString(314692);
             this.lbcaption.Size = new Size(175, 27);
             this.lbcaption.TabIndex = 128;
-            this.lbcaption.Text = (string)StringResources.McssC4qyjRi(314714);
+            this.lbcaption.Text = StringResources.GetString(314714);
             this.lbcaption.TextAlign = ContentAlignment.BottomCenter;
             // 
             // edtDiscountPrice
             // 
             this.edtDiscountPrice.BorderStyle = BorderStyle.FixedSingle;
-            this.edtDiscountPrice.Font = new Font((string)StringResources.McssC4qyjRi(120904), 18f, FontStyle.Regular, GraphicsUnit.Point, (byte)162);
+            this.edtDiscountPrice.Font = new Font(StringResources.GetString(120904), 18f, FontStyle.Regular, GraphicsUnit.Point, (byte)162);
             this.edtDiscountPrice.Location = new Point(291, 130);
-            this.edtDiscountPrice.Name = (string)StringResources.McssC4qyjRi(314738);
+            this.edtDiscountPrice.Name = StringResources.GetString(314738);
             this.edtDiscountPrice.Size = new Size(176, 35);
             this.edtDiscountPrice.TabIndex = 131;
             this.edtDiscountPrice.TextAlign = HorizontalAlignment.Right;
@@ -373,33 +373,33 @@ namespace dalreRex
             // 
             // lblDiscounPrice
             // 
-            this.lblDiscounPrice.Font = new Font((string)StringResources.McssC4qyjRi(185166), 15.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)162);
+            this.lblDiscounPrice.Font = new Font(StringResources.GetString(185166), 15.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)162);
             this.lblDiscounPrice.ForeColor = Color.Gray;
             this.lblDiscounPrice.Location = new Point(291, 101);
-            this.lblDiscounPrice.Name = (string)StringResources.McssC4qyjRi(314774);
+            this.lblDiscounPrice.Name = StringResources.GetString(314774);
             this.lblDiscounPrice.Size = new Size(175, 27);
             this.lblDiscounPrice.TabIndex = 132;
-            this.lblDiscounPrice.Text = (string)StringResources.McssC4qyjRi(314808);
+            this.lblDiscounPrice.Text = StringResources.GetString(314808);
             this.lblDiscounPrice.TextAlign = ContentAlignment.BottomCenter;
             // 
             // lblRateCalc
             // 
             this.lblRateCalc.BorderStyle = BorderStyle.FixedSingle;
-            this.lblRateCalc.Font = new Font((string)StringResources.McssC4qyjRi(185166), 15.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)162);
+            this.lblRateCalc.Font = new Font(StringResources.GetString(185166), 15.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)162);
             this.lblRateCalc.ForeColor = Color.Gray;
             this.lblRateCalc.Location = new Point(291, 167);
-            this.lblRateCalc.Name = (string)StringResources.McssC4qyjRi(314846);
+            this.lblRateCalc.Name = StringResources.GetString(314846);
             this.lblRateCalc.Size = new Size(175, 27);
             this.lblRateCalc.TabIndex = 133;
-            this.lblRateCalc.Text = (string)StringResources.McssC4qyjRi(4542);
+            this.lblRateCalc.Text = StringResources.GetString(4542);
             this.lblRateCalc.TextAlign = ContentAlignment.BottomCenter;
             // 
             // edtSalesPrice
             // 
             this.edtSalesPrice.BorderStyle = BorderStyle.FixedSingle;
-            this.edtSalesPrice.Font = new Font((string)StringResources.McssC4qyjRi(120904), 18f, FontStyle.Regular, GraphicsUnit.Point, (byte)162);
+            this.edtSalesPrice.Font = new Font(StringResources.GetString(120904), 18f, FontStyle.Regular, GraphicsUnit.Point, (byte)162);
             this.edtSalesPrice.Location = new Point(291, 225);
-            this.edtSalesPrice.Name = (string)StringResources.McssC4qyjRi(314872);
+            this.edtSalesPrice.Name = StringResources.GetString(314872);
             this.edtSalesPrice.Size = new Size(176, 35);
             this.edtSalesPrice.TabIndex = 134;
             this.edtSalesPrice.TextAlign = HorizontalAlignment.Right;
@@ -409,13 +409,13 @@ namespace dalreRex
             // label1
             // 
             this.label1.BackColor = Color.FromArgb(64, 64, 64);
-            this.label1.Font = new Font((string)StringResources.McssC4qyjRi(185166), 15.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)162);
+            this.label1.Font = new Font(StringResources.GetString(185166), 15.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)162);
             this.label1.ForeColor = Color.White;
             this.label1.Location = new Point(291, 196);
-            this.label1.Name = (string)StringResources.McssC4qyjRi(149850);
+            this.label1.Name = StringResources.GetString(149850);
             this.label1.Size = new Size(175, 27);
             this.label1.TabIndex = 135;
-            this.label1.Text = (string)StringResources.McssC4qyjRi(314902);
+            this.label1.Text = StringResources.GetString(314902);
             this.label1.TextAlign = ContentAlignment.BottomCenter;
             // 
             // btnTemizle
@@ -426,7 +426,7 @@ namespace dalreRex
             this.btnTemizle.BorderRadius = 6;
             this.btnTemizle.BorderSize = 1;
             this.btnTemizle.Cursor = Cursors.Hand;
-            this.btnTemizle.Font = new Font((string)StringResources.McssC4qyjRi(120904), 9.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)162);
+            this.btnTemizle.Font = new Font(StringResources.GetString(120904), 9.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)162);
             this.btnTemizle.ForeColor = Color.White;
             this.btnTemizle.HoverBackColor = Color.FromArgb(220, 220, 220);
             this.btnTemizle.HoverBorderColor = Color.FromArgb(180, 180, 180);
@@ -438,15 +438,15 @@ namespace dalreRex
             this.btnTemizle.IconSize = 24;
             this.btnTemizle.IconSpacing = 8;
             this.btnTemizle.Location = new Point(7, 260);
-            this.btnTemizle.Name = (string)StringResources.McssC4qyjRi(169712);
+            this.btnTemizle.Name = StringResources.GetString(169712);
             this.btnTemizle.PressedBackColor = Color.FromArgb(200, 200, 200);
             this.btnTemizle.PressedBorderColor = Color.FromArgb(160, 160, 160);
             this.btnTemizle.PressedTextColor = Color.FromArgb(50, 50, 50);
             this.btnTemizle.Size = new Size(258, 35);
             this.btnTemizle.Style = OptimizedIconButton.ButtonStyle.Normal;
             this.btnTemizle.TabIndex = 36;
-            this.btnTemizle.Tag = (string)StringResources.McssC4qyjRi(192684);
-            this.btnTemizle.Text = (string)StringResources.McssC4qyjRi(182446);
+            this.btnTemizle.Tag = StringResources.GetString(192684);
+            this.btnTemizle.Text = StringResources.GetString(182446);
             this.btnTemizle.TextColor = Color.FromArgb(102, 102, 102);
             this.btnTemizle.Click += new EventHandler(this.btn_Click);
             // 
@@ -458,7 +458,7 @@ namespace dalreRex
             this.btnTus8.BorderRadius = 6;
             this.btnTus8.BorderSize = 1;
             this.btnTus8.Cursor = Cursors.Hand;
-            this.btnTus8.Font = new Font((string)StringResources.McssC4qyjRi(22162), 18f);
+            this.btnTus8.Font = new Font(StringResources.GetString(22162), 18f);
             this.btnTus8.ForeColor = Color.White;
             this.btnTus8.HoverBackColor = Color.FromArgb(220, 220, 220);
             this.btnTus8.HoverBorderColor = Color.FromArgb(180, 180, 180);
@@ -470,15 +470,15 @@ namespace dalreRex
             this.btnTus8.IconSize = 24;
             this.btnTus8.IconSpacing = 8;
             this.btnTus8.Location = new Point(95, 134);
-            this.btnTus8.Name = (string)StringResources.McssC4qyjRi(227962);
+            this.btnTus8.Name = StringResources.GetString(227962);
             this.btnTus8.PressedBackColor = Color.FromArgb(200, 200, 200);
             this.btnTus8.PressedBorderColor = Color.FromArgb(160, 160, 160);
             this.btnTus8.PressedTextColor = Color.FromArgb(50, 50, 50);
             this.btnTus8.Size = new Size(82, 58);
             this.btnTus8.Style = OptimizedIconButton.ButtonStyle.Normal;
             this.btnTus8.TabIndex = 32;
-            this.btnTus8.Tag = (string)StringResources.McssC4qyjRi(14942);
-            this.btnTus8.Text = (string)StringResources.McssC4qyjRi(14942);
+            this.btnTus8.Tag = StringResources.GetString(14942);
+            this.btnTus8.Text = StringResources.GetString(14942);
             this.btnTus8.TextColor = Color.FromArgb(102, 102, 102);
             this.btnTus8.Click += new EventHandler(this.btn_Click);
             // 
@@ -490,7 +490,7 @@ namespace dalreRex
             this.btnOnay.BorderRadius = 6;
             this.btnOnay.BorderSize = 1;
             this.btnOnay.Cursor = Cursors.Hand;
-            this.btnOnay.Font = new Font((string)StringResources.McssC4qyjRi(22162), 8f);
+            this.btnOnay.Font = new Font(StringResources.GetString(22162), 8f);
             this.btnOnay.ForeColor = Color.White;
             this.btnOnay.HoverBackColor = Color.FromArgb(68, 157, 68);
             this.btnOnay.HoverBorderColor = Color.FromArgb(57, 132, 57);
@@ -502,7 +502,7 @@ namespace dalreRex
             this.btnOnay.IconSize = 36;
             this.btnOnay.IconSpacing = 8;
             this.btnOnay.Location = new Point(183, 196);
-            this.btnOnay.Name = (string)StringResources.McssC4qyjRi(151622);
+            this.btnOnay.Name = StringResources.GetString(151622);
             this.btnOnay.PressedBackColor = Color.FromArgb(57, 132, 57);
             this.btnOnay.PressedBorderColor = Color.FromArgb(48, 113, 48);
             this.btnOnay.PressedTextColor = Color.White;
@@ -520,7 +520,7 @@ namespace dalreRex
             this.btnTus0.BorderRadius = 6;
             this.btnTus0.BorderSize = 1;
             this.btnTus0.Cursor = Cursors.Hand;
-            this.btnTus0.Font = new Font((string)StringResources.McssC4qyjRi(22162), 18f);
+            this.btnTus0.Font = new Font(StringResources.GetString(22162), 18f);
             this.btnTus0.ForeColor = Color.White;
             this.btnTus0.HoverBackColor = Color.FromArgb(220, 220, 220);
             this.btnTus0.HoverBorderColor = Color.FromArgb(180, 180, 180);
@@ -532,15 +532,15 @@ namespace dalreRex
             this.btnTus0.IconSize = 24;
             this.btnTus0.IconSpacing = 8;
             this.btnTus0.Location = new Point(95, 196);
-            this.btnTus0.Name = (string)StringResources.McssC4qyjRi(227972);
+            this.btnTus0.Name = StringResources.GetString(227972);
             this.btnTus0.PressedBackColor = Color.FromArgb(200, 200, 200);
             this.btnTus0.PressedBorderColor = Color.FromArgb(160, 160, 160);
             this.btnTus0.PressedTextColor = Color.FromArgb(50, 50, 50);
             this.btnTus0.Size = new Size(82, 58);
             this.btnTus0.Style = OptimizedIconButton.ButtonStyle.Normal;
             this.btnTus0.TabIndex = 35;
-            this.btnTus0.Tag = (string)StringResources.McssC4qyjRi(4542);
-            this.btnTus0.Text = (string)StringResources.McssC4qyjRi(4542);
+            this.btnTus0.Tag = StringResources.GetString(4542);
+            this.btnTus0.Text = StringResources.GetString(4542);
             this.btnTus0.TextColor = Color.FromArgb(102, 102, 102);
             this.btnTus0.Click += new EventHandler(this.btn_Click);
             // 
@@ -552,7 +552,7 @@ namespace dalreRex
             this.btnTus1.BorderRadius = 6;
             this.btnTus1.BorderSize = 1;
             this.btnTus1.Cursor = Cursors.Hand;
-            this.btnTus1.Font = new Font((string)StringResources.McssC4qyjRi(22162), 18f);
+            this.btnTus1.Font = new Font(StringResources.GetString(22162), 18f);
             this.btnTus1.ForeColor = Color.White;
             this.btnTus1.HoverBackColor = Color.FromArgb(220, 220, 220);
             this.btnTus1.HoverBorderColor = Color.FromArgb(180, 180, 180);
@@ -564,15 +564,15 @@ namespace dalreRex
             this.btnTus1.IconSize = 24;
             this.btnTus1.IconSpacing = 8;
             this.btnTus1.Location = new Point(8, 6);
-            this.btnTus1.Name = (string)StringResources.McssC4qyjRi(193346);
+            this.btnTus1.Name = StringResources.GetString(193346);
             this.btnTus1.PressedBackColor = Color.FromArgb(200, 200, 200);
             this.btnTus1.PressedBorderColor = Color.FromArgb(160, 160, 160);
             this.btnTus1.PressedTextColor = Color.FromArgb(50, 50, 50);
             this.btnTus1.Size = new Size(82, 58);
             this.btnTus1.Style = OptimizedIconButton.ButtonStyle.Normal;
             this.btnTus1.TabIndex = 25;
-            this.btnTus1.Tag = (string)StringResources.McssC4qyjRi(2660);
-            this.btnTus1.Text = (string)StringResources.McssC4qyjRi(2660);
+            this.btnTus1.Tag = StringResources.GetString(2660);
+            this.btnTus1.Text = StringResources.GetString(2660);
             this.btnTus1.TextColor = Color.FromArgb(102, 102, 102);
             this.btnTus1.Click += new EventHandler(this.btn_Click);
             // 
@@ -584,7 +584,7 @@ namespace dalreRex
             this.btnVirgul.BorderRadius = 6;
             this.btnVirgul.BorderSize = 1;
             this.btnVirgul.Cursor = Cursors.Hand;
-            this.btnVirgul.Font = new Font((string)StringResources.McssC4qyjRi(22162), 27.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)162);
+            this.btnVirgul.Font = new Font(StringResources.GetString(22162), 27.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)162);
             this.btnVirgul.ForeColor = Color.White;
             this.btnVirgul.HoverBackColor = Color.FromArgb(220, 220, 220);
             this.btnVirgul.HoverBorderColor = Color.FromArgb(180, 180, 180);
@@ -596,15 +596,15 @@ namespace dalreRex
             this.btnVirgul.IconSize = 24;
             this.btnVirgul.IconSpacing = 8;
             this.btnVirgul.Location = new Point(7, 196);
-            this.btnVirgul.Name = (string)StringResources.McssC4qyjRi(193328);
+            this.btnVirgul.Name = StringResources.GetString(193328);
             this.btnVirgul.PressedBackColor = Color.FromArgb(200, 200, 200);
             this.btnVirgul.PressedBorderColor = Color.FromArgb(160, 160, 160);
             this.btnVirgul.PressedTextColor = Color.FromArgb(50, 50, 50);
             this.btnVirgul.Size = new Size(82, 58);
             this.btnVirgul.Style = OptimizedIconButton.ButtonStyle.Normal;
             this.btnVirgul.TabIndex = 34;
-            this.btnVirgul.Tag = (string)StringResources.McssC4qyjRi(440);
-            this.btnVirgul.Text = (string)StringResources.McssC4qyjRi(440);
+            this.btnVirgul.Tag = StringResources.GetString(440);
+            this.btnVirgul.Text = StringResources.GetString(440);
             this.btnVirgul.TextColor = Color.FromArgb(102, 102, 102);
             this.btnVirgul.Click += new EventHandler(this.btn_Click);
             // 
@@ -616,7 +616,7 @@ namespace dalreRex
             this.btnTus2.BorderRadius = 6;
             this.btnTus2.BorderSize = 1;
             this.btnTus2.Cursor = Cursors.Hand;
-            this.btnTus2.Font = new Font((string)StringResources.McssC4qyjRi(22162), 18f);
+            this.btnTus2.Font = new Font(StringResources.GetString(22162), 18f);
             this.btnTus2.ForeColor = Color.White;
             this.btnTus2.HoverBackColor = Color.FromArgb(220, 220, 220);
             this.btnTus2.HoverBorderColor = Color.FromArgb(180, 180, 180);
@@ -628,15 +628,15 @@ namespace dalreRex
             this.btnTus2.IconSize = 24;
             this.btnTus2.IconSpacing = 8;
             this.btnTus2.Location = new Point(95, 6);
-            this.btnTus2.Name = (string)StringResources.McssC4qyjRi(227982);
+            this.btnTus2.Name = StringResources.GetString(227982);
             this.btnTus2.PressedBackColor = Color.FromArgb(200, 200, 200);
             this.btnTus2.PressedBorderColor = Color.FromArgb(160, 160, 160);
             this.btnTus2.PressedTextColor = Color.FromArgb(50, 50, 50);
             this.btnTus2.Size = new Size(82, 58);
             this.btnTus2.Style = OptimizedIconButton.ButtonStyle.Normal;
             this.btnTus2.TabIndex = 26;
-            this.btnTus2.Tag = (string)StringResources.McssC4qyjRi(7162);
-            this.btnTus2.Text = (string)StringResources.McssC4qyjRi(7162);
+            this.btnTus2.Tag = StringResources.GetString(7162);
+            this.btnTus2.Text = StringResources.GetString(7162);
             this.btnTus2.TextColor = Color.FromArgb(102, 102, 102);
             this.btnTus2.Click += new EventHandler(this.btn_Click);
             // 
@@ -648,7 +648,7 @@ namespace dalreRex
             this.btnTus9.BorderRadius = 6;
             this.btnTus9.BorderSize = 1;
             this.btnTus9.Cursor = Cursors.Hand;
-            this.btnTus9.Font = new Font((string)StringResources.McssC4qyjRi(22162), 18f);
+            this.btnTus9.Font = new Font(StringResources.GetString(22162), 18f);
             this.btnTus9.ForeColor = Color.White;
             this.btnTus9.HoverBackColor = Color.FromArgb(220, 220, 220);
             this.btnTus9.HoverBorderColor = Color.FromArgb(180, 180, 180);
@@ -660,15 +660,15 @@ namespace dalreRex
             this.btnTus9.IconSize = 24;
             this.btnTus9.IconSpacing = 8;
             this.btnTus9.Location = new Point(183, 132);
-            this.btnTus9.Name = (string)StringResources.McssC4qyjRi(227992);
+            this.btnTus9.Name = StringResources.GetString(227992);
             this.btnTus9.PressedBackColor = Color.FromArgb(200, 200, 200);
             this.btnTus9.PressedBorderColor = Color.FromArgb(160, 160, 160);
             this.btnTus9.PressedTextColor = Color.FromArgb(50, 50, 50);
             this.btnTus9.Size = new Size(82, 58);
             this.btnTus9.Style = OptimizedIconButton.ButtonStyle.Normal;
             this.btnTus9.TabIndex = 33;
-            this.btnTus9.Tag = (string)StringResources.McssC4qyjRi(14948);
-            this.btnTus9.Text = (string)StringResources.McssC4qyjRi(14948);
+            this.btnTus9.Tag = StringResources.GetString(14948);
+            this.btnTus9.Text = StringResources.GetString(14948);
             this.btnTus9.TextColor = Color.FromArgb(102, 102, 102);
             this.btnTus9.Click += new EventHandler(this.btn_Click);
             // 
@@ -680,7 +680,7 @@ namespace dalreRex
             this.btnTus3.BorderRadius = 6;
             this.btnTus3.BorderSize = 1;
             this.btnTus3.Cursor = Cursors.Hand;
-            this.btnTus3.Font = new Font((string)StringResources.McssC4qyjRi(22162), 18f);
+            this.btnTus3.Font = new Font(StringResources.GetString(22162), 18f);
             this.btnTus3.ForeColor = Color.White;
             this.btnTus3.HoverBackColor = Color.FromArgb(220, 220, 220);
             this.btnTus3.HoverBorderColor = Color.FromArgb(180, 180, 180);
@@ -692,15 +692,15 @@ namespace dalreRex
             this.btnTus3.IconSize = 24;
             this.btnTus3.IconSpacing = 8;
             this.btnTus3.Location = new Point(183, 6);
-            this.btnTus3.Name = (string)StringResources.McssC4qyjRi(228002);
+            this.btnTus3.Name = StringResources.GetString(228002);
             this.btnTus3.PressedBackColor = Color.FromArgb(200, 200, 200);
             this.btnTus3.PressedBorderColor = Color.FromArgb(160, 160, 160);
             this.btnTus3.PressedTextColor = Color.FromArgb(50, 50, 50);
             this.btnTus3.Size = new Size(82, 58);
             this.btnTus3.Style = OptimizedIconButton.ButtonStyle.Normal;
             this.btnTus3.TabIndex = 27;
-            this.btnTus3.Tag = (string)StringResources.McssC4qyjRi(14924);
-            this.btnTus3.Text = (string)StringResources.McssC4qyjRi(14924);
+            this.btnTus3.Tag = StringResources.GetString(14924);
+            this.btnTus3.Text = StringResources.GetString(14924);
             this.btnTus3.TextColor = Color.FromArgb(102, 102, 102);
             this.btnTus3.Click += new EventHandler(this.btn_Click);
             // 
@@ -712,7 +712,7 @@ namespace dalreRex
             this.btnTus4.BorderRadius = 6;
             this.btnTus4.BorderSize = 1;
             this.btnTus4.Cursor = Cursors.Hand;
-            this.btnTus4.Font = new Font((string)StringResources.McssC4qyjRi(22162), 18f);
+            this.btnTus4.Font = new Font(StringResources.GetString(22162), 18f);
             this.btnTus4.ForeColor = Color.White;
             this.btnTus4.HoverBackColor = Color.FromArgb(220, 220, 220);
             this.btnTus4.HoverBorderColor = Color.FromArgb(180, 180, 180);
@@ -724,15 +724,15 @@ namespace dalreRex
             this.btnTus4.IconSize = 24;
             this.btnTus4.IconSpacing = 8;
             this.btnTus4.Location = new Point(7, 70);
-            this.btnTus4.Name = (string)StringResources.McssC4qyjRi(228012);
+            this.btnTus4.Name = StringResources.GetString(228012);
             this.btnTus4.PressedBackColor = Color.FromArgb(200, 200, 200);
             this.btnTus4.PressedBorderColor = Color.FromArgb(160, 160, 160);
             this.btnTus4.PressedTextColor = Color.FromArgb(50, 50, 50);
             this.btnTus4.Size = new Size(82, 58);
             this.btnTus4.Style = OptimizedIconButton.ButtonStyle.Normal;
             this.btnTus4.TabIndex = 28;
-            this.btnTus4.Tag = (string)StringResources.McssC4qyjRi(9046);
-            this.btnTus4.Text = (string)StringResources.McssC4qyjRi(9046);
+            this.btnTus4.Tag = StringResources.GetString(9046);
+            this.btnTus4.Text = StringResources.GetString(9046);
             this.btnTus4.TextColor = Color.FromArgb(102, 102, 102);
             this.btnTus4.Click += new EventHandler(this.btn_Click);
             // 
@@ -744,7 +744,7 @@ namespace dalreRex
             this.btnTus7.BorderRadius = 6;
             this.btnTus7.BorderSize = 1;
             this.btnTus7.Cursor = Cursors.Hand;
-            this.btnTus7.Font = new Font((string)StringResources.McssC4qyjRi(22162), 18f);
+            this.btnTus7.Font = new Font(StringResources.GetString(22162), 18f);
             this.btnTus7.ForeColor = Color.White;
             this.btnTus7.HoverBackColor = Color.FromArgb(220, 220, 220);
             this.btnTus7.HoverBorderColor = Color.FromArgb(180, 180, 180);
@@ -756,15 +756,15 @@ namespace dalreRex
             this.btnTus7.IconSize = 24;
             this.btnTus7.IconSpacing = 8;
             this.btnTus7.Location = new Point(7, 134);
-            this.btnTus7.Name = (string)StringResources.McssC4qyjRi(228022);
+            this.btnTus7.Name = StringResources.GetString(228022);
             this.btnTus7.PressedBackColor = Color.FromArgb(200, 200, 200);
             this.btnTus7.PressedBorderColor = Color.FromArgb(160, 160, 160);
             this.btnTus7.PressedTextColor = Color.FromArgb(50, 50, 50);
             this.btnTus7.Size = new Size(82, 58);
             this.btnTus7.Style = OptimizedIconButton.ButtonStyle.Normal;
             this.btnTus7.TabIndex = 31;
-            this.btnTus7.Tag = (string)StringResources.McssC4qyjRi(14936);
-            this.btnTus7.Text = (string)StringResources.McssC4qyjRi(14936);
+            this.btnTus7.Tag = StringResources.GetString(14936);
+            this.btnTus7.Text = StringResources.GetString(14936);
             this.btnTus7.TextColor = Color.FromArgb(102, 102, 102);
             this.btnTus7.Click += new EventHandler(this.btn_Click);
             // 
@@ -776,7 +776,7 @@ namespace dalreRex
             this.btnTus5.BorderRadius = 6;
             this.btnTus5.BorderSize = 1;
             this.btnTus5.Cursor = Cursors.Hand;
-            this.btnTus5.Font = new Font((string)StringResources.McssC4qyjRi(22162), 18f);
+            this.btnTus5.Font = new Font(StringResources.GetString(22162), 18f);
             this.btnTus5.ForeColor = Color.White;
             this.btnTus5.HoverBackColor = Color.FromArgb(220, 220, 220);
             this.btnTus5.HoverBorderColor = Color.FromArgb(180, 180, 180);
@@ -788,15 +788,15 @@ namespace dalreRex
             this.btnTus5.IconSize = 24;
             this.btnTus5.IconSpacing = 8;
             this.btnTus5.Location = new Point(95, 70);
-            this.btnTus5.Name = (string)StringResources.McssC4qyjRi(228032);
+            this.btnTus5.Name = StringResources.GetString(228032);
             this.btnTus5.PressedBackColor = Color.FromArgb(200, 200, 200);
             this.btnTus5.PressedBorderColor = Color.FromArgb(160, 160, 160);
             this.btnTus5.PressedTextColor = Color.FromArgb(50, 50, 50);
             this.btnTus5.Size = new Size(82, 58);
             this.btnTus5.Style = OptimizedIconButton.ButtonStyle.Normal;
             this.btnTus5.TabIndex = 29;
-            this.btnTus5.Tag = (string)StringResources.McssC4qyjRi(7168);
-            this.btnTus5.Text = (string)StringResources.McssC4qyjRi(7168);
+            this.btnTus5.Tag = StringResources.GetString(7168);
+            this.btnTus5.Text = StringResources.GetString(7168);
             this.btnTus5.TextColor = Color.FromArgb(102, 102, 102);
             this.btnTus5.Click += new EventHandler(this.btn_Click);
             // 
@@ -808,7 +808,7 @@ namespace dalreRex
             this.btnTus6.BorderRadius = 6;
             this.btnTus6.BorderSize = 1;
             this.btnTus6.Cursor = Cursors.Hand;
-            this.btnTus6.Font = new Font((string)StringResources.McssC4qyjRi(22162), 18f);
+            this.btnTus6.Font = new Font(StringResources.GetString(22162), 18f);
             this.btnTus6.ForeColor = Color.White;
             this.btnTus6.HoverBackColor = Color.FromArgb(220, 220, 220);
             this.btnTus6.HoverBorderColor = Color.FromArgb(180, 180, 180);
@@ -820,15 +820,15 @@ namespace dalreRex
             this.btnTus6.IconSize = 24;
             this.btnTus6.IconSpacing = 8;
             this.btnTus6.Location = new Point(183, 70);
-            this.btnTus6.Name = (string)StringResources.McssC4qyjRi(228042);
+            this.btnTus6.Name = StringResources.GetString(228042);
             this.btnTus6.PressedBackColor = Color.FromArgb(200, 200, 200);
             this.btnTus6.PressedBorderColor = Color.FromArgb(160, 160, 160);
             this.btnTus6.PressedTextColor = Color.FromArgb(50, 50, 50);
             this.btnTus6.Size = new Size(82, 58);
             this.btnTus6.Style = OptimizedIconButton.ButtonStyle.Normal;
             this.btnTus6.TabIndex = 30;
-            this.btnTus6.Tag = (string)StringResources.McssC4qyjRi(14930);
-            this.btnTus6.Text = (string)StringResources.McssC4qyjRi(14930);
+            this.btnTus6.Tag = StringResources.GetString(14930);
+            this.btnTus6.Text = StringResources.GetString(14930);
             this.btnTus6.TextColor = Color.FromArgb(102, 102, 102);
             this.btnTus6.Click += new EventHandler(this.btn_Click);
             // 
@@ -841,7 +841,7 @@ namespace dalreRex
             this.btnVazgec.BorderSize = 1;
             this.btnVazgec.Cursor = Cursors.Hand;
             this.btnVazgec.Dock = DockStyle.Right;
-            this.btnVazgec.Font = new Font((string)StringResources.McssC4qyjRi(120904), 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)162);
+            this.btnVazgec.Font = new Font(StringResources.GetString(120904), 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)162);
             this.btnVazgec.ForeColor = Color.Black;
             this.btnVazgec.HoverBackColor = Color.FromArgb(220, 220, 220);
             this.btnVazgec.HoverBorderColor = Color.FromArgb(180, 180, 180);
@@ -853,7 +853,7 @@ namespace dalreRex
             this.btnVazgec.IconSize = 24;
             this.btnVazgec.IconSpacing = 8;
             this.btnVazgec.Location = new Point(366, 2);
-            this.btnVazgec.Name = (string)StringResources.McssC4qyjRi(156444);
+            this.btnVazgec.Name = StringResources.GetString(156444);
             this.btnVazgec.PressedBackColor = Color.FromArgb(200, 200, 200);
             this.btnVazgec.PressedBorderColor = Color.FromArgb(160, 160, 160);
             this.btnVazgec.PressedTextColor = Color.FromArgb(50, 50, 50);
@@ -861,7 +861,7 @@ namespace dalreRex
             this.btnVazgec.Style = OptimizedIconButton.ButtonStyle.Normal;
             this.btnVazgec.TabIndex = 60;
             this.btnVazgec.TabStop = false;
-            this.btnVazgec.Text = (string)StringResources.McssC4qyjRi(149786);
+            this.btnVazgec.Text = StringResources.GetString(149786);
             this.btnVazgec.TextColor = Color.FromArgb(102, 102, 102);
             this.btnVazgec.Click += new EventHandler(this.btnVazgec_Click);
             // 
@@ -874,7 +874,7 @@ namespace dalreRex
             this.btnTamam.BorderSize = 1;
             this.btnTamam.Cursor = Cursors.Hand;
             this.btnTamam.Dock = DockStyle.Left;
-            this.btnTamam.Font = new Font((string)StringResources.McssC4qyjRi(120904), 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)162);
+            this.btnTamam.Font = new Font(StringResources.GetString(120904), 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)162);
             this.btnTamam.ForeColor = Color.Black;
             this.btnTamam.HoverBackColor = Color.FromArgb(220, 220, 220);
             this.btnTamam.HoverBorderColor = Color.FromArgb(180, 180, 180);
@@ -886,7 +886,7 @@ namespace dalreRex
             this.btnTamam.IconSize = 24;
             this.btnTamam.IconSpacing = 8;
             this.btnTamam.Location = new Point(2, 2);
-            this.btnTamam.Name = (string)StringResources.McssC4qyjRi(156406);
+            this.btnTamam.Name = StringResources.GetString(156406);
             this.btnTamam.PressedBackColor = Color.FromArgb(200, 200, 200);
             this.btnTamam.PressedBorderColor = Color.FromArgb(160, 160, 160);
             this.btnTamam.PressedTextColor = Color.FromArgb(50, 50, 50);
@@ -894,7 +894,7 @@ namespace dalreRex
             this.btnTamam.Style = OptimizedIconButton.ButtonStyle.Normal;
             this.btnTamam.TabIndex = 59;
             this.btnTamam.TabStop = false;
-            this.btnTamam.Text = (string)StringResources.McssC4qyjRi(115884);
+            this.btnTamam.Text = StringResources.GetString(115884);
             this.btnTamam.TextColor = Color.FromArgb(102, 102, 102);
             this.btnTamam.Click += new EventHandler(this.btnTamam_Click);
             // 
@@ -908,10 +908,10 @@ namespace dalreRex
             this.Controls.Add(this.pnlAlt);
             this.Controls.Add(this.pnlUst);
             this.FormBorderStyle = FormBorderStyle.None;
-            this.Name = (string)StringResources.McssC4qyjRi(314940);
+            this.Name = StringResources.GetString(314940);
             this.Padding = new Padding(3);
             this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = (string)StringResources.McssC4qyjRi(314940);
+            this.Text = StringResources.GetString(314940);
             this.Load += new EventHandler(this.numPad_Load);
             this.pnlUst.ResumeLayout(false);
             this.pnlAlt.ResumeLayout(false);

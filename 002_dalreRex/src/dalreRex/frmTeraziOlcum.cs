@@ -113,7 +113,7 @@ public partial class frmTeraziOlcum : Form
 
 	private static string LookupString(int id)
 	{
-		return (string)Resources2.StringResources.McssC4qyjRi(id);
+		return Resources2.StringResources.GetString(id);
 	}
 
 	public void btnKaydet_Click(object sender, EventArgs e)

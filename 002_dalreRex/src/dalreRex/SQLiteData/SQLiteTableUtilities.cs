@@ -365,7 +365,7 @@ namespace dalreRex.SQLiteData
         {
             // Each id is an integer key into the string resources. An id with no matching entry
             // fails here during type initialization rather than at a later lookup.
-            return Resources2.StringResources.McssC4qyjRi(id);
+            return Resources2.StringResources.GetString(id);
         }
     
 

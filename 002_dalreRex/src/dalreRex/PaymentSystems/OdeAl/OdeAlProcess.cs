@@ -164,7 +164,7 @@ namespace dalreRex.PaymentSystems.OdeAl
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static object ResolveLiteral(int a)
 		{
-			return Resources2.StringResources.McssC4qyjRi(a);
+			return Resources2.StringResources.GetString(a);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
