@@ -22,10 +22,10 @@ namespace dalreRex
 
                 // An empty output-folder setting selects the serial path. Any non-empty value
                 // selects the file path, and that value also becomes the start of the file name.
-                bool noOutputFolder = StringsEqual(GetXmlValue(SrvLib, BoxIntValue(17756), BoxIntValue(275304), ""), "");
+                bool noOutputFolder = StringsEqual(GetXmlValue(SrvLib, GetString(17756), GetString(275304), ""), "");
                 if (noOutputFolder)
                 {
-                    if (!SetSerialPort(cashRegisterPort, (string)GetXmlValue(SrvLib, BoxIntValue(17756), BoxIntValue(17930), "")))
+                    if (!SetSerialPort(cashRegisterPort, (string)GetXmlValue(SrvLib, GetString(17756), GetString(17930), "")))
                         return false;
 
                     // The port is closed before the loop because each line reopens it through
@@ -38,7 +38,7 @@ namespace dalreRex
                         // The 750 ms pauses before and after each write space the lines apart. A
                         // sale of n lines therefore takes at least 1.5 × n seconds.
                         SleepMilliseconds(750);
-                        string line = GetRowField(GetRowAt(GetRows(dtYazarKasa), i), BoxIntValue(45998)).ToString();
+                        string line = GetRowField(GetRowAt(GetRows(dtYazarKasa), i), GetString(45998)).ToString();
 
                         // Each line starts with the first two characters of MikBarBas, so a
                         // shorter value cannot form the prefix. The loop aborts with a message,
@@ -51,24 +51,24 @@ namespace dalreRex
 
                         line = (string)ConcatThreeStrings(
                             GetSubstring(SrvLib.MikBarBas, 0, 2),
-                            BoxIntValue(4542),
-                            CompleteWithCharacters(SrvLib, line, BoxIntValue(4542), 4, false));
+                            GetString(4542),
+                            CompleteWithCharacters(SrvLib, line, GetString(4542), 4, false));
 
                         // The multiplier is read again for every line. For example, a quantity of
                         // 1.5 with a multiplier of 1000 sends 1500 in a five-character field.
-                        double multiplier = ParseFloat(SrvLib, GetXmlValue(SrvLib, BoxIntValue(15312), BoxIntValue(152494), ""));
-                        double quantity = FieldAsFloat(SrvLib, GetRowField(GetRowAt(GetRows(dtYazarKasa), i), BoxIntValue(45370))) * multiplier;
+                        double multiplier = ParseFloat(SrvLib, GetXmlValue(SrvLib, GetString(15312), GetString(152494), ""));
+                        double quantity = FieldAsFloat(SrvLib, GetRowField(GetRowAt(GetRows(dtYazarKasa), i), GetString(45370))) * multiplier;
                         // The scaled quantity goes through its string form into an int. Fractions
                         // left after scaling depend on how ParseInt handles them.
                         int roundedQuantity = ParseInt(SrvLib, quantity.ToString());
-                        line = (string)ConcatStrings(line, CompleteWithCharacters(SrvLib, roundedQuantity.ToString(), BoxIntValue(4542), 5, false));
+                        line = (string)ConcatStrings(line, CompleteWithCharacters(SrvLib, roundedQuantity.ToString(), GetString(4542), 5, false));
 
                         // The checksum covers the prefix and padded fields built so far. This
                         // setting only decides whether a trailing marker follows it.
-                        if (StringsEqual(GetXmlValue(SrvLib, BoxIntValue(15312), BoxIntValue(152098), ""), BoxIntValue(15444)))
+                        if (StringsEqual(GetXmlValue(SrvLib, GetString(15312), GetString(152098), ""), GetString(15444)))
                         {
                             int checkSum = ComputeCheckSum(SrvLib, line);
-                            line = (string)ConcatThreeStrings(line, checkSum.ToString(), BoxIntValue(22102));
+                            line = (string)ConcatThreeStrings(line, checkSum.ToString(), GetString(22102));
                         }
                         else
                         {
@@ -89,15 +89,15 @@ namespace dalreRex
 
                     ArrayList updateParams = new ArrayList();
                     ClearList(updateParams);
-                    AddParameters(SrvLib, updateParams, BoxIntValue(93784), BoxIntValue(275332));
+                    AddParameters(SrvLib, updateParams, GetString(93784), GetString(275332));
                     UpdateTable(
                         SrvLib,
-                        BoxIntValue(38834),
+                        GetString(38834),
                         updateParams,
                         ConcatThreeStrings(
                             GetCompPeriodWhere(SrvLib),
-                            BoxIntValue(8552),
-                            GetRowField(GetRowAt(GetRows(dtMaster), 0), BoxIntValue(8424)).ToString()));
+                            GetString(8552),
+                            GetRowField(GetRowAt(GetRows(dtMaster), 0), GetString(8424)).ToString()));
                     result = true;
                 }
                 else
@@ -112,51 +112,51 @@ namespace dalreRex
                         DataTable lookupTable = (DataTable)GetDataTable(
                             SrvLib,
                             ConcatFourStrings(
-                                BoxIntValue(273438),
+                                GetString(273438),
                                 GetCompanyWhere(SrvLib),
-                                BoxIntValue(28188),
-                                GetRowField(GetRowAt(GetRows(dtDetail), i), BoxIntValue(2730)).ToString()));
+                                GetString(28188),
+                                GetRowField(GetRowAt(GetRows(dtDetail), i), GetString(2730)).ToString()));
 
-                        double firstValue = ParseFloat(SrvLib, GetRowField(GetRowAt(GetRows(dtDetail), i), BoxIntValue(5328)).ToString());
-                        double secondValue = ParseFloat(SrvLib, GetRowField(GetRowAt(GetRows(dtDetail), i), BoxIntValue(7776)).ToString());
+                        double firstValue = ParseFloat(SrvLib, GetRowField(GetRowAt(GetRows(dtDetail), i), GetString(5328)).ToString());
+                        double secondValue = ParseFloat(SrvLib, GetRowField(GetRowAt(GetRows(dtDetail), i), GetString(7776)).ToString());
 
                         AddToList(fileLines, ConcatStringArray(new string[]
                         {
-                            (string)BoxIntValue(275344),
-                            (string)CompleteWithCharacters(SrvLib, GetRowField(GetRowAt(GetRows(dtDetail), i), BoxIntValue(2730)).ToString(), BoxIntValue(4542), 6, false),
-                            (string)BoxIntValue(135084),
-                            (string)CompleteWithCharacters(SrvLib, GetRowField(GetRowAt(GetRows(dtDetail), i), BoxIntValue(9376)).ToString(), BoxIntValue(4324), 20, true),
-                            (string)BoxIntValue(135084),
-                            (string)CompleteWithCharacters(SrvLib, GetRowField(GetRowAt(GetRows(dtDetail), i), BoxIntValue(28234)).ToString(), BoxIntValue(4324), 20, true),
-                            (string)BoxIntValue(135084),
-                            (string)CompleteWithCharacters(SrvLib, GetRowField(GetRowAt(GetRows(lookupTable), 0), BoxIntValue(46288)).ToString(), BoxIntValue(4542), 2, false),
-                            (string)BoxIntValue(135084),
-                            (string)FormatWithArgument(BoxIntValue(275360), firstValue),
-                            (string)BoxIntValue(135084),
-                            (string)FormatWithArgument(BoxIntValue(275388), secondValue),
-                            (string)BoxIntValue(135084)
+                            (string)GetString(275344),
+                            (string)CompleteWithCharacters(SrvLib, GetRowField(GetRowAt(GetRows(dtDetail), i), GetString(2730)).ToString(), GetString(4542), 6, false),
+                            (string)GetString(135084),
+                            (string)CompleteWithCharacters(SrvLib, GetRowField(GetRowAt(GetRows(dtDetail), i), GetString(9376)).ToString(), GetString(4324), 20, true),
+                            (string)GetString(135084),
+                            (string)CompleteWithCharacters(SrvLib, GetRowField(GetRowAt(GetRows(dtDetail), i), GetString(28234)).ToString(), GetString(4324), 20, true),
+                            (string)GetString(135084),
+                            (string)CompleteWithCharacters(SrvLib, GetRowField(GetRowAt(GetRows(lookupTable), 0), GetString(46288)).ToString(), GetString(4542), 2, false),
+                            (string)GetString(135084),
+                            (string)FormatWithArgument(GetString(275360), firstValue),
+                            (string)GetString(135084),
+                            (string)FormatWithArgument(GetString(275388), secondValue),
+                            (string)GetString(135084)
                         }));
                     }
 
                     // At most one closing line is added. The first master field takes precedence
                     // over the second when both are positive.
-                    if (ParseFloat(SrvLib, GetRowField(GetRowAt(GetRows(dtMaster), 0), BoxIntValue(9432)).ToString()) > 0d)
+                    if (ParseFloat(SrvLib, GetRowField(GetRowAt(GetRows(dtMaster), 0), GetString(9432)).ToString()) > 0d)
                     {
-                        AddToList(fileLines, BoxIntValue(275416));
+                        AddToList(fileLines, GetString(275416));
                     }
-                    else if (ParseFloat(SrvLib, GetRowField(GetRowAt(GetRows(dtMaster), 0), BoxIntValue(9008)).ToString()) > 0d)
+                    else if (ParseFloat(SrvLib, GetRowField(GetRowAt(GetRows(dtMaster), 0), GetString(9008)).ToString()) > 0d)
                     {
-                        AddToList(fileLines, BoxIntValue(275432));
+                        AddToList(fileLines, GetString(275432));
                     }
 
                     // The writer opens in append mode, so writing the same sale again adds to the
                     // existing file instead of replacing it.
                     StreamWriter writer = new StreamWriter(
                         (string)ConcatFourStrings(
-                            GetXmlValue(SrvLib, BoxIntValue(17756), BoxIntValue(275304), ""),
-                            BoxIntValue(3764),
-                            GetRowField(GetRowAt(GetRows(dtMaster), 0), BoxIntValue(8424)).ToString(),
-                            BoxIntValue(275456)),
+                            GetXmlValue(SrvLib, GetString(17756), GetString(275304), ""),
+                            GetString(3764),
+                            GetRowField(GetRowAt(GetRows(dtMaster), 0), GetString(8424)).ToString(),
+                            GetString(275456)),
                         true);
 
                     for (int i = 0; i < GetListCount(fileLines); i++)
@@ -175,7 +175,7 @@ namespace dalreRex
                 // Any failure in either path is shown to the user and logged, and the method
                 // returns false.
                 ShowMessage(SrvLib, ConcatStrings(GetCashRegisterPrintMessage(SrvLib.msg), GetExceptionMessage(ex)));
-                WriteErrorLog(SrvLib, ConcatStrings(BoxIntValue(275468), GetExceptionMessage(ex)), ex);
+                WriteErrorLog(SrvLib, ConcatStrings(GetString(275468), GetExceptionMessage(ex)), ex);
                 result = false;
             }
 

@@ -183,7 +183,7 @@ namespace dalreRex
             this.ResumeLayout(false);
         }
 
-        internal static string BoxIntValue(int id)
+        internal static string GetString(int id)
         {
             return string.Empty;
         }

@@ -22,10 +22,10 @@ namespace dalreRex
 			// MasterDocumentType reads this column, so it must exist before any branch below. When
 			// it is absent it is added and row 0 is set to 1, which counts as a type below 4.
 			// dtMaster must therefore have at least one row.
-			if (!ColumnExists(GetColumns(dtMaster), BoxIntValue(45184)))
+			if (!ColumnExists(GetColumns(dtMaster), GetString(45184)))
 			{
-				AddDataColumn(GetColumns(dtMaster), BoxIntValue(45184), typeof(int));
-				SetRowField(GetRowAt(GetRows(dtMaster), 0), BoxIntValue(45184), 1);
+				AddDataColumn(GetColumns(dtMaster), GetString(45184), typeof(int));
+				SetRowField(GetRowAt(GetRows(dtMaster), 0), GetString(45184), 1);
 			}
 
 			// This stays false when no list branch matches or a branch's conditions fail. In that
@@ -33,129 +33,129 @@ namespace dalreRex
 			bool printed = false;
 			if (GetSelectedIndex(lstFormlar) == 0 && MasterDocumentType() < 4)
 			{
-				string reportName = (string)BoxIntValue(275504);
+				string reportName = (string)GetString(275504);
 				// The sender is null when this handler is called from code. Only a control with
 				// the matching name switches to the alternate report.
-				if (sender != null && StringsEqual(GetControlName(sender as Control), BoxIntValue(275520)))
+				if (sender != null && StringsEqual(GetControlName(sender as Control), GetString(275520)))
 				{
-					reportName = (string)BoxIntValue(275554);
+					reportName = (string)GetString(275554);
 				}
 				// The USB setting decides between PrintReport with a printer argument and
 				// ProcessReportFile. The two calls build their report names with different
 				// suffixes.
-				if (StringsEqual(SrvLib.chkFisUsb, BoxIntValue(15444)))
+				if (StringsEqual(SrvLib.chkFisUsb, GetString(15444)))
 				{
-					printed = PrintReport((string)ConcatStrings(reportName, BoxIntValue(275574)), (string)(MasterFieldAsInt(BoxIntValue(10704)) == 104 ? BoxIntValue(274828) : BoxIntValue(45224)), false);
+					printed = PrintReport((string)ConcatStrings(reportName, GetString(275574)), (string)(MasterFieldAsInt(GetString(10704)) == 104 ? GetString(274828) : GetString(45224)), false);
 				}
 				else
 				{
-					printed = ProcessReportFile((string)ConcatStrings(reportName, BoxIntValue(275586)));
+					printed = ProcessReportFile((string)ConcatStrings(reportName, GetString(275586)));
 				}
 				if (printed)
 				{
-					UpdatePrintedFlag(BoxIntValue(275598));
+					UpdatePrintedFlag(GetString(275598));
 				}
 			}
 			else if (GetSelectedIndex(lstFormlar) == 1 && MasterDocumentType() < 4)
 			{
-				if (MasterFieldAsInt(BoxIntValue(10704)) == 101 || MasterFieldAsInt(BoxIntValue(10704)) == 104)
+				if (MasterFieldAsInt(GetString(10704)) == 101 || MasterFieldAsInt(GetString(10704)) == 104)
 				{
-					if (StringsEqual(SrvLib.chkFatUsb, BoxIntValue(15444)))
+					if (StringsEqual(SrvLib.chkFatUsb, GetString(15444)))
 					{
-						printed = PrintReport((string)BoxIntValue(275762), (string)(MasterFieldAsInt(BoxIntValue(10704)) == 101 ? BoxIntValue(45234) : BoxIntValue(274828)), false);
+						printed = PrintReport((string)GetString(275762), (string)(MasterFieldAsInt(GetString(10704)) == 101 ? GetString(45234) : GetString(274828)), false);
 					}
 					else
 					{
-						printed = ProcessReportFile((string)(MasterFieldAsInt(BoxIntValue(10704)) == 101 ? BoxIntValue(274966) : BoxIntValue(275792)));
+						printed = ProcessReportFile((string)(MasterFieldAsInt(GetString(10704)) == 101 ? GetString(274966) : GetString(275792)));
 					}
 				}
-				if (MasterFieldAsInt(BoxIntValue(10704)) == 102)
+				if (MasterFieldAsInt(GetString(10704)) == 102)
 				{
-					if (StringsEqual(SrvLib.chkFatUsb, BoxIntValue(15444)))
+					if (StringsEqual(SrvLib.chkFatUsb, GetString(15444)))
 					{
-						printed = PrintReport((string)BoxIntValue(275816), (string)BoxIntValue(45234), false);
+						printed = PrintReport((string)GetString(275816), (string)GetString(45234), false);
 					}
 					else
 					{
-						printed = ProcessReportFile((string)(MasterFieldAsInt(BoxIntValue(10704)) == 101 ? BoxIntValue(274966) : BoxIntValue(275792)));
+						printed = ProcessReportFile((string)(MasterFieldAsInt(GetString(10704)) == 101 ? GetString(274966) : GetString(275792)));
 					}
 				}
 				if (printed)
 				{
-					UpdatePrintedFlag(BoxIntValue(45234));
+					UpdatePrintedFlag(GetString(45234));
 				}
 			}
 			else if (GetSelectedIndex(lstFormlar) == 6 && MasterDocumentType() < 4)
 			{
 				// Index 6 prints only when a cash-register model is configured or Odeal is in use,
 				// and the field equals 104. Otherwise nothing prints and no flag is set.
-				if ((ToIntValue(SrvLib.IniYazarKasaModel) > 0 || SrvLib.UseOdeal) && MasterFieldAsInt(BoxIntValue(10704)) == 104)
+				if ((ToIntValue(SrvLib.IniYazarKasaModel) > 0 || SrvLib.UseOdeal) && MasterFieldAsInt(GetString(10704)) == 104)
 				{
-					if (StringsEqual(SrvLib.chkFatUsb, BoxIntValue(15444)))
+					if (StringsEqual(SrvLib.chkFatUsb, GetString(15444)))
 					{
-						printed = PrintReport((string)BoxIntValue(275762), (string)BoxIntValue(274828), false);
+						printed = PrintReport((string)GetString(275762), (string)GetString(274828), false);
 					}
 					else
 					{
-						printed = ProcessReportFile((string)(MasterFieldAsInt(BoxIntValue(10704)) == 101 ? BoxIntValue(274966) : BoxIntValue(275792)));
+						printed = ProcessReportFile((string)(MasterFieldAsInt(GetString(10704)) == 101 ? GetString(274966) : GetString(275792)));
 					}
 					if (printed)
 					{
-						UpdatePrintedFlag(BoxIntValue(45234));
+						UpdatePrintedFlag(GetString(45234));
 					}
 				}
 			}
 			else if (GetSelectedIndex(lstFormlar) == 2 && MasterDocumentType() < 4)
 			{
-				if (StringsEqual(SrvLib.chkFisUsb, BoxIntValue(15444)))
+				if (StringsEqual(SrvLib.chkFisUsb, GetString(15444)))
 				{
-					printed = PrintReport((string)BoxIntValue(275850), (string)BoxIntValue(45224), false);
+					printed = PrintReport((string)GetString(275850), (string)GetString(45224), false);
 				}
 				else
 				{
-					printed = ProcessReportFile((string)BoxIntValue(274942));
+					printed = ProcessReportFile((string)GetString(274942));
 				}
 				// Both reports are sent, so printed only reflects the second call. This branch
 				// writes no printed flag.
-				if (StringsEqual(SrvLib.chkFatUsb, BoxIntValue(15444)))
+				if (StringsEqual(SrvLib.chkFatUsb, GetString(15444)))
 				{
-					printed = PrintReport((string)(MasterFieldAsInt(BoxIntValue(10704)) == 101 ? BoxIntValue(275762) : BoxIntValue(275816)), (string)BoxIntValue(45234), false);
+					printed = PrintReport((string)(MasterFieldAsInt(GetString(10704)) == 101 ? GetString(275762) : GetString(275816)), (string)GetString(45234), false);
 				}
 				else
 				{
-					printed = ProcessReportFile((string)(MasterFieldAsInt(BoxIntValue(10704)) == 101 ? BoxIntValue(274966) : BoxIntValue(275792)));
+					printed = ProcessReportFile((string)(MasterFieldAsInt(GetString(10704)) == 101 ? GetString(274966) : GetString(275792)));
 				}
 			}
 			else if (GetSelectedIndex(lstFormlar) == 3 && MasterDocumentType() < 4)
 			{
 				if (YazarKasaFisiYaz())
 				{
-					SrvLib.ShowMesaj(this, (string)BoxIntValue(275874), GreenColor(), true, POS.Controls.POSLoader.LoaderTheme.Default);
+					SrvLib.ShowMesaj(this, (string)GetString(275874), GreenColor(), true, POS.Controls.POSLoader.LoaderTheme.Default);
 				}
 			}
 			else if (GetSelectedIndex(lstFormlar) == 4)
 			{
-				if (StringsEqual(SrvLib.chkFisUsb, BoxIntValue(15444)))
+				if (StringsEqual(SrvLib.chkFisUsb, GetString(15444)))
 				{
-					printed = PrintReport((string)BoxIntValue(275850), (string)BoxIntValue(45224), false);
+					printed = PrintReport((string)GetString(275850), (string)GetString(45224), false);
 				}
 				else
 				{
-					printed = ProcessReportFile((string)BoxIntValue(274942));
+					printed = ProcessReportFile((string)GetString(274942));
 				}
 				YazarKasaFisiYaz();
 			}
 			else if (GetSelectedIndex(lstFormlar) == 5 && MasterDocumentType() < 4)
 			{
-				if (StringsEqual(SrvLib.chkFisUsb, BoxIntValue(15444)))
+				if (StringsEqual(SrvLib.chkFisUsb, GetString(15444)))
 				{
 					// This branch is the same as index 4's report except that the last argument is
 					// true.
-					printed = PrintReport((string)BoxIntValue(275850), (string)BoxIntValue(45224), true);
+					printed = PrintReport((string)GetString(275850), (string)GetString(45224), true);
 				}
 				else
 				{
-					printed = ProcessReportFile((string)BoxIntValue(274942));
+					printed = ProcessReportFile((string)GetString(274942));
 				}
 			}
 
@@ -163,23 +163,23 @@ namespace dalreRex
 			// other than 5 or 6 keep the first report name.
 			if (SrvLib.EIslemler && MasterDocumentType() > 3 && !SrvLib.UseOdeal)
 			{
-				string documentReport = (string)BoxIntValue(275926);
-				if (MasterFieldAsInt(BoxIntValue(45184)) == 4)
+				string documentReport = (string)GetString(275926);
+				if (MasterFieldAsInt(GetString(45184)) == 4)
 				{
-					documentReport = (string)BoxIntValue(275926);
+					documentReport = (string)GetString(275926);
 				}
-				else if (MasterFieldAsInt(BoxIntValue(45184)) == 5)
+				else if (MasterFieldAsInt(GetString(45184)) == 5)
 				{
-					documentReport = (string)BoxIntValue(275958);
+					documentReport = (string)GetString(275958);
 				}
-				else if (MasterFieldAsInt(BoxIntValue(45184)) == 6)
+				else if (MasterFieldAsInt(GetString(45184)) == 6)
 				{
-					documentReport = (string)BoxIntValue(275988);
+					documentReport = (string)GetString(275988);
 				}
-				printed = PrintReport(documentReport, (string)BoxIntValue(45234), false);
+				printed = PrintReport(documentReport, (string)GetString(45234), false);
 				if (printed)
 				{
-					UpdatePrintedFlag(BoxIntValue(45234));
+					UpdatePrintedFlag(GetString(45234));
 				}
 			}
 
@@ -187,13 +187,13 @@ namespace dalreRex
 			// printed.
 			if (SrvLib.StokYazicilariniKullan)
 			{
-				DataTable stockPrinters = (DataTable)GetDataTable(SrvLib, ConcatFourStrings(BoxIntValue(172412), GetCompanyWhere(SrvLib), BoxIntValue(172464), MasterField(BoxIntValue(8292))?.ToString()));
-				PrintStockReports(SrvLib, dtMaster, dtDetail, BoxIntValue(275850), stockPrinters);
+				DataTable stockPrinters = (DataTable)GetDataTable(SrvLib, ConcatFourStrings(GetString(172412), GetCompanyWhere(SrvLib), GetString(172464), MasterField(GetString(8292))?.ToString()));
+				PrintStockReports(SrvLib, dtMaster, dtDetail, GetString(275850), stockPrinters);
 			}
 
 			// The check state is compared by its string form, and when it matches the form-closing
 			// handler gets the same sender and arguments.
-			if (StringsEqual(GetCheckState(closeAfterPrintCheck).ToString(), BoxIntValue(15444)))
+			if (StringsEqual(GetCheckState(closeAfterPrintCheck).ToString(), GetString(15444)))
 			{
 				OnOkClick(sender, e);
 			}
@@ -214,7 +214,7 @@ namespace dalreRex
 
 		private int MasterDocumentType()
 		{
-			return ToIntValue(MasterField(BoxIntValue(45184)));
+			return ToIntValue(MasterField(GetString(45184)));
 		}
 
 		/// <summary>
@@ -224,9 +224,9 @@ namespace dalreRex
 		private void UpdatePrintedFlag(object printedValue)
 		{
 			ArrayList parameters = new ArrayList();
-			AddParameters(SrvLib, parameters, BoxIntValue(58866), printedValue);
-			AddParameters(SrvLib, parameters, BoxIntValue(8424), MasterFieldAsInt(BoxIntValue(8424)));
-			ExecuteCommand(SrvLib, ConcatThreeStrings(BoxIntValue(275610), GetCompanyWhere(SrvLib), BoxIntValue(275706)), parameters);
+			AddParameters(SrvLib, parameters, GetString(58866), printedValue);
+			AddParameters(SrvLib, parameters, GetString(8424), MasterFieldAsInt(GetString(8424)));
+			ExecuteCommand(SrvLib, ConcatThreeStrings(GetString(275610), GetCompanyWhere(SrvLib), GetString(275706)), parameters);
 		}
 	}
 }

@@ -83,16 +83,16 @@ namespace dalreRex
         public void FormBilgileriOlustur(string path, string Modul, DataTable dtMaster, DataTable dtDetail)
         {
             dtYazarKasa = new DataTable();
-            AddDataColumn(GetColumns(dtYazarKasa), BoxIntValue(45998), typeof(int));
-            AddDataColumn(GetColumns(dtYazarKasa), BoxIntValue(45370), typeof(double));
+            AddDataColumn(GetColumns(dtYazarKasa), GetString(45998), typeof(int));
+            AddDataColumn(GetColumns(dtYazarKasa), GetString(45370), typeof(double));
 
-            if (FieldAsInt(SrvLib, GetRowField(GetRowAt(GetRows(dtMaster), 0), BoxIntValue(10704))) == 101)
+            if (FieldAsInt(SrvLib, GetRowField(GetRowAt(GetRows(dtMaster), 0), GetString(10704))) == 101)
             {
                 for (int i = 0; i < GetCollectionCount(GetRows(dtDetail)); i++)
                 {
                     DataRow satir = (DataRow)GetRowAt(GetRows(dtDetail), i);
                     // A department of 0 counts as department 1; an item without one is skipped.
-                    int reyonNo = SrvLib.GetStokDepartMan(FieldAsInt(SrvLib, GetRowField(satir, BoxIntValue(2730))), false);
+                    int reyonNo = SrvLib.GetStokDepartMan(FieldAsInt(SrvLib, GetRowField(satir, GetString(2730))), false);
                     if (reyonNo == 0)
                         reyonNo = 1;
                     if (reyonNo <= 0)
@@ -101,17 +101,17 @@ namespace dalreRex
                     DataRow reyonSatiri = null;
                     foreach (DataRow row in dtYazarKasa.Rows)
                     {
-                        if (FieldAsInt(SrvLib, GetRowField(row, BoxIntValue(45998))) == reyonNo)
+                        if (FieldAsInt(SrvLib, GetRowField(row, GetString(45998))) == reyonNo)
                             reyonSatiri = row;
                     }
                     if (reyonSatiri == null)
                     {
                         reyonSatiri = dtYazarKasa.NewRow();
-                        SetRowField(reyonSatiri, BoxIntValue(45998), reyonNo);
-                        SetRowField(reyonSatiri, BoxIntValue(45370), 0d);
+                        SetRowField(reyonSatiri, GetString(45998), reyonNo);
+                        SetRowField(reyonSatiri, GetString(45370), 0d);
                         dtYazarKasa.Rows.Add(reyonSatiri);
                     }
-                    SetRowField(reyonSatiri, BoxIntValue(45370), FieldAsFloat(SrvLib, GetRowField(reyonSatiri, BoxIntValue(45370))) + FieldAsFloat(SrvLib, GetRowField(satir, BoxIntValue(5296))));
+                    SetRowField(reyonSatiri, GetString(45370), FieldAsFloat(SrvLib, GetRowField(reyonSatiri, GetString(45370))) + FieldAsFloat(SrvLib, GetRowField(satir, GetString(5296))));
                 }
 
                 // Rows over the limit are capped and the rest goes to new rows of the same
@@ -122,15 +122,15 @@ namespace dalreRex
                     for (int curRow = 0; curRow < rowCount; curRow++)
                     {
                         DataRow row = dtYazarKasa.Rows[curRow];
-                        double kalan = FieldAsFloat(SrvLib, GetRowField(row, BoxIntValue(45370))) - SrvLib.YazarKasaFislimiti;
+                        double kalan = FieldAsFloat(SrvLib, GetRowField(row, GetString(45370))) - SrvLib.YazarKasaFislimiti;
                         if (kalan <= 0)
                             continue;
-                        SetRowField(row, BoxIntValue(45370), SrvLib.YazarKasaFislimiti);
+                        SetRowField(row, GetString(45370), SrvLib.YazarKasaFislimiti);
                         while (kalan > 0)
                         {
                             DataRow yeni = dtYazarKasa.NewRow();
-                            SetRowField(yeni, BoxIntValue(45998), GetRowField(row, BoxIntValue(45998)));
-                            SetRowField(yeni, BoxIntValue(45370), Math.Min(kalan, SrvLib.YazarKasaFislimiti));
+                            SetRowField(yeni, GetString(45998), GetRowField(row, GetString(45998)));
+                            SetRowField(yeni, GetString(45370), Math.Min(kalan, SrvLib.YazarKasaFislimiti));
                             dtYazarKasa.Rows.Add(yeni);
                             kalan -= SrvLib.YazarKasaFislimiti;
                         }
@@ -165,18 +165,18 @@ namespace dalreRex
                 sp.PortName = ayarlar[0];
                 sp.BaudRate = ParseInt(SrvLib, ayarlar[1]);
 
-                if (ayarlar[2] == BoxIntValue(135102))
+                if (ayarlar[2] == GetString(135102))
                 {
                     sp.Parity = System.IO.Ports.Parity.None;
                 }
-                else if (ayarlar[2] == BoxIntValue(6248))
+                else if (ayarlar[2] == GetString(6248))
                 {
                     sp.Parity = System.IO.Ports.Parity.Even;
                 }
 
                 sp.DataBits = ParseInt(SrvLib, ayarlar[3]);
 
-                if (ayarlar[4] == BoxIntValue(2660))
+                if (ayarlar[4] == GetString(2660))
                 {
                     sp.StopBits = System.IO.Ports.StopBits.One;
                 }

@@ -63,7 +63,7 @@ namespace dalreRex
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object LookupMessageById(int id)
+		internal static object GetString(int id)
 		{
 			return Resources2.StringResources.GetString(id);
 		}

@@ -30,7 +30,7 @@ namespace dalreRex
             }
 
             // The port list is refilled for the current company each time this tab is shown.
-            FillComboBox(SrvLib, portComboBox, LookupMessageById(154090) + SrvLib.Companyid.ToString() + LookupMessageById(154324), LookupMessageById(6302), LookupMessageById(6254));
+            FillComboBox(SrvLib, portComboBox, GetString(154090) + SrvLib.Companyid.ToString() + GetString(154324), GetString(6302), GetString(6254));
         }
 
         private void SaveSettings(object sender, EventArgs e)
@@ -39,7 +39,7 @@ namespace dalreRex
             {
                 // SelectedValue may be null, and the null-conditional then appends nothing to the
                 // query text.
-                DataTable table = (DataTable)LoadDataTable(SrvLib, LookupMessageById(154358) + SrvLib.Companyid.ToString() + LookupMessageById(154672) + portComboBox.SelectedValue?.ToString());
+                DataTable table = (DataTable)LoadDataTable(SrvLib, GetString(154358) + SrvLib.Companyid.ToString() + GetString(154672) + portComboBox.SelectedValue?.ToString());
 
                 // An empty result is handled inside CheckRecordExists, and this method stops
                 // there, so Rows[0] below is only reached when that check passes.
@@ -49,28 +49,28 @@ namespace dalreRex
                 // The drive text has one looked-up fragment stripped out before the serial lookup,
                 // so the serial comes from the trimmed drive name, while the file path below still
                 // uses the full combo text.
-                string serial = (string)GetDiskSerialNumber(driveComboBox.Text.Replace((string)LookupMessageById(3764), ""));
+                string serial = (string)GetDiskSerialNumber(driveComboBox.Text.Replace((string)GetString(3764), ""));
 
                 DataRow row = table.Rows[0];
-                string separator = (string)LookupMessageById(154766);
+                string separator = (string)GetString(154766);
 
                 // Six fields from the first returned row are joined with the separator, with the
                 // drive serial last. Whatever reads this file back depends on this field order.
-                string content = row[(string)LookupMessageById(6254)].ToString() + separator
-                    + row[(string)LookupMessageById(6278)].ToString() + separator
-                    + row[(string)LookupMessageById(6302)].ToString() + separator
-                    + row[(string)LookupMessageById(6330)].ToString() + separator
-                    + row[(string)LookupMessageById(6342)].ToString() + separator
-                    + row[(string)LookupMessageById(6364)].ToString() + separator
+                string content = row[(string)GetString(6254)].ToString() + separator
+                    + row[(string)GetString(6278)].ToString() + separator
+                    + row[(string)GetString(6302)].ToString() + separator
+                    + row[(string)GetString(6330)].ToString() + separator
+                    + row[(string)GetString(6342)].ToString() + separator
+                    + row[(string)GetString(6364)].ToString() + separator
                     + serial;
 
                 // The joined text is passed through GetPassword before it is written, and an
                 // existing file at this path is overwritten.
-                File.WriteAllText(driveComboBox.Text + LookupMessageById(154712), (string)GetPassword(SrvLib, content, ""));
+                File.WriteAllText(driveComboBox.Text + GetString(154712), (string)GetPassword(SrvLib, content, ""));
                 // The attributes are set after the write, because File.WriteAllText creates the
                 // file if it does not exist. SetAttributes replaces all existing flags with this
                 // exact set.
-                File.SetAttributes(driveComboBox.Text + LookupMessageById(154712), FileAttributes.Hidden | FileAttributes.Directory | FileAttributes.Archive);
+                File.SetAttributes(driveComboBox.Text + GetString(154712), FileAttributes.Hidden | FileAttributes.Directory | FileAttributes.Archive);
 
                 ShowMessageWithInfoFlag(SrvLib, GetDiskCreationFailureMessage(SrvLib.msg), true);
             }
@@ -177,24 +177,24 @@ namespace dalreRex
         {
             SaveControlsToServer();
             WriteIniFromControls();
-            WriteXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(16746), GetToggleCheckState(enableToggle));
-            WriteXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(17268), disabledRadioButton.Checked.ToString());
-            WriteXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(152438), alternateRadioButton.Checked.ToString());
-            WriteXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(17232), valueTextBox.Text);
-            WriteXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(17140), GetToggleCheckState(sliderToggle));
-            WriteXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(17184), GetToggleCheckState(secondToggle));
-            WriteXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(16844), GetToggleCheckState(autoConnectToggle));
-            WriteXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(16938), baudComboBox.SelectedIndex.ToString());
-            WriteXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(17112), retryTextBox.Text);
-            WriteXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(17074), timeoutTextBox.Text);
-            WriteXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(16864), portTextBox.Text);
-            WriteXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(16888), hostTextBox.Text);
-            WriteXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(16918), nameTextBox.Text);
-            WriteXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(16780), GetToggleCheckState(logToggle));
-            WriteXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(16814), GetToggleCheckState(debugToggle));
-            WriteXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(16970), modeComboBox.SelectedIndex.ToString());
-            WriteXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(17002), GetToggleCheckState(sendToggle));
-            WriteXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(17040), GetToggleCheckState(dataToggle));
+            WriteXmlValue(SrvLib, GetString(15312), GetString(16746), GetToggleCheckState(enableToggle));
+            WriteXmlValue(SrvLib, GetString(15312), GetString(17268), disabledRadioButton.Checked.ToString());
+            WriteXmlValue(SrvLib, GetString(15312), GetString(152438), alternateRadioButton.Checked.ToString());
+            WriteXmlValue(SrvLib, GetString(15312), GetString(17232), valueTextBox.Text);
+            WriteXmlValue(SrvLib, GetString(15312), GetString(17140), GetToggleCheckState(sliderToggle));
+            WriteXmlValue(SrvLib, GetString(15312), GetString(17184), GetToggleCheckState(secondToggle));
+            WriteXmlValue(SrvLib, GetString(15312), GetString(16844), GetToggleCheckState(autoConnectToggle));
+            WriteXmlValue(SrvLib, GetString(15312), GetString(16938), baudComboBox.SelectedIndex.ToString());
+            WriteXmlValue(SrvLib, GetString(15312), GetString(17112), retryTextBox.Text);
+            WriteXmlValue(SrvLib, GetString(15312), GetString(17074), timeoutTextBox.Text);
+            WriteXmlValue(SrvLib, GetString(15312), GetString(16864), portTextBox.Text);
+            WriteXmlValue(SrvLib, GetString(15312), GetString(16888), hostTextBox.Text);
+            WriteXmlValue(SrvLib, GetString(15312), GetString(16918), nameTextBox.Text);
+            WriteXmlValue(SrvLib, GetString(15312), GetString(16780), GetToggleCheckState(logToggle));
+            WriteXmlValue(SrvLib, GetString(15312), GetString(16814), GetToggleCheckState(debugToggle));
+            WriteXmlValue(SrvLib, GetString(15312), GetString(16970), modeComboBox.SelectedIndex.ToString());
+            WriteXmlValue(SrvLib, GetString(15312), GetString(17002), GetToggleCheckState(sendToggle));
+            WriteXmlValue(SrvLib, GetString(15312), GetString(17040), GetToggleCheckState(dataToggle));
 
             // The values written above are read back before closing, so they take effect without a
             // restart.

@@ -31,123 +31,123 @@ namespace dalreRex
             SetControlText(quantityBarcodeBox, SrvLib.MikBarBas);
             SetControlText(filePathTextBox, SrvLib.HelpFilePath);
             LoadSerialPorts(SrvLib, serialPortComboBox);
-            SetControlText(settingTextBox1, ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(151878), ""));
+            SetControlText(settingTextBox1, ReadXmlValue(SrvLib, GetString(15312), GetString(151878), ""));
 
             // The stored value is applied only when it parses to 70 or more. Anything lower,
             // including an empty entry, leaves the numeric control at its designer value. The key
             // is read twice: once to test it, and once with a lookup default to set it.
-            if (ParseStringToInt(SrvLib, ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(151902), "")) >= 70)
+            if (ParseStringToInt(SrvLib, ReadXmlValue(SrvLib, GetString(15312), GetString(151902), "")) >= 70)
             {
-                SetNumericValue(numericSetting1, ConvertIntToDecimal(ParseStringToInt(SrvLib, ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(151902), LookupMessageById(151930)))));
+                SetNumericValue(numericSetting1, ConvertIntToDecimal(ParseStringToInt(SrvLib, ReadXmlValue(SrvLib, GetString(15312), GetString(151902), GetString(151930)))));
             }
             // Same pattern as above, with a lower bound of 52. Values below it leave
             // numericSetting2 untouched.
-            if (ParseStringToInt(SrvLib, ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(151940), "")) >= 52)
+            if (ParseStringToInt(SrvLib, ReadXmlValue(SrvLib, GetString(15312), GetString(151940), "")) >= 52)
             {
-                SetNumericValue(numericSetting2, ConvertIntToDecimal(ParseStringToInt(SrvLib, ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(151940), LookupMessageById(151972)))));
+                SetNumericValue(numericSetting2, ConvertIntToDecimal(ParseStringToInt(SrvLib, ReadXmlValue(SrvLib, GetString(15312), GetString(151940), GetString(151972)))));
             }
             // Applied only when the value is between 8 and 32 inclusive. For example, 12 is set
             // and 40 is ignored.
-            if (ParseStringToInt(SrvLib, ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(151980), "")) >= 8
-                && ParseStringToInt(SrvLib, ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(151980), "")) <= 32)
+            if (ParseStringToInt(SrvLib, ReadXmlValue(SrvLib, GetString(15312), GetString(151980), "")) >= 8
+                && ParseStringToInt(SrvLib, ReadXmlValue(SrvLib, GetString(15312), GetString(151980), "")) <= 32)
             {
-                SetNumericValue(numericSetting3, ConvertIntToDecimal(ParseStringToInt(SrvLib, ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(151980), "").ToString())));
+                SetNumericValue(numericSetting3, ConvertIntToDecimal(ParseStringToInt(SrvLib, ReadXmlValue(SrvLib, GetString(15312), GetString(151980), "").ToString())));
             }
 
             // Each toggle in this run is only ever switched on, when its key matches message
             // 15444. A missing or different value leaves the toggle in its designer state instead
             // of forcing it off.
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(152022), ""), LookupMessageById(15444)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(152022), ""), GetString(15444)))
                 SetToggleChecked(optionToggle1, true);
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(152050), ""), LookupMessageById(15444)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(152050), ""), GetString(15444)))
                 SetToggleChecked(optionToggle2, true);
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(16398), ""), LookupMessageById(15444)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(16398), ""), GetString(15444)))
                 SetToggleChecked(optionToggle3, true);
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(152072), ""), LookupMessageById(15444)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(152072), ""), GetString(15444)))
                 SetToggleChecked(optionToggle4, true);
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(17718), ""), LookupMessageById(15444)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(17718), ""), GetString(15444)))
                 SetToggleChecked(optionToggle5, true);
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(152098), ""), LookupMessageById(15444)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(152098), ""), GetString(15444)))
                 SetToggleChecked(optionToggle6, true);
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(17740), ""), LookupMessageById(15444)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(17740), ""), GetString(15444)))
                 SetToggleChecked(optionToggle7, true);
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(152134), ""), LookupMessageById(15444)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(152134), ""), GetString(15444)))
                 SetToggleChecked(optionToggle8, true);
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(152152), ""), LookupMessageById(15444)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(152152), ""), GetString(15444)))
                 SetToggleChecked(optionToggle9, true);
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(17612), ""), LookupMessageById(15444)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(17612), ""), GetString(15444)))
                 SetToggleChecked(optionToggle10, true);
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(152188), ""), LookupMessageById(15444)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(152188), ""), GetString(15444)))
                 SetToggleChecked(optionToggle11, true);
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(152226), ""), LookupMessageById(15444)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(152226), ""), GetString(15444)))
                 SetToggleChecked(optionToggle12, true);
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(15434), ""), LookupMessageById(15444)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(15434), ""), GetString(15444)))
                 SetToggleChecked(useDefaultToggle, true);
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(152262), ""), LookupMessageById(15444)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(152262), ""), GetString(15444)))
                 SetToggleChecked(optionToggle13, true);
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(152298), ""), LookupMessageById(15444)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(152298), ""), GetString(15444)))
                 SetToggleChecked(optionToggle14, true);
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(152324), ""), LookupMessageById(15444)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(152324), ""), GetString(15444)))
                 SetToggleChecked(enableSyncToggle, true);
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(152352), ""), LookupMessageById(15444)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(152352), ""), GetString(15444)))
                 SetToggleChecked(optionToggle15, true);
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(152396), ""), LookupMessageById(15444)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(152396), ""), GetString(15444)))
                 SetToggleChecked(optionToggle16, true);
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(17314), ""), LookupMessageById(15444)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(17314), ""), GetString(15444)))
                 SetToggleChecked(optionToggle17, true);
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(17414), ""), LookupMessageById(15444)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(17414), ""), GetString(15444)))
                 SetToggleChecked(optionToggle18, true);
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(17644), ""), LookupMessageById(15444)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(17644), ""), GetString(15444)))
                 SetToggleChecked(optionToggle19, true);
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(18194), ""), LookupMessageById(15444)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(18194), ""), GetString(15444)))
                 SetToggleChecked(PingToggle, true);
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(16628), ""), LookupMessageById(15444)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(16628), ""), GetString(15444)))
                 SetToggleChecked(optionToggle20, true);
             // This toggle is compared against message 15970, not the 15444 used by the toggles
             // around it.
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(16682), ""), LookupMessageById(15970)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(16682), ""), GetString(15970)))
                 SetToggleChecked(optionToggle21, true);
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(16714), ""), LookupMessageById(15444)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(16714), ""), GetString(15444)))
                 SetToggleChecked(optionToggle22, true);
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(16746), ""), LookupMessageById(15444)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(16746), ""), GetString(15444)))
                 SetToggleChecked(enableToggle, true);
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(16780), ""), LookupMessageById(15444)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(16780), ""), GetString(15444)))
                 SetToggleChecked(logToggle, true);
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(16814), ""), LookupMessageById(15444)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(16814), ""), GetString(15444)))
                 SetToggleChecked(debugToggle, true);
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(17140), ""), LookupMessageById(15444)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(17140), ""), GetString(15444)))
                 SetToggleChecked(sliderToggle, true);
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(17184), ""), LookupMessageById(15444)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(17184), ""), GetString(15444)))
                 SetToggleChecked(secondToggle, true);
 
             // The two radio buttons are checked only when their key equals message 17302.
             // Otherwise the designer's choice stays.
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(17268), ""), LookupMessageById(17302)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(17268), ""), GetString(17302)))
                 SetRadioChecked(disabledRadioButton, true);
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(152438), ""), LookupMessageById(17302)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(152438), ""), GetString(17302)))
                 SetRadioChecked(alternateRadioButton, true);
 
-            SetControlText(valueTextBox, ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(17232), LookupMessageById(73340)));
-            SetControlText(settingTextBox2, ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(16558), ""));
+            SetControlText(valueTextBox, ReadXmlValue(SrvLib, GetString(15312), GetString(17232), GetString(73340)));
+            SetControlText(settingTextBox2, ReadXmlValue(SrvLib, GetString(15312), GetString(16558), ""));
 
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(16844), ""), LookupMessageById(15444)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(16844), ""), GetString(15444)))
                 SetToggleChecked(autoConnectToggle, true);
 
-            SetControlText(portTextBox, ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(16864), ""));
-            SetControlText(hostTextBox, ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(16888), ""));
-            SetControlText(nameTextBox, ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(16918), ""));
+            SetControlText(portTextBox, ReadXmlValue(SrvLib, GetString(15312), GetString(16864), ""));
+            SetControlText(hostTextBox, ReadXmlValue(SrvLib, GetString(15312), GetString(16888), ""));
+            SetControlText(nameTextBox, ReadXmlValue(SrvLib, GetString(15312), GetString(16918), ""));
             // When the key is missing, the lookup default is converted, so the combo always gets
             // an index from either the stored value or that default.
-            SetSelectedIndex2(baudComboBox, ConvertToInt(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(16938), LookupMessageById(4542))));
-            SetSelectedIndex2(modeComboBox, ConvertToInt(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(16970), LookupMessageById(4542))));
+            SetSelectedIndex2(baudComboBox, ConvertToInt(ReadXmlValue(SrvLib, GetString(15312), GetString(16938), GetString(4542))));
+            SetSelectedIndex2(modeComboBox, ConvertToInt(ReadXmlValue(SrvLib, GetString(15312), GetString(16970), GetString(4542))));
 
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(17002), ""), LookupMessageById(15444)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(17002), ""), GetString(15444)))
                 SetToggleChecked(sendToggle, true);
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(17040), ""), LookupMessageById(15444)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(17040), ""), GetString(15444)))
                 SetToggleChecked(dataToggle, true);
 
-            SetControlText(timeoutTextBox, ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(17074), ""));
-            SetControlText(retryTextBox, ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(17112), ""));
+            SetControlText(timeoutTextBox, ReadXmlValue(SrvLib, GetString(15312), GetString(17074), ""));
+            SetControlText(retryTextBox, ReadXmlValue(SrvLib, GetString(15312), GetString(17112), ""));
 
             // Unlike the XML-driven toggles above, these copy SrvLib flags directly, so each one
             // can end up on or off.
@@ -171,49 +171,49 @@ namespace dalreRex
             SetToggleChecked(eTransactionsToggle, SrvLib.EIslemler);
             SetToggleChecked(eReceiptToggle, SrvLib.EFis);
 
-            SetControlText(defaultValueTextBox, ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(152478), ""));
-            SetControlText(folderPathTextBox, ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(16424), ""));
-            SetControlText(settingTextBox3, ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(16450), ""));
+            SetControlText(defaultValueTextBox, ReadXmlValue(SrvLib, GetString(15312), GetString(152478), ""));
+            SetControlText(folderPathTextBox, ReadXmlValue(SrvLib, GetString(15312), GetString(16424), ""));
+            SetControlText(settingTextBox3, ReadXmlValue(SrvLib, GetString(15312), GetString(16450), ""));
 
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(17676), ""), LookupMessageById(15444)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(17676), ""), GetString(15444)))
                 SetToggleChecked(optionToggle23, true);
 
-            SetControlText(settingTextBox4, ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(152494), ""));
+            SetControlText(settingTextBox4, ReadXmlValue(SrvLib, GetString(15312), GetString(152494), ""));
 
             // The company list is filled before the branch list. The branch source text is built
             // by appending the current Companyid, so branches follow the stored company.
-            FillComboBox(SrvLib, CompanyComboBox, LookupMessageById(152514), LookupMessageById(152642), LookupMessageById(6342));
-            FillComboBox(SrvLib, BranchComboBox, ConcatTwoStrings(LookupMessageById(152664), SrvLib.Companyid.ToString()), LookupMessageById(94354), LookupMessageById(40940));
+            FillComboBox(SrvLib, CompanyComboBox, GetString(152514), GetString(152642), GetString(6342));
+            FillComboBox(SrvLib, BranchComboBox, ConcatTwoStrings(GetString(152664), SrvLib.Companyid.ToString()), GetString(94354), GetString(40940));
             // Selection is applied only after both lists are filled, because a value cannot be
             // selected before its item exists.
             SetListSelectedValue(CompanyComboBox, SrvLib.Companyid.ToString());
             SetListSelectedValue(BranchComboBox, SrvLib.SubeId.ToString());
 
-            SetControlText(detailTextBox, ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(152822), ""));
-            SetControlText(settingTextBox5, ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(152868), ""));
-            SetControlText(settingTextBox6, ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(152932), ""));
-            SetControlText(settingTextBox7, ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(152988), ""));
-            SetControlText(settingTextBox8, ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(153054), ""));
-            SetControlText(settingTextBox9, ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(153104), ""));
+            SetControlText(detailTextBox, ReadXmlValue(SrvLib, GetString(15312), GetString(152822), ""));
+            SetControlText(settingTextBox5, ReadXmlValue(SrvLib, GetString(15312), GetString(152868), ""));
+            SetControlText(settingTextBox6, ReadXmlValue(SrvLib, GetString(15312), GetString(152932), ""));
+            SetControlText(settingTextBox7, ReadXmlValue(SrvLib, GetString(15312), GetString(152988), ""));
+            SetControlText(settingTextBox8, ReadXmlValue(SrvLib, GetString(15312), GetString(153054), ""));
+            SetControlText(settingTextBox9, ReadXmlValue(SrvLib, GetString(15312), GetString(153104), ""));
             // This overwrites the text the serial port list received when it was loaded at the
             // start of the method, so the stored entry is what shows.
-            SetControlText(serialPortComboBox, ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(153144), ""));
-            SetControlText(settingTextBox10, ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(153192), ""));
+            SetControlText(serialPortComboBox, ReadXmlValue(SrvLib, GetString(15312), GetString(153144), ""));
+            SetControlText(settingTextBox10, ReadXmlValue(SrvLib, GetString(15312), GetString(153192), ""));
             SetControlText(globalFolderTextBox, SrvLib.ReklamImagePath);
 
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(153248), ""), LookupMessageById(15444)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(153248), ""), GetString(15444)))
                 SetToggleChecked(optionToggle24, true);
 
             // An empty stored value is still passed through ParseStringToInt, so the selected
             // index depends on how that parser handles blank input.
-            SetSelectedIndex2(optionComboBox1, ParseStringToInt(SrvLib, ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(16488), "")));
-            SetSelectedIndex2(optionComboBox2, ParseStringToInt(SrvLib, ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(16516), "")));
+            SetSelectedIndex2(optionComboBox1, ParseStringToInt(SrvLib, ReadXmlValue(SrvLib, GetString(15312), GetString(16488), "")));
+            SetSelectedIndex2(optionComboBox2, ParseStringToInt(SrvLib, ReadXmlValue(SrvLib, GetString(15312), GetString(16516), "")));
 
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(153308), ""), LookupMessageById(15444)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(153308), ""), GetString(15444)))
                 SetToggleChecked(optionToggle25, true);
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(153354), ""), LookupMessageById(15444)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(153354), ""), GetString(15444)))
                 SetToggleChecked(optionToggle26, true);
-            if (AreStringsEqual(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(153394), ""), LookupMessageById(15444)))
+            if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(153394), ""), GetString(15444)))
                 SetToggleChecked(optionToggle27, true);
 
             // These two run after the XML fields above, so any control they also set ends with
@@ -222,14 +222,14 @@ namespace dalreRex
             ReadIniIntoControls();
 
             // The fallback lookup supplies the index when the key is absent.
-            SetSelectedIndex2(optionComboBox3, ConvertToInt(ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(16542), LookupMessageById(2660))));
+            SetSelectedIndex2(optionComboBox3, ConvertToInt(ReadXmlValue(SrvLib, GetString(15312), GetString(16542), GetString(2660))));
             // Scaling runs after the controls are filled, so it applies to their final contents.
             ApplyControlScaling(SrvLib, this);
             FocusControl(DeviceIdBox);
 
             // When the startup path equals message 2306, modeComboBox2 is set to index 3 and
             // locked. The stored value further down is applied only when the path does not match.
-            if (AreStringsEqual(GetStartupPath(), LookupMessageById(2306)))
+            if (AreStringsEqual(GetStartupPath(), GetString(2306)))
             {
                 SetSelectedIndex2(modeComboBox2, 3);
                 SetControlEnabled(modeComboBox2, false);
@@ -264,8 +264,8 @@ namespace dalreRex
             SetComboSelectedItem(lcdFontList, SrvLib.AppFont);
             // This runs after the startup-path check and is skipped when that check locked the
             // combo at the fixed 3.
-            if (!AreStringsEqual(GetStartupPath(), LookupMessageById(2306)))
-                SetSelectedIndex2(modeComboBox2, ParseStringToInt(SrvLib, ReadXmlValue(SrvLib, LookupMessageById(15312), LookupMessageById(148204), "")));
+            if (!AreStringsEqual(GetStartupPath(), GetString(2306)))
+                SetSelectedIndex2(modeComboBox2, ParseStringToInt(SrvLib, ReadXmlValue(SrvLib, GetString(15312), GetString(148204), "")));
 
             // Cleared only after every control has been populated, so it stays true throughout the
             // loading above.

@@ -27,19 +27,19 @@ namespace dalreRex
             // A toggle is checked only when the stored value equals message 15444. An empty,
             // missing or any other value leaves it unchecked. This must match the value
             // GetToggleCheckState writes.
-            ThirdToggle.Checked = AreStringsEqual(ReadXmlValue(SrvLib, "ayarlar", "devamlikMusteriGeri", ""), LookupMessageById(15444));
-            FifthToggle.Checked = AreStringsEqual(ReadXmlValue(SrvLib, "ayarlar", "siparisKontrolEt", ""), LookupMessageById(15444));
-            SixthToggle.Checked = AreStringsEqual(ReadXmlValue(SrvLib, "ayarlar", "kameraKaydiAl", ""), LookupMessageById(15444));
-            SecondToggle.Checked = AreStringsEqual(ReadXmlValue(SrvLib, "ayarlar", "etiketPrinterKullankMi", ""), LookupMessageById(15444));
-            FourthToggle.Checked = AreStringsEqual(ReadXmlValue(SrvLib, "ayarlar", "activationAnimation", ""), LookupMessageById(15444));
+            ThirdToggle.Checked = AreStringsEqual(ReadXmlValue(SrvLib, "ayarlar", "devamlikMusteriGeri", ""), GetString(15444));
+            FifthToggle.Checked = AreStringsEqual(ReadXmlValue(SrvLib, "ayarlar", "siparisKontrolEt", ""), GetString(15444));
+            SixthToggle.Checked = AreStringsEqual(ReadXmlValue(SrvLib, "ayarlar", "kameraKaydiAl", ""), GetString(15444));
+            SecondToggle.Checked = AreStringsEqual(ReadXmlValue(SrvLib, "ayarlar", "etiketPrinterKullankMi", ""), GetString(15444));
+            FourthToggle.Checked = AreStringsEqual(ReadXmlValue(SrvLib, "ayarlar", "activationAnimation", ""), GetString(15444));
 
             TimeoutBox.Text = (string)ReadXmlValue(SrvLib, "ayarlar", "fisMusteriEkranaGonder", "");
             // The key name comes from message 153718. Save uses the same lookup, so both must keep
             // the same id or the value stops round-tripping.
-            PortBox.Text = (string)ReadXmlValue(SrvLib, "ayarlar", LookupMessageById(153718), "");
+            PortBox.Text = (string)ReadXmlValue(SrvLib, "ayarlar", GetString(153718), "");
             OptionalTextBox.Text = (string)ReadXmlValue(SrvLib, "ayarlar", "periodDevamlikGecenSure", "");
             AuxiliaryBox.Text = (string)ReadXmlValue(SrvLib, "ayarlar", "etiketPrinterPort", "");
-            FirstToggle.Checked = AreStringsEqual(ReadXmlValue(SrvLib, "ayarlar", "aktifMi", ""), LookupMessageById(15444));
+            FirstToggle.Checked = AreStringsEqual(ReadXmlValue(SrvLib, "ayarlar", "aktifMi", ""), GetString(15444));
 
             HostBox.Text = (string)ReadXmlValue(SrvLib, "ayarlar", "bilgisayarID", "");
             F9rbIEBO4y.Text = (string)ReadXmlValue(SrvLib, "ayarlar", "musteriYaziAktifMi", "");
@@ -87,7 +87,7 @@ namespace dalreRex
             WriteXmlValue(SrvLib, "ayarlar", "activationAnimation", GetToggleCheckState(FourthToggle));
 
             WriteXmlValue(SrvLib, "ayarlar", "fisMusteriEkranaGonder", TimeoutBox.Text);
-            WriteXmlValue(SrvLib, "ayarlar", LookupMessageById(153718), PortBox.Text);
+            WriteXmlValue(SrvLib, "ayarlar", GetString(153718), PortBox.Text);
             WriteXmlValue(SrvLib, "ayarlar", "periodDevamlikGecenSure", OptionalTextBox.Text);
             WriteXmlValue(SrvLib, "ayarlar", "etiketPrinterPort", AuxiliaryBox.Text);
             WriteXmlValue(SrvLib, "ayarlar", "aktifMi", GetToggleCheckState(FirstToggle));
@@ -109,8 +109,8 @@ namespace dalreRex
             configsConf.IniWriteValue("sistem", "kameraKayitFolder", IniThirdBox.Text);
             // These two key names come from messages 4554 and 39072, matching the reads in
             // ReadIniIntoControls.
-            WriteIniValue(configsConf, "sistem", LookupMessageById(4554), IniPasswordBox.Text);
-            WriteIniValue(configsConf, "sistem", LookupMessageById(39072), IniFourthBox.Text);
+            WriteIniValue(configsConf, "sistem", GetString(4554), IniPasswordBox.Text);
+            WriteIniValue(configsConf, "sistem", GetString(39072), IniFourthBox.Text);
         }
 
         private void ReadIniIntoControls()
@@ -120,8 +120,8 @@ namespace dalreRex
             IniFirstBox.Text = (string)ReadIniValue(configsConf, "sistem", "pythonFolder");
             IniServerBox.Text = (string)ReadIniValue(configsConf, "sistem", "pythonExeFolder");
             IniThirdBox.Text = (string)ReadIniValue(configsConf, "sistem", "kameraKayitFolder");
-            IniPasswordBox.Text = (string)ReadIniValue(configsConf, "sistem", LookupMessageById(4554));
-            IniFourthBox.Text = (string)ReadIniValue(configsConf, "sistem", LookupMessageById(39072));
+            IniPasswordBox.Text = (string)ReadIniValue(configsConf, "sistem", GetString(4554));
+            IniFourthBox.Text = (string)ReadIniValue(configsConf, "sistem", GetString(39072));
         }
 
         private void OnFormClosed(object sender, EventArgs e)
@@ -150,7 +150,7 @@ namespace dalreRex
             // afterwards. A null selection is not restored.
             object selectedCompany = CompanyComboBox.SelectedValue;
             SrvLib.PingKullan = (string)GetToggleCheckState(PingToggle);
-            FillComboBox(SrvLib, CompanyComboBox, LookupMessageById(152514), LookupMessageById(152642), LookupMessageById(6342));
+            FillComboBox(SrvLib, CompanyComboBox, GetString(152514), GetString(152642), GetString(6342));
 
             if (selectedCompany != null)
                 CompanyComboBox.SelectedValue = selectedCompany;

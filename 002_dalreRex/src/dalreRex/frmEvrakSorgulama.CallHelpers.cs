@@ -12,7 +12,7 @@ namespace dalreRex
 {
     public partial class frmEvrakSorgulama : System.Windows.Forms.Form
     {
-        internal static string GetResourceByIndex(int id)
+        internal static string GetString(int id)
         {
             return string.Empty;
         }

@@ -11,7 +11,7 @@ namespace dalreRex
 
             if (!hasRow) return;
 
-            SetBandReadOnly(GetGridRowAt(GetGridRows(detailGrid), GetBandIndex(GetChangedRow(e))), (ConvertToDouble(GetCellValue(GetCellByName(GetRowCells(GetGridRowAt(GetGridRows(detailGrid), GetBandIndex(GetChangedRow(e)))), GetResourceByIndex(184702)))) >= ConvertToDouble(GetCellValue(GetCellByName(GetRowCells(GetGridRowAt(GetGridRows(detailGrid), GetBandIndex(GetChangedRow(e)))), GetResourceByIndex(5328))))));
+            SetBandReadOnly(GetGridRowAt(GetGridRows(detailGrid), GetBandIndex(GetChangedRow(e))), (ConvertToDouble(GetCellValue(GetCellByName(GetRowCells(GetGridRowAt(GetGridRows(detailGrid), GetBandIndex(GetChangedRow(e)))), GetString(184702)))) >= ConvertToDouble(GetCellValue(GetCellByName(GetRowCells(GetGridRowAt(GetGridRows(detailGrid), GetBandIndex(GetChangedRow(e)))), GetString(5328))))));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -19,9 +19,9 @@ namespace dalreRex
       LoadInvoicePreview();
       // The row's status text decides below whether its lines can be edited; when it contains the
       // given marker, the detail grid is disabled.
-      Selectreceiptid = ConvertFieldToInt(SrvLib, mainGrid.CurrentRow.Cells[GetResourceByIndex(8424)].Value);
-      string str = mainGrid.CurrentRow.Cells[GetResourceByIndex(285500)].Value.ToString();
-      detailGrid.Enabled = !str.Contains(GetResourceByIndex(47110));
+      Selectreceiptid = ConvertFieldToInt(SrvLib, mainGrid.CurrentRow.Cells[GetString(8424)].Value);
+      string str = mainGrid.CurrentRow.Cells[GetString(285500)].Value.ToString();
+      detailGrid.Enabled = !str.Contains(GetString(47110));
       LoadDetailRows(Selectreceiptid);
     }
 
@@ -70,11 +70,11 @@ namespace dalreRex
       toDatePicker.Value = dateTime2;
       // The selection column is only shown for this calling location; only that column can be
       // edited in the detail grid.
-      if (geldigiyer != GetResourceByIndex(184678))
-        detailGrid.Columns[GetResourceByIndex(285530)].Visible = false;
+      if (geldigiyer != GetString(184678))
+        detailGrid.Columns[GetString(285530)].Visible = false;
       for (int index = 0; index < detailGrid.Columns.Count; ++index)
       {
-        if (detailGrid.Columns[index].Name == GetResourceByIndex(285530))
+        if (detailGrid.Columns[index].Name == GetString(285530))
           detailGrid.Columns[index].ReadOnly = false;
         else
           detailGrid.Columns[index].ReadOnly = true;
@@ -110,7 +110,7 @@ namespace dalreRex
       if (e.RowIndex < 0)
         return;
       selectedRowIndex = e.RowIndex;
-      Selectreceiptid = ConvertFieldToInt(SrvLib, mainGrid.CurrentRow.Cells[GetResourceByIndex(8424)].Value);
+      Selectreceiptid = ConvertFieldToInt(SrvLib, mainGrid.CurrentRow.Cells[GetString(8424)].Value);
       LoadDetailRows(Selectreceiptid);
     }
 
@@ -125,7 +125,7 @@ namespace dalreRex
         // The printed-amount check only runs when YazarKaseBelgeSor is false.
         bool checkPrinted = !SrvLib.YazarKaseBelgeSor;
         DataRow row = ((DataRowView)mainGrid.CurrentRow.DataBoundItem).Row;
-        if (checkPrinted && ConvertFieldToDouble(SrvLib, row[GetResourceByIndex(9008)]) > 0.0)
+        if (checkPrinted && ConvertFieldToDouble(SrvLib, row[GetString(9008)]) > 0.0)
         {
           ShowMessage(SrvLib, GetCannotPrintMessage(SrvLib.msg));
           return;
@@ -133,11 +133,11 @@ namespace dalreRex
         string str = "";
         // A non-empty value in this column means the document already has a printout, so its
         // details are shown and the print request stops here.
-        if (row[GetResourceByIndex(45134)].ToString() != "")
+        if (row[GetString(45134)].ToString() != "")
         {
-          str = string.Concat(GetResourceByIndex(285542), row[GetResourceByIndex(45170)].ToString(), Environment.NewLine);
-          str = string.Concat(str, GetResourceByIndex(285568), row[GetResourceByIndex(45134)].ToString(), GetResourceByIndex(4324));
-          str = string.Concat(str, GetResourceByIndex(285594), row[GetResourceByIndex(45152)].ToString(), Environment.NewLine);
+          str = string.Concat(GetString(285542), row[GetString(45170)].ToString(), Environment.NewLine);
+          str = string.Concat(str, GetString(285568), row[GetString(45134)].ToString(), GetString(4324));
+          str = string.Concat(str, GetString(285594), row[GetString(45152)].ToString(), Environment.NewLine);
           ShowMessage(SrvLib, string.Concat(GetAlreadyPrintedMessage(SrvLib.msg), Environment.NewLine, str));
           return;
         }
@@ -177,8 +177,8 @@ namespace dalreRex
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void OnAddItemsClick(object sender, EventArgs e)
     {
-      YazarKasa.BankPayReturnJson = ReadScalarValue(SrvLib, string.Format(GetResourceByIndex(285620), (object) SrvLib.Companyid, (object) Selectreceiptid)).ToString();
-      string str = ReadScalarValue(SrvLib, string.Format(GetResourceByIndex(285782), (object) SrvLib.Companyid, (object) Selectreceiptid)).ToString();
+      YazarKasa.BankPayReturnJson = ReadScalarValue(SrvLib, string.Format(GetString(285620), (object) SrvLib.Companyid, (object) Selectreceiptid)).ToString();
+      string str = ReadScalarValue(SrvLib, string.Format(GetString(285782), (object) SrvLib.Companyid, (object) Selectreceiptid)).ToString();
       // EndEdit commits a checkbox edit that is still pending, so the last ticked row is seen in
       // the loop below.
       detailGrid.EndEdit();
@@ -189,7 +189,7 @@ namespace dalreRex
       while (cursor.Index < dtDetay.Rows.Count)
       {
         DataRow row = dtDetay.Rows[cursor.Index];
-        if (ConvertToInt(row[GetResourceByIndex(184690)]) == 1)
+        if (ConvertToInt(row[GetString(184690)]) == 1)
         {
           // Any entry already in the list that matches the cursor's predicate is dropped before
           // the new one is added, so one entry replaces it and it is not listed twice.
@@ -199,12 +199,12 @@ namespace dalreRex
           List<IadeItems> iadeItemList = SrvLib.IadeItemList;
           IadeItems item = new IadeItems();
           SetReceiptId(item, Selectreceiptid);
-          SetItemNo(item, ConvertToInt(row[GetResourceByIndex(8894)]));
-          SetPrice(item, ConvertToDouble(row[GetResourceByIndex(7776)]));
+          SetItemNo(item, ConvertToInt(row[GetString(8894)]));
+          SetPrice(item, ConvertToDouble(row[GetString(7776)]));
           // The quantity is the line quantity minus the other quantity column on the row; for
           // example 5 sold and 2 in that column gives 3.
-          SetQuantity(item, ConvertToDouble(row[GetResourceByIndex(5328)]) - ConvertToDouble(row[GetResourceByIndex(184702)]));
-          SetStockId(item, ConvertToInt(row[GetResourceByIndex(2730)]));
+          SetQuantity(item, ConvertToDouble(row[GetString(5328)]) - ConvertToDouble(row[GetString(184702)]));
+          SetStockId(item, ConvertToInt(row[GetString(2730)]));
           SetPosResponse(item, str);
           iadeItemList.Add(item);
         }
@@ -218,7 +218,7 @@ namespace dalreRex
     {
       // An empty result means nothing was chosen in the lookup. SecilenActId is set back to 0
       // after loading, so later loads do not keep the activity filter.
-      string str = (string) SearchRecords(SrvLib, GetResourceByIndex(8282), GetResourceByIndex(285942), GetResourceByIndex(8292), GetResourceByIndex(286126), GetResourceByIndex(286204), GetResourceByIndex(47498), "", false);
+      string str = (string) SearchRecords(SrvLib, GetString(8282), GetString(285942), GetString(8292), GetString(286126), GetString(286204), GetString(47498), "", false);
       if (str == string.Empty)
         return;
       SecilenActId = ConvertToInt(str);

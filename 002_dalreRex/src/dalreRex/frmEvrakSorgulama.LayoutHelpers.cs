@@ -305,7 +305,7 @@ namespace dalreRex
 			/// so the row is only read for items on the selected receipt. When no item matches, a
 			/// filter built on this yields an empty set.
 			/// </summary>
-			internal bool MatchesSelectedReceipt(IadeItems x) => GetReceiptId(x) == Owner.Selectreceiptid && GetItemNo(x) == ConvertToInt(GetRowField(GetRowAt(GetTableRows(Owner.dtDetay), Index), GetResourceByIndex(8894)));
+			internal bool MatchesSelectedReceipt(IadeItems x) => GetReceiptId(x) == Owner.Selectreceiptid && GetItemNo(x) == ConvertToInt(GetRowField(GetRowAt(GetTableRows(Owner.dtDetay), Index), GetString(8894)));
 
 			/// <summary>
 			/// Takes object and casts to IadeItems, so passing any other type throws
@@ -326,7 +326,7 @@ namespace dalreRex
 			public frmEvrakSorgulama ParentForm;
 			public System.Windows.Forms.DataGridViewCellEventArgs CellArgs;
 
-			internal bool IsMatchingItem(IadeItems x) => x.ReceiptId == ParentForm.Selectreceiptid && x.ItemNo == ConvertToInt(GetRowField(GetRowAt(GetTableRows(ParentForm.dtDetay), CellArgs.RowIndex), GetResourceByIndex(8894)));
+			internal bool IsMatchingItem(IadeItems x) => x.ReceiptId == ParentForm.Selectreceiptid && x.ItemNo == ConvertToInt(GetRowField(GetRowAt(GetTableRows(ParentForm.dtDetay), CellArgs.RowIndex), GetString(8894)));
 		}
 	}
 }

@@ -118,7 +118,7 @@ namespace dalreRex
                 // The DataTable row is taken from the current grid row's bound item, so the match
                 // holds whatever order the grid shows its rows in.
                 DataRow dataRow = ((DataRowView)this.mainGrid.CurrentRow.DataBoundItem).Row;
-                string OKCKodu = GetRowField(dataRow, GetResourceByIndex(209748)).ToString();
+                string OKCKodu = GetRowField(dataRow, GetString(209748)).ToString();
                 // A field holding JSON null deserializes to null, which takes the else branch and
                 // clears the preview.
                 InvoiceResponse invoiceResponse = JsonConvert.DeserializeObject<InvoiceResponse>(OKCKodu);
@@ -140,10 +140,10 @@ namespace dalreRex
             SetAutoGenerateColumns(this.detailGrid, false);
             ArrayList arrayList = new ArrayList();
             // Company, period and the given AKasaID scope the detail rows to a single receipt.
-            AddQueryParams(this.SrvLib, arrayList, GetResourceByIndex(6342), (object)this.SrvLib.Companyid);
-            AddQueryParams(this.SrvLib, arrayList, GetResourceByIndex(8644), (object)this.SrvLib.Cperiodid);
-            AddQueryParams(this.SrvLib, arrayList, GetResourceByIndex(8424), (object)AKasaID);
-            using (DataTable dataTable = this.dtDetay = (DataTable)LoadDataTableForParams(this.SrvLib, GetResourceByIndex(282978), arrayList))
+            AddQueryParams(this.SrvLib, arrayList, GetString(6342), (object)this.SrvLib.Companyid);
+            AddQueryParams(this.SrvLib, arrayList, GetString(8644), (object)this.SrvLib.Cperiodid);
+            AddQueryParams(this.SrvLib, arrayList, GetString(8424), (object)AKasaID);
+            using (DataTable dataTable = this.dtDetay = (DataTable)LoadDataTableForParams(this.SrvLib, GetString(282978), arrayList))
             {
                 SetGridDataSource(this.detailGrid, this.dtDetay);
             }
@@ -158,12 +158,12 @@ namespace dalreRex
                 // search.
                 SetAutoGenerateColumns(this.mainGrid, false);
                 ArrayList arrayList = new ArrayList();
-                AddQueryParams(this.SrvLib, arrayList, GetResourceByIndex(6342), (object)this.SrvLib.Companyid);
-                AddQueryParams(this.SrvLib, arrayList, GetResourceByIndex(8644), (object)this.SrvLib.Cperiodid);
+                AddQueryParams(this.SrvLib, arrayList, GetString(6342), (object)this.SrvLib.Companyid);
+                AddQueryParams(this.SrvLib, arrayList, GetString(8644), (object)this.SrvLib.Cperiodid);
                 // The search box text goes in as given, with no trimming and no check for empty
                 // text.
-                AddQueryParams(this.SrvLib, arrayList, GetResourceByIndex(8910), GetControlText(this.searchTextBox));
-                using (DataTable dataTable = this.itemTable = (DataTable)LoadDataTableForParams(this.SrvLib, GetResourceByIndex(283248), arrayList))
+                AddQueryParams(this.SrvLib, arrayList, GetString(8910), GetControlText(this.searchTextBox));
+                using (DataTable dataTable = this.itemTable = (DataTable)LoadDataTableForParams(this.SrvLib, GetString(283248), arrayList))
                 {
                     SetGridDataSource(this.mainGrid, this.itemTable);
                     this.FormatGridRows();
@@ -185,19 +185,19 @@ namespace dalreRex
             string empty = "";
             SetAutoGenerateColumns(this.mainGrid, false);
             ArrayList arrayList = new ArrayList();
-            AddQueryParams(this.SrvLib, arrayList, GetResourceByIndex(6342), (object) this.SrvLib.Companyid);
-            AddQueryParams(this.SrvLib, arrayList, GetResourceByIndex(8644), (object) this.SrvLib.Cperiodid);
+            AddQueryParams(this.SrvLib, arrayList, GetString(6342), (object) this.SrvLib.Companyid);
+            AddQueryParams(this.SrvLib, arrayList, GetString(8644), (object) this.SrvLib.Cperiodid);
             // The date range comes from the two pickers. SearchByAct sends the same range and
             // device parameters.
-            AddQueryParams(this.SrvLib, arrayList, GetResourceByIndex(283836), ConvertFieldToDateTime(this.SrvLib, GetPickerValue(this.fromDatePicker)));
-            AddQueryParams(this.SrvLib, arrayList, GetResourceByIndex(283860), ConvertFieldToDateTime(this.SrvLib, GetPickerValue(this.toDatePicker)));
-            AddQueryParams(this.SrvLib, arrayList, GetResourceByIndex(45110), this.SrvLib.Deviceid);
+            AddQueryParams(this.SrvLib, arrayList, GetString(283836), ConvertFieldToDateTime(this.SrvLib, GetPickerValue(this.fromDatePicker)));
+            AddQueryParams(this.SrvLib, arrayList, GetString(283860), ConvertFieldToDateTime(this.SrvLib, GetPickerValue(this.toDatePicker)));
+            AddQueryParams(this.SrvLib, arrayList, GetString(45110), this.SrvLib.Deviceid);
             string str1;
             // When chkResmi is checked this fragment is left out of the query text, and when it is
             // unchecked the fragment is inserted.
             if (!IsCheckBoxChecked(this.chkResmi))
             {
-              str1 = (string) GetResourceByIndex(283884);
+              str1 = (string) GetString(283884);
             }
             else
             {
@@ -205,20 +205,20 @@ namespace dalreRex
             }
             if (this.SecilenActId > 0)
             {
-              AddQueryParams(this.SrvLib, arrayList, GetResourceByIndex(8292), (object) this.SecilenActId);
-              empty = (string) GetResourceByIndex(283980);
+              AddQueryParams(this.SrvLib, arrayList, GetString(8292), (object) this.SecilenActId);
+              empty = (string) GetString(283980);
             }
             // This comes after the chosen-account block, so its clause replaces that one. The
             // chosen-account parameter is still in the list even so.
             if (IsCheckBoxChecked(this.chkOption))
-              empty = (string) FormatString(GetResourceByIndex(284020), (object) this.SrvLib.DefaultActId);
+              empty = (string) FormatString(GetString(284020), (object) this.SrvLib.DefaultActId);
             // Both branches build the same first four parts and differ only in the final part.
-            if (AreStringsEqual(this.geldigiyer, GetResourceByIndex(184678)))
+            if (AreStringsEqual(this.geldigiyer, GetString(184678)))
             {
               // The parts go in this order: fixed head, str1, fixed middle, account clause, fixed
               // tail. str1 and the account clause may be empty strings, which simply drop out of
               // the joined text.
-              using (DataTable dataTable1 = this.itemTable = (DataTable) LoadDataTableForParams(this.SrvLib, ConcatStringArray(new string[] { (string) GetResourceByIndex(284062), str1, (string) GetResourceByIndex(4324), empty, (string) GetResourceByIndex(284424) }), arrayList))
+              using (DataTable dataTable1 = this.itemTable = (DataTable) LoadDataTableForParams(this.SrvLib, ConcatStringArray(new string[] { (string) GetString(284062), str1, (string) GetString(4324), empty, (string) GetString(284424) }), arrayList))
               {
                   SetGridDataSource(this.mainGrid, this.itemTable);
                   this.FormatGridRows();
@@ -226,7 +226,7 @@ namespace dalreRex
             }
             else
             {
-                using (DataTable dataTable2 = this.itemTable = (DataTable) LoadDataTableForParams(this.SrvLib, ConcatStringArray(new string[] { (string) GetResourceByIndex(284062), str1, (string) GetResourceByIndex(4324), empty, (string) GetResourceByIndex(284680) }), arrayList))
+                using (DataTable dataTable2 = this.itemTable = (DataTable) LoadDataTableForParams(this.SrvLib, ConcatStringArray(new string[] { (string) GetString(284062), str1, (string) GetString(4324), empty, (string) GetString(284680) }), arrayList))
                 {
                     SetGridDataSource(this.mainGrid, this.itemTable);
                     this.FormatGridRows();
@@ -248,18 +248,18 @@ namespace dalreRex
             {
                 SetAutoGenerateColumns(this.mainGrid, false);
                 ArrayList arrayList = new ArrayList();
-                AddQueryParams(this.SrvLib, arrayList, GetResourceByIndex(6342), (object)this.SrvLib.Companyid);
-                AddQueryParams(this.SrvLib, arrayList, GetResourceByIndex(8644), (object)this.SrvLib.Cperiodid);
-                AddQueryParams(this.SrvLib, arrayList, GetResourceByIndex(283836), ConvertFieldToDateTime(this.SrvLib, GetPickerValue(this.fromDatePicker)));
-                AddQueryParams(this.SrvLib, arrayList, GetResourceByIndex(283860), ConvertFieldToDateTime(this.SrvLib, GetPickerValue(this.toDatePicker)));
-                AddQueryParams(this.SrvLib, arrayList, GetResourceByIndex(45110), this.SrvLib.Deviceid);
+                AddQueryParams(this.SrvLib, arrayList, GetString(6342), (object)this.SrvLib.Companyid);
+                AddQueryParams(this.SrvLib, arrayList, GetString(8644), (object)this.SrvLib.Cperiodid);
+                AddQueryParams(this.SrvLib, arrayList, GetString(283836), ConvertFieldToDateTime(this.SrvLib, GetPickerValue(this.fromDatePicker)));
+                AddQueryParams(this.SrvLib, arrayList, GetString(283860), ConvertFieldToDateTime(this.SrvLib, GetPickerValue(this.toDatePicker)));
+                AddQueryParams(this.SrvLib, arrayList, GetString(45110), this.SrvLib.Deviceid);
                 if (this.SecilenActId > 0)
                 {
-                    AddQueryParams(this.SrvLib, arrayList, GetResourceByIndex(8292), (object)this.SecilenActId);
+                    AddQueryParams(this.SrvLib, arrayList, GetString(8292), (object)this.SecilenActId);
                 }
                 // SecilenActId goes into the query text itself and is also sent as a parameter
                 // when it is positive. At zero the text still receives the value 0.
-                using (DataTable dataTable = this.itemTable = (DataTable)LoadDataTableForParams(this.SrvLib, FormatString(GetResourceByIndex(284990), (object)this.SecilenActId), arrayList))
+                using (DataTable dataTable = this.itemTable = (DataTable)LoadDataTableForParams(this.SrvLib, FormatString(GetString(284990), (object)this.SecilenActId), arrayList))
                 {
                     SetGridDataSource(this.mainGrid, this.itemTable);
                     this.FormatGridRows();
@@ -285,21 +285,21 @@ namespace dalreRex
             {
                 // The status cell is compared as text, and only an exact empty string counts as
                 // empty.
-                bool emptyStatus = AreStringsEqual(GetCellValue(GetCellByName(GetRowCells(GetGridRowAt(GetGridRows(this.mainGrid), index)), GetResourceByIndex(47728))).ToString(), "");
+                bool emptyStatus = AreStringsEqual(GetCellValue(GetCellByName(GetRowCells(GetGridRowAt(GetGridRows(this.mainGrid), index)), GetString(47728))).ToString(), "");
                 if (emptyStatus)
                 {
                     SetCellStyleForeColor(GetBandDefaultCellStyle(GetGridRowAt(GetGridRows(this.mainGrid), index)), GetWhiteSmokeColor());
                     SetCellStyleBackColor(GetBandDefaultCellStyle(GetGridRowAt(GetGridRows(this.mainGrid), index)), GetRedColor());
-                    SetCellStyleFont(GetBandDefaultCellStyle(GetGridRowAt(GetGridRows(this.mainGrid), index)), new Font((string)GetResourceByIndex(115966), 10f, FontStyle.Bold | FontStyle.Italic));
+                    SetCellStyleFont(GetBandDefaultCellStyle(GetGridRowAt(GetGridRows(this.mainGrid), index)), new Font((string)GetString(115966), 10f, FontStyle.Bold | FontStyle.Italic));
                 }
                 // This runs after the empty-status rule, so a row that matches both ends up purple
                 // with white text.
-                bool marked = StringContains(GetCellValue(GetCellByName(GetRowCells(GetGridRowAt(GetGridRows(this.mainGrid), index)), GetResourceByIndex(285500))).ToString(), GetResourceByIndex(47110));
+                bool marked = StringContains(GetCellValue(GetCellByName(GetRowCells(GetGridRowAt(GetGridRows(this.mainGrid), index)), GetString(285500))).ToString(), GetString(47110));
                 if (marked)
                 {
                     SetCellStyleForeColor(GetBandDefaultCellStyle(GetGridRowAt(GetGridRows(this.mainGrid), index)), GetWhiteColor());
                     SetCellStyleBackColor(GetBandDefaultCellStyle(GetGridRowAt(GetGridRows(this.mainGrid), index)), GetPurpleColor());
-                    SetCellStyleFont(GetBandDefaultCellStyle(GetGridRowAt(GetGridRows(this.mainGrid), index)), new Font((string)GetResourceByIndex(115966), 10f, FontStyle.Bold | FontStyle.Italic));
+                    SetCellStyleFont(GetBandDefaultCellStyle(GetGridRowAt(GetGridRows(this.mainGrid), index)), new Font((string)GetString(115966), 10f, FontStyle.Bold | FontStyle.Italic));
                 }
             }
         }

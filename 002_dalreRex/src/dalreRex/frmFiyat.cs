@@ -59,7 +59,7 @@ namespace dalreRex
 
         }
 
-        static string LookupText(int id)
+        static string GetString(int id)
         {
             return Resources2.StringResources.GetString(id);
         }
@@ -89,22 +89,22 @@ namespace dalreRex
             if (FiyatTipleriniGetir)
             {
                 btnDegistir.Text = SrvLib.msg.btn_degistir;
-                btnDegistir.Tag = LookupText(135006);
+                btnDegistir.Tag = GetString(135006);
                 btnDegistir.Visible = true;
             }
             else
             {
                 btnDegistir.Text = SrvLib.msg.btn_urunusat;
-                btnDegistir.Tag = LookupText(15294);
+                btnDegistir.Tag = GetString(15294);
             }
 
             // Sentinel value. It is replaced only when a barcode row is found, so the stock query
             // below runs only in that case.
-            sstokid = LookupText(180352);
+            sstokid = GetString(180352);
 
             if (FiyatTipleriniGetir)
             {
-                dt = (DataTable)SrvLib.CeGetDataTable(LookupText(19050) + SrvLib.CompanyWhere());
+                dt = (DataTable)SrvLib.CeGetDataTable(GetString(19050) + SrvLib.CompanyWhere());
             }
             else
             {
@@ -117,12 +117,12 @@ namespace dalreRex
                 // The barcode is concatenated into the query text, so its single quotes are
                 // doubled.
                 bas = (DataTable)SrvLib.CeGetDataTable(string.Concat(new string[] {
-                    LookupText(180360), SrvLib.Companyid.ToString(), LookupText(24748),
-                    edtBarkod.Text.Replace("'", "''"), LookupText(2794) }));
+                    GetString(180360), SrvLib.Companyid.ToString(), GetString(24748),
+                    edtBarkod.Text.Replace("'", "''"), GetString(2794) }));
 
                 if (SrvLib.KayitVarmi(bas))
                 {
-                    sstokid = bas.Rows[0][LookupText(2730)].ToString();
+                    sstokid = bas.Rows[0][GetString(2730)].ToString();
 
                     bool tumfiyatlar = SrvLib.TumFiyatlariGetirFiyatgor;
 
@@ -134,26 +134,26 @@ namespace dalreRex
                     {
                         // Unless all prices are enabled, the price list is limited to the default
                         // stock price type.
-                        EkSQL = LookupText(180756) + SrvLib.DefaultStockPriceTypeId.ToString();
+                        EkSQL = GetString(180756) + SrvLib.DefaultStockPriceTypeId.ToString();
                     }
 
                     btnDegistir.Visible = true;
                     barkodno = edtBarkod.Text;
                     btnDegistir.BringToFront();
 
-                    lblFiyat.Text = bas.Rows[0][LookupText(30642)].ToString();
-                    lblUrunKodu.Text = bas.Rows[0][LookupText(94686)].ToString();
-                    lblKdv.Text = bas.Rows[0][LookupText(94708)].ToString();
+                    lblFiyat.Text = bas.Rows[0][GetString(30642)].ToString();
+                    lblUrunKodu.Text = bas.Rows[0][GetString(94686)].ToString();
+                    lblKdv.Text = bas.Rows[0][GetString(94708)].ToString();
 
                     dt = (DataTable)SrvLib.CeGetDataTable(string.Concat(new string[] {
-                        LookupText(180808), SrvLib.Companyid.ToString(), LookupText(30498),
-                        SrvLib.StrToInt(bas.Rows[0][LookupText(2730)].ToString()).ToString(),
-                        LookupText(181216), EkSQL }));
+                        GetString(180808), SrvLib.Companyid.ToString(), GetString(30498),
+                        SrvLib.StrToInt(bas.Rows[0][GetString(2730)].ToString()).ToString(),
+                        GetString(181216), EkSQL }));
 
                     // Echoes the first price row to the customer display.
                     if (dt.Rows.Count > 0)
                     {
-                        FRMMAIN.MusteriGosterkesiSatirEkle(LookupText(181284), dt.Rows[0][LookupText(7776)].ToString(), LookupText(2660), LookupText(4542), lblFiyat.Text);
+                        FRMMAIN.MusteriGosterkesiSatirEkle(GetString(181284), dt.Rows[0][GetString(7776)].ToString(), GetString(2660), GetString(4542), lblFiyat.Text);
                     }
                 }
                 else
@@ -171,19 +171,19 @@ namespace dalreRex
                 }
             }
 
-            if (sstokid != LookupText(180352))
+            if (sstokid != GetString(180352))
             {
                 // The stock query runs only when one of these two tables exists.
-                if (SrvLib.CeTabloVarmi(LookupText(97146)) || SrvLib.CeTabloVarmi(LookupText(97176)))
+                if (SrvLib.CeTabloVarmi(GetString(97146)) || SrvLib.CeTabloVarmi(GetString(97176)))
                 {
                     DataTable t = (DataTable)SrvLib.CeGetDataTable(string.Concat(new string[] {
-                        LookupText(181296), sstokid, LookupText(181772), SrvLib.Companyid.ToString(),
-                        LookupText(181810), SrvLib.SubeId.ToString(), LookupText(18958) }));
+                        GetString(181296), sstokid, GetString(181772), SrvLib.Companyid.ToString(),
+                        GetString(181810), SrvLib.SubeId.ToString(), GetString(18958) }));
 
                     if (t.Rows.Count > 0)
                     {
                         lblUrunAdi.Visible = true;
-                        lblUrunAdi.Text = LookupText(181846) + SrvLib.StrToFloat(t.Rows[0][LookupText(14216)].ToString()).ToString(LookupText(46846));
+                        lblUrunAdi.Text = GetString(181846) + SrvLib.StrToFloat(t.Rows[0][GetString(14216)].ToString()).ToString(GetString(46846));
                         lblUrunAdi.BringToFront();
                     }
                     else
@@ -228,13 +228,13 @@ namespace dalreRex
         private void btnDegistir_Click(object sender, EventArgs e)
         {
             // The Tag marks price-type mode, the only mode that sets FiyatTipId.
-            if (btnDegistir.Tag.ToString() == LookupText(135006))
+            if (btnDegistir.Tag.ToString() == GetString(135006))
             {
                 if (dgvIalist.CurrentRow != null && dgvIalist.CurrentRow.Index > -1)
                 {
                     // Reads the bound row behind the current grid row, so grid sorting does not
                     // matter.
-                    FiyatTipId = SrvLib.FieldToInt(((DataRowView)dgvIalist.CurrentRow.DataBoundItem).Row[LookupText(19290)]);
+                    FiyatTipId = SrvLib.FieldToInt(((DataRowView)dgvIalist.CurrentRow.DataBoundItem).Row[GetString(19290)]);
                 }
             }
 
@@ -251,7 +251,7 @@ namespace dalreRex
         private void frmFiyat_Load(object sender, EventArgs e)
         {
             SrvLib.loadLangFile(SrvLib.langid, this);
-            SrvLib.AutoCompleteText(edtBarkod, LookupText(181888) + SrvLib.Companyid.ToString() + LookupText(2794), LookupText(30642));
+            SrvLib.AutoCompleteText(edtBarkod, GetString(181888) + SrvLib.Companyid.ToString() + GetString(2794), GetString(30642));
             ControlPainter.SetRoundedShadowWithBorder(edtBarkod, 5, 5, Color.FromArgb(120, Color.Black), Color.Black, 1f);
         }
 
@@ -323,7 +323,7 @@ namespace dalreRex
             this.pnlbottom.Controls.Add(this.tableLayoutPanel1);
             this.pnlbottom.Dock = DockStyle.Top;
             this.pnlbottom.Location = new Point(3, 3);
-            this.pnlbottom.Name = LookupText(182222);
+            this.pnlbottom.Name = GetString(182222);
             this.pnlbottom.Size = new Size(715, 166);
             this.pnlbottom.TabIndex = 0;
             // 
@@ -347,7 +347,7 @@ namespace dalreRex
             this.tableLayoutPanel1.Controls.Add(this.btnclose, 2, 0);
             this.tableLayoutPanel1.Dock = DockStyle.Fill;
             this.tableLayoutPanel1.Location = new Point(0, 0);
-            this.tableLayoutPanel1.Name = LookupText(182250);
+            this.tableLayoutPanel1.Name = GetString(182250);
             this.tableLayoutPanel1.RowCount = 3;
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 33.33333F));
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 33.33333F));
@@ -360,14 +360,14 @@ namespace dalreRex
             this.lblKdv.AutoSize = true;
             this.lblKdv.BackColor = Color.Transparent;
             this.lblKdv.Dock = DockStyle.Fill;
-            this.lblKdv.Font = new Font(LookupText(120904), 14.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(162)));
+            this.lblKdv.Font = new Font(GetString(120904), 14.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(162)));
             this.lblKdv.ForeColor = Color.FromArgb(30, 41, 59);
             this.lblKdv.Image = null;
             this.lblKdv.Location = new Point(358, 110);
-            this.lblKdv.Name = LookupText(182312);
+            this.lblKdv.Name = GetString(182312);
             this.lblKdv.Size = new Size(354, 56);
             this.lblKdv.TabIndex = 65;
-            this.lblKdv.Text = LookupText(440);
+            this.lblKdv.Text = GetString(440);
             this.lblKdv.TextAlign = ContentAlignment.MiddleCenter;
             // 
             // lblKdv1
@@ -375,14 +375,14 @@ namespace dalreRex
             this.lblKdv1.AutoSize = true;
             this.lblKdv1.BackColor = Color.Transparent;
             this.lblKdv1.Dock = DockStyle.Fill;
-            this.lblKdv1.Font = new Font(LookupText(115966), 10F);
+            this.lblKdv1.Font = new Font(GetString(115966), 10F);
             this.lblKdv1.ForeColor = Color.FromArgb(30, 41, 59);
             this.lblKdv1.Image = null;
             this.lblKdv1.Location = new Point(280, 110);
-            this.lblKdv1.Name = LookupText(156094);
+            this.lblKdv1.Name = GetString(156094);
             this.lblKdv1.Size = new Size(72, 56);
             this.lblKdv1.TabIndex = 64;
-            this.lblKdv1.Text = LookupText(182332);
+            this.lblKdv1.Text = GetString(182332);
             this.lblKdv1.TextAlign = ContentAlignment.MiddleCenter;
             // 
             // lblUrunKodu
@@ -390,14 +390,14 @@ namespace dalreRex
             this.lblUrunKodu.AutoSize = true;
             this.lblUrunKodu.BackColor = Color.Transparent;
             this.lblUrunKodu.Dock = DockStyle.Fill;
-            this.lblUrunKodu.Font = new Font(LookupText(120904), 14.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(162)));
+            this.lblUrunKodu.Font = new Font(GetString(120904), 14.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(162)));
             this.lblUrunKodu.ForeColor = Color.FromArgb(30, 41, 59);
             this.lblUrunKodu.Image = null;
             this.lblUrunKodu.Location = new Point(73, 110);
-            this.lblUrunKodu.Name = LookupText(182346);
+            this.lblUrunKodu.Name = GetString(182346);
             this.lblUrunKodu.Size = new Size(201, 56);
             this.lblUrunKodu.TabIndex = 63;
-            this.lblUrunKodu.Text = LookupText(440);
+            this.lblUrunKodu.Text = GetString(440);
             this.lblUrunKodu.TextAlign = ContentAlignment.MiddleCenter;
             // 
             // lblKod
@@ -405,14 +405,14 @@ namespace dalreRex
             this.lblKod.AutoSize = true;
             this.lblKod.BackColor = Color.Transparent;
             this.lblKod.Dock = DockStyle.Fill;
-            this.lblKod.Font = new Font(LookupText(115966), 10F);
+            this.lblKod.Font = new Font(GetString(115966), 10F);
             this.lblKod.ForeColor = Color.FromArgb(30, 41, 59);
             this.lblKod.Image = null;
             this.lblKod.Location = new Point(3, 110);
-            this.lblKod.Name = LookupText(157086);
+            this.lblKod.Name = GetString(157086);
             this.lblKod.Size = new Size(64, 56);
             this.lblKod.TabIndex = 62;
-            this.lblKod.Text = LookupText(182366);
+            this.lblKod.Text = GetString(182366);
             this.lblKod.TextAlign = ContentAlignment.MiddleCenter;
             // 
             // lblFiyat
@@ -420,13 +420,13 @@ namespace dalreRex
             this.lblFiyat.BackColor = Color.Transparent;
             this.tableLayoutPanel1.SetColumnSpan(this.lblFiyat, 3);
             this.lblFiyat.Dock = DockStyle.Fill;
-            this.lblFiyat.Font = new Font(LookupText(120904), 14.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(162)));
+            this.lblFiyat.Font = new Font(GetString(120904), 14.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(162)));
             this.lblFiyat.ForeColor = Color.FromArgb(30, 41, 59);
             this.lblFiyat.Location = new Point(73, 55);
-            this.lblFiyat.Name = LookupText(182380);
+            this.lblFiyat.Name = GetString(182380);
             this.lblFiyat.Size = new Size(639, 55);
             this.lblFiyat.TabIndex = 20;
-            this.lblFiyat.Text = LookupText(4324);
+            this.lblFiyat.Text = GetString(4324);
             this.lblFiyat.TextAlign = ContentAlignment.MiddleCenter;
             // 
             // lblBrm
@@ -434,14 +434,14 @@ namespace dalreRex
             this.lblBrm.AutoSize = true;
             this.lblBrm.BackColor = Color.Transparent;
             this.lblBrm.Dock = DockStyle.Fill;
-            this.lblBrm.Font = new Font(LookupText(115966), 10F);
+            this.lblBrm.Font = new Font(GetString(115966), 10F);
             this.lblBrm.ForeColor = Color.FromArgb(30, 41, 59);
             this.lblBrm.Image = null;
             this.lblBrm.Location = new Point(3, 55);
-            this.lblBrm.Name = LookupText(162340);
+            this.lblBrm.Name = GetString(162340);
             this.lblBrm.Size = new Size(64, 55);
             this.lblBrm.TabIndex = 61;
-            this.lblBrm.Text = LookupText(48180);
+            this.lblBrm.Text = GetString(48180);
             this.lblBrm.TextAlign = ContentAlignment.MiddleCenter;
             // 
             // lblAciklama
@@ -449,19 +449,19 @@ namespace dalreRex
             this.lblAciklama.AutoSize = true;
             this.lblAciklama.BackColor = Color.Transparent;
             this.lblAciklama.Dock = DockStyle.Fill;
-            this.lblAciklama.Font = new Font(LookupText(115966), 10F);
+            this.lblAciklama.Font = new Font(GetString(115966), 10F);
             this.lblAciklama.ForeColor = Color.FromArgb(30, 41, 59);
             this.lblAciklama.Image = null;
             this.lblAciklama.Location = new Point(3, 0);
-            this.lblAciklama.Name = LookupText(182404);
+            this.lblAciklama.Name = GetString(182404);
             this.lblAciklama.Size = new Size(64, 55);
             this.lblAciklama.TabIndex = 60;
-            this.lblAciklama.Text = LookupText(48022);
+            this.lblAciklama.Text = GetString(48022);
             this.lblAciklama.TextAlign = ContentAlignment.MiddleCenter;
             // 
             // btnclear
             // 
-            this.btnclear.AccessibleDescription = LookupText(135054);
+            this.btnclear.AccessibleDescription = GetString(135054);
             this.btnclear.BackColor = Color.WhiteSmoke;
             this.btnclear.BackgroundColor = Color.FromArgb(230, 230, 230);
             this.btnclear.BorderColor = Color.FromArgb(204, 204, 204);
@@ -469,7 +469,7 @@ namespace dalreRex
             this.btnclear.BorderSize = 1;
             this.btnclear.Cursor = Cursors.Hand;
             this.btnclear.Dock = DockStyle.Fill;
-            this.btnclear.Font = new Font(LookupText(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162)));
+            this.btnclear.Font = new Font(GetString(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162)));
             this.btnclear.ForeColor = Color.Black;
             this.btnclear.HoverBackColor = Color.FromArgb(220, 220, 220);
             this.btnclear.HoverBorderColor = Color.FromArgb(180, 180, 180);
@@ -481,14 +481,14 @@ namespace dalreRex
             this.btnclear.IconSize = 36;
             this.btnclear.IconSpacing = 8;
             this.btnclear.Location = new Point(358, 3);
-            this.btnclear.Name = LookupText(182426);
+            this.btnclear.Name = GetString(182426);
             this.btnclear.PressedBackColor = Color.FromArgb(200, 200, 200);
             this.btnclear.PressedBorderColor = Color.FromArgb(160, 160, 160);
             this.btnclear.PressedTextColor = Color.FromArgb(50, 50, 50);
             this.btnclear.Size = new Size(354, 49);
             this.btnclear.Style = OptimizedIconButton.ButtonStyle.Normal;
             this.btnclear.TabIndex = 59;
-            this.btnclear.Text = LookupText(182446);
+            this.btnclear.Text = GetString(182446);
             this.btnclear.TextColor = Color.FromArgb(102, 102, 102);
             this.btnclear.Click += new EventHandler(btnclear_Click);
             // 
@@ -497,9 +497,9 @@ namespace dalreRex
             this.edtBarkod.BackColor = Color.Silver;
             this.edtBarkod.BorderStyle = BorderStyle.None;
             this.edtBarkod.Dock = DockStyle.Fill;
-            this.edtBarkod.Font = new Font(LookupText(115966), 18F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162)));
+            this.edtBarkod.Font = new Font(GetString(115966), 18F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162)));
             this.edtBarkod.Location = new Point(73, 3);
-            this.edtBarkod.Name = LookupText(182464);
+            this.edtBarkod.Name = GetString(182464);
             this.edtBarkod.Size = new Size(201, 29);
             this.edtBarkod.TabIndex = 1;
             this.edtBarkod.TextChanged += new EventHandler(edtBarkod_TextChanged);
@@ -514,7 +514,7 @@ namespace dalreRex
             this.btnclose.BorderSize = 1;
             this.btnclose.Cursor = Cursors.Hand;
             this.btnclose.Dock = DockStyle.Fill;
-            this.btnclose.Font = new Font(LookupText(115966), 9F);
+            this.btnclose.Font = new Font(GetString(115966), 9F);
             this.btnclose.ForeColor = Color.White;
             this.btnclose.HoverBackColor = Color.FromArgb(220, 220, 220);
             this.btnclose.HoverBorderColor = Color.FromArgb(180, 180, 180);
@@ -526,7 +526,7 @@ namespace dalreRex
             this.btnclose.IconSize = 36;
             this.btnclose.IconSpacing = 8;
             this.btnclose.Location = new Point(280, 3);
-            this.btnclose.Name = LookupText(148440);
+            this.btnclose.Name = GetString(148440);
             this.btnclose.PressedBackColor = Color.FromArgb(200, 200, 200);
             this.btnclose.PressedBorderColor = Color.FromArgb(160, 160, 160);
             this.btnclose.PressedTextColor = Color.FromArgb(50, 50, 50);
@@ -545,7 +545,7 @@ namespace dalreRex
             this.pnltop.Controls.Add(this.dgvIalist);
             this.pnltop.Dock = DockStyle.Fill;
             this.pnltop.Location = new Point(3, 169);
-            this.pnltop.Name = LookupText(154772);
+            this.pnltop.Name = GetString(154772);
             this.pnltop.Size = new Size(715, 437);
             this.pnltop.TabIndex = 1;
             // 
@@ -553,14 +553,14 @@ namespace dalreRex
             // 
             this.lblUrunAdi.BackColor = Color.WhiteSmoke;
             this.lblUrunAdi.Dock = DockStyle.Fill;
-            this.lblUrunAdi.Font = new Font(LookupText(115966), 15.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(162)));
+            this.lblUrunAdi.Font = new Font(GetString(115966), 15.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(162)));
             this.lblUrunAdi.ForeColor = Color.FromArgb(30, 41, 59);
             this.lblUrunAdi.Image = null;
             this.lblUrunAdi.Location = new Point(67, 339);
-            this.lblUrunAdi.Name = LookupText(182486);
+            this.lblUrunAdi.Name = GetString(182486);
             this.lblUrunAdi.Size = new Size(318, 98);
             this.lblUrunAdi.TabIndex = 62;
-            this.lblUrunAdi.Text = LookupText(182524);
+            this.lblUrunAdi.Text = GetString(182524);
             this.lblUrunAdi.TextAlign = ContentAlignment.MiddleCenter;
             this.lblUrunAdi.Visible = false;
             this.lblUrunAdi.Click += new EventHandler(lblUrunAdi_Click);
@@ -574,7 +574,7 @@ namespace dalreRex
             this.btnSat.BorderSize = 1;
             this.btnSat.Cursor = Cursors.Hand;
             this.btnSat.Dock = DockStyle.Left;
-            this.btnSat.Font = new Font(LookupText(115966), 5.25F);
+            this.btnSat.Font = new Font(GetString(115966), 5.25F);
             this.btnSat.ForeColor = Color.Black;
             this.btnSat.HoverBackColor = Color.FromArgb(220, 220, 220);
             this.btnSat.HoverBorderColor = Color.FromArgb(180, 180, 180);
@@ -586,7 +586,7 @@ namespace dalreRex
             this.btnSat.IconSize = 36;
             this.btnSat.IconSpacing = 8;
             this.btnSat.Location = new Point(0, 339);
-            this.btnSat.Name = LookupText(151502);
+            this.btnSat.Name = GetString(151502);
             this.btnSat.PressedBackColor = Color.FromArgb(200, 200, 200);
             this.btnSat.PressedBorderColor = Color.FromArgb(160, 160, 160);
             this.btnSat.PressedTextColor = Color.FromArgb(50, 50, 50);
@@ -598,7 +598,7 @@ namespace dalreRex
             // 
             // btnDegistir
             // 
-            this.btnDegistir.AccessibleDescription = LookupText(135054);
+            this.btnDegistir.AccessibleDescription = GetString(135054);
             this.btnDegistir.BackColor = Color.WhiteSmoke;
             this.btnDegistir.BackgroundColor = Color.FromArgb(230, 230, 230);
             this.btnDegistir.BorderColor = Color.FromArgb(204, 204, 204);
@@ -606,7 +606,7 @@ namespace dalreRex
             this.btnDegistir.BorderSize = 1;
             this.btnDegistir.Cursor = Cursors.Hand;
             this.btnDegistir.Dock = DockStyle.Right;
-            this.btnDegistir.Font = new Font(LookupText(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162)));
+            this.btnDegistir.Font = new Font(GetString(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162)));
             this.btnDegistir.ForeColor = Color.Black;
             this.btnDegistir.HoverBackColor = Color.FromArgb(220, 220, 220);
             this.btnDegistir.HoverBorderColor = Color.FromArgb(180, 180, 180);
@@ -618,14 +618,14 @@ namespace dalreRex
             this.btnDegistir.IconSize = 36;
             this.btnDegistir.IconSpacing = 8;
             this.btnDegistir.Location = new Point(385, 339);
-            this.btnDegistir.Name = LookupText(182538);
+            this.btnDegistir.Name = GetString(182538);
             this.btnDegistir.PressedBackColor = Color.FromArgb(200, 200, 200);
             this.btnDegistir.PressedBorderColor = Color.FromArgb(160, 160, 160);
             this.btnDegistir.PressedTextColor = Color.FromArgb(50, 50, 50);
             this.btnDegistir.Size = new Size(330, 98);
             this.btnDegistir.Style = OptimizedIconButton.ButtonStyle.Normal;
             this.btnDegistir.TabIndex = 58;
-            this.btnDegistir.Text = LookupText(115836);
+            this.btnDegistir.Text = GetString(115836);
             this.btnDegistir.TextColor = Color.FromArgb(102, 102, 102);
             this.btnDegistir.Click += new EventHandler(btnDegistir_Click);
             // 
@@ -637,7 +637,7 @@ namespace dalreRex
             this.dgvIalist.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
             dataGridViewCellStyle2.Alignment = DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle2.BackColor = Color.FromArgb(30, 41, 59);
-            dataGridViewCellStyle2.Font = new Font(LookupText(115966), 12F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(162)));
+            dataGridViewCellStyle2.Font = new Font(GetString(115966), 12F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(162)));
             dataGridViewCellStyle2.ForeColor = SystemColors.Info;
             dataGridViewCellStyle2.SelectionBackColor = Color.FromArgb(101, 112, 130);
             dataGridViewCellStyle2.SelectionForeColor = SystemColors.HighlightText;
@@ -650,7 +650,7 @@ namespace dalreRex
             this.Fiyat});
             dataGridViewCellStyle3.Alignment = DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle3.BackColor = SystemColors.Window;
-            dataGridViewCellStyle3.Font = new Font(LookupText(120904), 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162)));
+            dataGridViewCellStyle3.Font = new Font(GetString(120904), 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162)));
             dataGridViewCellStyle3.ForeColor = SystemColors.ControlText;
             dataGridViewCellStyle3.SelectionBackColor = Color.FromArgb(101, 112, 130);
             dataGridViewCellStyle3.SelectionForeColor = SystemColors.HighlightText;
@@ -659,18 +659,18 @@ namespace dalreRex
             this.dgvIalist.Dock = DockStyle.Top;
             this.dgvIalist.EnableHeadersVisualStyles = false;
             this.dgvIalist.Location = new Point(0, 0);
-            this.dgvIalist.Name = LookupText(46956);
+            this.dgvIalist.Name = GetString(46956);
             this.dgvIalist.ReadOnly = true;
             dataGridViewCellStyle4.Alignment = DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle4.BackColor = SystemColors.Control;
-            dataGridViewCellStyle4.Font = new Font(LookupText(120904), 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162)));
+            dataGridViewCellStyle4.Font = new Font(GetString(120904), 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162)));
             dataGridViewCellStyle4.ForeColor = SystemColors.WindowText;
             dataGridViewCellStyle4.SelectionBackColor = SystemColors.Highlight;
             dataGridViewCellStyle4.SelectionForeColor = SystemColors.HighlightText;
             dataGridViewCellStyle4.WrapMode = DataGridViewTriState.True;
             this.dgvIalist.RowHeadersDefaultCellStyle = dataGridViewCellStyle4;
             this.dgvIalist.RowHeadersVisible = false;
-            dataGridViewCellStyle5.Font = new Font(LookupText(115966), 15.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(162)));
+            dataGridViewCellStyle5.Font = new Font(GetString(115966), 15.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(162)));
             this.dgvIalist.RowsDefaultCellStyle = dataGridViewCellStyle5;
             this.dgvIalist.RowTemplate.Height = 60;
             this.dgvIalist.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
@@ -680,38 +680,38 @@ namespace dalreRex
             // FiyatTipi
             // 
             this.FiyatTipi.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            this.FiyatTipi.DataPropertyName = LookupText(19250);
-            this.FiyatTipi.HeaderText = LookupText(46982);
-            this.FiyatTipi.Name = LookupText(19250);
+            this.FiyatTipi.DataPropertyName = GetString(19250);
+            this.FiyatTipi.HeaderText = GetString(46982);
+            this.FiyatTipi.Name = GetString(19250);
             this.FiyatTipi.ReadOnly = true;
             // 
             // Fiyat
             // 
-            this.Fiyat.DataPropertyName = LookupText(7776);
+            this.Fiyat.DataPropertyName = GetString(7776);
             dataGridViewCellStyle6.Alignment = DataGridViewContentAlignment.MiddleRight;
-            dataGridViewCellStyle6.Format = LookupText(179530);
+            dataGridViewCellStyle6.Format = GetString(179530);
             this.Fiyat.DefaultCellStyle = dataGridViewCellStyle6;
-            this.Fiyat.HeaderText = LookupText(47006);
-            this.Fiyat.Name = LookupText(7776);
+            this.Fiyat.HeaderText = GetString(47006);
+            this.Fiyat.Name = GetString(7776);
             this.Fiyat.ReadOnly = true;
             this.Fiyat.Width = 200;
             // 
             // Column1
             // 
             this.Column1.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            this.Column1.DataPropertyName = LookupText(19250);
-            this.Column1.HeaderText = LookupText(46982);
-            this.Column1.Name = LookupText(151710);
+            this.Column1.DataPropertyName = GetString(19250);
+            this.Column1.HeaderText = GetString(46982);
+            this.Column1.Name = GetString(151710);
             this.Column1.ReadOnly = true;
             // 
             // Column2
             // 
-            this.Column2.DataPropertyName = LookupText(7776);
+            this.Column2.DataPropertyName = GetString(7776);
             dataGridViewCellStyle7.Alignment = DataGridViewContentAlignment.MiddleRight;
-            dataGridViewCellStyle7.Format = LookupText(179530);
+            dataGridViewCellStyle7.Format = GetString(179530);
             this.Column2.DefaultCellStyle = dataGridViewCellStyle7;
-            this.Column2.HeaderText = LookupText(47006);
-            this.Column2.Name = LookupText(151766);
+            this.Column2.HeaderText = GetString(47006);
+            this.Column2.Name = GetString(151766);
             this.Column2.ReadOnly = true;
             this.Column2.Width = 200;
             // 
@@ -726,9 +726,9 @@ namespace dalreRex
             this.Controls.Add(this.pnltop);
             this.Controls.Add(this.pnlbottom);
             this.FormBorderStyle = FormBorderStyle.None;
-            this.Name = LookupText(182564);
+            this.Name = GetString(182564);
             this.Padding = new Padding(3);
-            this.Text = LookupText(4324);
+            this.Text = GetString(4324);
             this.Load += new EventHandler(frmFiyat_Load);
             this.pnlbottom.ResumeLayout(false);
             this.tableLayoutPanel1.ResumeLayout(false);

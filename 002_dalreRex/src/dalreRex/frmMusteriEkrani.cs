@@ -215,7 +215,7 @@ namespace dalreRex
             base.Dispose(disposing);
         }
 
-        private static string LookupString(int id)
+        private static string GetString(int id)
         {
             return Resources2.StringResources.GetString(id);
         }
@@ -284,7 +284,7 @@ namespace dalreRex
             this.panel1.Controls.Add(this.panel2);
             this.panel1.Dock = DockStyle.Fill;
             this.panel1.Location = new Point(3, 3);
-            this.panel1.Name = LookupString(154772);
+            this.panel1.Name = GetString(154772);
             this.panel1.Size = new Size(1018, 762);
             this.panel1.TabIndex = 1;
             // 
@@ -292,7 +292,7 @@ namespace dalreRex
             // 
             this.splitContainer1.Dock = DockStyle.Fill;
             this.splitContainer1.Location = new Point(0, 96);
-            this.splitContainer1.Name = LookupString(286684);
+            this.splitContainer1.Name = GetString(286684);
             this.splitContainer1.Panel1.Controls.Add(this.pboxInfo);
             this.splitContainer1.Panel1.Controls.Add(this.miveZaSliderShow1);
             this.splitContainer1.Panel2.Controls.Add(this.dgSatis);
@@ -304,7 +304,7 @@ namespace dalreRex
             // 
             this.pboxInfo.Dock = DockStyle.Fill;
             this.pboxInfo.Location = new Point(0, 0);
-            this.pboxInfo.Name = LookupString(308470);
+            this.pboxInfo.Name = GetString(308470);
             this.pboxInfo.Size = new Size(513, 611);
             this.pboxInfo.SizeMode = PictureBoxSizeMode.StretchImage;
             this.pboxInfo.TabIndex = 2;
@@ -345,11 +345,11 @@ namespace dalreRex
             this.dgSatis.EnableHeadersVisualStyles = false;
             this.dgSatis.Location = new Point(0, 0);
             this.dgSatis.MultiSelect = false;
-            this.dgSatis.Name = LookupString(222462);
+            this.dgSatis.Name = GetString(222462);
             this.dgSatis.ReadOnly = true;
             dataGridViewCellStyle3.Alignment = DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle3.BackColor = SystemColors.Control;
-            dataGridViewCellStyle3.Font = new Font(LookupString(120904), 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162)));
+            dataGridViewCellStyle3.Font = new Font(GetString(120904), 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162)));
             dataGridViewCellStyle3.ForeColor = SystemColors.WindowText;
             dataGridViewCellStyle3.SelectionBackColor = SystemColors.Highlight;
             dataGridViewCellStyle3.SelectionForeColor = SystemColors.HighlightText;
@@ -370,7 +370,7 @@ namespace dalreRex
             this.panel3.Controls.Add(this.pictureBox4);
             this.panel3.Dock = DockStyle.Bottom;
             this.panel3.Location = new Point(0, 707);
-            this.panel3.Name = LookupString(168936);
+            this.panel3.Name = GetString(168936);
             this.panel3.Size = new Size(1018, 55);
             this.panel3.TabIndex = 2;
             // 
@@ -380,17 +380,17 @@ namespace dalreRex
             this.lblCompanyName.Font = new Font("Segoe UI", 18F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162)));
             this.lblCompanyName.ForeColor = Color.Black;
             this.lblCompanyName.Location = new Point(162, 0);
-            this.lblCompanyName.Name = LookupString(149850);
+            this.lblCompanyName.Name = GetString(149850);
             this.lblCompanyName.Size = new Size(856, 55);
             this.lblCompanyName.TabIndex = 2;
-            this.lblCompanyName.Text = LookupString(149850);
+            this.lblCompanyName.Text = GetString(149850);
             this.lblCompanyName.TextAlign = ContentAlignment.MiddleCenter;
             // 
             // pictureBox4
             // 
             this.pictureBox4.Dock = DockStyle.Left;
             this.pictureBox4.Location = new Point(0, 0);
-            this.pictureBox4.Name = LookupString(308490);
+            this.pictureBox4.Name = GetString(308490);
             this.pictureBox4.Size = new Size(162, 55);
             this.pictureBox4.SizeMode = PictureBoxSizeMode.StretchImage;
             this.pictureBox4.TabIndex = 4;
@@ -403,15 +403,15 @@ namespace dalreRex
             this.panel2.Controls.Add(this.pictureBox2);
             this.panel2.Dock = DockStyle.Top;
             this.panel2.Location = new Point(0, 0);
-            this.panel2.Name = LookupString(162562);
+            this.panel2.Name = GetString(162562);
             this.panel2.Size = new Size(1018, 96);
             this.panel2.TabIndex = 0;
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Image = ((Image)(resources.GetObject(LookupString(308516))));
+            this.pictureBox3.Image = ((Image)(resources.GetObject(GetString(308516))));
             this.pictureBox3.Location = new Point(3, 3);
-            this.pictureBox3.Name = LookupString(308554);
+            this.pictureBox3.Name = GetString(308554);
             this.pictureBox3.Size = new Size(159, 90);
             this.pictureBox3.SizeMode = PictureBoxSizeMode.Zoom;
             this.pictureBox3.TabIndex = 1;
@@ -422,7 +422,7 @@ namespace dalreRex
             this.pictureBox2.BackColor = Color.FromArgb(30, 41, 59);
             this.pictureBox2.Dock = DockStyle.Right;
             this.pictureBox2.Location = new Point(696, 0);
-            this.pictureBox2.Name = LookupString(308580);
+            this.pictureBox2.Name = GetString(308580);
             this.pictureBox2.Size = new Size(322, 96);
             this.pictureBox2.SizeMode = PictureBoxSizeMode.StretchImage;
             this.pictureBox2.TabIndex = 0;
@@ -431,12 +431,12 @@ namespace dalreRex
             // colProductName
             // 
             this.colProductName.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            this.colProductName.DataPropertyName = LookupString(9376);
+            this.colProductName.DataPropertyName = GetString(9376);
             dataGridViewCellStyle4.Alignment = DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle4.WrapMode = DataGridViewTriState.True;
             this.colProductName.DefaultCellStyle = dataGridViewCellStyle4;
-            this.colProductName.HeaderText = LookupString(48180);
-            this.colProductName.Name = LookupString(151710);
+            this.colProductName.HeaderText = GetString(48180);
+            this.colProductName.Name = GetString(151710);
             this.colProductName.ReadOnly = true;
             this.colProductName.Resizable = DataGridViewTriState.True;
             this.colProductName.SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -444,13 +444,13 @@ namespace dalreRex
             // colReyonsepet
             // 
             this.colReyonsepet.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCellsExceptHeader;
-            this.colReyonsepet.DataPropertyName = LookupString(5328);
+            this.colReyonsepet.DataPropertyName = GetString(5328);
             dataGridViewCellStyle5.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle5.ForeColor = Color.Blue;
-            dataGridViewCellStyle5.Format = LookupString(179586);
+            dataGridViewCellStyle5.Format = GetString(179586);
             this.colReyonsepet.DefaultCellStyle = dataGridViewCellStyle5;
-            this.colReyonsepet.HeaderText = LookupString(47776);
-            this.colReyonsepet.Name = LookupString(151766);
+            this.colReyonsepet.HeaderText = GetString(47776);
+            this.colReyonsepet.Name = GetString(151766);
             this.colReyonsepet.ReadOnly = true;
             this.colReyonsepet.Resizable = DataGridViewTriState.False;
             this.colReyonsepet.SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -459,13 +459,13 @@ namespace dalreRex
             // colProductPricewatVal
             // 
             this.colProductPricewatVal.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCellsExceptHeader;
-            this.colProductPricewatVal.DataPropertyName = LookupString(7776);
+            this.colProductPricewatVal.DataPropertyName = GetString(7776);
             dataGridViewCellStyle6.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle6.ForeColor = Color.FromArgb(0, 192, 0);
-            dataGridViewCellStyle6.Format = LookupString(179530);
+            dataGridViewCellStyle6.Format = GetString(179530);
             this.colProductPricewatVal.DefaultCellStyle = dataGridViewCellStyle6;
-            this.colProductPricewatVal.HeaderText = LookupString(47006);
-            this.colProductPricewatVal.Name = LookupString(151822);
+            this.colProductPricewatVal.HeaderText = GetString(47006);
+            this.colProductPricewatVal.Name = GetString(151822);
             this.colProductPricewatVal.ReadOnly = true;
             this.colProductPricewatVal.Resizable = DataGridViewTriState.True;
             this.colProductPricewatVal.SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -474,11 +474,11 @@ namespace dalreRex
             // colProductPriceVal
             // 
             this.colProductPriceVal.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCellsExceptHeader;
-            this.colProductPriceVal.DataPropertyName = LookupString(7194);
+            this.colProductPriceVal.DataPropertyName = GetString(7194);
             dataGridViewCellStyle7.ForeColor = Color.DarkViolet;
             this.colProductPriceVal.DefaultCellStyle = dataGridViewCellStyle7;
-            this.colProductPriceVal.HeaderText = LookupString(222480);
-            this.colProductPriceVal.Name = LookupString(185214);
+            this.colProductPriceVal.HeaderText = GetString(222480);
+            this.colProductPriceVal.Name = GetString(185214);
             this.colProductPriceVal.ReadOnly = true;
             this.colProductPriceVal.Resizable = DataGridViewTriState.True;
             this.colProductPriceVal.SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -487,12 +487,12 @@ namespace dalreRex
             // colAcksSchm
             // 
             this.colAcksSchm.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCellsExceptHeader;
-            this.colAcksSchm.DataPropertyName = LookupString(7326);
+            this.colAcksSchm.DataPropertyName = GetString(7326);
             dataGridViewCellStyle8.Alignment = DataGridViewContentAlignment.MiddleRight;
-            dataGridViewCellStyle8.NullValue = LookupString(4542);
+            dataGridViewCellStyle8.NullValue = GetString(4542);
             this.colAcksSchm.DefaultCellStyle = dataGridViewCellStyle8;
-            this.colAcksSchm.HeaderText = LookupString(222494);
-            this.colAcksSchm.Name = LookupString(185282);
+            this.colAcksSchm.HeaderText = GetString(222494);
+            this.colAcksSchm.Name = GetString(185282);
             this.colAcksSchm.ReadOnly = true;
             this.colAcksSchm.SortMode = DataGridViewColumnSortMode.NotSortable;
             this.colAcksSchm.Width = 5;
@@ -500,13 +500,13 @@ namespace dalreRex
             // colResidueVal
             // 
             this.colResidueVal.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCellsExceptHeader;
-            this.colResidueVal.DataPropertyName = LookupString(5296);
+            this.colResidueVal.DataPropertyName = GetString(5296);
             dataGridViewCellStyle9.Alignment = DataGridViewContentAlignment.MiddleRight;
-            dataGridViewCellStyle9.Format = LookupString(179530);
+            dataGridViewCellStyle9.Format = GetString(179530);
             dataGridViewCellStyle9.NullValue = null;
             this.colResidueVal.DefaultCellStyle = dataGridViewCellStyle9;
-            this.colResidueVal.HeaderText = LookupString(47198);
-            this.colResidueVal.Name = LookupString(185338);
+            this.colResidueVal.HeaderText = GetString(47198);
+            this.colResidueVal.Name = GetString(185338);
             this.colResidueVal.ReadOnly = true;
             this.colResidueVal.SortMode = DataGridViewColumnSortMode.NotSortable;
             this.colResidueVal.Width = 5;
@@ -516,7 +516,7 @@ namespace dalreRex
             this.miveZaSliderShow1.Dock = DockStyle.Fill;
             this.miveZaSliderShow1.ImageFolder = "";
             this.miveZaSliderShow1.Location = new Point(0, 0);
-            this.miveZaSliderShow1.Name = LookupString(308606);
+            this.miveZaSliderShow1.Name = GetString(308606);
             this.miveZaSliderShow1.Size = new Size(513, 611);
             this.miveZaSliderShow1.TabIndex = 1;
             this.miveZaSliderShow1.Visible = false;
@@ -524,12 +524,12 @@ namespace dalreRex
             // ProductName
             // 
             this.ProductName.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            this.ProductName.DataPropertyName = LookupString(9376);
+            this.ProductName.DataPropertyName = GetString(9376);
             dataGridViewCellStyle10.Alignment = DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle10.WrapMode = DataGridViewTriState.True;
             this.ProductName.DefaultCellStyle = dataGridViewCellStyle10;
-            this.ProductName.HeaderText = LookupString(48180);
-            this.ProductName.Name = LookupString(9376);
+            this.ProductName.HeaderText = GetString(48180);
+            this.ProductName.Name = GetString(9376);
             this.ProductName.ReadOnly = true;
             this.ProductName.Resizable = DataGridViewTriState.True;
             this.ProductName.SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -537,13 +537,13 @@ namespace dalreRex
             // Reyonsepet
             // 
             this.Reyonsepet.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
-            this.Reyonsepet.DataPropertyName = LookupString(5328);
+            this.Reyonsepet.DataPropertyName = GetString(5328);
             dataGridViewCellStyle11.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle11.ForeColor = Color.Blue;
-            dataGridViewCellStyle11.Format = LookupString(179586);
+            dataGridViewCellStyle11.Format = GetString(179586);
             this.Reyonsepet.DefaultCellStyle = dataGridViewCellStyle11;
-            this.Reyonsepet.HeaderText = LookupString(47776);
-            this.Reyonsepet.Name = LookupString(5328);
+            this.Reyonsepet.HeaderText = GetString(47776);
+            this.Reyonsepet.Name = GetString(5328);
             this.Reyonsepet.ReadOnly = true;
             this.Reyonsepet.Resizable = DataGridViewTriState.False;
             this.Reyonsepet.SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -552,13 +552,13 @@ namespace dalreRex
             // ProductPricewatVal
             // 
             this.ProductPricewatVal.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
-            this.ProductPricewatVal.DataPropertyName = LookupString(7776);
+            this.ProductPricewatVal.DataPropertyName = GetString(7776);
             dataGridViewCellStyle12.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle12.ForeColor = Color.FromArgb(0, 192, 0);
-            dataGridViewCellStyle12.Format = LookupString(179530);
+            dataGridViewCellStyle12.Format = GetString(179530);
             this.ProductPricewatVal.DefaultCellStyle = dataGridViewCellStyle12;
-            this.ProductPricewatVal.HeaderText = LookupString(47006);
-            this.ProductPricewatVal.Name = LookupString(7776);
+            this.ProductPricewatVal.HeaderText = GetString(47006);
+            this.ProductPricewatVal.Name = GetString(7776);
             this.ProductPricewatVal.ReadOnly = true;
             this.ProductPricewatVal.Resizable = DataGridViewTriState.True;
             this.ProductPricewatVal.SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -567,11 +567,11 @@ namespace dalreRex
             // ProductPriceVal
             // 
             this.ProductPriceVal.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
-            this.ProductPriceVal.DataPropertyName = LookupString(7194);
+            this.ProductPriceVal.DataPropertyName = GetString(7194);
             dataGridViewCellStyle13.ForeColor = Color.DarkViolet;
             this.ProductPriceVal.DefaultCellStyle = dataGridViewCellStyle13;
-            this.ProductPriceVal.HeaderText = LookupString(222480);
-            this.ProductPriceVal.Name = LookupString(46086);
+            this.ProductPriceVal.HeaderText = GetString(222480);
+            this.ProductPriceVal.Name = GetString(46086);
             this.ProductPriceVal.ReadOnly = true;
             this.ProductPriceVal.Resizable = DataGridViewTriState.True;
             this.ProductPriceVal.SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -580,12 +580,12 @@ namespace dalreRex
             // acksSCHM
             // 
             this.acksSCHM.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
-            this.acksSCHM.DataPropertyName = LookupString(7326);
+            this.acksSCHM.DataPropertyName = GetString(7326);
             dataGridViewCellStyle14.Alignment = DataGridViewContentAlignment.MiddleRight;
-            dataGridViewCellStyle14.NullValue = LookupString(4542);
+            dataGridViewCellStyle14.NullValue = GetString(4542);
             this.acksSCHM.DefaultCellStyle = dataGridViewCellStyle14;
-            this.acksSCHM.HeaderText = LookupString(222494);
-            this.acksSCHM.Name = LookupString(45734);
+            this.acksSCHM.HeaderText = GetString(222494);
+            this.acksSCHM.Name = GetString(45734);
             this.acksSCHM.ReadOnly = true;
             this.acksSCHM.SortMode = DataGridViewColumnSortMode.NotSortable;
             this.acksSCHM.Width = 63;
@@ -593,13 +593,13 @@ namespace dalreRex
             // ResidueVal
             // 
             this.ResidueVal.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
-            this.ResidueVal.DataPropertyName = LookupString(5296);
+            this.ResidueVal.DataPropertyName = GetString(5296);
             dataGridViewCellStyle15.Alignment = DataGridViewContentAlignment.MiddleRight;
-            dataGridViewCellStyle15.Format = LookupString(179530);
+            dataGridViewCellStyle15.Format = GetString(179530);
             dataGridViewCellStyle15.NullValue = null;
             this.ResidueVal.DefaultCellStyle = dataGridViewCellStyle15;
-            this.ResidueVal.HeaderText = LookupString(47198);
-            this.ResidueVal.Name = LookupString(5296);
+            this.ResidueVal.HeaderText = GetString(47198);
+            this.ResidueVal.Name = GetString(5296);
             this.ResidueVal.ReadOnly = true;
             this.ResidueVal.SortMode = DataGridViewColumnSortMode.NotSortable;
             this.ResidueVal.Width = 59;
@@ -614,7 +614,7 @@ namespace dalreRex
             this.Controls.Add(this.panel1);
             this.DoubleBuffered = true;
             this.FormBorderStyle = FormBorderStyle.None;
-            this.Name = LookupString(308644);
+            this.Name = GetString(308644);
             this.Padding = new Padding(3);
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterScreen;

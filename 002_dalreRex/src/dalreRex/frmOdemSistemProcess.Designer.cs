@@ -189,7 +189,7 @@ namespace dalreRex
             cmbMaintenanceType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             cmbMaintenanceType.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             cmbMaintenanceType.FormattingEnabled = true;
-            cmbMaintenanceType.Items.AddRange(new object[] { "0 - SALE", "4 - BALANCE", GetResourceString(279900) });
+            cmbMaintenanceType.Items.AddRange(new object[] { "0 - SALE", "4 - BALANCE", GetString(279900) });
             cmbMaintenanceType.Location = new System.Drawing.Point(173, 33);
             cmbMaintenanceType.Name = "cmbMaintenanceType";
             cmbMaintenanceType.Size = new System.Drawing.Size(155, 21);
@@ -354,7 +354,7 @@ namespace dalreRex
             imgTabIcons.Images.SetKeyName(2, "panel.false.png");
             imgTabIcons.Images.SetKeyName(3, "csv.64.64.png");
             imgTabIcons.Images.SetKeyName(4, "system_cart_07.64.64png");
-            imgTabIcons.Images.SetKeyName(5, GetResourceString(281240));
+            imgTabIcons.Images.SetKeyName(5, GetString(281240));
             // 
             // tabPageSettings
             // 
@@ -518,7 +518,7 @@ namespace dalreRex
             // calcTransactionType
             // 
             calcTransactionType.ButtonFlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            calcTransactionType.ButtonImage = (System.Drawing.Image)resources.GetObject(GetResourceString(280248));
+            calcTransactionType.ButtonImage = (System.Drawing.Image)resources.GetObject(GetString(280248));
             calcTransactionType.ImageOffset = new System.Drawing.Point(0, 0);
             calcTransactionType.Location = new System.Drawing.Point(152, 192);
             calcTransactionType.Name = "calcTransactionType";
@@ -530,7 +530,7 @@ namespace dalreRex
             // calcReference
             // 
             calcReference.ButtonFlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            calcReference.ButtonImage = (System.Drawing.Image)resources.GetObject(GetResourceString(280372));
+            calcReference.ButtonImage = (System.Drawing.Image)resources.GetObject(GetString(280372));
             calcReference.ImageOffset = new System.Drawing.Point(0, 0);
             calcReference.Location = new System.Drawing.Point(152, 135);
             calcReference.Name = "calcReference";
@@ -542,7 +542,7 @@ namespace dalreRex
             // calcAmount
             // 
             calcAmount.ButtonFlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            calcAmount.ButtonImage = (System.Drawing.Image)resources.GetObject(GetResourceString(280498));
+            calcAmount.ButtonImage = (System.Drawing.Image)resources.GetObject(GetString(280498));
             calcAmount.ImageOffset = new System.Drawing.Point(0, 0);
             calcAmount.Location = new System.Drawing.Point(152, 83);
             calcAmount.Name = "calcAmount";
@@ -564,7 +564,7 @@ namespace dalreRex
             Name = "frmOdemSistemProcess";
             Padding = new System.Windows.Forms.Padding(5);
             StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            Text = GetResourceString(281352);
+            Text = GetString(281352);
             Load += frmOdemSistemProcess_Load;
             tabMain.ResumeLayout(false);
             tabPageDevice.ResumeLayout(false);

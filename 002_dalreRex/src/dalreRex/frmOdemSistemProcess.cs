@@ -236,7 +236,7 @@ namespace dalreRex
         /// Resource strings are looked up by numeric id, and the result is null if it isn't a
         /// string.
         /// </summary>
-        private static string GetResourceString(int id)
+        private static string GetString(int id)
         {
             return StringResources.GetString(id);
         }

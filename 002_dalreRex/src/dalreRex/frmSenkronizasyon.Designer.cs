@@ -49,55 +49,55 @@ namespace dalreRex
             AddControlToCollection(GetChildControls(this.panelOptions), this.chkOptionRight);
             AddControlToCollection(GetChildControls(this.panelOptions), this.chkOptionLeft);
             SetControlLocation(this.panelOptions, new Point(22, 101));
-            SetChildControlName(this.panelOptions, LookupByCode(162562));
+            SetChildControlName(this.panelOptions, GetString(162562));
             SetControlSize(this.panelOptions, new Size(372, 271));
             SetTabIndex(this.panelOptions, 38);
             // 
             // comboOptions
             // 
-            SetControlFont(this.comboOptions, new Font((string)LookupByCode(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
+            SetControlFont(this.comboOptions, new Font((string)GetString(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
             AddComboItems(GetComboItems(this.comboOptions), new object[]
             {
-                LookupByCode(270444),
-                LookupByCode(270458),
-                LookupByCode(270488),
-                LookupByCode(270512),
-                LookupByCode(270536),
-                LookupByCode(264112)
+                GetString(270444),
+                GetString(270458),
+                GetString(270488),
+                GetString(270512),
+                GetString(270536),
+                GetString(264112)
             });
             SetControlLocation(this.comboOptions, new Point(10, 71));
-            SetChildControlName(this.comboOptions, LookupByCode(270558));
+            SetChildControlName(this.comboOptions, GetString(270558));
             SetControlSize(this.comboOptions, new Size(346, 27));
             SetTabIndex(this.comboOptions, 32);
             SetControlVisible(this.comboOptions, false);
             // 
             // chkOptionRight
             // 
-            SetControlFont(this.chkOptionRight, new Font((string)LookupByCode(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
+            SetControlFont(this.chkOptionRight, new Font((string)GetString(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
             SetForeColor(this.chkOptionRight, GetBlackColor());
             SetControlLocation(this.chkOptionRight, new Point(184, 42));
-            SetChildControlName(this.chkOptionRight, LookupByCode(270576));
+            SetChildControlName(this.chkOptionRight, GetString(270576));
             SetControlSize(this.chkOptionRight, new Size(178, 35));
             SetTabIndex(this.chkOptionRight, 29);
-            SetControlText(this.chkOptionRight, LookupByCode(270606));
+            SetControlText(this.chkOptionRight, GetString(270606));
             SetControlVisible(this.chkOptionRight, false);
             // 
             // chkOptionLeft
             // 
-            SetControlFont(this.chkOptionLeft, new Font((string)LookupByCode(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
+            SetControlFont(this.chkOptionLeft, new Font((string)GetString(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
             SetForeColor(this.chkOptionLeft, GetBlackColor());
             SetControlLocation(this.chkOptionLeft, new Point(10, 42));
-            SetChildControlName(this.chkOptionLeft, LookupByCode(270642));
+            SetChildControlName(this.chkOptionLeft, GetString(270642));
             SetControlSize(this.chkOptionLeft, new Size(178, 35));
             SetTabIndex(this.chkOptionLeft, 28);
-            SetControlText(this.chkOptionLeft, LookupByCode(270672));
+            SetControlText(this.chkOptionLeft, GetString(270672));
             SetControlVisible(this.chkOptionLeft, false);
             // 
             // lblStatus
             // 
             SetAutoSize(this.lblStatus, true);
             SetControlLocation(this.lblStatus, new Point(538, 344));
-            SetChildControlName(this.lblStatus, LookupByCode(149446));
+            SetChildControlName(this.lblStatus, GetString(149446));
             SetControlSize(this.lblStatus, new Size(0, 13));
             SetTabIndex(this.lblStatus, 41);
             // 
@@ -116,7 +116,7 @@ namespace dalreRex
             AddControlToCell(GetTableControls(this.tableLayoutMain), this.btnSettings, 2, 2);
             SetDockStyle(this.tableLayoutMain, DockStyle.Fill);
             SetControlLocation(this.tableLayoutMain, new Point(0, 0));
-            SetChildControlName(this.tableLayoutMain, LookupByCode(148534));
+            SetChildControlName(this.tableLayoutMain, GetString(148534));
             SetRowCount(this.tableLayoutMain, 3);
             AddRowStyle(GetRowStyles(this.tableLayoutMain), new RowStyle(SizeType.Percent, 59.28339F));
             AddRowStyle(GetRowStyles(this.tableLayoutMain), new RowStyle(SizeType.Percent, 40.71661F));
@@ -133,7 +133,7 @@ namespace dalreRex
             SetIconButtonBorderSize(this.btnClear, 1);
             SetControlCursor(this.btnClear, GetHandCursor());
             SetDockStyle(this.btnClear, DockStyle.Fill);
-            SetControlFont(this.btnClear, new Font((string)LookupByCode(115966), 9F));
+            SetControlFont(this.btnClear, new Font((string)GetString(115966), 9F));
             SetForeColor(this.btnClear, GetWhiteColor());
             SetIconButtonHoverBackColor(this.btnClear, CreateColor(220, 220, 220));
             SetIconButtonHoverBorderColor(this.btnClear, CreateColor(180, 180, 180));
@@ -145,14 +145,14 @@ namespace dalreRex
             SetIconButtonIconSize(this.btnClear, 24);
             SetIconButtonIconSpacing(this.btnClear, 8);
             SetControlLocation(this.btnClear, new Point(3, 232));
-            SetChildControlName(this.btnClear, LookupByCode(270708));
+            SetChildControlName(this.btnClear, GetString(270708));
             SetIconButtonPressedBackColor(this.btnClear, CreateColor(200, 200, 200));
             SetIconButtonPressedBorderColor(this.btnClear, CreateColor(160, 160, 160));
             SetIconButtonPressedTextColor(this.btnClear, CreateColor(50, 50, 50));
             SetControlSize(this.btnClear, new Size(168, 55));
             SetIconButtonStyle(this.btnClear, POS.Controls.OptimizedIconButton.ButtonStyle.Normal);
             SetTabIndex(this.btnClear, 9);
-            SetControlText(this.btnClear, LookupByCode(270732));
+            SetControlText(this.btnClear, GetString(270732));
             SetIconButtonTextColor(this.btnClear, CreateColor(102, 102, 102));
             // 
             // btnDatabase
@@ -164,7 +164,7 @@ namespace dalreRex
             SetIconButtonBorderSize(this.btnDatabase, 1);
             SetControlCursor(this.btnDatabase, GetHandCursor());
             SetDockStyle(this.btnDatabase, DockStyle.Fill);
-            SetControlFont(this.btnDatabase, new Font((string)LookupByCode(115966), 9F));
+            SetControlFont(this.btnDatabase, new Font((string)GetString(115966), 9F));
             SetForeColor(this.btnDatabase, GetWhiteColor());
             SetIconButtonHoverBackColor(this.btnDatabase, CreateColor(220, 220, 220));
             SetIconButtonHoverBorderColor(this.btnDatabase, CreateColor(180, 180, 180));
@@ -176,14 +176,14 @@ namespace dalreRex
             SetIconButtonIconSize(this.btnDatabase, 24);
             SetIconButtonIconSpacing(this.btnDatabase, 8);
             SetControlLocation(this.btnDatabase, new Point(177, 232));
-            SetChildControlName(this.btnDatabase, LookupByCode(270794));
+            SetChildControlName(this.btnDatabase, GetString(270794));
             SetIconButtonPressedBackColor(this.btnDatabase, CreateColor(200, 200, 200));
             SetIconButtonPressedBorderColor(this.btnDatabase, CreateColor(160, 160, 160));
             SetIconButtonPressedTextColor(this.btnDatabase, CreateColor(50, 50, 50));
             SetControlSize(this.btnDatabase, new Size(162, 55));
             SetIconButtonStyle(this.btnDatabase, POS.Controls.OptimizedIconButton.ButtonStyle.Normal);
             SetTabIndex(this.btnDatabase, 7);
-            SetControlText(this.btnDatabase, LookupByCode(270820));
+            SetControlText(this.btnDatabase, GetString(270820));
             SetIconButtonTextColor(this.btnDatabase, CreateColor(102, 102, 102));
             // 
             // panelTop
@@ -195,7 +195,7 @@ namespace dalreRex
             AddControlToCollection(GetChildControls(this.panelTop), this.btnStop);
             SetDockStyle(this.panelTop, DockStyle.Fill);
             SetControlLocation(this.panelTop, new Point(3, 3));
-            SetChildControlName(this.panelTop, LookupByCode(158478));
+            SetChildControlName(this.panelTop, GetString(158478));
             SetControlSize(this.panelTop, new Size(692, 130));
             SetTabIndex(this.panelTop, 3);
             // 
@@ -208,7 +208,7 @@ namespace dalreRex
             SetIconButtonBorderSize(this.btnGetVeri, 1);
             SetControlCursor(this.btnGetVeri, GetHandCursor());
             SetDockStyle(this.btnGetVeri, DockStyle.Fill);
-            SetControlFont(this.btnGetVeri, new Font((string)LookupByCode(115966), 9F));
+            SetControlFont(this.btnGetVeri, new Font((string)GetString(115966), 9F));
             SetForeColor(this.btnGetVeri, GetWhiteColor());
             SetIconButtonHoverBackColor(this.btnGetVeri, CreateColor(220, 220, 220));
             SetIconButtonHoverBorderColor(this.btnGetVeri, CreateColor(180, 180, 180));
@@ -220,14 +220,14 @@ namespace dalreRex
             SetIconButtonIconSize(this.btnGetVeri, 48);
             SetIconButtonIconSpacing(this.btnGetVeri, 8);
             SetControlLocation(this.btnGetVeri, new Point(0, 37));
-            SetChildControlName(this.btnGetVeri, LookupByCode(155488));
+            SetChildControlName(this.btnGetVeri, GetString(155488));
             SetIconButtonPressedBackColor(this.btnGetVeri, CreateColor(200, 200, 200));
             SetIconButtonPressedBorderColor(this.btnGetVeri, CreateColor(160, 160, 160));
             SetIconButtonPressedTextColor(this.btnGetVeri, CreateColor(50, 50, 50));
             SetControlSize(this.btnGetVeri, new Size(692, 93));
             SetIconButtonStyle(this.btnGetVeri, POS.Controls.OptimizedIconButton.ButtonStyle.Normal);
             SetTabIndex(this.btnGetVeri, 9);
-            SetControlText(this.btnGetVeri, LookupByCode(270876));
+            SetControlText(this.btnGetVeri, GetString(270876));
             SetIconButtonTextColor(this.btnGetVeri, CreateColor(102, 102, 102));
             AddControlClickHandler(this.btnGetVeri, new System.EventHandler(this.SyncButton_Click));
             // 
@@ -241,7 +241,7 @@ namespace dalreRex
             AddControlToCollection(GetChildControls(this.panelToggles), this.toggleOption3);
             SetDockStyle(this.panelToggles, DockStyle.Top);
             SetControlLocation(this.panelToggles, new Point(0, 0));
-            SetChildControlName(this.panelToggles, LookupByCode(168936));
+            SetChildControlName(this.panelToggles, GetString(168936));
             SetControlSize(this.panelToggles, new Size(692, 37));
             SetTabIndex(this.panelToggles, 10);
             // 
@@ -252,9 +252,9 @@ namespace dalreRex
             SetControlCursor(this.toggleOption4, GetHandCursor());
             SetToggleEllipseBorderColor(this.toggleOption4, GetGrayColor());
             SetToggleEllipseColor(this.toggleOption4, GetWhiteColor());
-            SetControlFont(this.toggleOption4, new Font((string)LookupByCode(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
+            SetControlFont(this.toggleOption4, new Font((string)GetString(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
             SetControlLocation(this.toggleOption4, new Point(368, 28));
-            SetChildControlName(this.toggleOption4, LookupByCode(270916));
+            SetChildControlName(this.toggleOption4, GetString(270916));
             SetToggleOffBackColor(this.toggleOption4, GetGrayColor());
             SetToggleOffTextColor(this.toggleOption4, GetDimGrayColor());
             SetToggleOffToggleColor(this.toggleOption4, GetOffToggleColor());
@@ -263,7 +263,7 @@ namespace dalreRex
             SetToggleOnToggleColor(this.toggleOption4, GetWhiteSmokeColor());
             SetControlSize(this.toggleOption4, new Size(276, 19));
             SetTabIndex(this.toggleOption4, 8);
-            SetControlText(this.toggleOption4, LookupByCode(270962));
+            SetControlText(this.toggleOption4, GetString(270962));
             SetToggleTextAlign(this.toggleOption4, ContentAlignment.TopLeft);
             SetToggleTextOnRight(this.toggleOption4, true);
             SetControlVisible(this.toggleOption4, false);
@@ -275,9 +275,9 @@ namespace dalreRex
             SetControlCursor(this.cbgeneltanimlar, GetHandCursor());
             SetToggleEllipseBorderColor(this.cbgeneltanimlar, GetGrayColor());
             SetToggleEllipseColor(this.cbgeneltanimlar, GetWhiteColor());
-            SetControlFont(this.cbgeneltanimlar, new Font((string)LookupByCode(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
+            SetControlFont(this.cbgeneltanimlar, new Font((string)GetString(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
             SetControlLocation(this.cbgeneltanimlar, new Point(368, 53));
-            SetChildControlName(this.cbgeneltanimlar, LookupByCode(271020));
+            SetChildControlName(this.cbgeneltanimlar, GetString(271020));
             SetToggleOffBackColor(this.cbgeneltanimlar, GetGrayColor());
             SetToggleOffTextColor(this.cbgeneltanimlar, GetDimGrayColor());
             SetToggleOffToggleColor(this.cbgeneltanimlar, GetOffToggleColor());
@@ -286,7 +286,7 @@ namespace dalreRex
             SetToggleOnToggleColor(this.cbgeneltanimlar, GetWhiteSmokeColor());
             SetControlSize(this.cbgeneltanimlar, new Size(276, 19));
             SetTabIndex(this.cbgeneltanimlar, 7);
-            SetControlText(this.cbgeneltanimlar, LookupByCode(271054));
+            SetControlText(this.cbgeneltanimlar, GetString(271054));
             SetToggleTextAlign(this.cbgeneltanimlar, ContentAlignment.TopLeft);
             SetToggleTextOnRight(this.cbgeneltanimlar, true);
             SetControlVisible(this.cbgeneltanimlar, false);
@@ -298,9 +298,9 @@ namespace dalreRex
             SetControlCursor(this.toggleSelectAll, GetHandCursor());
             SetToggleEllipseBorderColor(this.toggleSelectAll, GetGrayColor());
             SetToggleEllipseColor(this.toggleSelectAll, GetWhiteColor());
-            SetControlFont(this.toggleSelectAll, new Font((string)LookupByCode(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
+            SetControlFont(this.toggleSelectAll, new Font((string)GetString(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
             SetControlLocation(this.toggleSelectAll, new Point(1, 3));
-            SetChildControlName(this.toggleSelectAll, LookupByCode(271094));
+            SetChildControlName(this.toggleSelectAll, GetString(271094));
             SetToggleOffBackColor(this.toggleSelectAll, GetGrayColor());
             SetToggleOffTextColor(this.toggleSelectAll, GetDimGrayColor());
             SetToggleOffToggleColor(this.toggleSelectAll, GetOffToggleColor());
@@ -309,7 +309,7 @@ namespace dalreRex
             SetToggleOnToggleColor(this.toggleSelectAll, GetWhiteSmokeColor());
             SetControlSize(this.toggleSelectAll, new Size(688, 28));
             SetTabIndex(this.toggleSelectAll, 6);
-            SetControlText(this.toggleSelectAll, LookupByCode(271116));
+            SetControlText(this.toggleSelectAll, GetString(271116));
             SetToggleTextAlign(this.toggleSelectAll, ContentAlignment.MiddleLeft);
             SetToggleTextOnRight(this.toggleSelectAll, true);
             // 
@@ -320,9 +320,9 @@ namespace dalreRex
             SetControlCursor(this.toggleOption1, GetHandCursor());
             SetToggleEllipseBorderColor(this.toggleOption1, GetGrayColor());
             SetToggleEllipseColor(this.toggleOption1, GetWhiteColor());
-            SetControlFont(this.toggleOption1, new Font((string)LookupByCode(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
+            SetControlFont(this.toggleOption1, new Font((string)GetString(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
             SetControlLocation(this.toggleOption1, new Point(4, 44));
-            SetChildControlName(this.toggleOption1, LookupByCode(271166));
+            SetChildControlName(this.toggleOption1, GetString(271166));
             SetToggleOffBackColor(this.toggleOption1, GetGrayColor());
             SetToggleOffTextColor(this.toggleOption1, GetDimGrayColor());
             SetToggleOffToggleColor(this.toggleOption1, GetOffToggleColor());
@@ -331,7 +331,7 @@ namespace dalreRex
             SetToggleOnToggleColor(this.toggleOption1, GetWhiteSmokeColor());
             SetControlSize(this.toggleOption1, new Size(310, 19));
             SetTabIndex(this.toggleOption1, 0);
-            SetControlText(this.toggleOption1, LookupByCode(271182));
+            SetControlText(this.toggleOption1, GetString(271182));
             SetToggleTextAlign(this.toggleOption1, ContentAlignment.TopLeft);
             SetToggleTextOnRight(this.toggleOption1, true);
             SetControlVisible(this.toggleOption1, false);
@@ -343,9 +343,9 @@ namespace dalreRex
             SetControlCursor(this.toggleOption2, GetHandCursor());
             SetToggleEllipseBorderColor(this.toggleOption2, GetGrayColor());
             SetToggleEllipseColor(this.toggleOption2, GetWhiteColor());
-            SetControlFont(this.toggleOption2, new Font((string)LookupByCode(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
+            SetControlFont(this.toggleOption2, new Font((string)GetString(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
             SetControlLocation(this.toggleOption2, new Point(368, 3));
-            SetChildControlName(this.toggleOption2, LookupByCode(271234));
+            SetChildControlName(this.toggleOption2, GetString(271234));
             SetToggleOffBackColor(this.toggleOption2, GetGrayColor());
             SetToggleOffTextColor(this.toggleOption2, GetDimGrayColor());
             SetToggleOffToggleColor(this.toggleOption2, GetOffToggleColor());
@@ -354,7 +354,7 @@ namespace dalreRex
             SetToggleOnToggleColor(this.toggleOption2, GetWhiteSmokeColor());
             SetControlSize(this.toggleOption2, new Size(276, 19));
             SetTabIndex(this.toggleOption2, 2);
-            SetControlText(this.toggleOption2, LookupByCode(271264));
+            SetControlText(this.toggleOption2, GetString(271264));
             SetToggleTextAlign(this.toggleOption2, ContentAlignment.TopLeft);
             SetToggleTextOnRight(this.toggleOption2, true);
             SetControlVisible(this.toggleOption2, false);
@@ -366,9 +366,9 @@ namespace dalreRex
             SetControlCursor(this.toggleOption3, GetHandCursor());
             SetToggleEllipseBorderColor(this.toggleOption3, GetGrayColor());
             SetToggleEllipseColor(this.toggleOption3, GetWhiteColor());
-            SetControlFont(this.toggleOption3, new Font((string)LookupByCode(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
+            SetControlFont(this.toggleOption3, new Font((string)GetString(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
             SetControlLocation(this.toggleOption3, new Point(4, 9));
-            SetChildControlName(this.toggleOption3, LookupByCode(271320));
+            SetChildControlName(this.toggleOption3, GetString(271320));
             SetToggleOffBackColor(this.toggleOption3, GetGrayColor());
             SetToggleOffTextColor(this.toggleOption3, GetDimGrayColor());
             SetToggleOffToggleColor(this.toggleOption3, GetOffToggleColor());
@@ -378,7 +378,7 @@ namespace dalreRex
             SetControlSize(this.toggleOption3, new Size(310, 19));
             SetTabIndex(this.toggleOption3, 4);
             SetControlTag(this.toggleOption3, "");
-            SetControlText(this.toggleOption3, LookupByCode(271336));
+            SetControlText(this.toggleOption3, GetString(271336));
             SetToggleTextAlign(this.toggleOption3, ContentAlignment.TopLeft);
             SetToggleTextOnRight(this.toggleOption3, true);
             SetControlVisible(this.toggleOption3, false);
@@ -391,7 +391,7 @@ namespace dalreRex
             SetIconButtonBorderRadius(this.btnGetVeriSide, 6);
             SetIconButtonBorderSize(this.btnGetVeriSide, 1);
             SetControlCursor(this.btnGetVeriSide, GetHandCursor());
-            SetControlFont(this.btnGetVeriSide, new Font((string)LookupByCode(115966), 9F));
+            SetControlFont(this.btnGetVeriSide, new Font((string)GetString(115966), 9F));
             SetForeColor(this.btnGetVeriSide, GetWhiteColor());
             SetIconButtonHoverBackColor(this.btnGetVeriSide, CreateColor(220, 220, 220));
             SetIconButtonHoverBorderColor(this.btnGetVeriSide, CreateColor(180, 180, 180));
@@ -403,14 +403,14 @@ namespace dalreRex
             SetIconButtonIconSize(this.btnGetVeriSide, 24);
             SetIconButtonIconSpacing(this.btnGetVeriSide, 8);
             SetControlLocation(this.btnGetVeriSide, new Point(387, 106));
-            SetChildControlName(this.btnGetVeriSide, LookupByCode(271392));
+            SetChildControlName(this.btnGetVeriSide, GetString(271392));
             SetIconButtonPressedBackColor(this.btnGetVeriSide, CreateColor(200, 200, 200));
             SetIconButtonPressedBorderColor(this.btnGetVeriSide, CreateColor(160, 160, 160));
             SetIconButtonPressedTextColor(this.btnGetVeriSide, CreateColor(50, 50, 50));
             SetControlSize(this.btnGetVeriSide, new Size(125, 94));
             SetIconButtonStyle(this.btnGetVeriSide, POS.Controls.OptimizedIconButton.ButtonStyle.Normal);
             SetTabIndex(this.btnGetVeriSide, 11);
-            SetControlText(this.btnGetVeriSide, LookupByCode(271430));
+            SetControlText(this.btnGetVeriSide, GetString(271430));
             SetIconButtonTextColor(this.btnGetVeriSide, CreateColor(102, 102, 102));
             SetControlVisible(this.btnGetVeriSide, false);
             AddControlClickHandler(this.btnGetVeriSide, new System.EventHandler(this.SyncButton_Click));
@@ -423,7 +423,7 @@ namespace dalreRex
             SetIconButtonBorderRadius(this.btnStop, 6);
             SetIconButtonBorderSize(this.btnStop, 1);
             SetControlCursor(this.btnStop, GetHandCursor());
-            SetControlFont(this.btnStop, new Font((string)LookupByCode(115966), 10F));
+            SetControlFont(this.btnStop, new Font((string)GetString(115966), 10F));
             SetForeColor(this.btnStop, GetWhiteColor());
             SetIconButtonHoverBackColor(this.btnStop, CreateColor(220, 220, 220));
             SetIconButtonHoverBorderColor(this.btnStop, CreateColor(180, 180, 180));
@@ -436,14 +436,14 @@ namespace dalreRex
             SetIconButtonIconSpacing(this.btnStop, 8);
             SetControlLocation(this.btnStop, new Point(491, 103));
             SetControlMargin(this.btnStop, new Padding(2));
-            SetChildControlName(this.btnStop, LookupByCode(271482));
+            SetChildControlName(this.btnStop, GetString(271482));
             SetIconButtonPressedBackColor(this.btnStop, CreateColor(200, 200, 200));
             SetIconButtonPressedBorderColor(this.btnStop, CreateColor(160, 160, 160));
             SetIconButtonPressedTextColor(this.btnStop, CreateColor(50, 50, 50));
             SetControlSize(this.btnStop, new Size(44, 95));
             SetIconButtonStyle(this.btnStop, POS.Controls.OptimizedIconButton.ButtonStyle.Normal);
             SetTabIndex(this.btnStop, 8);
-            SetControlText(this.btnStop, LookupByCode(271510));
+            SetControlText(this.btnStop, GetString(271510));
             SetIconButtonTextColor(this.btnStop, CreateColor(102, 102, 102));
             SetControlVisible(this.btnStop, false);
             // 
@@ -457,7 +457,7 @@ namespace dalreRex
             SetTableColumnSpan(this.tableLayoutMain, this.btnSendVeri, 4);
             SetControlCursor(this.btnSendVeri, GetHandCursor());
             SetDockStyle(this.btnSendVeri, DockStyle.Fill);
-            SetControlFont(this.btnSendVeri, new Font((string)LookupByCode(115966), 9F));
+            SetControlFont(this.btnSendVeri, new Font((string)GetString(115966), 9F));
             SetForeColor(this.btnSendVeri, GetWhiteColor());
             SetIconButtonHoverBackColor(this.btnSendVeri, CreateColor(220, 220, 220));
             SetIconButtonHoverBorderColor(this.btnSendVeri, CreateColor(180, 180, 180));
@@ -469,14 +469,14 @@ namespace dalreRex
             SetIconButtonIconSize(this.btnSendVeri, 48);
             SetIconButtonIconSpacing(this.btnSendVeri, 8);
             SetControlLocation(this.btnSendVeri, new Point(3, 139));
-            SetChildControlName(this.btnSendVeri, LookupByCode(264164));
+            SetChildControlName(this.btnSendVeri, GetString(264164));
             SetIconButtonPressedBackColor(this.btnSendVeri, CreateColor(200, 200, 200));
             SetIconButtonPressedBorderColor(this.btnSendVeri, CreateColor(160, 160, 160));
             SetIconButtonPressedTextColor(this.btnSendVeri, CreateColor(50, 50, 50));
             SetControlSize(this.btnSendVeri, new Size(692, 87));
             SetIconButtonStyle(this.btnSendVeri, POS.Controls.OptimizedIconButton.ButtonStyle.Normal);
             SetTabIndex(this.btnSendVeri, 0);
-            SetControlText(this.btnSendVeri, LookupByCode(271552));
+            SetControlText(this.btnSendVeri, GetString(271552));
             SetIconButtonTextColor(this.btnSendVeri, CreateColor(102, 102, 102));
             // 
             // btnApplySettings
@@ -488,7 +488,7 @@ namespace dalreRex
             SetIconButtonBorderSize(this.btnApplySettings, 1);
             SetControlCursor(this.btnApplySettings, GetHandCursor());
             SetDockStyle(this.btnApplySettings, DockStyle.Fill);
-            SetControlFont(this.btnApplySettings, new Font((string)LookupByCode(115966), 9F));
+            SetControlFont(this.btnApplySettings, new Font((string)GetString(115966), 9F));
             SetForeColor(this.btnApplySettings, GetWhiteColor());
             SetIconButtonHoverBackColor(this.btnApplySettings, CreateColor(220, 220, 220));
             SetIconButtonHoverBorderColor(this.btnApplySettings, CreateColor(180, 180, 180));
@@ -500,14 +500,14 @@ namespace dalreRex
             SetIconButtonIconSize(this.btnApplySettings, 24);
             SetIconButtonIconSpacing(this.btnApplySettings, 8);
             SetControlLocation(this.btnApplySettings, new Point(525, 232));
-            SetChildControlName(this.btnApplySettings, LookupByCode(179942));
+            SetChildControlName(this.btnApplySettings, GetString(179942));
             SetIconButtonPressedBackColor(this.btnApplySettings, CreateColor(200, 200, 200));
             SetIconButtonPressedBorderColor(this.btnApplySettings, CreateColor(160, 160, 160));
             SetIconButtonPressedTextColor(this.btnApplySettings, CreateColor(50, 50, 50));
             SetControlSize(this.btnApplySettings, new Size(170, 55));
             SetIconButtonStyle(this.btnApplySettings, POS.Controls.OptimizedIconButton.ButtonStyle.Normal);
             SetTabIndex(this.btnApplySettings, 1);
-            SetControlText(this.btnApplySettings, LookupByCode(179962));
+            SetControlText(this.btnApplySettings, GetString(179962));
             SetIconButtonTextColor(this.btnApplySettings, CreateColor(102, 102, 102));
             AddControlClickHandler(this.btnApplySettings, new System.EventHandler(this.btnApplySettings_Click));
             // 
@@ -520,7 +520,7 @@ namespace dalreRex
             SetIconButtonBorderSize(this.btnSettings, 1);
             SetControlCursor(this.btnSettings, GetHandCursor());
             SetDockStyle(this.btnSettings, DockStyle.Fill);
-            SetControlFont(this.btnSettings, new Font((string)LookupByCode(115966), 9F));
+            SetControlFont(this.btnSettings, new Font((string)GetString(115966), 9F));
             SetForeColor(this.btnSettings, GetWhiteColor());
             SetIconButtonHoverBackColor(this.btnSettings, CreateColor(220, 220, 220));
             SetIconButtonHoverBorderColor(this.btnSettings, CreateColor(180, 180, 180));
@@ -532,14 +532,14 @@ namespace dalreRex
             SetIconButtonIconSize(this.btnSettings, 24);
             SetIconButtonIconSpacing(this.btnSettings, 8);
             SetControlLocation(this.btnSettings, new Point(345, 232));
-            SetChildControlName(this.btnSettings, LookupByCode(193516));
+            SetChildControlName(this.btnSettings, GetString(193516));
             SetIconButtonPressedBackColor(this.btnSettings, CreateColor(200, 200, 200));
             SetIconButtonPressedBorderColor(this.btnSettings, CreateColor(160, 160, 160));
             SetIconButtonPressedTextColor(this.btnSettings, CreateColor(50, 50, 50));
             SetControlSize(this.btnSettings, new Size(174, 55));
             SetIconButtonStyle(this.btnSettings, POS.Controls.OptimizedIconButton.ButtonStyle.Normal);
             SetTabIndex(this.btnSettings, 10);
-            SetControlText(this.btnSettings, LookupByCode(271586));
+            SetControlText(this.btnSettings, GetString(271586));
             SetIconButtonTextColor(this.btnSettings, CreateColor(102, 102, 102));
             // 
             // panelContainer
@@ -550,7 +550,7 @@ namespace dalreRex
             AddControlToCollection(GetChildControls(this.panelContainer), this.panelOptions);
             SetDockStyle(this.panelContainer, DockStyle.Fill);
             SetControlLocation(this.panelContainer, new Point(0, 0));
-            SetChildControlName(this.panelContainer, LookupByCode(154772));
+            SetChildControlName(this.panelContainer, GetString(154772));
             SetControlSize(this.panelContainer, new Size(698, 290));
             SetTabIndex(this.panelContainer, 0);
             // 
@@ -562,9 +562,9 @@ namespace dalreRex
             SetFormControlBox(this, false);
             AddControlToCollection(GetControls(this), this.panelContainer);
             SetFormBorderStyle(this, FormBorderStyle.None);
-            SetControlName(this, LookupByCode(271604));
+            SetControlName(this, GetString(271604));
             SetFormStartPosition(this, FormStartPosition.CenterScreen);
-            SetControlText(this, LookupByCode(271604));
+            SetControlText(this, GetString(271604));
             ResumeControlLayout(this.panelOptions, false);
             ResumeControlLayout(this.tableLayoutMain, false);
             ResumeControlLayout(this.panelTop, false);

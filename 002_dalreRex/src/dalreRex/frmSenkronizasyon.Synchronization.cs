@@ -8,7 +8,7 @@ namespace dalreRex
 {
     public partial class frmSenkronizasyon : Form
     {
-        internal static string LookupByCode(int id)
+        internal static string GetString(int id)
         {
             return string.Empty;
         }

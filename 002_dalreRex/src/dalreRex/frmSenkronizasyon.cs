@@ -35,9 +35,9 @@ namespace dalreRex
 				dravoZo.HareketZamanlari hz;
 				if (IsToggleChecked(toggleSelectAll))
 				{
-					if (TableExists(SrvLib, LookupByCode(38834)))
+					if (TableExists(SrvLib, GetString(38834)))
 					{
-						DataTable dt = (DataTable)GetDataTable(SrvLib, ConcatThreeStrings(LookupByCode(185514), SrvLib.Companyid.ToString(), LookupByCode(185612)));
+						DataTable dt = (DataTable)GetDataTable(SrvLib, ConcatThreeStrings(GetString(185514), SrvLib.Companyid.ToString(), GetString(185612)));
 						try
 						{
 							// If a record is found, the rebuild is abandoned before any file is
@@ -58,7 +58,7 @@ namespace dalreRex
 						}
 					}
 					ProcessPendingEvents();
-					if (FileExists(ConcatStrings(SrvLib.ProgramPath, LookupByCode(6842))))
+					if (FileExists(ConcatStrings(SrvLib.ProgramPath, GetString(6842))))
 					{
 						// Pending records are pushed to the server before the store is closed and
 						// its file archived.
@@ -67,7 +67,7 @@ namespace dalreRex
 					CloseDatabase(SrvLib);
 					try
 					{
-						bool flag3 = FileExists(ConcatStrings(SrvLib.ProgramPath, LookupByCode(6842)));
+						bool flag3 = FileExists(ConcatStrings(SrvLib.ProgramPath, GetString(6842)));
 						if (flag3)
 						{
 							CloseDatabase(SrvLib);
@@ -82,15 +82,15 @@ namespace dalreRex
 								GetCurrentTime().Hour.ToString(),
 								GetCurrentTime().Minute.ToString(),
 								GetCurrentTime().Second.ToString(),
-								(string)LookupByCode(270342)
+								(string)GetString(270342)
 							});
-							flag = !DirectoryExists(ConcatStrings(SrvLib.ProgramPath, LookupByCode(270354)));
+							flag = !DirectoryExists(ConcatStrings(SrvLib.ProgramPath, GetString(270354)));
 							if (flag)
 							{
-								EnsureDirectory(ConcatStrings(SrvLib.ProgramPath, LookupByCode(270354)));
+								EnsureDirectory(ConcatStrings(SrvLib.ProgramPath, GetString(270354)));
 							}
-							MoveFile(ConcatStrings(SrvLib.ProgramPath, LookupByCode(270378)), ConcatThreeStrings(SrvLib.ProgramPath, LookupByCode(270420), text));
-							DeleteFile(ConcatStrings(SrvLib.ProgramPath, LookupByCode(6842)));
+							MoveFile(ConcatStrings(SrvLib.ProgramPath, GetString(270378)), ConcatThreeStrings(SrvLib.ProgramPath, GetString(270420), text));
+							DeleteFile(ConcatStrings(SrvLib.ProgramPath, GetString(6842)));
 						}
 					}
 					catch
@@ -142,9 +142,9 @@ namespace dalreRex
 				SrvLib.EntParamInfo.RunThread = false;
 				SrvLib.EntParamInfo.VEIslemler = IsToggleChecked(toggleOption4);
 				GetIntegrationServerInfo(SrvLib, SrvLib.EntParamInfo);
-				if (!TableExists(SrvLib, LookupByCode(28904)))
+				if (!TableExists(SrvLib, GetString(28904)))
 				{
-					RunCommand(SrvLib, LookupByCode(213808), null);
+					RunCommand(SrvLib, GetString(213808), null);
 				}
 				SrvLib.Online = false;
 				CloseDbConnection(SrvLib.dbGlobal);
