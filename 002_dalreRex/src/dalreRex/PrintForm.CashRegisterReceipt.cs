@@ -122,19 +122,19 @@ namespace dalreRex
 
                         AddToList(fileLines, ConcatStringArray(new string[]
                         {
-                            (string)GetString(275344),
+                            GetString(275344),
                             (string)CompleteWithCharacters(SrvLib, GetRowField(GetRowAt(GetRows(dtDetail), i), GetString(2730)).ToString(), GetString(4542), 6, false),
-                            (string)GetString(135084),
+                            GetString(135084),
                             (string)CompleteWithCharacters(SrvLib, GetRowField(GetRowAt(GetRows(dtDetail), i), GetString(9376)).ToString(), GetString(4324), 20, true),
-                            (string)GetString(135084),
+                            GetString(135084),
                             (string)CompleteWithCharacters(SrvLib, GetRowField(GetRowAt(GetRows(dtDetail), i), GetString(28234)).ToString(), GetString(4324), 20, true),
-                            (string)GetString(135084),
+                            GetString(135084),
                             (string)CompleteWithCharacters(SrvLib, GetRowField(GetRowAt(GetRows(lookupTable), 0), GetString(46288)).ToString(), GetString(4542), 2, false),
-                            (string)GetString(135084),
+                            GetString(135084),
                             (string)FormatWithArgument(GetString(275360), firstValue),
-                            (string)GetString(135084),
+                            GetString(135084),
                             (string)FormatWithArgument(GetString(275388), secondValue),
-                            (string)GetString(135084)
+                            GetString(135084)
                         }));
                     }
 

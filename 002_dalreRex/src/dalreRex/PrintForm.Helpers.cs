@@ -17,7 +17,7 @@ namespace dalreRex
 			// value 10.55.
 			DataTable dataTable = (DataTable)GetDataTable(SrvLib, ConcatThreeStrings(GetString(276300), FormatWithArgument(GetString(414), 10.55), GetString(218302)));
 			// dataTable goes in the first data slot and tblSatir in the third.
-			SrvLib.FastYazdir(dataTable, null, tblSatir, (string)GetString(218340), true, false, (string)GetXmlValue(SrvLib, GetString(17756), GetString(153836), ""), false, false, false, 1, null);
+			SrvLib.FastYazdir(dataTable, null, tblSatir, GetString(218340), true, false, (string)GetXmlValue(SrvLib, GetString(17756), GetString(153836), ""), false, false, false, 1, null);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -33,12 +33,12 @@ namespace dalreRex
 			bool printed = false;
 			if (GetSelectedIndex(lstFormlar) == 0 && MasterDocumentType() < 4)
 			{
-				string reportName = (string)GetString(275504);
+				string reportName = GetString(275504);
 				// The sender is null when this handler is called from code. Only a control with
 				// the matching name switches to the alternate report.
 				if (sender != null && StringsEqual(GetControlName(sender as Control), GetString(275520)))
 				{
-					reportName = (string)GetString(275554);
+					reportName = GetString(275554);
 				}
 				// The USB setting decides between PrintReport with a printer argument and
 				// ProcessReportFile. The two calls build their report names with different
@@ -62,7 +62,7 @@ namespace dalreRex
 				{
 					if (StringsEqual(SrvLib.chkFatUsb, GetString(15444)))
 					{
-						printed = PrintReport((string)GetString(275762), (string)(MasterFieldAsInt(GetString(10704)) == 101 ? GetString(45234) : GetString(274828)), false);
+						printed = PrintReport(GetString(275762), (string)(MasterFieldAsInt(GetString(10704)) == 101 ? GetString(45234) : GetString(274828)), false);
 					}
 					else
 					{
@@ -73,7 +73,7 @@ namespace dalreRex
 				{
 					if (StringsEqual(SrvLib.chkFatUsb, GetString(15444)))
 					{
-						printed = PrintReport((string)GetString(275816), (string)GetString(45234), false);
+						printed = PrintReport(GetString(275816), GetString(45234), false);
 					}
 					else
 					{
@@ -93,7 +93,7 @@ namespace dalreRex
 				{
 					if (StringsEqual(SrvLib.chkFatUsb, GetString(15444)))
 					{
-						printed = PrintReport((string)GetString(275762), (string)GetString(274828), false);
+						printed = PrintReport(GetString(275762), GetString(274828), false);
 					}
 					else
 					{
@@ -109,17 +109,17 @@ namespace dalreRex
 			{
 				if (StringsEqual(SrvLib.chkFisUsb, GetString(15444)))
 				{
-					printed = PrintReport((string)GetString(275850), (string)GetString(45224), false);
+					printed = PrintReport(GetString(275850), GetString(45224), false);
 				}
 				else
 				{
-					printed = ProcessReportFile((string)GetString(274942));
+					printed = ProcessReportFile(GetString(274942));
 				}
 				// Both reports are sent, so printed only reflects the second call. This branch
 				// writes no printed flag.
 				if (StringsEqual(SrvLib.chkFatUsb, GetString(15444)))
 				{
-					printed = PrintReport((string)(MasterFieldAsInt(GetString(10704)) == 101 ? GetString(275762) : GetString(275816)), (string)GetString(45234), false);
+					printed = PrintReport((string)(MasterFieldAsInt(GetString(10704)) == 101 ? GetString(275762) : GetString(275816)), GetString(45234), false);
 				}
 				else
 				{
@@ -130,18 +130,18 @@ namespace dalreRex
 			{
 				if (YazarKasaFisiYaz())
 				{
-					SrvLib.ShowMesaj(this, (string)GetString(275874), GreenColor(), true, POS.Controls.POSLoader.LoaderTheme.Default);
+					SrvLib.ShowMesaj(this, GetString(275874), GreenColor(), true, POS.Controls.POSLoader.LoaderTheme.Default);
 				}
 			}
 			else if (GetSelectedIndex(lstFormlar) == 4)
 			{
 				if (StringsEqual(SrvLib.chkFisUsb, GetString(15444)))
 				{
-					printed = PrintReport((string)GetString(275850), (string)GetString(45224), false);
+					printed = PrintReport(GetString(275850), GetString(45224), false);
 				}
 				else
 				{
-					printed = ProcessReportFile((string)GetString(274942));
+					printed = ProcessReportFile(GetString(274942));
 				}
 				YazarKasaFisiYaz();
 			}
@@ -151,11 +151,11 @@ namespace dalreRex
 				{
 					// This branch is the same as index 4's report except that the last argument is
 					// true.
-					printed = PrintReport((string)GetString(275850), (string)GetString(45224), true);
+					printed = PrintReport(GetString(275850), GetString(45224), true);
 				}
 				else
 				{
-					printed = ProcessReportFile((string)GetString(274942));
+					printed = ProcessReportFile(GetString(274942));
 				}
 			}
 
@@ -163,20 +163,20 @@ namespace dalreRex
 			// other than 5 or 6 keep the first report name.
 			if (SrvLib.EIslemler && MasterDocumentType() > 3 && !SrvLib.UseOdeal)
 			{
-				string documentReport = (string)GetString(275926);
+				string documentReport = GetString(275926);
 				if (MasterFieldAsInt(GetString(45184)) == 4)
 				{
-					documentReport = (string)GetString(275926);
+					documentReport = GetString(275926);
 				}
 				else if (MasterFieldAsInt(GetString(45184)) == 5)
 				{
-					documentReport = (string)GetString(275958);
+					documentReport = GetString(275958);
 				}
 				else if (MasterFieldAsInt(GetString(45184)) == 6)
 				{
-					documentReport = (string)GetString(275988);
+					documentReport = GetString(275988);
 				}
-				printed = PrintReport(documentReport, (string)GetString(45234), false);
+				printed = PrintReport(documentReport, GetString(45234), false);
 				if (printed)
 				{
 					UpdatePrintedFlag(GetString(45234));

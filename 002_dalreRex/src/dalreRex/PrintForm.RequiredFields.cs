@@ -112,7 +112,7 @@ namespace dalreRex
                 }
 
                 // This runs after every field is added and populated, so it sees the final values.
-                AlanDoldur(dt, (string)GetString(8282));
+                AlanDoldur(dt, GetString(8282));
             }
 
             // This check is independent of the first, so both blocks may run on the same table.
@@ -121,7 +121,7 @@ namespace dalreRex
             {
                 AddTableField(SrvLib, dt, GetString(39596), GetString(2714));
                 AddTableField(SrvLib, dt, GetString(30642), GetString(2714));
-                AlanDoldur(dt, (string)GetString(8358));
+                AlanDoldur(dt, GetString(8358));
             }
 
             // The same table is returned after its columns are added, along with any values

@@ -197,7 +197,7 @@ namespace dalreRex
             // unchecked the fragment is inserted.
             if (!IsCheckBoxChecked(this.chkResmi))
             {
-              str1 = (string) GetString(283884);
+              str1 = GetString(283884);
             }
             else
             {
@@ -206,7 +206,7 @@ namespace dalreRex
             if (this.SecilenActId > 0)
             {
               AddQueryParams(this.SrvLib, arrayList, GetString(8292), (object) this.SecilenActId);
-              empty = (string) GetString(283980);
+              empty = GetString(283980);
             }
             // This comes after the chosen-account block, so its clause replaces that one. The
             // chosen-account parameter is still in the list even so.
@@ -218,7 +218,7 @@ namespace dalreRex
               // The parts go in this order: fixed head, str1, fixed middle, account clause, fixed
               // tail. str1 and the account clause may be empty strings, which simply drop out of
               // the joined text.
-              using (DataTable dataTable1 = this.itemTable = (DataTable) LoadDataTableForParams(this.SrvLib, ConcatStringArray(new string[] { (string) GetString(284062), str1, (string) GetString(4324), empty, (string) GetString(284424) }), arrayList))
+              using (DataTable dataTable1 = this.itemTable = (DataTable) LoadDataTableForParams(this.SrvLib, ConcatStringArray(new string[] { GetString(284062), str1, GetString(4324), empty, GetString(284424) }), arrayList))
               {
                   SetGridDataSource(this.mainGrid, this.itemTable);
                   this.FormatGridRows();
@@ -226,7 +226,7 @@ namespace dalreRex
             }
             else
             {
-                using (DataTable dataTable2 = this.itemTable = (DataTable) LoadDataTableForParams(this.SrvLib, ConcatStringArray(new string[] { (string) GetString(284062), str1, (string) GetString(4324), empty, (string) GetString(284680) }), arrayList))
+                using (DataTable dataTable2 = this.itemTable = (DataTable) LoadDataTableForParams(this.SrvLib, ConcatStringArray(new string[] { GetString(284062), str1, GetString(4324), empty, GetString(284680) }), arrayList))
                 {
                     SetGridDataSource(this.mainGrid, this.itemTable);
                     this.FormatGridRows();
@@ -290,7 +290,7 @@ namespace dalreRex
                 {
                     SetCellStyleForeColor(GetBandDefaultCellStyle(GetGridRowAt(GetGridRows(this.mainGrid), index)), GetWhiteSmokeColor());
                     SetCellStyleBackColor(GetBandDefaultCellStyle(GetGridRowAt(GetGridRows(this.mainGrid), index)), GetRedColor());
-                    SetCellStyleFont(GetBandDefaultCellStyle(GetGridRowAt(GetGridRows(this.mainGrid), index)), new Font((string)GetString(115966), 10f, FontStyle.Bold | FontStyle.Italic));
+                    SetCellStyleFont(GetBandDefaultCellStyle(GetGridRowAt(GetGridRows(this.mainGrid), index)), new Font(GetString(115966), 10f, FontStyle.Bold | FontStyle.Italic));
                 }
                 // This runs after the empty-status rule, so a row that matches both ends up purple
                 // with white text.
@@ -299,7 +299,7 @@ namespace dalreRex
                 {
                     SetCellStyleForeColor(GetBandDefaultCellStyle(GetGridRowAt(GetGridRows(this.mainGrid), index)), GetWhiteColor());
                     SetCellStyleBackColor(GetBandDefaultCellStyle(GetGridRowAt(GetGridRows(this.mainGrid), index)), GetPurpleColor());
-                    SetCellStyleFont(GetBandDefaultCellStyle(GetGridRowAt(GetGridRows(this.mainGrid), index)), new Font((string)GetString(115966), 10f, FontStyle.Bold | FontStyle.Italic));
+                    SetCellStyleFont(GetBandDefaultCellStyle(GetGridRowAt(GetGridRows(this.mainGrid), index)), new Font(GetString(115966), 10f, FontStyle.Bold | FontStyle.Italic));
                 }
             }
         }

@@ -55,7 +55,7 @@ namespace dalreRex
             // 
             // comboOptions
             // 
-            SetControlFont(this.comboOptions, new Font((string)GetString(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
+            SetControlFont(this.comboOptions, new Font(GetString(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
             AddComboItems(GetComboItems(this.comboOptions), new object[]
             {
                 GetString(270444),
@@ -73,7 +73,7 @@ namespace dalreRex
             // 
             // chkOptionRight
             // 
-            SetControlFont(this.chkOptionRight, new Font((string)GetString(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
+            SetControlFont(this.chkOptionRight, new Font(GetString(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
             SetForeColor(this.chkOptionRight, GetBlackColor());
             SetControlLocation(this.chkOptionRight, new Point(184, 42));
             SetChildControlName(this.chkOptionRight, GetString(270576));
@@ -84,7 +84,7 @@ namespace dalreRex
             // 
             // chkOptionLeft
             // 
-            SetControlFont(this.chkOptionLeft, new Font((string)GetString(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
+            SetControlFont(this.chkOptionLeft, new Font(GetString(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
             SetForeColor(this.chkOptionLeft, GetBlackColor());
             SetControlLocation(this.chkOptionLeft, new Point(10, 42));
             SetChildControlName(this.chkOptionLeft, GetString(270642));
@@ -133,7 +133,7 @@ namespace dalreRex
             SetIconButtonBorderSize(this.btnClear, 1);
             SetControlCursor(this.btnClear, GetHandCursor());
             SetDockStyle(this.btnClear, DockStyle.Fill);
-            SetControlFont(this.btnClear, new Font((string)GetString(115966), 9F));
+            SetControlFont(this.btnClear, new Font(GetString(115966), 9F));
             SetForeColor(this.btnClear, GetWhiteColor());
             SetIconButtonHoverBackColor(this.btnClear, CreateColor(220, 220, 220));
             SetIconButtonHoverBorderColor(this.btnClear, CreateColor(180, 180, 180));
@@ -164,7 +164,7 @@ namespace dalreRex
             SetIconButtonBorderSize(this.btnDatabase, 1);
             SetControlCursor(this.btnDatabase, GetHandCursor());
             SetDockStyle(this.btnDatabase, DockStyle.Fill);
-            SetControlFont(this.btnDatabase, new Font((string)GetString(115966), 9F));
+            SetControlFont(this.btnDatabase, new Font(GetString(115966), 9F));
             SetForeColor(this.btnDatabase, GetWhiteColor());
             SetIconButtonHoverBackColor(this.btnDatabase, CreateColor(220, 220, 220));
             SetIconButtonHoverBorderColor(this.btnDatabase, CreateColor(180, 180, 180));
@@ -208,7 +208,7 @@ namespace dalreRex
             SetIconButtonBorderSize(this.btnGetVeri, 1);
             SetControlCursor(this.btnGetVeri, GetHandCursor());
             SetDockStyle(this.btnGetVeri, DockStyle.Fill);
-            SetControlFont(this.btnGetVeri, new Font((string)GetString(115966), 9F));
+            SetControlFont(this.btnGetVeri, new Font(GetString(115966), 9F));
             SetForeColor(this.btnGetVeri, GetWhiteColor());
             SetIconButtonHoverBackColor(this.btnGetVeri, CreateColor(220, 220, 220));
             SetIconButtonHoverBorderColor(this.btnGetVeri, CreateColor(180, 180, 180));
@@ -252,7 +252,7 @@ namespace dalreRex
             SetControlCursor(this.toggleOption4, GetHandCursor());
             SetToggleEllipseBorderColor(this.toggleOption4, GetGrayColor());
             SetToggleEllipseColor(this.toggleOption4, GetWhiteColor());
-            SetControlFont(this.toggleOption4, new Font((string)GetString(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
+            SetControlFont(this.toggleOption4, new Font(GetString(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
             SetControlLocation(this.toggleOption4, new Point(368, 28));
             SetChildControlName(this.toggleOption4, GetString(270916));
             SetToggleOffBackColor(this.toggleOption4, GetGrayColor());
@@ -275,7 +275,7 @@ namespace dalreRex
             SetControlCursor(this.cbgeneltanimlar, GetHandCursor());
             SetToggleEllipseBorderColor(this.cbgeneltanimlar, GetGrayColor());
             SetToggleEllipseColor(this.cbgeneltanimlar, GetWhiteColor());
-            SetControlFont(this.cbgeneltanimlar, new Font((string)GetString(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
+            SetControlFont(this.cbgeneltanimlar, new Font(GetString(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
             SetControlLocation(this.cbgeneltanimlar, new Point(368, 53));
             SetChildControlName(this.cbgeneltanimlar, GetString(271020));
             SetToggleOffBackColor(this.cbgeneltanimlar, GetGrayColor());
@@ -298,7 +298,7 @@ namespace dalreRex
             SetControlCursor(this.toggleSelectAll, GetHandCursor());
             SetToggleEllipseBorderColor(this.toggleSelectAll, GetGrayColor());
             SetToggleEllipseColor(this.toggleSelectAll, GetWhiteColor());
-            SetControlFont(this.toggleSelectAll, new Font((string)GetString(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
+            SetControlFont(this.toggleSelectAll, new Font(GetString(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
             SetControlLocation(this.toggleSelectAll, new Point(1, 3));
             SetChildControlName(this.toggleSelectAll, GetString(271094));
             SetToggleOffBackColor(this.toggleSelectAll, GetGrayColor());
@@ -320,7 +320,7 @@ namespace dalreRex
             SetControlCursor(this.toggleOption1, GetHandCursor());
             SetToggleEllipseBorderColor(this.toggleOption1, GetGrayColor());
             SetToggleEllipseColor(this.toggleOption1, GetWhiteColor());
-            SetControlFont(this.toggleOption1, new Font((string)GetString(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
+            SetControlFont(this.toggleOption1, new Font(GetString(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
             SetControlLocation(this.toggleOption1, new Point(4, 44));
             SetChildControlName(this.toggleOption1, GetString(271166));
             SetToggleOffBackColor(this.toggleOption1, GetGrayColor());
@@ -343,7 +343,7 @@ namespace dalreRex
             SetControlCursor(this.toggleOption2, GetHandCursor());
             SetToggleEllipseBorderColor(this.toggleOption2, GetGrayColor());
             SetToggleEllipseColor(this.toggleOption2, GetWhiteColor());
-            SetControlFont(this.toggleOption2, new Font((string)GetString(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
+            SetControlFont(this.toggleOption2, new Font(GetString(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
             SetControlLocation(this.toggleOption2, new Point(368, 3));
             SetChildControlName(this.toggleOption2, GetString(271234));
             SetToggleOffBackColor(this.toggleOption2, GetGrayColor());
@@ -366,7 +366,7 @@ namespace dalreRex
             SetControlCursor(this.toggleOption3, GetHandCursor());
             SetToggleEllipseBorderColor(this.toggleOption3, GetGrayColor());
             SetToggleEllipseColor(this.toggleOption3, GetWhiteColor());
-            SetControlFont(this.toggleOption3, new Font((string)GetString(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
+            SetControlFont(this.toggleOption3, new Font(GetString(115966), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162))));
             SetControlLocation(this.toggleOption3, new Point(4, 9));
             SetChildControlName(this.toggleOption3, GetString(271320));
             SetToggleOffBackColor(this.toggleOption3, GetGrayColor());
@@ -391,7 +391,7 @@ namespace dalreRex
             SetIconButtonBorderRadius(this.btnGetVeriSide, 6);
             SetIconButtonBorderSize(this.btnGetVeriSide, 1);
             SetControlCursor(this.btnGetVeriSide, GetHandCursor());
-            SetControlFont(this.btnGetVeriSide, new Font((string)GetString(115966), 9F));
+            SetControlFont(this.btnGetVeriSide, new Font(GetString(115966), 9F));
             SetForeColor(this.btnGetVeriSide, GetWhiteColor());
             SetIconButtonHoverBackColor(this.btnGetVeriSide, CreateColor(220, 220, 220));
             SetIconButtonHoverBorderColor(this.btnGetVeriSide, CreateColor(180, 180, 180));
@@ -423,7 +423,7 @@ namespace dalreRex
             SetIconButtonBorderRadius(this.btnStop, 6);
             SetIconButtonBorderSize(this.btnStop, 1);
             SetControlCursor(this.btnStop, GetHandCursor());
-            SetControlFont(this.btnStop, new Font((string)GetString(115966), 10F));
+            SetControlFont(this.btnStop, new Font(GetString(115966), 10F));
             SetForeColor(this.btnStop, GetWhiteColor());
             SetIconButtonHoverBackColor(this.btnStop, CreateColor(220, 220, 220));
             SetIconButtonHoverBorderColor(this.btnStop, CreateColor(180, 180, 180));
@@ -457,7 +457,7 @@ namespace dalreRex
             SetTableColumnSpan(this.tableLayoutMain, this.btnSendVeri, 4);
             SetControlCursor(this.btnSendVeri, GetHandCursor());
             SetDockStyle(this.btnSendVeri, DockStyle.Fill);
-            SetControlFont(this.btnSendVeri, new Font((string)GetString(115966), 9F));
+            SetControlFont(this.btnSendVeri, new Font(GetString(115966), 9F));
             SetForeColor(this.btnSendVeri, GetWhiteColor());
             SetIconButtonHoverBackColor(this.btnSendVeri, CreateColor(220, 220, 220));
             SetIconButtonHoverBorderColor(this.btnSendVeri, CreateColor(180, 180, 180));
@@ -488,7 +488,7 @@ namespace dalreRex
             SetIconButtonBorderSize(this.btnApplySettings, 1);
             SetControlCursor(this.btnApplySettings, GetHandCursor());
             SetDockStyle(this.btnApplySettings, DockStyle.Fill);
-            SetControlFont(this.btnApplySettings, new Font((string)GetString(115966), 9F));
+            SetControlFont(this.btnApplySettings, new Font(GetString(115966), 9F));
             SetForeColor(this.btnApplySettings, GetWhiteColor());
             SetIconButtonHoverBackColor(this.btnApplySettings, CreateColor(220, 220, 220));
             SetIconButtonHoverBorderColor(this.btnApplySettings, CreateColor(180, 180, 180));
@@ -520,7 +520,7 @@ namespace dalreRex
             SetIconButtonBorderSize(this.btnSettings, 1);
             SetControlCursor(this.btnSettings, GetHandCursor());
             SetDockStyle(this.btnSettings, DockStyle.Fill);
-            SetControlFont(this.btnSettings, new Font((string)GetString(115966), 9F));
+            SetControlFont(this.btnSettings, new Font(GetString(115966), 9F));
             SetForeColor(this.btnSettings, GetWhiteColor());
             SetIconButtonHoverBackColor(this.btnSettings, CreateColor(220, 220, 220));
             SetIconButtonHoverBorderColor(this.btnSettings, CreateColor(180, 180, 180));

@@ -82,7 +82,7 @@ namespace dalreRex
 								GetCurrentTime().Hour.ToString(),
 								GetCurrentTime().Minute.ToString(),
 								GetCurrentTime().Second.ToString(),
-								(string)GetString(270342)
+								GetString(270342)
 							});
 							flag = !DirectoryExists(ConcatStrings(SrvLib.ProgramPath, GetString(270354)));
 							if (flag)
