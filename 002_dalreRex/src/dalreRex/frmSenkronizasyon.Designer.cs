@@ -581,7 +581,7 @@ namespace dalreRex
         }
 
         public dravoZo SrvLib;
-        private System.ComponentModel.IContainer obLahgph95 = null;
+        private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Panel panelOptions;
         private System.Windows.Forms.ComboBox comboOptions;
         private System.Windows.Forms.CheckBox chkOptionRight;

@@ -163,9 +163,9 @@ namespace dalreRex
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing && obLahgph95 != null)
+			if (disposing && components != null)
 			{
-				DisposeObject(obLahgph95);
+				DisposeObject(components);
 			}
 			DisposeForm(this, disposing);
 		}
