@@ -16,22 +16,22 @@ namespace dalreRex
         protected void AlanDoldur(DataTable dt, string AnaTabloAdi)
         {
             string TabloAdi = "";
-            string TabloAdi2 = "";
+            string AnahtarAlanAdi = "";
 
             // Other main tables keep SIRA_NO as the key, and the detail table name stays empty.
-            TabloAdi2 = "SIRA_NO";
+            AnahtarAlanAdi = "SIRA_NO";
 
-            if (AnaTabloAdi == "RESTAURANTORDER1") { TabloAdi = "RESTAURANTORDER2"; TabloAdi2 = "ITEMCODE"; }
-            else if (AnaTabloAdi == "RESTAURANTQT1") { TabloAdi = "RESTAURANTQT2"; TabloAdi2 = "ITEMCODE"; }
+            if (AnaTabloAdi == "RESTAURANTORDER1") { TabloAdi = "RESTAURANTORDER2"; AnahtarAlanAdi = "ITEMCODE"; }
+            else if (AnaTabloAdi == "RESTAURANTQT1") { TabloAdi = "RESTAURANTQT2"; AnahtarAlanAdi = "ITEMCODE"; }
 
             foreach (DataRow dr in dt.Rows)
             {
                 // Rows with an empty key are left untouched.
-                if (dr[TabloAdi2].ToString() != "")
+                if (dr[AnahtarAlanAdi].ToString() != "")
                 {
                     // Single quotes in the key are doubled so the value stays inside the SQL
                     // string literal.
-                    using (DataTable dtItm = (DataTable)GetDataTable(SrvLib, "Select * from " + TabloAdi + " where " + TabloAdi2 + " = '" + dr[TabloAdi2].ToString().Replace("'", "''") + "'"))
+                    using (DataTable dtItm = (DataTable)GetDataTable(SrvLib, "Select * from " + TabloAdi + " where " + AnahtarAlanAdi + " = '" + dr[AnahtarAlanAdi].ToString().Replace("'", "''") + "'"))
                     {
                         if (dtItm.Rows.Count > 0)
                         {
