@@ -117,7 +117,7 @@ namespace dalreRex
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetSelectedIndex2(object list, int index)
+		internal static void SetListSelectedIndex(object list, int index)
 		{
 			((ListControl)list).SelectedIndex = index;
 		}

@@ -138,8 +138,8 @@ namespace dalreRex
             SetControlText(nameTextBox, ReadXmlValue(SrvLib, GetString(15312), GetString(16918), ""));
             // When the key is missing, the lookup default is converted, so the combo always gets
             // an index from either the stored value or that default.
-            SetSelectedIndex2(baudComboBox, ConvertToInt(ReadXmlValue(SrvLib, GetString(15312), GetString(16938), GetString(4542))));
-            SetSelectedIndex2(modeComboBox, ConvertToInt(ReadXmlValue(SrvLib, GetString(15312), GetString(16970), GetString(4542))));
+            SetListSelectedIndex(baudComboBox, ConvertToInt(ReadXmlValue(SrvLib, GetString(15312), GetString(16938), GetString(4542))));
+            SetListSelectedIndex(modeComboBox, ConvertToInt(ReadXmlValue(SrvLib, GetString(15312), GetString(16970), GetString(4542))));
 
             if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(17002), ""), GetString(15444)))
                 SetToggleChecked(sendToggle, true);
@@ -206,8 +206,8 @@ namespace dalreRex
 
             // An empty stored value is still passed through ParseStringToInt, so the selected
             // index depends on how that parser handles blank input.
-            SetSelectedIndex2(optionComboBox1, ParseStringToInt(SrvLib, ReadXmlValue(SrvLib, GetString(15312), GetString(16488), "")));
-            SetSelectedIndex2(optionComboBox2, ParseStringToInt(SrvLib, ReadXmlValue(SrvLib, GetString(15312), GetString(16516), "")));
+            SetListSelectedIndex(optionComboBox1, ParseStringToInt(SrvLib, ReadXmlValue(SrvLib, GetString(15312), GetString(16488), "")));
+            SetListSelectedIndex(optionComboBox2, ParseStringToInt(SrvLib, ReadXmlValue(SrvLib, GetString(15312), GetString(16516), "")));
 
             if (AreStringsEqual(ReadXmlValue(SrvLib, GetString(15312), GetString(153308), ""), GetString(15444)))
                 SetToggleChecked(optionToggle25, true);
@@ -222,7 +222,7 @@ namespace dalreRex
             ReadIniIntoControls();
 
             // The fallback lookup supplies the index when the key is absent.
-            SetSelectedIndex2(optionComboBox3, ConvertToInt(ReadXmlValue(SrvLib, GetString(15312), GetString(16542), GetString(2660))));
+            SetListSelectedIndex(optionComboBox3, ConvertToInt(ReadXmlValue(SrvLib, GetString(15312), GetString(16542), GetString(2660))));
             // Scaling runs after the controls are filled, so it applies to their final contents.
             ApplyControlScaling(SrvLib, this);
             FocusControl(DeviceIdBox);
@@ -231,7 +231,7 @@ namespace dalreRex
             // locked. The stored value further down is applied only when the path does not match.
             if (AreStringsEqual(GetStartupPath(), GetString(2306)))
             {
-                SetSelectedIndex2(modeComboBox2, 3);
+                SetListSelectedIndex(modeComboBox2, 3);
                 SetControlEnabled(modeComboBox2, false);
             }
 
@@ -265,7 +265,7 @@ namespace dalreRex
             // This runs after the startup-path check and is skipped when that check locked the
             // combo at the fixed 3.
             if (!AreStringsEqual(GetStartupPath(), GetString(2306)))
-                SetSelectedIndex2(modeComboBox2, ParseStringToInt(SrvLib, ReadXmlValue(SrvLib, GetString(15312), GetString(148204), "")));
+                SetListSelectedIndex(modeComboBox2, ParseStringToInt(SrvLib, ReadXmlValue(SrvLib, GetString(15312), GetString(148204), "")));
 
             // Cleared only after every control has been populated, so it stays true throughout the
             // loading above.

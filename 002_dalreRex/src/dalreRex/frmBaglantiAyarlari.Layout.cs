@@ -862,7 +862,7 @@ namespace dalreRex
 			this.buttonScan.Click += new System.EventHandler(this.LoadHostAddresses);
 			this.itemListBox.Click += new System.EventHandler(this.OnAddressSelected);
 			this.tabExtender.SelectedIndexChanged += new System.EventHandler(this.LoadRemovableDrives);
-			this.baudComboBox.SelectedIndexChanged += new System.EventHandler(this.OnFormLoad2);
+			this.baudComboBox.SelectedIndexChanged += new System.EventHandler(this.baudComboBox_SelectedIndexChanged);
 			this.CompanyComboBox.DropDown += new System.EventHandler(this.OnSettingsFormLoad);
 			this.enableToggle.CheckStateChanged += new System.EventHandler(this.RefreshToggles);
 			this.sendToggle.CheckStateChanged += new System.EventHandler(this.UpdateAutoConnect);

@@ -169,7 +169,7 @@ namespace dalreRex
         /// this panel for the span to show.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetColumnSpan3(object a, object b, int c) => ((TableLayoutPanel)a).SetColumnSpan((Control)b, c);
+        internal static void SetColumnSpan(object a, object b, int c) => ((TableLayoutPanel)a).SetColumnSpan((Control)b, c);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Color GetGrayColor() => Color.Gray;
@@ -430,7 +430,7 @@ namespace dalreRex
         /// in this panel.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetRowSpan2(object a, object b, int c) => ((TableLayoutPanel)a).SetRowSpan((Control)b, c);
+        internal static void SetRowSpan(object a, object b, int c) => ((TableLayoutPanel)a).SetRowSpan((Control)b, c);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void AddListSelectedIndexChangedHandler(object a, object b) => ((ListBox)a).SelectedIndexChanged += (EventHandler)b;

@@ -5,7 +5,7 @@ namespace dalreRex
 {
     public partial class frmBaglantiAyarlari : Form
     {
-        void OnFormLoad2(object sender, EventArgs e) 
+        void baudComboBox_SelectedIndexChanged(object sender, EventArgs e) 
         {
             // SelectedIndex is -1 when nothing is selected, so an empty selection shows the name
             // field like any option other than index 1.
