@@ -14,7 +14,7 @@ namespace dalreRex
 
 		private void ValidatePrinter(System.Object sender, System.EventArgs e)
 		{
-			if (ShowMessage2(SrvLib, GetChangesCancelMessage(SrvLib.msg)))
+			if (MsgSor(SrvLib, GetChangesCancelMessage(SrvLib.msg)))
 			{
 				this.PreviewPanel.Show();
 			}

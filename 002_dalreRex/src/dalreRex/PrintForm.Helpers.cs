@@ -51,7 +51,7 @@ namespace dalreRex
 		internal static int ToIntValue(object a) => ObjectExtension.ToInt(a);
 		internal static double ToFloatValue(object a) => ObjectExtension.ToFloat(a);
 		internal static void ShowMessage(object a, object b) => ((dravoZo)a).MsgUyar((string)b);
-		internal static bool ShowMessage2(object a, object b) => ((dravoZo)a).MsgSor((string)b);
+		internal static bool MsgSor(object a, object b) => ((dravoZo)a).MsgSor((string)b);
 		internal static void WriteErrorLog(object a, object b, object c) => ((dravoZo)a).WriteLog((string)b, (Exception)c);
 		internal static void LoadLanguageFile(object a, object b, object c) => ((dravoZo)a).loadLangFile((string)b, (Form)c);
 		internal static void ApplyControlScale(object a, object b) => ((dravoZo)a).ScaleControl((Control)b);
