@@ -89,7 +89,7 @@ namespace dalreRex
         /// DownloadString blocks the calling thread until the whole body arrives. On the UI thread
         /// the form cannot respond during that time.
         /// </summary>
-        internal static object DownloadString3(object a, object b) => ((WebClient)a).DownloadString((string)b);
+        internal static object DownloadString(object a, object b) => ((WebClient)a).DownloadString((string)b);
 
         internal static object GetUtf8Encoding()
         {
@@ -105,7 +105,7 @@ namespace dalreRex
 
         internal static object GetWebResponse(object a) => ((WebRequest)a).GetResponse();
 
-        internal static object GetResponseStream2(object a) => ((WebResponse)a).GetResponseStream();
+        internal static object GetResponseStream(object a) => ((WebResponse)a).GetResponseStream();
 
         /// <summary>
         /// This returns how many bytes were actually read, which can be fewer than asked for. Zero
@@ -262,7 +262,7 @@ namespace dalreRex
 
         internal static void ShowWarning(object a, object b) => ((dravoZo)a).MsgUyar((string)b);
 
-        internal static int FieldToInt2(object a, object b) => ((dravoZo)a).FieldToInt(b);
+        internal static int FieldToInt(object a, object b) => ((dravoZo)a).FieldToInt(b);
 
         internal static string GetNoPersonnelMessage(object a) => ((ClsMessageString)a).msg_kullanicipersonelatamasiyok;
 
@@ -290,9 +290,9 @@ namespace dalreRex
 
         internal static bool ShowPrompt(object a, object b) => ((dravoZo)a).MsgSor((string)b);
 
-        internal static bool FieldToBoolean2(object a, object b) => ((dravoZo)a).FieldToBoolean(b);
+        internal static bool FieldToBoolean(object a, object b) => ((dravoZo)a).FieldToBoolean(b);
 
-        internal static int StrToInt2(object a, object b) => ((dravoZo)a).StrToInt((string)b);
+        internal static int StrToInt(object a, object b) => ((dravoZo)a).StrToInt((string)b);
 
         internal static object GetXmlValue(object a, object b, object c, object e) => ((dravoZo)a).XmlDegerAl((string)b, (string)c, (string)e);
 
@@ -318,7 +318,7 @@ namespace dalreRex
 
         internal static object GetExceptionMessage(object a) => ((Exception)a).Message;
 
-        internal static void WriteLog2(object a, object b, object c) => ((dravoZo)a).WriteLog((string)b, (Exception)c);
+        internal static void WriteLog(object a, object b, object c) => ((dravoZo)a).WriteLog((string)b, (Exception)c);
 
         internal static object GetCashierName(object a) => ((ClsMessageString)a).msg_kasiyer;
 
@@ -360,7 +360,7 @@ namespace dalreRex
             Application.DoEvents();
         }
 
-        internal static void ScaleControl2(object a, object b) => ((dravoZo)a).ScaleControl((Control)b);
+        internal static void ScaleControl(object a, object b) => ((dravoZo)a).ScaleControl((Control)b);
 
         internal static object ConcatTwoStrings(object a, object b)
         {

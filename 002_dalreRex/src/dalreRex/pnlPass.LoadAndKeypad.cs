@@ -79,7 +79,7 @@ namespace dalreRex
             SetControlText(lblsube, SrvLib.SubeAdi);
             SetControlText(DeviceNoLabel, SrvLib.Deviceid);
             SetControlText(lblMac, GetMacAddress(SrvLib));
-            ScaleControl2(SrvLib, this);
+            ScaleControl(SrvLib, this);
             ClearMemory(SrvLib);
             FocusControl(edtSifre);
             LoadLangFile(SrvLib, SrvLib.langid, this);

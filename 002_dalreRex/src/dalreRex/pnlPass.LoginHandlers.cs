@@ -31,7 +31,7 @@ namespace dalreRex
                         {
                             if (tbl2.Rows.Count > 0)
                             {
-                                loginResult = FieldToInt2(SrvLib, tbl.Rows[0]["employeeid"]);
+                                loginResult = FieldToInt(SrvLib, tbl.Rows[0]["employeeid"]);
                             }
                             else
                             {
@@ -102,10 +102,10 @@ namespace dalreRex
                 DataTable roles = (DataTable)SrvLib.Sql(LookupString(191424) + tbl.Rows[0]["useridentifier"]?.ToString() + LookupString(2794));
                 if (HasRecord(SrvLib, roles))
                 {
-                    SrvLib.UserAdminmi = FieldToBoolean2(SrvLib, roles.Rows[0]["isadmin"]);
+                    SrvLib.UserAdminmi = FieldToBoolean(SrvLib, roles.Rows[0]["isadmin"]);
                 }
-                SrvLib.UserId = StrToInt2(SrvLib, tbl.Rows[0]["useridentifier"].ToString());
-                SrvLib.EmployeeId = StrToInt2(SrvLib, tbl.Rows[0]["employeeid"].ToString());
+                SrvLib.UserId = StrToInt(SrvLib, tbl.Rows[0]["useridentifier"].ToString());
+                SrvLib.EmployeeId = StrToInt(SrvLib, tbl.Rows[0]["employeeid"].ToString());
                 SrvLib.EmployeeName = tbl.Rows[0]["username"].ToString();
                 SrvLib.TekUser = tbl.Rows[0][(string)LookupString(94254)].ToString();
                 SrvLib.TekPass = tbl.Rows[0][(string)LookupString(94244)].ToString();
@@ -146,7 +146,7 @@ namespace dalreRex
             }
             catch (Exception Ex)
             {
-                WriteLog2(SrvLib, Ex.Message, Ex);
+                WriteLog(SrvLib, Ex.Message, Ex);
                 SrvLib.MessageView(Ex.Message);
                 return;
             }
@@ -243,7 +243,7 @@ namespace dalreRex
             try
             {
                 Application.DoEvents();
-                ScaleControl2(SrvLib, frm);
+                ScaleControl(SrvLib, frm);
                 frm.SrvLib = SrvLib;
                 frm.ShowDialog();
             }

@@ -241,7 +241,7 @@ namespace dalreRex
       return (Bitmap)Image.FromStream(request.GetResponse().GetResponseStream());
     }
 
-    private static string DownloadString2(string downloadUrl)
+    private static string DownloadStringByChunks(string downloadUrl)
     {
       StringBuilder builder = new StringBuilder();
       byte[] data = new byte[8192];
