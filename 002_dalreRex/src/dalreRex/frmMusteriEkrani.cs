@@ -28,7 +28,7 @@ namespace dalreRex
         private DataGridViewTextBoxColumn colReyonsepet;
         private DataGridViewTextBoxColumn colProductPricewatVal;
         private DataGridViewTextBoxColumn colProductPriceVal;
-        private DataGridViewTextBoxColumn colAcksSchm;
+        private DataGridViewTextBoxColumn colVatRate;
         private DataGridViewTextBoxColumn colResidueVal;
         public SplitContainer splitContainer1;
         public Panel panel2;
@@ -37,7 +37,7 @@ namespace dalreRex
         private DataGridViewTextBoxColumn Reyonsepet;
         private DataGridViewTextBoxColumn ProductPricewatVal;
         private DataGridViewTextBoxColumn ProductPriceVal;
-        private DataGridViewTextBoxColumn acksSCHM;
+        private DataGridViewTextBoxColumn VatRate;
         private DataGridViewTextBoxColumn ResidueVal;
 
         public frmMusteriEkrani()
@@ -253,14 +253,14 @@ namespace dalreRex
             this.colReyonsepet = new DataGridViewTextBoxColumn();
             this.colProductPricewatVal = new DataGridViewTextBoxColumn();
             this.colProductPriceVal = new DataGridViewTextBoxColumn();
-            this.colAcksSchm = new DataGridViewTextBoxColumn();
+            this.colVatRate = new DataGridViewTextBoxColumn();
             this.colResidueVal = new DataGridViewTextBoxColumn();
             this.miveZaSliderShow1 = new MiveZaSliderShow();
             this.ProductName = new DataGridViewTextBoxColumn();
             this.Reyonsepet = new DataGridViewTextBoxColumn();
             this.ProductPricewatVal = new DataGridViewTextBoxColumn();
             this.ProductPriceVal = new DataGridViewTextBoxColumn();
-            this.acksSCHM = new DataGridViewTextBoxColumn();
+            this.VatRate = new DataGridViewTextBoxColumn();
             this.ResidueVal = new DataGridViewTextBoxColumn();
             this.panel1.SuspendLayout();
             ((ISupportInitialize)(this.splitContainer1)).BeginInit();
@@ -331,7 +331,7 @@ namespace dalreRex
             this.dgSatis.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
             this.dgSatis.ColumnHeadersHeight = 50;
             this.dgSatis.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
-            this.dgSatis.Columns.AddRange(new DataGridViewColumn[] { this.ProductName, this.Reyonsepet, this.ProductPricewatVal, this.ProductPriceVal, this.acksSCHM, this.ResidueVal });
+            this.dgSatis.Columns.AddRange(new DataGridViewColumn[] { this.ProductName, this.Reyonsepet, this.ProductPricewatVal, this.ProductPriceVal, this.VatRate, this.ResidueVal });
             dataGridViewCellStyle2.Alignment = DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle2.BackColor = SystemColors.Window;
             dataGridViewCellStyle2.Font = new Font("Segoe UI", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162)));
@@ -484,18 +484,18 @@ namespace dalreRex
             this.colProductPriceVal.SortMode = DataGridViewColumnSortMode.NotSortable;
             this.colProductPriceVal.Width = 5;
             // 
-            // colAcksSchm
+            // colVatRate
             // 
-            this.colAcksSchm.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCellsExceptHeader;
-            this.colAcksSchm.DataPropertyName = GetString(7326);
+            this.colVatRate.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCellsExceptHeader;
+            this.colVatRate.DataPropertyName = GetString(7326);
             dataGridViewCellStyle8.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle8.NullValue = GetString(4542);
-            this.colAcksSchm.DefaultCellStyle = dataGridViewCellStyle8;
-            this.colAcksSchm.HeaderText = GetString(222494);
-            this.colAcksSchm.Name = GetString(185282);
-            this.colAcksSchm.ReadOnly = true;
-            this.colAcksSchm.SortMode = DataGridViewColumnSortMode.NotSortable;
-            this.colAcksSchm.Width = 5;
+            this.colVatRate.DefaultCellStyle = dataGridViewCellStyle8;
+            this.colVatRate.HeaderText = GetString(222494);
+            this.colVatRate.Name = GetString(185282);
+            this.colVatRate.ReadOnly = true;
+            this.colVatRate.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.colVatRate.Width = 5;
             // 
             // colResidueVal
             // 
@@ -577,18 +577,18 @@ namespace dalreRex
             this.ProductPriceVal.SortMode = DataGridViewColumnSortMode.NotSortable;
             this.ProductPriceVal.Width = 65;
             // 
-            // acksSCHM
+            // VatRate
             // 
-            this.acksSCHM.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
-            this.acksSCHM.DataPropertyName = GetString(7326);
+            this.VatRate.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
+            this.VatRate.DataPropertyName = GetString(7326);
             dataGridViewCellStyle14.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle14.NullValue = GetString(4542);
-            this.acksSCHM.DefaultCellStyle = dataGridViewCellStyle14;
-            this.acksSCHM.HeaderText = GetString(222494);
-            this.acksSCHM.Name = GetString(45734);
-            this.acksSCHM.ReadOnly = true;
-            this.acksSCHM.SortMode = DataGridViewColumnSortMode.NotSortable;
-            this.acksSCHM.Width = 63;
+            this.VatRate.DefaultCellStyle = dataGridViewCellStyle14;
+            this.VatRate.HeaderText = GetString(222494);
+            this.VatRate.Name = GetString(45734);
+            this.VatRate.ReadOnly = true;
+            this.VatRate.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.VatRate.Width = 63;
             // 
             // ResidueVal
             // 
