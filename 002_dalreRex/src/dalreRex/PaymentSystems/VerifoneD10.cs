@@ -70,7 +70,7 @@ namespace dalreRex.PaymentSystems
         public static PaymentResponse BankaListesi()
         {
             PaymentRequest request = null;
-            PaymentResponse response = null, responseToReturn = null;
+            PaymentResponse response = null;
 
             request = new PaymentRequest
             {
@@ -80,15 +80,14 @@ namespace dalreRex.PaymentSystems
             };
 
             response = SendRequest(request);
-            responseToReturn = response;
 
-            return responseToReturn;
+            return response;
         }
 
         public static PaymentResponse GetPhone()
         {
             PaymentRequest request = null;
-            PaymentResponse response = null, responseToReturn = null;
+            PaymentResponse response = null;
 
             request = new PaymentRequest
             {
@@ -99,15 +98,14 @@ namespace dalreRex.PaymentSystems
             };
 
             response = SendRequest(request);
-            responseToReturn = response;
 
-            return responseToReturn;
+            return response;
         }
 
         public static PaymentResponse BakimBaslat(string BakimModu, string AcquirerBankaId = null)
         {
             PaymentRequest request = null;
-            PaymentResponse response = null, responseToReturn = null;
+            PaymentResponse response = null;
 
             request = new PaymentRequest
             {
@@ -118,9 +116,8 @@ namespace dalreRex.PaymentSystems
             request.AcquirerBankaId = AcquirerBankaId;
 
             response = SendRequest(request);
-            responseToReturn = response;
 
-            return responseToReturn;
+            return response;
         }
 
         public static System.Tuple<PaymentResponse, string> OdemeAl(string Tutar, string BankId = null, string AltIslem = null, string TaksitSayisi = "0")
@@ -166,7 +163,7 @@ namespace dalreRex.PaymentSystems
         public static PaymentResponse OdemeIptal(string Tutar, string AcquirerBankaId, string StantNo, string BatchNo)
         {
             PaymentRequest request = null;
-            PaymentResponse response = null, responseToReturn = null;
+            PaymentResponse response = null;
 
             request = new PaymentRequest
             {
@@ -179,15 +176,14 @@ namespace dalreRex.PaymentSystems
             request.StanNo = StantNo;
             request.BatchNo = BatchNo;
             response = SendRequest(request);
-            responseToReturn = response;
 
-            return responseToReturn;
+            return response;
         }
 
         public static PaymentResponse OdemeIade(string Tutar, string AcquirerBankaId, string StantNo, string BatchNo)
         {
             PaymentRequest request = null;
-            PaymentResponse response = null, responseToReturn = null;
+            PaymentResponse response = null;
 
             request = new PaymentRequest
             {
@@ -200,9 +196,8 @@ namespace dalreRex.PaymentSystems
             request.StanNo = StantNo;
             request.BatchNo = BatchNo;
             response = SendRequest(request);
-            responseToReturn = response;
 
-            return responseToReturn;
+            return response;
         }
 
         /// <summary>
@@ -212,7 +207,7 @@ namespace dalreRex.PaymentSystems
         public static PaymentResponse IslemSorgulama(string IstekReferansNumarasi)
         {
             PaymentRequest request = null;
-            PaymentResponse response = null, responseToReturn = null;
+            PaymentResponse response = null;
 
             request = new PaymentRequest
             {
@@ -220,15 +215,14 @@ namespace dalreRex.PaymentSystems
             };
             request.IstekReferansNumarasi = IstekReferansNumarasi;
             response = SendRequest(request);
-            responseToReturn = response;
 
-            return responseToReturn;
+            return response;
         }
 
         public static PaymentResponse GunSonu(string BankId = null)
         {
             PaymentRequest request = null;
-            PaymentResponse response = null, responseToReturn = null;
+            PaymentResponse response = null;
 
             request = new PaymentRequest
             {
@@ -238,16 +232,14 @@ namespace dalreRex.PaymentSystems
             request.AcquirerBankaId = BankId;
 
             response = SendRequest(request);
-            responseToReturn = response;
 
-            return responseToReturn;
+            return response;
         }
 
         public static bool DurumBilgilendirme()
         {
             PaymentRequest request = null;
             PaymentResponse response = null;
-            bool responseToReturn = false;
 
             request = new PaymentRequest
             {
@@ -261,9 +253,7 @@ namespace dalreRex.PaymentSystems
             string info = tag == null ? null : tag.value;
             // The result is true only when the tag exists and its value is exactly "01". A missing
             // tag gives false.
-            responseToReturn = info == "01";
-
-            return responseToReturn;
+            return info == "01";
         }
 
         /// <summary>
