@@ -46,8 +46,7 @@ namespace dalreRex
 
                     var responseString = await response.Content.ReadAsStringAsync();
                     // Returns null when the body is the JSON literal null or empty.
-                    var res = JsonConvert.DeserializeObject<TurMobModel.TurMobUser>(responseString);
-                    return res;
+                    return JsonConvert.DeserializeObject<TurMobModel.TurMobUser>(responseString);
                 }
             }
             catch (Exception ex)
@@ -88,9 +87,7 @@ namespace dalreRex
                     response.EnsureSuccessStatusCode();
                     var responseString = await response.Content.ReadAsStringAsync();
 
-                    var deserializedProduct = JsonConvert.DeserializeObject<GibUserModel.GibUser>(responseString);
-
-                    return deserializedProduct;
+                    return JsonConvert.DeserializeObject<GibUserModel.GibUser>(responseString);
                 }
             }
             catch (Exception ex)
