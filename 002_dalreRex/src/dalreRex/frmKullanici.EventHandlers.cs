@@ -83,7 +83,6 @@ namespace dalreRex
         private Bitmap KullaniciResmiGetir(int nUserID)
         {
             DataTable dtx = null;
-            Bitmap OriginalBitmap;
 
             dtx = (DataTable)SrvLib.ExeScalarEx("Select * from t_PosUser where CompanyId=" + SrvLib.Companyid.ToString() + "" +
             " and Id=" + nUserID.ToString());
@@ -92,8 +91,7 @@ namespace dalreRex
             {
                 if (dtx.Rows.Count == 0)
                 {
-                    OriginalBitmap = (Bitmap)CexffrETFG.Image;
-                    return OriginalBitmap;
+                    return (Bitmap)CexffrETFG.Image;
                 }
 
                 try
@@ -114,9 +112,7 @@ namespace dalreRex
                             // The stream is left open because a GDI+ Bitmap built from a stream
                             // needs it for the bitmap's lifetime.
                             var ms = new MemoryStream(iByte);
-                            Bitmap bitImage = new System.Drawing.Bitmap(ms);
-                            OriginalBitmap = bitImage;
-                            return OriginalBitmap;
+                            return new System.Drawing.Bitmap(ms);
                         }
                         catch
                         {
@@ -132,9 +128,7 @@ namespace dalreRex
                 dtx?.Dispose();
             }
 
-            OriginalBitmap = (Bitmap)CexffrETFG.Image;
-
-            return OriginalBitmap;
+            return (Bitmap)CexffrETFG.Image;
         }
 
         private void KullaniciButonu_Click(object a, EventArgs c) {
