@@ -148,7 +148,6 @@ namespace dalreRex
 
             FileInfo f = new FileInfo(SrvLib.ProgramPath + "\\TempError.txt");
 
-            var FileContent = strFileIncludes;
             if (!f.Exists)
             {
                 sw = f.CreateText();
@@ -158,7 +157,7 @@ namespace dalreRex
                 sw = f.AppendText();
             }
 
-            foreach (var item in FileContent)
+            foreach (var item in strFileIncludes)
             { 
                 sw.WriteLine(item);
             }
