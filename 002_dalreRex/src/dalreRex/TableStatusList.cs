@@ -17,7 +17,7 @@ namespace dalreRex
     {
       // new Bitmap copies the default picture, so each entry owns its own image and disposing or
       // editing one entry's status never touches another's.
-      this.status = (Image) new Bitmap((Image) Resources.qiUshnTvMvW());
+      this.status = new Bitmap(Resources.qiUshnTvMvW());
     }
 
     public int id
