@@ -45,7 +45,7 @@ namespace dalreRex
 				// suffixes.
 				if (StringsEqual(SrvLib.chkFisUsb, GetString(15444)))
 				{
-					printed = PrintReport((string)ConcatStrings(reportName, GetString(275574)), (string)(MasterFieldAsInt(GetString(10704)) == 104 ? GetString(274828) : GetString(45224)), false);
+					printed = PrintReport((string)ConcatStrings(reportName, GetString(275574)), MasterFieldAsInt(GetString(10704)) == 104 ? GetString(274828) : GetString(45224), false);
 				}
 				else
 				{
@@ -62,11 +62,11 @@ namespace dalreRex
 				{
 					if (StringsEqual(SrvLib.chkFatUsb, GetString(15444)))
 					{
-						printed = PrintReport(GetString(275762), (string)(MasterFieldAsInt(GetString(10704)) == 101 ? GetString(45234) : GetString(274828)), false);
+						printed = PrintReport(GetString(275762), MasterFieldAsInt(GetString(10704)) == 101 ? GetString(45234) : GetString(274828), false);
 					}
 					else
 					{
-						printed = ProcessReportFile((string)(MasterFieldAsInt(GetString(10704)) == 101 ? GetString(274966) : GetString(275792)));
+						printed = ProcessReportFile(MasterFieldAsInt(GetString(10704)) == 101 ? GetString(274966) : GetString(275792));
 					}
 				}
 				if (MasterFieldAsInt(GetString(10704)) == 102)
@@ -77,7 +77,7 @@ namespace dalreRex
 					}
 					else
 					{
-						printed = ProcessReportFile((string)(MasterFieldAsInt(GetString(10704)) == 101 ? GetString(274966) : GetString(275792)));
+						printed = ProcessReportFile(MasterFieldAsInt(GetString(10704)) == 101 ? GetString(274966) : GetString(275792));
 					}
 				}
 				if (printed)
@@ -97,7 +97,7 @@ namespace dalreRex
 					}
 					else
 					{
-						printed = ProcessReportFile((string)(MasterFieldAsInt(GetString(10704)) == 101 ? GetString(274966) : GetString(275792)));
+						printed = ProcessReportFile(MasterFieldAsInt(GetString(10704)) == 101 ? GetString(274966) : GetString(275792));
 					}
 					if (printed)
 					{
@@ -119,11 +119,11 @@ namespace dalreRex
 				// writes no printed flag.
 				if (StringsEqual(SrvLib.chkFatUsb, GetString(15444)))
 				{
-					printed = PrintReport((string)(MasterFieldAsInt(GetString(10704)) == 101 ? GetString(275762) : GetString(275816)), GetString(45234), false);
+					printed = PrintReport(MasterFieldAsInt(GetString(10704)) == 101 ? GetString(275762) : GetString(275816), GetString(45234), false);
 				}
 				else
 				{
-					printed = ProcessReportFile((string)(MasterFieldAsInt(GetString(10704)) == 101 ? GetString(274966) : GetString(275792)));
+					printed = ProcessReportFile(MasterFieldAsInt(GetString(10704)) == 101 ? GetString(274966) : GetString(275792));
 				}
 			}
 			else if (GetSelectedIndex(lstFormlar) == 3 && MasterDocumentType() < 4)
