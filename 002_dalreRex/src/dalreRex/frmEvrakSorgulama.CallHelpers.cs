@@ -598,7 +598,7 @@ namespace dalreRex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetControlBackColor(object control, Color color)
         {
-            ((System.Windows.Forms.Control)control).BackColor = (Color)color;
+            ((System.Windows.Forms.Control)control).BackColor = color;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetChildControls(object control)
@@ -613,12 +613,12 @@ namespace dalreRex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetControlDock(object control, DockStyle dock)
         {
-            ((System.Windows.Forms.Control)control).Dock = (DockStyle)dock;
+            ((System.Windows.Forms.Control)control).Dock = dock;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetControlLocation(object control, Point location)
         {
-            ((System.Windows.Forms.Control)control).Location = (Point)location;
+            ((System.Windows.Forms.Control)control).Location = location;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetControlName2(object control, object name)
@@ -628,17 +628,17 @@ namespace dalreRex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetControlPadding(object control, Padding padding)
         {
-            ((System.Windows.Forms.Control)control).Padding = (Padding)padding;
+            ((System.Windows.Forms.Control)control).Padding = padding;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetControlSize(object control, Size size)
         {
-            ((System.Windows.Forms.Control)control).Size = (Size)size;
+            ((System.Windows.Forms.Control)control).Size = size;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetControlTabIndex(object control, int tabIndex)
         {
-            ((System.Windows.Forms.Control)control).TabIndex = (int)tabIndex;
+            ((System.Windows.Forms.Control)control).TabIndex = tabIndex;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void AddControlClickHandler(object control, object handler)
@@ -648,7 +648,7 @@ namespace dalreRex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetControlAnchor(object control, AnchorStyles anchor)
         {
-            ((System.Windows.Forms.Control)control).Anchor = (AnchorStyles)anchor;
+            ((System.Windows.Forms.Control)control).Anchor = anchor;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static Color GetTransparentColor()
@@ -670,12 +670,12 @@ namespace dalreRex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetControlForeColor(object control, Color color)
         {
-            ((System.Windows.Forms.Control)control).ForeColor = (Color)color;
+            ((System.Windows.Forms.Control)control).ForeColor = color;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetButtonVisualStyleBackColor(object button, bool value)
         {
-            ((ButtonBase)button).UseVisualStyleBackColor = (bool)value;
+            ((ButtonBase)button).UseVisualStyleBackColor = value;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static Color GetColorFromRgb(int red, int green, int blue)

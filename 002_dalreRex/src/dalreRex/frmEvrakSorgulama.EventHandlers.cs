@@ -177,8 +177,8 @@ namespace dalreRex
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void OnAddItemsClick(object sender, EventArgs e)
     {
-      YazarKasa.BankPayReturnJson = ReadScalarValue(SrvLib, string.Format(GetString(285620), (object) SrvLib.Companyid, (object) Selectreceiptid)).ToString();
-      string str = ReadScalarValue(SrvLib, string.Format(GetString(285782), (object) SrvLib.Companyid, (object) Selectreceiptid)).ToString();
+      YazarKasa.BankPayReturnJson = ReadScalarValue(SrvLib, string.Format(GetString(285620), SrvLib.Companyid, Selectreceiptid)).ToString();
+      string str = ReadScalarValue(SrvLib, string.Format(GetString(285782), SrvLib.Companyid, Selectreceiptid)).ToString();
       // EndEdit commits a checkbox edit that is still pending, so the last ticked row is seen in
       // the loop below.
       detailGrid.EndEdit();

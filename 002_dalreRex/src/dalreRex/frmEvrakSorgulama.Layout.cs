@@ -123,7 +123,7 @@ namespace dalreRex
             pnlTop.Size = new Size(1024, 103);
             pnlTop.TabIndex = 1;
             pnlTop.Click += new EventHandler(OnFormLoad);
-            chkResmi.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Right);
+            chkResmi.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             chkResmi.BackColor = Color.Transparent;
             chkResmi.Font = new Font("Segoe UI", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 162);
             chkResmi.ForeColor = Color.DarkRed;
@@ -134,7 +134,7 @@ namespace dalreRex
             chkResmi.Text = "Resmi";
             chkResmi.UseVisualStyleBackColor = false;
             chkResmi.Visible = false;
-            btnLoad.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Right);
+            btnLoad.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             btnLoad.BackColor = Color.WhiteSmoke;
             btnLoad.BackgroundColor = Color.FromArgb(230, 230, 230);
             btnLoad.BorderColor = Color.FromArgb(204, 204, 204);
@@ -171,7 +171,7 @@ namespace dalreRex
             chkOption.TabIndex = 67;
             chkOption.Text = GetString(286434);
             chkOption.UseVisualStyleBackColor = true;
-            btnSearch.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Right);
+            btnSearch.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             btnSearch.BackColor = Color.WhiteSmoke;
             btnSearch.BackgroundColor = Color.FromArgb(230, 230, 230);
             btnSearch.BorderColor = Color.FromArgb(204, 204, 204);
@@ -201,13 +201,13 @@ namespace dalreRex
             btnSearch.Text = GetString(263936);
             btnSearch.TextColor = Color.FromArgb(102, 102, 102);
             btnSearch.Click += new EventHandler(OnSearchClick);
-            searchTextBox.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Right);
+            searchTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             searchTextBox.Font = new Font("Microsoft Sans Serif", 15.75f, FontStyle.Regular, GraphicsUnit.Point, 162);
             searchTextBox.Location = new Point(457, 63);
             searchTextBox.Name = GetString(286526);
             searchTextBox.Size = new Size(148, 33);
             searchTextBox.TabIndex = 65;
-            lblSearch.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Right);
+            lblSearch.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             lblSearch.AutoEllipsis = true;
             lblSearch.Location = new Point(348, 65);
             lblSearch.Margin = new Padding(4, 0, 4, 0);
@@ -226,7 +226,7 @@ namespace dalreRex
             toDatePicker.ShowUpDown = true;
             toDatePicker.Size = new Size(296, 36);
             toDatePicker.TabIndex = 64;
-            btnCancel.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Right);
+            btnCancel.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             btnCancel.BackColor = Color.WhiteSmoke;
             btnCancel.BackgroundColor = Color.FromArgb(230, 230, 230);
             btnCancel.BorderColor = Color.FromArgb(204, 204, 204);

@@ -140,9 +140,9 @@ namespace dalreRex
             SetAutoGenerateColumns(this.detailGrid, false);
             ArrayList arrayList = new ArrayList();
             // Company, period and the given AKasaID scope the detail rows to a single receipt.
-            AddQueryParams(this.SrvLib, arrayList, GetString(6342), (object)this.SrvLib.Companyid);
-            AddQueryParams(this.SrvLib, arrayList, GetString(8644), (object)this.SrvLib.Cperiodid);
-            AddQueryParams(this.SrvLib, arrayList, GetString(8424), (object)AKasaID);
+            AddQueryParams(this.SrvLib, arrayList, GetString(6342), this.SrvLib.Companyid);
+            AddQueryParams(this.SrvLib, arrayList, GetString(8644), this.SrvLib.Cperiodid);
+            AddQueryParams(this.SrvLib, arrayList, GetString(8424), AKasaID);
             using (DataTable dataTable = this.dtDetay = (DataTable)LoadDataTableForParams(this.SrvLib, GetString(282978), arrayList))
             {
                 SetGridDataSource(this.detailGrid, this.dtDetay);
@@ -158,8 +158,8 @@ namespace dalreRex
                 // search.
                 SetAutoGenerateColumns(this.mainGrid, false);
                 ArrayList arrayList = new ArrayList();
-                AddQueryParams(this.SrvLib, arrayList, GetString(6342), (object)this.SrvLib.Companyid);
-                AddQueryParams(this.SrvLib, arrayList, GetString(8644), (object)this.SrvLib.Cperiodid);
+                AddQueryParams(this.SrvLib, arrayList, GetString(6342), this.SrvLib.Companyid);
+                AddQueryParams(this.SrvLib, arrayList, GetString(8644), this.SrvLib.Cperiodid);
                 // The search box text goes in as given, with no trimming and no check for empty
                 // text.
                 AddQueryParams(this.SrvLib, arrayList, GetString(8910), GetControlText(this.searchTextBox));
@@ -185,8 +185,8 @@ namespace dalreRex
             string empty = "";
             SetAutoGenerateColumns(this.mainGrid, false);
             ArrayList arrayList = new ArrayList();
-            AddQueryParams(this.SrvLib, arrayList, GetString(6342), (object) this.SrvLib.Companyid);
-            AddQueryParams(this.SrvLib, arrayList, GetString(8644), (object) this.SrvLib.Cperiodid);
+            AddQueryParams(this.SrvLib, arrayList, GetString(6342), this.SrvLib.Companyid);
+            AddQueryParams(this.SrvLib, arrayList, GetString(8644), this.SrvLib.Cperiodid);
             // The date range comes from the two pickers. SearchByAct sends the same range and
             // device parameters.
             AddQueryParams(this.SrvLib, arrayList, GetString(283836), ConvertFieldToDateTime(this.SrvLib, GetPickerValue(this.fromDatePicker)));
@@ -205,13 +205,13 @@ namespace dalreRex
             }
             if (this.SecilenActId > 0)
             {
-              AddQueryParams(this.SrvLib, arrayList, GetString(8292), (object) this.SecilenActId);
+              AddQueryParams(this.SrvLib, arrayList, GetString(8292), this.SecilenActId);
               empty = GetString(283980);
             }
             // This comes after the chosen-account block, so its clause replaces that one. The
             // chosen-account parameter is still in the list even so.
             if (IsCheckBoxChecked(this.chkOption))
-              empty = (string) FormatString(GetString(284020), (object) this.SrvLib.DefaultActId);
+              empty = (string) FormatString(GetString(284020), this.SrvLib.DefaultActId);
             // Both branches build the same first four parts and differ only in the final part.
             if (AreStringsEqual(this.geldigiyer, GetString(184678)))
             {
@@ -248,18 +248,18 @@ namespace dalreRex
             {
                 SetAutoGenerateColumns(this.mainGrid, false);
                 ArrayList arrayList = new ArrayList();
-                AddQueryParams(this.SrvLib, arrayList, GetString(6342), (object)this.SrvLib.Companyid);
-                AddQueryParams(this.SrvLib, arrayList, GetString(8644), (object)this.SrvLib.Cperiodid);
+                AddQueryParams(this.SrvLib, arrayList, GetString(6342), this.SrvLib.Companyid);
+                AddQueryParams(this.SrvLib, arrayList, GetString(8644), this.SrvLib.Cperiodid);
                 AddQueryParams(this.SrvLib, arrayList, GetString(283836), ConvertFieldToDateTime(this.SrvLib, GetPickerValue(this.fromDatePicker)));
                 AddQueryParams(this.SrvLib, arrayList, GetString(283860), ConvertFieldToDateTime(this.SrvLib, GetPickerValue(this.toDatePicker)));
                 AddQueryParams(this.SrvLib, arrayList, GetString(45110), this.SrvLib.Deviceid);
                 if (this.SecilenActId > 0)
                 {
-                    AddQueryParams(this.SrvLib, arrayList, GetString(8292), (object)this.SecilenActId);
+                    AddQueryParams(this.SrvLib, arrayList, GetString(8292), this.SecilenActId);
                 }
                 // SecilenActId goes into the query text itself and is also sent as a parameter
                 // when it is positive. At zero the text still receives the value 0.
-                using (DataTable dataTable = this.itemTable = (DataTable)LoadDataTableForParams(this.SrvLib, FormatString(GetString(284990), (object)this.SecilenActId), arrayList))
+                using (DataTable dataTable = this.itemTable = (DataTable)LoadDataTableForParams(this.SrvLib, FormatString(GetString(284990), this.SecilenActId), arrayList))
                 {
                     SetGridDataSource(this.mainGrid, this.itemTable);
                     this.FormatGridRows();
