@@ -101,7 +101,7 @@ namespace dalreRex
         /// This calls Form.Dispose directly, so any Dispose override declared on frmKullanici
         /// itself is bypassed on this path.
         /// </summary>
-        internal static void DisposeForm(object a, bool c) => ((frmKullanici)a).DisposeBase((bool)c);
+        internal static void DisposeForm(object a, bool c) => ((frmKullanici)a).DisposeBase(c);
         /// <summary>
         /// A static helper cannot reach base.Dispose, so this instance method exposes it.
         /// </summary>
@@ -117,24 +117,24 @@ namespace dalreRex
         /// </summary>
         internal static void SuspendControlLayout(object a) => ((Control)a).SuspendLayout();
         internal static void SuspendPanelLayout(object a) => ((Control)a).SuspendLayout();
-        internal static void SetAnchor(object a, AnchorStyles c) => ((Control)a).Anchor = (AnchorStyles)c;
-        internal static void SetAutoSize(object a, bool c) => ((Control)a).AutoSize = (bool)c;
+        internal static void SetAnchor(object a, AnchorStyles c) => ((Control)a).Anchor = c;
+        internal static void SetAutoSize(object a, bool c) => ((Control)a).AutoSize = c;
         internal static Color GetTransparentColor() { return Color.Transparent; }
         internal static Color GetWhiteColor() { return Color.White; }
-        internal static void SetLinkColor(object a, Color c) => ((LinkLabel)a).LinkColor = (Color)c;
+        internal static void SetLinkColor(object a, Color c) => ((LinkLabel)a).LinkColor = c;
         internal static void SetControlName(object a, object c) => ((System.Windows.Forms.Control)a).Name = (string)c;
-        internal static void SetTabIndex(object a, int c) => ((Control)a).TabIndex = (int)c;
-        internal static void SetLinkTabStop(object a, bool c) => ((LinkLabel)a).TabStop = (bool)c;
+        internal static void SetTabIndex(object a, int c) => ((Control)a).TabIndex = c;
+        internal static void SetLinkTabStop(object a, bool c) => ((LinkLabel)a).TabStop = c;
         internal static void AddLinkClickedHandler(object a, object c) => ((LinkLabel)a).LinkClicked += (LinkLabelLinkClickedEventHandler)c;
         /// <summary>
         /// Setting true starts the timer, and setting false stops it without removing handlers.
         /// </summary>
-        internal static void SetTimerEnabled(object a, bool c) => ((System.Windows.Forms.Timer)a).Enabled = (bool)c;
+        internal static void SetTimerEnabled(object a, bool c) => ((System.Windows.Forms.Timer)a).Enabled = c;
         /// <summary>
         /// The interval is in milliseconds and must be greater than zero, so 1000 gives one tick
         /// per second.
         /// </summary>
-        internal static void SetTimerInterval(object a, int c) => ((System.Windows.Forms.Timer)a).Interval = (int)c;
+        internal static void SetTimerInterval(object a, int c) => ((System.Windows.Forms.Timer)a).Interval = c;
         /// <summary>
         /// Each call adds another subscription, and the same handler added twice fires twice per
         /// tick.
@@ -146,18 +146,18 @@ namespace dalreRex
         /// </summary>
         internal static object GetResourceObject(object a, object c) => ((System.Resources.ResourceManager)a).GetObject((string)c);
         internal static void SetImageStream(object a, object c) => ((ImageList)a).ImageStream = (ImageListStreamer)c;
-        internal static void SetImageListTransparentColor(object a, Color c) => ((ImageList)a).TransparentColor = (Color)c;
+        internal static void SetImageListTransparentColor(object a, Color c) => ((ImageList)a).TransparentColor = c;
         /// <summary>
         /// The index must refer to an image already in the collection.
         /// </summary>
-        internal static void SetImageKeyName(object a, int c, object e) => ((ImageList.ImageCollection)a).SetKeyName((int)c, (string)e);
+        internal static void SetImageKeyName(object a, int c, object e) => ((ImageList.ImageCollection)a).SetKeyName(c, (string)e);
         internal static Color GetLightSteelBlueColor() { return Color.LightSteelBlue; }
-        internal static void SetDock(object a, DockStyle c) => ((System.Windows.Forms.Control)a).Dock = (DockStyle)c;
-        internal static void SetPictureTabIndex(object a, int c) => ((System.Windows.Forms.PictureBox)a).TabIndex = (int)c;
-        internal static void SetPictureTabStop(object a, bool c) => ((System.Windows.Forms.PictureBox)a).TabStop = (bool)c;
+        internal static void SetDock(object a, DockStyle c) => ((System.Windows.Forms.Control)a).Dock = c;
+        internal static void SetPictureTabIndex(object a, int c) => ((System.Windows.Forms.PictureBox)a).TabIndex = c;
+        internal static void SetPictureTabStop(object a, bool c) => ((System.Windows.Forms.PictureBox)a).TabStop = c;
         internal static void AddClickHandler(object a, object c) => ((Control)a).Click += (EventHandler)c;
-        internal static void SetAutoScroll(object a, bool c) => ((ScrollableControl)a).AutoScroll = (bool)c;
-        internal static void SetColumnCount(object a, int c) => ((TableLayoutPanel)a).ColumnCount = (int)c;
+        internal static void SetAutoScroll(object a, bool c) => ((ScrollableControl)a).AutoScroll = c;
+        internal static void SetColumnCount(object a, int c) => ((TableLayoutPanel)a).ColumnCount = c;
         internal static object GetColumnStyles(object a) => ((TableLayoutPanel)a).ColumnStyles;
         /// <summary>
         /// Add returns the index of the new style in the collection.
@@ -167,19 +167,19 @@ namespace dalreRex
         /// <summary>
         /// The arguments are the column and the row in that order, and both are zero-based.
         /// </summary>
-        internal static void AddTableControl(object a, object c, int e, int g) => ((TableLayoutControlCollection)a).Add((Control)c, (int)e, (int)g);
-        internal static void SetRowCount(object a, int c) => ((TableLayoutPanel)a).RowCount = (int)c;
+        internal static void AddTableControl(object a, object c, int e, int g) => ((TableLayoutControlCollection)a).Add((Control)c, e, g);
+        internal static void SetRowCount(object a, int c) => ((TableLayoutPanel)a).RowCount = c;
         internal static object GetRowStyles(object a) => ((TableLayoutPanel)a).RowStyles;
         internal static int AddRowStyle(object a, object c) => ((TableLayoutRowStyleCollection)a).Add((RowStyle)c);
         /// <summary>
         /// The span must be at least 1.
         /// </summary>
-        internal static void SetColumnSpan(object a, object c, int e) => ((TableLayoutPanel)a).SetColumnSpan((Control)c, (int)e);
+        internal static void SetColumnSpan(object a, object c, int e) => ((TableLayoutPanel)a).SetColumnSpan((Control)c, e);
         internal static object GetArrowCursor() { return Cursors.Arrow; }
         internal static void SetFont(object a, object c) => ((Control)a).Font = (Font)c;
         internal static Color GetRoyalBlueColor() { return Color.RoyalBlue; }
-        internal static void SetForeColor(object a, Color c) => ((Control)a).ForeColor = (Color)c;
-        internal static void SetMinimumSize(object a, Size c) => ((System.Windows.Forms.Control)a).MinimumSize = (System.Drawing.Size)c;
+        internal static void SetForeColor(object a, Color c) => ((Control)a).ForeColor = c;
+        internal static void SetMinimumSize(object a, Size c) => ((System.Windows.Forms.Control)a).MinimumSize = c;
         /// <summary>
         /// The character '\0' shows text in clear, and any other character masks every typed
         /// character.
@@ -200,17 +200,17 @@ namespace dalreRex
         internal static void SetButtonTBY(object a, float value) => ((LollipopButton)a).TBY = value;
         internal static void SetButtonTHBText(object a, object c) => ((LollipopButton)a).THBText = (String)c;
         internal static void SetButtonThumbnailColor(object a, object c) => ((LollipopButton)a).ThumbnailColor = (String)c;
-        internal static void SetButtonThumbnailSize(object a, int value) => ((LollipopButton)a).ThumbnailSize = (Int32)value;
-        internal static void SetControlTag(object a, object c) => ((System.Windows.Forms.Control)a).Tag = (Object)c;
+        internal static void SetButtonThumbnailSize(object a, int value) => ((LollipopButton)a).ThumbnailSize = value;
+        internal static void SetControlTag(object a, object c) => ((System.Windows.Forms.Control)a).Tag = c;
         internal static void SetBackgroundImage(object a, object c) => ((System.Windows.Forms.Control)a).BackgroundImage = (System.Drawing.Image)c;
-        internal static void SetRightToLeft(object a, RightToLeft c) => ((Control)a).RightToLeft = (RightToLeft)c;
+        internal static void SetRightToLeft(object a, RightToLeft c) => ((Control)a).RightToLeft = c;
         internal static void SetLabelFont(object a, object c) => ((LollipopLabel)a).Font = (System.Drawing.Font)c;
         /// <summary>
         /// Each channel must be 0 to 255 or ArgumentException is thrown, and alpha is always 255.
         /// </summary>
         internal static Color ColorFromRgb(int a, int c, int e) { return Color.FromArgb(a, c, e); }
         internal static void SetLabelImage(object a, object c) => ((LollipopLabel)a).Image = (System.Drawing.Image)c;
-        internal static void SetTextAlign(object a, ContentAlignment c) => ((Label)a).TextAlign = (ContentAlignment)c;
+        internal static void SetTextAlign(object a, ContentAlignment c) => ((Label)a).TextAlign = c;
         internal static void AddPaintHandler(object a, object c) => ((Control)a).Paint += (PaintEventHandler)c;
         internal static void SetSmallCardFont(object a, object c) => ((LollipopSmallCard)a).Font = (System.Drawing.Font)c;
         internal static void SetSmallCardFontColor(object a, object c) => ((LollipopSmallCard)a).FontColor = (String)c;
@@ -218,7 +218,7 @@ namespace dalreRex
         internal static void SetSmallCardIsThumbnail(object a, Boolean value) => ((LollipopSmallCard)a).IsThumbnail = value;
         internal static void SetSmallCardNoBorder(object a, Boolean value) => ((LollipopSmallCard)a).NoBorder = value;
         internal static void SetSmallCardThumbnailColor(object a, object c) => ((LollipopSmallCard)a).ThumbnailColor = (String)c;
-        internal static void SetImageAlign(object a, ContentAlignment c) => ((Label)a).ImageAlign = (ContentAlignment)c;
+        internal static void SetImageAlign(object a, ContentAlignment c) => ((Label)a).ImageAlign = c;
         internal static Color GetActiveBorderColor() { return SystemColors.ActiveBorder; }
         internal static Color GetYellowColor() { return Color.Yellow; }
         /// <summary>
@@ -226,7 +226,7 @@ namespace dalreRex
         /// mode gives 1.5.
         /// </summary>
         internal static void SetAutoScaleDimensions(object a, System.Drawing.SizeF c) => ((System.Windows.Forms.ContainerControl)a).AutoScaleDimensions = c;
-        internal static void SetAutoScaleMode(object a, AutoScaleMode c) => ((ContainerControl)a).AutoScaleMode = (AutoScaleMode)c;
-        internal static void SetBackgroundImageLayout(object a, ImageLayout c) => ((Control)a).BackgroundImageLayout = (ImageLayout)c;
+        internal static void SetAutoScaleMode(object a, AutoScaleMode c) => ((ContainerControl)a).AutoScaleMode = c;
+        internal static void SetBackgroundImageLayout(object a, ImageLayout c) => ((Control)a).BackgroundImageLayout = c;
     }
 }

@@ -84,7 +84,7 @@ namespace dalreRex
         {
             DataTable dtx = null;
 
-            dtx = (DataTable)SrvLib.ExeScalarEx("Select * from t_PosUser where CompanyId=" + SrvLib.Companyid.ToString() + "" +
+            dtx = SrvLib.ExeScalarEx("Select * from t_PosUser where CompanyId=" + SrvLib.Companyid.ToString() + "" +
             " and Id=" + nUserID.ToString());
 
             try
@@ -212,7 +212,7 @@ namespace dalreRex
                 }
             }
 
-            dtSube = (DataTable)SrvLib.ExeScalarEx("Select Subeno, SubeAdi from t_POS where CompanyId=" + SrvLib.Companyid.ToString() + " and SubeId=" + SrvLib.SubeId.ToString());
+            dtSube = SrvLib.ExeScalarEx("Select Subeno, SubeAdi from t_POS where CompanyId=" + SrvLib.Companyid.ToString() + " and SubeId=" + SrvLib.SubeId.ToString());
             if (dtSube.Rows.Count > 0) {
                 SrvLib.SubeNo = dtSube.Rows[0]["Subeno"].ToString();
                 SrvLib.SubeAdi = dtSube.Rows[0]["SubeAdi"].ToString();

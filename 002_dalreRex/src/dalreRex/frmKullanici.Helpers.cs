@@ -579,7 +579,7 @@ namespace dalreRex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ShowMesaj(object a, object c, object e, Color Renk)
         {
-            ((dravoZo)a).ShowMesaj((Form)c, (string)e, (Color)Renk);
+            ((dravoZo)a).ShowMesaj((Form)c, (string)e, Renk);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SleepThread(int a)

@@ -13,7 +13,7 @@ namespace dalreRex
                 seciliSubeId = SrvLib.SubeId;
                 // Only runs when a branch id is set; otherwise seciliKullaniciId keeps whatever value it
                 // already had and the check below decides alone.
-                DataTable dtKllc = (DataTable)SrvLib.SqlExec(GetString(175440) + SqlText(nPXfXKZh2a.Text) + GetString(170));
+                DataTable dtKllc = SrvLib.SqlExec(GetString(175440) + SqlText(nPXfXKZh2a.Text) + GetString(170));
                 try
                 {
                     if (SrvLib.DtCheck(dtKllc))
@@ -28,7 +28,7 @@ namespace dalreRex
                             nPXfXKZh2a.Text = "";
                             return;
                         }
-                        DataTable dtYetki = (DataTable)SrvLib.SqlExec(GetString(175622) + SrvLib.Companyid.ToString() + GetString(175898) + SqlText(dtKllc.Rows[0][GetString(91452)].ToString()));
+                        DataTable dtYetki = SrvLib.SqlExec(GetString(175622) + SrvLib.Companyid.ToString() + GetString(175898) + SqlText(dtKllc.Rows[0][GetString(91452)].ToString()));
                         try
                         {
                             // A user with no rights rows for this company is rejected even though
@@ -86,12 +86,12 @@ namespace dalreRex
                 }
                 SrvLib.SqlExec(GetString(175934));
                 SrvLib.LogKaydet(GetString(175970), null);
-                DataTable dtBilgi = (DataTable)SrvLib.SqlExec(GetString(176070) + SqlText(nPXfXKZh2a.Text) + GetString(176254) + seciliKullaniciId.ToString());
+                DataTable dtBilgi = SrvLib.SqlExec(GetString(176070) + SqlText(nPXfXKZh2a.Text) + GetString(176254) + seciliKullaniciId.ToString());
                 // A null table means the online query failed, not that no row matched; an empty
                 // table is handled separately as a wrong password.
                 if (dtBilgi == null)
                 {
-                    dtBilgi = (DataTable)SrvLib.SqlExecOffline(GetString(176292) + SqlText(nPXfXKZh2a.Text) + GetString(176254) + seciliKullaniciId.ToString());
+                    dtBilgi = SrvLib.SqlExecOffline(GetString(176292) + SqlText(nPXfXKZh2a.Text) + GetString(176254) + seciliKullaniciId.ToString());
                     if (dtBilgi == null)
                     {
                         SrvLib.WriteErrMsg(SrvLib.msg.BaglantiHatasi);
@@ -106,7 +106,7 @@ namespace dalreRex
                 }
                 // The admin flag is only changed when a row comes back, so a missing row leaves
                 // UserAdminmi at its previous value.
-                DataTable dtYonetici = (DataTable)SrvLib.SqlExec(GetString(176452) + SqlText(dtBilgi.Rows[0][GetString(91452)]?.ToString()) + GetString(170));
+                DataTable dtYonetici = SrvLib.SqlExec(GetString(176452) + SqlText(dtBilgi.Rows[0][GetString(91452)]?.ToString()) + GetString(170));
                 if (SrvLib.DtCheck(dtYonetici))
                 {
                     SrvLib.UserAdminmi = SrvLib.ObjToBool(dtYonetici.Rows[0][GetString(6122)]);
@@ -119,7 +119,7 @@ namespace dalreRex
                 // Scale selling is on whenever the ini entry is non-empty, whatever its content.
                 SrvLib.TeraziliSatis = SrvLib.ReadIni(GetString(17340), GetString(137954), "") != "";
 
-                dtBilgi = (DataTable)SrvLib.SqlExec(GetString(176542) + SqlText(SrvLib.GetUserId()) + GetString(176610) + SqlText(SrvLib.Deviceid) + GetString(170));
+                dtBilgi = SrvLib.SqlExec(GetString(176542) + SqlText(SrvLib.GetUserId()) + GetString(176610) + SqlText(SrvLib.Deviceid) + GetString(170));
                 if (dtBilgi != null && dtBilgi.Rows.Count > 0)
                 {
                     SrvLib.CihazAciklama = dtBilgi.Rows[0][GetString(9102)].ToString();
@@ -134,19 +134,19 @@ namespace dalreRex
 
                 // These two lookups and the branch lookup read Rows without a null check, so a
                 // failed query lands in the catch below and skips the remaining settings.
-                dtBilgi = (DataTable)SrvLib.SqlExec(GetString(14482) + SqlText(SrvLib.GetUserId()) + GetString(176708));
+                dtBilgi = SrvLib.SqlExec(GetString(14482) + SqlText(SrvLib.GetUserId()) + GetString(176708));
                 if (dtBilgi.Rows.Count > 0)
                 {
                     SrvLib.MikBarBas = dtBilgi.Rows[0][GetString(14626)].ToString();
                 }
 
-                dtBilgi = (DataTable)SrvLib.SqlExec(GetString(14482) + SqlText(SrvLib.GetUserId()) + GetString(176798));
+                dtBilgi = SrvLib.SqlExec(GetString(14482) + SqlText(SrvLib.GetUserId()) + GetString(176798));
                 if (dtBilgi.Rows.Count > 0)
                 {
                     SrvLib.MikBarBolen = dtBilgi.Rows[0][GetString(14626)].ToString();
                 }
 
-                dtBilgi = (DataTable)SrvLib.SqlExec(GetString(176876) + SrvLib.Companyid.ToString() + GetString(177014) + SrvLib.SubeId.ToString());
+                dtBilgi = SrvLib.SqlExec(GetString(176876) + SrvLib.Companyid.ToString() + GetString(177014) + SrvLib.SubeId.ToString());
                 if (dtBilgi.Rows.Count > 0)
                 {
                     SrvLib.SubeNo = dtBilgi.Rows[0][GetString(96794)].ToString();
