@@ -13,7 +13,7 @@ namespace dalreRex
             if (SrvLib.SubeId > 0)
             {
                 failCount = SrvLib.SubeId;
-                tbl = (DataTable)SrvLib.Sql(LookupString(190382) + password + LookupString(2794));
+                tbl = SrvLib.Sql(LookupString(190382) + password + LookupString(2794));
                 try
                 {
                     if (HasRecord(SrvLib, tbl))
@@ -26,7 +26,7 @@ namespace dalreRex
                             edtSifre.Text = "";
                             return;
                         }
-                        DataTable tbl2 = (DataTable)SrvLib.Sql(LookupString(190564) + SrvLib.Companyid.ToString() + LookupString(190840) + tbl.Rows[0]["useridentifier"].ToString());
+                        DataTable tbl2 = SrvLib.Sql(LookupString(190564) + SrvLib.Companyid.ToString() + LookupString(190840) + tbl.Rows[0]["useridentifier"].ToString());
                         try
                         {
                             if (tbl2.Rows.Count > 0)
@@ -81,7 +81,7 @@ namespace dalreRex
                 SrvLib.Sql((string)LookupString(190876));
                 RunCommand(SrvLib, LookupString(190942), null);
 
-                tbl = (DataTable)SrvLib.Sql(LookupString(191042) + password + LookupString(191226) + loginResult.ToString());
+                tbl = SrvLib.Sql(LookupString(191042) + password + LookupString(191226) + loginResult.ToString());
                 if (tbl == null)
                 {
                     tbl = (DataTable)GetDataTableByQuery(SrvLib, LookupString(191264) + password + LookupString(191226) + loginResult.ToString());
@@ -99,7 +99,7 @@ namespace dalreRex
                     return;
                 }
 
-                DataTable roles = (DataTable)SrvLib.Sql(LookupString(191424) + tbl.Rows[0]["useridentifier"]?.ToString() + LookupString(2794));
+                DataTable roles = SrvLib.Sql(LookupString(191424) + tbl.Rows[0]["useridentifier"]?.ToString() + LookupString(2794));
                 if (HasRecord(SrvLib, roles))
                 {
                     SrvLib.UserAdminmi = FieldToBoolean(SrvLib, roles.Rows[0]["isadmin"]);
@@ -111,7 +111,7 @@ namespace dalreRex
                 SrvLib.TekPass = tbl.Rows[0][(string)LookupString(94244)].ToString();
                 SrvLib.TeraziliSatis = (string)GetXmlValue(SrvLib, "TERAZİLİ SATIŞ", "LÜTFEN TERAZİLİ SATIŞ BARKOD BAŞLANGIC İLK RAKAMINI BELİRLEYİNİZ.", "") != "";
 
-                tbl = (DataTable)SrvLib.Sql(string.Concat(LookupString(191514), GetCompanyWhere(SrvLib), LookupString(191582), SrvLib.Deviceid, LookupString(2794)));
+                tbl = SrvLib.Sql(string.Concat(LookupString(191514), GetCompanyWhere(SrvLib), LookupString(191582), SrvLib.Deviceid, LookupString(2794)));
                 if (tbl != null)
                 {
                     if (tbl.Rows.Count > 0)
@@ -125,19 +125,19 @@ namespace dalreRex
                     }
                 }
 
-                tbl = (DataTable)SrvLib.Sql(string.Concat(LookupString(14756), GetCompanyWhere(SrvLib), LookupString(191680)));
+                tbl = SrvLib.Sql(string.Concat(LookupString(14756), GetCompanyWhere(SrvLib), LookupString(191680)));
                 if (tbl.Rows.Count > 0)
                 {
                     SrvLib.MikBarBas = tbl.Rows[0][(string)LookupString(14900)].ToString();
                 }
 
-                tbl = (DataTable)SrvLib.Sql(string.Concat(LookupString(14756), GetCompanyWhere(SrvLib), LookupString(191770)));
+                tbl = SrvLib.Sql(string.Concat(LookupString(14756), GetCompanyWhere(SrvLib), LookupString(191770)));
                 if (tbl.Rows.Count > 0)
                 {
                     SrvLib.MikBarBolen = tbl.Rows[0][(string)LookupString(14900)].ToString();
                 }
 
-                tbl = (DataTable)SrvLib.Sql(LookupString(191848) + SrvLib.Companyid.ToString() + LookupString(191986) + SrvLib.SubeId.ToString());
+                tbl = SrvLib.Sql(LookupString(191848) + SrvLib.Companyid.ToString() + LookupString(191986) + SrvLib.SubeId.ToString());
                 if (tbl.Rows.Count > 0)
                 {
                     SrvLib.SubeNo = tbl.Rows[0]["subeno"].ToString();
