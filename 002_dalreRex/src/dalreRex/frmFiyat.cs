@@ -104,7 +104,7 @@ namespace dalreRex
 
             if (FiyatTipleriniGetir)
             {
-                dt = (DataTable)SrvLib.CeGetDataTable(GetString(19050) + SrvLib.CompanyWhere());
+                dt = SrvLib.CeGetDataTable(GetString(19050) + SrvLib.CompanyWhere());
             }
             else
             {
@@ -116,7 +116,7 @@ namespace dalreRex
 
                 // The barcode is concatenated into the query text, so its single quotes are
                 // doubled.
-                bas = (DataTable)SrvLib.CeGetDataTable(string.Concat(new string[] {
+                bas = SrvLib.CeGetDataTable(string.Concat(new string[] {
                     GetString(180360), SrvLib.Companyid.ToString(), GetString(24748),
                     edtBarkod.Text.Replace("'", "''"), GetString(2794) }));
 
@@ -145,7 +145,7 @@ namespace dalreRex
                     lblUrunKodu.Text = bas.Rows[0][GetString(94686)].ToString();
                     lblKdv.Text = bas.Rows[0][GetString(94708)].ToString();
 
-                    dt = (DataTable)SrvLib.CeGetDataTable(string.Concat(new string[] {
+                    dt = SrvLib.CeGetDataTable(string.Concat(new string[] {
                         GetString(180808), SrvLib.Companyid.ToString(), GetString(30498),
                         SrvLib.StrToInt(bas.Rows[0][GetString(2730)].ToString()).ToString(),
                         GetString(181216), EkSQL }));
@@ -176,7 +176,7 @@ namespace dalreRex
                 // The stock query runs only when one of these two tables exists.
                 if (SrvLib.CeTabloVarmi(GetString(97146)) || SrvLib.CeTabloVarmi(GetString(97176)))
                 {
-                    DataTable t = (DataTable)SrvLib.CeGetDataTable(string.Concat(new string[] {
+                    DataTable t = SrvLib.CeGetDataTable(string.Concat(new string[] {
                         GetString(181296), sstokid, GetString(181772), SrvLib.Companyid.ToString(),
                         GetString(181810), SrvLib.SubeId.ToString(), GetString(18958) }));
 
@@ -275,7 +275,7 @@ namespace dalreRex
         {
             if (disposing && (components != null))
             {
-                ((IDisposable)components).Dispose();
+                components.Dispose();
             }
 
             base.Dispose(disposing);

@@ -114,7 +114,7 @@ namespace dalreRex
             // here observes its exceptions.
             Task.Factory.StartNew(new Action(slideTimer_Tick));
 
-            using (DataTable dtLogo = (DataTable)SrvLib.CeGetDataTable("exec sp_SirketBaslikLogo " + SrvLib.Companyid.ToString()))
+            using (DataTable dtLogo = SrvLib.CeGetDataTable("exec sp_SirketBaslikLogo " + SrvLib.Companyid.ToString()))
             {
                 // An empty result returns here, before the language file and grid theme below are
                 // applied.

@@ -21,7 +21,7 @@ namespace dalreRex
 
                 if (SrvLib.OdealCihazTipi == 2)
                 {
-                    D10IntegrationLib.PaymentResponse r = (D10IntegrationLib.PaymentResponse)PaymentSystems.VerifoneD10.BankaListesi();
+                    D10IntegrationLib.PaymentResponse r = PaymentSystems.VerifoneD10.BankaListesi();
 
                     if (r.Result.ResultCode == 0)
                     {
@@ -92,7 +92,7 @@ namespace dalreRex
 
                 if (response.Result.ResultCode == 0)
                 {
-                    slipLines = (RichTextBox)PaymentSystems.VerifoneD10.PrintSlipLines(response);
+                    slipLines = PaymentSystems.VerifoneD10.PrintSlipLines(response);
                     txtEndOfDaySlip.Lines = slipLines.Lines;
 
                     // The port is copied before every print, so it always follows the current
@@ -153,7 +153,7 @@ namespace dalreRex
 
                 if (response.Result.ResultCode == 0)
                 {
-                    slipLines = (RichTextBox)PaymentSystems.VerifoneD10.PrintSlipLines(response);
+                    slipLines = PaymentSystems.VerifoneD10.PrintSlipLines(response);
                     txtRefundSlip.Lines = slipLines.Lines;
 
                     // Splitting on "TERM NO:" drops the marker itself, and part 0 (the text before

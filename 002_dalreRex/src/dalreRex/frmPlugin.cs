@@ -49,7 +49,7 @@ namespace dalreRex
         {
             var fnc = sender as Button;
             // Kept so finally can put the original caption back.
-            string temp = (string)fnc.Text as string;
+            string temp = fnc.Text;
 
             try
             {

@@ -365,7 +365,7 @@ public partial class frmTeraziOlcum : Form
 
 	private void btnFiyatGonder_Click(object sender, EventArgs e)
 	{
-		FiyatGonder((string)SrvLib.KarakterTamamla(edtFiyat.Text.Replace(GetString(434), "").Replace(GetString(440), ""), GetString(4542), 6, false));
+		FiyatGonder(SrvLib.KarakterTamamla(edtFiyat.Text.Replace(GetString(434), "").Replace(GetString(440), ""), GetString(4542), 6, false));
 	}
 
 	private void edtAgirlik_TextChanged(object sender, EventArgs e)
