@@ -18,7 +18,7 @@ namespace dalreRex
             this.z2AfKXSFCM = new System.Windows.Forms.FlowLayoutPanel();
             this.nPXfXKZh2a = new System.Windows.Forms.TextBox();
             this.tableLayoutPanel2 = new dalreRex.Controls.DobuleBufferTableTayoutPanel();
-            this.LwyfgTGmX0 = new LollipopButton();
+            this.btnGiris = new LollipopButton();
             this.lollipopButton2 = new LollipopButton();
             this.lollipopButton3 = new LollipopButton();
             this.lollipopButton4 = new LollipopButton();
@@ -35,7 +35,7 @@ namespace dalreRex
             this.lollipopButton15 = new LollipopButton();
             this.LP3fBrawG2 = new LollipopSmallCard();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.GDWfExSC4c = new LollipopButton();
+            this.btnAyar = new LollipopButton();
             this.Ifff5wrc2P = new LollipopButton();
             this.pTyf2XQvc0 = new LollipopLabel();
             this.CGpfORgCuL = new LollipopLabel();
@@ -126,7 +126,7 @@ namespace dalreRex
             }
             this.tableLayoutPanel2.Controls.Add(this.lollipopButton2, 0, 3);
             this.tableLayoutPanel2.Controls.Add(this.lollipopButton12, 1, 3);
-            this.tableLayoutPanel2.Controls.Add(this.LwyfgTGmX0, 2, 3);
+            this.tableLayoutPanel2.Controls.Add(this.btnGiris, 2, 3);
             this.tableLayoutPanel2.Controls.Add(this.lollipopButton13, 0, 4);
             this.tableLayoutPanel2.Controls.Add(this.lollipopButton14, 2, 4);
             this.tableLayoutPanel2.SetColumnSpan(this.lollipopButton13, 2);
@@ -142,12 +142,12 @@ namespace dalreRex
             this.lollipopButton2.Text = "Sil";
             this.lollipopButton2.Click += new System.EventHandler(this.TusTakimi_Click);
             // 
-            // LwyfgTGmX0 (login)
+            // btnGiris (login)
             // 
-            this.LwyfgTGmX0.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.LwyfgTGmX0.Name = "btnGiris";
-            this.LwyfgTGmX0.Text = "Giris";
-            this.LwyfgTGmX0.Click += new System.EventHandler(this.btnGiris_Click);
+            this.btnGiris.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.btnGiris.Name = "btnGiris";
+            this.btnGiris.Text = "Giris";
+            this.btnGiris.Click += new System.EventHandler(this.btnGiris_Click);
             // 
             // lollipopButton13 (exit)
             // 
@@ -193,7 +193,7 @@ namespace dalreRex
             // 
             // panel1 (settings, licence, serial number)
             // 
-            this.panel1.Controls.Add(this.GDWfExSC4c);
+            this.panel1.Controls.Add(this.btnAyar);
             this.panel1.Controls.Add(this.Ifff5wrc2P);
             this.panel1.Controls.Add(this.pTyf2XQvc0);
             this.panel1.Location = new System.Drawing.Point(800, 340);
@@ -201,13 +201,13 @@ namespace dalreRex
             this.panel1.Size = new System.Drawing.Size(216, 100);
             this.panel1.Paint += new System.Windows.Forms.PaintEventHandler(this.panel1_Paint);
             // 
-            // GDWfExSC4c (connection settings)
+            // btnAyar (connection settings)
             // 
-            this.GDWfExSC4c.Location = new System.Drawing.Point(0, 0);
-            this.GDWfExSC4c.Name = "btnAyar";
-            this.GDWfExSC4c.Size = new System.Drawing.Size(104, 44);
-            this.GDWfExSC4c.Text = "Ayar";
-            this.GDWfExSC4c.Click += new System.EventHandler(this.btnAyar_Click);
+            this.btnAyar.Location = new System.Drawing.Point(0, 0);
+            this.btnAyar.Name = "btnAyar";
+            this.btnAyar.Size = new System.Drawing.Size(104, 44);
+            this.btnAyar.Text = "Ayar";
+            this.btnAyar.Click += new System.EventHandler(this.btnAyar_Click);
             // 
             // Ifff5wrc2P (licence)
             // 

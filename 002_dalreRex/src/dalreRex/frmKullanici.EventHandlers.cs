@@ -166,7 +166,7 @@ namespace dalreRex
             uVrfWZdxsn.BackgroundImage = Image.FromFile("arkaplan.jpg");
             this.BackgroundImage = Image.FromFile("arkaplan.jpg");
             // This control is shown only on a machine named SERVER.
-            GDWfExSC4c.Visible = Environment.MachineName == "SERVER";
+            btnAyar.Visible = Environment.MachineName == "SERVER";
             CGpfORgCuL.Text = "Tarih : " + DateTime.Now.ToShortDateString();
             ewpfoRjDon.Text = Assembly.GetExecutingAssembly().GetName().Version.ToString();
             nPXfXKZh2a.Focus();
@@ -284,7 +284,7 @@ namespace dalreRex
 
                 SrvLib.MesajGoster(this, SrvLib.msg.UsbAnahtarBulundu, SystemIcons.Information, true);
                 nPXfXKZh2a.Text = HaraketDisk;
-                btnGiris_Click(LwyfgTGmX0, c);
+                btnGiris_Click(btnGiris, c);
             }
 
             // This runs after the USB check. The user prompt is set second, so it overrides the

@@ -63,7 +63,7 @@ namespace dalreRex
 		public static List<string> info;
 
 		private System.ComponentModel.IContainer components = null;
-		private LollipopButton LwyfgTGmX0;
+		private LollipopButton btnGiris;
 		private LinkLabel linkLabel1;
 		private PictureBox CexffrETFG;
 		private FlowLayoutPanel z2AfKXSFCM;
@@ -88,7 +88,7 @@ namespace dalreRex
 		private LollipopButton lollipopButton15;
 		private PictureBox uVrfWZdxsn;
 		private Panel panel1;
-		private LollipopButton GDWfExSC4c;
+		private LollipopButton btnAyar;
 		private LollipopLabel pTyf2XQvc0;
 		private LollipopButton Ifff5wrc2P;
 		private Panel panel2;

@@ -131,7 +131,7 @@ namespace Tests.Main.Start
             {
                 login.SrvLib = lib;
                 ((TextBox)Field(login, "nPXfXKZh2a")).Text = "9999";
-                Button giris = (Button)Field(login, "LwyfgTGmX0");
+                Button giris = (Button)Field(login, "btnGiris");
                 List<string> shown = AnswerMessages(() => Click(giris));
                 Assert.Equal(new[] { lib.msg.KullaniciBulunamadi }, shown);
                 Assert.NotEqual(DialogResult.OK, login.DialogResult);
@@ -160,7 +160,7 @@ namespace Tests.Main.Start
                 // The password box's hint text is set through user32, which Mono lacks.
                 catch (TargetInvocationException e) when (e.InnerException is DllNotFoundException || e.InnerException is EntryPointNotFoundException) { }
                 ((TextBox)Field(login, "nPXfXKZh2a")).Text = "1234";
-                Button giris = (Button)Field(login, "LwyfgTGmX0");
+                Button giris = (Button)Field(login, "btnGiris");
                 AnswerMessages(() => Click(giris));
                 Assert.NotEqual(DialogResult.OK, login.DialogResult);
             }
