@@ -97,7 +97,7 @@ namespace dalreRex
             this.lstFormlar.Size = new Size(120, 330);
             for (int i = 0; i < 10; i++)
                 this.lstFormlar.Items.Add(i.ToString());
-            this.lstFormlar.DoubleClick += new EventHandler(this.CloseButtonClick);
+            this.lstFormlar.DoubleClick += new EventHandler(this.FocusCloseButton);
             // 
             // form buttons: the Tag is the lstFormlar entry that the button prints
             // 
@@ -124,7 +124,7 @@ namespace dalreRex
                 otherButtons[i].Size = new Size(150, 60);
                 this.buttonPanel.Controls.Add(otherButtons[i]);
             }
-            this.secondaryPrintButton.Click += new EventHandler(this.ValidatePrinter);
+            this.secondaryPrintButton.Click += new EventHandler(this.ShowPreviewAfterConfirm);
             // 
             // buttonPanel
             // 
@@ -136,7 +136,7 @@ namespace dalreRex
             this.PreviewPanel.Dock = DockStyle.Fill;
             this.PreviewPanel.Name = "PreviewPanel";
             this.PreviewPanel.Visible = false;
-            this.PreviewPanel.Click += new EventHandler(this.OnPanelEvent);
+            this.PreviewPanel.Click += new EventHandler(this.HidePreviewPanel);
             // 
             // bottomPanel
             // 

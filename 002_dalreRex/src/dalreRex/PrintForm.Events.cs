@@ -12,7 +12,7 @@ namespace dalreRex
 			this.DialogResult = DialogResult.OK;
 		}
 
-		private void ValidatePrinter(System.Object sender, System.EventArgs e)
+		private void ShowPreviewAfterConfirm(System.Object sender, System.EventArgs e)
 		{
 			if (MsgSor(SrvLib, GetChangesCancelMessage(SrvLib.msg)))
 			{
@@ -140,7 +140,7 @@ namespace dalreRex
 			SrvLib.FastYazdir(dtMaster, dtDetail, dtHeader, "Etiket Bilgileri", true, false, "", true, false, false, 1, null);
 		}
 
-		private void CloseButtonClick(System.Object sender, System.EventArgs e)
+		private void FocusCloseButton(System.Object sender, System.EventArgs e)
 		{
 			this.btnClose.Focus();
 		}

@@ -132,7 +132,7 @@ namespace dalreRex
         /// <summary>
         /// Only hides the preview panel; the data is left unchanged.
         /// </summary>
-        private void OnPanelEvent(object sender, EventArgs e)
+        private void HidePreviewPanel(object sender, EventArgs e)
         {
             HideControl(this.PreviewPanel);
         }
