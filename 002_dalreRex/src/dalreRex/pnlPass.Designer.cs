@@ -55,7 +55,7 @@ namespace dalreRex
             // 
             this.timer1.Enabled = true;
             this.timer1.Interval = 300;
-            this.timer1.Tick += new System.EventHandler(this.HandleLoginClick);
+            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             // 
             // loginPanel
             // 
@@ -84,9 +84,9 @@ namespace dalreRex
             this.edtSifre.PasswordChar = '•';
             this.edtSifre.Size = new Size(380, 52);
             this.edtSifre.TabIndex = 0;
-            this.edtSifre.Click += new System.EventHandler(this.ClearPasswordBox);
-            this.edtSifre.Enter += new System.EventHandler(this.HandleResetPassword);
-            this.edtSifre.GotFocus += new System.EventHandler(this.HandleClearPassword);
+            this.edtSifre.Click += new System.EventHandler(this.edtSifre_Click);
+            this.edtSifre.Enter += new System.EventHandler(this.edtSifre_Enter);
+            this.edtSifre.GotFocus += new System.EventHandler(this.edtSifre_GotFocus);
             this.edtSifre.KeyDown += new KeyEventHandler(this.OnSubmitKeyDown);
             // 
             // pnlsifrepnl (keypad)
@@ -146,7 +146,7 @@ namespace dalreRex
             }
             this.btnAyarlar.Click += new System.EventHandler(this.ShowConnectionSettings);
             this.btnaktivasyon.Click += new System.EventHandler(this.ShowLicenseDialog);
-            this.btnServisModu.Click += new System.EventHandler(this.OnRefreshClick);
+            this.btnServisModu.Click += new System.EventHandler(this.btnServisModu_Click);
             this.btnCikis.Click += new System.EventHandler(this.OnExitClicked);
             this.buttonPanel.Location = new Point(800, 40);
             this.buttonPanel.Name = "buttonPanel";
@@ -203,7 +203,7 @@ namespace dalreRex
             this.Text = "";
             this.Load += new System.EventHandler(this.HandleFormLoad);
             this.Load += new System.EventHandler(this.OnLoadNoOp);
-            this.KeyDown += new KeyEventHandler(this.OnPasswordKeyDown);
+            this.KeyDown += new KeyEventHandler(this.pnlPass_KeyDown);
             this.KeyPress += new KeyPressEventHandler(this.pnlPass_KeyPress);
             this.loginPanel.ResumeLayout(false);
             this.loginPanel.PerformLayout();

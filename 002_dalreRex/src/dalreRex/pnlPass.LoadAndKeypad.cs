@@ -104,7 +104,7 @@ namespace dalreRex
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void HandleResetPassword(object a, System.EventArgs b)
+        private void edtSifre_Enter(object a, System.EventArgs b)
         {
             {
                 FocusControl(edtSifre);
@@ -112,7 +112,7 @@ namespace dalreRex
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void HandleClearPassword(object a, System.EventArgs b)
+        private void edtSifre_GotFocus(object a, System.EventArgs b)
         {
             {
                 FocusControl(edtSifre);
@@ -149,7 +149,7 @@ namespace dalreRex
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void HandleLoginClick(object a, System.EventArgs b)
+        private void timer1_Tick(object a, System.EventArgs b)
         {
             bool isSrvLibMissing = SrvLib == null;
             if (isSrvLibMissing)

@@ -155,7 +155,7 @@ namespace dalreRex
             this.DialogResult = DialogResult.OK;
         }
 
-        private void OnPasswordKeyDown(object sender, KeyEventArgs e)
+        private void pnlPass_KeyDown(object sender, KeyEventArgs e)
         {
             bool isEnter = e.KeyCode == Keys.Return;
             if (isEnter)
@@ -191,7 +191,7 @@ namespace dalreRex
             }
         }
 
-        private void OnRefreshClick(object sender, System.EventArgs e)
+        private void btnServisModu_Click(object sender, System.EventArgs e)
         {
             StartServiceApp();
         }
@@ -210,7 +210,7 @@ namespace dalreRex
             }
         }
 
-        private void ClearPasswordBox(object sender, System.EventArgs e)
+        private void edtSifre_Click(object sender, System.EventArgs e)
         {
             this.edtSifre.Focus();
         }
