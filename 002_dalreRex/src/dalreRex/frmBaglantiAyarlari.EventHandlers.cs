@@ -33,7 +33,7 @@ namespace dalreRex
             FillComboBox(SrvLib, portComboBox, GetString(154090) + SrvLib.Companyid.ToString() + GetString(154324), GetString(6302), GetString(6254));
         }
 
-        private void SaveSettings(object sender, EventArgs e)
+        private void CreateUsbKey(object sender, EventArgs e)
         {
             try
             {
@@ -95,7 +95,7 @@ namespace dalreRex
         {
         }
 
-        private void TestConnection(object sender, EventArgs e)
+        private void CreateLanguageFileOnConfirm(object sender, EventArgs e)
         {
             if (AskConfirmation(SrvLib, GetUpdateDeleteConfirmMessage(SrvLib.msg)))
             {
@@ -158,7 +158,7 @@ namespace dalreRex
             }
         }
 
-        private void ToggleSerialPort(object sender, EventArgs e)
+        private void ReloadSettingsAndClose(object sender, EventArgs e)
         {
             // The port is closed only when it is open, because SerialPort.Close on an already
             // closed port is not needed here.

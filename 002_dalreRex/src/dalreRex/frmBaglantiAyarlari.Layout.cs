@@ -857,13 +857,13 @@ namespace dalreRex
 			this.itemListBox.Visible = false;
 			this.buttonSave.Click += new System.EventHandler(this.PersistSettings);
 			this.buttonCancel.Click += new System.EventHandler(this.OnCancelClick);
-			this.buttonTestConnection.Click += new System.EventHandler(this.TestConnection);
-			this.buttonBrowse.Click += new System.EventHandler(this.SaveSettings);
+			this.buttonTestConnection.Click += new System.EventHandler(this.CreateLanguageFileOnConfirm);
+			this.buttonBrowse.Click += new System.EventHandler(this.CreateUsbKey);
 			this.buttonScan.Click += new System.EventHandler(this.LoadHostAddresses);
 			this.itemListBox.Click += new System.EventHandler(this.OnAddressSelected);
 			this.tabExtender.SelectedIndexChanged += new System.EventHandler(this.LoadRemovableDrives);
 			this.baudComboBox.SelectedIndexChanged += new System.EventHandler(this.baudComboBox_SelectedIndexChanged);
-			this.CompanyComboBox.DropDown += new System.EventHandler(this.OnSettingsFormLoad);
+			this.CompanyComboBox.DropDown += new System.EventHandler(this.RefillCompanyList);
 			this.enableToggle.CheckStateChanged += new System.EventHandler(this.RefreshToggles);
 			this.sendToggle.CheckStateChanged += new System.EventHandler(this.UpdateAutoConnect);
 			this.toggleBeep.CheckStateChanged += new System.EventHandler(this.OnSpareChange);
@@ -871,7 +871,7 @@ namespace dalreRex
 			this.buttonThemeApply.Click += new System.EventHandler(this.OnSpacerClick);
 			this.labelGeneral.Click += new System.EventHandler(this.OnEmptyEvent);
 			this.panelMain.Paint += new PaintEventHandler(this.OnPanelPaint);
-			this.buttonPrinterRefresh.Click += new System.EventHandler(this.ToggleSerialPort);
+			this.buttonPrinterRefresh.Click += new System.EventHandler(this.ReloadSettingsAndClose);
 			// 
 			// frmBaglantiAyarlari
 			// 

@@ -134,7 +134,7 @@ namespace dalreRex
             Close();
         }
 
-        private void OnSettingsFormLoad(object sender, EventArgs e)
+        private void RefillCompanyList(object sender, EventArgs e)
         {
             // While initload is set, the controls are still being filled, and this handler must
             // not push half-loaded values into SrvLib.
