@@ -15,7 +15,7 @@ namespace dalreRex
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OnReturnCellClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
+        private void detailGrid_CellEndEdit(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
             bool found;
             int index;
@@ -39,7 +39,7 @@ namespace dalreRex
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OnFormLoad(object sender, System.EventArgs e)
+        private void pnlTop_Click(object sender, System.EventArgs e)
         {
             SetControlVisible(chkResmi, true);
         }

@@ -59,7 +59,7 @@ namespace dalreRex
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void ConfigureDateRange(object sender, EventArgs e)
+    private void frmEvrakSorgulama_Load(object sender, EventArgs e)
     {
       baseDatePicker.Value = DateTime.Now.AddDays(0.0);
       // The range covers the whole picked day, from 00:00 to 23:59; seconds after 23:59:00 are
@@ -105,7 +105,7 @@ namespace dalreRex
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void OnCellSelectionChanged(object sender, DataGridViewCellEventArgs e)
+    private void mainGrid_CellLeave(object sender, DataGridViewCellEventArgs e)
     {
       if (e.RowIndex < 0)
         return;

@@ -122,7 +122,7 @@ namespace dalreRex
             pnlTop.Padding = new Padding(7);
             pnlTop.Size = new Size(1024, 103);
             pnlTop.TabIndex = 1;
-            pnlTop.Click += new EventHandler(OnFormLoad);
+            pnlTop.Click += new EventHandler(pnlTop_Click);
             chkResmi.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             chkResmi.BackColor = Color.Transparent;
             chkResmi.Font = new Font("Segoe UI", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 162);
@@ -349,7 +349,7 @@ namespace dalreRex
             mainGrid.TabIndex = 0;
             mainGrid.DataSourceChanged += new EventHandler(HandleEmptyLoad);
             mainGrid.CellClick += new DataGridViewCellEventHandler(HandleCellClick);
-            mainGrid.CellLeave += new DataGridViewCellEventHandler(OnCellSelectionChanged);
+            mainGrid.CellLeave += new DataGridViewCellEventHandler(mainGrid_CellLeave);
             mainGrid.SelectionChanged += new EventHandler(HandleNoOp);
             mainColumn1.DataPropertyName = GetString(13278);
             mainColumn1.HeaderText = GetString(47240);
@@ -449,7 +449,7 @@ namespace dalreRex
             detailGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             detailGrid.Size = new Size(800, 327);
             detailGrid.TabIndex = 1;
-            detailGrid.CellEndEdit += new DataGridViewCellEventHandler(OnReturnCellClick);
+            detailGrid.CellEndEdit += new DataGridViewCellEventHandler(detailGrid_CellEndEdit);
             detailGrid.RowStateChanged += new DataGridViewRowStateChangedEventHandler(OnReturnRowStateChanged);
             detailColumn1.DataPropertyName = GetString(8894);
             detailColumn1.HeaderText = GetString(185270);
@@ -704,7 +704,7 @@ namespace dalreRex
             Text = "frmEvrakSorgulama";
             WindowState = FormWindowState.Maximized;
             FormClosing += new FormClosingEventHandler(OnFormClosing);
-            Load += new EventHandler(ConfigureDateRange);
+            Load += new EventHandler(frmEvrakSorgulama_Load);
             this.pnlTop.ResumeLayout(false);
             this.pnlTop.PerformLayout();
             this.splitContainer1.Panel1.ResumeLayout(false);
