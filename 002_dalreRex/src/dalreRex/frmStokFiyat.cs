@@ -134,7 +134,7 @@ namespace dalreRex
             this.DialogResult = DialogResult.OK;
         }
 
-        private void numPad_Load(object sender, EventArgs e)
+        private void frmStokFiyat_Load(object sender, EventArgs e)
         {
             // SrvLib must be assigned before the form is shown, because it is used here.
             this.SrvLib.loadLangFile(this.SrvLib.langid, this);
@@ -912,7 +912,7 @@ namespace dalreRex
             this.Padding = new Padding(3);
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = StringResources.GetString(314940);
-            this.Load += new EventHandler(this.numPad_Load);
+            this.Load += new EventHandler(this.frmStokFiyat_Load);
             this.pnlUst.ResumeLayout(false);
             this.pnlAlt.ResumeLayout(false);
             this.pnlAlt.PerformLayout();
