@@ -31,11 +31,11 @@ namespace dalreRex.PaymentSystems.OdeAl
 				SetName(accessToken, GetString(116234));
 				SetSurname(accessToken, GetString(329034));
 				HttpClient httpClient = new HttpClient();
-				HttpRequestMessage request = new HttpRequestMessage((HttpMethod)GetPostMethod(), (string)GetString(329050));
+				HttpRequestMessage request = new HttpRequestMessage((HttpMethod)GetPostMethod(), GetString(329050));
 				AddHeader(GetRequestHeaders(request), GetString(329154), GetString(329170));
 				// With a null encoding, StringContent uses UTF-8. The literal supplies the media
 				// type.
-				StringContent content = new StringContent((string)SerializeToJson(accessToken), (Encoding)null, (string)GetString(329194));
+				StringContent content = new StringContent((string)SerializeToJson(accessToken), (Encoding)null, GetString(329194));
 				SetRequestContent(request, content);
 				// A new HttpClient is created per call, and the async send is blocked on
 				// synchronously. The calling thread waits for the full round trip.
@@ -54,7 +54,7 @@ namespace dalreRex.PaymentSystems.OdeAl
 			{
 				// Login failures of any kind, whether network, HTTP status or JSON, share this
 				// fixed message. Inspect the inner exception for the cause.
-				throw new Exception((string)GetString(329248), innerException);
+				throw new Exception(GetString(329248), innerException);
 			}
 		}
 
@@ -67,9 +67,9 @@ namespace dalreRex.PaymentSystems.OdeAl
 			try
 			{
 				HttpClient httpClient = new HttpClient();
-				HttpRequestMessage request = new HttpRequestMessage((HttpMethod)GetPostMethod(), (string)GetString(329282));
+				HttpRequestMessage request = new HttpRequestMessage((HttpMethod)GetPostMethod(), GetString(329282));
 				AddHeader(GetRequestHeaders(request), GetString(137920), BearerToken);
-				StringContent content = new StringContent((string)SerializeToJson(basket), (Encoding)null, (string)GetString(329194));
+				StringContent content = new StringContent((string)SerializeToJson(basket), (Encoding)null, GetString(329194));
 				SetRequestContent(request, content);
 				HttpResponseMessage response = httpClient.SendAsync(request).GetAwaiter().GetResult();
 				bool isOk = GetStatusCode(response) == HttpStatusCode.OK;
@@ -104,12 +104,12 @@ namespace dalreRex.PaymentSystems.OdeAl
 				basketModel.StatusReferenceCode statusReferenceCode = new basketModel.StatusReferenceCode();
 				SetReferenceCode(statusReferenceCode, VreferenceCode);
 				HttpClient httpClient = new HttpClient();
-				HttpRequestMessage request = new HttpRequestMessage((HttpMethod)GetPostMethod(), (string)GetString(329398));
+				HttpRequestMessage request = new HttpRequestMessage((HttpMethod)GetPostMethod(), GetString(329398));
 				// Unlike the transfer request, this one sends the same extra header as the login
 				// request in addition to the bearer header.
 				AddHeader(GetRequestHeaders(request), GetString(329154), GetString(329170));
 				AddHeader(GetRequestHeaders(request), GetString(137920), BearerToken);
-				StringContent content = new StringContent((string)SerializeToJson(statusReferenceCode), (Encoding)null, (string)GetString(329194));
+				StringContent content = new StringContent((string)SerializeToJson(statusReferenceCode), (Encoding)null, GetString(329194));
 				SetRequestContent(request, content);
 				HttpResponseMessage response = httpClient.SendAsync(request).GetAwaiter().GetResult();
 				bool isOk = GetStatusCode(response) == HttpStatusCode.OK;
@@ -126,7 +126,7 @@ namespace dalreRex.PaymentSystems.OdeAl
 			{
 				// Every failure, including server error text from a non-200 reply, is replaced by
 				// one fixed message. The details remain only in the inner exception.
-				throw new Exception((string)GetString(329516), innerException);
+				throw new Exception(GetString(329516), innerException);
 			}
 		}
 
@@ -162,7 +162,7 @@ namespace dalreRex.PaymentSystems.OdeAl
 		/// message in this class comes through here.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetString(int a)
+		internal static string GetString(int a)
 		{
 			return Resources2.StringResources.GetString(a);
 		}
