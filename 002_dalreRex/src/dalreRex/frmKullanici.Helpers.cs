@@ -22,17 +22,17 @@ namespace dalreRex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         static frmKullanici()
         {
-            // Kept first, so that every GetResourceString call below runs after it.
+            // Kept first, so that every GetHiddenString call below runs after it.
             InitializeRuntime();
             // Must be set before the next line reads it. If it were still null there,
             // string.Concat would treat it as empty and the path would lose that part.
-            programAdi = (string)GetResourceString(2546);
+            programAdi = GetHiddenString(2546);
             // Application.StartupPath has no trailing separator, and Concat adds none. Any
             // separator between the parts has to come from the appended strings themselves.
-            programYolu = (string)Concat4(GetStartupPath(), GetResourceString(3660), programAdi, GetResourceString(178624));
+            programYolu = (string)Concat4(GetStartupPath(), GetHiddenString(3660), programAdi, GetHiddenString(178624));
             // Built the same way as the path above: the startup folder plus one appended string,
             // with no separator added.
-            updater = (string)Concat2(GetStartupPath(), GetResourceString(178636));
+            updater = (string)Concat2(GetStartupPath(), GetHiddenString(178636));
             // Starts empty, so GetListCount reads 0 until entries are added.
             info = new List<string>();
         }
@@ -42,7 +42,7 @@ namespace dalreRex
             jO3d9nINEPlsLHeXPwJ.I13ZEuIpC9jROuLPRYV.hutVAtuzFPUn0();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetResourceString(int a)
+        internal static string GetHiddenString(int a)
         {
             return GHheRY7OEnsX0IEa8A.QnABpZhUcBKr9P9ral.EGP9t65miBa(a);
         }
