@@ -19,11 +19,11 @@ namespace dalreRex
             parameters = new ArrayList();
             ReceiptLines = new ArrayList();
             IsOptionAEnabled = false;
-            zrCZeSausk = false;
+            PromotionApplied = false;
             pendingCode = "";
             barcodeText = "";
             lineCount = 0;
-            n5CZIomeVa = false;
+            reopenRefundAfterSave = false;
             ReceiptHeaderText = string.Empty;
             ReceiptFooterText = string.Empty;
             PrinterNameText = string.Empty;

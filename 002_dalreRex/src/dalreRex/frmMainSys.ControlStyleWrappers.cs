@@ -491,7 +491,7 @@ namespace dalreRex
 
 			internal static string GetResourceString(int id)
 			{
-				return Resources2.StringResources.McssC4qyjRi(id);
+				return Resources2.StringResources.GetString(id);
 			}
 
 			internal static object FormatMessage(object format, object arg0, object arg1, object arg2)

@@ -220,22 +220,22 @@ namespace dalreRex
                     InGetKart = true;
                     // The refresh mark only ever moves forward here.
                     if (lastCustomerRefresh < GetLastRefreshDate(SrvLib, "CARI_KARTI")) lastCustomerRefresh = GetLastRefreshDate(SrvLib, "CARI_KARTI");
-                    string[] _0540_07 = new string[2];
-                    _0540_07[0] = "CARI_SID";
-                    _0540_07[1] = "BAKIYE";
-                    ArrayList _const = new ArrayList();
-                    AddListParams(SrvLib, _const, "@MAX_GT", lastCustomerRefresh);
-                    AddListParams(SrvLib, _const, "@LICENCEKEY", GetLicenceKey(SrvLib));
-                    string[] _STOK_KARTI_ONLY_HEADER = (string[])GetActivityTable(SrvLib);
+                    string[] keyFields = new string[2];
+                    keyFields[0] = "CARI_SID";
+                    keyFields[1] = "BAKIYE";
+                    ArrayList queryParams = new ArrayList();
+                    AddListParams(SrvLib, queryParams, "@MAX_GT", lastCustomerRefresh);
+                    AddListParams(SrvLib, queryParams, "@LICENCEKEY", GetLicenceKey(SrvLib));
+                    string[] extraFields = (string[])GetActivityTable(SrvLib);
                     // The server time is read before the fetch and stored only after it succeeds.
                     // Changes made during the fetch match "> @MAX_GT" next time, and a failed
                     // fetch keeps the old mark so it is retried.
-                    DateTime services9 = ReadDateTime(SrvLib);
+                    DateTime serverTime = ReadDateTime(SrvLib);
                     // The changed-only mode holds just for this fetch. The finally block turns it
                     // off.
                     SrvLibAl.DegisenAl = true;
-                    FetchServerRecord(SrvLibAl, "CARI_KARTI", _0540_07, _STOK_KARTI_ONLY_HEADER, false, "LST_UPD_TIME > @MAX_GT AND THE_LICENCEKEY = @LICENCEKEY", _const);
-                    lastCustomerRefresh = services9;
+                    FetchServerRecord(SrvLibAl, "CARI_KARTI", keyFields, extraFields, false, "LST_UPD_TIME > @MAX_GT AND THE_LICENCEKEY = @LICENCEKEY", queryParams);
+                    lastCustomerRefresh = serverTime;
                     DeleteAccountFile(SrvLib);
                 }
                 catch

@@ -62,8 +62,8 @@ namespace dalreRex
         private Button btnReset;
         private Button btnFiyatTipi;
 
-        public bool zrCZeSausk;
-        private bool n5CZIomeVa;
+        public bool PromotionApplied;
+        private bool reopenRefundAfterSave;
         private bool abortPayment;
         private bool paymentFailed;
         private bool PaymentErrorOccurred;

@@ -20,7 +20,7 @@ namespace dalreRex
 
             frmStokFiyat priceForm = new frmStokFiyat();
             priceForm.SrvLib = SrvLib;
-            SetControlText(priceForm.lblFiyat, FormatTwoArgs(GetResourceString(414), Kqe66Naf4jtxx8kl2HRI(SrvLib, GetRowValue(GetRowAt2(GetRows(dtFisDetay), GetBandIndex(GetCurrentGridRow(dgSatis))), GetResourceString(7776)).ToString())));
+            SetControlText(priceForm.lblFiyat, FormatTwoArgs(GetResourceString(414), StrToFloat(SrvLib, GetRowValue(GetRowAt2(GetRows(dtFisDetay), GetBandIndex(GetCurrentGridRow(dgSatis))), GetResourceString(7776)).ToString())));
             SetControlText(priceForm.lblStokAdi, GetRowValue(GetRowAt2(GetRows(dtFisDetay), GetBandIndex(GetCurrentGridRow(dgSatis))), GetResourceString(9376)).ToString());
 
             bool confirmed = ShowFormDialog(priceForm) == System.Windows.Forms.DialogResult.OK;
@@ -31,7 +31,7 @@ namespace dalreRex
                 SetRowValue(GetRowAt2(GetRows(dtFisDetay), GetBandIndex(GetCurrentGridRow(dgSatis))), GetResourceString(7776), ParseDecimalText(SrvLib, GetControlText(priceForm.edtFiyat).ToString()));
                 // The total is recalculated from the entered text parsed a second time, multiplied
                 // by another field of the same row.
-                SetRowValue(GetRowAt2(GetRows(dtFisDetay), GetBandIndex(GetCurrentGridRow(dgSatis))), GetResourceString(5296), ParseDecimalText(SrvLib, GetControlText(priceForm.edtFiyat).ToString()) * ngNvw4afOgrm6eAARNL5(SrvLib, GetRowValue(GetRowAt2(GetRows(dtFisDetay), GetBandIndex(GetCurrentGridRow(dgSatis))), GetResourceString(5328))));
+                SetRowValue(GetRowAt2(GetRows(dtFisDetay), GetBandIndex(GetCurrentGridRow(dgSatis))), GetResourceString(5296), ParseDecimalText(SrvLib, GetControlText(priceForm.edtFiyat).ToString()) * FieldToFloat(SrvLib, GetRowValue(GetRowAt2(GetRows(dtFisDetay), GetBandIndex(GetCurrentGridRow(dgSatis))), GetResourceString(5328))));
             }
 
             // This cleanup runs whether the dialog was confirmed or cancelled.

@@ -181,7 +181,7 @@ namespace dalreRex
                             CommitTableChanges(SrvLib, dtFisDetay);
                             dtFisDetay = (DataTable)CopyDataTable(backupDetails);
                             SetGridDataSource(dgSatis, backupDetails);
-                            zrCZeSausk = true;
+                            PromotionApplied = true;
                             return false;
                         }
                         finally

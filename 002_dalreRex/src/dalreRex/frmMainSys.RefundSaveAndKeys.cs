@@ -35,10 +35,10 @@ namespace dalreRex
 
                     // On this path the sale detail is cleared and the refund flow is reopened. The
                     // refund lines are kept and the register is not rebuilt.
-                    if (n5CZIomeVa)
+                    if (reopenRefundAfterSave)
                     {
                         dtFisDetay.Rows.Clear();
-                        n5CZIomeVa = false;
+                        reopenRefundAfterSave = false;
                         ShowStatusMessage(SrvLib, GetResourceString(215702));
                         OnReturnClick(btnIade, new EventArgs());
                         return;

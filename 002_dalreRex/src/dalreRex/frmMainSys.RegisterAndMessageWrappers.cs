@@ -594,8 +594,6 @@ namespace dalreRex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void MessagesrvLib(object lib, object message) => ((dravoZo)lib).MsgUyar((string)message);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void m3WBQ2af3nosMaI1yXsD(object lib, object message) => ((dravoZo)lib).MsgUyar((string)message);
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void ShowMessage(object lib, object message) => ((dravoZo)lib).MsgUyar((string)message);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ShowInfoMessage(object lib, object message) => ((dravoZo)lib).MsgUyar((string)message);
@@ -648,8 +646,6 @@ namespace dalreRex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetDataTable2(object lib, object query) => ((dravoZo)lib).GetDataTable_((string)query);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GNtougaKuN3FybUP5QSC(object lib, object query) => ((dravoZo)lib).GetDataTable_((string)query);
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetServerTable(object lib, object query) => ((dravoZo)lib).GetDataTable_((string)query);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetCeTable(object lib, object query) => ((dravoZo)lib).CeGetDataTable((string)query);
@@ -659,8 +655,6 @@ namespace dalreRex
         internal static object ExecuteServerCommand(object lib, object command, object parameters) => ((dravoZo)lib).RunCommand_((string)command, (ArrayList)parameters);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ExecuteProcedure(object lib, object command, object parameters) => ((dravoZo)lib).RunCommand_((string)command, (ArrayList)parameters);
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool vcxi9OaKRWahpuos0Mxl(object lib, object table) => ((dravoZo)lib).KayitVarmi((DataTable)table);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int FindStockId(object lib, object code) => ((dravoZo)lib).StrToInt((string)code);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -686,19 +680,13 @@ namespace dalreRex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static double TranslateDisplayText(object lib, object text) => ((dravoZo)lib).StrToFloat((string)text);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double Kqe66Naf4jtxx8kl2HRI(object lib, object text) => ((dravoZo)lib).StrToFloat((string)text);
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static double ConvertToNumber(object lib, object value) => ((dravoZo)lib).FieldToFloat(value);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static double GetDoubleValue(object lib, object value) => ((dravoZo)lib).FieldToFloat(value);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static double ParseAmount(object lib, object value) => ((dravoZo)lib).FieldToFloat(value);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double ngNvw4afOgrm6eAARNL5(object lib, object value) => ((dravoZo)lib).FieldToFloat(value);
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool CompareSetting(object value, object expected) => (string)value == (string)expected;
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool p1FmfBafqunl2Rqul74m(object value, object other) => (string)value != (string)other;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static decimal AbsoluteDecimal(decimal value) => Math.Abs(value);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

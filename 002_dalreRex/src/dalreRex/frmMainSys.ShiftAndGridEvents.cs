@@ -18,7 +18,7 @@ namespace dalreRex
             // untouched.
             if (this.ThreadsBusy)
             {
-                m3WBQ2af3nosMaI1yXsD(this.SrvLib, GetMessageBackgroundMachineSendingData(this.SrvLib.msg));
+                ShowWarning(this.SrvLib, GetMessageBackgroundMachineSendingData(this.SrvLib.msg));
                 return;
             }
             try
@@ -41,14 +41,14 @@ namespace dalreRex
                 {
                     // The query text includes the company id. The returned table is checked for
                     // unfinished sales before the shift may close.
-                    DataTable dt = (DataTable)GNtougaKuN3FybUP5QSC(this.SrvLib, ConcatThreeStrings(GetResourceString(185514), this.SrvLib.Companyid.ToString(), GetResourceString(185612)));
+                    DataTable dt = GetDataTable(this.SrvLib, ConcatThreeStrings(GetResourceString(185514), this.SrvLib.Companyid.ToString(), GetResourceString(185612)));
                     try
                     {
-                        if (vcxi9OaKRWahpuos0Mxl(this.SrvLib, dt))
+                        if (HasRecords(this.SrvLib, dt))
                         {
                             // Closing is refused while the check finds unfinished sales. The
                             // finally block still re-enables the refresh timer.
-                            m3WBQ2af3nosMaI1yXsD(this.SrvLib, GetUnclosedSalesMessage(this.SrvLib.msg));
+                            ShowWarning(this.SrvLib, GetUnclosedSalesMessage(this.SrvLib.msg));
                             return;
                         }
                     }
@@ -163,9 +163,9 @@ namespace dalreRex
                 // The header row and row header cells come with a negative RowIndex and are
                 // skipped.
                 if (e.RowIndex <= -1) return;
-                if (!vcxi9OaKRWahpuos0Mxl(this.SrvLib, this.dtFisDetay)) return;
+                if (!HasRecords(this.SrvLib, this.dtFisDetay)) return;
                 // A line whose value parses to -99 is drawn bold on a highlight colour.
-                bool flag2 = Kqe66Naf4jtxx8kl2HRI(this.SrvLib, this.dtFisDetay.Rows[e.RowIndex][(string)GetResourceString(203480)].ToString()) == -99d;
+                bool flag2 = StrToFloat(this.SrvLib, this.dtFisDetay.Rows[e.RowIndex][(string)GetResourceString(203480)].ToString()) == -99d;
                 if (flag2)
                 {
                     DataGridViewCellStyle rowStyle = dgSatis.Rows[e.RowIndex].DefaultCellStyle;
@@ -236,7 +236,7 @@ namespace dalreRex
                     WriteCashRegisterDisplay(this.CashRegister, ConvertWinTurkishText(this.SrvLib, footer), ConvertWinTurkishText(this.SrvLib, header));
                     return;
                 }
-                if (p1FmfBafqunl2Rqul74m(this.PrinterNameText, "") && SetSerialPort(this.serialPort, this.PrinterNameText))
+                if (StringNotEquals(this.PrinterNameText, "") && SetSerialPort(this.serialPort, this.PrinterNameText))
                 {
                     // Opening the port and writing are never done in the same call. The first call
                     // after a port change only opens it, and the text appears from the next call
@@ -278,7 +278,7 @@ namespace dalreRex
             // A blank display write only happens for the display type that matches the resource
             // string.
             if (!AreStringsEqual(this.SrvLib.GostergeTipi, GetResourceString(4542))) return;
-            if (p1FmfBafqunl2Rqul74m(this.PrinterNameText, "") && SetSerialPort(this.serialPort, this.PrinterNameText))
+            if (StringNotEquals(this.PrinterNameText, "") && SetSerialPort(this.serialPort, this.PrinterNameText))
             {
                 if (!this.serialPort.IsOpen)
                 {
