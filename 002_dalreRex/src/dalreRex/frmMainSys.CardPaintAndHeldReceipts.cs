@@ -121,7 +121,7 @@ namespace dalreRex
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OnRefreshTick(object a, EventArgs b)
+        private void OnRestartClick(object a, EventArgs b)
         {
             // A restart is refused while sale lines are open, so an unfinished sale is never lost
             // by relaunching.
@@ -226,7 +226,7 @@ namespace dalreRex
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OnLoadReceipts(object a, EventArgs b)
+        private void btnAskiyaAl_Click(object a, EventArgs b)
         {
             // Parking needs the pending-receipt folder to exist already; it is never created here.
             bool flag = !DirectoryExists(CurrencyCodeText);

@@ -7,7 +7,7 @@ namespace dalreRex
 {
     public partial class frmMainSys : Form
     {
-        private void SaveSaleClick(object sender, EventArgs e)
+        private void btnNakit_Click(object sender, EventArgs e)
         {
             ResetHeaderFlags();
             NakitIade = false;

@@ -8,7 +8,7 @@ namespace dalreRex
 {
     public partial class frmMainSys : Form
     {
-        private void OnSaveSaleClick(object sender, EventArgs e)
+        private void btnVeresiye_Click(object sender, EventArgs e)
         {
             try
             {

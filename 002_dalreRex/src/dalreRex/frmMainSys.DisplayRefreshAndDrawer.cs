@@ -335,7 +335,7 @@ namespace dalreRex
         }
 
 
-        private void RunStartupChecks(object sender, EventArgs e)
+        private void btnAraToplam_Click(object sender, EventArgs e)
         {
 
             try
@@ -369,7 +369,7 @@ namespace dalreRex
                 SrvLib.MesajGoster(SrvLib.msg.Msg_IslemlerTamamlanmadi);
         }
 
-        private void ProcessCashPayment(object sender, EventArgs e)
+        private void OnCashInOutClick(object sender, EventArgs e)
         {
             try
             {

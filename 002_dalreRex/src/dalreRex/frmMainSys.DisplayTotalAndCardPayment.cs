@@ -83,7 +83,7 @@ namespace dalreRex
             // The customer display is refreshed only outside canteen mode.
             if (IsCustomerDisplayEnabled)
             {
-                OnRefreshTimerTick(null, null);
+                OnCustomerClick(null, null);
             }
         }
 

@@ -9,7 +9,7 @@ namespace dalreRex
 {
     public partial class frmMainSys : Form
     {
-        private void HandleRefund(object sender, EventArgs e)
+        private void btnKKarti_Click(object sender, EventArgs e)
         {
             ResetHeaderFlags();
             NakitIade = false;

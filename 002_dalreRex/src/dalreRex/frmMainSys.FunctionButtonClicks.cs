@@ -65,7 +65,7 @@ namespace dalreRex
             if ((SrvLib.ToplamTutarSatisYap == true && YazarKasaModel == YazarKasaModelEnum.None2) == false)
                 return;
             OnlyCash = true;
-            UpdateTotals(btnPesin, e);
+            btnPesin_Click(btnPesin, e);
         }
         void OnGenerateCardsClick(object sender, EventArgs e)
         {

@@ -227,12 +227,12 @@ namespace dalreRex
             btnVeresiye = NewIconButton("btnVeresiye", "Veresiye F11");
             btnYemekCeki = NewIconButton("btnYemekCeki", "Yemek Çeki");
             btnAraToplam = NewIconButton("btnAraToplam", "Ara Toplam");
-            btnNakit.Click += SaveSaleClick;
-            btnPesin.Click += UpdateTotals;
-            btnKKarti.Click += HandleRefund;
-            btnVeresiye.Click += OnSaveSaleClick;
+            btnNakit.Click += btnNakit_Click;
+            btnPesin.Click += btnPesin_Click;
+            btnKKarti.Click += btnKKarti_Click;
+            btnVeresiye.Click += btnVeresiye_Click;
             btnYemekCeki.Click += ProcessMealPayment;
-            btnAraToplam.Click += RunStartupChecks;
+            btnAraToplam.Click += btnAraToplam_Click;
             tableLayoutPanel1 = new TableLayoutPanel { Name = "tableLayoutPanel1", Dock = DockStyle.Bottom, Height = 120, ColumnCount = 4, RowCount = 2 };
             for (int i = 0; i < 4; i++)
                 tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 25f));
@@ -271,17 +271,17 @@ namespace dalreRex
             syncButton = NewIconButton("syncButton", "Vardiya");
             closeButton = NewIconButton("closeButton", "Çıkış");
             reportButton = NewIconButton("reportButton", "İşlemler");
-            btnNewSale.Click += OnRefreshTimerTick;
-            btnCancelSale.Click += OnStockSelected;
+            btnNewSale.Click += OnCustomerClick;
+            btnCancelSale.Click += OnStockSearchClick;
             btnPersonel.Click += SelectPersonnel;
             btnIade.Click += OnReturnClick;
             btnFiyatGor.Click += OnBarcodeSearch;
             btnAskidakiler.Click += OnPendingReceiptsClick;
-            btnAskiyaAl.Click += OnLoadReceipts;
+            btnAskiyaAl.Click += btnAskiyaAl_Click;
             btnVazgec.Click += btnVazgec_Click;
-            printReceiptButton.Click += OnStatusRefresh;
-            syncButton.Click += OnSyncButtonClick;
-            closeButton.Click += SendToFiscalPrinter;
+            printReceiptButton.Click += OnCashRegisterModeClick;
+            syncButton.Click += OnShiftClick;
+            closeButton.Click += OnExitClick;
             reportButton.Click += OpenTransactionReport;
 
             functionPanel = new FlowLayoutPanel { Name = "functionPanel", Dock = DockStyle.Bottom, Height = 110, AutoScroll = true };
@@ -291,8 +291,8 @@ namespace dalreRex
                 button.Size = new Size(110, 48);
                 functionPanel.Controls.Add(button);
             }
-            btnKasaAvans = NewFunctionButton("btnKasaAvans", "Kasa Avans", ProcessCashPayment);
-            btnKasaCikis = NewFunctionButton("btnKasaCikis", "Kasa Çıkış", ProcessCashPayment);
+            btnKasaAvans = NewFunctionButton("btnKasaAvans", "Kasa Avans", OnCashInOutClick);
+            btnKasaCikis = NewFunctionButton("btnKasaCikis", "Kasa Çıkış", OnCashInOutClick);
             btnOtherPayment = NewFunctionButton("btnOtherPayment", "Diğer Ödeme", null);
             btnHelp = NewFunctionButton("btnHelp", "Yardım", OnHelpClick);
             folderButton = NewFunctionButton("folderButton", "", null);
@@ -301,8 +301,8 @@ namespace dalreRex
             btnSenkronizasyon = NewFunctionButton("btnSenkronizasyon", "Senkronizasyon", OnSynchronizeClick);
             btnUrunSorgula = NewFunctionButton("btnUrunSorgula", "Ürün Sorgula", OnProductLookupClick);
             btnSorgulama = NewFunctionButton("btnSorgulama", "Fiş Sorgula", OnReceiptSearchClick);
-            btnXRapor = NewFunctionButton("btnXRapor", "X Raporu", OnDeviceCheckClick);
-            btnZRapor = NewFunctionButton("btnZRapor", "Z Raporu", OnCompanyDataClick);
+            btnXRapor = NewFunctionButton("btnXRapor", "X Raporu", btnXRapor_Click);
+            btnZRapor = NewFunctionButton("btnZRapor", "Z Raporu", btnZRapor_Click);
             btnMaliRapor = NewFunctionButton("btnMaliRapor", "Mali Rapor", ExecuteFinancialReport);
             btnEkuRapor = NewFunctionButton("btnEkuRapor", "EKÜ Rapor", ExecuteCashReport);
             btnYkDurum = NewFunctionButton("btnYkDurum", "Yazarkasa", OnCashRegisterStatusClick);
@@ -320,7 +320,7 @@ namespace dalreRex
             btnAlacakKarti = NewFunctionButton("btnAlacakKarti", "Alacak Kartı", OnGenerateCardsClick);
             btnPlugin = NewFunctionButton("btnPlugin", "Eklenti", OnPluginClick);
             btnToplamNakit = NewFunctionButton("btnToplamNakit", "Toplam Nakit", OnCashButtonClick);
-            btnYenidenBaslat = NewFunctionButton("btnYenidenBaslat", "Yeniden Başlat", OnRefreshTick);
+            btnYenidenBaslat = NewFunctionButton("btnYenidenBaslat", "Yeniden Başlat", OnRestartClick);
             btnReset = NewFunctionButton("btnReset", "Küçült", MinimizeWindowIfNeeded);
             btnFiyatTipi = NewFunctionButton("btnFiyatTipi", "Fiyat Tipi", LoadPriceDetails);
 

@@ -129,7 +129,7 @@ namespace dalreRex
             }
         }
 
-        private void UpdateTotals(object sender, System.EventArgs e)
+        private void btnPesin_Click(object sender, System.EventArgs e)
         {
             // The header fields are reset before validation, so even a rejected attempt leaves
             // them at zero.
@@ -180,8 +180,8 @@ namespace dalreRex
                 IsProcessing = true;
                 btnPesin.Enabled = false;
                 ToplamYazVfd(Conversions.ToString(GetResourceString(219670)));
-                SaveSaleClick(sender, e);
-                // This line is not reached if SaveSaleClick throws. The button then stays
+                btnNakit_Click(sender, e);
+                // This line is not reached if btnNakit_Click throws. The button then stays
                 // disabled, since finally does not re-enable it.
                 btnPesin.Enabled = true;
 

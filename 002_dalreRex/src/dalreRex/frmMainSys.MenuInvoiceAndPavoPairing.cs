@@ -106,10 +106,10 @@ namespace dalreRex
                 if (f.ShowDialog() == DialogResult.OK)
                 {
                     string iname = f.iname;
-                    if (iname == "YenileAll") SendToFiscalPrinter(a, b);
+                    if (iname == "YenileAll") OnExitClick(a, b);
                     if (iname == "GetirSiradakiFisleriAl") OpenTransactionReport(a, b);
                     if (iname == "Mutfak") OnSyncClick(a, b);
-                    if (iname == "Sms") OnRefreshTick(a, b);
+                    if (iname == "Sms") OnRestartClick(a, b);
                     if (iname == "OyunlarLotoScore")
                     {
                         if (HasPermission(SrvLib, 100016, true))

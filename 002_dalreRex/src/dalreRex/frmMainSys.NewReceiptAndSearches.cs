@@ -193,7 +193,7 @@ namespace dalreRex
         /// every return path and after any swallowed exception.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnRefreshTimerTick(Object a, EventArgs b)
+        private void OnCustomerClick(Object a, EventArgs b)
         {
             try
             {
@@ -345,7 +345,7 @@ namespace dalreRex
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnStockSelected(Object a, EventArgs b)
+        private void OnStockSearchClick(Object a, EventArgs b)
         {
 
 

@@ -70,27 +70,27 @@ namespace dalreRex
 
                 if (e.KeyCode == Keys.F1)
                 {
-                    OnRefreshTimerTick(btnNewSale, null);
+                    OnCustomerClick(btnNewSale, null);
                 }
                 else if (e.KeyCode == Keys.F10)
                 {
-                    SaveSaleClick(btnNakit, null);
+                    btnNakit_Click(btnNakit, null);
                 }
                 else if (e.KeyCode == Keys.F11)
                 {
-                    OnSaveSaleClick(btnVeresiye, null);
+                    btnVeresiye_Click(btnVeresiye, null);
                 }
                 else if (e.KeyCode == Keys.F12)
                 {
-                    OnStockSelected(btnCancelSale, null);
+                    OnStockSearchClick(btnCancelSale, null);
                 }
                 else if (e.KeyCode == Keys.F2)
                 {
-                    UpdateTotals(btnPesin, null);
+                    btnPesin_Click(btnPesin, null);
                 }
                 else if (e.KeyCode == Keys.F3)
                 {
-                    HandleRefund(btnKKarti, null);
+                    btnKKarti_Click(btnKKarti, null);
                 }
                 else if (e.Control && e.KeyCode == Keys.D)
                 {

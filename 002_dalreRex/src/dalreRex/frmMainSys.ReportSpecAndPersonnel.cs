@@ -181,7 +181,7 @@ namespace dalreRex
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SendToFiscalPrinter(object a, EventArgs b)
+        private void OnExitClick(object a, EventArgs b)
         {
             if (ThreadsBusy)
             {

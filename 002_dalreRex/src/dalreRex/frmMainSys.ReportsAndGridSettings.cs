@@ -80,7 +80,7 @@ namespace dalreRex
             }
         }
 
-        private void OnDeviceCheckClick(object sender, EventArgs e)
+        private void btnXRapor_Click(object sender, EventArgs e)
         {
             try
             {
@@ -123,7 +123,7 @@ namespace dalreRex
             }
         }
 
-        private void OnCompanyDataClick(object sender, EventArgs e)
+        private void btnZRapor_Click(object sender, EventArgs e)
         {
             try
             {
@@ -182,7 +182,7 @@ namespace dalreRex
             }
         }
 
-        private void OnStatusRefresh(object sender, EventArgs e)
+        private void OnCashRegisterModeClick(object sender, EventArgs e)
         {
             // Tag "0" stops the running operation, "1" offers admin mode, and "2" returns to sales
             // mode. The Tag is stored as an int and compared as a string. A null Tag throws here.

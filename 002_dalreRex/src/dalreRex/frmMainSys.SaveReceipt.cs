@@ -40,7 +40,7 @@ namespace dalreRex
             if (YazarKasaModel != YazarKasaModelEnum.None2 && CardMode == 1 && SrvLib.YazarKasaFislimiti < ToDoubleValue(SrvLib, GetRowValue(drBaslik, GetResourceString(5296))))
             {
                 ShowWarningMessage(SrvLib, ConcatStrings(GetOkConfirmedMessage(SrvLib.msg), SrvLib.YazarKasaFislimiti.ToString()));
-                OnRefreshTimerTick(null, null);
+                OnCustomerClick(null, null);
                 return;
             }
 

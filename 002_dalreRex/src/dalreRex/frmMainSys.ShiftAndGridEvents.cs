@@ -12,7 +12,7 @@ namespace dalreRex
 {
     public partial class frmMainSys : Form
     {
-        private void OnSyncButtonClick(object sender, EventArgs e)
+        private void OnShiftClick(object sender, EventArgs e)
         {
             // While background work is running, a message is shown and the shift state is left
             // untouched.

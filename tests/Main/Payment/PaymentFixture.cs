@@ -144,7 +144,7 @@ namespace Tests.Main.Payment
             return t;
         }
 
-        // The payment screen filled in as frmMainSys.SaveSaleClick fills it before showing it.
+        // The payment screen filled in as frmMainSys.btnNakit_Click fills it before showing it.
         public static frmMainSysNakit PaymentScreen(frmMainSys sale)
         {
             var n = new frmMainSysNakit();
