@@ -112,17 +112,17 @@ namespace dalreRex
                     }
 
                     itemId = ParseInt(SrvLib, GetRowValue(GetRowAt2(GetRows(ActSummaryTable), 0), GetResourceString(95420)).ToString());
-                    RefreshSrvLib(SrvLib);
+                    SetCePeriodId(SrvLib);
                 }
                 else
                 {
-                    ShowMessage(SrvLib, GetStockNotFoundMessage(SrvLib.msg));
+                    ShowMessage(SrvLib, GetAccountNotFoundMessage(SrvLib.msg));
                     SetControlText(edtCariAdi, "");
                     SetControlText(ActCodeTextBox, "");
                     ActId = 0;
                     itemId = 0;
                     AcikHesapMusterisimi = false;
-                    RefreshSrvLib(SrvLib);
+                    SetCePeriodId(SrvLib);
                 }
             }
             catch (Exception ex)
@@ -159,7 +159,7 @@ namespace dalreRex
 
                 if (SrvLib.Cperiodid == 0)
                 {
-                    RefreshSrvLib(SrvLib);
+                    SetCePeriodId(SrvLib);
                 }
 
                 if (Root == rootList.SalesInvoice || Root == rootList.PurchaseInvoice || Root == rootList.SalesReturnInvoice || Root == rootList.PurchaseReturnInvoice)

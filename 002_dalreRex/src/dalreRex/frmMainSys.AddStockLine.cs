@@ -274,7 +274,7 @@ public partial class frmMainSys : Form
             {
                 this.SetRowValue(this.currentDetailRow, GetResourceString(7636), (object) this.SrvLib.GetCurrExc(dovizTipi, true));
                 this.SetRowValue(this.currentDetailRow, GetResourceString(14216), (object) miktarfiyat);
-                this.SetRowValue(this.currentDetailRow, GetResourceString(7776), (object) this.ConvertRateValue(this.SrvLib, this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(7636))) * miktarfiyat));
+                this.SetRowValue(this.currentDetailRow, GetResourceString(7776), (object) this.RoundToDefault(this.SrvLib, this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(7636))) * miktarfiyat));
                 if (this.Root == 101)
                 {
                     // For root 101, a second price is read for the current price type and
@@ -285,10 +285,10 @@ public partial class frmMainSys : Form
                         if (this.HasRows((object) this.SrvLib, dataTable))
                         {
                             double num4 = this.ConvertToFloat(this.GetRowValue(this.GetRowAt2(this.GetRows(dataTable), 0), GetResourceString(7776)));
-                            this.SetRowValue(this.currentDetailRow, GetResourceString(203084), (object) this.ConvertRateValue(this.SrvLib, this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(7636))) * num4));
+                            this.SetRowValue(this.currentDetailRow, GetResourceString(203084), (object) this.RoundToDefault(this.SrvLib, this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(7636))) * num4));
                         }
                         else
-                            this.SetRowValue(this.currentDetailRow, GetResourceString(203084), (object) this.ConvertRateValue(this.SrvLib, this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(7636))) * miktarfiyat));
+                            this.SetRowValue(this.currentDetailRow, GetResourceString(203084), (object) this.RoundToDefault(this.SrvLib, this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(7636))) * miktarfiyat));
                     }
                     finally
                     {
@@ -296,7 +296,7 @@ public partial class frmMainSys : Form
                             this.DisposeObject(dataTable);
                     }
                 }
-                this.SetRowValue(this.currentDetailRow, GetResourceString(7732), (object) this.ConvertRateValue(this.SrvLib, this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(5328)).ToString()) * this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(14216)).ToString())));
+                this.SetRowValue(this.currentDetailRow, GetResourceString(7732), (object) this.RoundToDefault(this.SrvLib, this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(5328)).ToString()) * this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(14216)).ToString())));
                 this.SetRowValue(this.currentDetailRow, GetResourceString(7174), (object) dovizTipi);
                 this.SetRowValue(this.currentDetailRow, GetResourceString(3474), (object) this.ReadDate((object) this.SrvLib));
             }
@@ -326,17 +326,17 @@ public partial class frmMainSys : Form
                             this.DisposeObject(dataTable);
                     }
                 }
-                this.SetRowValue(this.currentDetailRow, GetResourceString(7732), (object) this.ConvertRateValue(this.SrvLib, this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(5328)).ToString()) * this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(14216)).ToString())));
+                this.SetRowValue(this.currentDetailRow, GetResourceString(7732), (object) this.RoundToDefault(this.SrvLib, this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(5328)).ToString()) * this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(14216)).ToString())));
                 this.SetRowValue(this.currentDetailRow, GetResourceString(7174), (object) this.SrvLib.SystemDoviz);
                 this.SetRowValue(this.currentDetailRow, GetResourceString(3474), (object) this.ReadDate((object) this.SrvLib));
             }
             // When QTYSELECT is above 1, the total uses the quantity column whose name has
             // QTYSELECT appended, not the base quantity column.
             if (this.SrvLib.QTYSELECT > 1)
-                this.SetRowValue(this.currentDetailRow, GetResourceString(5296), (object) this.ConvertRateValue(this.SrvLib, this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, this.ConcatStrings(GetResourceString(5328), this.SrvLib.QTYSELECT.ToString())).ToString()) * this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(7776)).ToString())));
+                this.SetRowValue(this.currentDetailRow, GetResourceString(5296), (object) this.RoundToDefault(this.SrvLib, this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, this.ConcatStrings(GetResourceString(5328), this.SrvLib.QTYSELECT.ToString())).ToString()) * this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(7776)).ToString())));
             else
-                this.SetRowValue(this.currentDetailRow, GetResourceString(5296), (object) this.ConvertRateValue(this.SrvLib, this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(5328)).ToString()) * this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(7776)).ToString())));
-            this.SetRowValue(this.currentDetailRow, GetResourceString(7326), (object) this.ParseRateValue(this.SrvLib, this.GetControlText(this.UnitPriceTextBox)));
+                this.SetRowValue(this.currentDetailRow, GetResourceString(5296), (object) this.RoundToDefault(this.SrvLib, this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(5328)).ToString()) * this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(7776)).ToString())));
+            this.SetRowValue(this.currentDetailRow, GetResourceString(7326), FieldToInt(this.SrvLib, this.GetControlText(this.UnitPriceTextBox)));
             this.SetRowValue(this.currentDetailRow, GetResourceString(46288), (object) stokDepartMan);
             // The tax amount is the TaxTextBox value times the accumulated quantity.
             this.SetRowValue(this.currentDetailRow, GetResourceString(7552), (object) (this.ParseDoubleValue(this.SrvLib, this.GetControlText(this.TaxTextBox)) * this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(5328)))));
@@ -394,9 +394,9 @@ public partial class frmMainSys : Form
                             {
                                 this.SetRowValue(this.currentDetailRow, GetResourceString(7636), (object) this.SrvLib.GetCurrExc(dovizTipi, true));
                                 this.SetRowValue(this.currentDetailRow, GetResourceString(14216), (object) miktarfiyat);
-                                this.SetRowValue(this.currentDetailRow, GetResourceString(7776), (object) this.ConvertRateValue(this.SrvLib, this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(7636))) * miktarfiyat));
-                                this.SetRowValue(this.currentDetailRow, GetResourceString(203084), (object) this.ConvertRateValue(this.SrvLib, this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(7636))) * miktarfiyat));
-                                this.SetRowValue(this.currentDetailRow, GetResourceString(7732), (object) this.ConvertRateValue(this.SrvLib, this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(5328)).ToString()) * this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(14216)).ToString())));
+                                this.SetRowValue(this.currentDetailRow, GetResourceString(7776), (object) this.RoundToDefault(this.SrvLib, this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(7636))) * miktarfiyat));
+                                this.SetRowValue(this.currentDetailRow, GetResourceString(203084), (object) this.RoundToDefault(this.SrvLib, this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(7636))) * miktarfiyat));
+                                this.SetRowValue(this.currentDetailRow, GetResourceString(7732), (object) this.RoundToDefault(this.SrvLib, this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(5328)).ToString()) * this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(14216)).ToString())));
                                 this.SetRowValue(this.currentDetailRow, GetResourceString(7174), (object) dovizTipi);
                             }
                             else
@@ -405,14 +405,14 @@ public partial class frmMainSys : Form
                                 this.SetRowValue(this.currentDetailRow, GetResourceString(14216), (object) miktarfiyat);
                                 this.SetRowValue(this.currentDetailRow, GetResourceString(7776), (object) miktarfiyat);
                                 this.SetRowValue(this.currentDetailRow, GetResourceString(203084), (object) miktarfiyat);
-                                this.SetRowValue(this.currentDetailRow, GetResourceString(7732), (object) this.ConvertRateValue(this.SrvLib, this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(5328)).ToString()) * this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(14216)).ToString())));
+                                this.SetRowValue(this.currentDetailRow, GetResourceString(7732), (object) this.RoundToDefault(this.SrvLib, this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(5328)).ToString()) * this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(14216)).ToString())));
                                 this.SetRowValue(this.currentDetailRow, GetResourceString(7174), (object) this.SrvLib.SystemDoviz);
                             }
                             this.SetRowValue(this.currentDetailRow, GetResourceString(3474), (object) this.ReadDate((object) this.SrvLib));
                             if (this.SrvLib.QTYSELECT > 1)
-                                this.SetRowValue(this.currentDetailRow, GetResourceString(5296), (object) this.ConvertRateValue(this.SrvLib, this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, this.ConcatStrings(GetResourceString(5328), this.SrvLib.QTYSELECT.ToString())).ToString()) * this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(7776)).ToString())));
+                                this.SetRowValue(this.currentDetailRow, GetResourceString(5296), (object) this.RoundToDefault(this.SrvLib, this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, this.ConcatStrings(GetResourceString(5328), this.SrvLib.QTYSELECT.ToString())).ToString()) * this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(7776)).ToString())));
                             else
-                                this.SetRowValue(this.currentDetailRow, GetResourceString(5296), (object) this.ConvertRateValue(this.SrvLib, this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(5328)).ToString()) * this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(7776)).ToString())));
+                                this.SetRowValue(this.currentDetailRow, GetResourceString(5296), (object) this.RoundToDefault(this.SrvLib, this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(5328)).ToString()) * this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(7776)).ToString())));
                             return;
                         }
                     }

@@ -167,7 +167,7 @@ namespace dalreRex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnProductLookupClick(object a, EventArgs b)
         {
-            bool flag2 = IsProductLookupAllowed(SrvLib);
+            bool flag2 = ConnectDatabase(SrvLib);
             if (!flag2)
             {
                 return;

@@ -226,7 +226,7 @@ namespace dalreRex
                     ArrayList queryParams = new ArrayList();
                     AddListParams(SrvLib, queryParams, "@MAX_GT", lastCustomerRefresh);
                     AddListParams(SrvLib, queryParams, "@LICENCEKEY", GetLicenceKey(SrvLib));
-                    string[] extraFields = (string[])GetActivityTable(SrvLib);
+                    string[] extraFields = (string[])GetAccountExtraFields(SrvLib);
                     // The server time is read before the fetch and stored only after it succeeds.
                     // Changes made during the fetch match "> @MAX_GT" next time, and a failed
                     // fetch keeps the old mark so it is retried.
@@ -257,7 +257,7 @@ namespace dalreRex
             try
             {
                 while (ThreadsBusy) ProcessPendingEvents();
-                PrepareDataTransfer(SrvLib);
+                CheckServerConnection(SrvLib);
                 if (SrvLib.Online)
                 {
                     try

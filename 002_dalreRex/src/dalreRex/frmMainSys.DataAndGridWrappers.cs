@@ -193,7 +193,7 @@ namespace dalreRex
 		internal static int GetBandIndex(object a) => ((DataGridViewBand)a).Index;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal double ConvertRateValue(object a, double b) => ((dravoZo)a).RoundToDefault(b);
+		internal double RoundToDefault(object a, double b) => ((dravoZo)a).RoundToDefault(b);
 
 		/// <summary>
 		/// RemoveAt removes the row from the collection outright, so it is not kept as a deleted

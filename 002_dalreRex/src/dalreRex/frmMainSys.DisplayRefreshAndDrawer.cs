@@ -227,14 +227,14 @@ namespace dalreRex
                         edtBarkod.Focus();
                         edtBarkod.SelectionStart = edtBarkod.Text.Length;
                     }
-                GetKullaniciPermission(SrvLib, amountLabel);
-                GetKullaniciPermission(SrvLib, InfoLabel);
-                GetKullaniciPermission(SrvLib, PriceLabel);
-                GetKullaniciPermission(SrvLib, ItemLabel);
-                GetKullaniciPermission(SrvLib, QuantityLabel);
-                GetKullaniciPermission(SrvLib, WeightResultLabel);
-                GetKullaniciPermission(SrvLib, TaxLabel);
-                AlisiptalInfoRefresh(SrvLib);
+                Update9AndBackSpaceKey(SrvLib, amountLabel);
+                Update9AndBackSpaceKey(SrvLib, InfoLabel);
+                Update9AndBackSpaceKey(SrvLib, PriceLabel);
+                Update9AndBackSpaceKey(SrvLib, ItemLabel);
+                Update9AndBackSpaceKey(SrvLib, QuantityLabel);
+                Update9AndBackSpaceKey(SrvLib, WeightResultLabel);
+                Update9AndBackSpaceKey(SrvLib, TaxLabel);
+                RefreshSendStockCounter(SrvLib);
                
             }
             catch (Exception ex)

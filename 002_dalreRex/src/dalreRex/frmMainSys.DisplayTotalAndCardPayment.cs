@@ -58,7 +58,7 @@ namespace dalreRex
 
             if (AreStringsEqual(SrvLib.GostergeTipi, GetResourceString(2660)) || AreStringsEqual(SrvLib.GostergeTipi, GetResourceString(7162)))
             {
-                SrvLib.ESC_VFD_TEKSATIR(TranslateDisplayText(SrvLib, amountLabel.Text), serialPort, 50);
+                SrvLib.ESC_VFD_TEKSATIR(StrToFloat(SrvLib, amountLabel.Text), serialPort, 50);
             }
         }
 

@@ -165,7 +165,7 @@ namespace dalreRex
             }
 
             string gsmLiteral = (gsm ?? string.Empty).Replace("'", "''");
-            DataTable callers = (DataTable)RunFnk(SrvLib, string.Concat(new object[]
+            DataTable callers = GetDataTable(SrvLib, string.Concat(new object[]
             {
                 GetResourceString(221060),
                 SrvLib.Companyid.ToString(),

@@ -449,7 +449,7 @@ namespace dalreRex
                     {
                         if (StringsDiffer(GetRowValue(GetRowAt2(GetRows(receiptHeader), 0), GetResourceString(210576)).ToString(), ""))
                         {
-                            closeParam.FisSonuMesaji = (string)ConcatThreeStrings(closeParam.FisSonuMesaji, GetResourceString(210606), FormatTwoArgs(GetResourceString(414), (object)ConvertRateValue(SrvLib, ParseDoubleValue(SrvLib, GetRowValue(GetRowAt2(GetRows(receiptHeader), 0), GetResourceString(5296))) * ParseDoubleValue(SrvLib, GetRowValue(GetRowAt2(GetRows(receiptHeader), 0), GetResourceString(210576))) / 100d)));
+                            closeParam.FisSonuMesaji = (string)ConcatThreeStrings(closeParam.FisSonuMesaji, GetResourceString(210606), FormatTwoArgs(GetResourceString(414), (object)RoundToDefault(SrvLib, ParseDoubleValue(SrvLib, GetRowValue(GetRowAt2(GetRows(receiptHeader), 0), GetResourceString(5296))) * ParseDoubleValue(SrvLib, GetRowValue(GetRowAt2(GetRows(receiptHeader), 0), GetResourceString(210576))) / 100d)));
                         }
 
                         if (ParseDoubleValue(SrvLib, GetRowValue(GetRowAt2(GetRows(receiptHeader), 0), GetResourceString(206546))) > 0d)

@@ -152,12 +152,12 @@ namespace dalreRex
                 // The cost type is read only when the summary query returns a row. Otherwise the
                 // existing value stays.
                 if (ActSummaryTable.Rows.Count > 0)
-                    SrvLib.ImalatMaliyetTipi = ParseCostType(SrvLib, ActSummaryTable.Rows[0][GetResourceString(14900)]);
+                    SrvLib.ImalatMaliyetTipi = FieldToInt(SrvLib, ActSummaryTable.Rows[0][GetResourceString(14900)]);
                 edtBarkod.AutoCompleteMode = AutoCompleteMode.None;
                 SrvLib.OtoVeriGonder = AreStringsEqual(GetXmlValue(SrvLib, GetResourceString(17756), GetResourceString(153588), ""), GetResourceString(15444));
                 SrvLib.bilgifisikopyayazsin = AreStringsEqual(GetXmlValue(SrvLib, GetResourceString(17756), GetResourceString(153612), ""), GetResourceString(15444));
                 // The command runs only when the setting check returns false.
-                if (!CheckSetting(SrvLib, GetResourceString(28904)))
+                if (!CeTableExists(SrvLib, GetResourceString(28904)))
                 {
                     RunCeCommand(SrvLib, GetResourceString(213808), null);
                 }

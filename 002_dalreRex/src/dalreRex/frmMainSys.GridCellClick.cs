@@ -150,8 +150,8 @@ namespace dalreRex
                                     dtFisDetay.Rows[dgSatis.CurrentRow.Index]["sabitfiyat"] = ParseDecimalText(SrvLib, fStokFiyatlari.edtFiyat.Text);
                                     // "stokgeldi" is the line total in system currency: the
                                     // entered price times the quantity column, e.g. 10.00 × 3 =
-                                    // 30.00, passed through ConvertRateValue.
-                                    dtFisDetay.Rows[dgSatis.CurrentRow.Index]["stokgeldi"] = ConvertRateValue(SrvLib, ParseDecimalText(SrvLib, fStokFiyatlari.edtFiyat.Text) * ToDoubleValue(SrvLib, dtFisDetay.Rows[dgSatis.CurrentRow.Index][pname]));
+                                    // 30.00, passed through RoundToDefault.
+                                    dtFisDetay.Rows[dgSatis.CurrentRow.Index]["stokgeldi"] = RoundToDefault(SrvLib, ParseDecimalText(SrvLib, fStokFiyatlari.edtFiyat.Text) * ToDoubleValue(SrvLib, dtFisDetay.Rows[dgSatis.CurrentRow.Index][pname]));
                                     // When the line's currency is the system currency, the foreign
                                     // price and its total mirror the system values unchanged;
                                     // otherwise the foreign price is derived by dividing by the
@@ -165,7 +165,7 @@ namespace dalreRex
                                     }
                                     else
                                     {
-                                        dtFisDetay.Rows[dgSatis.CurrentRow.Index][GetResourceString(14216)] = ConvertRateValue(SrvLib,
+                                        dtFisDetay.Rows[dgSatis.CurrentRow.Index][GetResourceString(14216)] = RoundToDefault(SrvLib,
                                             ToDoubleValue(SrvLib, dtFisDetay.Rows[dgSatis.CurrentRow.Index]["sabitfiyat"]) / ToDoubleValue(SrvLib, dtFisDetay.Rows[dgSatis.CurrentRow.Index][GetResourceString(7636)]));
                                     }
 
@@ -210,8 +210,8 @@ namespace dalreRex
                                     dtFisDetay.Rows[dgSatis.CurrentRow.Index][GetResourceString(14216)] = ParseDecimalText(SrvLib, salesPriceForm.edtFiyat.Text);
                                     // "stokdoviz" is written before the currency check; in the
                                     // system-currency branch it is overwritten without
-                                    // ConvertRateValue.
-                                    dtFisDetay.Rows[dgSatis.CurrentRow.Index]["stokdoviz"] = ConvertRateValue(SrvLib, ParseDecimalText(SrvLib, salesPriceForm.edtFiyat.Text) * ToDoubleValue(SrvLib, dtFisDetay.Rows[dgSatis.CurrentRow.Index][pname]));
+                                    // RoundToDefault.
+                                    dtFisDetay.Rows[dgSatis.CurrentRow.Index]["stokdoviz"] = RoundToDefault(SrvLib, ParseDecimalText(SrvLib, salesPriceForm.edtFiyat.Text) * ToDoubleValue(SrvLib, dtFisDetay.Rows[dgSatis.CurrentRow.Index][pname]));
                                     if (Equals(SrvLib.SystemDoviz, dtFisDetay.Rows[dgSatis.CurrentRow.Index][GetResourceString(7174)].ToString()))
                                     {
                                         dtFisDetay.Rows[dgSatis.CurrentRow.Index][GetResourceString(14216)] = ParseDecimalText(SrvLib, salesPriceForm.edtFiyat.Text);
@@ -224,7 +224,7 @@ namespace dalreRex
                                         // From a foreign price the system price is price × rate,
                                         // e.g. 20.00 × 1.5 = 30.00, and the total is that system
                                         // price times the quantity.
-                                        dtFisDetay.Rows[dgSatis.CurrentRow.Index]["sabitfiyat"] = ConvertRateValue(SrvLib,
+                                        dtFisDetay.Rows[dgSatis.CurrentRow.Index]["sabitfiyat"] = RoundToDefault(SrvLib,
                                             ToDoubleValue(SrvLib, dtFisDetay.Rows[dgSatis.CurrentRow.Index][GetResourceString(14216)]) * ToDoubleValue(SrvLib, dtFisDetay.Rows[dgSatis.CurrentRow.Index][GetResourceString(7636)]));
                                         dtFisDetay.Rows[dgSatis.CurrentRow.Index]["stokgeldi"] = ParseDecimalText(SrvLib, dtFisDetay.Rows[dgSatis.CurrentRow.Index]["sabitfiyat"].ToString()) * ToDoubleValue(SrvLib, dtFisDetay.Rows[dgSatis.CurrentRow.Index][pname]);
                                     }
@@ -301,7 +301,7 @@ namespace dalreRex
 
                                 // Totals are recomputed from pname, which was chosen before the
                                 // edit; when pname is "lacivert1" the new value is used directly.
-                                dtFisDetay.Rows[dgSatis.CurrentRow.Index]["stokgeldi"] = ConvertRateValue(SrvLib, ToDoubleValue(SrvLib, dtFisDetay.Rows[dgSatis.CurrentRow.Index][pname]) * ToDoubleValue(SrvLib, dtFisDetay.Rows[dgSatis.CurrentRow.Index]["sabitfiyat"]));
+                                dtFisDetay.Rows[dgSatis.CurrentRow.Index]["stokgeldi"] = RoundToDefault(SrvLib, ToDoubleValue(SrvLib, dtFisDetay.Rows[dgSatis.CurrentRow.Index][pname]) * ToDoubleValue(SrvLib, dtFisDetay.Rows[dgSatis.CurrentRow.Index]["sabitfiyat"]));
                                 dtFisDetay.Rows[dgSatis.CurrentRow.Index]["stokdoviz"] = ToDoubleValue(SrvLib, dtFisDetay.Rows[dgSatis.CurrentRow.Index][pname]) * ToDoubleValue(SrvLib, dtFisDetay.Rows[dgSatis.CurrentRow.Index][GetResourceString(14216)]);
 
                                 // Looks up a summary row for this product and company. Row 0 is

@@ -142,7 +142,7 @@ namespace dalreRex
 
         private void OnCreateInvoiceClick(object a, EventArgs b)
         {
-            if (!IsInvoiceAvailable(SrvLib))
+            if (!HasServerConnection(SrvLib))
             {
                 SrvLib.msg_goster(GetInvoiceNotAvailableMessage(SrvLib.msg));
                 return;

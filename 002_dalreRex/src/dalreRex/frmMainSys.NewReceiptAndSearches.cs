@@ -75,7 +75,7 @@ namespace dalreRex
                     {
                         // The header row has already been created and holds CariId at this point,
                         // even though the receipt is abandoned.
-                        ShowMessage(SrvLib, GetStockNotFoundMessage(SrvLib.msg));
+                        ShowMessage(SrvLib, GetAccountNotFoundMessage(SrvLib.msg));
                         return;
                     }
                 }
@@ -366,7 +366,7 @@ namespace dalreRex
 
 
 
-                SecilenStockId = FindStockId(SrvLib, icode);
+                SecilenStockId = StrToInt(SrvLib, icode);
                 SetStockInfo(SecilenStockId);
                 AddStockToSale(a, b);
                 SetTimerEnabled(refreshTimer, true);

@@ -300,10 +300,10 @@ namespace dalreRex
                     SetSaleInstallmentCount(sale, 0);
                 }
 
-                SetSaleTotalPrice(sale, ConvertRateValue(SrvLib, (float)ConvertToFloat(GetRowValue(headerRow, GetResourceString(5296)))));
+                SetSaleTotalPrice(sale, RoundToDefault(SrvLib, (float)ConvertToFloat(GetRowValue(headerRow, GetResourceString(5296)))));
                 // The gross price is the total plus the header's extra column. Both prices are
                 // converted through float, so they carry float precision.
-                SetSaleGrossPrice(sale, ConvertRateValue(SrvLib, (float)ConvertToFloat(GetRowValue(headerRow, GetResourceString(5296))) + ConvertToFloat(GetRowValue(headerRow, GetResourceString(7424)))));
+                SetSaleGrossPrice(sale, RoundToDefault(SrvLib, (float)ConvertToFloat(GetRowValue(headerRow, GetResourceString(5296))) + ConvertToFloat(GetRowValue(headerRow, GetResourceString(7424)))));
                 SetSaleOrderNo(sale, "");
 
                 PavoSendInvoiceModel.CustomerParty customerParty = new PavoSendInvoiceModel.CustomerParty();

@@ -71,9 +71,9 @@ namespace dalreRex
                         {
                             line[rateColumn] = SrvLib.GetCurrExc(summary[currencyColumn].ToString(), false);
                             line[foreignPriceColumn] = ToAmount(SrvLib, summary[priceColumn]);
-                            line[priceColumn] = ConvertRateValue(SrvLib, ToAmount(SrvLib, line[rateColumn]) * ToAmount(SrvLib, summary[priceColumn]));
-                            line[foreignTotalColumn] = ConvertRateValue(SrvLib, ToAmount(SrvLib, line[quantityColumn]) * ToAmount(SrvLib, line[foreignPriceColumn]));
-                            line[totalColumn] = ConvertRateValue(SrvLib, ToAmount(SrvLib, line[quantityColumn]) * ToAmount(SrvLib, line[priceColumn]));
+                            line[priceColumn] = RoundToDefault(SrvLib, ToAmount(SrvLib, line[rateColumn]) * ToAmount(SrvLib, summary[priceColumn]));
+                            line[foreignTotalColumn] = RoundToDefault(SrvLib, ToAmount(SrvLib, line[quantityColumn]) * ToAmount(SrvLib, line[foreignPriceColumn]));
+                            line[totalColumn] = RoundToDefault(SrvLib, ToAmount(SrvLib, line[quantityColumn]) * ToAmount(SrvLib, line[priceColumn]));
                             line[currencyColumn] = summary[currencyColumn].ToString();
                             line[dateColumn] = ReadDate(SrvLib);
                         }
@@ -82,8 +82,8 @@ namespace dalreRex
                             line[priceColumn] = ToAmount(SrvLib, summary[priceColumn]);
                             line[currencyColumn] = summary[currencyColumn].ToString();
                             line[foreignPriceColumn] = ToAmount(SrvLib, summary[priceColumn]);
-                            line[totalColumn] = ConvertRateValue(SrvLib, ToAmount(SrvLib, line[priceColumn]) * ToAmount(SrvLib, line[quantityColumn]));
-                            line[foreignTotalColumn] = ConvertRateValue(SrvLib, ToAmount(SrvLib, line[priceColumn]) * ToAmount(SrvLib, line[quantityColumn]));
+                            line[totalColumn] = RoundToDefault(SrvLib, ToAmount(SrvLib, line[priceColumn]) * ToAmount(SrvLib, line[quantityColumn]));
+                            line[foreignTotalColumn] = RoundToDefault(SrvLib, ToAmount(SrvLib, line[priceColumn]) * ToAmount(SrvLib, line[quantityColumn]));
                         }
                     }
 

@@ -173,8 +173,8 @@ public partial class frmMainSys : Form
                         AddControl(GetControls(buttonFlowPanel), pcUrun);
                     }
                 }
-                IsBlankValue((Control)sender);
-                MatchesColorPair((Control)sender, GetCollectionCount2(GetRows(ActSummaryTable)).ToString(), GetTomatoColor(), GetWhiteColor());
+                DetachBadge((Control)sender);
+                AttachBadge((Control)sender, GetCollectionCount2(GetRows(ActSummaryTable)).ToString(), GetTomatoColor(), GetWhiteColor());
                 ClearMemory(SrvLib);
             }
             catch (Exception ex)

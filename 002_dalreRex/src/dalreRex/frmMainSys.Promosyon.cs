@@ -301,7 +301,7 @@ namespace dalreRex
               // Line amounts are recomputed as quantity times price, because splits above change
               // the quantities.
               for (int index = 0; index < dtFisDetay.Rows.Count; index++)
-                dtFisDetay.Rows[index][GetResourceString(5296)] = ConvertRateValue(SrvLib, ConvertToDouble(SrvLib, dtFisDetay.Rows[index][GetResourceString(5328)]) * ConvertToDouble(SrvLib, dtFisDetay.Rows[index][GetResourceString(7776)]));
+                dtFisDetay.Rows[index][GetResourceString(5296)] = RoundToDefault(SrvLib, ConvertToDouble(SrvLib, dtFisDetay.Rows[index][GetResourceString(5328)]) * ConvertToDouble(SrvLib, dtFisDetay.Rows[index][GetResourceString(7776)]));
             }
           }
           else

@@ -614,8 +614,6 @@ namespace dalreRex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void LogException(object lib, object message, object exception) => ((dravoZo)lib).WriteLog((string)message, (Exception)exception);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void RefreshSrvLib(object lib) => ((dravoZo)lib).SetCePeriodID();
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void LoadCompanyPeriod(object lib) => ((dravoZo)lib).SetCePeriodID();
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SyncPeriod(object lib) => ((dravoZo)lib).SetCePeriodID();
@@ -656,8 +654,6 @@ namespace dalreRex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ExecuteProcedure(object lib, object command, object parameters) => ((dravoZo)lib).RunCommand_((string)command, (ArrayList)parameters);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int FindStockId(object lib, object code) => ((dravoZo)lib).StrToInt((string)code);
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int ConvertToInt(object lib, object value) => ((dravoZo)lib).FieldToInt(value);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int ToIntValue(object lib, object value) => ((dravoZo)lib).FieldToInt(value);
@@ -668,8 +664,6 @@ namespace dalreRex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int ConvInt(object lib, object value) => ((dravoZo)lib).FieldToInt(value);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int ParseCostType(object lib, object value) => ((dravoZo)lib).FieldToInt(value);
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int GetIntValue(object lib, object text) => ((dravoZo)lib).StrToInt((string)text);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int ParseIntText(object lib, object text) => ((dravoZo)lib).StrToInt((string)text);
@@ -677,8 +671,6 @@ namespace dalreRex
         internal static int ParseValue(object lib, object text) => ((dravoZo)lib).StrToInt((string)text);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static double ConvertSettingToDouble(object lib, object text) => ((dravoZo)lib).StrToFloat((string)text);
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double TranslateDisplayText(object lib, object text) => ((dravoZo)lib).StrToFloat((string)text);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static double ConvertToNumber(object lib, object value) => ((dravoZo)lib).FieldToFloat(value);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -710,7 +702,7 @@ namespace dalreRex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SortPendingItems(object form) => ((frmSpecSecim)form).bekleyeneSirala();
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void InvokeTableSort(object form) => ((frmBekleyenMasaSec)form).MasaSirala();
+        internal static void SortTables(object form) => ((frmBekleyenMasaSec)form).MasaSirala();
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void PreparePriceData(object form, bool loadPriceTypes) => ((frmFiyat)form).VeriHazirla(loadPriceTypes);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -718,21 +710,19 @@ namespace dalreRex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void FindAccount(object form, object phone) => ((frmCaller)form).CariBul((string)phone);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool IsBlankValue(object control) => App.Labels.LabelHelper.DetachBadge(control);
+        internal static bool DetachBadge(object control) => App.Labels.LabelHelper.DetachBadge(control);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool MatchesColorPair(object control, object text, Color backColor, Color textColor) => App.Labels.LabelHelper.AttachBadge(control, text, backColor, textColor);
+        internal static bool AttachBadge(object control, object text, Color backColor, Color textColor) => App.Labels.LabelHelper.AttachBadge(control, text, backColor, textColor);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void GetKullaniciPermission(object lib, object control) => ((dravoZo)lib).Update9AndBackSpaceKey((Control)control);
+        internal static void Update9AndBackSpaceKey(object lib, object control) => ((dravoZo)lib).Update9AndBackSpaceKey((Control)control);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AlisiptalInfoRefresh(object lib) => ((dravoZo)lib).refreshSendStokCounter();
+        internal static void RefreshSendStockCounter(object lib) => ((dravoZo)lib).refreshSendStokCounter();
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetActivityTable(object lib) => ((dravoZo)lib).GetCariEkAlanlari();
+        internal static object GetAccountExtraFields(object lib) => ((dravoZo)lib).GetCariEkAlanlari();
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void FetchServerRecord(object lib, object tableName, object keyFields, object extraFields, bool clearFirst, object condition, object parameters) => ((dravoZo)lib).DbQuery1((string)tableName, (string[])keyFields, (string[])extraFields, clearFirst, (string)condition, (ArrayList)parameters);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetLicenceKey(object lib) => ((dravoZo)lib).GetLicenceKey();
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void PrepareDataTransfer(object lib) => ((dravoZo)lib).CheckOnline();
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void CloseDatabase(object lib) => ((dravoZo)lib).DisConnectdb();
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -742,21 +732,11 @@ namespace dalreRex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool IsDatabaseOnline(object lib) => ((dravoZo)lib).Online;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool IsInvoiceAvailable(object lib) => ((dravoZo)lib).ServerBaglantisiVar();
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool IsProductLookupAllowed(object lib) => ((dravoZo)lib).Connectdb();
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool CheckSetting(object lib, object tableName) => ((dravoZo)lib).CeTabloVarmi((string)tableName);
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object LoadTable(object lib, object query) => ((dravoZo)lib).GetDataTable_((string)query);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object RunFnk(object lib, object query) => ((dravoZo)lib).GetDataTable_((string)query);
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ShutdownDravoZo(object lib) => ((dravoZo)lib).EnableCTRLALTDEL();
+        internal static void EnableCtrlAltDel(object lib) => ((dravoZo)lib).EnableCTRLALTDEL();
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void CommitLorvilioTransaction(object lib) => ((dravoZo)lib).CommitTransaction();
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal int ParseRateValue(object lib, object value) => ((dravoZo)lib).FieldToInt(value);
 
         /// <summary>
         /// Symbols typed in the entry box. CARPI is the quantity sign, so "3X1234" sells three of

@@ -212,7 +212,7 @@ namespace dalreRex
                 // enabled again only when AcilistaCalissinmi returns true for that flag.
                 if (SrvLib.AcilistaCalissinmi(YazarKasaModel == YazarKasaModelEnum.OlivettiDRANOTRO990))
                 {
-                    ShutdownDravoZo(SrvLib);
+                    EnableCtrlAltDel(SrvLib);
                 }
                 CloseForm(FRMMusteri);
                 CloseForm2(this);

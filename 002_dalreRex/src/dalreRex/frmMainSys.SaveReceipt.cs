@@ -275,7 +275,7 @@ namespace dalreRex
                 SetRowValue(drBaslik, GetResourceString(3474), ReadDate(SrvLib));
                 // Rate value = total divided by field 7636. A zero divisor gives Infinity or NaN
                 // in double arithmetic before the rate conversion is applied.
-                SetRowValue(drBaslik, GetResourceString(7732), ConvertRateValue(SrvLib, ToDoubleValue(SrvLib, GetRowValue(drBaslik, GetResourceString(5296))) / ToDoubleValue(SrvLib, GetRowValue(drBaslik, GetResourceString(7636)))));
+                SetRowValue(drBaslik, GetResourceString(7732), RoundToDefault(SrvLib, ToDoubleValue(SrvLib, GetRowValue(drBaslik, GetResourceString(5296))) / ToDoubleValue(SrvLib, GetRowValue(drBaslik, GetResourceString(7636)))));
                 SetRowValue(drBaslik, GetResourceString(8992), itemId);
                 // The second date is today plus itemId days. For example, itemId 30 gives today
                 // plus 30 days.
@@ -449,7 +449,7 @@ namespace dalreRex
                             if (amounts.Length > 1)
                             {
                                 YazarKasaDll.YazarKasa.YazarKasaTahsilatParam paymentParam = new YazarKasaDll.YazarKasa.YazarKasaTahsilatParam();
-                                paymentParam.Tutar = ToDecimal(ConvertRateValue(SrvLib, ParseDouble(SrvLib, amounts[0].ToString()) - ParseDouble(SrvLib, amounts[1].ToString())));
+                                paymentParam.Tutar = ToDecimal(RoundToDefault(SrvLib, ParseDouble(SrvLib, amounts[0].ToString()) - ParseDouble(SrvLib, amounts[1].ToString())));
                                 paymentParam.OdemeTipi = YazarKasaDll.YazarKasa.OdemeTipi.Nakit;
                                 if (IsGreaterThan(paymentParam.Tutar, decimal.Zero))
                                 {

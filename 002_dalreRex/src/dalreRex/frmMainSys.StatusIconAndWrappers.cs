@@ -403,7 +403,7 @@ namespace dalreRex
         /// </summary>
         internal DialogResult ShowFormDialog(object a) => ((Form)a).ShowDialog();
 
-        internal static object GetAccountNotFoundMessage(object a) => ((ClsMessageString)a).msg_stokkartibulunamadi;
+        internal static object GetStockCardNotFoundMessage(object a) => ((ClsMessageString)a).msg_stokkartibulunamadi;
 
         internal static void HideMessage(object a, object b) => ((dravoZo)a).HideMesaj((Control)b);
 
@@ -420,7 +420,7 @@ namespace dalreRex
 
         internal static bool SetCePeriodId(object a) => ((dravoZo)a).SetCePeriodID();
 
-        internal static object GetStockNotFoundMessage(object a) => ((ClsMessageString)a).msg_caribuluanamadi;
+        internal static object GetAccountNotFoundMessage(object a) => ((ClsMessageString)a).msg_caribuluanamadi;
 
         internal static void CloseForm2(object a) => ((Form)a).Close();
 

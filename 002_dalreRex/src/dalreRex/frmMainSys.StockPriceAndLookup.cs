@@ -173,7 +173,7 @@ namespace dalreRex
 					}
 					else
 					{
-						SrvLib.ShowMesaj(this, (string)GetAccountNotFoundMessage(SrvLib.msg), System.Drawing.Color.Red, false, POS.Controls.POSLoader.LoaderTheme.Danger);
+						SrvLib.ShowMesaj(this, (string)GetStockCardNotFoundMessage(SrvLib.msg), System.Drawing.Color.Red, false, POS.Controls.POSLoader.LoaderTheme.Danger);
 						Console.Beep(2430, 1000);
 						SrvLib.SetFocusBarkod(this);
 						SonOkutulanStokId = 0;

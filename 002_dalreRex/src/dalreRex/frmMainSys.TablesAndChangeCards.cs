@@ -63,7 +63,7 @@ namespace dalreRex
                 frmBekleyenMasaSec frmBekleyenMasaSec = new frmBekleyenMasaSec();
                 ApplyControlScale(SrvLib, frmBekleyenMasaSec);
                 frmBekleyenMasaSec.SrvLib = SrvLib;
-                InvokeTableSort(frmBekleyenMasaSec);
+                SortTables(frmBekleyenMasaSec);
                 if (ActId != SrvLib.DefaultActId)
                     frmBekleyenMasaSec.txtAciklama.Text = edtCariAdi.Text;
                 if (frmBekleyenMasaSec.ShowDialog() == DialogResult.OK)
