@@ -278,7 +278,7 @@ namespace dalreRex
                             saleParam.UrunAdi = (string)(GetStringLength(nameLines[1]) > 20 ? SubstringOf(nameLines[1], 0, 19) : nameLines[1]);
                         else
                             saleParam.UrunAdi = (string)(GetStringLength(nameLines[0]) > 20 ? SubstringOf(nameLines[0], 0, 19) : nameLines[0]);
-                        saleParam.birim = FetchFieldText(GetRowValue(GetRowAt2(GetRows(receiptLines), i), GetResourceString(2730)).ToString());
+                        saleParam.birim = FetchStockImageName(GetRowValue(GetRowAt2(GetRows(receiptLines), i), GetResourceString(2730)).ToString());
                         saleParam.UrunAdi = (string)ReplaceText(saleParam.UrunAdi, GetResourceString(118460), GetResourceString(4324));
                         saleParam.PluNo = department;
                         // This model takes a fixed discount amount, and only when a rate is

@@ -119,7 +119,7 @@ namespace dalreRex
                 SetProductPrice(product, itemPrice);
 
                 SetProductReferenceCode(product, GetRowValue(jr, GetResourceString(2730)).ToString());
-                SetProductUnitCode(product, FetchAccountText(GetRowValue(jr, GetResourceString(2730)).ToString()));
+                SetProductUnitCode(product, FetchStockUnitCode(GetRowValue(jr, GetResourceString(2730)).ToString()));
                 SetItemProduct(item, product);
 
                 odbasket.items.Add(item);

@@ -369,7 +369,7 @@ namespace dalreRex
                         SetSaleItemTotalPrice(saleItem, unitPrice * quantity);
                         SetSaleItemUnitPrice(saleItem, unitPrice);
                         SetSaleItemReservedText(saleItem, GetRowValue(row, GetResourceString(2730)).ToString());
-                        SetSaleItemUnitCode(saleItem, FetchAccountText(GetRowValue(row, GetResourceString(2730)).ToString()));
+                        SetSaleItemUnitCode(saleItem, FetchStockUnitCode(GetRowValue(row, GetResourceString(2730)).ToString()));
                         SetSaleItemIsGeneric(saleItem, false);
                         object itemTaxGroupCode;
                         if (!AreStringsEqual(taxGroupCode, ""))

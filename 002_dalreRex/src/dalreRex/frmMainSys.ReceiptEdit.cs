@@ -8,7 +8,7 @@ namespace dalreRex
 {
     public partial class frmMainSys : Form
     {
-        string FetchFieldText(string a)
+        string FetchStockImageName(string a)
         {
             DataTable table;
             string result, value;
@@ -32,7 +32,7 @@ namespace dalreRex
             }
             return result;
         }
-        string FetchAccountText(string a)
+        string FetchStockUnitCode(string a)
         {
             DataTable table;
             string result, value;
