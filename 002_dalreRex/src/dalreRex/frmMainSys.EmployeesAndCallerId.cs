@@ -20,7 +20,7 @@ namespace dalreRex
                 return;
             }
 
-            if (YazarKasaModel != default(YazarKasaModelEnum) && CardMode == 1)
+            if (YazarKasaModel != YazarKasaModelEnum.None2 && CardMode == 1)
             {
                 if (SrvLib.YazarKasaFislimiti < ConvertToNumber(SrvLib, drBaslik[(string)GetResourceString(5296)]))
                 {

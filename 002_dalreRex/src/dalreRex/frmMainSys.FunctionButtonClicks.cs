@@ -284,7 +284,7 @@ namespace dalreRex
             {
                 try
                 {
-                    bool bBugFix = false;
+                    bool printChoiceSwitched = false;
                     refreshTimer.Enabled = false;
                     frmEvrakSorgulama frm;
                     ArrayList alVt;
@@ -293,7 +293,7 @@ namespace dalreRex
                     frm.SrvLib = SrvLib;
                     // The send-to-register button is shown only when a cash register model is
                     // configured.
-                    frm.btnYKasayaYaz.Visible = (int)YazarKasaModel != 0;
+                    frm.btnYKasayaYaz.Visible = YazarKasaModel != YazarKasaModelEnum.None2;
                     PauseUpdates();
                     if (DialogResult.OK == frm.ShowDialog())
                     {
@@ -372,14 +372,14 @@ namespace dalreRex
                                 btnx.Tag = frm.Selectreceiptid;
                                 EventArgs args = new EventArgs();
                                 PendingLineCount = frm.Selectreceiptid;
-                                if ((int)YazarKasaModel != 0)
+                                if (YazarKasaModel != YazarKasaModelEnum.None2)
                                 {
-                                    // Print choice 6 is switched to 5 for this print only. bBugFix
+                                    // Print choice 6 is switched to 5 for this print only. printChoiceSwitched
                                     // records the switch so the finally block can restore 6.
                                     if (SrvLib.YazdirmaSecimi == 6)
                                     {
                                         SrvLib.YazdirmaSecimi = 5;
-                                        bBugFix = true;
+                                        printChoiceSwitched = true;
                                     }
                                     // With a register configured, printing happens only in card
                                     // modes 0 or 1 and only for Root 104 or 101. Otherwise nothing
@@ -392,7 +392,7 @@ namespace dalreRex
                                     if (SrvLib.YazdirmaSecimi == 6)
                                     {
                                         SrvLib.YazdirmaSecimi = 5;
-                                        bBugFix = true;
+                                        printChoiceSwitched = true;
                                     }
                                     PrintButtonClick(btnx, args);
                                 }
@@ -404,7 +404,7 @@ namespace dalreRex
                             {
                                 // Restores print choice 6 even if printing threw, so the temporary
                                 // 5 does not persist.
-                                if (bBugFix) SrvLib.YazdirmaSecimi = 6;
+                                if (printChoiceSwitched) SrvLib.YazdirmaSecimi = 6;
                                 AcilisDataSetleriniOlustur(SrvLib.DefaultActId);
                             }
                         }

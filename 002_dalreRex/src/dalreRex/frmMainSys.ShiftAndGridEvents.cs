@@ -222,7 +222,7 @@ namespace dalreRex
             try
             {
                 bool musteriGostergesiVar = SrvLib.KasaMusteriGostergesi;
-                if (musteriGostergesiVar && this.CashRegister != null && this.CashRegister.YKModel == (YazarKasa.YazarKasaModel)2)
+                if (musteriGostergesiVar && this.CashRegister != null && this.CashRegister.YKModel == YazarKasa.YazarKasaModel.OlivettiDRANOTRO990)
                 {
                     string header = this.ReceiptHeaderText;
                     string footer = this.ReceiptFooterText;
@@ -270,7 +270,7 @@ namespace dalreRex
 
         private void InitializeRegister()
         {
-            if (this.SrvLib.KasaMusteriGostergesi && this.CashRegister != null && this.CashRegister.YKModel == (YazarKasa.YazarKasaModel)2)
+            if (this.SrvLib.KasaMusteriGostergesi && this.CashRegister != null && this.CashRegister.YKModel == YazarKasa.YazarKasaModel.OlivettiDRANOTRO990)
             {
                 WriteCashRegisterDisplay(this.CashRegister, ConvertWinTurkishText(this.SrvLib, ""), ConvertWinTurkishText(this.SrvLib, ""));
                 return;
