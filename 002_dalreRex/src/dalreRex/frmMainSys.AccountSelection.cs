@@ -47,11 +47,11 @@ namespace dalreRex
                 {
                     ActSummaryTable = GetDataTable(SrvLib, ConcatStringArray(new string[]
                     {
-                        (string)GetResourceString(197804),
+                        GetResourceString(197804),
                         SrvLib.Companyid.ToString(),
-                        (string)GetResourceString(171526),
+                        GetResourceString(171526),
                         ((string)GetControlText(edtCariAdi)).Replace("'", "''"),
-                        (string)GetResourceString(2794)
+                        GetResourceString(2794)
                     })) as DataTable;
                     if (TableHasRows(SrvLib, ActSummaryTable))
                     {
@@ -62,11 +62,11 @@ namespace dalreRex
                 {
                     ActSummaryTable = GetDataTable(SrvLib, ConcatStringArray(new string[]
                     {
-                        (string)GetResourceString(198074),
+                        GetResourceString(198074),
                         SrvLib.Companyid.ToString(),
-                        (string)GetResourceString(198342),
+                        GetResourceString(198342),
                         ActId.ToString(),
-                        (string)GetResourceString(2794)
+                        GetResourceString(2794)
                     })) as DataTable;
                     if (TableHasRows(SrvLib, ActSummaryTable))
                     {
@@ -77,11 +77,11 @@ namespace dalreRex
                 {
                     ActSummaryTable = GetDataTable(SrvLib, ConcatStringArray(new string[]
                     {
-                        (string)GetResourceString(198074),
+                        GetResourceString(198074),
                         SrvLib.Companyid.ToString(),
-                        (string)GetResourceString(171730),
+                        GetResourceString(171730),
                         ((string)GetControlText(ActCodeTextBox)).Replace("'", "''"),
-                        (string)GetResourceString(2794)
+                        GetResourceString(2794)
                     })) as DataTable;
                     if (TableHasRows(SrvLib, ActSummaryTable))
                     {
@@ -164,25 +164,25 @@ namespace dalreRex
 
                 if (Root == rootList.SalesInvoice || Root == rootList.PurchaseInvoice || Root == rootList.SalesReturnInvoice || Root == rootList.PurchaseReturnInvoice)
                 {
-                    MasterTableName = (string)GetResourceString(38834);
+                    MasterTableName = GetResourceString(38834);
                 }
                 if (Root == rootList.SalesWaybill || Root == rootList.PurchaseWaybill)
                 {
-                    MasterTableName = (string)GetResourceString(38940);
+                    MasterTableName = GetResourceString(38940);
                 }
                 if (Root == rootList.SalesOrder || Root == 203)
                 {
-                    MasterTableName = (string)GetResourceString(13218);
+                    MasterTableName = GetResourceString(13218);
                 }
                 if (Root == 302 || Root == 303)
                 {
-                    MasterTableName = (string)GetResourceString(43460);
+                    MasterTableName = GetResourceString(43460);
                 }
 
                 HeaderTable = GetDataTable(SrvLib, ConcatThreeStrings(GetResourceString(8464), MasterTableName, GetResourceString(79412))) as DataTable;
                 dtFisDetay = GetDataTable(SrvLib, ConcatThreeStrings(GetResourceString(8464), MasterTableName, GetResourceString(170482))) as DataTable;
 
-                DataColumn DataColumn1 = new DataColumn((string)GetResourceString(185772));
+                DataColumn DataColumn1 = new DataColumn(GetResourceString(185772));
                 SetColumnDataType(DataColumn1, GetTypeByName(GetResourceString(185786)));
                 SetColumnAllowNull(DataColumn1, true);
                 SetColumnCaption(DataColumn1, GetResourceString(185816));

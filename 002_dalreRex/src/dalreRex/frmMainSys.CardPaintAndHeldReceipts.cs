@@ -66,22 +66,22 @@ namespace dalreRex
             bool flag = GetStringLength(Display) == 4;
             if (flag)
             {
-                AddPathString(path, Display, new FontFamily((string)GetResourceString(115966)), 1, 18f, new Point(-1, 5), GetGenericTypographicFormat());
+                AddPathString(path, Display, new FontFamily(GetResourceString(115966)), 1, 18f, new Point(-1, 5), GetGenericTypographicFormat());
             }
             bool flag2 = GetStringLength(Display) == 5;
             if (flag2)
             {
-                AddPathString(path, Display, new FontFamily((string)GetResourceString(115966)), 1, 16f, new Point(-1, 5), GetGenericTypographicFormat());
+                AddPathString(path, Display, new FontFamily(GetResourceString(115966)), 1, 16f, new Point(-1, 5), GetGenericTypographicFormat());
             }
             bool flag3 = GetStringLength(Display) == 6;
             if (flag3)
             {
-                AddPathString(path, Display, new FontFamily((string)GetResourceString(115966)), 1, 15f, new Point(-1, 10), GetGenericTypographicFormat());
+                AddPathString(path, Display, new FontFamily(GetResourceString(115966)), 1, 15f, new Point(-1, 10), GetGenericTypographicFormat());
             }
             bool flag4 = GetStringLength(Display) > 6;
             if (flag4)
             {
-                AddPathString(path, Display, new FontFamily((string)GetResourceString(115966)), 1, 12f, new Point(-1, 20), GetGenericTypographicFormat());
+                AddPathString(path, Display, new FontFamily(GetResourceString(115966)), 1, 12f, new Point(-1, 20), GetGenericTypographicFormat());
             }
             FillGraphicsPath(graphics, GetWhiteSmokeBrush(), path);
             // Without an image, the outline color follows the card back color so the text stays
@@ -237,7 +237,7 @@ namespace dalreRex
             }
             // The timestamp becomes part of both the receipt file name and the query text, so the
             // separators removed below must not reappear in it.
-            string text = GetNow().ToString((string)GetResourceString(221838));
+            string text = GetNow().ToString(GetResourceString(221838));
             text = (string)ReplaceText(text, GetResourceString(440), "");
             text = (string)ReplaceText(text, GetResourceString(118460), "");
             text = (string)ReplaceText(text, GetResourceString(4324), "");
@@ -263,23 +263,23 @@ namespace dalreRex
             WriteTableXml(dtFisDetay, ConcatStringArray(new string[]
             {
                 CurrencyCodeText,
-                (string)GetResourceString(221862),
+                GetResourceString(221862),
                 SrvLib.Deviceid.ToString(),
                 text,
-                (string)GetResourceString(186054)
+                GetResourceString(186054)
             }));
             DataTable dataTable = (DataTable)ExecuteQuery(SrvLib, ConcatStringArray(new string[]
             {
-                (string)GetResourceString(221872),
+                GetResourceString(221872),
                 SrvLib.Deviceid.ToString(),
                 text,
-                (string)GetResourceString(221896),
+                GetResourceString(221896),
                 ConvertToFloat(GetControlText(amountLabel)).ToString(),
-                (string)GetResourceString(221922)
+                GetResourceString(221922)
             }));
             // The pending receipt is printed from the saved rows together with the query result,
             // which carries the device id, timestamp and current amount.
-            SrvLib.FastYazdir(null, dtFisDetay, dataTable, (string)GetResourceString(221938), false, false, (string)GetXmlValue(SrvLib, GetResourceString(17756), GetResourceString(17800), ""), false, false, false, 1, null);
+            SrvLib.FastYazdir(null, dtFisDetay, dataTable, GetResourceString(221938), false, false, (string)GetXmlValue(SrvLib, GetResourceString(17756), GetResourceString(17800), ""), false, false, false, 1, null);
             // After parking, the payment buttons are hidden and the opening data sets are rebuilt
             // before the screen is reset, so the next sale starts from the default account.
             isEditing = false;

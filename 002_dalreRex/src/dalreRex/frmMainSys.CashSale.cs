@@ -13,7 +13,7 @@ namespace dalreRex
             NakitIade = false;
             if (!Iademi && ConvertToFloat(this.amountLabel.Text) < 0d)
             {
-                this.SrvLib.ShowMessage((string)GetResourceString(214928));
+                this.SrvLib.ShowMessage(GetResourceString(214928));
                 return;
             }
             if (YazarKasaModel != YazarKasaModelEnum.None2 && this.CardMode == 1)
@@ -53,7 +53,7 @@ namespace dalreRex
                 // The refresh timer is stopped only on the dialog path, and the finally block
                 // turns it back on whenever it is off.
                 if (!TimerDrum) this.refreshTimer.Enabled = false;
-                this.ToplamYazVfd((string)GetResourceString(45370));
+                this.ToplamYazVfd(GetResourceString(45370));
                 // Totals are worked out before promotions are applied and again after them, so the
                 // dialog shows the total with promotions included.
                 this.ToplamlariHesapla(); this.KarttamiRun(TimerDrum ? 1 : 2, true);
@@ -91,7 +91,7 @@ namespace dalreRex
                 // in cash needs no typing.
                 this.paymentForm.edtAlinan.Text = (this.SrvLib.Field(this.drBaslik["TOPLAM"]) - this.GetIadeToplam()).ToString("#,##0.00");
                 if (this.paymentForm.cbDoviz.Items.Count == 0)
-                    this.SrvLib.LoadCombo(this.paymentForm.cbDoviz, (string)GetResourceString(215032), (string)GetResourceString(7174), (string)GetResourceString(7174));
+                    this.SrvLib.LoadCombo(this.paymentForm.cbDoviz, GetResourceString(215032), GetResourceString(7174), GetResourceString(7174));
                 // When an existing receipt is being edited, its stored currency values are loaded
                 // into the dialog, and a zero value is shown as an empty field rather than "0".
                 if (this.isEditing)
@@ -119,28 +119,28 @@ namespace dalreRex
                     {
                         // The currency fields are first reset to their defaults, and the block
                         // below fills them again only when a foreign amount was actually entered.
-                        this.drBaslik[(string)GetResourceString(9454)] = 0;
+                        this.drBaslik[GetResourceString(9454)] = 0;
                         this.drBaslik["DOVIZID"] = "";
                         this.drBaslik["DOVIZKURU"] = 0;
-                        this.drBaslik[(string)GetResourceString(215284)] = ReadDateTime(this.SrvLib);
+                        this.drBaslik[GetResourceString(215284)] = ReadDateTime(this.SrvLib);
                         this.drBaslik["DOVIZALINAN"] = 0;
                         this.drBaslik["DOVIZPARAUSTU"] = 0;
                         this.drBaslik["SYSDOVIZ"] = 0;
                         this.drBaslik["ARADOVIZID"] = 0;
-                        this.drBaslik[(string)GetResourceString(7360)] = this.SrvLib.Field(this.paymentForm.edtIskonto.Text);
-                        this.drBaslik[(string)GetResourceString(7194)] = this.SrvLib.Field(this.paymentForm.edtIskontoYuzde.Text);
+                        this.drBaslik[GetResourceString(7360)] = this.SrvLib.Field(this.paymentForm.edtIskonto.Text);
+                        this.drBaslik[GetResourceString(7194)] = this.SrvLib.Field(this.paymentForm.edtIskontoYuzde.Text);
                         // Returns are added back onto the cash figure so that NAKIT records the
                         // cash handed over for the sale lines by themselves.
                         this.drBaslik["NAKIT"] = this.SrvLib.Field(this.paymentForm.edtAlinan.Text) + GetIadeToplam();
-                        this.drBaslik[(string)GetResourceString(206560)] = this.SrvLib.Field(this.paymentForm.edtAlinan.Text) + GetIadeToplam() - paymentForm.ParaUstu;
-                        this.drBaslik[(string)GetResourceString(9454)] = SrvLib.YuvarlaTeminat(this.paymentForm.ParaUstu);
+                        this.drBaslik[GetResourceString(206560)] = this.SrvLib.Field(this.paymentForm.edtAlinan.Text) + GetIadeToplam() - paymentForm.ParaUstu;
+                        this.drBaslik[GetResourceString(9454)] = SrvLib.YuvarlaTeminat(this.paymentForm.ParaUstu);
                         // The bank fields are written only for a successful card response; a
                         // lookup key that is missing leaves a null in its field.
                         if (paymentForm.BankResPonseData != null)
                             if (paymentForm.BankResPonseData.IsSuccess)
                             {
                                 this.drBaslik[("BANKRESP")] = paymentForm.BankResponseJson;
-                                this.drBaslik[(string)GetResourceString(215370)] = paymentForm.BankResPonseData.ResponseCode;
+                                this.drBaslik[GetResourceString(215370)] = paymentForm.BankResPonseData.ResponseCode;
                                 this.drBaslik[("BANKA_PUAN")] = paymentForm.BankResPonseData.PaymentDataList.Where(c => c.key == "POINT_USED_POINT").FirstOrDefault()?.value;
                                 this.drBaslik[("BANKA_KAZAN")] = paymentForm.BankResPonseData.PaymentDataList.Where(c => c.key == "POINT_USED_EARNED_POINT").FirstOrDefault()?.value;
                                 this.drBaslik[("BANKA_PUANREF")] = paymentForm.BankResPonseData.PaymentDataList.Where(c => c.key == "REFERENCE_NUMBER").FirstOrDefault()?.value;
@@ -156,13 +156,13 @@ namespace dalreRex
                         {
                             this.drBaslik[("DOVIZID")] = this.paymentForm.cbDoviz.SelectedValue;
                             this.drBaslik[("DOVIZKURU")] = this.SrvLib.Field(this.paymentForm.edtDovizKur.Text);
-                            this.drBaslik[(string)GetResourceString(215284)] = ReadDateTime(this.SrvLib);
+                            this.drBaslik[GetResourceString(215284)] = ReadDateTime(this.SrvLib);
                             this.drBaslik[("DOVIZALINAN")] = this.SrvLib.Field(this.paymentForm.edtDovizAlinan.Text);
-                            this.drBaslik[(string)GetResourceString(9454)] = this.SrvLib.YuvarlaTeminat(this.paymentForm.ParaUstu);
+                            this.drBaslik[GetResourceString(9454)] = this.SrvLib.YuvarlaTeminat(this.paymentForm.ParaUstu);
                             this.drBaslik[("DOVIZPARAUSTU")] = this.SrvLib.YuvarlaTeminat(this.SrvLib.Field(this.paymentForm.lblDovizParaUstu.Text));
                             this.drBaslik[("SYSDOVIZ")] = (this.paymentForm.ParaUstuDoviz);
                             this.drBaslik[("ARADOVIZID")] = currencyId;
-                            this.drBaslik[(string)GetResourceString(206560)] = this.drBaslik["NAKIT"];
+                            this.drBaslik[GetResourceString(206560)] = this.drBaslik["NAKIT"];
                         }
                         this.drBaslik[("KALANTUTAR")] = this.SrvLib.Field(this.paymentForm.lblAlacakKarti.Text);
                         this.ToplamlariHesapla();
@@ -181,7 +181,7 @@ namespace dalreRex
                         }
                         this.SaveSale(true);
                         double dt = paymentForm.AlacakKartiTutari;
-                        RunChangeCardReport(dr, this.paymentForm.edtAlacakKarti.Text, dt, 0d, (string)GetResourceString(215488));
+                        RunChangeCardReport(dr, this.paymentForm.edtAlacakKarti.Text, dt, 0d, GetResourceString(215488));
                         this.OpenCardForm();
                     }
                     else
@@ -197,31 +197,31 @@ namespace dalreRex
                     // any negative Difference is stored as 0 change.
                     if (Root == 101 || Root == 104)
                     {
-                        this.drBaslik[(string)GetResourceString(9454)] = this.Difference > 0d ? this.Difference : 0d;
+                        this.drBaslik[GetResourceString(9454)] = this.Difference > 0d ? this.Difference : 0d;
                         this.drBaslik[("DOVIZID")] = "";
                         this.drBaslik[("DOVIZKURU")] = 0;
-                        this.drBaslik[(string)GetResourceString(215284)] = ReadDateTime(this.SrvLib);
+                        this.drBaslik[GetResourceString(215284)] = ReadDateTime(this.SrvLib);
                         this.drBaslik[("DOVIZALINAN")] = 0;
                         this.drBaslik[("DOVIZPARAUSTU")] = this.Difference > 0d ? this.Difference : 0d;
                         this.drBaslik[("SYSDOVIZ")] = false;
                         this.drBaslik[("ARADOVIZID")] = 0;
                         // On this path the discount is added to the discount already stored, while
                         // the dialog path replaces it.
-                        this.drBaslik[(string)GetResourceString(7360)] = this.SrvLib.Field(this.drBaslik[(string)GetResourceString(7360)]) + this.SrvLib.Field(this.paymentForm.edtIskonto.Text);
-                        this.drBaslik[(string)GetResourceString(7194)] = this.SrvLib.Field(this.paymentForm.edtIskontoYuzde.Text);
+                        this.drBaslik[GetResourceString(7360)] = this.SrvLib.Field(this.drBaslik[GetResourceString(7360)]) + this.SrvLib.Field(this.paymentForm.edtIskonto.Text);
+                        this.drBaslik[GetResourceString(7194)] = this.SrvLib.Field(this.paymentForm.edtIskontoYuzde.Text);
                         this.drBaslik[("NAKIT")] = this.SrvLib.Field(this.paymentForm.edtAlinan.Text) + GetIadeToplam();
-                        this.drBaslik[(string)GetResourceString(206560)] = this.SrvLib.Field(this.paymentForm.edtAlinan.Text) + GetIadeToplam() - this.paymentForm.ParaUstu;
+                        this.drBaslik[GetResourceString(206560)] = this.SrvLib.Field(this.paymentForm.edtAlinan.Text) + GetIadeToplam() - this.paymentForm.ParaUstu;
                         if (this.paymentForm.edtDovizAlinan.Text != "" && this.paymentForm.edtDovizAlinan.Text != "0")
                         {
                             this.drBaslik[("DOVIZID")] = this.paymentForm.cbDoviz.SelectedValue;
                             this.drBaslik[("DOVIZKURU")] = this.SrvLib.Field(this.paymentForm.edtDovizKur.Text);
-                            this.drBaslik[(string)GetResourceString(215284)] = ReadDateTime(this.SrvLib);
+                            this.drBaslik[GetResourceString(215284)] = ReadDateTime(this.SrvLib);
                             this.drBaslik[("DOVIZALINAN")] = this.SrvLib.Field(this.paymentForm.edtDovizAlinan.Text);
-                            this.drBaslik[(string)GetResourceString(9454)] = this.SrvLib.YuvarlaTeminat(this.paymentForm.ParaUstu);
+                            this.drBaslik[GetResourceString(9454)] = this.SrvLib.YuvarlaTeminat(this.paymentForm.ParaUstu);
                             this.drBaslik[("DOVIZPARAUSTU")] = this.SrvLib.YuvarlaTeminat(this.SrvLib.Field(this.paymentForm.lblDovizParaUstu.Text));
                             this.drBaslik[("SYSDOVIZ")] = this.paymentForm.ParaUstuDoviz;
                             this.drBaslik[("ARADOVIZID")] = this.currencyId;
-                            this.drBaslik[(string)GetResourceString(206560)] = this.drBaslik["NAKIT"];
+                            this.drBaslik[GetResourceString(206560)] = this.drBaslik["NAKIT"];
                         }
                     }
                     this.ToplamlariHesapla();
@@ -233,7 +233,7 @@ namespace dalreRex
             }
             catch (Exception ex)
             {
-                this.SrvLib.ExceptionLog(ex, true, (string)GetResourceString(215518));
+                this.SrvLib.ExceptionLog(ex, true, GetResourceString(215518));
             }
             finally
             {
@@ -255,17 +255,17 @@ namespace dalreRex
             // and the lookup is limited to the current branch.
             ActSummaryTable = (DataTable)SrvLib.GetDataTable(string.Concat(new string[]
             {
-                (string)GetResourceString(215554),
+                GetResourceString(215554),
                 SrvLib.DBNameKey,
-                (string)GetResourceString(215634),
+                GetResourceString(215634),
                 currencyValue?.Replace("'", "''"),
-                (string)GetResourceString(215672),
+                GetResourceString(215672),
                 SrvLib.SubeId.ToString()
             }));
             // When no row comes back, 0 is returned, and callers read 0 as "not found".
             if (!SrvLib.HasRows(ActSummaryTable))
                 return 0;
-            return SrvLib.VarToInt(ActSummaryTable.Rows[0][(string)GetResourceString(8616)]);
+            return SrvLib.VarToInt(ActSummaryTable.Rows[0][GetResourceString(8616)]);
         }
     }
 }

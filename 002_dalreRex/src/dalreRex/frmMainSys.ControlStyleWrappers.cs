@@ -435,7 +435,7 @@ namespace dalreRex
 			{
 				// Field<double> throws on DBNull or on a column that is not double. Only rows with
 				// an amount strictly above zero pass, so zero and negative amounts are dropped.
-				return row.Field<double>((string)GetResourceString(5328)) > 0.0;
+				return row.Field<double>(GetResourceString(5328)) > 0.0;
 			}
 
 			internal bool TagMatchesFirstKey(Tag x)

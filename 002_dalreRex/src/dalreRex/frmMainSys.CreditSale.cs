@@ -27,7 +27,7 @@ namespace dalreRex
                         ShowWarning(SrvLib, GetMessageCannotChargeDebt(SrvLib.msg));
                         return;
                     }
-                    if (btnVeresiye.Tag.ToString() == (string)GetResourceString(200406))
+                    if (btnVeresiye.Tag.ToString() == GetResourceString(200406))
                     {
                         frmSorVeresiyeAlacak frm = new frmSorVeresiyeAlacak();
                         frm.SrvLib = this.SrvLib;
@@ -52,27 +52,27 @@ namespace dalreRex
                                 // id, taken before SaveSale runs.
                                 int int01 = ActId;
                                 SaveSale(true);
-                                string fisNo = Path.GetRandomFileName().ToUpper().Replace((string)GetResourceString(440), "");
+                                string fisNo = Path.GetRandomFileName().ToUpper().Replace(GetResourceString(440), "");
                                 // The random name is only a default receipt number, and the user
                                 // may replace it.
                                 fisNo = (string)InvokeInputBox(SrvLib, GetResourceString(218044), GetResourceString(218090), fisNo);
-                                RunChangeCardReport(int01, fisNo, 0d, Tutar, (string)GetResourceString(215488));
+                                RunChangeCardReport(int01, fisNo, 0d, Tutar, GetResourceString(215488));
                                 CommitCeTransaction(SrvLib);
                                 bool DoPrint = ShowLorvilioMessage(SrvLib, GetResourceString(218114));
                                 if (DoPrint)
                                 {
-                                    DataTable dtOdemeTipi = (DataTable)ExecuteQuery(SrvLib, (string)GetResourceString(218178) + int01.ToString());
+                                    DataTable dtOdemeTipi = (DataTable)ExecuteQuery(SrvLib, GetResourceString(218178) + int01.ToString());
                                     // The receipt number is typed by the user and placed inside
                                     // SQL text, so its single quotes are doubled.
                                     DataTable dtYaz = (DataTable)ExecuteQuery(SrvLib, string.Concat(new string[]
                                     {
-                                        (string)GetResourceString(218242),
+                                        GetResourceString(218242),
                                         fisNo.Replace("'", "''"),
-                                        (string)GetResourceString(218262),
-                                        string.Format((string)GetResourceString(414), Tutar),
-                                        (string)GetResourceString(218302)
+                                        GetResourceString(218262),
+                                        string.Format(GetResourceString(414), Tutar),
+                                        GetResourceString(218302)
                                     }));
-                                    SrvLib.FastYazdir(dtYaz, null, dtOdemeTipi, (string)GetResourceString(218340), false, false, (string)GetXmlValue(SrvLib, GetResourceString(17756), GetResourceString(153836), ""), false, false, false, 1, null);
+                                    SrvLib.FastYazdir(dtYaz, null, dtOdemeTipi, GetResourceString(218340), false, false, (string)GetXmlValue(SrvLib, GetResourceString(17756), GetResourceString(153836), ""), false, false, false, 1, null);
                                 }
                             }
                             else if (frm.IslemTip == 1)
@@ -91,51 +91,51 @@ namespace dalreRex
                     {
                         if (Root == 101 || SrvLib.DefaultActId != ActId)
                         {
-                            DataTable dtcari = (DataTable)ExecuteQuery(SrvLib, (string)GetResourceString(218412) + ActId.ToString());
+                            DataTable dtcari = (DataTable)ExecuteQuery(SrvLib, GetResourceString(218412) + ActId.ToString());
                             try
                             {
                                 // For flagged accounts with a positive price, six detail fields
                                 // are set to zero on every line, and the totals are recomputed
                                 // before the warning.
                                 if (dtcari != null
-                                    && ConvertFieldToBool(SrvLib, dtcari.Rows[0][(string)GetResourceString(95770)])
+                                    && ConvertFieldToBool(SrvLib, dtcari.Rows[0][GetResourceString(95770)])
                                     && ConvertToDouble(SrvLib, PriceLabel.Text) > 0d)
                                 {
                                     for (int i = 0; i < dtFisDetay.Rows.Count; i++)
                                     {
-                                        dtFisDetay.Rows[i][(string)GetResourceString(7194)] = 0;
-                                        dtFisDetay.Rows[i][(string)GetResourceString(7216)] = 0;
-                                        dtFisDetay.Rows[i][(string)GetResourceString(7238)] = 0;
-                                        dtFisDetay.Rows[i][(string)GetResourceString(7260)] = 0;
-                                        dtFisDetay.Rows[i][(string)GetResourceString(7282)] = 0;
-                                        dtFisDetay.Rows[i][(string)GetResourceString(7304)] = 0;
+                                        dtFisDetay.Rows[i][GetResourceString(7194)] = 0;
+                                        dtFisDetay.Rows[i][GetResourceString(7216)] = 0;
+                                        dtFisDetay.Rows[i][GetResourceString(7238)] = 0;
+                                        dtFisDetay.Rows[i][GetResourceString(7260)] = 0;
+                                        dtFisDetay.Rows[i][GetResourceString(7282)] = 0;
+                                        dtFisDetay.Rows[i][GetResourceString(7304)] = 0;
                                     }
                                     ToplamlariHesapla();
                                     ShowWarning(SrvLib, string.Concat(new string[]
                                     {
-                                        (string)GetResourceString(218562),
+                                        GetResourceString(218562),
                                         amountLabel.Text,
-                                        (string)GetResourceString(4324),
+                                        GetResourceString(4324),
                                         SrvLib.SystemDoviz,
-                                        (string)GetResourceString(218714)
+                                        GetResourceString(218714)
                                     }));
                                 }
                                 // The risk check runs only when the account has a limit above
                                 // zero. Zero or less means no check.
                                 if (HasRows(SrvLib, dtcari)
-                                    && ConvertToDouble(SrvLib, dtcari.Rows[0][(string)GetResourceString(95580)]) > 0d)
+                                    && ConvertToDouble(SrvLib, dtcari.Rows[0][GetResourceString(95580)]) > 0d)
                                 {
                                     // When this field holds the given value, the balance changes
                                     // sign before it is compared with the limit.
-                                    if (dtcari.Rows[0][(string)GetResourceString(40116)].ToString() == (string)GetResourceString(8022))
+                                    if (dtcari.Rows[0][GetResourceString(40116)].ToString() == GetResourceString(8022))
                                     {
-                                        dtcari.Rows[0][(string)GetResourceString(46826)] = ConvertToDouble(SrvLib, dtcari.Rows[0][(string)GetResourceString(46826)]) * -1d;
+                                        dtcari.Rows[0][GetResourceString(46826)] = ConvertToDouble(SrvLib, dtcari.Rows[0][GetResourceString(46826)]) * -1d;
                                     }
                                     // The sale is blocked when the limit is below the balance plus
                                     // this sale. For example, a limit of 1000, a balance of 900
                                     // and a sale of 150 give 1050, so it is blocked. An exact
                                     // match passes.
-                                    if (ConvertToDouble(SrvLib, dtcari.Rows[0][(string)GetResourceString(95580)]) < ConvertToDouble(SrvLib, dtcari.Rows[0][(string)GetResourceString(46826)]) + ConvertToDouble(SrvLib, drBaslik["IHTFTUT_GT"]))
+                                    if (ConvertToDouble(SrvLib, dtcari.Rows[0][GetResourceString(95580)]) < ConvertToDouble(SrvLib, dtcari.Rows[0][GetResourceString(46826)]) + ConvertToDouble(SrvLib, drBaslik["IHTFTUT_GT"]))
                                     {
                                         ShowWarning(SrvLib, GetMessageRiskDebtDeleted(SrvLib.msg));
                                         return;
@@ -149,7 +149,7 @@ namespace dalreRex
                                 if (dtcari != null) dtcari.Dispose();
                             }
                         }
-                        ToplamYazVfd((string)GetResourceString(218750));
+                        ToplamYazVfd(GetResourceString(218750));
                         if (SrvLib.KantinUygulamasi)
                         {
                             if (!AcikHesapMusterisimi)
@@ -159,7 +159,7 @@ namespace dalreRex
                                 // cover a sale of 30.
                                 if (bakiye + GetIadeToplam() < ConvertToDouble(SrvLib, drBaslik["IHTFTUT_GT"]))
                                 {
-                                    ShowWarning(SrvLib, (string)GetMessageInsufficientBalance(SrvLib.msg) + string.Format((string)GetResourceString(414), bakiye) + (string)GetMessageLoadCredit(SrvLib.msg));
+                                    ShowWarning(SrvLib, (string)GetMessageInsufficientBalance(SrvLib.msg) + string.Format(GetResourceString(414), bakiye) + (string)GetMessageLoadCredit(SrvLib.msg));
                                     return;
                                 }
                             }
@@ -173,17 +173,17 @@ namespace dalreRex
                                     ShowWarning(SrvLib, string.Concat(new string[]
                                     {
                                         (string)GetMessageDailySpendLimit(SrvLib.msg),
-                                        string.Format((string)GetResourceString(414), gunlimit),
+                                        string.Format(GetResourceString(414), gunlimit),
                                         (string)GetMessageSpentAmount(SrvLib.msg),
-                                        string.Format((string)GetResourceString(414), gunharcama),
+                                        string.Format(GetResourceString(414), gunharcama),
                                         (string)GetMessageSpendableAmount(SrvLib.msg),
-                                        string.Format((string)GetResourceString(414), gunlimit - gunharcama)
+                                        string.Format(GetResourceString(414), gunlimit - gunharcama)
                                     }));
                                     return;
                                 }
                             }
                         }
-                        if (ShowLorvilioMessage(SrvLib, (string)GetResourceString(2794) + edtCariAdi.Text + (string)GetMessageChargingDebt(SrvLib.msg)))
+                        if (ShowLorvilioMessage(SrvLib, GetResourceString(2794) + edtCariAdi.Text + (string)GetMessageChargingDebt(SrvLib.msg)))
                         {
                             // If the payment dialog is cancelled, nothing is saved.
                             if (!KarttamiRun(7, false)) return;
@@ -308,8 +308,8 @@ namespace dalreRex
                             ApplyControlScale(SrvLib, g);
                             g.SrvLib = SrvLib;
                             g.FRMMainSys = this;
-                            g.dtIadeFisDetay = (DataTable)ExecuteQuery(SrvLib, (string)GetResourceString(8464) + MasterTableName + (string)GetResourceString(170482));
-                            g.dtIadeFisDetay.Columns.Add((string)GetResourceString(185184), typeof(string));
+                            g.dtIadeFisDetay = (DataTable)ExecuteQuery(SrvLib, GetResourceString(8464) + MasterTableName + GetResourceString(170482));
+                            g.dtIadeFisDetay.Columns.Add(GetResourceString(185184), typeof(string));
                             // The dialog starts from the current return lines. They are replaced
                             // below only on OK, so Cancel keeps them.
                             LoadTempTables(SrvLib, dtIadeFisDetay, g.dtIadeFisDetay);

@@ -160,8 +160,8 @@ namespace dalreRex
 
                     // The amount always comes from the header row, so the value passed in as the
                     // argument is replaced here.
-                    a = ParseAmount(SrvLib, drBaslik[(string)GetResourceString(5296)]);
-                    frm.edtTaksitSayisi.Text = (string)GetResourceString(2660);
+                    a = ParseAmount(SrvLib, drBaslik[GetResourceString(5296)]);
+                    frm.edtTaksitSayisi.Text = GetResourceString(2660);
                     // The terminal is asked for the sale total minus the refund total. For
                     // example, a 150.00 total with 30.00 of refunds charges 120.00.
                     frm.KartTutar = a - GetIadeToplam();
@@ -173,42 +173,42 @@ namespace dalreRex
                     }
 
                     DataRow drOdeme = DiscountTable.NewRow();
-                    drOdeme[(string)GetResourceString(8616)] = 0;
-                    drOdeme[(string)GetResourceString(9064)] = frm.selectedBankId;
-                    drOdeme[(string)GetResourceString(5296)] = a - GetIadeToplam();
+                    drOdeme[GetResourceString(8616)] = 0;
+                    drOdeme[GetResourceString(9064)] = frm.selectedBankId;
+                    drOdeme[GetResourceString(5296)] = a - GetIadeToplam();
                     // The payment row keeps the absolute amount. If refunds exceed the total
                     // (50.00 - 80.00 = -30.00), the row records 30.00, while the header keeps the
                     // signed -30.00.
-                    drOdeme[(string)GetResourceString(5296)] = AbsValue(ConvertToFloat(drOdeme[(string)GetResourceString(5296)]));
-                    drOdeme[(string)GetResourceString(45808)] = frm.TaksitBanka;
+                    drOdeme[GetResourceString(5296)] = AbsValue(ConvertToFloat(drOdeme[GetResourceString(5296)]));
+                    drOdeme[GetResourceString(45808)] = frm.TaksitBanka;
                     DiscountTable.Rows.Add(drOdeme);
                     CommitTableChanges(SrvLib, DiscountTable);
 
-                    drBaslik[(string)GetResourceString(9454)] = 0;
-                    drBaslik[(string)GetResourceString(215158)] = "";
-                    drBaslik[(string)GetResourceString(215186)] = 0;
-                    drBaslik[(string)GetResourceString(215284)] = ReadDateTime(SrvLib);
-                    drBaslik[(string)GetResourceString(215212)] = 0;
-                    drBaslik[(string)GetResourceString(215242)] = 0;
-                    drBaslik[(string)GetResourceString(215312)] = 0;
-                    drBaslik[(string)GetResourceString(215346)] = 0;
-                    drBaslik[(string)GetResourceString(9064)] = frm.selectedBankId;
-                    drBaslik[(string)GetResourceString(45808)] = frm.TaksitBanka;
+                    drBaslik[GetResourceString(9454)] = 0;
+                    drBaslik[GetResourceString(215158)] = "";
+                    drBaslik[GetResourceString(215186)] = 0;
+                    drBaslik[GetResourceString(215284)] = ReadDateTime(SrvLib);
+                    drBaslik[GetResourceString(215212)] = 0;
+                    drBaslik[GetResourceString(215242)] = 0;
+                    drBaslik[GetResourceString(215312)] = 0;
+                    drBaslik[GetResourceString(215346)] = 0;
+                    drBaslik[GetResourceString(9064)] = frm.selectedBankId;
+                    drBaslik[GetResourceString(45808)] = frm.TaksitBanka;
 
                     // Bank response fields are copied only when a response exists and the payment
                     // is reported as completed.
                     if (frm.BankResPonseData != null && IsPaymentCompleted(frm.BankResPonseData))
                     {
-                        drBaslik[(string)GetResourceString(209748)] = frm.BankResponseJson;
-                        drBaslik[(string)GetResourceString(215370)] = SerializeBankResponse(frm.BankResPonseData);
-                        drBaslik[(string)GetResourceString(96732)] = (object)frm.BankResPonseData.PaymentDataList.Where(PaymentTagHandlers.Instance.TagMatchesFirstKeyAlt).FirstOrDefault()?.value ?? DBNull.Value;
-                        drBaslik[(string)GetResourceString(215400)] = (object)frm.BankResPonseData.PaymentDataList.Where(PaymentTagHandlers.Instance.TagMatchesSecondKeyAlt).FirstOrDefault()?.value ?? DBNull.Value;
-                        drBaslik[(string)GetResourceString(215424)] = (object)frm.BankResPonseData.PaymentDataList.Where(PaymentTagHandlers.Instance.TagMatchesThirdKeyAlt).FirstOrDefault()?.value ?? DBNull.Value;
-                        drBaslik[(string)GetResourceString(215448)] = (object)frm.BankResPonseData.PaymentDataList.Where(PaymentTagHandlers.Instance.TagMatchesFourthKeyAlt).FirstOrDefault()?.value ?? DBNull.Value;
+                        drBaslik[GetResourceString(209748)] = frm.BankResponseJson;
+                        drBaslik[GetResourceString(215370)] = SerializeBankResponse(frm.BankResPonseData);
+                        drBaslik[GetResourceString(96732)] = (object)frm.BankResPonseData.PaymentDataList.Where(PaymentTagHandlers.Instance.TagMatchesFirstKeyAlt).FirstOrDefault()?.value ?? DBNull.Value;
+                        drBaslik[GetResourceString(215400)] = (object)frm.BankResPonseData.PaymentDataList.Where(PaymentTagHandlers.Instance.TagMatchesSecondKeyAlt).FirstOrDefault()?.value ?? DBNull.Value;
+                        drBaslik[GetResourceString(215424)] = (object)frm.BankResPonseData.PaymentDataList.Where(PaymentTagHandlers.Instance.TagMatchesThirdKeyAlt).FirstOrDefault()?.value ?? DBNull.Value;
+                        drBaslik[GetResourceString(215448)] = (object)frm.BankResPonseData.PaymentDataList.Where(PaymentTagHandlers.Instance.TagMatchesFourthKeyAlt).FirstOrDefault()?.value ?? DBNull.Value;
                     }
 
-                    drBaslik[(string)GetResourceString(9008)] = a - GetIadeToplam();
-                    drBaslik[(string)GetResourceString(206560)] = 0;
+                    drBaslik[GetResourceString(9008)] = a - GetIadeToplam();
+                    drBaslik[GetResourceString(206560)] = 0;
 
                     ToplamlariHesapla();
 

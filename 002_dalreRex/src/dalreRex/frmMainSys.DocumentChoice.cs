@@ -145,7 +145,7 @@ namespace dalreRex
 
             frm.SrvLib = SrvLib;
 
-            DataTable workOData = (DataTable)GetDataTable(SrvLib, ConcatFourStrings(GetResourceString(208914), GetDatabaseName(SrvLib), GetResourceString(172464), ActId.ToString()));
+            DataTable workOData = GetDataTable(SrvLib, ConcatFourStrings(GetResourceString(208914), GetDatabaseName(SrvLib), GetResourceString(172464), ActId.ToString()));
 
             if (GetCollectionCount2(GetRows(workOData)) > 0)
             {
@@ -228,7 +228,7 @@ namespace dalreRex
         {
             // The culture name comes from a resource, and user overrides are turned off, so casing
             // follows that culture's default rules.
-            TextInfo textInfo = new CultureInfo((string)GetResourceString(209020), false).TextInfo;
+            TextInfo textInfo = new CultureInfo(GetResourceString(209020), false).TextInfo;
             return textInfo.ToTitleCase(text);
         }
     }

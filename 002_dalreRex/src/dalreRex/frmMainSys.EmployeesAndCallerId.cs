@@ -22,7 +22,7 @@ namespace dalreRex
 
             if (YazarKasaModel != YazarKasaModelEnum.None2 && CardMode == 1)
             {
-                if (SrvLib.YazarKasaFislimiti < ConvertToNumber(SrvLib, drBaslik[(string)GetResourceString(5296)]))
+                if (SrvLib.YazarKasaFislimiti < ConvertToNumber(SrvLib, drBaslik[GetResourceString(5296)]))
                 {
                     MessagesrvLib(SrvLib, GetOkConfirmedMessage(SrvLib.msg) + SrvLib.YazarKasaFislimiti.ToString());
                     return;
@@ -34,7 +34,7 @@ namespace dalreRex
                 refreshTimer.Stop();
                 DiscountTable.Rows.Clear();
                 CommitTableChanges(SrvLib, DiscountTable);
-                ProcessCreditCardPayment(ConvertToNumber(SrvLib, drBaslik[(string)GetResourceString(5296)]));
+                ProcessCreditCardPayment(ConvertToNumber(SrvLib, drBaslik[GetResourceString(5296)]));
             }
             catch (Exception)
             {
@@ -67,7 +67,7 @@ namespace dalreRex
                                 dtFisDetay.ReadXml(personelFile);
                             }
 
-                            string extraColumn = (string)GetResourceString(185772);
+                            string extraColumn = GetResourceString(185772);
                             if (dtFisDetay.Columns.IndexOf(extraColumn) > -1)
                             {
                                 dtFisDetay.Columns.Remove(extraColumn);
@@ -139,7 +139,7 @@ namespace dalreRex
 
             callerNumberButton.Text = e.phoneNumber;
             string gsm = e.phoneNumber;
-            callerInfoButton.Text = (string)GetResourceString(220980);
+            callerInfoButton.Text = GetResourceString(220980);
             lineButton.Text = string.Concat(GetResourceString(221022), e.line, GetResourceString(221034));
 
             DataTable callLog = (DataTable)LoadTable(SrvLib, GetResourceString(185948));
@@ -181,16 +181,16 @@ namespace dalreRex
             if (!TextEquals(gsm, ""))
             {
                 DataRow callRow = callLog.NewRow();
-                callRow[(string)GetResourceString(188928)] = DateTime.Now.ToString();
-                callRow[(string)GetResourceString(188956)] = string.Concat(gsm, GetResourceString(41130), lineButton.Text);
+                callRow[GetResourceString(188928)] = DateTime.Now.ToString();
+                callRow[GetResourceString(188956)] = string.Concat(gsm, GetResourceString(41130), lineButton.Text);
 
                 if (callers.Rows.Count > 0)
                 {
-                    callRow[(string)GetResourceString(188998)] = callers.Rows[0][(string)GetResourceString(47498)].ToString();
+                    callRow[GetResourceString(188998)] = callers.Rows[0][GetResourceString(47498)].ToString();
                 }
                 else
                 {
-                    callRow[(string)GetResourceString(188998)] = GetResourceString(221514);
+                    callRow[GetResourceString(188998)] = GetResourceString(221514);
                 }
 
                 callLog.Rows.Add(callRow);
@@ -208,9 +208,9 @@ namespace dalreRex
             {
                 callerInfoButton.Text = string.Concat(new object[]
                 {
-                    callers.Rows[0][(string)GetResourceString(47498)].ToString(),
+                    callers.Rows[0][GetResourceString(47498)].ToString(),
                     GetResourceString(22110),
-                    callers.Rows[0][(string)GetResourceString(95620)].ToString(),
+                    callers.Rows[0][GetResourceString(95620)].ToString(),
                     GetResourceString(221542)
                 });
             }
@@ -265,7 +265,7 @@ namespace dalreRex
             if (drc.ShowDialog() == DialogResult.OK)
             {
                 edtCariAdi.Text = drc.edtactname.Text;
-                SetAct((string)GetResourceString(47498));
+                SetAct(GetResourceString(47498));
                 loadingPanel.Visible = false;
             }
         }

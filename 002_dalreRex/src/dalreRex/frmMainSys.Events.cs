@@ -30,7 +30,7 @@ namespace dalreRex
             // emptied while no shift is open.
             if (SrvLib.VardiyaliCalis && (int)syncButton.Tag == 0)
             {
-                SrvLib.ShowMesaj((string)GetShiftNotOpenMessage(SrvLib.msg));
+                SrvLib.ShowMesaj(GetShiftNotOpenMessage(SrvLib.msg));
                 edtBarkod.Text = "";
                 return;
             }
@@ -55,7 +55,7 @@ namespace dalreRex
                 {
                     // Single quotes are doubled because the card text is formatted into the query
                     // text.
-                    DataTable dt = SrvLib.DataAl(String.Format((string)GetResourceString(199572), SrvLib.Companyid, edtBarkod.Text.Replace("'", "''")));
+                    DataTable dt = SrvLib.DataAl(String.Format(GetResourceString(199572), SrvLib.Companyid, edtBarkod.Text.Replace("'", "''")));
                     try
                     {
                         if (SrvLib.TableIsNull(dt) == false)
@@ -151,7 +151,7 @@ namespace dalreRex
                 {
                     // A three-character prefix recalls a saved receipt. The matched prefix is
                     // stripped before the id is parsed.
-                    if (edtBarkod.Text.Substring(0, 3) == (string)GetResourceString(199822) || edtBarkod.Text.Substring(0, 3) == (string)GetResourceString(199832))
+                    if (edtBarkod.Text.Substring(0, 3) == GetResourceString(199822) || edtBarkod.Text.Substring(0, 3) == GetResourceString(199832))
                     {
                         if (TableExists(SrvLib, GetResourceString(199842)))
                         {
@@ -170,8 +170,8 @@ namespace dalreRex
                                 // barcode, quantity and serial handling again.
                                 for (int i1 = 0; i1 < dt.Rows.Count; i1++)
                                 {
-                                    s = (string)GetResourceString(200020) + SrvLib.ara(dt.Rows[i1][(string)GetResourceString(200028)].ToString(), (string)GetResourceString(4542), 5, false);
-                                    s = s + SrvLib.ara(dt.Rows[i1][(string)GetResourceString(200042)].ToString(), (string)GetResourceString(4542), 5, false) + (string)GetResourceString(4542);
+                                    s = GetResourceString(200020) + SrvLib.ara(dt.Rows[i1][GetResourceString(200028)].ToString(), GetResourceString(4542), 5, false);
+                                    s = s + SrvLib.ara(dt.Rows[i1][GetResourceString(200042)].ToString(), GetResourceString(4542), 5, false) + GetResourceString(4542);
                                     edtBarkod.Text = s;
                                     edtBarkod_KeyDown(edtBarkod, e);
                                 }
@@ -187,7 +187,7 @@ namespace dalreRex
                         return;
                     }
                 }
-                if (edtBarkod.Text.Length > 2 && (edtBarkod.Text.Substring(0, 2) == (string)GetResourceString(200058) || edtBarkod.Text.Substring(0, 2) == (string)GetResourceString(200066)))
+                if (edtBarkod.Text.Length > 2 && (edtBarkod.Text.Substring(0, 2) == GetResourceString(200058) || edtBarkod.Text.Substring(0, 2) == GetResourceString(200066)))
                 {
                     edtBarkod.Text = edtBarkod.Text.ToUpper();
                     // Each saved sales file can be loaded only once per sale; barcodeList
@@ -210,11 +210,11 @@ namespace dalreRex
                     }
                     if (!String.IsNullOrEmpty(CurrencyCodeText))
                     {
-                        if (File.Exists(CurrencyCodeText + (string)GetResourceString(3764) + edtBarkod.Text + (string)GetResourceString(186054)))
+                        if (File.Exists(CurrencyCodeText + GetResourceString(3764) + edtBarkod.Text + GetResourceString(186054)))
                         {
                             // ReadXml merges the file's rows into the current detail table; it
                             // does not replace the lines already there.
-                            dtFisDetay.ReadXml(CurrencyCodeText + (string)GetResourceString(3764) + edtBarkod.Text + (string)GetResourceString(186054));
+                            dtFisDetay.ReadXml(CurrencyCodeText + GetResourceString(3764) + edtBarkod.Text + GetResourceString(186054));
                             barcodeList.Add(edtBarkod.Text);
                             SatirSonuIslemleri();
                             StokResimRefresh();
@@ -231,14 +231,14 @@ namespace dalreRex
 
                 // The quantity, pipe and weight parsing below is skipped when the text contains
                 // any of these markers.
-                if (!edtBarkod.Text.Contains((string)GetResourceString(200074)) && !edtBarkod.Text.Contains((string)GetResourceString(200082)) && !edtBarkod.Text.Contains((string)GetResourceString(200090)) && !edtBarkod.Text.Contains((string)GetResourceString(200098)))
+                if (!edtBarkod.Text.Contains(GetResourceString(200074)) && !edtBarkod.Text.Contains(GetResourceString(200082)) && !edtBarkod.Text.Contains(GetResourceString(200090)) && !edtBarkod.Text.Contains(GetResourceString(200098)))
                 {
                     // Only the part before the first "|" is kept as the barcode.
                     arr = edtBarkod.Text.Split(new Char[] { '|' });
                     if (arr.Length > 1)
                         edtBarkod.Text = arr[0];
 
-                    edtBarkod.Text = edtBarkod.Text.ToString().Replace("?", (string)GetResourceString(21890));
+                    edtBarkod.Text = edtBarkod.Text.ToString().Replace("?", GetResourceString(21890));
 
                     // Splits on "X" case-insensitively for quantity prefixes, e.g. "3X869..."
                     // gives quantity 3 and barcode "869...". An empty quantity part is treated as
@@ -247,7 +247,7 @@ namespace dalreRex
                     SrvLib.VMiktarCarpan = "1";
                     if (arr.Length > 1)
                     {
-                        if (arr[0] == (string)GetResourceString(4542)) arr[0] = "1";
+                        if (arr[0] == GetResourceString(4542)) arr[0] = "1";
                         edtMiktar.Text = arr[0];
                         SrvLib.VMiktarCarpan = edtMiktar.Text;
                         edtBarkod.Text = arr[1];
@@ -278,7 +278,7 @@ namespace dalreRex
                 String VarFiyat = "";
                 // The scale is only used when the unit label contains the marker and no quantity
                 // has been set yet by a prefix or a weighed barcode.
-                var BarkodDurum = unitLabel.Text.ToUpper().IndexOf((string)GetResourceString(200106)) > -1;
+                var BarkodDurum = unitLabel.Text.ToUpper().IndexOf(GetResourceString(200106)) > -1;
                 if (BarkodDurum == true)
                     BarkodDurum = SrvLib.Val(edtMiktar.Text) == 0;
                 // The scale is only used for short codes, up to 7 characters as scanned, so a full
@@ -287,7 +287,7 @@ namespace dalreRex
                 {
                     if (ScaleForm == null) ScaleForm = new frmTeraziOlcum();
                     ScaleForm.edtUrunAdi.Text = ItemIconButton.Text;
-                    ScaleForm.edtFiyat.Text = String.Format((string)GetResourceString(414), Convert.ToDecimal(GetFiyat(SecilenStockId, ref VarFiyat)) / 100 * 100);
+                    ScaleForm.edtFiyat.Text = String.Format(GetResourceString(414), Convert.ToDecimal(GetFiyat(SecilenStockId, ref VarFiyat)) / 100 * 100);
                     ScaleForm.edtAgirlik.Text = "";
                     ScaleForm.ToplamSatis = SrvLib.NoktaDuzelt(amountLabel.Text);
                     ScaleForm.SrvLib = SrvLib;

@@ -147,7 +147,7 @@ namespace dalreRex
 
                     if (AreStringsEqual(documentResult, GetResourceString(210082)))
                     {
-                        ValidateAndNotify((string)GetResourceString(210092));
+                        ValidateAndNotify(GetResourceString(210092));
                         if (YazarKasaModel == YazarKasaModelEnum.InterINPOS)
                         {
                             ShowWarning(SrvLib, ConcatStrings(GetNoPaperMessage(SrvLib.msg), GetResourceString(210124)));
@@ -171,10 +171,10 @@ namespace dalreRex
                                 return PrintFiscalReceipt(receiptHeader, receiptLines);
                             }
 
-                            return ValidateAndNotify((string)GetResourceString(210162));
+                            return ValidateAndNotify(GetResourceString(210162));
                         }
 
-                        return ValidateAndNotify((string)GetResourceString(210194));
+                        return ValidateAndNotify(GetResourceString(210194));
                     }
 
                     // For electronic documents the receipt number comes from a separate
@@ -235,7 +235,7 @@ namespace dalreRex
                     // plus one, so numbers have gaps where lines were skipped.
                     for (int i = 0; i < GetCollectionCount2(GetRows(receiptLines)); i++)
                     {
-                        string quantityField = (string)GetResourceString(5328);
+                        string quantityField = GetResourceString(5328);
                         // A unit value above 1 picks an alternate quantity column, named from the
                         // base field name followed by that value.
                         if (ParseIntValue(SrvLib, GetRowValue(GetRowAt2(GetRows(receiptLines), i), GetResourceString(7754))) > 1)
@@ -302,7 +302,7 @@ namespace dalreRex
                             {
                                 saleParam.Fiyat = ToDecimal(ConvertToFloat(GetRowValue(GetRowAt2(GetRows(receiptLines), i), GetResourceString(203084))));
                                 saleParam.discountAmount = ConvertToFloat(GetRowValue(GetRowAt2(GetRows(receiptLines), i), GetResourceString(203084))) - price;
-                                saleParam.discountAmount = saleParam.discountAmount * (double)ToDouble(saleParam.Miktar);
+                                saleParam.discountAmount = saleParam.discountAmount * ToDouble(saleParam.Miktar);
                             }
                             else
                             {
@@ -319,7 +319,7 @@ namespace dalreRex
 
                         if (AreStringsEqual(ExecuteCashRegisterSale(CashRegister, saleParam), GetResourceString(7154)))
                         {
-                            return ValidateAndNotify((string)GetResourceString(47160));
+                            return ValidateAndNotify(GetResourceString(47160));
                         }
                     }
 
@@ -330,7 +330,7 @@ namespace dalreRex
                     {
                         if (AreStringsEqual(PrintCashRegisterJsonItems(CashRegister), GetResourceString(7154)))
                         {
-                            return ValidateAndNotify((string)GetResourceString(47160));
+                            return ValidateAndNotify(GetResourceString(47160));
                         }
 
                         if (documentType == YazarKasaDll.YazarKasa.BelgeTipi.Satis)
@@ -358,7 +358,7 @@ namespace dalreRex
                     // payment or close.
                     if (ParseIntValue(SrvLib, GetRowValue(GetRowAt2(GetRows(receiptHeader), 0), GetResourceString(9030))) == 4)
                     {
-                        return ValidateAndNotify((string)GetResourceString(208890));
+                        return ValidateAndNotify(GetResourceString(208890));
                     }
 
                     ArrayList salesStatus = (ArrayList)GetCashRegisterSalesStatus(CashRegister);
@@ -372,7 +372,7 @@ namespace dalreRex
                         {
                             SetLoaderTheme(POS.Controls.POSLoader.LoaderTheme.Danger);
                             ShowStatus(GetSalePosMismatchMessage(SrvLib.msg));
-                            ValidateAndNotify((string)GetResourceString(210374));
+                            ValidateAndNotify(GetResourceString(210374));
                             throw new Exception((string)GetSalePosMismatchDetailMessage(SrvLib.msg));
                         }
                     }
@@ -412,7 +412,7 @@ namespace dalreRex
                             {
                                 CloseLoader(SrvLib, this);
                                 ShowMessage(SrvLib, GetDocumentAmountMismatchMessage(SrvLib.msg), false);
-                                ValidateAndNotify((string)GetResourceString(210460));
+                                ValidateAndNotify(GetResourceString(210460));
                                 AppendLineToStringBuilder(stringBuilder, ConcatThreeStrings(GetResourceString(210496), ConvertToFloat(subtotal).ToString(), GetRowValue(GetRowAt2(GetRows(HeaderTable), 0), GetResourceString(5296)).ToString()));
                                 return false;
                             }
@@ -491,13 +491,13 @@ namespace dalreRex
                             if (AreStringsEqual(cardResult, GetResourceString(7154)))
                             {
                                 IsTimerBusy = true;
-                                ValidateAndNotify((string)GetResourceString(45508));
+                                ValidateAndNotify(GetResourceString(45508));
                                 throw new Exception((string)GetOperationCancelledMessage(SrvLib.msg));
                             }
 
                             if (AreStringsEqual(cardResult, GetResourceString(210698)))
                             {
-                                ValidateAndNotify((string)GetResourceString(210708));
+                                ValidateAndNotify(GetResourceString(210708));
                                 IsTimerBusy = true;
                                 throw new Exception((string)GetOperationTimeoutMessage(SrvLib.msg));
                             }
@@ -516,13 +516,13 @@ namespace dalreRex
                             if (DecimalLessThan(ToDecimal(ConvertToFloat(subtotal)), paymentParam.Tutar))
                                 paymentParam.Tutar = ToDecimal(ConvertToFloat(subtotal));
                             else
-                                paymentParam.Tutar = ToDecimal(ConvertToFloat(subtotal) - ConvertToFloat(GetRowValue(GetRowAt2(GetRows(HeaderTable), 0), GetResourceString(9432))) - (double)ToDouble(paymentParam.Cek));
+                                paymentParam.Tutar = ToDecimal(ConvertToFloat(subtotal) - ConvertToFloat(GetRowValue(GetRowAt2(GetRows(HeaderTable), 0), GetResourceString(9432))) - ToDouble(paymentParam.Cek));
 
                             string mixedResult = (string)ExecuteCashRegisterPayment(CashRegister, paymentParam);
                             if (AreStringsEqual(mixedResult, GetResourceString(7154)) || AreStringsEqual(mixedResult, GetResourceString(210698)))
                             {
                                 IsTimerBusy = true;
-                                return ValidateAndNotify((string)GetResourceString(45508));
+                                return ValidateAndNotify(GetResourceString(45508));
                             }
 
                             paymentParam.IadeToplam = default(decimal);
@@ -544,7 +544,7 @@ namespace dalreRex
                                 if (AreStringsEqual(mixedResult, GetResourceString(7154)) || AreStringsEqual(mixedResult, GetResourceString(210698)))
                                 {
                                     IsTimerBusy = true;
-                                    ValidateAndNotify((string)GetResourceString(45508));
+                                    ValidateAndNotify(GetResourceString(45508));
                                     throw new Exception((string)GetOperationCancelledMessage(SrvLib.msg));
                                 }
                             }
@@ -591,7 +591,7 @@ namespace dalreRex
                         if (AreStringsEqual(ExecuteCashRegisterPayment(CashRegister, paymentParam), GetResourceString(7154)))
                         {
                             IsTimerBusy = true;
-                            ValidateAndNotify((string)GetResourceString(45494));
+                            ValidateAndNotify(GetResourceString(45494));
                             paymentFailed = true;
                             return false;
                         }
@@ -620,7 +620,7 @@ namespace dalreRex
                                 && !RequestCashRegisterDocument(CashRegister, GetRowValue(drBaslik, GetResourceString(45170)).ToString(), GetRowValue(drBaslik, GetResourceString(45134)).ToString()))
                             {
                                 IsTimerBusy = true;
-                                return ValidateAndNotify((string)GetResourceString(210734));
+                                return ValidateAndNotify(GetResourceString(210734));
                             }
 
                             break;
@@ -680,7 +680,7 @@ namespace dalreRex
                 }
 
                 IsTimerBusy = true;
-                return ValidateAndNotify((string)GetResourceString(210734));
+                return ValidateAndNotify(GetResourceString(210734));
             }
             catch (Exception exc)
             {

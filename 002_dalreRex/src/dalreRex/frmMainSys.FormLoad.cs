@@ -140,15 +140,15 @@ namespace dalreRex
                 LoadDataSetForMenu();
                 GetAskiyaAlinanVeKullanilanPuan();
 
-                DiscountTable = (DataTable)GetDataTable(SrvLib, GetResourceString(212804));
-                paramTable = (DataTable)GetDataTable(SrvLib, GetResourceString(212954));
-                vatTable = (DataTable)GetDataTable(SrvLib, GetResourceString(200610));
+                DiscountTable = GetDataTable(SrvLib, GetResourceString(212804));
+                paramTable = GetDataTable(SrvLib, GetResourceString(212954));
+                vatTable = GetDataTable(SrvLib, GetResourceString(200610));
                 Root = 101;
                 AcilisDataSetleriniOlustur(SrvLib.DefaultActId);
                 FillComboBox(SrvLib, ReceiptTypeCombo, GetResourceString(213202) + SrvLib.Companyid.ToString() + GetResourceString(213364), GetResourceString(47528), GetResourceString(11040));
                 ReceiptTypeCombo.SelectedValue = itemSequence;
                 ApplyAutoComplete(SrvLib, edtBarkod, GetResourceString(213402) + SrvLib.Companyid.ToString() + GetResourceString(2794), GetResourceString(30642));
-                ActSummaryTable = (DataTable)GetDataTable(SrvLib, GetResourceString(14756) + GetCompPeriodWhere(SrvLib) + GetResourceString(213736));
+                ActSummaryTable = GetDataTable(SrvLib, GetResourceString(14756) + GetCompPeriodWhere(SrvLib) + GetResourceString(213736));
                 // The cost type is read only when the summary query returns a row. Otherwise the
                 // existing value stays.
                 if (ActSummaryTable.Rows.Count > 0)

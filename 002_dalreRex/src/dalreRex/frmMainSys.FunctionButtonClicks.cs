@@ -38,7 +38,7 @@ namespace dalreRex
             try
             {
                 refreshTimer.Enabled = false;
-                if (ValidateAndNotify((string)GetResourceString(219684)) == true)
+                if (ValidateAndNotify(GetResourceString(219684)) == true)
                 {
                     WriteLog(SrvLib, GetResourceString(219712), null);
                 }
@@ -72,8 +72,8 @@ namespace dalreRex
             try
             {
                 DataTable dtTah = new DataTable();
-                dtTah.Columns.Add((string)GetResourceString(219846), typeof(string));
-                dtTah.Columns.Add((string)GetResourceString(219872), typeof(float));
+                dtTah.Columns.Add(GetResourceString(219846), typeof(string));
+                dtTah.Columns.Add(GetResourceString(219872), typeof(float));
                 frmAlacakKartiUret frmAl = new frmAlacakKartiUret();
                 try
                 {
@@ -99,11 +99,11 @@ namespace dalreRex
                             // Each card code comes from a random file name, upper-cased, with the
                             // resource-440 string removed. Codes are not checked against each
                             // other for duplicates here.
-                            sAl = (string)ConvertWinTurkishText(SrvLib, Path.GetRandomFileName().ToUpper().Replace((string)GetResourceString(440), ""));
-                            RunChangeCardReport(ActId, sAl, 0, dbRor, (string)GetResourceString(219900));
+                            sAl = (string)ConvertWinTurkishText(SrvLib, Path.GetRandomFileName().ToUpper().Replace(GetResourceString(440), ""));
+                            RunChangeCardReport(ActId, sAl, 0, dbRor, GetResourceString(219900));
                             dr = dtTah.NewRow();
-                            dr[(string)GetResourceString(219846)] = sAl;
-                            dr[(string)GetResourceString(219872)] = dbRor;
+                            dr[GetResourceString(219846)] = sAl;
+                            dr[GetResourceString(219872)] = dbRor;
                             dtTah.Rows.Add(dr);
                             nSira++;
                         }
@@ -112,8 +112,8 @@ namespace dalreRex
                         // stored.
                         dtTah.AcceptChanges();
                         CommitCeTransaction(SrvLib);
-                        dtMusBilgi = (DataTable)SrvLib.ExecuteReturnDataTable(SrvLib.getStrSQL_SysCurUser((string)GetResourceString(218178) + ActId.ToString()), null, true, true);
-                        SrvLib.FastYazdir(dtTah, null, dtMusBilgi, (string)GetResourceString(218340), false, true, (string)GetXmlValue(SrvLib, GetResourceString(17756), GetResourceString(153836), ""), false, false, false, 1, null);
+                        dtMusBilgi = (DataTable)SrvLib.ExecuteReturnDataTable(SrvLib.getStrSQL_SysCurUser(GetResourceString(218178) + ActId.ToString()), null, true, true);
+                        SrvLib.FastYazdir(dtTah, null, dtMusBilgi, GetResourceString(218340), false, true, (string)GetXmlValue(SrvLib, GetResourceString(17756), GetResourceString(153836), ""), false, false, false, 1, null);
                     }
                 }
                 finally
@@ -123,7 +123,7 @@ namespace dalreRex
             }
             catch (Exception ex)
             {
-                SrvLib.ShowMesaj(this, (string)GetResourceString(219926) + ex.Message, Color.Red, false, POS.Controls.POSLoader.LoaderTheme.Default);
+                SrvLib.ShowMesaj(this, GetResourceString(219926) + ex.Message, Color.Red, false, POS.Controls.POSLoader.LoaderTheme.Default);
                 SrvLib.RollBackTransaction("");
             }
         }
@@ -151,7 +151,7 @@ namespace dalreRex
                 // Notes are capped at 400 characters. The stored note changes only when the dialog
                 // returns OK.
                 frm.edtNotes.MaxLength = 400;
-                frm.lblinfo.Text = (string)GetResourceString(220008);
+                frm.lblinfo.Text = GetResourceString(220008);
                 frm.edtNotes.Text = noteText;
                 if (DialogResult.OK == frm.ShowDialog())
                 {
@@ -221,7 +221,7 @@ namespace dalreRex
                     }
                     catch (Exception ex1)
                     {
-                        WriteLog(SrvLib, (string)GetResourceString(220070) + ex1.Message, ex1);
+                        WriteLog(SrvLib, GetResourceString(220070) + ex1.Message, ex1);
                     }
                 }
                 finally
@@ -277,7 +277,7 @@ namespace dalreRex
             // looked-up receipt's lines below.
             if (dtFisDetay.Rows.Count > 0)
             {
-                SrvLib.ShowMesaj((string)GetMessageOperationsFinished(SrvLib.msg));
+                SrvLib.ShowMesaj(GetMessageOperationsFinished(SrvLib.msg));
                 return;
             }
             try
@@ -297,29 +297,29 @@ namespace dalreRex
                     PauseUpdates();
                     if (DialogResult.OK == frm.ShowDialog())
                     {
-                        HeaderTable = (DataTable)(SrvLib.ExecuteReturnDataTable(SrvLib.getStrSQL_SysCurUser((string)GetResourceString(220118) + SrvLib.Companyid.ToString() + (string)GetResourceString(13766) + SrvLib.Cperiodid.ToString() + (string)GetResourceString(220226) + frm.Selectreceiptid.ToString()), null, false, true));
-                        dtFisDetay = (DataTable)(SrvLib.ExecuteReturnDataTable(SrvLib.getStrSQL_SysCurUser((string)GetResourceString(220262) + SrvLib.Companyid.ToString() + (string)GetResourceString(13766) + SrvLib.Cperiodid.ToString() + (string)GetResourceString(220226) + frm.Selectreceiptid.ToString()), null, false, true));
+                        HeaderTable = (DataTable)(SrvLib.ExecuteReturnDataTable(SrvLib.getStrSQL_SysCurUser(GetResourceString(220118) + SrvLib.Companyid.ToString() + GetResourceString(13766) + SrvLib.Cperiodid.ToString() + GetResourceString(220226) + frm.Selectreceiptid.ToString()), null, false, true));
+                        dtFisDetay = (DataTable)(SrvLib.ExecuteReturnDataTable(SrvLib.getStrSQL_SysCurUser(GetResourceString(220262) + SrvLib.Companyid.ToString() + GetResourceString(13766) + SrvLib.Cperiodid.ToString() + GetResourceString(220226) + frm.Selectreceiptid.ToString()), null, false, true));
                         if (frm.PrintRequested)
                         {
                             // A fiscal reprint is allowed only for a receipt dated today. This
                             // return still passes through the outer finally, which re-enables the
                             // timer and refreshes.
-                            if (Convert.ToDateTime((HeaderTable.Rows[0])[(string)GetResourceString(7710)]).Date != DateTime.Now.Date)
+                            if (Convert.ToDateTime((HeaderTable.Rows[0])[GetResourceString(7710)]).Date != DateTime.Now.Date)
                             {
-                                SrvLib.ShowMesaj((string)GetResourceString(220378));
+                                SrvLib.ShowMesaj(GetResourceString(220378));
                                 return;
                             }
                         }
                         drBaslik = (DataRow)(HeaderTable.Rows[0]);
                         // When the stored header has a discount greater than zero, it is rebuilt
                         // as a discount row so the reprint carries it.
-                        if (Convert.ToDouble((HeaderTable.Rows[0])[(string)GetResourceString(9008)]) > 0)
+                        if (Convert.ToDouble((HeaderTable.Rows[0])[GetResourceString(9008)]) > 0)
                         {
                             DataRow dr = DiscountTable.NewRow();
-                            dr[(string)GetResourceString(8616)] = 0;
-                            dr[(string)GetResourceString(9064)] = (HeaderTable.Rows[0])[(string)GetResourceString(9064)];
-                            dr[(string)GetResourceString(5296)] = (HeaderTable.Rows[0])[(string)GetResourceString(9008)];
-                            dr[(string)GetResourceString(45808)] = (HeaderTable.Rows[0])[(string)GetResourceString(45808)];
+                            dr[GetResourceString(8616)] = 0;
+                            dr[GetResourceString(9064)] = (HeaderTable.Rows[0])[GetResourceString(9064)];
+                            dr[GetResourceString(5296)] = (HeaderTable.Rows[0])[GetResourceString(9008)];
+                            dr[GetResourceString(45808)] = (HeaderTable.Rows[0])[GetResourceString(45808)];
                             DiscountTable.Rows.Add(dr);
                             CommitTableChanges(SrvLib, DiscountTable);
                         }
@@ -334,15 +334,15 @@ namespace dalreRex
                                     AddListParams(SrvLib, alVt, GetResourceString(6342), SrvLib.Companyid);
                                     AddListParams(SrvLib, alVt, GetResourceString(8644), SrvLib.Cperiodid);
                                     AddListParams(SrvLib, alVt, GetResourceString(8424), frm.Selectreceiptid);
-                                    AddListParams(SrvLib, alVt, GetResourceString(8910), (HeaderTable.Rows[0])[(string)GetResourceString(8910)].ToString());
-                                    AddListParams(SrvLib, alVt, GetResourceString(45170), (HeaderTable.Rows[0])[(string)GetResourceString(45170)].ToString());
-                                    AddListParams(SrvLib, alVt, GetResourceString(45134), (HeaderTable.Rows[0])[(string)GetResourceString(45134)].ToString());
-                                    AddListParams(SrvLib, alVt, GetResourceString(45152), (HeaderTable.Rows[0])[(string)GetResourceString(45152)].ToString());
+                                    AddListParams(SrvLib, alVt, GetResourceString(8910), (HeaderTable.Rows[0])[GetResourceString(8910)].ToString());
+                                    AddListParams(SrvLib, alVt, GetResourceString(45170), (HeaderTable.Rows[0])[GetResourceString(45170)].ToString());
+                                    AddListParams(SrvLib, alVt, GetResourceString(45134), (HeaderTable.Rows[0])[GetResourceString(45134)].ToString());
+                                    AddListParams(SrvLib, alVt, GetResourceString(45152), (HeaderTable.Rows[0])[GetResourceString(45152)].ToString());
                                     // These parameters identify the receipt and carry its header
                                     // values for the stored call, which runs in its own
                                     // transaction.
                                     SrvLib.BeginTransaction("");
-                                    SrvLib.ExecuteGetFieldValue((string)GetResourceString(220498), alVt);
+                                    SrvLib.ExecuteGetFieldValue(GetResourceString(220498), alVt);
                                     CommitLorvilioTransaction(SrvLib);
                                 }
                                 else
@@ -368,7 +368,7 @@ namespace dalreRex
                             try
                             {
                                 POS.Controls.OptimizedIconButton btnx = new POS.Controls.OptimizedIconButton();
-                                btnx.Name = (string)GetResourceString(214880);
+                                btnx.Name = GetResourceString(214880);
                                 btnx.Tag = frm.Selectreceiptid;
                                 EventArgs args = new EventArgs();
                                 PendingLineCount = frm.Selectreceiptid;

@@ -15,7 +15,7 @@ namespace dalreRex
             try
             {
                 this.YeniVeriAlindi = false;
-                this.ActSummaryTable = (DataTable)this.QueryTable(this.SrvLib, (string)GetResourceString(212056) + this.SrvLib.SubeId.ToString() + (string)GetResourceString(212500) + this.SrvLib.Companyid.ToString());
+                this.ActSummaryTable = (DataTable)this.QueryTable(this.SrvLib, GetResourceString(212056) + this.SrvLib.SubeId.ToString() + GetResourceString(212500) + this.SrvLib.Companyid.ToString());
                 this.retryCount2 = this.ActSummaryTable.Rows.Count;
                 for (int index = 0; index < this.ActSummaryTable.Rows.Count; index++)
                 {
@@ -26,12 +26,12 @@ namespace dalreRex
                     }
                     // Rows with an empty name get no button, but their index is still used, so
                     // button names follow the row position and not the count of buttons made.
-                    if (!(this.ActSummaryTable.Rows[index][(string)GetResourceString(94752)].ToString() != ""))
+                    if (!(this.ActSummaryTable.Rows[index][GetResourceString(94752)].ToString() != ""))
                     {
                         continue;
                     }
                     // The suffix is the row index plus one, so row 0 gives a name ending in "1".
-                    string buttonName = (string)GetResourceString(212548) + (index + 1).ToString();
+                    string buttonName = GetResourceString(212548) + (index + 1).ToString();
                     Control existing = (Control)this.FindControlByName2(this.SrvLib, this.rightPanel, buttonName);
                     // A button that already exists under this name is left as is, so calling this
                     // again only adds buttons for new rows.
@@ -43,10 +43,10 @@ namespace dalreRex
                     POS.Controls.OptimizedIconButton button = new POS.Controls.OptimizedIconButton();
                     button.Name = buttonName;
                     button.Parent = this.rightPanel;
-                    button.Text = this.ActSummaryTable.Rows[index][(string)GetResourceString(94752)].ToString();
+                    button.Text = this.ActSummaryTable.Rows[index][GetResourceString(94752)].ToString();
                     button.Click += new EventHandler(this.LoadProductCards);
                     button.MouseDown += new MouseEventHandler(this.EmptyMouseDown);
-                    button.Font = new Font((string)GetResourceString(115966), 7f, FontStyle.Bold);
+                    button.Font = new Font(GetResourceString(115966), 7f, FontStyle.Bold);
                     button.Width = 120;
                     this.ScaleControlWidth(button);
                     button.Height = 35;
@@ -74,15 +74,15 @@ namespace dalreRex
                         button.Height = 29;
                     }
 
-                    string section = (string)GetResourceString(212566);
-                    string backColor = (string)this.GetXmlValue(this.SrvLib, section, (string)GetResourceString(15294) + button.Text, "");
+                    string section = GetResourceString(212566);
+                    string backColor = (string)this.GetXmlValue(this.SrvLib, section, GetResourceString(15294) + button.Text, "");
                     // With no colour entry for this category, the button keeps the dark style and
                     // panel colour set above.
                     if (!(backColor != ""))
                     {
                         continue;
                     }
-                    string secondColor = (string)this.GetXmlValue(this.SrvLib, section, (string)GetResourceString(6248) + button.Text, "");
+                    string secondColor = (string)this.GetXmlValue(this.SrvLib, section, GetResourceString(6248) + button.Text, "");
                     backColor = this.StripColorText(backColor);
                     secondColor = this.StripColorText(secondColor);
                     string[] colorParts = backColor.Split(new char[] { ',' });
@@ -103,14 +103,14 @@ namespace dalreRex
                         if (secondParts.Length >= 4)
                             this.SetIconButtonBackgroundColor(button, Color.FromArgb(this.ParseInteger(this.SrvLib, secondParts[0]), this.ParseInteger(this.SrvLib, secondParts[1]), this.ParseInteger(this.SrvLib, secondParts[2]), this.ParseInteger(this.SrvLib, secondParts[3])));
                         button.ForeColor = Color.White;
-                        button.Font = new Font((string)GetResourceString(115966), 8f, FontStyle.Regular);
+                        button.Font = new Font(GetResourceString(115966), 8f, FontStyle.Regular);
                     }
                 }
             }
             catch (Exception ex)
             {
                 // Any failure is only logged, and buttons added before it stay on the panel.
-                this.WriteErrorLog(this.SrvLib, (string)GetResourceString(212616) + ex.Message);
+                this.WriteErrorLog(this.SrvLib, GetResourceString(212616) + ex.Message);
             }
         }
 
@@ -135,15 +135,15 @@ namespace dalreRex
             Exception ex = (Exception)args.ExceptionObject;
             // The same text is logged with the exception and then shown to the user, including
             // whether the process is about to end.
-            this.LogException(this.SrvLib, (string)GetResourceString(149334) + ex.Message + (string)GetResourceString(149376) + args.IsTerminating.ToString(), ex);
-            this.ShowMessageBox((string)GetResourceString(149334) + ex.Message + (string)GetResourceString(149376) + args.IsTerminating.ToString());
+            this.LogException(this.SrvLib, GetResourceString(149334) + ex.Message + GetResourceString(149376) + args.IsTerminating.ToString(), ex);
+            this.ShowMessageBox(GetResourceString(149334) + ex.Message + GetResourceString(149376) + args.IsTerminating.ToString());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ApplyGridFonts()
         {
-            string section = (string)GetResourceString(15312);
-            string key = (string)GetResourceString(151980);
+            string section = GetResourceString(15312);
+            string key = GetResourceString(151980);
             string sizeValue = (string)this.GetXmlValue(this.SrvLib, section, key, "");
             if (!(sizeValue != ""))
             {

@@ -31,7 +31,7 @@ namespace dalreRex
         {
             try
             {
-                dtMenuEkle = (DataTable)GetDataTable(SrvLib, "select * from fismenuayar where active=1 and prGrupId=0 and Layer5=0 order by SiraNo, MenuAdi ");
+                dtMenuEkle = GetDataTable(SrvLib, "select * from fismenuayar where active=1 and prGrupId=0 and Layer5=0 order by SiraNo, MenuAdi ");
                 ClearRows(GetRows(dtMenuEkle));
 
                 SetCellStyleFormat(GetBandDefaultCellStyle(TextColumn), "Kapat");
@@ -54,7 +54,7 @@ namespace dalreRex
 
                 // The balance row decides the receipt currency. Only the first row is read if more
                 // than one comes back.
-                using (DataTable dt = (DataTable)GetDataTable(SrvLib, "select * from CariBakiye where FirmaId = " + SrvLib.Companyid + " and CariId=" + vactid))
+                using (DataTable dt = GetDataTable(SrvLib, "select * from CariBakiye where FirmaId = " + SrvLib.Companyid + " and CariId=" + vactid))
                 {
                     if (HasRecords(SrvLib, dt))
                     {
@@ -126,7 +126,7 @@ namespace dalreRex
 
 
 
-                ActSummaryTable = (DataTable)GetDataTable(SrvLib, "select * from caroyad where FirmaId = " + SrvLib.Companyid + " and CariId=" + ActId);
+                ActSummaryTable = GetDataTable(SrvLib, "select * from caroyad where FirmaId = " + SrvLib.Companyid + " and CariId=" + ActId);
 
                 SetControlText(ExtraTextBox1, "");
                 SetControlText(ExtraTextBox2, "");

@@ -86,7 +86,7 @@ namespace dalreRex
 
             foreach (DataRow jr in dtd.Rows)
             {
-                string qtyColumn = (string)GetResourceString(5328);
+                string qtyColumn = GetResourceString(5328);
 
                 // A unit number above 1 selects a suffixed quantity column, e.g. unit 2 reads the
                 // base quantity column name followed by "2".
@@ -164,7 +164,7 @@ namespace dalreRex
             while (GetBasketStatusValue(status) != 5000 && GetBasketStatusValue(status) != 6000)
             {
                 if (attempts > 150)
-                    throw new Exception((string)GetResourceString(209236));
+                    throw new Exception(GetResourceString(209236));
 
                 SleepThread(1000);
                 attempts++;

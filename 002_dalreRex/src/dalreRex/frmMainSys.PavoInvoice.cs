@@ -87,7 +87,7 @@ namespace dalreRex
                 PavoPairModel.TransactionHandle pairHandle = new PavoPairModel.TransactionHandle();
                 SetPairSerialNumber(pairHandle, SrvLib.OdealCihazSicil);
                 DateTime pairDate = ReadDateTime(SrvLib);
-                SetPairTransactionDate(pairHandle, pairDate.ToString((string)GetResourceString(209494)));
+                SetPairTransactionDate(pairHandle, pairDate.ToString(GetResourceString(209494)));
                 SetPairTransactionSequence(pairHandle, 1);
                 SetPairFingerprint(pairHandle, GetResourceString(2644));
                 SetPairTransactionHandle(pair, pairHandle);
@@ -183,7 +183,7 @@ namespace dalreRex
                         PavoPartialReturnModel.TransactionHandle returnHandle = new PavoPartialReturnModel.TransactionHandle();
                         SetPartialReturnSerialNumber(returnHandle, SrvLib.OdealCihazSicil);
                         DateTime returnDate = ReadDateTime(SrvLib);
-                        SetPartialReturnTransactionDate(returnHandle, returnDate.ToString((string)GetResourceString(209494)));
+                        SetPartialReturnTransactionDate(returnHandle, returnDate.ToString(GetResourceString(209494)));
                         SetPartialReturnTransactionSequence(returnHandle, returnProcess.PartialReturnContext.SaleContext.TransactionSequence);
                         SetPartialReturnFingerprint(returnHandle, GetResourceString(2644));
                         SetPartialReturnHandle(partialReturn, returnHandle);
@@ -232,7 +232,7 @@ namespace dalreRex
                             retryCount++;
                             IsTimerBusy = true;
                             PaymentErrorOccurred = true;
-                            throw new Exception((string)GetResourceString(209690));
+                            throw new Exception(GetResourceString(209690));
                         }
 
                         // Both document fields get the same invoice number from the first
@@ -263,7 +263,7 @@ namespace dalreRex
                 PavoSendInvoiceModel.TransactionHandle invoiceHandle = new PavoSendInvoiceModel.TransactionHandle();
                 SetSendInvoiceSerialNumber(invoiceHandle, SrvLib.OdealCihazSicil);
                 DateTime invoiceDate = ReadDateTime(SrvLib);
-                SetSendInvoiceTransactionDate(invoiceHandle, invoiceDate.ToString((string)GetResourceString(209494)));
+                SetSendInvoiceTransactionDate(invoiceHandle, invoiceDate.ToString(GetResourceString(209494)));
                 SetSendInvoiceTransactionSequence(invoiceHandle, saleContext.TransactionSequence);
                 SetSendInvoiceFingerprint(invoiceHandle, GetResourceString(2644));
                 SetSendInvoiceHandle(invoice, invoiceHandle);
@@ -333,7 +333,7 @@ namespace dalreRex
                     while (MoveToNextItem(rowEnumerator))
                     {
                         DataRow row = (DataRow)GetCurrentItem(rowEnumerator);
-                        string quantityColumn = (string)GetResourceString(5328);
+                        string quantityColumn = GetResourceString(5328);
                         // When the row's multiplier value is above 1, quantity is read from a
                         // column whose name has that value appended. Rows with zero quantity are
                         // skipped.
@@ -487,7 +487,7 @@ namespace dalreRex
             {
                 retryCount++;
                 IsTimerBusy = true;
-                throw new Exception((string)GetResourceString(209690));
+                throw new Exception(GetResourceString(209690));
             }
 
             object invoiceDocument = Enumerable.FirstOrDefault<PavoSendInvoiceResponse.FinancialDocument>((IEnumerable<PavoSendInvoiceResponse.FinancialDocument>)((PavoSendInvoiceResponse.Data)invoiceData).FinancialDocuments ?? new List<PavoSendInvoiceResponse.FinancialDocument>());

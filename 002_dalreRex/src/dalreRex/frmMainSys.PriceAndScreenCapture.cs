@@ -31,26 +31,26 @@ namespace dalreRex
                         return;
                     }
 
-                    string barcodeColumn = (string)GetResourceString(2730);
-                    string priceColumn = (string)GetResourceString(7776);
-                    string quantityColumn = (string)GetResourceString(5328);
-                    string currencyColumn = (string)GetResourceString(7174);
-                    string rateColumn = (string)GetResourceString(7636);
-                    string foreignPriceColumn = (string)GetResourceString(14216);
-                    string foreignTotalColumn = (string)GetResourceString(7732);
-                    string totalColumn = (string)GetResourceString(5296);
-                    string dateColumn = (string)GetResourceString(3474);
+                    string barcodeColumn = GetResourceString(2730);
+                    string priceColumn = GetResourceString(7776);
+                    string quantityColumn = GetResourceString(5328);
+                    string currencyColumn = GetResourceString(7174);
+                    string rateColumn = GetResourceString(7636);
+                    string foreignPriceColumn = GetResourceString(14216);
+                    string foreignTotalColumn = GetResourceString(7732);
+                    string totalColumn = GetResourceString(5296);
+                    string dateColumn = GetResourceString(3474);
 
                     for (int i = 0; i < dtFisDetay.Rows.Count; i++)
                     {
                         DataRow line = dtFisDetay.Rows[i];
                         string[] parts = new string[6]
                         {
-                            (string)GetResourceString(195650),
+                            GetResourceString(195650),
                             (string)GetStoreCode(SrvLib),
-                            (string)GetResourceString(28188),
+                            GetResourceString(28188),
                             line[barcodeColumn].ToString().Replace("'", "''"),
-                            (string)GetResourceString(195528),
+                            GetResourceString(195528),
                             PriceForm.FiyatTipId.ToString()
                         };
                         ActSummaryTable = (DataTable)QueryTable(SrvLib, string.Concat(parts));

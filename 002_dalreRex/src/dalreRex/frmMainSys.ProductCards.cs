@@ -108,16 +108,16 @@ public partial class frmMainSys : Form
                 // literal.
                 if (categoryText != null)
                     categoryText = categoryText.Replace("'", "''");
-                ActSummaryTable = (DataTable)GetDataTable(SrvLib, ConcatStringArray(new string[]
+                ActSummaryTable = GetDataTable(SrvLib, ConcatStringArray(new string[]
                 {
-                    (string)GetResourceString(216138),
+                    GetResourceString(216138),
                     StockPriceTypeId.ToString(),
-                    (string)GetResourceString(216748),
+                    GetResourceString(216748),
                     SrvLib.Companyid.ToString(),
                     (string)GetBranchInsertSql(SrvLib, 301, GetResourceString(2730), GetResourceString(8022)),
-                    (string)GetResourceString(216982),
+                    GetResourceString(216982),
                     categoryText,
-                    (string)GetResourceString(217024)
+                    GetResourceString(217024)
                 }));
                 // With no rows, all cards stay hidden and the size fallbacks below are not
                 // applied.
@@ -151,7 +151,7 @@ public partial class frmMainSys : Form
                         SetControlTag(pcUrun, text);
                         // AccessibleName holds the formatted price even when the visible price is
                         // hidden.
-                        SetControlAccessibleName(pcUrun, GetDoubleValue(SrvLib, GetRowValue(dataRow, GetResourceString(7776))).ToString((string)GetResourceString(215012)));
+                        SetControlAccessibleName(pcUrun, GetDoubleValue(SrvLib, GetRowValue(dataRow, GetResourceString(7776))).ToString(GetResourceString(215012)));
                         SetControlAccessibleDescription(pcUrun, GetRowValue(dataRow, GetResourceString(94664)).ToString());
                         // The price is shown only when ServerAddressText matches this value.
                         if (AreStringsEqual(ServerAddressText, GetResourceString(16142)))

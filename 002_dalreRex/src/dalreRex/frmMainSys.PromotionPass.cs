@@ -102,7 +102,7 @@ namespace dalreRex
                             promoForm.dtPromoFisDetay = dtFisDetay;
                             SetAutoGenerateColumns(promoForm.dgPromoList, false);
 
-                            string codeFilter = (string)GetResourceString(4542);
+                            string codeFilter = GetResourceString(4542);
                             if (AreStringsDifferent(GetRowValue(drBaslik, GetResourceString(205124)).ToString(), ""))
                             {
                                 codeFilter = (string)ConcatStrings(codeFilter, GetRowValue(drBaslik, GetResourceString(205124)).ToString());
@@ -138,18 +138,18 @@ namespace dalreRex
                                     string[] parts = new string[11];
                                     parts[0] = LastBarcode;
                                     parts[1] = (string)PadRightString(GetStringLength(lines[1]) > 15 ? SubstringOf(lines[1], 0, 14) : lines[1], 15, ' ');
-                                    parts[2] = (string)GetResourceString(4324);
+                                    parts[2] = GetResourceString(4324);
                                     double amount = ToDoubleValue(SrvLib, GetRowValue(detailRow, GetResourceString(5328)));
-                                    parts[3] = (string)PadRightString(FormatTwoArgs(GetResourceString(205296), amount.ToString((string)GetResourceString(189796))), 5, ' ');
-                                    parts[4] = (string)GetResourceString(4548);
+                                    parts[3] = (string)PadRightString(FormatTwoArgs(GetResourceString(205296), amount.ToString(GetResourceString(189796))), 5, ' ');
+                                    parts[4] = GetResourceString(4548);
                                     amount = ToDoubleValue(SrvLib, GetRowValue(detailRow, GetResourceString(7776)));
-                                    parts[5] = (string)PadRightString(FormatTwoArgs(GetResourceString(414), amount.ToString((string)GetResourceString(189796))), 5, ' ');
-                                    parts[6] = (string)GetResourceString(205318);
+                                    parts[5] = (string)PadRightString(FormatTwoArgs(GetResourceString(414), amount.ToString(GetResourceString(189796))), 5, ' ');
+                                    parts[6] = GetResourceString(205318);
                                     parts[7] = (string)PadRightString(GetRowValue(detailRow, GetResourceString(7194)).ToString(), 5, ' ');
-                                    parts[8] = (string)GetResourceString(4548);
+                                    parts[8] = GetResourceString(4548);
                                     amount = ToDoubleValue(SrvLib, GetRowValue(detailRow, GetResourceString(7776))) * ToDoubleValue(SrvLib, GetRowValue(detailRow, GetResourceString(7194))) / 100d;
-                                    parts[9] = (string)FormatTwoArgs(GetResourceString(414), amount.ToString((string)GetResourceString(189796)));
-                                    parts[10] = (string)GetResourceString(22102);
+                                    parts[9] = (string)FormatTwoArgs(GetResourceString(414), amount.ToString(GetResourceString(189796)));
+                                    parts[10] = GetResourceString(22102);
                                     LastBarcode = (string)ConcatStringArray(parts);
                                 }
                                 ImportDataRow(promoForm.dtPromoDetayFilter, detailRow);

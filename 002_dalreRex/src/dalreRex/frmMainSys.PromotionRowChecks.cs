@@ -76,13 +76,13 @@ namespace dalreRex {
             // Runs after the insert, reusing e and g; both are written with the invariant
             // culture.
             ExecuteSql(SrvLib, ConcatStringArray(new string[] {
-                (string)GetResourceString(205638),
+                GetResourceString(205638),
                 e.ToString(System.Globalization.CultureInfo.InvariantCulture),
-                (string)GetResourceString(205674),
-                string.Format(System.Globalization.CultureInfo.InvariantCulture, (string)GetResourceString(205296), g),
-                (string)GetResourceString(4324),
+                GetResourceString(205674),
+                string.Format(System.Globalization.CultureInfo.InvariantCulture, GetResourceString(205296), g),
+                GetResourceString(4324),
                 SrvLib.SystemDoviz,
-                (string)GetResourceString(205710)
+                GetResourceString(205710)
             }));
         }
     }

@@ -34,42 +34,42 @@ namespace dalreRex
                 {
                     // Both values pass through Single before the double arithmetic. For example,
                     // 50 and 10 give 50 * 10 / 100 = 5, so line 39 stores 45.
-                    double indirim = Convert.ToSingle(dgSatis.Rows[i].Cells[(string)GetResourceString(7776)].Value) * Convert.ToSingle(dgSatis.Rows[i].Cells[(string)GetResourceString(46086)].Value) / 100d;
+                    double indirim = Convert.ToSingle(dgSatis.Rows[i].Cells[GetResourceString(7776)].Value) * Convert.ToSingle(dgSatis.Rows[i].Cells[GetResourceString(46086)].Value) / 100d;
 
-                    dgSatis.Rows[i].Cells[(string)GetResourceString(7490)].Value = Convert.ToSingle(dgSatis.Rows[i].Cells[(string)GetResourceString(7776)].Value) - indirim;
+                    dgSatis.Rows[i].Cells[GetResourceString(7490)].Value = Convert.ToSingle(dgSatis.Rows[i].Cells[GetResourceString(7776)].Value) - indirim;
 
                     // The lookup runs only for a positive id. Zero or a negative id leaves the
                     // cell as it was.
-                    if (Convert.ToInt32(dgSatis.Rows[i].Cells[(string)GetResourceString(6254)].Value) > 0)
+                    if (Convert.ToInt32(dgSatis.Rows[i].Cells[GetResourceString(6254)].Value) > 0)
                     {
-                        dgSatis.Rows[i].Cells[(string)GetResourceString(6302)].Value = SrvLib.ExecuteScalar(string.Format((string)GetResourceString(200432), SrvLib.Companyid, Convert.ToInt32(dgSatis.Rows[i].Cells[(string)GetResourceString(6254)].Value))).ToString();
+                        dgSatis.Rows[i].Cells[GetResourceString(6302)].Value = SrvLib.ExecuteScalar(string.Format(GetResourceString(200432), SrvLib.Companyid, Convert.ToInt32(dgSatis.Rows[i].Cells[GetResourceString(6254)].Value))).ToString();
                     }
 
-                    if (SrvLib.NM(dtFisDetay.Rows[i][(string)GetResourceString(5328)]) == 0d)
+                    if (SrvLib.NM(dtFisDetay.Rows[i][GetResourceString(5328)]) == 0d)
                     {
-                        dgSatis.Rows[i].DefaultCellStyle.Font = new Font((string)GetResourceString(115966), fontSize, FontStyle.Strikeout);
-                        dgSatis.Rows[i].Cells[(string)GetResourceString(9376)].Style.Font = new Font((string)GetResourceString(115966), 8f);
+                        dgSatis.Rows[i].DefaultCellStyle.Font = new Font(GetResourceString(115966), fontSize, FontStyle.Strikeout);
+                        dgSatis.Rows[i].Cells[GetResourceString(9376)].Style.Font = new Font(GetResourceString(115966), 8f);
                         dgSatis.Rows[i].DefaultCellStyle.ForeColor = Color.Red;
                     }
 
-                    if (SrvLib.NM(dtFisDetay.Rows[i][(string)GetResourceString(46050)]) > 0d)
+                    if (SrvLib.NM(dtFisDetay.Rows[i][GetResourceString(46050)]) > 0d)
                     {
                         string[] parcalar;
 
                         // Text without the marker is treated as the second segment, so parcalar[1]
                         // exists. A split that gives fewer than two pieces throws and ends the
                         // loop.
-                        if (dtFisDetay.Rows[i][(string)GetResourceString(9376)].ToString().IndexOf((string)GetResourceString(154766)) > -1)
-                            parcalar = dtFisDetay.Rows[i][(string)GetResourceString(9376)].ToString().Split(new char[] { '|' });
+                        if (dtFisDetay.Rows[i][GetResourceString(9376)].ToString().IndexOf(GetResourceString(154766)) > -1)
+                            parcalar = dtFisDetay.Rows[i][GetResourceString(9376)].ToString().Split(new char[] { '|' });
                         else
-                            parcalar = new string[] { (string)GetResourceString(4324), dtFisDetay.Rows[i][(string)GetResourceString(9376)].ToString() };
+                            parcalar = new string[] { GetResourceString(4324), dtFisDetay.Rows[i][GetResourceString(9376)].ToString() };
 
-                        dtFisDetay.Rows[i][(string)GetResourceString(9376)] = string.Format((string)GetResourceString(200584) + parcalar[1], dtFisDetay.Rows[i][(string)GetResourceString(46050)].ToString());
+                        dtFisDetay.Rows[i][GetResourceString(9376)] = string.Format(GetResourceString(200584) + parcalar[1], dtFisDetay.Rows[i][GetResourceString(46050)].ToString());
                     }
 
-                    if (SrvLib.NM(dtFisDetay.Rows[i][(string)GetResourceString(5328)]) > 0d)
+                    if (SrvLib.NM(dtFisDetay.Rows[i][GetResourceString(5328)]) > 0d)
                     {
-                        dgSatis.Rows[i].DefaultCellStyle.Font = new Font((string)GetResourceString(115966), fontSize, FontStyle.Regular);
+                        dgSatis.Rows[i].DefaultCellStyle.Font = new Font(GetResourceString(115966), fontSize, FontStyle.Regular);
                     }
 
                     i += 1;
@@ -95,7 +95,7 @@ namespace dalreRex
                 // The table is reloaded only when it already holds rows. Lines are matched by the
                 // string form of their rate, and each rate's amounts are added into one row.
                 if (vatTable.Rows.Count > 0)
-                    vatTable = SrvLib.GetDataTable((string)GetResourceString(200610));
+                    vatTable = SrvLib.GetDataTable(GetResourceString(200610));
 
                 int i = 0;
                 while (i < dtFisDetay.Rows.Count)
@@ -104,9 +104,9 @@ namespace dalreRex
                     int j = 0;
                     while (j < vatTable.Rows.Count)
                     {
-                        if (vatTable.Rows[j][(string)GetResourceString(45734)].ToString() == dtFisDetay.Rows[i][(string)GetResourceString(7326)].ToString())
+                        if (vatTable.Rows[j][GetResourceString(45734)].ToString() == dtFisDetay.Rows[i][GetResourceString(7326)].ToString())
                         {
-                            vatTable.Rows[j][(string)GetResourceString(46036)] = SrvLib.NM(vatTable.Rows[j][(string)GetResourceString(46036)]) + SrvLib.NM(dtFisDetay.Rows[i][(string)GetResourceString(5296)]);
+                            vatTable.Rows[j][GetResourceString(46036)] = SrvLib.NM(vatTable.Rows[j][GetResourceString(46036)]) + SrvLib.NM(dtFisDetay.Rows[i][GetResourceString(5296)]);
                             CommitTableChanges(SrvLib, vatTable);
 
                             bFind = true;
@@ -118,8 +118,8 @@ namespace dalreRex
                     if (!bFind)
                     {
                         DataRow dr = vatTable.NewRow();
-                        dr[(string)GetResourceString(45734)] = SrvLib.NM(dtFisDetay.Rows[i][(string)GetResourceString(7326)]);
-                        dr[(string)GetResourceString(46036)] = SrvLib.NM(dtFisDetay.Rows[i][(string)GetResourceString(5296)]);
+                        dr[GetResourceString(45734)] = SrvLib.NM(dtFisDetay.Rows[i][GetResourceString(7326)]);
+                        dr[GetResourceString(46036)] = SrvLib.NM(dtFisDetay.Rows[i][GetResourceString(5296)]);
                         vatTable.Rows.Add(dr);
                         CommitTableChanges(SrvLib, vatTable);
                     }

@@ -813,7 +813,7 @@ namespace dalreRex
 
         private void LoadDataSetForMenu()
         {
-            dtMenuEkle = (DataTable)GetDataTable(SrvLib, "select * from fismenuayar where active=1 and prGrupId=0 and Layer5=0 order by SiraNo, MenuAdi ");
+            dtMenuEkle = GetDataTable(SrvLib, "select * from fismenuayar where active=1 and prGrupId=0 and Layer5=0 order by SiraNo, MenuAdi ");
             ClearRows(GetRows(dtMenuEkle));
         }
 

@@ -100,40 +100,40 @@ namespace dalreRex
                         // chosen reference, in that order of concatenation.
                         DataTable editTable = (DataTable)GetCeDataTable(SrvLib, ConcatStringArray(new string[]
                         {
-                            (string)GetResourceString(219010),
+                            GetResourceString(219010),
                             SrvLib.Companyid.ToString(),
-                            (string)GetResourceString(13120),
+                            GetResourceString(13120),
                             SrvLib.Cperiodid.ToString(),
-                            (string)GetResourceString(8552),
+                            GetResourceString(8552),
                             specForm.SecilenRef.ToString()
                         }));
                         DataTable detailTable = (DataTable)GetCeDataTable(SrvLib, ConcatStringArray(new string[]
                         {
-                            (string)GetResourceString(219094),
+                            GetResourceString(219094),
                             SrvLib.Companyid.ToString(),
-                            (string)GetResourceString(13120),
+                            GetResourceString(13120),
                             SrvLib.Cperiodid.ToString(),
-                            (string)GetResourceString(8552),
+                            GetResourceString(8552),
                             specForm.SecilenRef.ToString()
                         }));
                         // The two commands run after both tables have been read, so the reads see
                         // the rows as they were before these commands.
                         RunCeCommand(SrvLib, ConcatStringArray(new string[]
                         {
-                            (string)GetResourceString(219186),
+                            GetResourceString(219186),
                             SrvLib.Companyid.ToString(),
-                            (string)GetResourceString(13120),
+                            GetResourceString(13120),
                             SrvLib.Cperiodid.ToString(),
-                            (string)GetResourceString(8552),
+                            GetResourceString(8552),
                             specForm.SecilenRef.ToString()
                         }), null);
                         RunCeCommand(SrvLib, ConcatStringArray(new string[]
                         {
-                            (string)GetResourceString(219256),
+                            GetResourceString(219256),
                             SrvLib.Companyid.ToString(),
-                            (string)GetResourceString(13120),
+                            GetResourceString(13120),
                             SrvLib.Cperiodid.ToString(),
-                            (string)GetResourceString(8552),
+                            GetResourceString(8552),
                             specForm.SecilenRef.ToString()
                         }), null);
                         // Only row 0 is updated, so this assumes the edit query returned at least

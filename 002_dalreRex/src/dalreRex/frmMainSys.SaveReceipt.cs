@@ -367,13 +367,13 @@ namespace dalreRex
                     {
                         double cashAmount = ConvertToFloat(GetRowValue(headerRow, GetResourceString(9432)));
                         double cardAmount = ConvertToFloat(GetRowValue(headerRow, GetResourceString(9008)));
-                        if (cashAmount > 0d) paymentInfo = (string)ConcatFourStrings(cashAmount.ToString((string)GetResourceString(46846)), GetResourceString(4324), GetRowValue(headerRow, GetResourceString(7174)).ToString(), GetResourceString(206844));
+                        if (cashAmount > 0d) paymentInfo = (string)ConcatFourStrings(cashAmount.ToString(GetResourceString(46846)), GetResourceString(4324), GetRowValue(headerRow, GetResourceString(7174)).ToString(), GetResourceString(206844));
                         if (cardAmount > 0d)
                         {
                             if (cashAmount > 0d)
-                                paymentInfo = (string)ConcatStringArray(new string[] { paymentInfo, (string)GetResourceString(206860), cardAmount.ToString((string)GetResourceString(46846)), (string)GetResourceString(4324), GetRowValue(headerRow, GetResourceString(7174)).ToString(), (string)GetResourceString(206872) });
+                                paymentInfo = (string)ConcatStringArray(new string[] { paymentInfo, GetResourceString(206860), cardAmount.ToString(GetResourceString(46846)), GetResourceString(4324), GetRowValue(headerRow, GetResourceString(7174)).ToString(), GetResourceString(206872) });
                             else
-                                paymentInfo = (string)ConcatStringArray(new string[] { paymentInfo, cardAmount.ToString((string)GetResourceString(46846)), (string)GetResourceString(4324), GetRowValue(headerRow, GetResourceString(7174)).ToString(), (string)GetResourceString(206872) });
+                                paymentInfo = (string)ConcatStringArray(new string[] { paymentInfo, cardAmount.ToString(GetResourceString(46846)), GetResourceString(4324), GetRowValue(headerRow, GetResourceString(7174)).ToString(), GetResourceString(206872) });
                         }
                         if (GetStringLength(paymentInfo) > 0) paymentInfo = (string)ConcatStrings(paymentInfo, GetResourceString(206892));
                         SetRowValue(headerRow, GetResourceString(39328), paymentInfo);
@@ -386,7 +386,7 @@ namespace dalreRex
                 if (!beklet && Root == 101 && YazarKasaModel == YazarKasaModelEnum.None2 && SrvLib.UseOdeal && !ispark)
                 {
                     SetLoaderTheme(POS.Controls.POSLoader.LoaderTheme.Warning);
-                    SrvLib.ShowMesaj(this, (string)GetResourceString(206942), GetDarkBlueColor(), false, POS.Controls.POSLoader.LoaderTheme.Default);
+                    SrvLib.ShowMesaj(this, GetResourceString(206942), GetDarkBlueColor(), false, POS.Controls.POSLoader.LoaderTheme.Default);
                     if (SrvLib.OdealCihazTipi == 2)
                     {
                         BuildBasketFromTables(HeaderTable, dtFisDetay, CreateGuid().ToString());
@@ -458,7 +458,7 @@ namespace dalreRex
                                     {
                                         statusForm.SrvLib = SrvLib;
                                         SetControlText(statusForm.lblAlinan, ConcatStrings(GetReceivedLabel(SrvLib.msg), amounts[1]));
-                                        SetControlText(statusForm.lblkalan, ConcatStringArray(new string[] { (string)GetTotalLabel(SrvLib.msg), amounts[0], (string)GetResourceString(22102), (string)GetRemainingLabel(SrvLib.msg), paymentParam.Tutar.ToString((string)GetResourceString(46846)) }));
+                                        SetControlText(statusForm.lblkalan, ConcatStringArray(new string[] { (string)GetTotalLabel(SrvLib.msg), amounts[0], GetResourceString(22102), (string)GetRemainingLabel(SrvLib.msg), paymentParam.Tutar.ToString(GetResourceString(46846)) }));
                                         ShowFormDialog(statusForm);
                                         if (AreStringsDifferent(ExecuteCashRegisterPayment(CashRegister, paymentParam), GetResourceString(7154)))
                                         {
@@ -506,7 +506,7 @@ namespace dalreRex
                     // When editing, lines removed on screen are deleted from the stored receipt
                     // before the remaining lines are written.
                     for (int deletedIndex = 0; deletedIndex < GetArrayListCount(deletedRows); deletedIndex++)
-                        RunCeCommand(SrvLib, ConcatStringArray(new string[] { (string)GetResourceString(23140), MasterTableName, (string)GetResourceString(8590), (string)GetCompPeriodWhere(SrvLib), (string)GetResourceString(13158), GetRowValue(drBaslik, GetResourceString(8424))?.ToString(), (string)GetResourceString(13600), GetArrayListItem(deletedRows, deletedIndex)?.ToString() }), null);
+                        RunCeCommand(SrvLib, ConcatStringArray(new string[] { GetResourceString(23140), MasterTableName, GetResourceString(8590), GetCompPeriodWhere(SrvLib), GetResourceString(13158), GetRowValue(drBaslik, GetResourceString(8424))?.ToString(), GetResourceString(13600), GetArrayListItem(deletedRows, deletedIndex)?.ToString() }), null);
                     ClearArrayList(deletedRows);
                 }
 
@@ -542,12 +542,12 @@ namespace dalreRex
                             AddCeParams(SrvLib, parameters, columnName, GetRowValue(detailRow, columnName));
                     }
 
-                    DataTable existingLines = (DataTable)GetCeTable(SrvLib, ConcatStringArray(new string[] { (string)GetResourceString(8464), (string)ConcatStrings(MasterTableName, GetResourceString(11316)), (string)GetResourceString(8590), (string)GetCompPeriodWhere(SrvLib), (string)GetResourceString(13158), GetRowValue(drBaslik, GetResourceString(8424))?.ToString(), (string)GetResourceString(183072), GetRowValue(detailRow, GetResourceString(8894))?.ToString() }));
+                    DataTable existingLines = (DataTable)GetCeTable(SrvLib, ConcatStringArray(new string[] { GetResourceString(8464), (string)ConcatStrings(MasterTableName, GetResourceString(11316)), GetResourceString(8590), GetCompPeriodWhere(SrvLib), GetResourceString(13158), GetRowValue(drBaslik, GetResourceString(8424))?.ToString(), GetResourceString(183072), GetRowValue(detailRow, GetResourceString(8894))?.ToString() }));
                     // A line is updated only when editing and a stored line with the same number
                     // exists. Otherwise it is inserted, including new lines added during editing.
                     if (isEditing && GetCollectionCount2(GetRows(existingLines)) > 0)
                     {
-                        UpdateCeTable(SrvLib, ConcatStrings(MasterTableName, GetResourceString(11316)), parameters, ConcatStringArray(new string[] { (string)GetCompPeriodWhere(SrvLib), (string)GetResourceString(8552), GetRowValue(drBaslik, GetResourceString(8424)).ToString(), (string)GetResourceString(183072), GetRowValue(detailRow, GetResourceString(8894))?.ToString() }));
+                        UpdateCeTable(SrvLib, ConcatStrings(MasterTableName, GetResourceString(11316)), parameters, ConcatStringArray(new string[] { GetCompPeriodWhere(SrvLib), GetResourceString(8552), GetRowValue(drBaslik, GetResourceString(8424)).ToString(), GetResourceString(183072), GetRowValue(detailRow, GetResourceString(8894))?.ToString() }));
                     }
                     else
                     {
@@ -680,8 +680,8 @@ namespace dalreRex
                 {
                     // The canteen amount is written in hundredths, so 12.50 becomes 1250. A return
                     // writes it as negative.
-                    if (Root == 101) CreateAccountFile(SrvLib, GetRowValue(headerRow, GetResourceString(8292)).ToString(), GetNow().ToString((string)GetResourceString(172338)), GetResourceString(4548), SrvLib.LokasyonCihalari, (ToDoubleValue(SrvLib, GetRowValue(headerRow, GetResourceString(5296))) * 100d).ToString());
-                    if (Root == 104) CreateAccountFile(SrvLib, GetRowValue(headerRow, GetResourceString(8292)).ToString(), GetNow().ToString((string)GetResourceString(172338)), GetResourceString(4548), SrvLib.LokasyonCihalari, (ToDoubleValue(SrvLib, GetRowValue(headerRow, GetResourceString(5296))) * 100d * -1d).ToString());
+                    if (Root == 101) CreateAccountFile(SrvLib, GetRowValue(headerRow, GetResourceString(8292)).ToString(), GetNow().ToString(GetResourceString(172338)), GetResourceString(4548), SrvLib.LokasyonCihalari, (ToDoubleValue(SrvLib, GetRowValue(headerRow, GetResourceString(5296))) * 100d).ToString());
+                    if (Root == 104) CreateAccountFile(SrvLib, GetRowValue(headerRow, GetResourceString(8292)).ToString(), GetNow().ToString(GetResourceString(172338)), GetResourceString(4548), SrvLib.LokasyonCihalari, (ToDoubleValue(SrvLib, GetRowValue(headerRow, GetResourceString(5296))) * 100d * -1d).ToString());
                 }
 
                 if (Root == 103)
@@ -689,7 +689,7 @@ namespace dalreRex
                     RunCeCommand(SrvLib, ConcatFourStrings(GetResourceString(207996), SrvLib.Companyid.ToString(), GetResourceString(13158), PendingLineCount.ToString()), null);
                 }
 
-                SrvLib.ShowMesaj(this, (string)GetResourceString(208098), GetRedColor(), true, POS.Controls.POSLoader.LoaderTheme.Default);
+                SrvLib.ShowMesaj(this, GetResourceString(208098), GetRedColor(), true, POS.Controls.POSLoader.LoaderTheme.Default);
 
                 object temporaryFile = ConcatStrings(SrvLib.ProgramPath, GetResourceString(203526));
                 if (FileExists(temporaryFile)) DeleteFile(temporaryFile);
@@ -760,7 +760,7 @@ namespace dalreRex
                         try
                         {
                             SrvLib.InEntegrasyonSendRecord = true;
-                            SrvLib.ShowMesaj(this, (string)GetResourceString(208558), GetDarkBlueColor(), false, POS.Controls.POSLoader.LoaderTheme.Default);
+                            SrvLib.ShowMesaj(this, GetResourceString(208558), GetDarkBlueColor(), false, POS.Controls.POSLoader.LoaderTheme.Default);
                             SendFile(SrvLib, GetResourceString(8282), GetResourceString(8292));
                             SendFile(SrvLib, GetResourceString(8358), GetResourceString(2730));
                             SendFileRunProcedure(SrvLib, GetResourceString(38834), GetResourceString(8424));

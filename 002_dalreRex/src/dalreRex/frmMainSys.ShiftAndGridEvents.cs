@@ -165,13 +165,13 @@ namespace dalreRex
                 if (e.RowIndex <= -1) return;
                 if (!HasRecords(this.SrvLib, this.dtFisDetay)) return;
                 // A line whose value parses to -99 is drawn bold on a highlight colour.
-                bool flag2 = StrToFloat(this.SrvLib, this.dtFisDetay.Rows[e.RowIndex][(string)GetResourceString(203480)].ToString()) == -99d;
+                bool flag2 = StrToFloat(this.SrvLib, this.dtFisDetay.Rows[e.RowIndex][GetResourceString(203480)].ToString()) == -99d;
                 if (flag2)
                 {
                     DataGridViewCellStyle rowStyle = dgSatis.Rows[e.RowIndex].DefaultCellStyle;
                     if (rowStyle.Font == null || !rowStyle.Font.Bold)
                     {
-                        rowStyle.Font = new Font((string)GetResourceString(22162), this.fontSize, FontStyle.Bold);
+                        rowStyle.Font = new Font(GetResourceString(22162), this.fontSize, FontStyle.Bold);
                     }
                     rowStyle.BackColor = ParseHtmlColor(GetResourceString(22144));
                     rowStyle.ForeColor = Color.White;

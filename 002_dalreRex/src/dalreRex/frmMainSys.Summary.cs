@@ -56,26 +56,26 @@ namespace dalreRex
 
         private void RefreshSummary()
         {
-            string numberFormat = (string)GetResourceString(183898);
-            string rateFormat = (string)GetResourceString(200296);
+            string numberFormat = GetResourceString(183898);
+            string rateFormat = GetResourceString(200296);
 
             double iadetoplam = this.GetIadeToplam();
 
             if (iadetoplam > 0)
-                this.ItemLabel.Text = (string)GetResourceString(4548) + iadetoplam.ToString(numberFormat);
+                this.ItemLabel.Text = GetResourceString(4548) + iadetoplam.ToString(numberFormat);
             else
-                this.ItemLabel.Text = iadetoplam.ToString((string)GetResourceString(200216));
+                this.ItemLabel.Text = iadetoplam.ToString(GetResourceString(200216));
 
             this.QuantityLabel.Text = SrvLib.XDeOldecek(drBaslik["tlTutar"]).ToString(numberFormat);
             // Net equals tlTutar minus returns, e.g. 100 − 30 = 70.
             this.amountLabel.Text = (SrvLib.XDeOldecek(drBaslik["tlTutar"]) - iadetoplam).ToString(numberFormat);
-            this.TaxLabel.Text = SrvLib.XDeOldecek(drBaslik[(string)GetResourceString(7830)]).ToString(numberFormat) + " - "
-                + SrvLib.XDeOldecek(drBaslik[(string)GetResourceString(7790)]).ToString(numberFormat);
+            this.TaxLabel.Text = SrvLib.XDeOldecek(drBaslik[GetResourceString(7830)]).ToString(numberFormat) + " - "
+                + SrvLib.XDeOldecek(drBaslik[GetResourceString(7790)]).ToString(numberFormat);
             this.PriceLabel.Text = SrvLib.XDeOldecek(drBaslik["DipIsk"]).ToString(numberFormat);
             this.edtbruttoplam.Text = (SrvLib.XDeOldecek(drBaslik["tlTutar"]) + SrvLib.XDeOldecek(drBaslik["DipIsk"])).ToString();
 
             int Alansatir = this.dtFisDetay.Rows.Count;
-            this.lblAlanSatirSayisi.Text = Alansatir.ToString() + " - " + dtFisDetay.Compute((string)GetResourceString(200236), "")?.ToString();
+            this.lblAlanSatirSayisi.Text = Alansatir.ToString() + " - " + dtFisDetay.Compute(GetResourceString(200236), "")?.ToString();
 
             SetVeresiyeButon();
 
@@ -88,39 +88,39 @@ namespace dalreRex
             {
                 this.SummaryPanel.Visible = false;
                 this.ActionPanel.Visible = false;
-                this.RatioLabel.Text = (string)GetResourceString(189796);
-                this.AverageLabel.Text = (string)GetResourceString(189796);
-                this.ShareLabel.Text = (string)GetResourceString(189796);
+                this.RatioLabel.Text = GetResourceString(189796);
+                this.AverageLabel.Text = GetResourceString(189796);
+                this.ShareLabel.Text = GetResourceString(189796);
                 SetRowHeightPercent(0f, 2);
                 return;
             }
 
-            double kur = SrvLib.GetCurrExc((string)GetResourceString(200266), false);
+            double kur = SrvLib.GetCurrExc(GetResourceString(200266), false);
             if (kur > 1)
             {
                 this.ActionPanel.Visible = true;
                 this.SummaryPanel.Visible = true;
-                this.TaxLabel2.Text = (string)GetResourceString(200276) + kur.ToString(rateFormat);
+                this.TaxLabel2.Text = GetResourceString(200276) + kur.ToString(rateFormat);
                 this.RatioLabel.Text = (SrvLib.XDeOldecek(amountLabel.Text) / kur).ToString(numberFormat);
             }
 
-            kur = SrvLib.GetCurrExc((string)GetResourceString(200326), false);
+            kur = SrvLib.GetCurrExc(GetResourceString(200326), false);
             if (kur > 1)
             {
                 this.SummaryPanel.Visible = true;
                 this.ActionPanel.Visible = true;
-                this.DiscountLabel.Text = (string)GetResourceString(200336) + kur.ToString(rateFormat);
+                this.DiscountLabel.Text = GetResourceString(200336) + kur.ToString(rateFormat);
                 this.AverageLabel.Text = (SrvLib.XDeOldecek(amountLabel.Text) / kur).ToString(numberFormat);
                 // The third rate is fetched only when the second rate is above 1. Otherwise kur
                 // still holds the second rate, so the third block below is skipped as well.
-                kur = SrvLib.GetCurrExc((string)GetResourceString(200356), false);
+                kur = SrvLib.GetCurrExc(GetResourceString(200356), false);
             }
 
             if (kur > 1)
             {
                 this.ActionPanel.Visible = true;
                 this.SummaryPanel.Visible = true;
-                this.ReceiptCountLabel.Text = (string)GetResourceString(200366) + kur.ToString(rateFormat);
+                this.ReceiptCountLabel.Text = GetResourceString(200366) + kur.ToString(rateFormat);
                 this.ShareLabel.Text = (SrvLib.XDeOldecek(amountLabel.Text) / kur).ToString(numberFormat);
             }
 
