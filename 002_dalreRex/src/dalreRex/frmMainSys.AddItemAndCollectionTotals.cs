@@ -26,7 +26,7 @@ namespace dalreRex
             CheckBox chk;
 
             // Taps that arrive while an item is being added are ignored.
-            if (IsProcessing2)
+            if (isAddingItem)
             {
                 return;
             }
@@ -59,7 +59,7 @@ namespace dalreRex
             try
             {
                 Control secilenButon = (Control)sender;
-                IsProcessing2 = true;
+                isAddingItem = true;
                 SrvLib.LockWindow(this.Handle);
                 if (secilenButon.Tag == null) return;
                 // A trailing "*" on the button tag marks a weighed item and is stripped to get the
@@ -256,7 +256,7 @@ namespace dalreRex
             }
             finally
             {
-                IsProcessing2 = false;
+                isAddingItem = false;
                 SrvLib.Sma();
             }
 

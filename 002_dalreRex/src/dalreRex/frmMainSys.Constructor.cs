@@ -18,7 +18,7 @@ namespace dalreRex
             YazarKasaModel = YazarKasaModelEnum.None2;
             parameters = new ArrayList();
             ReceiptLines = new ArrayList();
-            IsOptionAEnabled = false;
+            IsSecondScreenEnabled = false;
             PromotionApplied = false;
             pendingCode = "";
             barcodeText = "";
@@ -38,7 +38,7 @@ namespace dalreRex
             BudgetId = 0;
             rootList = new dravoZo.RootList();
             PendingLineCount = 0;
-            retryCount2 = 0;
+            groupButtonCount = 0;
             itemSequence = 0;
             currencyId = 0;
             defaultCurrencyId = 0;
@@ -97,7 +97,7 @@ namespace dalreRex
             ActForm = new frmActMain();
             imageForm = new frmImage();
             FRMMusteri = new frmMusteriEkrani();
-            customerId = 5;
+            fetchWaitSeconds = 5;
             employeeId = 10;
             AcikHesapMusterisimi = false;
             isCardPayment = false;
@@ -105,7 +105,7 @@ namespace dalreRex
             fontCollection = new PrivateFontCollection();
             formsSection = new WindowsFormsSection();
             TotalLabel = new Label();
-            IsProcessing2 = false;
+            isAddingItem = false;
             InGetKart = false;
             OnlyCash = false;
             isAddEmployeeLog = false;

@@ -95,7 +95,7 @@ namespace dalreRex
 
                     // Mirroring needs a second monitor and the option. With a single screen, none
                     // of the customer form's controls are touched.
-                    if (ekranSayisi > 1 && IsOptionAEnabled)
+                    if (ekranSayisi > 1 && IsSecondScreenEnabled)
                     {
                         if (PriceForm != null)
                         {

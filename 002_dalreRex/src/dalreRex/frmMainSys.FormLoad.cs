@@ -59,7 +59,7 @@ namespace dalreRex
             mainGetSystemIni();
 
             int screenCount = Screen.AllScreens.Length;
-            if (screenCount > 1 && IsOptionAEnabled)
+            if (screenCount > 1 && IsSecondScreenEnabled)
             {
                 FRMMusteri.SrvLib = SrvLib;
                 FRMMusteri.TopMost = true;
@@ -245,7 +245,7 @@ namespace dalreRex
                     ShowLoadingMessage(GetShortcutsLoadingMessage(SrvLib.msg));
                     // Group buttons are named by a prefix plus 1 through the group count that
                     // RebuildButtons kept. Clicking each one here loads its shortcuts before the user does.
-                    for (int i = 0; i < retryCount2; i++)
+                    for (int i = 0; i < groupButtonCount; i++)
                     {
                         Control groupButton = (Control)FindControlByName2(SrvLib, rightPanel, GetResourceString(212548) + (i + 1).ToString());
                         LoadProductCards(groupButton, null);

@@ -16,7 +16,7 @@ namespace dalreRex
             {
                 this.YeniVeriAlindi = false;
                 this.ActSummaryTable = (DataTable)this.QueryTable(this.SrvLib, GetResourceString(212056) + this.SrvLib.SubeId.ToString() + GetResourceString(212500) + this.SrvLib.Companyid.ToString());
-                this.retryCount2 = this.ActSummaryTable.Rows.Count;
+                this.groupButtonCount = this.ActSummaryTable.Rows.Count;
                 for (int index = 0; index < this.ActSummaryTable.Rows.Count; index++)
                 {
                     // At most 28 buttons are built (rows 0 to 27); any later rows are ignored.

@@ -27,8 +27,8 @@ namespace dalreRex
                     DateTime dtKontrol = DateTime.Now;
 
                     // ThreadDevam is checked once per second, so a stop request ends the wait
-                    // within about a second. The first wait lasts customerId seconds.
-                    while ((DateTime.Now - dtKontrol).TotalSeconds < customerId)
+                    // within about a second. The first wait lasts fetchWaitSeconds seconds.
+                    while ((DateTime.Now - dtKontrol).TotalSeconds < fetchWaitSeconds)
                     {
                         if (!ThreadDevam) return;
                         System.Threading.Thread.Sleep(1000);
@@ -36,7 +36,7 @@ namespace dalreRex
 
                     if (!ThreadDevam) return;
                     // Every wait after the first lasts 90 seconds.
-                    customerId = 90;
+                    fetchWaitSeconds = 90;
 
                     // While a receipt has lines, this pass is skipped. The continue starts a new
                     // full wait rather than retrying sooner.

@@ -75,7 +75,7 @@ namespace dalreRex
             {
                 dgSatis.Columns[GetResourceString(5328)].DefaultCellStyle.Format = GetResourceString(212696);
             }
-            IsOptionAEnabled = AreStringsEqual(GetXmlValue(SrvLib, "SYSTEM", "FVATMAIL", ""), GetResourceString(15444));
+            IsSecondScreenEnabled = AreStringsEqual(GetXmlValue(SrvLib, "SYSTEM", "FVATMAIL", ""), GetResourceString(15444));
             // Reads the same FORM/COLUMNS_TOTAL_AT_HIGH key as CurrencyCodeText above. When it is
             // empty, the hold button, btndcagir, the file count label and the detail panel are
             // hidden together.

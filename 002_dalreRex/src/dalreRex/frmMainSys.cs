@@ -70,7 +70,7 @@ public partial class frmMainSys : Form
 
 	public dravoZo SrvLibGonder;
 
-	private bool IsOptionAEnabled;
+	private bool IsSecondScreenEnabled;
 
 	private bool isSaleClosed;
 
@@ -118,7 +118,7 @@ public partial class frmMainSys : Form
 
 	private int PendingLineCount;
 
-	private int retryCount2;
+	private int groupButtonCount;
 
 	private int itemSequence;
 
@@ -325,7 +325,7 @@ public partial class frmMainSys : Form
 
 	private frmSenkronizasyon syncForm;
 
-	private int customerId;
+	private int fetchWaitSeconds;
 
 	private int employeeId;
 
@@ -347,7 +347,7 @@ public partial class frmMainSys : Form
 
 	private Label TotalLabel;
 
-	private bool IsProcessing2;
+	private bool isAddingItem;
 
 	public bool InGetKart;
 
