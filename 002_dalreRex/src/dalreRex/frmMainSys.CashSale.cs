@@ -24,7 +24,7 @@ namespace dalreRex
                 bool isOverLimit = this.SrvLib.YazarKasaFislimiti < this.SrvLib.Field(this.drBaslik["TOPLAM"]);
                 if (isOverLimit)
                 {
-                    this.SrvLib.ShowMessage(string.Concat(GetOkConfirmedMessage(this.SrvLib.msg), this.SrvLib.YazarKasaFislimiti.ToString()));
+                    this.SrvLib.ShowMessage(string.Concat(GetReceiptLimitExceededMessage(this.SrvLib.msg), this.SrvLib.YazarKasaFislimiti.ToString()));
                     return;
                 }
             }

@@ -261,7 +261,7 @@ namespace dalreRex
 		internal int FindSubstringIndex(object a, object b) => ((string)a).IndexOf((string)b);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static double GetBarcodePart(object a, object b, object c) => ((dravoZo)a).GetBarkodBoleni((string)b, (string)c);
+		internal static double GetBarcodeDivisor(object a, object b, object c) => ((dravoZo)a).GetBarkodBoleni((string)b, (string)c);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static decimal ToDecimal(double a)

@@ -16,7 +16,7 @@ namespace dalreRex
 
             if (!Iademi && ConvertToFloat(amountLabel.Text) < 0d)
             {
-                MessagesrvLib(SrvLib, GetResourceString(214928));
+                ShowWarning(SrvLib, GetResourceString(214928));
                 return;
             }
 
@@ -24,7 +24,7 @@ namespace dalreRex
             {
                 if (SrvLib.YazarKasaFislimiti < ConvertToNumber(SrvLib, drBaslik[GetResourceString(5296)]))
                 {
-                    MessagesrvLib(SrvLib, GetOkConfirmedMessage(SrvLib.msg) + SrvLib.YazarKasaFislimiti.ToString());
+                    ShowWarning(SrvLib, GetReceiptLimitExceededMessage(SrvLib.msg) + SrvLib.YazarKasaFislimiti.ToString());
                     return;
                 }
             }
@@ -253,7 +253,7 @@ namespace dalreRex
         {
             if (dtFisDetay.Rows.Count > 0)
             {
-                MessagesrvLib(SrvLib, GetMessageOperationsFinished(SrvLib.msg));
+                ShowWarning(SrvLib, GetMessageOperationsFinished(SrvLib.msg));
                 return;
             }
 

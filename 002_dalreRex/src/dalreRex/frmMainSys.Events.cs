@@ -261,7 +261,7 @@ namespace dalreRex
                     {
                         if (SrvLib.MikBarBas.IndexOf(edtBarkod.Text.Substring(0, 2)) > -1)
                         {
-                            edtMiktar.Text = (SrvLib.NoktaDuzelt(edtBarkod.Text.Substring(7, 5)) / GetBarcodePart(SrvLib, edtBarkod.Text.Substring(0, 2), SrvLib.MikBarBolen)).ToString();
+                            edtMiktar.Text = (SrvLib.NoktaDuzelt(edtBarkod.Text.Substring(7, 5)) / GetBarcodeDivisor(SrvLib, edtBarkod.Text.Substring(0, 2), SrvLib.MikBarBolen)).ToString();
                             edtBarkod.Text = edtBarkod.Text.Substring(0, 7);
                             isQuantityBarcode = true;
                         }

@@ -18,7 +18,7 @@ namespace dalreRex
             {
                 if (SrvLib.YazarKasaFislimiti < SrvLib.SayiDuzelt(Conversions.ToString(drBaslik["TOPLAM"])))
                 {
-                    SrvLib.ShowMesaj(Conversions.ToString(GetOkConfirmedMessage(SrvLib.msg)) + SrvLib.YazarKasaFislimiti.ToString());
+                    SrvLib.ShowMesaj(Conversions.ToString(GetReceiptLimitExceededMessage(SrvLib.msg)) + SrvLib.YazarKasaFislimiti.ToString());
                     return;
                 }
             }
@@ -147,7 +147,7 @@ namespace dalreRex
             bool veriNotExist = YazarKasaModel != YazarKasaModelEnum.None2 && CardMode == 1;
             if (veriNotExist && SrvLib.YazarKasaFislimiti < SrvLib.SayiDuzelt(Conversions.ToString(drBaslik["TOPLAM"])))
             {
-                SrvLib.ShowMesaj(Conversions.ToString(GetOkConfirmedMessage(SrvLib.msg)) + SrvLib.YazarKasaFislimiti.ToString());
+                SrvLib.ShowMesaj(Conversions.ToString(GetReceiptLimitExceededMessage(SrvLib.msg)) + SrvLib.YazarKasaFislimiti.ToString());
                 return;
             }
 

@@ -168,7 +168,7 @@ namespace dalreRex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetInternalCollectionEnumerator(object collection) => ((System.Data.InternalDataCollectionBase)collection).GetEnumerator();
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetOkConfirmedMessage(object messages) => ((ClsMessageString)messages).msg_okcfissiniriasildi;
+        internal static object GetReceiptLimitExceededMessage(object messages) => ((ClsMessageString)messages).msg_okcfissiniriasildi;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetDemoRegisteredMessage(object messages) => ((ClsMessageString)messages).msg_demokayitsiniriaildi;
         /// <summary>
@@ -591,8 +591,6 @@ namespace dalreRex
         internal static void ShowLibraryNotice(object lib, object message) => ((dravoZo)lib).MsgUyar((string)message);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ShowStatusMessage(object lib, object message) => ((dravoZo)lib).MsgUyar((string)message);
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void MessagesrvLib(object lib, object message) => ((dravoZo)lib).MsgUyar((string)message);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void ShowMessage(object lib, object message) => ((dravoZo)lib).MsgUyar((string)message);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -39,7 +39,7 @@ namespace dalreRex
             // refused. The refresh tick runs before returning.
             if (YazarKasaModel != YazarKasaModelEnum.None2 && CardMode == 1 && SrvLib.YazarKasaFislimiti < ToDoubleValue(SrvLib, GetRowValue(drBaslik, GetResourceString(5296))))
             {
-                ShowWarningMessage(SrvLib, ConcatStrings(GetOkConfirmedMessage(SrvLib.msg), SrvLib.YazarKasaFislimiti.ToString()));
+                ShowWarningMessage(SrvLib, ConcatStrings(GetReceiptLimitExceededMessage(SrvLib.msg), SrvLib.YazarKasaFislimiti.ToString()));
                 OnCustomerClick(null, null);
                 return;
             }
