@@ -46,8 +46,7 @@ public partial class frmMainSys : Form
                     // The row is exact-compared against BarkodFiyat as a double. When BarkodFiyat
                     // is 0.0, any price matches, so a plain scan merges with any line of the same
                     // stock.
-                    bool flag5 = this.ConvertToFloat(this.GetRowValue(this.GetRowAt2(this.GetRows(dt), index2), GetResourceString(7776))) == this.SrvLib.BarkodFiyat;
-                    if (flag5)
+                    if (this.ConvertToFloat(this.GetRowValue(this.GetRowAt2(this.GetRows(dt), index2), GetResourceString(7776))) == this.SrvLib.BarkodFiyat)
                     {
                         this.currentDetailRow = (DataRow) this.GetRowAt2(this.GetRows(dt), index2);
                         index1 = index2;

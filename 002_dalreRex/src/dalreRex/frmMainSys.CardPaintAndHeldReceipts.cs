@@ -63,35 +63,29 @@ namespace dalreRex
             GraphicsPath path = new GraphicsPath();
             // Font size and offset shrink as the label grows: 4 characters use 18pt, 5 use 16pt, 6
             // use 15pt, longer use 12pt; labels under 4 characters draw no text.
-            bool flag = GetStringLength(Display) == 4;
-            if (flag)
+            if (GetStringLength(Display) == 4)
             {
                 AddPathString(path, Display, new FontFamily(GetResourceString(115966)), 1, 18f, new Point(-1, 5), GetGenericTypographicFormat());
             }
-            bool flag2 = GetStringLength(Display) == 5;
-            if (flag2)
+            if (GetStringLength(Display) == 5)
             {
                 AddPathString(path, Display, new FontFamily(GetResourceString(115966)), 1, 16f, new Point(-1, 5), GetGenericTypographicFormat());
             }
-            bool flag3 = GetStringLength(Display) == 6;
-            if (flag3)
+            if (GetStringLength(Display) == 6)
             {
                 AddPathString(path, Display, new FontFamily(GetResourceString(115966)), 1, 15f, new Point(-1, 10), GetGenericTypographicFormat());
             }
-            bool flag4 = GetStringLength(Display) > 6;
-            if (flag4)
+            if (GetStringLength(Display) > 6)
             {
                 AddPathString(path, Display, new FontFamily(GetResourceString(115966)), 1, 12f, new Point(-1, 20), GetGenericTypographicFormat());
             }
             FillGraphicsPath(graphics, GetWhiteSmokeBrush(), path);
             // Without an image, the outline color follows the card back color so the text stays
             // visible; with an image the outline is always black.
-            bool flag5 = GetCardImage((LollipopSmallCard)a) == null;
-            if (flag5)
+            if (GetCardImage((LollipopSmallCard)a) == null)
             {
                 Color name = GetControlBackColor((LollipopSmallCard)a);
-                bool flag6 = AreStringsEqual(name.Name, GetResourceString(221768));
-                if (flag6)
+                if (AreStringsEqual(name.Name, GetResourceString(221768)))
                 {
                     DrawGraphicsPath(graphics, new Pen(GetWhiteColor(), 0.05f), path);
                 }
@@ -125,25 +119,21 @@ namespace dalreRex
         {
             // A restart is refused while sale lines are open, so an unfinished sale is never lost
             // by relaunching.
-            bool flag2 = dtFisDetay != null;
-            if (flag2)
+            if (dtFisDetay != null)
             {
-                bool flag3 = GetCollectionCount2(GetRows(dtFisDetay)) > 0;
-                if (flag3)
+                if (GetCollectionCount2(GetRows(dtFisDetay)) > 0)
                 {
                     ShowWarning(SrvLib, GetMessageCompleteOperations(SrvLib.msg));
                     return;
                 }
             }
-            bool flag5 = ShowLorvilioMessage(SrvLib, GetMessageAreYouSure(SrvLib.msg));
-            if (!flag5)
+            if (!ShowLorvilioMessage(SrvLib, GetMessageAreYouSure(SrvLib.msg)))
             {
                 return;
             }
             // This check comes after the confirmation, so the user may confirm and still be
             // stopped if background sending is in progress.
-            bool flag = ThreadsBusy;
-            if (flag)
+            if (ThreadsBusy)
             {
                 ShowWarning(SrvLib, GetMessageBackgroundMachineSendingData(SrvLib.msg));
                 return;
@@ -151,8 +141,7 @@ namespace dalreRex
             // Background threads are told to stop and the payment terminal link is closed before
             // relaunch, so the new process can open the device again.
             ThreadDevam = false;
-            bool useVeriFoneP = SrvLib.UseVeriFoneP400;
-            if (useVeriFoneP)
+            if (SrvLib.UseVeriFoneP400)
             {
                 var manager = (D10IntegrationLib.Communication.CommunicationManager)GetCommunicationManager();
                 CloseCommunicationManager(manager);
@@ -167,8 +156,7 @@ namespace dalreRex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnProductLookupClick(object a, EventArgs b)
         {
-            bool flag2 = ConnectDatabase(SrvLib);
-            if (!flag2)
+            if (!ConnectDatabase(SrvLib))
             {
                 return;
             }
@@ -182,8 +170,7 @@ namespace dalreRex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnSyncClick(object a, EventArgs b)
         {
-            bool flag2 = HasPermission(SrvLib, 100013, true);
-            if (!flag2)
+            if (!HasPermission(SrvLib, 100013, true))
             {
                 return;
             }
@@ -229,8 +216,7 @@ namespace dalreRex
         private void btnAskiyaAl_Click(object a, EventArgs b)
         {
             // Parking needs the pending-receipt folder to exist already; it is never created here.
-            bool flag = !DirectoryExists(CurrencyCodeText);
-            if (flag)
+            if (!DirectoryExists(CurrencyCodeText))
             {
                 ShowWarning(SrvLib, GetResourceString(221782));
                 return;
@@ -252,8 +238,7 @@ namespace dalreRex
             }
             // This column is dropped before the table is written, so a recalled receipt is saved
             // without it; any reader of these files must not expect it.
-            bool flag2 = GetColumnIndex(GetColumns(dtFisDetay), GetResourceString(185772)) > -1;
-            if (flag2)
+            if (GetColumnIndex(GetColumns(dtFisDetay), GetResourceString(185772)) > -1)
             {
                 RemoveColumn(GetColumns(dtFisDetay), GetResourceString(185772));
             }
@@ -301,14 +286,12 @@ namespace dalreRex
                 ClearListView(frmbekleyenfisler.lv1);
                 AddColumnHeader(GetListViewColumns(frmbekleyenfisler.lv1), GetFisDescriptionHeader(SrvLib.msg), 400);
                 AddColumnHeader(GetListViewColumns(frmbekleyenfisler.lv1), GetFisAmountHeader(SrvLib.msg), 300);
-                bool flag = DirectoryExists(CurrencyCodeText);
-                if (flag)
+                if (DirectoryExists(CurrencyCodeText))
                 {
                     // When the folder has no matching files the method returns before showing the
                     // dialog at all.
                     string[] files = (string[])GetFilteredFiles(SrvLib, CurrencyCodeText, GetResourceString(219416), SearchOption.TopDirectoryOnly);
-                    bool flag4 = files.Length == 0;
-                    if (flag4)
+                    if (files.Length == 0)
                     {
                         return;
                     }
@@ -326,8 +309,7 @@ namespace dalreRex
                         num++;
                     }
                 }
-                bool flag6 = ShowFormDialog(frmbekleyenfisler) == DialogResult.OK;
-                if (flag6)
+                if (ShowFormDialog(frmbekleyenfisler) == DialogResult.OK)
                 {
                     // Recalling feeds the selected receipt name into the barcode box and simulates
                     // Enter, reusing the barcode entry path to load it.

@@ -302,8 +302,7 @@ namespace dalreRex
                     try
                     {
                         // Without permission 100019 the dialog is never shown.
-                        bool servicesnoon = HasPermission(SrvLib, 100019, true);
-                        if (servicesnoon)
+                        if (HasPermission(SrvLib, 100019, true))
                         {
                             ApplyControlScale(SrvLib, g);
                             g.SrvLib = SrvLib;

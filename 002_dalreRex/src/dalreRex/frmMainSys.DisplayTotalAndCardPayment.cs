@@ -13,8 +13,7 @@ namespace dalreRex
         {
             if (SrvLib.KasaMusteriGostergesi && CashRegister != null)
             {
-                bool simdi = CashRegister.YKModel == YazarKasa.YazarKasaModel.OlivettiDRANOTRO990;
-                if (simdi)
+                if (CashRegister.YKModel == YazarKasa.YazarKasaModel.OlivettiDRANOTRO990)
                 {
                     string str = amountLabel.Text + GetResourceString(220900);
                     string str1 = Tip + GetResourceString(220910);
@@ -64,8 +63,7 @@ namespace dalreRex
 
         private void OpenCardForm()
         {
-            bool simdi = SrvLib.KantinUygulamasi;
-            if (simdi)
+            if (SrvLib.KantinUygulamasi)
             {
                 using (frmkartokut frm = new frmkartokut())
                 {

@@ -215,8 +215,7 @@ namespace dalreRex
 
             // Pairing happens only while the stored sequence is zero, so the device is paired once
             // per session unless the sequence is reset.
-            bool ld = (retryCount == 0);
-            if (ld)
+            if (retryCount == 0)
             {
                 PavoPairModel.Pair pairModel = new PavoPairModel.Pair()
                 {

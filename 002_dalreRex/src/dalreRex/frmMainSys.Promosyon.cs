@@ -165,8 +165,7 @@ namespace dalreRex
                       DataTable stock = (DataTable) GetDataTable(SrvLib, GetResourceString(205068) + GetCompWhere(SrvLib) + GetResourceString(28188) + EscapeSqlValue(line[GetResourceString(2730)].ToString()));
                       try
                       {
-                        bool flag = RowsMatchForPromotion(ConvertFieldToBool(SrvLib, row[GetResourceString(206134)]), stock.Rows[0], dataTable.Rows[stockIndex]);
-                        if (flag)
+                        if (RowsMatchForPromotion(ConvertFieldToBool(SrvLib, row[GetResourceString(206134)]), stock.Rows[0], dataTable.Rows[stockIndex]))
                         {
                           applyCount--;
                           line[GetResourceString(204112)] = GetResourceString(2660);
@@ -242,8 +241,7 @@ namespace dalreRex
                         DataTable stock = (DataTable) GetDataTable(SrvLib, GetResourceString(205068) + GetCompWhere(SrvLib) + GetResourceString(28188) + EscapeSqlValue(line[GetResourceString(2730)].ToString()));
                         try
                         {
-                          bool flag = RowsMatchForPromotion(ConvertFieldToBool(SrvLib, row[GetResourceString(206134)]), stock.Rows[0], dataTable.Rows[stockIndex]);
-                          if (flag)
+                          if (RowsMatchForPromotion(ConvertFieldToBool(SrvLib, row[GetResourceString(206134)]), stock.Rows[0], dataTable.Rows[stockIndex]))
                           {
                             if (applyCount <= 0)
                               break;

@@ -15,8 +15,7 @@ namespace dalreRex
         {
             try
             {
-                bool flag = ToDouble(this.SrvLib, GetRowValue(this.drBaslik, GetResourceString(206450))) > 0.0;
-                if (flag)
+                if (ToDouble(this.SrvLib, GetRowValue(this.drBaslik, GetResourceString(206450))) > 0.0)
                 {
                     ClearArrayList(this.parameters);
                     AddCeParams(this.SrvLib, this.parameters, GetResourceString(6342), (object) this.SrvLib.Companyid);
@@ -47,8 +46,7 @@ namespace dalreRex
             try
             {
                 // When Root is 102 the header values are left untouched.
-                bool flag = this.Root == 102;
-                if (flag)
+                if (this.Root == 102)
                     return;
                 SetRowValue(this.drBaslik, GetResourceString(9432), (object) 0);
                 SetRowValue(this.drBaslik, GetResourceString(9454), (object) 0);

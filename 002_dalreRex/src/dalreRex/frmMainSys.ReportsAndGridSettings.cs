@@ -142,8 +142,7 @@ namespace dalreRex
                 }
                 finally
                 {
-                    bool num = dataTable != null;
-                    if (num)
+                    if (dataTable != null)
                     {
                         ((IDisposable)dataTable).Dispose();
                     }

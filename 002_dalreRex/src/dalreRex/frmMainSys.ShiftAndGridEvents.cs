@@ -165,8 +165,7 @@ namespace dalreRex
                 if (e.RowIndex <= -1) return;
                 if (!HasRecords(this.SrvLib, this.dtFisDetay)) return;
                 // A line whose value parses to -99 is drawn bold on a highlight colour.
-                bool flag2 = StrToFloat(this.SrvLib, this.dtFisDetay.Rows[e.RowIndex][GetResourceString(203480)].ToString()) == -99d;
-                if (flag2)
+                if (StrToFloat(this.SrvLib, this.dtFisDetay.Rows[e.RowIndex][GetResourceString(203480)].ToString()) == -99d)
                 {
                     DataGridViewCellStyle rowStyle = dgSatis.Rows[e.RowIndex].DefaultCellStyle;
                     if (rowStyle.Font == null || !rowStyle.Font.Bold)
