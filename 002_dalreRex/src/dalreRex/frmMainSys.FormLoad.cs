@@ -34,8 +34,8 @@ namespace dalreRex
             // The font bytes are copied into unmanaged memory because AddMemoryFont takes a
             // pointer and a length, not a managed array. The length always comes from the stream,
             // so the copy and the registration cover the same number of bytes.
-            Stream fontStream = new MemoryStream((byte[])GetResource());
-            IntPtr fontMemory = AllocateUnmanagedMemory(((byte[])GetResource()).Length);
+            Stream fontStream = new MemoryStream((byte[])GetFontResource());
+            IntPtr fontMemory = AllocateUnmanagedMemory(((byte[])GetFontResource()).Length);
             byte[] fontData = new byte[fontStream.Length];
             fontStream.Read(fontData, 0, (int)fontStream.Length);
             Marshal.Copy(fontData, 0, fontMemory, (int)fontStream.Length);

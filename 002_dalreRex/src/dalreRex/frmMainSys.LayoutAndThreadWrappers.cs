@@ -28,7 +28,7 @@ namespace dalreRex
             ((System.Windows.Forms.WindowsFormsSection)section).JitDebugging = value;
         }
 
-        internal static object GetResource()
+        internal static object GetFontResource()
         {
             return dalreRex.Properties.Resources.VbushaihQ6w();
         }
