@@ -6,7 +6,7 @@ using System.Threading;
 using System.Reflection;
 using System.IO;
 
-namespace wdgWNVoADH17Y4KeZo
+namespace ralsaNix
 {
     static class Program
     {
@@ -18,7 +18,7 @@ namespace wdgWNVoADH17Y4KeZo
         [STAThread]
         static void Main()
         {
-			dravoZo dravoZo;Process[] processes;bool acilistaCalissin;Process[] currentProcesses;int i;Process p;bool aynıProcessIdic;dalreRex.frmAcilis package;dalreRex.frmMainSys main;dalreRex.frmKullanici kullanici;
+			dravoZo dravoZo;bool acilistaCalissin;Process[] currentProcesses;int i;Process p;bool aynıProcessIdic;dalreRex.frmAcilis package;dalreRex.frmMainSys main;dalreRex.frmKullanici kullanici;
             try
             {
                 Application.EnableVisualStyles();
@@ -53,8 +53,7 @@ namespace wdgWNVoADH17Y4KeZo
                         dravoZo.ShowStartMenu();
                     }
 
-                    processes = Process.GetProcessesByName(typeof(Program).Assembly.GetName().Name);
-                    currentProcesses = processes;
+                    currentProcesses = Process.GetProcessesByName(typeof(Program).Assembly.GetName().Name);
 
                     for (i = 0; i < currentProcesses.Length; i++)
                     {
