@@ -32,7 +32,7 @@ namespace PosReporting
 
         internal static string Text(int id)
         {
-            return (string)lJrM17V8aVXNfnsXpH.DfSpsnnIJu9vmbheYp.smx4VoLHND(id);
+            return ralsaNix.HiddenStrings.GetString(id);
         }
 
         protected string Pad(string text, int count, string side)

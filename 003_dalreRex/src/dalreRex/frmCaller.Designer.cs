@@ -27,7 +27,7 @@ namespace dalreRex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static Object EOePSZvXNxqhA3W6oIQD(int e)
         {
-            return lJrM17V8aVXNfnsXpH.DfSpsnnIJu9vmbheYp.smx4VoLHND(e);
+            return ralsaNix.HiddenStrings.GetString(e);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object tOEPe0vXaMQ1iFyoHSEE(object e)

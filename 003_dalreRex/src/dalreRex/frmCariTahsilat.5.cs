@@ -59,7 +59,7 @@ namespace dalreRex
         {
             // The id is passed through unchanged, and the text that comes back depends only on the
             // called member. The result is typed object, so callers cast it to string themselves.
-            return lJrM17V8aVXNfnsXpH.DfSpsnnIJu9vmbheYp.smx4VoLHND(id);
+            return ralsaNix.HiddenStrings.GetString(id);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -203,7 +203,7 @@ namespace dalreRex
 
 		private static string LookupString(int id)
 		{
-			return (string)lJrM17V8aVXNfnsXpH.DfSpsnnIJu9vmbheYp.smx4VoLHND(id);
+			return ralsaNix.HiddenStrings.GetString(id);
 		}
 
 		/// <summary>

@@ -32,7 +32,7 @@ namespace dalreRex
         static internal void r1moqdvQPfbMxo5Tnjtv(object e, object g) => ((SerialPort)e).PortName = (string)g;
         static internal int IvXeFnvQkeuOCvi79kNc(object e, object g) => ((dravoZo)e).StrToInt((string)g);
         static internal void ukBJCNvQlSOkl3XoMPmB(object e, int g) => ((SerialPort)e).BaudRate = g;
-        static internal object tTHeiRvQKn1XN5fUyy7Y(int e) => lJrM17V8aVXNfnsXpH.DfSpsnnIJu9vmbheYp.smx4VoLHND(e);
+        static internal object tTHeiRvQKn1XN5fUyy7Y(int e) => ralsaNix.HiddenStrings.GetString(e);
         static internal void KK1SfhvQtp2wIkTRL0sf(object e, Parity g) => ((SerialPort)e).Parity = g;
         static internal void vKZL8VvQdI8jGhRi6R6Z(object e, int g) => ((SerialPort)e).DataBits = g;
         static internal void dE6dfcvQCxT8V5JMFPoY(object e, StopBits g) => ((SerialPort)e).StopBits = g;

@@ -106,7 +106,7 @@ namespace dalreRex
 
         private static string GetText(int id)
         {
-            return (string)lJrM17V8aVXNfnsXpH.DfSpsnnIJu9vmbheYp.smx4VoLHND(id);
+            return ralsaNix.HiddenStrings.GetString(id);
         }
 
         /// <summary>

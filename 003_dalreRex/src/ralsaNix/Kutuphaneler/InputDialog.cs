@@ -83,7 +83,7 @@ namespace ralsaNix.Kutuphaneler
 		{
 			// GetString returns an object that SetText casts to string, so it must yield a string
 			// or null.
-			return lJrM17V8aVXNfnsXpH.DfSpsnnIJu9vmbheYp.smx4VoLHND(e);
+			return ralsaNix.HiddenStrings.GetString(e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
