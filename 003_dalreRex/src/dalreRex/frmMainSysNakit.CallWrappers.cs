@@ -282,7 +282,7 @@ namespace dalreRex
 			}
 		}
 
-		internal static string LOxy7RvE8qgschNfXUSv(int id)
+		internal static string GetString(int id)
 		{
 			return string.Empty;
 		}

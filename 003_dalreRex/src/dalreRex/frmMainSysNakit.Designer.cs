@@ -220,53 +220,53 @@ internal static void SetGridRowHeadersVisible(object grid, bool value)
  => ((System.Windows.Forms.DataGridView)grid).RowHeadersVisible = value;
 internal static void SetGridColumnDataPropertyName(object column, object name)
  => ((System.Windows.Forms.DataGridViewColumn)column).DataPropertyName = (string)name;
-    internal static object wTiCLOvr0aWDNO2Ll7lI(object library, object path, object pattern, System.IO.SearchOption option)
+    internal static object GetFilesIfFolderExists(object library, object path, object pattern, System.IO.SearchOption option)
  => System.IO.Directory.Exists((string)path) ? System.IO.Directory.GetFiles((string)path, (string)pattern, option) : null;
-internal static void RCtJpqvrkN985Bfw4cLN(object control, int value)
+internal static void SetLeft(object control, int value)
  => ((System.Windows.Forms.Control)control).Left = value;
-internal static void bRc3E8vrlEIUgshDFbZt(object control, int value)
+internal static void SetTop(object control, int value)
  => ((System.Windows.Forms.Control)control).Top = value;
-internal static System.Drawing.Size qWBebuvrCrO8KPFiVMTb(object control)
+internal static System.Drawing.Size GetSize(object control)
  => ((System.Windows.Forms.Control)control).Size;
-internal static bool cbWRGGvEjGFocl4vD77Y(object first, object second)
+internal static bool StringEquals(object first, object second)
  => (string)first == (string)second;
-internal static bool xlgmKmvEBrFvok9bLZ9h(object first, object second)
+internal static bool StringNotEquals(object first, object second)
  => (string)first != (string)second;
-internal static void ICGROXvrVYKK66ZdXl47(object control, bool value)
+internal static void SetVisible(object control, bool value)
  => ((System.Windows.Forms.Control)control).Visible = value;
-internal static void hvQuSsvrQ9yG6c47yrxR(object control, bool value)
+internal static void SetEnabled(object control, bool value)
  => ((System.Windows.Forms.Control)control).Enabled = value;
-internal static object zQ7jmSvr9uA8fgN7uVH3(object control)
+internal static object GetName(object control)
  => ((System.Windows.Forms.Control)control).Name;
-internal static bool PFgP9Dvr6XBrM1SEn5g0(object control)
+internal static bool FocusControl(object control)
  => ((System.Windows.Forms.Control)control).Focus();
-internal static void VEXAnXvrIt80p7540CUd(object grid, int value)
+internal static void SetRowHeaderWidth(object grid, int value)
  => ((System.Windows.Forms.DataGrid)grid).RowHeaderWidth = value;
-internal static void hYif5bvriLt8HTuvUcJN(object grid, bool value)
+internal static void SetGridReadOnly(object grid, bool value)
  => ((System.Windows.Forms.DataGrid)grid).ReadOnly = value;
-internal static void r3dhaGv5VNbEODKXRm0d(object pages, object page)
+internal static void AddTabPage(object pages, object page)
  => ((System.Windows.Forms.TabControl.TabPageCollection)pages).Add((System.Windows.Forms.TabPage)page);
-internal static object atm8Rbv5tiLjtJ4JBRxb(object item)
+internal static object GetComboItemValue(object item)
  => ((frmMainSysNakit.ComboboxItem)item).Value;
-internal static bool PFuTJnv5JmgBIkqdoTPv(object form, object panel, int bankId)
+internal static bool BankaTaksitListesiOlustur(object form, object panel, int bankId)
  => ((frmMainMiveZaTahsilat)form).BankaTaksitListesiOlustur((System.Windows.Forms.Panel)panel, bankId);
-internal static void dGYtj0vrwmX3yArTEPhY(object library, object control)
+internal static void ScaleControl(object library, object control)
  => ((dravoZo)library).ScaleControl((System.Windows.Forms.Control)control);
-internal static void UnGLO5vrp70Nm3XpBrmY(object library, object control)
+internal static void FontSizeA(object library, object control)
  => ((dravoZo)library).FontSizeA((System.Windows.Forms.Control)control);
-internal static double EUvO0OvEGi6LbIoe3Nn6(object library, object text)
+internal static double cLib_C_cDouble(object library, object text)
  => ((dravoZo)library).cLib_C_cDouble((string)text);
-internal static double k8kjq1vEgI7pngDQMKmZ(object library, object value)
+internal static double Field(object library, object value)
  => ((dravoZo)library).Field(value);
-internal static void wtFoyRvE42WkMP2brvjd(object library, object text)
+internal static void ShowMessage(object library, object text)
  => ((dravoZo)library).ShowMessage((string)text);
-internal static double aonDFCvr2paelJ7QhKLv(object text)
+internal static double ToDouble(object text)
  => System.Convert.ToDouble((string)text);
-internal static string TSWCtcv5rCTZL3mDUTDp(object library)
+internal static string DecimalSeperator(object library)
  => ((dravoZo)library).DecimalSeperator();
-internal static string eomP7svrDiV6sLoYLPD8(object library, int root, object field, object alias)
+internal static string GetSubeVarmiSQLEkle(object library, int root, object field, object alias)
  => ((dravoZo)library).GetSubeVarmiSQLEkle(root, (string)field, (string)alias);
-internal static System.Data.DataTable btyvDlv517E5jCvpCP1p(object library, object query)
+internal static System.Data.DataTable GetDataTable(object library, object query)
  => ((dravoZo)library).GetDataTable_((string)query);
 internal static double lorvilioSelect(dravoZo library, string text)
  => library.cLib_C_cDouble(text);
@@ -291,31 +291,31 @@ internal static string lorvilioSelectSql(dravoZo library, string table, System.C
 internal static string lorvilioInsertSql(dravoZo library, string table, System.Collections.ArrayList parameters)
  => library.InsertTable_(table, parameters);
 
-        private System.Windows.Forms.PictureBox rSAm5u1KYI;
-        private System.Windows.Forms.PictureBox yEjmZF8c4d;
-        private System.Windows.Forms.PictureBox BLCmr0XEDr;
-        private System.Windows.Forms.PictureBox fHbmHjNfrk;
-        private System.Windows.Forms.PictureBox M8om6VHG3B;
-        private System.Windows.Forms.PictureBox UTVmDKlUIw;
-        private System.Windows.Forms.TabControl OGWm2bOjvN;
-        private System.Windows.Forms.TabPage UkdmWvHMMq;
-        private System.Windows.Forms.TabPage TqUMVIHqKT;
-        private System.Windows.Forms.TabPage k02mNJMLyL;
-        private System.Windows.Forms.Panel YPqmPV5UPm;
-        private System.Windows.Forms.Panel D6Vmql17H4;
-        private System.Windows.Forms.Panel KX3mmOh2tX;
-        private System.Windows.Forms.Panel eCmmLYLMuO;
-        private System.Windows.Forms.Panel g6emei6tK8;
-        private System.Windows.Forms.Label wjFmJAscGx;
-        private System.Windows.Forms.Label Sprm0lHq0Z;
-        private System.Windows.Forms.Label gl5m3TKPs8;
-        private System.Windows.Forms.Label sahmSPpx2T;
-        private System.Windows.Forms.Label WIfm46kL3k;
-        private LollipopToggle V7mMQ6Wm6c;
-        private System.Windows.Forms.DataGridView A0HmXyVHhX;
-        private PopCalc.Library.CalculatorButton skkMTLHyUV;
-        private int R4RmvvhBr8;
-        private bool d1cmAKv8Wm = true;
+        private System.Windows.Forms.PictureBox paraResmi1;
+        private System.Windows.Forms.PictureBox paraResmi2;
+        private System.Windows.Forms.PictureBox paraResmi3;
+        private System.Windows.Forms.PictureBox paraResmi4;
+        private System.Windows.Forms.PictureBox paraResmi5;
+        private System.Windows.Forms.PictureBox paraResmi6;
+        private System.Windows.Forms.TabControl tabTekKart;
+        private System.Windows.Forms.TabPage tabSms;
+        private System.Windows.Forms.TabPage tabYeniUye;
+        private System.Windows.Forms.TabPage tabOnay;
+        private System.Windows.Forms.Panel pnlTekKart;
+        private System.Windows.Forms.Panel pnlAlacakKarti;
+        private System.Windows.Forms.Panel pnlTahsilat;
+        private System.Windows.Forms.Panel pnlTekKartBilgi;
+        private System.Windows.Forms.Panel pnlTekKartPuan;
+        private System.Windows.Forms.Label lblParaUstu;
+        private System.Windows.Forms.Label lblTekKartBilgi;
+        private System.Windows.Forms.Label lblBankalar;
+        private System.Windows.Forms.Label lblSmsKodu;
+        private System.Windows.Forms.Label lblTekKartUye;
+        private LollipopToggle tglAvantaj;
+        private System.Windows.Forms.DataGridView dgBagliKayitlar;
+        private PopCalc.Library.CalculatorButton btnHesapMakinesi;
+        private int SeciliBankaId;
+        private bool DovizTutariAktif = true;
         private bool gIsNetwork => SrvLib.Online;
 
         private static System.Windows.Forms.Label NakitCaption(System.Windows.Forms.Control parent, string text, int left, int top)
@@ -342,71 +342,71 @@ internal static string lorvilioInsertSql(dravoZo library, string table, System.C
             System.Windows.Forms.Panel pnlTutarlar = new System.Windows.Forms.Panel();
             System.Windows.Forms.Panel pnlButonlar = new System.Windows.Forms.Panel();
             System.Windows.Forms.Panel pnlBanka = new System.Windows.Forms.Panel();
-            this.rSAm5u1KYI = new System.Windows.Forms.PictureBox();
-            this.yEjmZF8c4d = new System.Windows.Forms.PictureBox();
-            this.BLCmr0XEDr = new System.Windows.Forms.PictureBox();
-            this.fHbmHjNfrk = new System.Windows.Forms.PictureBox();
-            this.M8om6VHG3B = new System.Windows.Forms.PictureBox();
-            this.UTVmDKlUIw = new System.Windows.Forms.PictureBox();
+            this.paraResmi1 = new System.Windows.Forms.PictureBox();
+            this.paraResmi2 = new System.Windows.Forms.PictureBox();
+            this.paraResmi3 = new System.Windows.Forms.PictureBox();
+            this.paraResmi4 = new System.Windows.Forms.PictureBox();
+            this.paraResmi5 = new System.Windows.Forms.PictureBox();
+            this.paraResmi6 = new System.Windows.Forms.PictureBox();
             this.lblToplam = new System.Windows.Forms.Label();
             this.lblKartAlinan = new System.Windows.Forms.Label();
             this.lblNetToplam = new System.Windows.Forms.Label();
             this.edtAlinan = new System.Windows.Forms.TextBox();
-            this.wjFmJAscGx = new System.Windows.Forms.Label();
+            this.lblParaUstu = new System.Windows.Forms.Label();
             this.edtIskonto = new System.Windows.Forms.TextBox();
             this.edtIskontoYuzde = new System.Windows.Forms.TextBox();
             this.cbDoviz = new System.Windows.Forms.ComboBox();
             this.edtDovizKur = new System.Windows.Forms.TextBox();
             this.edtDovizAlinan = new System.Windows.Forms.TextBox();
             this.lblDovizParaUstu = new System.Windows.Forms.Label();
-            this.D6Vmql17H4 = new System.Windows.Forms.Panel();
+            this.pnlAlacakKarti = new System.Windows.Forms.Panel();
             this.edtAlacakKarti = new System.Windows.Forms.TextBox();
             this.lblAlacakKarti = new System.Windows.Forms.Label();
             this.dgKdv = new System.Windows.Forms.DataGrid();
-            this.A0HmXyVHhX = new System.Windows.Forms.DataGridView();
-            this.skkMTLHyUV = new PopCalc.Library.CalculatorButton();
+            this.dgBagliKayitlar = new System.Windows.Forms.DataGridView();
+            this.btnHesapMakinesi = new PopCalc.Library.CalculatorButton();
             this.smg1 = new LollipopButton();
-            this.KX3mmOh2tX = new System.Windows.Forms.Panel();
-            this.gl5m3TKPs8 = new System.Windows.Forms.Label();
+            this.pnlTahsilat = new System.Windows.Forms.Panel();
+            this.lblBankalar = new System.Windows.Forms.Label();
             this.btnKaydet = new LollipopButton();
             this.lollipopButton1 = new LollipopButton();
             this.lollipopButton2 = new LollipopButton();
             this.lollipopButton3 = new LollipopButton();
-            this.YPqmPV5UPm = new System.Windows.Forms.Panel();
-            this.OGWm2bOjvN = new System.Windows.Forms.TabControl();
+            this.pnlTekKart = new System.Windows.Forms.Panel();
+            this.tabTekKart = new System.Windows.Forms.TabControl();
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.edtgsm = new System.Windows.Forms.TextBox();
             this.lollipopButton4 = new LollipopButton();
-            this.eCmmLYLMuO = new System.Windows.Forms.Panel();
-            this.Sprm0lHq0Z = new System.Windows.Forms.Label();
-            this.WIfm46kL3k = new System.Windows.Forms.Label();
+            this.pnlTekKartBilgi = new System.Windows.Forms.Panel();
+            this.lblTekKartBilgi = new System.Windows.Forms.Label();
+            this.lblTekKartUye = new System.Windows.Forms.Label();
             this.lollipopButton6 = new LollipopButton();
-            this.g6emei6tK8 = new System.Windows.Forms.Panel();
+            this.pnlTekKartPuan = new System.Windows.Forms.Panel();
             this.cbDiscount = new System.Windows.Forms.ComboBox();
             this.edtPuanHarca = new System.Windows.Forms.TextBox();
             this.lollipopButton5 = new LollipopButton();
-            this.UkdmWvHMMq = new System.Windows.Forms.TabPage();
-            this.sahmSPpx2T = new System.Windows.Forms.Label();
+            this.tabSms = new System.Windows.Forms.TabPage();
+            this.lblSmsKodu = new System.Windows.Forms.Label();
             this.edtgsmcode = new System.Windows.Forms.TextBox();
             this.lollipopButton7 = new LollipopButton();
-            this.TqUMVIHqKT = new System.Windows.Forms.TabPage();
+            this.tabYeniUye = new System.Windows.Forms.TabPage();
             this.edtYeniUyeAd = new System.Windows.Forms.TextBox();
             this.edtYeniUyeSoyad = new System.Windows.Forms.TextBox();
-            this.V7mMQ6Wm6c = new LollipopToggle();
+            this.tglAvantaj = new LollipopToggle();
             this.lollipopButton8 = new LollipopButton();
             this.lollipopButton9 = new LollipopButton();
-            this.k02mNJMLyL = new System.Windows.Forms.TabPage();
+            this.tabOnay = new System.Windows.Forms.TabPage();
             this.btnsatisisle = new LollipopButton();
             this.lollipopButton10 = new LollipopButton();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.dgKdv)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.A0HmXyVHhX)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgBagliKayitlar)).BeginInit();
             this.SuspendLayout();
 
             // Banknote pictures: a click adds the amount kept in the picture's Tag.
             pnlResimler.Dock = System.Windows.Forms.DockStyle.Top;
             pnlResimler.Height = 90;
-            System.Windows.Forms.PictureBox[] resimler = { this.rSAm5u1KYI, this.yEjmZF8c4d, this.BLCmr0XEDr, this.fHbmHjNfrk, this.M8om6VHG3B, this.UTVmDKlUIw };
+            System.Windows.Forms.PictureBox[] resimler = { this.paraResmi1, this.paraResmi2, this.paraResmi3, this.paraResmi4, this.paraResmi5, this.paraResmi6 };
             for (int i = 0; i < resimler.Length; i++)
             {
                 resimler[i].Name = "pictureBox" + (i + 1).ToString();
@@ -444,29 +444,29 @@ internal static string lorvilioInsertSql(dravoZo library, string table, System.C
             this.lblNetToplam.Text = "0";
             this.lblNetToplam.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblNetToplam.Height = 28;
-            this.lblToplam.Click += new System.EventHandler(this.kT2pz9JYFA);
+            this.lblToplam.Click += new System.EventHandler(this.lblToplam_Click);
             NakitPlace(pnlTutarlar, this.lblNetToplam, 160, 80, 200);
             NakitCaption(pnlTutarlar, "Alınan", 10, 115);
             this.edtAlinan.Name = "edtAlinan";
             this.edtAlinan.Text = "";
             this.edtAlinan.TextChanged += new System.EventHandler(this.Alinan_TextChanged);
             this.edtAlinan.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.NumericTextBox_KeyPress);
-            this.edtAlinan.Enter += new System.EventHandler(this.EUQpN61KwZ);
+            this.edtAlinan.Enter += new System.EventHandler(this.edtAlinan_Enter);
             NakitPlace(pnlTutarlar, this.edtAlinan, 160, 115, 200);
             NakitCaption(pnlTutarlar, "Para Üstü", 10, 150);
-            this.wjFmJAscGx.Name = "lblParaUstu";
-            this.wjFmJAscGx.Text = "0";
-            this.wjFmJAscGx.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.wjFmJAscGx.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Bold);
-            this.wjFmJAscGx.Height = 30;
-            NakitPlace(pnlTutarlar, this.wjFmJAscGx, 160, 150, 200);
+            this.lblParaUstu.Name = "lblParaUstu";
+            this.lblParaUstu.Text = "0";
+            this.lblParaUstu.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblParaUstu.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Bold);
+            this.lblParaUstu.Height = 30;
+            NakitPlace(pnlTutarlar, this.lblParaUstu, 160, 150, 200);
             NakitCaption(pnlTutarlar, "İskonto", 10, 185);
             this.edtIskonto.Name = "edtIskonto";
             this.edtIskonto.Text = "";
             this.edtIskonto.TextChanged += new System.EventHandler(this.edtIskonto_TextChanged);
             this.edtIskonto.Leave += new System.EventHandler(this.edtIskonto_Leave);
             this.edtIskonto.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.NumericTextBox_KeyPress);
-            this.edtIskonto.Enter += new System.EventHandler(this.WonpSV9GjQ);
+            this.edtIskonto.Enter += new System.EventHandler(this.edtIskonto_Enter);
             NakitPlace(pnlTutarlar, this.edtIskonto, 160, 185, 200);
             NakitCaption(pnlTutarlar, "İskonto %", 10, 220);
             this.edtIskontoYuzde.Name = "edtIskontoYuzde";
@@ -474,7 +474,7 @@ internal static string lorvilioInsertSql(dravoZo library, string table, System.C
             this.edtIskontoYuzde.Leave += new System.EventHandler(this.edtIskontoYuzde_Leave);
             this.edtIskontoYuzde.KeyUp += new System.Windows.Forms.KeyEventHandler(this.edtIskontoYuzde_KeyUp);
             this.edtIskontoYuzde.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.NumericTextBox_KeyPress);
-            this.edtIskontoYuzde.Enter += new System.EventHandler(this.RNipL6FUJh);
+            this.edtIskontoYuzde.Enter += new System.EventHandler(this.edtIskontoYuzde_Enter);
             NakitPlace(pnlTutarlar, this.edtIskontoYuzde, 160, 220, 200);
             NakitCaption(pnlTutarlar, "Döviz", 10, 255);
             this.cbDoviz.Name = "cbDoviz";
@@ -502,25 +502,25 @@ internal static string lorvilioInsertSql(dravoZo library, string table, System.C
             this.lollipopButton3.Name = "lollipopButton3";
             this.lollipopButton3.Text = "Kurlar";
             this.lollipopButton3.Size = new System.Drawing.Size(90, 30);
-            this.lollipopButton3.Click += new System.EventHandler(this.lV8msySVbc);
+            this.lollipopButton3.Click += new System.EventHandler(this.DovizListesi_Click);
             NakitPlace(pnlTutarlar, this.lollipopButton3, 370, 255, 90);
 
             // Receivable card: its amount is looked up when Return is pressed in the box.
-            this.D6Vmql17H4.Name = "pnlAlacakKarti";
-            this.D6Vmql17H4.Location = new System.Drawing.Point(0, 395);
-            this.D6Vmql17H4.Size = new System.Drawing.Size(470, 40);
-            NakitCaption(this.D6Vmql17H4, "Alacak Kartı", 10, 5);
+            this.pnlAlacakKarti.Name = "pnlAlacakKarti";
+            this.pnlAlacakKarti.Location = new System.Drawing.Point(0, 395);
+            this.pnlAlacakKarti.Size = new System.Drawing.Size(470, 40);
+            NakitCaption(this.pnlAlacakKarti, "Alacak Kartı", 10, 5);
             this.edtAlacakKarti.Name = "edtAlacakKarti";
             this.edtAlacakKarti.Text = "";
-            this.edtAlacakKarti.KeyDown += new System.Windows.Forms.KeyEventHandler(this.j0HmQjSJES);
-            this.edtAlacakKarti.Enter += new System.EventHandler(this.Lonp0F2j3M);
-            NakitPlace(this.D6Vmql17H4, this.edtAlacakKarti, 160, 5, 200);
+            this.edtAlacakKarti.KeyDown += new System.Windows.Forms.KeyEventHandler(this.edtAlacakKarti_KeyDown);
+            this.edtAlacakKarti.Enter += new System.EventHandler(this.edtAlacakKarti_Enter);
+            NakitPlace(this.pnlAlacakKarti, this.edtAlacakKarti, 160, 5, 200);
             this.lblAlacakKarti.Name = "lblAlacakKarti";
             this.lblAlacakKarti.Text = "0";
             this.lblAlacakKarti.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblAlacakKarti.Height = 28;
-            NakitPlace(this.D6Vmql17H4, this.lblAlacakKarti, 370, 5, 90);
-            pnlTutarlar.Controls.Add(this.D6Vmql17H4);
+            NakitPlace(this.pnlAlacakKarti, this.lblAlacakKarti, 370, 5, 90);
+            pnlTutarlar.Controls.Add(this.pnlAlacakKarti);
 
             this.dgKdv.Name = "dgKdv";
             this.dgKdv.DataMember = "";
@@ -528,27 +528,27 @@ internal static string lorvilioInsertSql(dravoZo library, string table, System.C
             this.dgKdv.Location = new System.Drawing.Point(480, 10);
             this.dgKdv.Size = new System.Drawing.Size(250, 160);
             pnlTutarlar.Controls.Add(this.dgKdv);
-            this.A0HmXyVHhX.Name = "dataGridView1";
-            this.A0HmXyVHhX.AllowUserToAddRows = false;
-            this.A0HmXyVHhX.AllowUserToDeleteRows = false;
-            this.A0HmXyVHhX.ReadOnly = true;
-            this.A0HmXyVHhX.Location = new System.Drawing.Point(480, 180);
-            this.A0HmXyVHhX.Size = new System.Drawing.Size(250, 150);
-            this.A0HmXyVHhX.Visible = false;
-            pnlTutarlar.Controls.Add(this.A0HmXyVHhX);
-            this.skkMTLHyUV.Name = "calculatorButton1";
-            this.skkMTLHyUV.Text = "";
-            this.skkMTLHyUV.Location = new System.Drawing.Point(480, 340);
-            this.skkMTLHyUV.Size = new System.Drawing.Size(60, 50);
-            pnlTutarlar.Controls.Add(this.skkMTLHyUV);
+            this.dgBagliKayitlar.Name = "dataGridView1";
+            this.dgBagliKayitlar.AllowUserToAddRows = false;
+            this.dgBagliKayitlar.AllowUserToDeleteRows = false;
+            this.dgBagliKayitlar.ReadOnly = true;
+            this.dgBagliKayitlar.Location = new System.Drawing.Point(480, 180);
+            this.dgBagliKayitlar.Size = new System.Drawing.Size(250, 150);
+            this.dgBagliKayitlar.Visible = false;
+            pnlTutarlar.Controls.Add(this.dgBagliKayitlar);
+            this.btnHesapMakinesi.Name = "calculatorButton1";
+            this.btnHesapMakinesi.Text = "";
+            this.btnHesapMakinesi.Location = new System.Drawing.Point(480, 340);
+            this.btnHesapMakinesi.Size = new System.Drawing.Size(60, 50);
+            pnlTutarlar.Controls.Add(this.btnHesapMakinesi);
 
             // Loyalty card (TekKart): phone lookup, discount list and points; the other tab pages
             // hold the SMS code, the new member and the confirmation steps.
-            this.YPqmPV5UPm.Name = "pnlTekKart";
-            this.YPqmPV5UPm.Location = new System.Drawing.Point(740, 10);
-            this.YPqmPV5UPm.Size = new System.Drawing.Size(420, 380);
-            this.OGWm2bOjvN.Name = "tabControl1";
-            this.OGWm2bOjvN.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlTekKart.Name = "pnlTekKart";
+            this.pnlTekKart.Location = new System.Drawing.Point(740, 10);
+            this.pnlTekKart.Size = new System.Drawing.Size(420, 380);
+            this.tabTekKart.Name = "tabControl1";
+            this.tabTekKart.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Text = "TekKart";
             NakitCaption(this.tabPage1, "GSM", 5, 5);
@@ -560,119 +560,119 @@ internal static string lorvilioInsertSql(dravoZo library, string table, System.C
             this.lollipopButton4.Size = new System.Drawing.Size(100, 28);
             this.lollipopButton4.Click += new System.EventHandler(this.GsmKontrol);
             NakitPlace(this.tabPage1, this.lollipopButton4, 270, 3, 100);
-            this.eCmmLYLMuO.Name = "pnlTekKartBilgi";
-            this.eCmmLYLMuO.Location = new System.Drawing.Point(5, 40);
-            this.eCmmLYLMuO.Size = new System.Drawing.Size(400, 130);
-            this.eCmmLYLMuO.Visible = false;
-            this.Sprm0lHq0Z.Name = "lblTekKartBilgi";
-            this.Sprm0lHq0Z.Text = "";
-            this.Sprm0lHq0Z.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.WIfm46kL3k.Name = "lblTekKartUye";
-            this.WIfm46kL3k.Text = "";
-            this.WIfm46kL3k.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.WIfm46kL3k.Visible = false;
+            this.pnlTekKartBilgi.Name = "pnlTekKartBilgi";
+            this.pnlTekKartBilgi.Location = new System.Drawing.Point(5, 40);
+            this.pnlTekKartBilgi.Size = new System.Drawing.Size(400, 130);
+            this.pnlTekKartBilgi.Visible = false;
+            this.lblTekKartBilgi.Name = "lblTekKartBilgi";
+            this.lblTekKartBilgi.Text = "";
+            this.lblTekKartBilgi.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblTekKartUye.Name = "lblTekKartUye";
+            this.lblTekKartUye.Text = "";
+            this.lblTekKartUye.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.lblTekKartUye.Visible = false;
             this.lollipopButton6.Name = "lollipopButton6";
             this.lollipopButton6.Text = "Kapat";
             this.lollipopButton6.Dock = System.Windows.Forms.DockStyle.Right;
             this.lollipopButton6.Width = 80;
             this.lollipopButton6.Click += new System.EventHandler(this.SadakatKapat);
-            this.eCmmLYLMuO.Controls.Add(this.Sprm0lHq0Z);
-            this.eCmmLYLMuO.Controls.Add(this.WIfm46kL3k);
-            this.eCmmLYLMuO.Controls.Add(this.lollipopButton6);
-            this.tabPage1.Controls.Add(this.eCmmLYLMuO);
-            this.g6emei6tK8.Name = "pnlTekKartPuan";
-            this.g6emei6tK8.Location = new System.Drawing.Point(5, 175);
-            this.g6emei6tK8.Size = new System.Drawing.Size(400, 100);
-            this.g6emei6tK8.Visible = false;
-            NakitCaption(this.g6emei6tK8, "İndirim", 5, 5);
+            this.pnlTekKartBilgi.Controls.Add(this.lblTekKartBilgi);
+            this.pnlTekKartBilgi.Controls.Add(this.lblTekKartUye);
+            this.pnlTekKartBilgi.Controls.Add(this.lollipopButton6);
+            this.tabPage1.Controls.Add(this.pnlTekKartBilgi);
+            this.pnlTekKartPuan.Name = "pnlTekKartPuan";
+            this.pnlTekKartPuan.Location = new System.Drawing.Point(5, 175);
+            this.pnlTekKartPuan.Size = new System.Drawing.Size(400, 100);
+            this.pnlTekKartPuan.Visible = false;
+            NakitCaption(this.pnlTekKartPuan, "İndirim", 5, 5);
             this.cbDiscount.Name = "cbDiscount";
             this.cbDiscount.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            NakitPlace(this.g6emei6tK8, this.cbDiscount, 80, 5, 180);
-            NakitCaption(this.g6emei6tK8, "Puan", 5, 40);
+            NakitPlace(this.pnlTekKartPuan, this.cbDiscount, 80, 5, 180);
+            NakitCaption(this.pnlTekKartPuan, "Puan", 5, 40);
             this.edtPuanHarca.Name = "edtPuanHarca";
             this.edtPuanHarca.Text = "";
             this.edtPuanHarca.TextChanged += new System.EventHandler(this.NetToplamGuncelle);
             this.edtPuanHarca.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.NumericTextBox_KeyPress);
-            NakitPlace(this.g6emei6tK8, this.edtPuanHarca, 80, 40, 180);
+            NakitPlace(this.pnlTekKartPuan, this.edtPuanHarca, 80, 40, 180);
             this.lollipopButton5.Name = "lollipopButton5";
             this.lollipopButton5.Text = "Puan Kullan";
             this.lollipopButton5.Size = new System.Drawing.Size(120, 28);
             this.lollipopButton5.Click += new System.EventHandler(this.PuanKontrol);
-            NakitPlace(this.g6emei6tK8, this.lollipopButton5, 270, 38, 120);
-            this.tabPage1.Controls.Add(this.g6emei6tK8);
-            this.UkdmWvHMMq.Name = "tabPage2";
-            this.UkdmWvHMMq.Text = "SMS";
-            this.sahmSPpx2T.Name = "lblSmsKodu";
-            this.sahmSPpx2T.Text = "Kod";
-            this.sahmSPpx2T.Visible = false;
-            this.sahmSPpx2T.Location = new System.Drawing.Point(5, 9);
-            this.sahmSPpx2T.AutoSize = true;
-            this.UkdmWvHMMq.Controls.Add(this.sahmSPpx2T);
+            NakitPlace(this.pnlTekKartPuan, this.lollipopButton5, 270, 38, 120);
+            this.tabPage1.Controls.Add(this.pnlTekKartPuan);
+            this.tabSms.Name = "tabPage2";
+            this.tabSms.Text = "SMS";
+            this.lblSmsKodu.Name = "lblSmsKodu";
+            this.lblSmsKodu.Text = "Kod";
+            this.lblSmsKodu.Visible = false;
+            this.lblSmsKodu.Location = new System.Drawing.Point(5, 9);
+            this.lblSmsKodu.AutoSize = true;
+            this.tabSms.Controls.Add(this.lblSmsKodu);
             this.edtgsmcode.Name = "edtgsmcode";
             this.edtgsmcode.Text = "";
             this.edtgsmcode.Visible = false;
             this.edtgsmcode.ReadOnly = true;
-            NakitPlace(this.UkdmWvHMMq, this.edtgsmcode, 80, 5, 180);
+            NakitPlace(this.tabSms, this.edtgsmcode, 80, 5, 180);
             this.lollipopButton7.Name = "lollipopButton7";
             this.lollipopButton7.Text = "Şifre Gönder";
             this.lollipopButton7.Size = new System.Drawing.Size(120, 28);
-            this.lollipopButton7.Click += new System.EventHandler(this.ArImyc1mU6);
-            NakitPlace(this.UkdmWvHMMq, this.lollipopButton7, 270, 3, 120);
-            this.TqUMVIHqKT.Name = "tabPage3";
-            this.TqUMVIHqKT.Text = "Yeni Üye";
-            NakitCaption(this.TqUMVIHqKT, "Ad", 5, 5);
+            this.lollipopButton7.Click += new System.EventHandler(this.SifreGonder_Click);
+            NakitPlace(this.tabSms, this.lollipopButton7, 270, 3, 120);
+            this.tabYeniUye.Name = "tabPage3";
+            this.tabYeniUye.Text = "Yeni Üye";
+            NakitCaption(this.tabYeniUye, "Ad", 5, 5);
             this.edtYeniUyeAd.Name = "edtYeniUyeAd";
             this.edtYeniUyeAd.Text = "";
-            NakitPlace(this.TqUMVIHqKT, this.edtYeniUyeAd, 80, 5, 180);
-            NakitCaption(this.TqUMVIHqKT, "Soyad", 5, 40);
+            NakitPlace(this.tabYeniUye, this.edtYeniUyeAd, 80, 5, 180);
+            NakitCaption(this.tabYeniUye, "Soyad", 5, 40);
             this.edtYeniUyeSoyad.Name = "edtYeniUyeSoyad";
             this.edtYeniUyeSoyad.Text = "";
-            NakitPlace(this.TqUMVIHqKT, this.edtYeniUyeSoyad, 80, 40, 180);
-            this.V7mMQ6Wm6c.Name = "lollipopToggle1";
-            this.V7mMQ6Wm6c.Text = "Avantaj";
-            NakitPlace(this.TqUMVIHqKT, this.V7mMQ6Wm6c, 80, 75, 180);
+            NakitPlace(this.tabYeniUye, this.edtYeniUyeSoyad, 80, 40, 180);
+            this.tglAvantaj.Name = "lollipopToggle1";
+            this.tglAvantaj.Text = "Avantaj";
+            NakitPlace(this.tabYeniUye, this.tglAvantaj, 80, 75, 180);
             this.lollipopButton8.Name = "lollipopButton8";
             this.lollipopButton8.Text = "Kaydet";
             this.lollipopButton8.Size = new System.Drawing.Size(120, 28);
-            this.lollipopButton8.Click += new System.EventHandler(this.HcqpdTU6IC);
-            NakitPlace(this.TqUMVIHqKT, this.lollipopButton8, 80, 110, 120);
+            this.lollipopButton8.Click += new System.EventHandler(this.UyeKaydet_Click);
+            NakitPlace(this.tabYeniUye, this.lollipopButton8, 80, 110, 120);
             this.lollipopButton9.Name = "lollipopButton9";
             this.lollipopButton9.Text = "Kapat";
             this.lollipopButton9.Size = new System.Drawing.Size(100, 28);
-            this.lollipopButton9.Click += new System.EventHandler(this.kY3phHdjqq);
-            NakitPlace(this.TqUMVIHqKT, this.lollipopButton9, 210, 110, 100);
-            this.k02mNJMLyL.Name = "tabPage4";
-            this.k02mNJMLyL.Text = "Onay";
+            this.lollipopButton9.Click += new System.EventHandler(this.YeniUyeIptal_Click);
+            NakitPlace(this.tabYeniUye, this.lollipopButton9, 210, 110, 100);
+            this.tabOnay.Name = "tabPage4";
+            this.tabOnay.Text = "Onay";
             this.btnsatisisle.Name = "btnsatisisle";
             this.btnsatisisle.Text = "Satışı İşle";
             this.btnsatisisle.Size = new System.Drawing.Size(140, 28);
             this.btnsatisisle.Click += new System.EventHandler(this.btnsatisisle_Click);
-            NakitPlace(this.k02mNJMLyL, this.btnsatisisle, 5, 5, 140);
+            NakitPlace(this.tabOnay, this.btnsatisisle, 5, 5, 140);
             this.lollipopButton10.Name = "lollipopButton10";
             this.lollipopButton10.Text = "Geri";
             this.lollipopButton10.Size = new System.Drawing.Size(100, 28);
             this.lollipopButton10.Click += new System.EventHandler(this.SekmeGeri);
-            NakitPlace(this.k02mNJMLyL, this.lollipopButton10, 155, 5, 100);
-            this.OGWm2bOjvN.TabPages.Add(this.tabPage1);
-            this.OGWm2bOjvN.TabPages.Add(this.UkdmWvHMMq);
-            this.OGWm2bOjvN.TabPages.Add(this.TqUMVIHqKT);
-            this.OGWm2bOjvN.TabPages.Add(this.k02mNJMLyL);
-            this.YPqmPV5UPm.Controls.Add(this.OGWm2bOjvN);
-            pnlTutarlar.Controls.Add(this.YPqmPV5UPm);
+            NakitPlace(this.tabOnay, this.lollipopButton10, 155, 5, 100);
+            this.tabTekKart.TabPages.Add(this.tabPage1);
+            this.tabTekKart.TabPages.Add(this.tabSms);
+            this.tabTekKart.TabPages.Add(this.tabYeniUye);
+            this.tabTekKart.TabPages.Add(this.tabOnay);
+            this.pnlTekKart.Controls.Add(this.tabTekKart);
+            pnlTutarlar.Controls.Add(this.pnlTekKart);
 
             // Card payment types: LoadTahsilatButtons fills this panel with one button per bank.
             pnlBanka.Dock = System.Windows.Forms.DockStyle.Right;
             pnlBanka.Width = 260;
-            this.gl5m3TKPs8.Name = "lblBankalar";
-            this.gl5m3TKPs8.Text = "";
-            this.gl5m3TKPs8.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.gl5m3TKPs8.Dock = System.Windows.Forms.DockStyle.Top;
-            this.gl5m3TKPs8.Height = 4;
-            this.KX3mmOh2tX.Name = "pnlTahsilat";
-            this.KX3mmOh2tX.AutoScroll = true;
-            this.KX3mmOh2tX.Dock = System.Windows.Forms.DockStyle.Fill;
-            pnlBanka.Controls.Add(this.KX3mmOh2tX);
-            pnlBanka.Controls.Add(this.gl5m3TKPs8);
+            this.lblBankalar.Name = "lblBankalar";
+            this.lblBankalar.Text = "";
+            this.lblBankalar.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.lblBankalar.Dock = System.Windows.Forms.DockStyle.Top;
+            this.lblBankalar.Height = 4;
+            this.pnlTahsilat.Name = "pnlTahsilat";
+            this.pnlTahsilat.AutoScroll = true;
+            this.pnlTahsilat.Dock = System.Windows.Forms.DockStyle.Fill;
+            pnlBanka.Controls.Add(this.pnlTahsilat);
+            pnlBanka.Controls.Add(this.lblBankalar);
 
             // Save, reset and cancel.
             pnlButonlar.Dock = System.Windows.Forms.DockStyle.Bottom;
@@ -696,7 +696,7 @@ internal static string lorvilioInsertSql(dravoZo library, string table, System.C
             pnlButonlar.Controls.Add(this.lollipopButton1);
             pnlButonlar.Controls.Add(this.lollipopButton2);
 
-            this.timer1.Tick += new System.EventHandler(this.q3AmVLjeL5);
+            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -710,9 +710,9 @@ internal static string lorvilioInsertSql(dravoZo library, string table, System.C
             this.Text = "";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Load += new System.EventHandler(this.frmMainSysNakit_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.nUgmkfkOfF);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmMainSysNakit_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.dgKdv)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.A0HmXyVHhX)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgBagliKayitlar)).EndInit();
             this.ResumeLayout(false);
         }
 }

@@ -17,9 +17,9 @@ namespace dalreRex
             // then discarded.
             for (int sira = 0; sira < 7; sira++)
             {
-                string[] dosyalar = (string[])wTiCLOvr0aWDNO2Ll7lI(SrvLib,
-                    SrvLib.ProgramPath + LOxy7RvE8qgschNfXUSv(187246),
-                    sira.ToString() + LOxy7RvE8qgschNfXUSv(187264),
+                string[] dosyalar = (string[])GetFilesIfFolderExists(SrvLib,
+                    SrvLib.ProgramPath + GetString(187246),
+                    sira.ToString() + GetString(187264),
                     SearchOption.TopDirectoryOnly);
                 if (dosyalar == null || dosyalar.Length == 0)
                     continue;
@@ -30,22 +30,22 @@ namespace dalreRex
                 switch (sira)
                 {
                     case 1:
-                        kutu = rSAm5u1KYI;
+                        kutu = paraResmi1;
                         break;
                     case 2:
-                        kutu = yEjmZF8c4d;
+                        kutu = paraResmi2;
                         break;
                     case 3:
-                        kutu = BLCmr0XEDr;
+                        kutu = paraResmi3;
                         break;
                     case 4:
-                        kutu = fHbmHjNfrk;
+                        kutu = paraResmi4;
                         break;
                     case 5:
-                        kutu = M8om6VHG3B;
+                        kutu = paraResmi5;
                         break;
                     case 6:
-                        kutu = UTVmDKlUIw;
+                        kutu = paraResmi6;
                         break;
                     default:
                         kutu = null;
@@ -63,12 +63,12 @@ namespace dalreRex
                 // The tag holds the banknote value that the click handler parses, so it is cut out
                 // of the file path, minus the folder and the slot-number prefix.
                 kutu.Tag = dosyalar[0]
-                    .Replace(SrvLib.ProgramPath + LOxy7RvE8qgschNfXUSv(187276), "")
-                    .Replace(sira.ToString() + LOxy7RvE8qgschNfXUSv(72), "");
+                    .Replace(SrvLib.ProgramPath + GetString(187276), "")
+                    .Replace(sira.ToString() + GetString(72), "");
                 // Keeps only the part of the file name before the first match of the looked-up
                 // separator; if the separator is missing, IndexOf returns -1 and Substring throws.
                 kutu.Tag = kutu.Tag.ToString().Substring(0,
-                    kutu.Tag.ToString().IndexOf((string)LOxy7RvE8qgschNfXUSv(32)));
+                    kutu.Tag.ToString().IndexOf(GetString(32)));
             }
         }
 
@@ -76,29 +76,29 @@ namespace dalreRex
         {
             Size boyut;
 
-            RCtJpqvrkN985Bfw4cLN(this, 0);
-            bRc3E8vrlEIUgshDFbZt(this, 0);
+            SetLeft(this, 0);
+            SetTop(this, 0);
             puantoplami = 0;
 
             // Only the first tab page is kept.
-            while (OGWm2bOjvN.TabPages.Count > 1)
+            while (tabTekKart.TabPages.Count > 1)
             {
-                OGWm2bOjvN.TabPages.RemoveAt(1);
+                tabTekKart.TabPages.RemoveAt(1);
             }
 
-            boyut = qWBebuvrCrO8KPFiVMTb(OGWm2bOjvN);
+            boyut = GetSize(tabTekKart);
             // The tab control is docked in the loyalty panel, so the next layout gives it the
             // panel's size again.
             boyut.Width = 1;
             boyut.Height = 1;
-            SetControlSize(OGWm2bOjvN, boyut);
+            SetControlSize(tabTekKart, boyut);
 
-            if (cbWRGGvEjGFocl4vD77Y(SrvLib.TekUser, "") || cbWRGGvEjGFocl4vD77Y(SrvLib.TekPass, ""))
+            if (StringEquals(SrvLib.TekUser, "") || StringEquals(SrvLib.TekPass, ""))
             {
-                ICGROXvrVYKK66ZdXl47(YPqmPV5UPm, false);
+                SetVisible(pnlTekKart, false);
             }
 
-            ICGROXvrVYKK66ZdXl47(D6Vmql17H4, !(SrvLib.DefaultActId == FRMMainSys.ActId));
+            SetVisible(pnlAlacakKarti, !(SrvLib.DefaultActId == FRMMainSys.ActId));
 
             edtDovizAlinan.TextAlign = HorizontalAlignment.Right;
             edtDovizKur.TextAlign = HorizontalAlignment.Right;
@@ -107,15 +107,15 @@ namespace dalreRex
             edtAlinan.TextAlign = HorizontalAlignment.Right;
 
             SetDataGridRowHeadersVisible(dgKdv, false);
-            VEXAnXvrIt80p7540CUd(dgKdv, 0);
-            hYif5bvriLt8HTuvUcJN(dgKdv, true);
+            SetRowHeaderWidth(dgKdv, 0);
+            SetGridReadOnly(dgKdv, true);
 
             KartParasi = 0;
             LoadTahsilatButtons();
-            PFgP9Dvr6XBrM1SEn5g0(cbDoviz);
-            ICGROXvrVYKK66ZdXl47(SrvLib.MainBSN, false);
-            dGYtj0vrwmX3yArTEPhY(SrvLib, this);
-            UnGLO5vrp70Nm3XpBrmY(SrvLib, lblToplam);
+            FocusControl(cbDoviz);
+            SetVisible(SrvLib.MainBSN, false);
+            ScaleControl(SrvLib, this);
+            FontSizeA(SrvLib, lblToplam);
         }
 
         private void paraResmi_Click(object sender, EventArgs e)
@@ -127,8 +127,8 @@ namespace dalreRex
                 IlkClick = true;
             }
 
-            AlinanPara += EUvO0OvEGi6LbIoe3Nn6(SrvLib, ((PictureBox)sender).Tag.ToString());
-            edtAlinan.Text = AlinanPara.ToString((string)LOxy7RvE8qgschNfXUSv(169472));
+            AlinanPara += cLib_C_cDouble(SrvLib, ((PictureBox)sender).Tag.ToString());
+            edtAlinan.Text = AlinanPara.ToString(GetString(169472));
         }
 
 
@@ -144,17 +144,17 @@ namespace dalreRex
             KartParasi = 0;
             AlinanPara = 0;
             ParaUstu = 0;
-            wjFmJAscGx.Text = "0";
+            lblParaUstu.Text = "0";
             AlacakKartiTutari = 0;
             // Uses the default format, unlike the formatted text set elsewhere.
             edtAlinan.Text = AlinanPara.ToString();
             edtAlacakKarti.Text = "";
-            hvQuSsvrQ9yG6c47yrxR(edtAlacakKarti, true);
+            SetEnabled(edtAlacakKarti, true);
             lblAlacakKarti.Text = "0";
             edtgsm.Text = "";
             edtgsmcode.Text = "";
             edtPuanHarca.Text = "";
-            Sprm0lHq0Z.Text = "";
+            lblTekKartBilgi.Text = "";
         }
 
         private void Sifirla_Click(object sender, EventArgs e)
@@ -166,13 +166,13 @@ namespace dalreRex
         {
             // Above 99999 the amount is only reported; AlinanPara and the change keep their
             // previous values.
-            if (EUvO0OvEGi6LbIoe3Nn6(SrvLib, edtAlinan.Text) > 99999)
+            if (cLib_C_cDouble(SrvLib, edtAlinan.Text) > 99999)
             {
-                wtFoyRvE42WkMP2brvjd(SrvLib, LOxy7RvE8qgschNfXUSv(186892) + edtAlinan.Text);
+                ShowMessage(SrvLib, GetString(186892) + edtAlinan.Text);
                 return;
             }
 
-            AlinanPara = EUvO0OvEGi6LbIoe3Nn6(SrvLib, edtAlinan.Text);
+            AlinanPara = cLib_C_cDouble(SrvLib, edtAlinan.Text);
             // Change is measured against the part of the receipt still owed after card and
             // credit-card payments. Example: total 100, card 30, received 80 gives change 10.
             ParaUstu = AlinanPara - (GetFisToplami() - KartParasi - AlacakKartiTutari);
@@ -181,20 +181,20 @@ namespace dalreRex
                 ParaUstu = 0;
 
             double netToplam = GetFisToplami();
-            lblNetToplam.Text = netToplam.ToString((string)LOxy7RvE8qgschNfXUSv(169472));
-            wjFmJAscGx.Text = ParaUstu.ToString((string)LOxy7RvE8qgschNfXUSv(169472));
+            lblNetToplam.Text = netToplam.ToString(GetString(169472));
+            lblParaUstu.Text = ParaUstu.ToString(GetString(169472));
 
             // Programmatic calls whose sender is not a TextBox stop here, after the totals are
             // refreshed.
             if (!(sender is TextBox))
                 return;
-            if (!xlgmKmvEBrFvok9bLZ9h(zQ7jmSvr9uA8fgN7uVH3(sender as TextBox), LOxy7RvE8qgschNfXUSv(187296)))
+            if (!StringNotEquals(GetName(sender as TextBox), GetString(187296)))
                 return;
 
             // Fills in the remaining amount. Setting Text raises this handler again, which then
             // recomputes the change.
-            double kalan = aonDFCvr2paelJ7QhKLv(lblNetToplam.Text) - aonDFCvr2paelJ7QhKLv(lblKartAlinan.Text);
-            edtAlinan.Text = kalan.ToString((string)LOxy7RvE8qgschNfXUSv(169472));
+            double kalan = ToDouble(lblNetToplam.Text) - ToDouble(lblKartAlinan.Text);
+            edtAlinan.Text = kalan.ToString(GetString(169472));
         }
     }
 }

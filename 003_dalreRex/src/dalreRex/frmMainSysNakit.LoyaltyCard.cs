@@ -41,18 +41,18 @@ namespace dalreRex
         public string SetAlisVerisSon(string gsm, double tutar, string User, string Pass, double puan = 0, string kod = "")
         {
             AlisverisSon AlisverisSon_sonuc;
-            Sprm0lHq0Z.Text = ("");
+            lblTekKartBilgi.Text = ("");
 
             AlisverisSon_sonuc = new AlisverisSon();
             // The discount id sent is the Value of the selected combo entry, so a lookup must have
             // filled cbDiscount first; with nothing selected the cast fails.
-            AlisverisSon_sonuc = U16mE1tEtQ.AlisverisSon(User, Pass, gsm, tutar, (int)(cbDiscount.SelectedItem as ComboboxItem).Value, 0L, puan, 0, kod, (byte)0);
+            AlisverisSon_sonuc = TekKartServis.AlisverisSon(User, Pass, gsm, tutar, (int)(cbDiscount.SelectedItem as ComboboxItem).Value, 0L, puan, 0, kod, (byte)0);
 
             // Any non-empty Messages counts as a failure: it is shown, logged with the phone and
             // code, and returned; an empty string means success.
             if (AlisverisSon_sonuc.Messages != "")
             {
-                Sprm0lHq0Z.Text = (AlisverisSon_sonuc.Messages);
+                lblTekKartBilgi.Text = (AlisverisSon_sonuc.Messages);
 
                 SrvLib.LogYaz("AĞ HATASI, tıklayınız" + gsm + "," + kod + "," + AlisverisSon_sonuc.Messages);
 
@@ -80,36 +80,36 @@ namespace dalreRex
 
                 // The remove runs twice because up to two extra tabs can sit after the first;
                 // index 1 shifts down after each removal, leaving only the first tab.
-                if (OGWm2bOjvN.TabPages.Count > 1)
+                if (tabTekKart.TabPages.Count > 1)
                 {
-                    OGWm2bOjvN.TabPages.RemoveAt(1);
+                    tabTekKart.TabPages.RemoveAt(1);
                 }
 
-                if (OGWm2bOjvN.TabPages.Count > 1)
+                if (tabTekKart.TabPages.Count > 1)
                 {
-                    OGWm2bOjvN.TabPages.RemoveAt(1);
+                    tabTekKart.TabPages.RemoveAt(1);
                 }
 
-                sahmSPpx2T.Visible = true;
+                lblSmsKodu.Visible = true;
                 edtgsmcode.Visible = true;
                 // The tab is re-added only after clearing, so it always lands at index 1, which
                 // SelectedIndex then picks.
-                OGWm2bOjvN.TabPages.Add(UkdmWvHMMq);
-                OGWm2bOjvN.SelectedIndex = 1;
+                tabTekKart.TabPages.Add(tabSms);
+                tabTekKart.SelectedIndex = 1;
             }
             else
             {
-                if (OGWm2bOjvN.TabPages.Count > 1)
+                if (tabTekKart.TabPages.Count > 1)
                 {
-                    OGWm2bOjvN.TabPages.RemoveAt(1);
+                    tabTekKart.TabPages.RemoveAt(1);
                 }
 
-                if (OGWm2bOjvN.TabPages.Count > 1)
+                if (tabTekKart.TabPages.Count > 1)
                 {
-                    OGWm2bOjvN.TabPages.RemoveAt(1);
+                    tabTekKart.TabPages.RemoveAt(1);
                 }
 
-                sahmSPpx2T.Visible = false;
+                lblSmsKodu.Visible = false;
                 edtgsmcode.Visible = false;
             }
         }
@@ -128,13 +128,13 @@ namespace dalreRex
 
 
             giris = new Giris();
-            giris = (Giris)U16mE1tEtQ.Giris(User, Pass);
+            giris = TekKartServis.Giris(User, Pass);
 
 
             if (!(giris.Messages == ""))
             {
-                Sprm0lHq0Z.Text = (giris.Messages);
-                eCmmLYLMuO.Visible = true;
+                lblTekKartBilgi.Text = (giris.Messages);
+                pnlTekKartBilgi.Visible = true;
 
                 return;
             }
@@ -158,49 +158,49 @@ namespace dalreRex
             {
                 cbDiscount.SelectedIndex = 0;
             }
-            Sprm0lHq0Z.Text = "";
-            eCmmLYLMuO.Visible = false;
-            g6emei6tK8.Visible = false;
+            lblTekKartBilgi.Text = "";
+            pnlTekKartBilgi.Visible = false;
+            pnlTekKartPuan.Visible = false;
 
 
             AlisverisBilgi_sonuc = new AlisverisBilgi();
             // The phone is read from edtgsm again, not from the gsm parameter.
-            AlisverisBilgi_sonuc = (AlisverisBilgi)U16mE1tEtQ.AlisverisBilgi(edtgsm.Text, tutar, User, Pass);
+            AlisverisBilgi_sonuc = TekKartServis.AlisverisBilgi(edtgsm.Text, tutar, User, Pass);
 
 
             if (!(AlisverisBilgi_sonuc.Messages == ""))
             {
-                Sprm0lHq0Z.Text = (AlisverisBilgi_sonuc.Messages);
-                eCmmLYLMuO.Visible = true;
+                lblTekKartBilgi.Text = (AlisverisBilgi_sonuc.Messages);
+                pnlTekKartBilgi.Visible = true;
 
                 return;
             }
 
 
-            Sprm0lHq0Z.Text = AlisverisBilgi_sonuc.Baslik + Environment.NewLine;
-            Sprm0lHq0Z.Text = Sprm0lHq0Z.Text + AlisverisBilgi_sonuc.Adi + "," + AlisverisBilgi_sonuc.Soyadi + Environment.NewLine;
+            lblTekKartBilgi.Text = AlisverisBilgi_sonuc.Baslik + Environment.NewLine;
+            lblTekKartBilgi.Text = lblTekKartBilgi.Text + AlisverisBilgi_sonuc.Adi + "," + AlisverisBilgi_sonuc.Soyadi + Environment.NewLine;
 
-            WIfm46kL3k.Visible = AlisverisBilgi_sonuc.Talep;
+            lblTekKartUye.Visible = AlisverisBilgi_sonuc.Talep;
 
             // When Talep is false an extra tab is added and opened at index 1.
             if (AlisverisBilgi_sonuc.Talep)
             {
-                Sprm0lHq0Z.Text = Sprm0lHq0Z.Text + "" + Environment.NewLine;
+                lblTekKartBilgi.Text = lblTekKartBilgi.Text + "" + Environment.NewLine;
             }
             else
             {
-                Sprm0lHq0Z.Text = Sprm0lHq0Z.Text + "" + Environment.NewLine;
-                OGWm2bOjvN.TabPages.Add(TqUMVIHqKT);
-                OGWm2bOjvN.SelectedIndex = 1;
+                lblTekKartBilgi.Text = lblTekKartBilgi.Text + "" + Environment.NewLine;
+                tabTekKart.TabPages.Add(tabYeniUye);
+                tabTekKart.SelectedIndex = 1;
             }
 
-            Sprm0lHq0Z.Text = Sprm0lHq0Z.Text + "" + AlisverisBilgi_sonuc.Puan.ToString() + Environment.NewLine;
-            Sprm0lHq0Z.Text = Sprm0lHq0Z.Text + "" + AlisverisBilgi_sonuc.Harca.ToString();
+            lblTekKartBilgi.Text = lblTekKartBilgi.Text + "" + AlisverisBilgi_sonuc.Puan.ToString() + Environment.NewLine;
+            lblTekKartBilgi.Text = lblTekKartBilgi.Text + "" + AlisverisBilgi_sonuc.Harca.ToString();
 
             // This is the upper bound PuanKontrol checks spending against.
             puantoplami = AlisverisBilgi_sonuc.Puan;
-            eCmmLYLMuO.Visible = true;
-            g6emei6tK8.Visible = true;
+            pnlTekKartBilgi.Visible = true;
+            pnlTekKartPuan.Visible = true;
         }
 
 
@@ -209,7 +209,7 @@ namespace dalreRex
             // Only a phone number of exactly ten characters triggers a lookup.
             if (edtgsm.Text.Length == 10)
             {
-                GetAlisverisBilgi((string)edtgsm.Text, SrvLib.ToDouble(lblToplam.Text), SrvLib.TekUser, SrvLib.TekPass);
+                GetAlisverisBilgi(edtgsm.Text, SrvLib.ToDouble(lblToplam.Text), SrvLib.TekUser, SrvLib.TekPass);
             }
             else
             {
@@ -231,12 +231,12 @@ namespace dalreRex
 
         private void SadakatKapat(object sender, EventArgs e)
         {
-            if (OGWm2bOjvN.TabPages.Count > 1)
+            if (tabTekKart.TabPages.Count > 1)
             {
-                OGWm2bOjvN.TabPages.RemoveAt(1);
+                tabTekKart.TabPages.RemoveAt(1);
             }
 
-            OGWm2bOjvN.SelectedIndex = 0;
+            tabTekKart.SelectedIndex = 0;
         }
 
 
@@ -244,16 +244,16 @@ namespace dalreRex
         {
             // Checks run from the highest count down, so one click can fall from three tabs to
             // one.
-            if (OGWm2bOjvN.TabPages.Count == 3)
+            if (tabTekKart.TabPages.Count == 3)
             {
-                OGWm2bOjvN.TabPages.RemoveAt(2);
-                OGWm2bOjvN.SelectedIndex = 1;
+                tabTekKart.TabPages.RemoveAt(2);
+                tabTekKart.SelectedIndex = 1;
             }
 
-            if (OGWm2bOjvN.TabPages.Count == 2)
+            if (tabTekKart.TabPages.Count == 2)
             {
-                OGWm2bOjvN.TabPages.RemoveAt(1);
-                OGWm2bOjvN.SelectedIndex = 0;
+                tabTekKart.TabPages.RemoveAt(1);
+                tabTekKart.SelectedIndex = 0;
             }
         }
 

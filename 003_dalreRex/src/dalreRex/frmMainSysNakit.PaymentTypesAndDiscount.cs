@@ -18,25 +18,25 @@ namespace dalreRex
         private void LoadTahsilatButtons()
         {
             // The buttons are built only once; later calls keep the existing ones.
-            if (KX3mmOh2tX.Controls.Count != 0)
+            if (pnlTahsilat.Controls.Count != 0)
                 return;
 
-            KX3mmOh2tX.Controls.Clear();
-            DataTable dt = SrvLib.Read("", "select  bbbankaadi,bbhesapno,bbbankaId from bankabilgi where bbkasaId=" + SrvLib.Companyid.ToString() + " and bbbankaId>0 and bbfirmaID=" + eomP7svrDiV6sLoYLPD8(SrvLib, 601, "id", ""), gIsNetwork, false, 0, "");
+            pnlTahsilat.Controls.Clear();
+            DataTable dt = SrvLib.Read("", "select  bbbankaadi,bbhesapno,bbbankaId from bankabilgi where bbkasaId=" + SrvLib.Companyid.ToString() + " and bbbankaId>0 and bbfirmaID=" + GetSubeVarmiSQLEkle(SrvLib, 601, "id", ""), gIsNetwork, false, 0, "");
             if (dt.Rows.Count > 0)
             {
                 int sira = 0;
                 foreach (DataRow dr in dt.Rows)
                 {
                     LollipopButton Btn = new LollipopButton();
-                    Btn.Parent = KX3mmOh2tX;
+                    Btn.Parent = pnlTahsilat;
                     Btn.Name = "btn" + dr["id"].ToString();
                     Btn.Text = dr["vptaksit"].ToString() + (SrvLib.cLib_C_cDouble(dr["vptutar"].ToString()) > 0 ? " (" + dr["vptutar"].ToString() + ")" : "");
                     Btn.Tag = dr["id"].ToString();
-                    Btn.Width = KX3mmOh2tX.Width - 10;
+                    Btn.Width = pnlTahsilat.Width - 10;
                     Btn.Height = lblToplam.Height * 2;
                     Btn.Font = new System.Drawing.Font("Courier New", 12, System.Drawing.FontStyle.Regular);
-                    Btn.BackColor = gl5m3TKPs8.BackColor;
+                    Btn.BackColor = lblBankalar.BackColor;
                     // Buttons are stacked vertically with a 3-pixel gap, e.g. the third button at
                     // 2 × (height + 3).
                     Btn.Top = (Btn.Height + 3) * sira;
@@ -65,8 +65,8 @@ namespace dalreRex
        
         private void TahsilatButton_Click(object sender, EventArgs e)
         {
-            R4RmvvhBr8 = SrvLib.cLib_C_cInt(((LollipopButton)sender).Tag.ToString());
-            skkMTLHyUV.Visible = true;
+            SeciliBankaId = SrvLib.cLib_C_cInt(((LollipopButton)sender).Tag.ToString());
+            btnHesapMakinesi.Visible = true;
 
             frmMainMiveZaTahsilat frm = new frmMainMiveZaTahsilat();
             try
@@ -74,16 +74,16 @@ namespace dalreRex
                 double tutar = 0;
                 bool tutarVarmi = false;
 
-                dGYtj0vrwmX3yArTEPhY(SrvLib, frm);
+                ScaleControl(SrvLib, frm);
                 frm.SrvLib = this.SrvLib;
 
                 // Suggest only what is still unpaid by card: the receipt total minus the card
                 // money already taken.
                 frm.KartTutar = GetFisToplami() - FRMMainSys.GetKartParasi();
 
-                PFuTJnv5JmgBIkqdoTPv(frm, frm.panTakislet, R4RmvvhBr8);
+                BankaTaksitListesiOlustur(frm, frm.panTakislet, SeciliBankaId);
 
-                frm.selectedBankId = R4RmvvhBr8;
+                frm.selectedBankId = SeciliBankaId;
                 frm.edtTutar.Clear();
                 frm.edtTutar.Text = frm.KartTutar.ToString();
 
@@ -131,7 +131,7 @@ namespace dalreRex
                         return;
                     }
 
-                    AddTahsilat(0, R4RmvvhBr8, SrvLib.cLib_C_cInt(frm.edttaksit.Text.ToString()), tutar);
+                    AddTahsilat(0, SeciliBankaId, SrvLib.cLib_C_cInt(frm.edttaksit.Text.ToString()), tutar);
                     KartParasi = FRMMainSys.GetKartParasi();
                     lblKartAlinan.Text = KartParasi.ToString("0.00");
                     edtAlinan.Text = (GetFisToplami() - KartParasi).ToString("0.00");
@@ -151,12 +151,12 @@ namespace dalreRex
 
         private void NumericTextBox_KeyPress(object sender, KeyPressEventArgs e)
         {
-            char ayirac = Convert.ToChar(TSWCtcv5rCTZL3mDUTDp(SrvLib));
+            char ayirac = Convert.ToChar(DecimalSeperator(SrvLib));
             // Only control keys such as backspace, digits and the decimal separator get through.
             e.Handled = !char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && !(e.KeyChar == ayirac);
 
             // A second decimal separator is refused when the text already contains one.
-            if (e.KeyChar == ayirac && (sender as TextBox).Text.IndexOf(TSWCtcv5rCTZL3mDUTDp(SrvLib)) > -1)
+            if (e.KeyChar == ayirac && (sender as TextBox).Text.IndexOf(DecimalSeperator(SrvLib)) > -1)
             {
                 e.Handled = true;
             }
@@ -222,11 +222,11 @@ namespace dalreRex
             // Re-entrancy guard: the flag is cleared while this handler runs, so setting edtAlinan
             // below cannot trigger this handler again; the finally block restores it even if
             // conversion throws.
-            if (!d1cmAKv8Wm)
+            if (!DovizTutariAktif)
                 return;
             try
             {
-                d1cmAKv8Wm = !d1cmAKv8Wm;
+                DovizTutariAktif = !DovizTutariAktif;
                 double kur = 0d;
                 double tutar = 0d;
                 double alinan = 0d;
@@ -250,7 +250,7 @@ namespace dalreRex
             finally
             {
 
-                d1cmAKv8Wm = !d1cmAKv8Wm;
+                DovizTutariAktif = !DovizTutariAktif;
 
             }
         }

@@ -20,7 +20,7 @@ namespace dalreRex
             {
                 // A failure constructing the client here surfaces as TypeInitializationException,
                 // making the form type unusable afterward.
-                U16mE1tEtQ = new Service1Client();
+                TekKartServis = new Service1Client();
             }
         }
     }

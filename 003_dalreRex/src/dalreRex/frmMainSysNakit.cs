@@ -30,7 +30,7 @@ namespace dalreRex
         public frmMainSys FRMMainSys;
         public D10IntegrationLib.PaymentResponse BankResPonseData;
         public string BankResponseJson = "";
-        static Service1Client U16mE1tEtQ;
+        static Service1Client TekKartServis;
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.PictureBox pictureBox1;

@@ -145,7 +145,7 @@ namespace Tests.Main.Payment
                 {
                     string address = Service1Client.ServiceAddress;
                     Service1Client.ServiceAddress = service.Url;
-                    Priv.Set(typeof(frmMainSysNakit), "U16mE1tEtQ", Activator.CreateInstance(typeof(Service1Client)));
+                    Priv.Set(typeof(frmMainSysNakit), "TekKartServis", Activator.CreateInstance(typeof(Service1Client)));
                     Service1Client.ServiceAddress = address;
                     pay.edtgsm.Text = "5321234567";
                     Priv.Click(pay, "GsmKontrol");
