@@ -254,55 +254,46 @@ namespace dalreRex
 		internal static Color ToolButtonBackColor() => GetActiveBorderColor();
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void xhuD0vvCOhZtwIrXQgiG(object e, bool g) => ((Control)(e)).Visible = g;
+		internal static void SetEnabled(object e, bool g) => ((Control)(e)).Enabled = g;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void Is1JNNvCdGDsJ2hKVtQk(object e, bool g) => ((Control)(e)).Enabled = g;
+		internal static bool IsVisible(object e) => ((Control)(e)).Visible;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool uNWKpcvCVQ6APjhexsRf(object e) => ((CheckBox)(e)).Checked;
+		internal static void RefreshControl(object e) => ((Control)(e)).Refresh();
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool N6kvayvCAGlxEbkbbMaw(object e) => ((Control)(e)).Visible;
+		internal static void SetParent(object e, object g) => ((Control)(e)).Parent = (Control)g;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void NAwR6WvCHfPbDTkLGe7K(object e) => ((Control)(e)).Refresh();
+		internal static void ShowMe(object e) => ((PrireRio.dravafenSplash)(e)).ShowMe();
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object Lrr9hSvC8KhTqdHcnRFh(object e) => ((ListControl)(e)).SelectedValue;
+		internal static void HideControl(object e) => ((Control)(e)).Hide();
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void mYsdsmvTb9TSBoZm50JA(object e, object g) => ((Control)(e)).Parent = (Control)g;
+		internal static void CloseConnection(object e) => ((System.Data.Common.DbConnection)(e)).Close();
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void RD7pIUvTJEGE3VxVdVJH(object e) => ((PrireRio.dravafenSplash)(e)).ShowMe();
+		internal static bool GetYetkisiVar(object e, int g, bool o) => ((dravoZo)(e)).GetYetkisiVar(g, o);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void KdIbemvTZlwiPvrWHB9w(object e) => ((Control)(e)).Hide();
+		internal static bool Connectdb(object e) => ((dravoZo)(e)).Connectdb();
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void GBLm4FvTRvhwv3OuoJai(object e) => ((System.Data.Common.DbConnection)(e)).Close();
+		internal static bool CeConnectdb(object e) => ((dravoZo)(e)).CeConnectdb();
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool cHJrGKvCqKca4JpnfMxu(object e, int g, bool o) => ((dravoZo)(e)).GetYetkisiVar(g, o);
+		internal static void MsgUyar(object e, object g) => ((dravoZo)(e)).MsgUyar((string)g);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool V9UqH5vCz9x94w797XZL(object e) => ((dravoZo)(e)).Connectdb();
+		internal static bool MsgSor(object e, object g) => ((dravoZo)(e)).MsgSor((string)g);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool qyZWVevTqH0BFRS70yvA(object e) => ((dravoZo)(e)).CeConnectdb();
+		internal static bool EntegrasyonGetServerInfo(object e, object g) => ((dravoZo)(e)).EntegrasyonGetServerInfo((dravoZo.EntegrasyonParamInfo)g);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void C69fmFvTuNUbJx18eDus(object e, object g) => ((dravoZo)(e)).MsgUyar((string)g);
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool oVUxDivTs855p5rgl3Zy(object e, object g) => ((dravoZo)(e)).MsgSor((string)g);
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool dBQTxevTOCPfpGRGeyLY(object e, object g) => ((dravoZo)(e)).EntegrasyonGetServerInfo((dravoZo.EntegrasyonParamInfo)g);
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object Ejxb8mvT0VRLRHyaBwkq(object e, object g, object o, object p) => ((dravoZo)(e)).XmlDegerAl((string)g, (string)o, (string)p);
+		internal static object XmlDegerAl(object e, object g, object o, object p) => ((dravoZo)(e)).XmlDegerAl((string)g, (string)o, (string)p);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void AcceptTableChanges(object lib, object table)

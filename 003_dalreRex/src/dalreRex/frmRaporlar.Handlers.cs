@@ -13,133 +13,133 @@ namespace dalreRex
     public partial class frmRaporlar : Form
     {
         #region iptal, tamam
-        private void q8IuuWRDwR(object sender, System.EventArgs e)
+        private void lollipopButton27_Click(object sender, System.EventArgs e)
         {
             DialogResult = System.Windows.Forms.DialogResult.Cancel;
         }
-        private void lrMugrCDC4(object sender, System.EventArgs e)
+        private void tabControl1_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             // The label is only changed while its text differs from this stored string. The same
             // test is made again below, because the calls in between may change the text.
-            bool yaziFarkli = !(lollipopButton8.Text == L920wPvC010EZLeAqAm8(194698));
+            bool yaziFarkli = !(lollipopButton8.Text == GetString(194698));
             if (yaziFarkli)
             {
-                xhuD0vvCOhZtwIrXQgiG(lollipopButton8, tabControl1.SelectedIndex == 1);
+                SetVisible(lollipopButton8, tabControl1.SelectedIndex == 1);
             }
 
             // Whether this label is shown depends on the server combo. The two tabs are then set
             // to opposite tab-page indices (1 for the label, 0 for these two controls), so only
             // one group is active at a time.
-            Is1JNNvCdGDsJ2hKVtQk(lollipopButton8, !uNWKpcvCVQ6APjhexsRf(cbServer));
-            xhuD0vvCOhZtwIrXQgiG(lollipopButton2, tabControl1.SelectedIndex == 0);
-            xhuD0vvCOhZtwIrXQgiG(lollipopButton3, tabControl1.SelectedIndex == 0);
+            SetEnabled(lollipopButton8, !IsChecked(cbServer));
+            SetVisible(lollipopButton2, tabControl1.SelectedIndex == 0);
+            SetVisible(lollipopButton3, tabControl1.SelectedIndex == 0);
 
-            bool yaziHalaFarkli = !(lollipopButton8.Text == L920wPvC010EZLeAqAm8(194698));
-            if (yaziHalaFarkli && N6kvayvCAGlxEbkbbMaw(lollipopButton8))
+            bool yaziHalaFarkli = !(lollipopButton8.Text == GetString(194698));
+            if (yaziHalaFarkli && IsVisible(lollipopButton8))
             {
-                xhuD0vvCOhZtwIrXQgiG(lollipopButton8, tabControl2.SelectedIndex == 0);
+                SetVisible(lollipopButton8, tabControl2.SelectedIndex == 0);
             }
 
             // Runs once all the visibility changes above are done, so it works on the final state.
-            NAwR6WvCHfPbDTkLGe7K(this);
+            RefreshControl(this);
         }
-        private void vibubQwt2d(object sender, System.EventArgs e)
+        private void lollipopButton26_Click(object sender, System.EventArgs e)
         {
             DialogResult = System.Windows.Forms.DialogResult.OK;
         }
         #endregion
-        private void rTxu1S6TWa(object sender, System.EventArgs e)
+        private void tabControl2_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             #region Parametre Ayarları
-            lollipopButton18.Text = L920wPvC010EZLeAqAm8(3132);
-            lollipopButton19.Text = L920wPvC010EZLeAqAm8(3132);
-            lollipopButton20.Text = L920wPvC010EZLeAqAm8(3132);
-            lollipopButton21.Text = L920wPvC010EZLeAqAm8(3132);
+            lollipopButton18.Text = GetString(3132);
+            lollipopButton19.Text = GetString(3132);
+            lollipopButton20.Text = GetString(3132);
+            lollipopButton21.Text = GetString(3132);
 
             // The panel is hidden on the sales tab (index 2). On other tabs it stays shown only
             // while parameter 100021 is off.
             bool satisSekmesi = tabControl2.SelectedIndex == 2;
             if (satisSekmesi)
             {
-                xhuD0vvCOhZtwIrXQgiG(panel2, false);
+                SetVisible(panel2, false);
             }
             else
             {
-                xhuD0vvCOhZtwIrXQgiG(panel2, true);
+                SetVisible(panel2, true);
             }
 
-            bool panelAcik = N6kvayvCAGlxEbkbbMaw(panel2);
+            bool panelAcik = IsVisible(panel2);
             if (panelAcik)
             {
-                xhuD0vvCOhZtwIrXQgiG(panel2, cHJrGKvCqKca4JpnfMxu(SrvLib, 100021, false));
+                SetVisible(panel2, GetYetkisiVar(SrvLib, 100021, false));
             }
 
             // The label visibility follows the tab only while its text still differs from the
             // stored string.
-            bool yaziFarkli = !(lollipopButton8.Text == L920wPvC010EZLeAqAm8(194698));
+            bool yaziFarkli = !(lollipopButton8.Text == GetString(194698));
             if (!yaziFarkli)
             {
                 return;
             }
-            xhuD0vvCOhZtwIrXQgiG(lollipopButton8, tabControl2.SelectedIndex == 0);
+            SetVisible(lollipopButton8, tabControl2.SelectedIndex == 0);
             #endregion
         }
-        private void Gx3u9Y5xqq(object sender, System.EventArgs e)
+        private void lollipopButton24_Click(object sender, System.EventArgs e)
         {
             #region Veri Cekme
             // Online is only read after this call, so the call must come first. If Online is still
             // false, the handler shows a message and stops before any transfer.
-            V9UqH5vCz9x94w797XZL(SrvLib);
+            Connectdb(SrvLib);
             if (!SrvLib.Online)
             {
-                C69fmFvTuNUbJx18eDus(SrvLib, L920wPvC010EZLeAqAm8(215294));
+                MsgUyar(SrvLib, GetString(215294));
                 return;
             }
 
             // The upload needs a file under ProgramPath. If the file is missing, the handler stops
             // before the progress form opens, so no progress form is left showing.
-            if (!File.Exists(SrvLib.ProgramPath + L920wPvC010EZLeAqAm8(5118)))
+            if (!File.Exists(SrvLib.ProgramPath + GetString(5118)))
             {
-                C69fmFvTuNUbJx18eDus(SrvLib, L920wPvC010EZLeAqAm8(215368));
+                MsgUyar(SrvLib, GetString(215368));
                 return;
             }
 
             // The progress form is shown over this form before the send and is hidden right after
             // it, so it stays up only while the send runs.
-            mYsdsmvTb9TSBoZm50JA(SrvLib.FRMProgress, this);
-            RD7pIUvTJEGE3VxVdVJH(SrvLib.FRMProgress);
+            SetParent(SrvLib.FRMProgress, this);
+            ShowMe(SrvLib.FRMProgress);
 
             //Cihaz HareketLerini gonderyruırz
             bool HareketVar = false;
             // Sends this device's pending transactions to the server. HareketVar is passed by ref
             // and may be set by the call, but this handler does not read it afterwards.
             SrvLib.EntegrasyonSendRecordToServer(ref HareketVar, true, true);
-            KdIbemvTZlwiPvrWHB9w(SrvLib.FRMProgress);
+            HideControl(SrvLib.FRMProgress);
 
             // Marks the session offline after the send, so the next transfer checks the connection
             // again before starting.
             SrvLib.Online = false;
-            GBLm4FvTRvhwv3OuoJai(SrvLib.dbGlobal);
+            CloseConnection(SrvLib.dbGlobal);
             #endregion
         }
-        private void ExjuFMASwf(object sender, System.EventArgs e)
+        private void lollipopButton25_Click(object sender, System.EventArgs e)
         {
             #region Veri Çekme
-            V9UqH5vCz9x94w797XZL(SrvLib);
+            Connectdb(SrvLib);
             if (!SrvLib.Online)
             {
-                C69fmFvTuNUbJx18eDus(SrvLib, L920wPvC010EZLeAqAm8(215294));
+                MsgUyar(SrvLib, GetString(215294));
                 return;
             }
 
-            qyZWVevTqH0BFRS70yvA(SrvLib);
+            CeConnectdb(SrvLib);
             // UserDepotId is saved here and written back after the download. The download may run
             // with depot 0, and this form must not leave that change behind.
             int eskiDepoId = SrvLib.UserDepotId;
 
             // When this check passes, the download runs with depot 0 instead of the user's own
             // depot.
-            if (oVUxDivTs855p5rgl3Zy(SrvLib, L920wPvC010EZLeAqAm8(215428)))
+            if (MsgSor(SrvLib, GetString(215428)))
             {
                 SrvLib.UserDepotId = 0;
             }
@@ -161,83 +161,83 @@ namespace dalreRex
             SrvLib.EntParamInfo.VKabulOlmamisTransfer = false;
             SrvLib.EntParamInfo.RunThread = false;
 
-            dBQTxevTOCPfpGRGeyLY(SrvLib, SrvLib.EntParamInfo);
+            EntegrasyonGetServerInfo(SrvLib, SrvLib.EntParamInfo);
 
             // Restoring the depot and clearing Online come after the download, so a download that
             // completes never leaves the temporary depot id in place.
             SrvLib.UserDepotId = eskiDepoId;
             SrvLib.Online = false;
-            GBLm4FvTRvhwv3OuoJai(SrvLib.dbGlobal);
+            CloseConnection(SrvLib.dbGlobal);
             #endregion
         }
-        private void sdmuIaFhjl(object sender, System.EventArgs e)
+        private void lollipopButton8_Click(object sender, System.EventArgs e)
         {
             // This button and the next send the same report call. The only difference is the fifth
             // argument, true here and false there, which picks between the two output modes.
-            SrvLib.FastYazdir(RaporData, RaporDataBos, RaporDataBos, L920wPvC010EZLeAqAm8(215606), true, false, Ejxb8mvT0VRLRHyaBwkq(SrvLib, L920wPvC010EZLeAqAm8(15098), L920wPvC010EZLeAqAm8(15140), "").ToString(), false, false, false);
+            SrvLib.FastYazdir(RaporData, RaporDataBos, RaporDataBos, GetString(215606), true, false, XmlDegerAl(SrvLib, GetString(15098), GetString(15140), "").ToString(), false, false, false);
         }
-        private void aJhua4ZHXG(object sender, System.EventArgs e)
+        private void lollipopButton9_Click(object sender, System.EventArgs e)
         {
-            SrvLib.FastYazdir(RaporData, RaporDataBos, RaporDataBos, L920wPvC010EZLeAqAm8(215606), false, false, Ejxb8mvT0VRLRHyaBwkq(SrvLib, L920wPvC010EZLeAqAm8(15098), L920wPvC010EZLeAqAm8(15140), "").ToString(), false, false, false);
+            SrvLib.FastYazdir(RaporData, RaporDataBos, RaporDataBos, GetString(215606), false, false, XmlDegerAl(SrvLib, GetString(15098), GetString(15140), "").ToString(), false, false, false);
         }
         /// <summary>
         /// Each tab index picks its own data table and report. Index 0 is the receipt list, and 1
         /// and 2 both use the receipt-detail table with different report names. Any other index
         /// prints nothing.
         /// </summary>
-        private void moWuKFx5bw(object sender, System.EventArgs e)
+        private void lollipopButton23_Click(object sender, System.EventArgs e)
         {
             bool fis = tabControl2.SelectedIndex == 0;
             if (fis)
             {
-                SrvLib.FastYazdir(dtFis, RaporDataBos, RaporDataBos, L920wPvC010EZLeAqAm8(215642), false, false, Ejxb8mvT0VRLRHyaBwkq(SrvLib, L920wPvC010EZLeAqAm8(15098), L920wPvC010EZLeAqAm8(15140), "").ToString(), true, true, false);
+                SrvLib.FastYazdir(dtFis, RaporDataBos, RaporDataBos, GetString(215642), false, false, XmlDegerAl(SrvLib, GetString(15098), GetString(15140), "").ToString(), true, true, false);
             }
 
             bool satir = tabControl2.SelectedIndex == 1;
             if (satir)
             {
-                SrvLib.FastYazdir(dtFisDetay, RaporDataBos, RaporDataBos, L920wPvC010EZLeAqAm8(215686), false, false, Ejxb8mvT0VRLRHyaBwkq(SrvLib, L920wPvC010EZLeAqAm8(15098), L920wPvC010EZLeAqAm8(15140), "").ToString(), true, true, false);
+                SrvLib.FastYazdir(dtFisDetay, RaporDataBos, RaporDataBos, GetString(215686), false, false, XmlDegerAl(SrvLib, GetString(15098), GetString(15140), "").ToString(), true, true, false);
             }
 
             bool satis = tabControl2.SelectedIndex == 2;
             if (satis)
             {
-                SrvLib.FastYazdir(dtFisDetay, RaporDataBos, RaporDataBos, L920wPvC010EZLeAqAm8(215732), false, false, Ejxb8mvT0VRLRHyaBwkq(SrvLib, L920wPvC010EZLeAqAm8(15098), L920wPvC010EZLeAqAm8(15140), "").ToString(), true, true, false);
+                SrvLib.FastYazdir(dtFisDetay, RaporDataBos, RaporDataBos, GetString(215732), false, false, XmlDegerAl(SrvLib, GetString(15098), GetString(15140), "").ToString(), true, true, false);
             }
         }
-        private void a6wuRn2UA6(object sender, System.EventArgs e)
+        private void lollipopButton22_Click(object sender, System.EventArgs e)
         {
             bool fis = tabControl2.SelectedIndex == 0;
             if (fis)
             {
-                SrvLib.FastYazdir(dtFis, RaporDataBos, RaporDataBos, L920wPvC010EZLeAqAm8(215642), true, false, Ejxb8mvT0VRLRHyaBwkq(SrvLib, L920wPvC010EZLeAqAm8(15098), L920wPvC010EZLeAqAm8(15140), "").ToString(), true, true, false);
+                SrvLib.FastYazdir(dtFis, RaporDataBos, RaporDataBos, GetString(215642), true, false, XmlDegerAl(SrvLib, GetString(15098), GetString(15140), "").ToString(), true, true, false);
             }
 
             bool satir = tabControl2.SelectedIndex == 1;
             if (satir)
             {
-                SrvLib.FastYazdir(dtFisDetay, RaporDataBos, RaporDataBos, L920wPvC010EZLeAqAm8(215686), true, false, Ejxb8mvT0VRLRHyaBwkq(SrvLib, L920wPvC010EZLeAqAm8(15098), L920wPvC010EZLeAqAm8(15140), "").ToString(), true, true, false);
+                SrvLib.FastYazdir(dtFisDetay, RaporDataBos, RaporDataBos, GetString(215686), true, false, XmlDegerAl(SrvLib, GetString(15098), GetString(15140), "").ToString(), true, true, false);
             }
 
             bool satis = tabControl2.SelectedIndex == 2;
             if (satis)
             {
-                SrvLib.FastYazdir(dtFisDetay, RaporDataBos, RaporDataBos, L920wPvC010EZLeAqAm8(215732), true, false, Ejxb8mvT0VRLRHyaBwkq(SrvLib, L920wPvC010EZLeAqAm8(15098), L920wPvC010EZLeAqAm8(15140), "").ToString(), true, true, false);
+                SrvLib.FastYazdir(dtFisDetay, RaporDataBos, RaporDataBos, GetString(215732), true, false, XmlDegerAl(SrvLib, GetString(15098), GetString(15140), "").ToString(), true, true, false);
             }
         }
-        private void QqfuJMGuc3(object sender, System.EventArgs e)
+        private void panel1_Click(object sender, System.EventArgs e)
         {
-            xhuD0vvCOhZtwIrXQgiG(chkResmi, true);
+            SetVisible(chkResmi, true);
         }
-        private void k2buqdGeNM(object sender, System.EventArgs e)
+        private void tabPage1_Click(object sender, System.EventArgs e)
         {
-            xhuD0vvCOhZtwIrXQgiG(chkResmi, true);
+            SetVisible(chkResmi, true);
         }
-        private void CKquXYymXS(object sender, System.Windows.Forms.TabControlEventArgs e)
+        private void tabControl1_Selected(object sender, System.Windows.Forms.TabControlEventArgs e)
         {
             // When parameter 100021 is on, the detail tab is left where it is. Otherwise each tab
             // change moves it to page 1.
-            bool fisDetayAcilsin = !cHJrGKvCqKca4JpnfMxu(SrvLib, 100021, false);
+            bool fisDetayAcilsin = !GetYetkisiVar(SrvLib, 100021, false);
             if (!fisDetayAcilsin)
             {
                 return;
@@ -250,35 +250,35 @@ namespace dalreRex
         /// seven values as text. The caller must already have the writer positioned where this
         /// record belongs.
         /// </summary>
-        private void piVulpscAP(string deger1, string deger2, string deger3, string deger4, string deger5, string deger6, string deger7, System.Xml.XmlTextWriter writer)
+        private void WriteRecordElement(string deger1, string deger2, string deger3, string deger4, string deger5, string deger6, string deger7, System.Xml.XmlTextWriter writer)
         {
-            writer.WriteStartElement(L920wPvC010EZLeAqAm8(215776));
+            writer.WriteStartElement(GetString(215776));
 
-            writer.WriteStartElement(L920wPvC010EZLeAqAm8(215810));
+            writer.WriteStartElement(GetString(215810));
             writer.WriteString(deger1);
             writer.WriteEndElement();
 
-            writer.WriteStartElement(L920wPvC010EZLeAqAm8(215822));
+            writer.WriteStartElement(GetString(215822));
             writer.WriteString(deger2);
             writer.WriteEndElement();
 
-            writer.WriteStartElement(L920wPvC010EZLeAqAm8(215854));
+            writer.WriteStartElement(GetString(215854));
             writer.WriteString(deger3);
             writer.WriteEndElement();
 
-            writer.WriteStartElement(L920wPvC010EZLeAqAm8(3098));
+            writer.WriteStartElement(GetString(3098));
             writer.WriteString(deger4);
             writer.WriteEndElement();
 
-            writer.WriteStartElement(L920wPvC010EZLeAqAm8(215868));
+            writer.WriteStartElement(GetString(215868));
             writer.WriteString(deger5);
             writer.WriteEndElement();
 
-            writer.WriteStartElement(L920wPvC010EZLeAqAm8(215890));
+            writer.WriteStartElement(GetString(215890));
             writer.WriteString(deger6);
             writer.WriteEndElement();
 
-            writer.WriteStartElement(L920wPvC010EZLeAqAm8(215912));
+            writer.WriteStartElement(GetString(215912));
             writer.WriteString(deger7);
             writer.WriteEndElement();
 
@@ -529,12 +529,12 @@ namespace dalreRex
                 }
             }
         }
-        private void dOmu87mDLH(object sender, System.EventArgs e)
+        private void comboBox1_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             // Both controls are enabled only while the lookup on comboBox1 returns a non-null
             // value.
-            xhuD0vvCOhZtwIrXQgiG(lollipopButton1, Lrr9hSvC8KhTqdHcnRFh(comboBox1) != null);
-            xhuD0vvCOhZtwIrXQgiG(label25, Lrr9hSvC8KhTqdHcnRFh(comboBox1) != null);
+            SetVisible(lollipopButton1, GetSelectedValue(comboBox1) != null);
+            SetVisible(label25, GetSelectedValue(comboBox1) != null);
         }
     }
 }

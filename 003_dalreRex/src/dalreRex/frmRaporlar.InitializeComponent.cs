@@ -132,7 +132,7 @@ namespace dalreRex
             this.panel1.Name = (string)DecodeString(116050);
             this.panel1.Size = new System.Drawing.Size(1024, 98);
             this.panel1.TabIndex = 5;
-            this.panel1.Click += new System.EventHandler(this.QqfuJMGuc3);
+            this.panel1.Click += new System.EventHandler(this.panel1_Click);
 
             this.cbServer.Font = new System.Drawing.Font((string)DecodeString(93406), 12F);
             this.cbServer.ForeColor = TextForeColor();
@@ -167,7 +167,7 @@ namespace dalreRex
             this.comboBox1.Name = (string)DecodeString(218436);
             this.comboBox1.Size = new System.Drawing.Size(184, 32);
             this.comboBox1.TabIndex = 40;
-            this.comboBox1.SelectedIndexChanged += new System.EventHandler(this.dOmu87mDLH);
+            this.comboBox1.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
 
             this.dateTimePicker2.CustomFormat = (string)DecodeString(135854);
             this.dateTimePicker2.Font = new System.Drawing.Font((string)DecodeString(93406), 15F);
@@ -217,8 +217,8 @@ namespace dalreRex
             this.tabControl1.SelectedIndex = 0;
             this.tabControl1.Size = new System.Drawing.Size(1024, 670);
             this.tabControl1.TabIndex = 1;
-            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.lrMugrCDC4);
-            this.tabControl1.Selected += new System.Windows.Forms.TabControlEventHandler(this.CKquXYymXS);
+            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
+            this.tabControl1.Selected += new System.Windows.Forms.TabControlEventHandler(this.tabControl1_Selected);
 
             this.tabPage1.BackColor = FilterPageBackColor();
             this.tabPage1.Controls.Add(this.lollipopButton1);
@@ -264,7 +264,7 @@ namespace dalreRex
             this.tabPage1.Size = new System.Drawing.Size(1016, 633);
             this.tabPage1.TabIndex = 0;
             this.tabPage1.Text = (string)DecodeString(218536);
-            this.tabPage1.Click += new System.EventHandler(this.k2buqdGeNM);
+            this.tabPage1.Click += new System.EventHandler(this.tabPage1_Click);
 
             this.dataGridView1.AllowUserToAddRows = false;
             this.dataGridView1.AllowUserToDeleteRows = false;
@@ -568,7 +568,7 @@ namespace dalreRex
             this.tabControl2.SelectedIndex = 0;
             this.tabControl2.Size = new System.Drawing.Size(907, 633);
             this.tabControl2.TabIndex = 0;
-            this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.rTxu1S6TWa);
+            this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
 
             this.tabPage3.BackColor = GridPageBackColor();
             this.tabPage3.Controls.Add(this.dgSatisFisBaslik);
@@ -792,7 +792,7 @@ namespace dalreRex
             this.lollipopButton8.BorderColor = (string)DecodeString(93370);
             this.lollipopButton8.ImageSize = 0;
             this.lollipopButton8.Visible = false;
-            this.lollipopButton8.Click += new System.EventHandler(this.sdmuIaFhjl);
+            this.lollipopButton8.Click += new System.EventHandler(this.lollipopButton8_Click);
 
             this.lollipopButton9.BackColor = ButtonBackColor();
             this.lollipopButton9.BGColor = (string)DecodeString(93334);
@@ -813,7 +813,7 @@ namespace dalreRex
             this.lollipopButton9.BorderColor = (string)DecodeString(93370);
             this.lollipopButton9.ImageSize = 0;
             this.lollipopButton9.Visible = false;
-            this.lollipopButton9.Click += new System.EventHandler(this.aJhua4ZHXG);
+            this.lollipopButton9.Click += new System.EventHandler(this.lollipopButton9_Click);
 
             this.lollipopButton10.BackColor = AccentButtonBackColor();
             this.lollipopButton10.BGColor = (string)DecodeString(93334);
@@ -1062,7 +1062,7 @@ namespace dalreRex
             this.lollipopButton22.BorderColor = (string)DecodeString(93370);
             this.lollipopButton22.ImageSize = 0;
             this.lollipopButton22.Visible = false;
-            this.lollipopButton22.Click += new System.EventHandler(this.a6wuRn2UA6);
+            this.lollipopButton22.Click += new System.EventHandler(this.lollipopButton22_Click);
 
             this.lollipopButton23.BackColor = ButtonBackColor();
             this.lollipopButton23.BGColor = (string)DecodeString(93334);
@@ -1083,7 +1083,7 @@ namespace dalreRex
             this.lollipopButton23.BorderColor = (string)DecodeString(93370);
             this.lollipopButton23.ImageSize = 0;
             this.lollipopButton23.Visible = false;
-            this.lollipopButton23.Click += new System.EventHandler(this.moWuKFx5bw);
+            this.lollipopButton23.Click += new System.EventHandler(this.lollipopButton23_Click);
 
             this.btnSorgula.BackColor = ButtonBackColor();
             this.btnSorgula.BGColor = (string)DecodeString(93334);
@@ -1126,7 +1126,7 @@ namespace dalreRex
             this.lollipopButton24.BorderColor = (string)DecodeString(93370);
             this.lollipopButton24.ImageSize = 0;
             this.lollipopButton24.Visible = false;
-            this.lollipopButton24.Click += new System.EventHandler(this.Gx3u9Y5xqq);
+            this.lollipopButton24.Click += new System.EventHandler(this.lollipopButton24_Click);
 
             this.lollipopButton25.BackColor = ToolButtonBackColor();
             this.lollipopButton25.BGColor = (string)DecodeString(93334);
@@ -1147,7 +1147,7 @@ namespace dalreRex
             this.lollipopButton25.ToolTipText = "";
             this.lollipopButton25.BorderColor = (string)DecodeString(93370);
             this.lollipopButton25.ImageSize = 0;
-            this.lollipopButton25.Click += new System.EventHandler(this.ExjuFMASwf);
+            this.lollipopButton25.Click += new System.EventHandler(this.lollipopButton25_Click);
 
             this.lollipopButton26.BackColor = ToolButtonBackColor();
             this.lollipopButton26.BGColor = (string)DecodeString(93334);
@@ -1168,7 +1168,7 @@ namespace dalreRex
             this.lollipopButton26.ToolTipText = "";
             this.lollipopButton26.BorderColor = (string)DecodeString(93370);
             this.lollipopButton26.ImageSize = 0;
-            this.lollipopButton26.Click += new System.EventHandler(this.vibubQwt2d);
+            this.lollipopButton26.Click += new System.EventHandler(this.lollipopButton26_Click);
 
             this.lollipopButton27.BackColor = ToolButtonBackColor();
             this.lollipopButton27.BGColor = (string)DecodeString(107988);
@@ -1188,7 +1188,7 @@ namespace dalreRex
             this.lollipopButton27.ToolTipText = "";
             this.lollipopButton27.BorderColor = (string)DecodeString(93370);
             this.lollipopButton27.ImageSize = 80;
-            this.lollipopButton27.Click += new System.EventHandler(this.q8IuuWRDwR);
+            this.lollipopButton27.Click += new System.EventHandler(this.lollipopButton27_Click);
 
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;

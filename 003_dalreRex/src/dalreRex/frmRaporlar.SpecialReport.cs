@@ -23,7 +23,7 @@ namespace dalreRex
                 for (int i = 0; i < table.Rows.Count; i++)
                 {
                     DataRow row = table.Rows[i];
-                    piVulpscAP(
+                    WriteRecordElement(
                         row[""].ToString(),
                         row[""].ToString(),
                         row[""].ToString(),
@@ -103,7 +103,7 @@ namespace dalreRex
             {
                 return;
             }
-            Gx3u9Y5xqq(sender, e);
+            lollipopButton24_Click(sender, e);
             DataTable table = SrvLib.GetServerDataTable(BuildSpecialReportQuery());
             try
             {

@@ -200,10 +200,5 @@ namespace dalreRex
 		{
 			return string.Empty;
 		}
-
-		internal static string L920wPvC010EZLeAqAm8(int id)
-		{
-			return string.Empty;
-		}
 	}
 }
