@@ -21,11 +21,11 @@ namespace dalreRex
             string xml = Properties.Resources.CityDistricts;
             byte[] data = Encoding.UTF8.GetBytes(xml);
             MemoryStream stream = new MemoryStream(data);
-            EHRJwK0SvT = new DataSet();
-            EHRJwK0SvT.ReadXml(stream);
+            dsIlIlce = new DataSet();
+            dsIlIlce.ReadXml(stream);
             // Tables[0] is expected to hold the cities; FilterDistricts reads districts from
             // Tables[1].
-            SrvLib.SetAutoComplete(myhJBJKk6I, EHRJwK0SvT.Tables[0], "");
+            SrvLib.SetAutoComplete(edtIl, dsIlIlce.Tables[0], "");
         }
 
         private void RestartCallerApp(object sender, EventArgs e) {
@@ -66,7 +66,7 @@ namespace dalreRex
             }
             edtactname.Text = "";
             edtactno.Text = "";
-            YCBJXATJM1.Enabled = true;
+            chkKayitli.Enabled = true;
             ArrayList parameters = new ArrayList();
             SrvLib.AddParameter(parameters, "", textBox.Text);
             DataTable table = SrvLib.GetDataTable("", parameters);
@@ -78,29 +78,29 @@ namespace dalreRex
                     edtactno.Text = table.Rows[0][""].ToString();
                     // A found account is locked checked so the user cannot untick it while the
                     // matched account is shown.
-                    YCBJXATJM1.Checked = true;
-                    YCBJXATJM1.Enabled = false;
+                    chkKayitli.Checked = true;
+                    chkKayitli.Enabled = false;
                     // The 11-digit search clears and focuses the 10-digit box, and the 10-digit
                     // search does the reverse, so only one identifier stays filled.
                     if (length == 11) {
-                        foCJtAhAW7.Text = "";
-                        foCJtAhAW7.Focus();
+                        edtVergiNo.Text = "";
+                        edtVergiNo.Focus();
                     } else if (length == 10) {
-                        eSRJRiwW25.Text = "";
-                        eSRJRiwW25.Focus();
+                        edtTcKimlik.Text = "";
+                        edtTcKimlik.Focus();
                     }
                 } else {
-                    if (eSRJRiwW25.Text != "") {
+                    if (edtTcKimlik.Text != "") {
                         edtactname.Text = "";
                     }
                     edtactname.Text = "";
                     edtactno.Text = "";
-                    YCBJXATJM1.Checked = false;
-                    YCBJXATJM1.Enabled = true;
+                    chkKayitli.Checked = false;
+                    chkKayitli.Enabled = true;
                     if (length == 11) {
-                        foCJtAhAW7.Text = "";
+                        edtVergiNo.Text = "";
                     } else if (length == 10) {
-                        eSRJRiwW25.Text = "";
+                        edtTcKimlik.Text = "";
                     }
                 }
             } finally {
@@ -114,39 +114,39 @@ namespace dalreRex
             try {
                 // Any failure, such as the data not loaded yet or the city text breaking the
                 // filter expression, is swallowed and leaves the district list unchanged.
-                DataView cities = new DataView(EHRJwK0SvT.Tables[0]);
-                cities.RowFilter = string.Concat("", myhJBJKk6I.Text, "");
+                DataView cities = new DataView(dsIlIlce.Tables[0]);
+                cities.RowFilter = string.Concat("", edtIl.Text, "");
                 if (cities.ToTable().Rows.Count > 0) {
-                    DataView districts = new DataView(EHRJwK0SvT.Tables[1]);
+                    DataView districts = new DataView(dsIlIlce.Tables[1]);
                     // Only the first matching city row selects the districts.
                     districts.RowFilter = string.Concat("", cities.ToTable().Rows[0][""].ToString());
-                    SrvLib.SetAutoComplete(FkYJ5avdl1, districts.ToTable(), "");
+                    SrvLib.SetAutoComplete(edtIlce, districts.ToTable(), "");
                 }
             } catch (Exception) {
             }
         }
 
         private void ValidateTaxNumber(object sender, EventArgs e) {
-            if (foCJtAhAW7.TextLength != 10) {
+            if (edtVergiNo.TextLength != 10) {
                 return;
             }
-            if (!SrvLib.IsValidTaxNumber(foCJtAhAW7.Text)) {
-                SrvLib.ShowNotification("", "" + foCJtAhAW7.Text, 2);
+            if (!SrvLib.IsValidTaxNumber(edtVergiNo.Text)) {
+                SrvLib.ShowNotification("", "" + edtVergiNo.Text, 2);
             }
         }
 
         private void ValidateIdentityNumber(object sender, EventArgs e) {
-            if (eSRJRiwW25.TextLength != 11) {
+            if (edtTcKimlik.TextLength != 11) {
                 return;
             }
-            if (!SrvLib.IsValidIdentityNumber(eSRJRiwW25.Text)) {
-                SrvLib.ShowNotification("", "" + eSRJRiwW25.Text, 2);
+            if (!SrvLib.IsValidIdentityNumber(edtTcKimlik.Text)) {
+                SrvLib.ShowNotification("", "" + edtTcKimlik.Text, 2);
             }
         }
 
         protected override void Dispose(bool disposing) {
-            if (disposing && (HBKJU7qH9h != null)) {
-                HBKJU7qH9h.Dispose();
+            if (disposing && (components != null)) {
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -5,11 +5,11 @@ namespace dalreRex
     public partial class frmCaller : Form
     {
         public TextBox edtgsm;
-        private TextBox myhJBJKk6I;
-        private TextBox FkYJ5avdl1;
-        private TextBox foCJtAhAW7;
-        private TextBox eSRJRiwW25;
-        private CheckBox YCBJXATJM1;
+        private TextBox edtIl;
+        private TextBox edtIlce;
+        private TextBox edtVergiNo;
+        private TextBox edtTcKimlik;
+        private CheckBox chkKayitli;
 
         private void AddCallerField(string caption, Control field)
         {
@@ -24,21 +24,21 @@ namespace dalreRex
 
         private void InitializeComponent()
         {
-            this.HBKJU7qH9h = new System.ComponentModel.Container();
+            this.components = new System.ComponentModel.Container();
             this.pnlCustomer = new Panel();
             this.tableLayout = new dalreRex.Controls.DobuleBufferTableTayoutPanel();
             this.lblTelNo = new LollipopButton();
             this.edtgsm = new TextBox();
             this.edtactno = new TextBox();
             this.edtactname = new TextBox();
-            this.eSRJRiwW25 = new TextBox();
-            this.foCJtAhAW7 = new TextBox();
-            this.YCBJXATJM1 = new CheckBox();
+            this.edtTcKimlik = new TextBox();
+            this.edtVergiNo = new TextBox();
+            this.chkKayitli = new CheckBox();
             this.edtteltipi = new TextBox();
             this.edteskitel = new TextBox();
             this.edtconacttel = new TextBox();
-            this.myhJBJKk6I = new TextBox();
-            this.FkYJ5avdl1 = new TextBox();
+            this.edtIl = new TextBox();
+            this.edtIlce = new TextBox();
             this.edtteladr = new Panel();
             this.myeditnot = new TextBox();
             this.edtcaratipi = new TextBox();
@@ -53,7 +53,7 @@ namespace dalreRex
             this.btnsiparis = new LollipopButton();
             this.btnonline = new LollipopButton();
             this.btnkapat = new LollipopButton();
-            this.errorProvider1 = new ErrorProvider(this.HBKJU7qH9h);
+            this.errorProvider1 = new ErrorProvider(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.numPoints)).BeginInit();
             this.SuspendLayout();
 
@@ -91,30 +91,30 @@ namespace dalreRex
             AddCallerField("Cari No", this.edtactno);
             this.edtactname.Name = "edtactname";
             AddCallerField("Cari Adı", this.edtactname);
-            this.eSRJRiwW25.Name = "edtTcKimlik";
-            this.eSRJRiwW25.MaxLength = 11;
-            this.eSRJRiwW25.TextChanged += new System.EventHandler(this.SearchAccount);
-            this.eSRJRiwW25.Leave += new System.EventHandler(this.ValidateIdentityNumber);
-            AddCallerField("TC Kimlik No", this.eSRJRiwW25);
-            this.foCJtAhAW7.Name = "edtVergiNo";
-            this.foCJtAhAW7.MaxLength = 10;
-            this.foCJtAhAW7.TextChanged += new System.EventHandler(this.SearchAccount);
-            this.foCJtAhAW7.Leave += new System.EventHandler(this.ValidateTaxNumber);
-            AddCallerField("Vergi No", this.foCJtAhAW7);
-            this.YCBJXATJM1.Name = "chkKayitli";
-            this.YCBJXATJM1.Text = "";
-            AddCallerField("Kayıtlı", this.YCBJXATJM1);
+            this.edtTcKimlik.Name = "edtTcKimlik";
+            this.edtTcKimlik.MaxLength = 11;
+            this.edtTcKimlik.TextChanged += new System.EventHandler(this.SearchAccount);
+            this.edtTcKimlik.Leave += new System.EventHandler(this.ValidateIdentityNumber);
+            AddCallerField("TC Kimlik No", this.edtTcKimlik);
+            this.edtVergiNo.Name = "edtVergiNo";
+            this.edtVergiNo.MaxLength = 10;
+            this.edtVergiNo.TextChanged += new System.EventHandler(this.SearchAccount);
+            this.edtVergiNo.Leave += new System.EventHandler(this.ValidateTaxNumber);
+            AddCallerField("Vergi No", this.edtVergiNo);
+            this.chkKayitli.Name = "chkKayitli";
+            this.chkKayitli.Text = "";
+            AddCallerField("Kayıtlı", this.chkKayitli);
             this.edtteltipi.Name = "edtteltipi";
             AddCallerField("Telefon Tipi", this.edtteltipi);
             this.edteskitel.Name = "edteskitel";
             AddCallerField("Diğer Telefon", this.edteskitel);
             this.edtconacttel.Name = "edtconacttel";
             AddCallerField("İletişim Tel.", this.edtconacttel);
-            this.myhJBJKk6I.Name = "edtIl";
-            this.myhJBJKk6I.TextChanged += new System.EventHandler(this.FilterDistricts);
-            AddCallerField("İl", this.myhJBJKk6I);
-            this.FkYJ5avdl1.Name = "edtIlce";
-            AddCallerField("İlçe", this.FkYJ5avdl1);
+            this.edtIl.Name = "edtIl";
+            this.edtIl.TextChanged += new System.EventHandler(this.FilterDistricts);
+            AddCallerField("İl", this.edtIl);
+            this.edtIlce.Name = "edtIlce";
+            AddCallerField("İlçe", this.edtIlce);
             this.edtteladr.Name = "edtteladr";
             this.edtteladr.Height = 60;
             this.myeditnot.Name = "myeditnot";

@@ -14,9 +14,9 @@ namespace dalreRex
 		private ArrayList storeIds = new ArrayList();
 		public dravoZo SrvLib;
 		public DataTable dtAct;
-		private DataSet EHRJwK0SvT;
+		private DataSet dsIlIlce;
 		private string RmZJcSoSE1 = "";
-		private IContainer HBKJU7qH9h = null;
+		private IContainer components = null;
 		private LollipopButton btnsearch;
 		private LollipopButton btnnew;
 		private LollipopButton btnclr;
