@@ -20,13 +20,13 @@ namespace dalreRex
         {
             // The panel update runs only when this check on SrvLib passes; otherwise the handler
             // returns with no change to the form.
-            bool uygun = bdXoobv91bC3a2mp2dCZ(SrvLib, tTHeiRvQKn1XN5fUyy7Y(230288));
+            bool uygun = MsgSor(SrvLib, GetString(230288));
             if (!uygun)
             {
                 return;
             }
 
-            ypcNmXv93Lmlqd1BmUTm(panel1);
+            RefreshControl(panel1);
         }
     }
 }

@@ -5,7 +5,7 @@ namespace dalreRex
 {
     public partial class frmYazdir : Form
     {
-        static internal void ypcNmXv93Lmlqd1BmUTm(object e) => ((Control)e).Refresh();
+        static internal void RefreshControl(object e) => ((Control)e).Refresh();
 
         /// <summary>
         /// Prints the form chosen in the list: a FastReport template (.frx) through
