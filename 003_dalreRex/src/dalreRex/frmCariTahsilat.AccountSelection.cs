@@ -44,14 +44,14 @@ namespace dalreRex
                     edtCariAdi3.Text = "";
                 }
 
-                ppq6nQiSVY.Text = "";
+                edtNakitTutar.Text = "";
                 edtTutar.Text = "";
                 edtSenetSayisi.Value = 0;
-                JCa6lw6Onx.Text = "";
-                Vjg6eGvOiP.Text = "";
-                UYR6d9q7eW.Text = "";
-                O1264fYk8Q.Text = "";
-                UFvDwh9Vrr.Text = "";
+                edtVadeGun.Text = "";
+                edtCekTutar.Text = "";
+                edtKrediTutari.Text = "";
+                edtFaiz.Text = "";
+                edtRaporTutar.Text = "";
 
             }
 
@@ -177,37 +177,37 @@ namespace dalreRex
                  {
                      // Single quotes are doubled so a name such as O'Neil stays inside the SQL
                      // string literal.
-                     this.jjC6xglLHo = (DataTable)SrvLib.SqlSelect("select * from customers where companyid=" + SrvLib.Companyid.ToString() + " and name='" + ctrlName.Text.Replace("'", "''") + "'");
-                     if (SrvLib.KayitVar(this.jjC6xglLHo))
+                     this.dtCari = SrvLib.SqlSelect("select * from customers where companyid=" + SrvLib.Companyid.ToString() + " and name='" + ctrlName.Text.Replace("'", "''") + "'");
+                     if (SrvLib.KayitVar(this.dtCari))
                      {
                          // When several rows share a name, only the first row is used.
-                         ctrlNo.Text = jjC6xglLHo.Rows[0]["no"].ToString();
+                         ctrlNo.Text = dtCari.Rows[0]["no"].ToString();
                      }
                  }
                  else
                  {
-                     this.jjC6xglLHo = (DataTable)SrvLib.SqlSelect("select * from customers where companyid=" + SrvLib.Companyid.ToString() + " and no='" + ctrlNo.Text.Replace("'", "''") + "'");
-                     if (SrvLib.KayitVar(this.jjC6xglLHo))
+                     this.dtCari = SrvLib.SqlSelect("select * from customers where companyid=" + SrvLib.Companyid.ToString() + " and no='" + ctrlNo.Text.Replace("'", "''") + "'");
+                     if (SrvLib.KayitVar(this.dtCari))
                      {
-                         ctrlName.Text = jjC6xglLHo.Rows[0]["name"].ToString();
+                         ctrlName.Text = dtCari.Rows[0]["name"].ToString();
                      }
                  }
 
-                 if (SrvLib.KayitVar(this.jjC6xglLHo))
+                 if (SrvLib.KayitVar(this.dtCari))
                  {
-                     ActId = SrvLib.StrToInt(jjC6xglLHo.Rows[0]["id"].ToString());
-                     ActPaymentDay = SrvLib.StrToInt(jjC6xglLHo.Rows[0]["paymentday"].ToString());
+                     ActId = SrvLib.StrToInt(dtCari.Rows[0]["id"].ToString());
+                     ActPaymentDay = SrvLib.StrToInt(dtCari.Rows[0]["paymentday"].ToString());
                      // The balance is formatted as currency with two decimals and the account's
                      // currency code is appended. For example, 1500 gives "₺1.500,00 TRY" under a
                      // Turkish culture.
-                     ip4DTSbA2U.Text = Convert.ToDecimal(jjC6xglLHo.Rows[0]["balance"]).ToString("c2") + " " + jjC6xglLHo.Rows[0]["currency"].ToString();
+                     lblBakiye.Text = Convert.ToDecimal(dtCari.Rows[0]["balance"]).ToString("c2") + " " + dtCari.Rows[0]["currency"].ToString();
                  }
                  else
                  {
                      SrvLib.MessageBox("Cari kayıt bulunamadı.");
                      ctrlNo.Text = "";
                      ctrlName.Text = "";
-                     ip4DTSbA2U.Text = "";
+                     lblBakiye.Text = "";
                      ActId = 0;
                      ActPaymentDay = 0;
                  }

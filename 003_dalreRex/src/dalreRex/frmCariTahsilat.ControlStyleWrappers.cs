@@ -291,18 +291,18 @@ namespace dalreRex
             ((Control)e).ResumeLayout(g);
         }
     
-        private TextBox ppq6nQiSVY;
-        private TextBox JCa6lw6Onx;
-        private TextBox Vjg6eGvOiP;
-        private TextBox UYR6d9q7eW;
-        private TextBox O1264fYk8Q;
-        private TextBox UFvDwh9Vrr;
-        private Label ip4DTSbA2U;
+        private TextBox edtNakitTutar;
+        private TextBox edtVadeGun;
+        private TextBox edtCekTutar;
+        private TextBox edtKrediTutari;
+        private TextBox edtFaiz;
+        private TextBox edtRaporTutar;
+        private Label lblBakiye;
         private DataGridView dgFisBaslik;
         private DataGridView dgFisDetay;
-        private System.Data.DataTable jjC6xglLHo;
-        private System.Collections.ArrayList aZB6QkHns0 = new System.Collections.ArrayList();
-        private object Dxb6V05s1j;
+        private System.Data.DataTable dtCari;
+        private System.Collections.ArrayList FisAlanlari = new System.Collections.ArrayList();
+        private object SonListeButonu;
 
         /// <summary>
         /// Shows the header and detail tables a caller has put in dtFisBaslik and dtFisDetay in
@@ -361,7 +361,7 @@ namespace dalreRex
 
         private void InitializeComponent()
         {
-            this.b556wg4ZSa = new Container();
+            this.components = new Container();
             this.hHeader = new Panel();
             this.lblBaslik = new LollipopButton();
             this.label2 = new Label();
@@ -376,10 +376,10 @@ namespace dalreRex
             this.tabNakitOdeme = new TabPage();
             this.edtCariNo = new TextBox();
             this.edtCariAdi = new TextBox();
-            this.ip4DTSbA2U = new Label();
+            this.lblBakiye = new Label();
             this.cbKasa = new ComboBox();
             this.cbEvrakTuru = new ComboBox();
-            this.ppq6nQiSVY = new TextBox();
+            this.edtNakitTutar = new TextBox();
             this.tabKrediKartModulu = new TabPage();
             this.label12 = new Label();
             this.edtCariNo2 = new TextBox();
@@ -398,14 +398,14 @@ namespace dalreRex
             this.cbBanka = new ComboBox();
             this.cbDoviz = new ComboBox();
             this.label21 = new Label();
-            this.Vjg6eGvOiP = new TextBox();
-            this.JCa6lw6Onx = new TextBox();
-            this.UYR6d9q7eW = new TextBox();
-            this.O1264fYk8Q = new TextBox();
+            this.edtCekTutar = new TextBox();
+            this.edtVadeGun = new TextBox();
+            this.edtKrediTutari = new TextBox();
+            this.edtFaiz = new TextBox();
             this.tabPage2 = new TabPage();
             this.label17 = new Label();
             this.panel7 = new Panel();
-            this.UFvDwh9Vrr = new TextBox();
+            this.edtRaporTutar = new TextBox();
             this.dgFisBaslik = new DataGridView();
             this.dgFisDetay = new DataGridView();
             ((ISupportInitialize)(this.edtSenetSayisi)).BeginInit();
@@ -460,10 +460,10 @@ namespace dalreRex
             this.tabNakitOdeme.Text = "Nakit";
             AddAccountFields(this.tabNakitOdeme, this.edtCariNo, this.edtCariAdi, 10);
             AddCaption(this.tabNakitOdeme, new Label(), "Bakiye", 10, 45);
-            this.ip4DTSbA2U.Text = "";
-            this.ip4DTSbA2U.AutoSize = true;
-            this.ip4DTSbA2U.Location = new Point(160, 49);
-            this.tabNakitOdeme.Controls.Add(this.ip4DTSbA2U);
+            this.lblBakiye.Text = "";
+            this.lblBakiye.AutoSize = true;
+            this.lblBakiye.Location = new Point(160, 49);
+            this.tabNakitOdeme.Controls.Add(this.lblBakiye);
             AddCaption(this.tabNakitOdeme, new Label(), "Kasa", 10, 80);
             this.cbKasa.DropDownStyle = ComboBoxStyle.DropDownList;
             AddField(this.tabNakitOdeme, this.cbKasa, 160, 80, 300);
@@ -472,8 +472,8 @@ namespace dalreRex
             this.cbEvrakTuru.SelectedIndexChanged += new EventHandler(this.cbEvrakTuru_SelectedIndexChanged);
             AddField(this.tabNakitOdeme, this.cbEvrakTuru, 160, 115, 300);
             AddCaption(this.tabNakitOdeme, new Label(), "Tutar", 10, 150);
-            this.ppq6nQiSVY.Text = "";
-            AddField(this.tabNakitOdeme, this.ppq6nQiSVY, 160, 150, 150);
+            this.edtNakitTutar.Text = "";
+            AddField(this.tabNakitOdeme, this.edtNakitTutar, 160, 150, 150);
             AddSaveButton(this.tabNakitOdeme, "1", 190);
 
             // Page 3: credit card; the bank buttons go into panel1.
@@ -507,17 +507,17 @@ namespace dalreRex
             AddField(this.tabPage4, this.cbDoviz, 160, 100, 150);
             AddCaption(this.tabPage4, this.label21, "", 10, 135);
             AddCaption(this.tabPage4, new Label(), "Tutar", 10, 170);
-            this.Vjg6eGvOiP.Text = "";
-            AddField(this.tabPage4, this.Vjg6eGvOiP, 160, 170, 150);
+            this.edtCekTutar.Text = "";
+            AddField(this.tabPage4, this.edtCekTutar, 160, 170, 150);
             AddCaption(this.tabPage4, new Label(), "Vade (gün)", 10, 205);
-            this.JCa6lw6Onx.Text = "";
-            AddField(this.tabPage4, this.JCa6lw6Onx, 160, 205, 150);
+            this.edtVadeGun.Text = "";
+            AddField(this.tabPage4, this.edtVadeGun, 160, 205, 150);
             AddCaption(this.tabPage4, new Label(), "Kredi Tutarı", 10, 240);
-            this.UYR6d9q7eW.Text = "";
-            AddField(this.tabPage4, this.UYR6d9q7eW, 160, 240, 150);
+            this.edtKrediTutari.Text = "";
+            AddField(this.tabPage4, this.edtKrediTutari, 160, 240, 150);
             AddCaption(this.tabPage4, new Label(), "Faiz", 10, 275);
-            this.O1264fYk8Q.Text = "";
-            AddField(this.tabPage4, this.O1264fYk8Q, 160, 275, 150);
+            this.edtFaiz.Text = "";
+            AddField(this.tabPage4, this.edtFaiz, 160, 275, 150);
             AddSaveButton(this.tabPage4, "3", 315);
 
             // Page 5: virtual till and the report lists.
@@ -525,8 +525,8 @@ namespace dalreRex
             this.tabPage2.Text = "Rapor";
             AddCaption(this.tabPage2, this.label17, "", 10, 0);
             AddCaption(this.tabPage2, new Label(), "Tutar", 10, 30);
-            this.UFvDwh9Vrr.Text = "";
-            AddField(this.tabPage2, this.UFvDwh9Vrr, 160, 30, 150);
+            this.edtRaporTutar.Text = "";
+            AddField(this.tabPage2, this.edtRaporTutar, 160, 30, 150);
             AddSaveButton(this.tabPage2, "4", 65);
             string[] reportTexts = { "Yazdır", "Satırlar", "Excel", "Fatura", "Fatura 2" };
             EventHandler[] reportHandlers = { this.pRnt_Click, this.btnSatir_Click, this.btnExcel_Click, this.BtnM2Report_Click, this.BtnM3Report_Click };

@@ -17,23 +17,23 @@ namespace dalreRex
         /// </summary>
         void pRnt_Click(object sender, EventArgs e)
         {
-            if (Dxb6V05s1j != null)
-                SrvLib.grdYazdir(this, Dxb6V05s1j);
+            if (SonListeButonu != null)
+                SrvLib.grdYazdir(this, SonListeButonu);
         }
 
 
         void btnSatir_Click(object sender, EventArgs e)
         {
             // Remembers the clicked button so a later print goes to the same list.
-            Dxb6V05s1j = sender;
-            SrvLib.btnSatir_Click(this, Dxb6V05s1j, true, 0, 0);
+            SonListeButonu = sender;
+            SrvLib.btnSatir_Click(this, SonListeButonu, true, 0, 0);
 
         }
 
         private void btnExcel_Click(object sender, EventArgs e)
         {
-            Dxb6V05s1j = sender;
-            SrvLib.grdYazdir(this, Dxb6V05s1j);
+            SonListeButonu = sender;
+            SrvLib.grdYazdir(this, SonListeButonu);
 
         }
 
@@ -55,7 +55,7 @@ namespace dalreRex
             if (disposing)
             {
                 // Released only on a managed dispose, before the base form frees its controls.
-                if (b556wg4ZSa != null) b556wg4ZSa.Dispose();
+                if (components != null) components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -58,8 +58,8 @@ namespace dalreRex
 
                     drBaslik["ActId"] = ActId;
                     drBaslik["Vcashid"] = this.cbKasa.SelectedItem;
-                    drBaslik["TPayment"] = this.ppq6nQiSVY.Text;
-                    drBaslik["Amount"] = this.ppq6nQiSVY.Text;
+                    drBaslik["TPayment"] = this.edtNakitTutar.Text;
+                    drBaslik["Amount"] = this.edtNakitTutar.Text;
                     drBaslik["Doviz"] = 1;
                     drBaslik["SDoviz"] = SrvLib.SystemDoviz;
                     if (krediyukle)
@@ -69,8 +69,8 @@ namespace dalreRex
                 {
                     drBaslik["ActId"] = ActId;
                     drBaslik["Vcashid"] = this.cbKasa.SelectedItem;
-                    drBaslik["TPayment"] = this.ppq6nQiSVY.Text;
-                    drBaslik["Amount"] = this.ppq6nQiSVY.Text;
+                    drBaslik["TPayment"] = this.edtNakitTutar.Text;
+                    drBaslik["Amount"] = this.edtNakitTutar.Text;
                     drBaslik["Doviz"] = 1;
                     drBaslik["SDoviz"] = SrvLib.SystemDoviz;
                     drBaslik["Root"] = Root;
@@ -86,10 +86,10 @@ namespace dalreRex
                     drBaslik["Vcashid"] = this.cbBanka.SelectedItem;
                     // The due date is today plus the number of days typed in the term box.
                     // Non-numeric text goes through NuToDouble before the days are added.
-                    drBaslik["CDT"] = SrvLib.getSystemNow().AddDays(SrvLib.NuToDouble(JCa6lw6Onx.Text));
+                    drBaslik["CDT"] = SrvLib.getSystemNow().AddDays(SrvLib.NuToDouble(edtVadeGun.Text));
                     drBaslik["SDoviz"] = this.cbDoviz.SelectedItem.ToString();
-                    drBaslik["TPayment"] = this.Vjg6eGvOiP.Text;
-                    drBaslik["Amount"] = TLRate * SrvLib.NuToDouble(Vjg6eGvOiP.Text);
+                    drBaslik["TPayment"] = this.edtCekTutar.Text;
+                    drBaslik["Amount"] = TLRate * SrvLib.NuToDouble(edtCekTutar.Text);
                     drBaslik["Doviz"] = TLRate;
                 }
                 else if (Root == 605 || Root == 602)
@@ -107,8 +107,8 @@ namespace dalreRex
                 else if (Root == 704)
                 {
                     drBaslik["Vcashid"] = SrvLib.Vcashid;
-                    drBaslik["TPayment"] = SrvLib.ConvertToDouble(UFvDwh9Vrr.Text);
-                    drBaslik["Amount"] = SrvLib.ConvertToDouble(UFvDwh9Vrr.Text);
+                    drBaslik["TPayment"] = SrvLib.ConvertToDouble(edtRaporTutar.Text);
+                    drBaslik["Amount"] = SrvLib.ConvertToDouble(edtRaporTutar.Text);
                     drBaslik["Doviz"] = 1;
                     drBaslik["DocCode2"] = "SANAL KASA";
                     drBaslik["SDoviz"] = SrvLib.SystemDoviz;
@@ -163,7 +163,7 @@ namespace dalreRex
                 #endregion Fis Basligi
 
                 #region Fis Detayi
-                aZB6QkHns0.Clear();
+                FisAlanlari.Clear();
 
                 #region Sabit Alanlar
 
@@ -175,7 +175,7 @@ namespace dalreRex
                         // of the insert or update.
                         if (dtFisBaslik.Rows[kk][dtFisBaslik.Columns[j].ColumnName].ToString() != "")
                         {
-                            dravoZo.AlanEkle(SrvLib, aZB6QkHns0, dtFisBaslik.Columns[j].ColumnName,
+                            dravoZo.AlanEkle(SrvLib, FisAlanlari, dtFisBaslik.Columns[j].ColumnName,
                                 dtFisBaslik.Rows[kk][dtFisBaslik.Columns[j].ColumnName]);
                         }
                     }
@@ -183,9 +183,9 @@ namespace dalreRex
                     // header. A new slip is inserted instead, and its PosID is reserved at the
                     // start of the save.
                     if (isEditing)
-                        dravoZo.SetFisData(SrvLib, MasterTableName, aZB6QkHns0, SrvLib.SqlYaz() + "PosID=" + drBaslik["PosID"].ToString());
+                        dravoZo.SetFisData(SrvLib, MasterTableName, FisAlanlari, SrvLib.SqlYaz() + "PosID=" + drBaslik["PosID"].ToString());
                     else
-                        dravoZo.FisKaydet(SrvLib, MasterTableName, aZB6QkHns0);
+                        dravoZo.FisKaydet(SrvLib, MasterTableName, FisAlanlari);
                 }
 
 
@@ -215,9 +215,9 @@ namespace dalreRex
                     // For the credit roots, the detail BankId receives the header's computed due
                     // date rather than a bank identifier.
                     drDetay["BankId"] = drBaslik["CDT"];
-                    drDetay["KrdCins"] = SrvLib.NuToDouble(JCa6lw6Onx.Text);
-                    drDetay["KrdAmount"] = UYR6d9q7eW.Text;
-                    drDetay["KrdFaiz"] = O1264fYk8Q.Text;
+                    drDetay["KrdCins"] = SrvLib.NuToDouble(edtVadeGun.Text);
+                    drDetay["KrdAmount"] = edtKrediTutari.Text;
+                    drDetay["KrdFaiz"] = edtFaiz.Text;
                     drDetay["KrdRate"] = 0;
                 }
                 else if (Root == 704)
@@ -239,17 +239,17 @@ namespace dalreRex
 
 
                 #region Ek Alanlar
-                aZB6QkHns0.Clear();
+                FisAlanlari.Clear();
 
                 for (int k = 0; k < drDetay.Table.Columns.Count; k++)
                     if (drDetay[drDetay.Table.Columns[k].ColumnName].ToString() != "")
-                        dravoZo.AlanEkle(SrvLib, aZB6QkHns0, drDetay.Table.Columns[k].ColumnName, drDetay[drDetay.Table.Columns[k].ColumnName]);
+                        dravoZo.AlanEkle(SrvLib, FisAlanlari, drDetay.Table.Columns[k].ColumnName, drDetay[drDetay.Table.Columns[k].ColumnName]);
 
                 if (isEditing)
-                    dravoZo.SetFisData(SrvLib, MasterTableName + "Detail", aZB6QkHns0, SrvLib.SqlYaz() + "PosID=" + drBaslik["PosID"].ToString());
+                    dravoZo.SetFisData(SrvLib, MasterTableName + "Detail", FisAlanlari, SrvLib.SqlYaz() + "PosID=" + drBaslik["PosID"].ToString());
                 else
                 {
-                    dravoZo.FisKaydet(SrvLib, MasterTableName + "Detail", aZB6QkHns0);
+                    dravoZo.FisKaydet(SrvLib, MasterTableName + "Detail", FisAlanlari);
                 }
                 #endregion Ek Alanlar
 

@@ -29,7 +29,7 @@ namespace dalreRex
         public string MasterTableName = "";
         public bool isEditing;
         public bool isModal;
-        private IContainer b556wg4ZSa = null;
+        private IContainer components = null;
         private Panel pbHeader;
         private Panel hHeader;
         private Panel MidPanel;
