@@ -199,10 +199,10 @@ namespace ralsaNix.Kutuphaneler
 		{
 			// InitializeRuntime runs before the next call in the constructor.
 			InitializeRuntime();
-			mWxMHs6c2rQUuRbGj2W(this);
+			DoNothing(this);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		static void mWxMHs6c2rQUuRbGj2W(object o) { }
+		static void DoNothing(object o) { }
 	}
 }
