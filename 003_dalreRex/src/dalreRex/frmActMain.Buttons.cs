@@ -7,7 +7,7 @@ namespace dalreRex {
     public partial class frmActMain : Form {
 
         // Currency of the last price GetFiyat returned.
-        private string GLWRF49Uk0 = "";
+        private string FiyatDoviz = "";
 
         /// <summary>
         /// Looks up the account whose number stands in the number box, the same way as pressing
@@ -85,16 +85,16 @@ namespace dalreRex {
                     DtDetayGec.Rows[ap]["Tutar"] = (SrvLib.en_trunc(DtDetayGec.Rows[ap]["Fiyat"].ToString()) * SrvLib.en_trunc(DtDetayGec.Rows[ap]["Miktar"].ToString()));
                 }
                 else {
-                    o = FRMMainSys.GetFiyat(SrvLib.StrToInt(DtDetayGec.Rows[ap]["bsStokId"].ToString()), ref GLWRF49Uk0);
-                    // GetFiyat sets GLWRF49Uk0 to the price's currency. A foreign price is
+                    o = FRMMainSys.GetFiyat(SrvLib.StrToInt(DtDetayGec.Rows[ap]["bsStokId"].ToString()), ref FiyatDoviz);
+                    // GetFiyat sets FiyatDoviz to the price's currency. A foreign price is
                     // converted with the exchange rate, so a price of 10 at a rate of 30 gives a
                     // line price of 300.
-                    if (GLWRF49Uk0 != SrvLib.SystemDoviz) {
-                        DtDetayGec.Rows[ap]["DvzFiyat"] = SrvLib.GetCurrExc(GLWRF49Uk0, true);
+                    if (FiyatDoviz != SrvLib.SystemDoviz) {
+                        DtDetayGec.Rows[ap]["DvzFiyat"] = SrvLib.GetCurrExc(FiyatDoviz, true);
                         DtDetayGec.Rows[ap]["str12738"] = o;
                         DtDetayGec.Rows[ap]["Fiyat"] = (SrvLib.ObjToDouble(DtDetayGec.Rows[ap]["DvzFiyat"]) * o);
                         DtDetayGec.Rows[ap]["str6148"] = SrvLib.Round(SrvLib.en_trunc(DtDetayGec.Rows[ap]["Miktar"].ToString()) * SrvLib.en_trunc(DtDetayGec.Rows[ap]["str12738"].ToString()));
-                        DtDetayGec.Rows[ap]["str5590"] = GLWRF49Uk0;
+                        DtDetayGec.Rows[ap]["str5590"] = FiyatDoviz;
                     }
                     else {
                         // A price already in the system currency uses a rate of 1, so the line
@@ -269,19 +269,19 @@ namespace dalreRex {
                 }
                 else
                 {
-                    // GetFiyat also returns the price currency through GLWRF49Uk0, which drives
+                    // GetFiyat also returns the price currency through FiyatDoviz, which drives
                     // the branch below.
-                    Fiyat = FRMMainSys.GetFiyat(ParseStringToInt(SrvLib, GetRowFieldValue(GetRowAt(GetTableRows(DtDetayGec), i), DecodeString(2730)).ToString()), ref GLWRF49Uk0);
-                    if (AreStringsDifferent(GLWRF49Uk0, SrvLib.SystemDoviz))
+                    Fiyat = FRMMainSys.GetFiyat(ParseStringToInt(SrvLib, GetRowFieldValue(GetRowAt(GetTableRows(DtDetayGec), i), DecodeString(2730)).ToString()), ref FiyatDoviz);
+                    if (AreStringsDifferent(FiyatDoviz, SrvLib.SystemDoviz))
                     {
                         // Foreign-currency line: the exchange rate is stored first, and the local
                         // price is rate times foreign price. Example: rate 30 and foreign price 2
                         // give 60.
-                        SetRowFieldValue(GetRowAt(GetTableRows(DtDetayGec), i), DecodeString(7636), SrvLib.GetCurrExc(GLWRF49Uk0, true));
+                        SetRowFieldValue(GetRowAt(GetTableRows(DtDetayGec), i), DecodeString(7636), SrvLib.GetCurrExc(FiyatDoviz, true));
                         SetRowFieldValue(GetRowAt(GetTableRows(DtDetayGec), i), DecodeString(14216), Fiyat);
                         SetRowFieldValue(GetRowAt(GetTableRows(DtDetayGec), i), DecodeString(7776), GetFieldAsDouble(SrvLib, GetRowFieldValue(GetRowAt(GetTableRows(DtDetayGec), i), DecodeString(7636))) * Fiyat);
                         SetRowFieldValue(GetRowAt(GetTableRows(DtDetayGec), i), DecodeString(7732), ApplyRateToAmount(SrvLib, ParseStringToDouble(SrvLib, GetRowFieldValue(GetRowAt(GetTableRows(DtDetayGec), i), DecodeString(5328)).ToString()) * ParseStringToDouble(SrvLib, GetRowFieldValue(GetRowAt(GetTableRows(DtDetayGec), i), DecodeString(14216)).ToString())));
-                        SetRowFieldValue(GetRowAt(GetTableRows(DtDetayGec), i), DecodeString(7174), GLWRF49Uk0);
+                        SetRowFieldValue(GetRowAt(GetTableRows(DtDetayGec), i), DecodeString(7174), FiyatDoviz);
                         SetRowFieldValue(GetRowAt(GetTableRows(DtDetayGec), i), DecodeString(3474), GetServerDate(SrvLib));
                     }
                     else
