@@ -145,9 +145,7 @@ namespace dalreRex
 
             string sqlStmt = $"{SrvLib.headerParameter} exec stCariHareketGetModify {getPath}, '{setVal.Replace("'", "''")}'";
 
-            DataTable result = SrvLib.LorvilioGetTable(sqlStmt);
-
-            return result;
+            return SrvLib.LorvilioGetTable(sqlStmt);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

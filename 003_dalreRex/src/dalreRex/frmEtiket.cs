@@ -79,7 +79,7 @@ namespace dalreRex
 			string day1 = dt1bit.Month.ToString();
 			string bastarih =(string)(year.ToString()+"."+ month+"."+ dt1bas.Day.ToString()+" "+dt1bas.Hour.ToString()+":"+ dt1bas.Minute.ToString());
 			string bittarih =(string)(year1+"."+day1+"."+ dt1bit.Day.ToString()+" "+dt1bit.Hour.ToString()+":"+ dtTarih2.Value.Minute.ToString());
-			dt = (DataTable)SrvLib.CeGetDataTable("EtiketYaz '" + SqlText(cbFiyat.SelectedValue?.ToString()) +"',"+ SrvLib.Vdepotid.ToString()+","+ SrvLib.Companyid.ToString()+ ",0,'"+bastarih+"','"+bittarih+"'");
+			dt = SrvLib.CeGetDataTable("EtiketYaz '" + SqlText(cbFiyat.SelectedValue?.ToString()) +"',"+ SrvLib.Vdepotid.ToString()+","+ SrvLib.Companyid.ToString()+ ",0,'"+bastarih+"','"+bittarih+"'");
 			dataGridView1.AutoGenerateColumns = false;
 			dataGridView1.DataSource = dt;
 		}
@@ -105,7 +105,7 @@ namespace dalreRex
 
 		private void btnGetir_Click(object sender, EventArgs e)
 		{
-			dt = (DataTable)SrvLib.CeGetDataTable("EtiketYaz '" + SqlText(cbFiyat.SelectedValue?.ToString()) + "'," + SrvLib.Vdepotid.ToString()+","+ SrvLib.Companyid.ToString());
+			dt = SrvLib.CeGetDataTable("EtiketYaz '" + SqlText(cbFiyat.SelectedValue?.ToString()) + "'," + SrvLib.Vdepotid.ToString()+","+ SrvLib.Companyid.ToString());
 			dataGridView1.AutoGenerateColumns = false;
 			dataGridView1.DataSource = dt;
 		}
@@ -136,7 +136,7 @@ namespace dalreRex
 			{
 				return;
 			}
-			dt = (DataTable)SrvLib.CeGetDataTable(LookupString(134592) + SqlText(cbFiyat.SelectedValue?.ToString()) + "'," + SrvLib.Vdepotid.ToString() + "," + SrvLib.Companyid.ToString() + LookupString(111452) + SqlText(txtAra.Text) + LookupString(111562) + SqlText(txtAra.Text) + LookupString(111508) + SqlText(txtAra.Text) + LookupString(135410));
+			dt = SrvLib.CeGetDataTable(LookupString(134592) + SqlText(cbFiyat.SelectedValue?.ToString()) + "'," + SrvLib.Vdepotid.ToString() + "," + SrvLib.Companyid.ToString() + LookupString(111452) + SqlText(txtAra.Text) + LookupString(111562) + SqlText(txtAra.Text) + LookupString(111508) + SqlText(txtAra.Text) + LookupString(135410));
 			txtAra.Text = "";
 			dataGridView1.AutoGenerateColumns = false;
 			if (dt1 == null || dt1.Columns.Count == 0)

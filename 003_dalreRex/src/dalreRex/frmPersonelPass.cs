@@ -81,13 +81,13 @@ namespace dalreRex
 		{
 			if (SatisSifreSor)
 			{
-				DataTable personel = (DataTable)SrvLib.CeGetDataTable("Select * from Personel where [Pass] = '" + edtpass.Text.Replace("'", "''") + "'");
+				DataTable personel = SrvLib.CeGetDataTable("Select * from Personel where [Pass] = '" + edtpass.Text.Replace("'", "''") + "'");
 				if (!SrvLib.KayıtVarmi(personel))
 				{
 					DialogResult = DialogResult.Abort;
 					return;
 				}
-				DataTable yetki = (DataTable)SrvLib.CeGetDataTable("Select * From Personel Where id = '" + personel.Rows[0]["id"]?.ToString() + "'");
+				DataTable yetki = SrvLib.CeGetDataTable("Select * From Personel Where id = '" + personel.Rows[0]["id"]?.ToString() + "'");
 				if (SrvLib.KayıtVarmi(yetki) && SrvLib.FieldToBoolean(yetki.Rows[0]["DashYetkisi"]))
 				{
 					DialogResult = DialogResult.OK;
@@ -108,13 +108,13 @@ namespace dalreRex
 				edtpass.Text = "";
 				return;
 			}
-			DataTable kayit = (DataTable)SrvLib.CeGetDataTable("Select * from Personel where [Pass] = '" + edtpass.Text.Replace("'", "''") + "'");
+			DataTable kayit = SrvLib.CeGetDataTable("Select * from Personel where [Pass] = '" + edtpass.Text.Replace("'", "''") + "'");
 			if (!SrvLib.KayıtVarmi(kayit))
 			{
 				pnlinfo.Text = "Personel bulunamadı";
 				return;
 			}
-			DataTable kayitYetki = (DataTable)SrvLib.CeGetDataTable("Select * From Personel Where id = '" + kayit.Rows[0]["id"]?.ToString() + "'");
+			DataTable kayitYetki = SrvLib.CeGetDataTable("Select * From Personel Where id = '" + kayit.Rows[0]["id"]?.ToString() + "'");
 			if (!SrvLib.KayıtVarmi(kayitYetki))
 			{
 				return;

@@ -39,13 +39,12 @@ namespace dalreRex
         /// </summary>
         private Bitmap getPictureBoxCalisanFotosu(int salesrepid)
         {
-            DataTable dwpic = (DataTable)SrvLib.CeGetDataTable("SELECT CompressedPicture FROM Sp_CalisanFotograflari WITH (NOLOCK) WHERE CompanyID = " + SrvLib.Companyid + " AND test =0 AND SalesRepID = " + salesrepid);
+            DataTable dwpic = SrvLib.CeGetDataTable("SELECT CompressedPicture FROM Sp_CalisanFotograflari WITH (NOLOCK) WHERE CompanyID = " + SrvLib.Companyid + " AND test =0 AND SalesRepID = " + salesrepid);
             try
             {
                 if (dwpic.Rows.Count == 0)
                 {
-                    Bitmap b0 = (Bitmap)picPersonelSablon.Image;
-                    return b0;
+                    return (Bitmap)picPersonelSablon.Image;
                 }
 
                 try
@@ -99,7 +98,7 @@ namespace dalreRex
                     }
                 }
 
-                dr = (DataTable)SrvLib.CeGetDataTable("Select ID,AdiSoyadi from SalesRep WITH (NOLOCK) where CompanyID= " + SrvLib.Companyid + " and SpfPersonelID=" + SrvLib.GetSubeVarmiSQLEkle(24, "ID", "") + " order by AdiSoyadi ");
+                dr = SrvLib.CeGetDataTable("Select ID,AdiSoyadi from SalesRep WITH (NOLOCK) where CompanyID= " + SrvLib.Companyid + " and SpfPersonelID=" + SrvLib.GetSubeVarmiSQLEkle(24, "ID", "") + " order by AdiSoyadi ");
 
                 for (int i = 0; i < dr.Rows.Count; i++)
                 {

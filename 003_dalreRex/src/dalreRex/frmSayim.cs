@@ -129,7 +129,7 @@ namespace dalreRex
                 cmbDepo.Enabled = false;
                 // "Top 0" loads no rows and fetches only the column layout of Tbl_StockCountTrans,
                 // giving an empty detail table with the right schema for a new sheet.
-                dtFisDetay = (DataTable)SrvLib.CeGetDataTable("Select Top 0 * from Tbl_StockCountTrans");
+                dtFisDetay = SrvLib.CeGetDataTable("Select Top 0 * from Tbl_StockCountTrans");
                 SrvLib.SetDataGrid(dgFisDetay, dtFisDetay);
                 cmbDepo.Focus();
                 SrvLib.ScaleControl(pnlFatBaslik);
@@ -192,7 +192,7 @@ namespace dalreRex
                     dtSayimFisi.Rows.Clear();
                 if (cmbDepo.Items.Count > 0)
                 {
-                    dtSayimFisi = (DataTable)SrvLib.CeGetDataTable("Select * From Tbl_StockCountF Where CompanyId=" + SrvLib.Companyid.ToString() +
+                    dtSayimFisi = SrvLib.CeGetDataTable("Select * From Tbl_StockCountF Where CompanyId=" + SrvLib.Companyid.ToString() +
                                                                                     " And DepoId=" + cmbDepo.SelectedValue + " and Onay = 0");
                     SrvLib.SetDataGrid(dgSyFisi, dtSayimFisi);
                 }
@@ -412,7 +412,7 @@ namespace dalreRex
                 VStockCountId = SrvLib.StrToInt(dtSayimFisi.Rows[dgSyFisi.CurrentRowIndex]["VStockCountId"].ToString());
                 // Opening a sheet replaces dtFisDetay with a new table, so the grid is rebound to
                 // it and the totals are recomputed.
-                dtFisDetay = (DataTable)SrvLib.CeGetDataTable("Select * from Tbl_StockCountTrans WHERE CompanyId=" + SrvLib.Companyid.ToString() + " And VStockCountId=" + VStockCountId.ToString());
+                dtFisDetay = SrvLib.CeGetDataTable("Select * from Tbl_StockCountTrans WHERE CompanyId=" + SrvLib.Companyid.ToString() + " And VStockCountId=" + VStockCountId.ToString());
                 SrvLib.SetDataGrid(dgFisDetay, dtFisDetay);
                 SetAltBilgi();
                 EnterWorkPanel();
@@ -456,7 +456,7 @@ namespace dalreRex
                 // Single quotes in the chosen name are doubled so they fit the SQL literal. A null
                 // selection becomes an empty name, which matches no row in normal data. Any
                 // failure here is swallowed silently.
-                using (DataTable tblStok = (DataTable)SrvLib.CeGetDataTable("Select * From Tbl_Stok Where UrunAdi='" + (secim ?? "").Replace("'", "''") + "'" + SrvLib.CompanyWhere()))
+                using (DataTable tblStok = SrvLib.CeGetDataTable("Select * From Tbl_Stok Where UrunAdi='" + (secim ?? "").Replace("'", "''") + "'" + SrvLib.CompanyWhere()))
                 {
                     if (SrvLib.KayıtVarmi(tblStok))
                     {

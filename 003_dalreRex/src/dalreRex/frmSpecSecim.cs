@@ -39,7 +39,7 @@ public void bekleyeneSirala()
                         this.panelListe.Controls[k].Visible = false;
                 }
 
-                dtListe = (DataTable)SrvLib.CeGetDataTable("" + SrvLib.Companyid.ToString() + " AND GRPCODE=5 AND PERREF=" + SrvLib.Cperiodid.ToString() + " ORDER BY TRXDATE DESC");
+                dtListe = SrvLib.CeGetDataTable("" + SrvLib.Companyid.ToString() + " AND GRPCODE=5 AND PERREF=" + SrvLib.Cperiodid.ToString() + " ORDER BY TRXDATE DESC");
 
                 int satir = 0;
                 int sutun = 0;
@@ -175,7 +175,7 @@ public void SetListe(string VInfo, DataTable dt)
                 // Only rows that are not carried over and not blocked are listed, newest first.
                 // The column order set by the aliases matters, because the double-click handler
                 // reads the key from column 0 and the name from column 1.
-                dtListe = (DataTable)SrvLib.CeGetDataTable("SELECT REFKEY AS SPEREF, REFCODE AS REFKOD, REFNAME AS SPENAME, ACODE AS SPECODE FROM SPECODE WITH(NOLOCK) WHERE DEFEVRAKTIP IN (199,299,399) AND DEVIR=0  AND ISNULL(BLOKE,0)=0 AND COMPREF=" + SrvLib.Companyid.ToString() + " AND GRPCODE=5 AND PERREF=" + SrvLib.Cperiodid.ToString() + " ORDER BY TRXDATE DESC");
+                dtListe = SrvLib.CeGetDataTable("SELECT REFKEY AS SPEREF, REFCODE AS REFKOD, REFNAME AS SPENAME, ACODE AS SPECODE FROM SPECODE WITH(NOLOCK) WHERE DEFEVRAKTIP IN (199,299,399) AND DEVIR=0  AND ISNULL(BLOKE,0)=0 AND COMPREF=" + SrvLib.Companyid.ToString() + " AND GRPCODE=5 AND PERREF=" + SrvLib.Cperiodid.ToString() + " ORDER BY TRXDATE DESC");
 
                 dtListe.Columns[0].Caption = "";
                 dtListe.Columns[1].Caption = "";
@@ -183,7 +183,7 @@ public void SetListe(string VInfo, DataTable dt)
             }
             else if (VInfo == "")
             {
-                dtListe = (DataTable)SrvLib.CeGetDataTable("SELECT 0 AS SPEREF, " + SrvLib.Companyid.ToString());
+                dtListe = SrvLib.CeGetDataTable("SELECT 0 AS SPEREF, " + SrvLib.Companyid.ToString());
                 
                 dtListe.Columns[0].Caption = "Öde";
                 dtListe.Columns[1].Caption = "Kod";

@@ -91,7 +91,7 @@ namespace dalreRex
                     // The department code is added to the SQL without quotes, so it must be
                     // numeric. If nothing is selected, the query ends in "KODU=" and fails, which
                     // is caught below as a SQL CE error.
-                    DT = (DataTable)SrvLib.CeGetDataTable("SELECT APIBIRIM1, APIBIRIM2 FROM PYF_KODTANIMLARI " +
+                    DT = SrvLib.CeGetDataTable("SELECT APIBIRIM1, APIBIRIM2 FROM PYF_KODTANIMLARI " +
                         "WHERE companyid='"+ SrvLib.Companyid.ToString() +"' " +
                         "AND TIP='D' AND KODU=" + cbDepartman.SelectedValue?.ToString());
 
@@ -129,7 +129,7 @@ namespace dalreRex
                 /* STKMIKTAR & STKPRICE */
                 {
                     /* FIYATTANIMLARI */
-                    DT = (DataTable)SrvLib.CeGetDataTable("SELECT FIYATNO FROM FIYATTANIMLARI WHERE companyid=" + SrvLib.Companyid.ToString());
+                    DT = SrvLib.CeGetDataTable("SELECT FIYATNO FROM FIYATTANIMLARI WHERE companyid=" + SrvLib.Companyid.ToString());
                     /******************/
 
                     for (int i = 0; i < DT.Rows.Count; i++)
@@ -234,7 +234,7 @@ namespace dalreRex
         {
             DataTable DT;
 
-            DT = (DataTable)SrvLib.CeGetDataTable("SELECT * FROM STKTANIM WHERE companyid='" + SrvLib.Companyid.ToString() +
+            DT = SrvLib.CeGetDataTable("SELECT * FROM STKTANIM WHERE companyid='" + SrvLib.Companyid.ToString() +
                 "' AND (STKBARCODE='" + edtBarkod.Text.ToString().Replace("'", "''") +
                 "' OR STKID IN (SELECT STKID FROM STKBARKOD WHERE BARKOD='" + edtBarkod.Text.ToString().Replace("'", "''") +
                 "'))");

@@ -84,7 +84,7 @@ namespace dalreRex
 			{
 				SrvLib.CeComboDoldur(cmbDepo,"select WarehouseId,Name from TBLWarehouses where CompanyId="+SrvLib.Companyid.ToString()+" and isnull(Hidden,0)=0","Name","WarehouseId");
 				if(cmbDepo.Items.Count>0) cmbDepo.SelectedIndex=0;
-				dtFisDetay =(DataTable) SrvLib.CeGetDataTable("select V.StokKodu,V.StokAdi,V.Name,V.ASMiktari,V.GMiktari,V.WarehouseId,V.NetStok,B.StokKodu as BagliStokKodu,B.Adet,B.Barkod from VwInventoryListWithWarehousingRequest V left outer join TBLBarkodTanim B on B.StokKodu=V.StokKodu where 1=0 ");
+				dtFisDetay =SrvLib.CeGetDataTable("select V.StokKodu,V.StokAdi,V.Name,V.ASMiktari,V.GMiktari,V.WarehouseId,V.NetStok,B.StokKodu as BagliStokKodu,B.Adet,B.Barkod from VwInventoryListWithWarehousingRequest V left outer join TBLBarkodTanim B on B.StokKodu=V.StokKodu where 1=0 ");
 				SrvLib.SetDataGrid(grdFisDetay,dtFisDetay);
 				cmbDepo.Focus();
 				SrvLib.ScaleControl(pnlMenu);
@@ -253,7 +253,7 @@ namespace dalreRex
 				string stokKodu=(string)SrvLib.AlanAra("TBLInventory","StokKodu,StokAdi","StokAdi","STOK ARAMA","StokKodu","StokAdi","",false);
 				// The picked code is quoted with doubled apostrophes before it goes into the SQL
 				// text; a cancelled search yields an empty code and finds no row.
-				using(DataTable dt=(DataTable)SrvLib.CeGetDataTable("select V.StokKodu,B.StokKodu as BagliStokKodu from TBLInventory V left outer join TBLBarkodTanim B on B.StokKodu=V.StokKodu where V.StokKodu='"+(stokKodu ?? "").Replace("'","''")+"' and V."+SrvLib.CompanyWhere()))
+				using(DataTable dt=SrvLib.CeGetDataTable("select V.StokKodu,B.StokKodu as BagliStokKodu from TBLInventory V left outer join TBLBarkodTanim B on B.StokKodu=V.StokKodu where V.StokKodu='"+(stokKodu ?? "").Replace("'","''")+"' and V."+SrvLib.CompanyWhere()))
 				{
 					if(SrvLib.KayıtVarmi(dt))
 					{
@@ -295,7 +295,7 @@ namespace dalreRex
 				VStockReqId=SrvLib.StrToInt(dtTalepFisi.Rows[grdFisBaslik.CurrentRowIndex]["StockReqId"].ToString());
 				// The stored StokKodu fills BagliStokKodu as well, so lines loaded for editing
 				// match newly scanned codes on the same column.
-				dtFisDetay=(DataTable) SrvLib.CeGetDataTable("select D.StokKodu as BagliStokKodu,D.StokKodu,I.StokAdi,D.WarehouseId,D.NetStok from TBLStockRequestDetail D left outer join TBLInventory I on I.StokKodu=D.StokKodu where D.CompanyId="+SrvLib.Companyid.ToString()+" and D.StockReqId="+VStockReqId.ToString());
+				dtFisDetay=SrvLib.CeGetDataTable("select D.StokKodu as BagliStokKodu,D.StokKodu,I.StokAdi,D.WarehouseId,D.NetStok from TBLStockRequestDetail D left outer join TBLInventory I on I.StokKodu=D.StokKodu where D.CompanyId="+SrvLib.Companyid.ToString()+" and D.StockReqId="+VStockReqId.ToString());
 				SrvLib.SetDataGrid(grdFisDetay,dtFisDetay);
 				SetAltBilgi();
 				FisDetayGoster();
@@ -414,7 +414,7 @@ namespace dalreRex
 				if(dtTalepFisi!=null) dtTalepFisi.Rows.Clear();
 				if(cmbDepo.Items.Count>0)
 				{
-					dtTalepFisi=(DataTable) SrvLib.CeGetDataTable("select StockReqId,FisNo,Date from TBLStockRequest where CompanyId="+SrvLib.Companyid.ToString()+" and WarehouseId="+cmbDepo.SelectedValue?.ToString());
+					dtTalepFisi=SrvLib.CeGetDataTable("select StockReqId,FisNo,Date from TBLStockRequest where CompanyId="+SrvLib.Companyid.ToString()+" and WarehouseId="+cmbDepo.SelectedValue?.ToString());
 					SrvLib.SetDataGrid(grdFisBaslik,dtTalepFisi);
 				}
 			}

@@ -59,11 +59,11 @@ namespace dalreRex
                 string cUrun = txtUrun.Text.Replace("'", "''");
 
                 dtDataTable = new DataTable();
-                dtDataTable = (DataTable)SrvLib.GetDataTable_("SELECT * FROM SERINO_TEMP WHERE SeriNo='" + cUrun + "' AND CompanyID=" + SrvLib.Companyid.ToString());
+                dtDataTable = SrvLib.GetDataTable_("SELECT * FROM SERINO_TEMP WHERE SeriNo='" + cUrun + "' AND CompanyID=" + SrvLib.Companyid.ToString());
                 bDataExist = (dtDataTable.Rows.Count == 0);
 
                 if (bDataExist)
-                    dtDataTable = (DataTable)SrvLib.GetDataTable_("SELECT * FROM STOKSERI WHERE SeriNo='" + cUrun + "' AND CompanyID=" + SrvLib.Companyid.ToString());
+                    dtDataTable = SrvLib.GetDataTable_("SELECT * FROM STOKSERI WHERE SeriNo='" + cUrun + "' AND CompanyID=" + SrvLib.Companyid.ToString());
 
                 bDataExist1 = (dtDataTable.Rows.Count > 0);
 
@@ -76,9 +76,9 @@ namespace dalreRex
                     lblUrunBilgi.Text = bSeriExist ? "Stokta" : "Stokta Değil";
 
                     if (bSeriExist)
-                        dtStok = (DataTable)SrvLib.GetDataTable_("SELECT * FROM VIEW_HAREKETTAKIP_SERI WHERE StokID=" + dtDataTable.Rows[0]["ID"].ToString() + " AND " + SrvLib.SetPivotSqlIn("DepoID", "DEPO") + " ORDER BY KayitZamani");
+                        dtStok = SrvLib.GetDataTable_("SELECT * FROM VIEW_HAREKETTAKIP_SERI WHERE StokID=" + dtDataTable.Rows[0]["ID"].ToString() + " AND " + SrvLib.SetPivotSqlIn("DepoID", "DEPO") + " ORDER BY KayitZamani");
                     else
-                        dtStok = (DataTable)SrvLib.GetDataTable_("SELECT * FROM VIEW_HAREKETTAKIP WHERE StokID=" + dtDataTable.Rows[0]["ID"].ToString() + " AND " + SrvLib.SetPivotSqlIn("DepoID", "DEPO") + " ORDER BY KayitZamani");
+                        dtStok = SrvLib.GetDataTable_("SELECT * FROM VIEW_HAREKETTAKIP WHERE StokID=" + dtDataTable.Rows[0]["ID"].ToString() + " AND " + SrvLib.SetPivotSqlIn("DepoID", "DEPO") + " ORDER BY KayitZamani");
 
                     if (dtStok != null)
                     {

@@ -176,7 +176,7 @@ namespace dalreRex {
 
 			DataRow drNewRow;
 
-			dtYazarKasa = (DataTable)SrvLib.GetDataTable("");
+			dtYazarKasa = SrvLib.GetDataTable("");
 			dtYazarKasa.Rows.Clear();
 
 			// Only document type 101 builds register rows; for any other type dtYazarKasa is left
@@ -185,7 +185,7 @@ namespace dalreRex {
 
 				for (i = 0; i < dtDetail.Rows.Count; i++) {
 
-					dtTemp = (DataTable)SrvLib.GetDataTable("" + SrvLib.GetTablePrefix() + "" + dtDetail.Rows[i]["bl_ItemCode"].ToString());
+					dtTemp = SrvLib.GetDataTable("" + SrvLib.GetTablePrefix() + "" + dtDetail.Rows[i]["bl_ItemCode"].ToString());
 
 					reyonNo = -1;
 					if (SrvLib.IsDataTableFilled(dtTemp))

@@ -44,11 +44,11 @@ namespace dalreRex
             DataRow row = null;
             DataTable currencyTable = null;
             double change = 0.0;
-            excTable = (DataTable)SrvLib.CeGetDataTable("select * from exc");
+            excTable = SrvLib.CeGetDataTable("select * from exc");
             // The exc table is only read for its schema; its stored rows are dropped so the grid
             // shows just the rows built here.
             excTable.Rows.Clear();
-            currencyTable = (DataTable)SrvLib.CeGetDataTable("select * from nexc");
+            currencyTable = SrvLib.CeGetDataTable("select * from nexc");
             try
             {
                 // When KayıtVarmi reports no currency rows, the grid and summary label keep their
