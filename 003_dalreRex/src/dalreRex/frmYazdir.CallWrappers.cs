@@ -32,7 +32,7 @@ namespace dalreRex
         static internal void SetPortName(object e, object g) => ((SerialPort)e).PortName = (string)g;
         static internal int StrToInt(object e, object g) => ((dravoZo)e).StrToInt((string)g);
         static internal void SetBaudRate(object e, int g) => ((SerialPort)e).BaudRate = g;
-        static internal object GetString(int e) => ralsaNix.HiddenStrings.GetString(e);
+        static internal string GetString(int e) => ralsaNix.HiddenStrings.GetString(e);
         static internal void SetParity(object e, Parity g) => ((SerialPort)e).Parity = g;
         static internal void SetDataBits(object e, int g) => ((SerialPort)e).DataBits = g;
         static internal void SetStopBits(object e, StopBits g) => ((SerialPort)e).StopBits = g;

@@ -16,17 +16,17 @@ namespace dalreRex
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected void AlanDoldur(DataTable dt, string AnaTabloAdi)
         {
-            string sorgu = Metin(227744);
-            string alan = Metin(20916);
-            if (AnaTabloAdi == Metin(6758))
+            string sorgu = GetString(227744);
+            string alan = GetString(20916);
+            if (AnaTabloAdi == GetString(6758))
             {
-                sorgu = Metin(227764);
-                alan = Metin(6768);
+                sorgu = GetString(227764);
+                alan = GetString(6768);
             }
-            else if (AnaTabloAdi == Metin(6834))
+            else if (AnaTabloAdi == GetString(6834))
             {
-                sorgu = Metin(228242);
-                alan = Metin(1064);
+                sorgu = GetString(228242);
+                alan = GetString(1064);
             }
 
             foreach (DataRow satir in dt.Rows)
@@ -40,7 +40,7 @@ namespace dalreRex
                 // The looked-up key value has each single quote doubled before it is appended to
                 // the query text, so a key containing an apostrophe stays inside the SQL string
                 // literal.
-                using (DataTable sonuc = SrvLib.SorguCalistir(sorgu + Metin(228336) + satir[alan].ToString().Replace("'", "''")))
+                using (DataTable sonuc = SrvLib.SorguCalistir(sorgu + GetString(228336) + satir[alan].ToString().Replace("'", "''")))
                 {
                     // A key with no matching record leaves the row unchanged; only the first
                     // result row is ever used.
@@ -61,10 +61,10 @@ namespace dalreRex
                         // A column is overwritten only when its expression equals the given value
                         // or when it is one of three named columns; any other existing column
                         // keeps its current data.
-                        bool aktar = satir.Table.Columns[kolon.ColumnName].Expression == Metin(3556)
-                            || kolon.ColumnName == Metin(50260)
-                            || kolon.ColumnName == Metin(50282)
-                            || kolon.ColumnName == Metin(91368);
+                        bool aktar = satir.Table.Columns[kolon.ColumnName].Expression == GetString(3556)
+                            || kolon.ColumnName == GetString(50260)
+                            || kolon.ColumnName == GetString(50282)
+                            || kolon.ColumnName == GetString(91368);
                         if (!aktar)
                         {
                             continue;
@@ -73,11 +73,11 @@ namespace dalreRex
                         // This column is not copied but derived from the first row of the target
                         // table: the first value plus the second, minus a field of the looked-up
                         // record. For example 100 + 20 - 30 gives 30's complement of 90.
-                        if (kolon.ColumnName == Metin(43442))
+                        if (kolon.ColumnName == GetString(43442))
                         {
-                            satir[kolon.ColumnName] = SrvLib.ToDecimal(dt.Rows[0][Metin(3678)].ToString())
-                                + SrvLib.ToDecimal(dt.Rows[0][Metin(42966)].ToString())
-                                - SrvLib.ToDecimal(sonuc.Rows[0][Metin(228362)].ToString());
+                            satir[kolon.ColumnName] = SrvLib.ToDecimal(dt.Rows[0][GetString(3678)].ToString())
+                                + SrvLib.ToDecimal(dt.Rows[0][GetString(42966)].ToString())
+                                - SrvLib.ToDecimal(sonuc.Rows[0][GetString(228362)].ToString());
                         }
                         else
                         {
@@ -95,86 +95,86 @@ namespace dalreRex
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected DataTable GerekliAlanlariEkle(DataTable dt)
         {
-            string sifir = Metin(1048);
-            string bos = Metin(3540);
+            string sifir = GetString(1048);
+            string bos = GetString(3540);
 
             // Master-level columns are added only when the table carries this key column.
-            if (dt.Columns[Metin(6768)] != null)
+            if (dt.Columns[GetString(6768)] != null)
             {
-                SrvLib.DtGetirSet(dt, Metin(91226), sifir);
-                SrvLib.DtGetirSet(dt, Metin(43610), sifir);
-                SrvLib.DtGetirSet(dt, Metin(91380), sifir);
-                SrvLib.DtGetirSet(dt, Metin(91400), sifir);
-                SrvLib.DtGetirSet(dt, Metin(91420), sifir);
-                SrvLib.DtGetirSet(dt, Metin(91440), sifir);
-                SrvLib.DtGetirSet(dt, Metin(91452), sifir);
-                SrvLib.DtGetirSet(dt, Metin(91544), sifir);
-                SrvLib.DtGetirSet(dt, Metin(6674), sifir);
-                SrvLib.DtGetirSet(dt, Metin(50260), sifir);
-                SrvLib.DtGetirSet(dt, Metin(50282), sifir);
-                SrvLib.DtGetirSet(dt, Metin(42966), bos);
-                SrvLib.DtGetirSet(dt, Metin(228362), bos);
-                SrvLib.DtGetirSet(dt, Metin(43442), bos);
-                SrvLib.DtGetirSet(dt, Metin(228382), bos);
-                SrvLib.DtGetirSet(dt, Metin(228400), bos);
-                SrvLib.DtGetirSet(dt, Metin(228418), bos);
-                SrvLib.DtGetirSet(dt, Metin(228436), bos);
-                SrvLib.DtGetirSet(dt, Metin(228456), bos);
-                SrvLib.DtGetirSet(dt, Metin(228474), bos);
-                SrvLib.DtGetirSet(dt, Metin(228494), bos);
-                SrvLib.DtGetirSet(dt, Metin(228514), bos);
-                SrvLib.DtGetirSet(dt, Metin(228534), bos);
-                SrvLib.DtGetirSet(dt, Metin(228558), bos);
-                SrvLib.DtGetirSet(dt, Metin(228582), bos);
-                SrvLib.DtGetirSet(dt, Metin(228606), bos);
-                SrvLib.DtGetirSet(dt, Metin(228632), bos);
-                SrvLib.DtGetirSet(dt, Metin(228658), bos);
-                SrvLib.DtGetirSet(dt, Metin(228684), bos);
-                SrvLib.DtGetirSet(dt, Metin(228708), bos);
-                SrvLib.DtGetirSet(dt, Metin(4578), sifir);
+                SrvLib.DtGetirSet(dt, GetString(91226), sifir);
+                SrvLib.DtGetirSet(dt, GetString(43610), sifir);
+                SrvLib.DtGetirSet(dt, GetString(91380), sifir);
+                SrvLib.DtGetirSet(dt, GetString(91400), sifir);
+                SrvLib.DtGetirSet(dt, GetString(91420), sifir);
+                SrvLib.DtGetirSet(dt, GetString(91440), sifir);
+                SrvLib.DtGetirSet(dt, GetString(91452), sifir);
+                SrvLib.DtGetirSet(dt, GetString(91544), sifir);
+                SrvLib.DtGetirSet(dt, GetString(6674), sifir);
+                SrvLib.DtGetirSet(dt, GetString(50260), sifir);
+                SrvLib.DtGetirSet(dt, GetString(50282), sifir);
+                SrvLib.DtGetirSet(dt, GetString(42966), bos);
+                SrvLib.DtGetirSet(dt, GetString(228362), bos);
+                SrvLib.DtGetirSet(dt, GetString(43442), bos);
+                SrvLib.DtGetirSet(dt, GetString(228382), bos);
+                SrvLib.DtGetirSet(dt, GetString(228400), bos);
+                SrvLib.DtGetirSet(dt, GetString(228418), bos);
+                SrvLib.DtGetirSet(dt, GetString(228436), bos);
+                SrvLib.DtGetirSet(dt, GetString(228456), bos);
+                SrvLib.DtGetirSet(dt, GetString(228474), bos);
+                SrvLib.DtGetirSet(dt, GetString(228494), bos);
+                SrvLib.DtGetirSet(dt, GetString(228514), bos);
+                SrvLib.DtGetirSet(dt, GetString(228534), bos);
+                SrvLib.DtGetirSet(dt, GetString(228558), bos);
+                SrvLib.DtGetirSet(dt, GetString(228582), bos);
+                SrvLib.DtGetirSet(dt, GetString(228606), bos);
+                SrvLib.DtGetirSet(dt, GetString(228632), bos);
+                SrvLib.DtGetirSet(dt, GetString(228658), bos);
+                SrvLib.DtGetirSet(dt, GetString(228684), bos);
+                SrvLib.DtGetirSet(dt, GetString(228708), bos);
+                SrvLib.DtGetirSet(dt, GetString(4578), sifir);
 
                 // Assumes the master table holds at least one row; the employee name is written
                 // into its first row.
-                dtMaster.Rows[0][Metin(4578)] = SrvLib.EmployeeName;
+                dtMaster.Rows[0][GetString(4578)] = SrvLib.EmployeeName;
 
                 // Summary figures are copied only when detail rows exist and carry the required
                 // column; otherwise the master fields keep the empty defaults set above.
-                if (dtDetail.Rows.Count > 0 && dtDetail.Columns.IndexOf(Metin(5742)) > -1)
+                if (dtDetail.Rows.Count > 0 && dtDetail.Columns.IndexOf(GetString(5742)) > -1)
                 {
-                    string birinciKolon = Metin(228734);
-                    string ikinciKolon = Metin(228916);
+                    string birinciKolon = GetString(228734);
+                    string ikinciKolon = GetString(228916);
 
-                    dtMaster.Rows[0][Metin(228382)] = dravoZo.DtGetir(dtDetail, birinciKolon, Metin(228764));
-                    dtMaster.Rows[0][Metin(228400)] = dravoZo.DtGetir(dtDetail, birinciKolon, Metin(228782));
-                    dtMaster.Rows[0][Metin(228418)] = dravoZo.DtGetir(dtDetail, birinciKolon, Metin(228800));
-                    dtMaster.Rows[0][Metin(228436)] = dravoZo.DtGetir(dtDetail, birinciKolon, Metin(228818));
-                    dtMaster.Rows[0][Metin(228456)] = dravoZo.DtGetir(dtDetail, birinciKolon, Metin(228838));
-                    dtMaster.Rows[0][Metin(228474)] = dravoZo.DtGetir(dtDetail, birinciKolon, Metin(228856));
-                    dtMaster.Rows[0][Metin(228494)] = dravoZo.DtGetir(dtDetail, birinciKolon, Metin(228876));
-                    dtMaster.Rows[0][Metin(228514)] = dravoZo.DtGetir(dtDetail, birinciKolon, Metin(228896));
+                    dtMaster.Rows[0][GetString(228382)] = dravoZo.DtGetir(dtDetail, birinciKolon, GetString(228764));
+                    dtMaster.Rows[0][GetString(228400)] = dravoZo.DtGetir(dtDetail, birinciKolon, GetString(228782));
+                    dtMaster.Rows[0][GetString(228418)] = dravoZo.DtGetir(dtDetail, birinciKolon, GetString(228800));
+                    dtMaster.Rows[0][GetString(228436)] = dravoZo.DtGetir(dtDetail, birinciKolon, GetString(228818));
+                    dtMaster.Rows[0][GetString(228456)] = dravoZo.DtGetir(dtDetail, birinciKolon, GetString(228838));
+                    dtMaster.Rows[0][GetString(228474)] = dravoZo.DtGetir(dtDetail, birinciKolon, GetString(228856));
+                    dtMaster.Rows[0][GetString(228494)] = dravoZo.DtGetir(dtDetail, birinciKolon, GetString(228876));
+                    dtMaster.Rows[0][GetString(228514)] = dravoZo.DtGetir(dtDetail, birinciKolon, GetString(228896));
 
-                    dtMaster.Rows[0][Metin(228534)] = dravoZo.DtGetir(dtDetail, ikinciKolon, Metin(228764));
-                    dtMaster.Rows[0][Metin(228558)] = dravoZo.DtGetir(dtDetail, ikinciKolon, Metin(228782));
-                    dtMaster.Rows[0][Metin(228684)] = dravoZo.DtGetir(dtDetail, ikinciKolon, Metin(228800));
-                    dtMaster.Rows[0][Metin(228708)] = dravoZo.DtGetir(dtDetail, ikinciKolon, Metin(228818));
-                    dtMaster.Rows[0][Metin(228582)] = dravoZo.DtGetir(dtDetail, ikinciKolon, Metin(228838));
-                    dtMaster.Rows[0][Metin(228606)] = dravoZo.DtGetir(dtDetail, ikinciKolon, Metin(228856));
-                    dtMaster.Rows[0][Metin(228632)] = dravoZo.DtGetir(dtDetail, ikinciKolon, Metin(228876));
-                    dtMaster.Rows[0][Metin(228658)] = dravoZo.DtGetir(dtDetail, ikinciKolon, Metin(228896));
+                    dtMaster.Rows[0][GetString(228534)] = dravoZo.DtGetir(dtDetail, ikinciKolon, GetString(228764));
+                    dtMaster.Rows[0][GetString(228558)] = dravoZo.DtGetir(dtDetail, ikinciKolon, GetString(228782));
+                    dtMaster.Rows[0][GetString(228684)] = dravoZo.DtGetir(dtDetail, ikinciKolon, GetString(228800));
+                    dtMaster.Rows[0][GetString(228708)] = dravoZo.DtGetir(dtDetail, ikinciKolon, GetString(228818));
+                    dtMaster.Rows[0][GetString(228582)] = dravoZo.DtGetir(dtDetail, ikinciKolon, GetString(228838));
+                    dtMaster.Rows[0][GetString(228606)] = dravoZo.DtGetir(dtDetail, ikinciKolon, GetString(228856));
+                    dtMaster.Rows[0][GetString(228632)] = dravoZo.DtGetir(dtDetail, ikinciKolon, GetString(228876));
+                    dtMaster.Rows[0][GetString(228658)] = dravoZo.DtGetir(dtDetail, ikinciKolon, GetString(228896));
                 }
 
                 // Runs after the defaults are added, so the target columns already exist when
                 // lookup values are copied in.
-                AlanDoldur(dt, Metin(6758));
+                AlanDoldur(dt, GetString(6758));
             }
 
             // Detail-level columns are added and filled independently of the master block, so a
             // table carrying both key columns goes through both lookups.
-            if (dt.Columns[Metin(1064)] != null)
+            if (dt.Columns[GetString(1064)] != null)
             {
-                SrvLib.DtGetirSet(dt, Metin(36674), sifir);
-                SrvLib.DtGetirSet(dt, Metin(28300), sifir);
-                AlanDoldur(dt, Metin(6834));
+                SrvLib.DtGetirSet(dt, GetString(36674), sifir);
+                SrvLib.DtGetirSet(dt, GetString(28300), sifir);
+                AlanDoldur(dt, GetString(6834));
             }
 
             return dt;

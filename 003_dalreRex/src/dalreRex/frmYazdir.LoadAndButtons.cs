@@ -94,10 +94,10 @@ namespace dalreRex
             // GerekliAlanlariEkle runs on both tables before the lookup and the print.
             // DefaultView[0] needs at least one visible master row, and a null cell value adds
             // nothing to the query text.
-            DataTable dtTransferXml = SrvLib.GetDataTable(GetString(129694) + SrvLib.CariTurIci + GetString(129746) + dtMaster.DefaultView[0][(string)GetString(6768)]?.ToString());
+            DataTable dtTransferXml = SrvLib.GetDataTable(GetString(129694) + SrvLib.CariTurIci + GetString(129746) + dtMaster.DefaultView[0][GetString(6768)]?.ToString());
             // The document is printed first and then sent, and the same dtTransferXml table is
             // passed to both calls.
-            SrvLib.FastYazdir(dtMaster, dtDetail, dtTransferXml, (string)GetString(230384), true, false, "", true, false, false);
+            SrvLib.FastYazdir(dtMaster, dtDetail, dtTransferXml, GetString(230384), true, false, "", true, false, false);
             SrvLib.BelgeGonder(dtMaster, dtDetail, GetString(230150), dtTransferXml);
         }
 
@@ -105,8 +105,8 @@ namespace dalreRex
         {
             GerekliAlanlariEkle(dtMaster);
             GerekliAlanlariEkle(dtDetail);
-            DataTable dtTransferXml = SrvLib.GetDataTable(GetString(129694) + SrvLib.CariTurIci + GetString(129746) + dtMaster.DefaultView[0][(string)GetString(6768)]?.ToString());
-            SrvLib.FastYazdir(dtMaster, dtDetail, dtTransferXml, (string)GetString(230408), true, false, "", true, false, false);
+            DataTable dtTransferXml = SrvLib.GetDataTable(GetString(129694) + SrvLib.CariTurIci + GetString(129746) + dtMaster.DefaultView[0][GetString(6768)]?.ToString());
+            SrvLib.FastYazdir(dtMaster, dtDetail, dtTransferXml, GetString(230408), true, false, "", true, false, false);
         }
 
         private void lstFormlar_DoubleClick(object sender, System.EventArgs e)
@@ -118,8 +118,8 @@ namespace dalreRex
         {
             GerekliAlanlariEkle(dtMaster);
             GerekliAlanlariEkle(dtDetail);
-            DataTable dtTransferXml = SrvLib.GetDataTable(GetString(129694) + SrvLib.CariTurIci + GetString(129746) + dtMaster.DefaultView[0][(string)GetString(6768)]?.ToString());
-            SrvLib.FastYazdir(dtMaster, dtDetail, dtTransferXml, (string)GetString(230442), true, false, "", true, false, false);
+            DataTable dtTransferXml = SrvLib.GetDataTable(GetString(129694) + SrvLib.CariTurIci + GetString(129746) + dtMaster.DefaultView[0][GetString(6768)]?.ToString());
+            SrvLib.FastYazdir(dtMaster, dtDetail, dtTransferXml, GetString(230442), true, false, "", true, false, false);
             SrvLib.BelgeGonder(dtMaster, dtDetail, GetString(230470), dtTransferXml);
         }
 
@@ -138,14 +138,14 @@ namespace dalreRex
             // other answer picks the other.
             bool evet = SrvLib.SoruSor((sender as ToolStripMenuItem).Text) == DialogResult.Yes;
             if (evet)
-                YazdırmaFormatı = (string)GetString(230226);
+                YazdırmaFormatı = GetString(230226);
             else
-                YazdırmaFormatı = (string)GetString(230258);
+                YazdırmaFormatı = GetString(230258);
             // From here on, the steps match the single-format print handlers, and only the format
             // differs.
             GerekliAlanlariEkle(dtMaster);
             GerekliAlanlariEkle(dtDetail);
-            DataTable dtTransferXml = SrvLib.GetDataTable(GetString(129694) + SrvLib.CariTurIci + GetString(129746) + dtMaster.DefaultView[0][(string)GetString(6768)]?.ToString());
+            DataTable dtTransferXml = SrvLib.GetDataTable(GetString(129694) + SrvLib.CariTurIci + GetString(129746) + dtMaster.DefaultView[0][GetString(6768)]?.ToString());
             SrvLib.FastYazdir(dtMaster, dtDetail, dtTransferXml, YazdırmaFormatı, true, false, "", true, false, false);
         }
 
@@ -170,27 +170,27 @@ namespace dalreRex
         {
             GerekliAlanlariEkle(dtMaster);
             GerekliAlanlariEkle(dtDetail);
-            DataTable dtTransferXml = SrvLib.GetDataTable(GetString(129694) + SrvLib.CariTurIci + GetString(129746) + dtMaster.DefaultView[0][(string)GetString(6768)]?.ToString());
-            SrvLib.FastYazdir(dtMaster, dtDetail, dtTransferXml, (string)GetString(230498), true, false, "", true, false, false);
+            DataTable dtTransferXml = SrvLib.GetDataTable(GetString(129694) + SrvLib.CariTurIci + GetString(129746) + dtMaster.DefaultView[0][GetString(6768)]?.ToString());
+            SrvLib.FastYazdir(dtMaster, dtDetail, dtTransferXml, GetString(230498), true, false, "", true, false, false);
         }
 
         private void btnListeYazdir_Click(object sender, System.EventArgs e)
         {
-            DataTable dtListe = SrvLib.GetDataTable((string)GetString(230528));
+            DataTable dtListe = SrvLib.GetDataTable(GetString(230528));
             // A list print has no master table, so only the detail rows and the list query are
             // given.
-            SrvLib.FastYazdir(null, dtDetail, dtListe, (string)GetString(177300), true, false, "", true, false, false);
+            SrvLib.FastYazdir(null, dtDetail, dtListe, GetString(177300), true, false, "", true, false, false);
         }
 
         private void btnRaporYazdir_Click(object sender, System.EventArgs e)
         {
-            DataTable dtRapor = SrvLib.GetDataTable((string)GetString(230604));
+            DataTable dtRapor = SrvLib.GetDataTable(GetString(230604));
             // string.Format uses the current culture, so the decimal separator in this query text
             // depends on the machine's locale.
-            DataTable dtBaslik = SrvLib.GetDataTable(GetString(230670) + string.Format((string)GetString(6), (object)10.55) + GetString(172670));
+            DataTable dtBaslik = SrvLib.GetDataTable(GetString(230670) + string.Format(GetString(6), (object)10.55) + GetString(172670));
             // The printer name comes from the stored setting, with an empty string as the
             // fallback. This is also the only print here whose fourth flag is false.
-            SrvLib.FastYazdir(dtBaslik, null, dtRapor, (string)GetString(172708), true, false, (string)SrvLib.KGetValSubEx(GetString(15098), GetString(114358), ""), false, false, false);
+            SrvLib.FastYazdir(dtBaslik, null, dtRapor, GetString(172708), true, false, (string)SrvLib.KGetValSubEx(GetString(15098), GetString(114358), ""), false, false, false);
         }
     }
 }

@@ -280,10 +280,5 @@ namespace dalreRex {
 
 		}
 
-		internal static string Metin(int id)
-		{
-			return string.Empty;
-		}
-
 	}
 }
