@@ -30,7 +30,7 @@ namespace dalreRex
                 return;
             }
             this.pnlBankalar.Controls.Clear();
-            DataTable table = (DataTable) this.SrvLib.CeGetDataTable("SELECT * FROM [T_BankaCiro] WHERE CirFirmaId = " + this.SrvLib.Companyid + " " + this.SrvLib.GetSubeVarmiSQLEkle(801, "CariId", ""));
+            DataTable table = this.SrvLib.CeGetDataTable("SELECT * FROM [T_BankaCiro] WHERE CirFirmaId = " + this.SrvLib.Companyid + " " + this.SrvLib.GetSubeVarmiSQLEkle(801, "CariId", ""));
             if (table.Rows.Count > 0)
             {
                 int index = 0;
@@ -77,8 +77,8 @@ namespace dalreRex
             try
             {
                 double num = this.SrvLib.StrToFloat(this.edtTutar.Text);
-                DataTable table = (DataTable) this.SrvLib.CeGetDataTable("DONE_BASLIK_NULL");
-                DataTable table2 = (DataTable) this.SrvLib.CeGetDataTable("DONE_Kalem_NULL");
+                DataTable table = this.SrvLib.CeGetDataTable("DONE_BASLIK_NULL");
+                DataTable table2 = this.SrvLib.CeGetDataTable("DONE_Kalem_NULL");
                 DataRow baslikKayit = table.NewRow();
                 DataRow row2 = table2.NewRow();
                 ArrayList prmArList = new ArrayList();
@@ -128,7 +128,7 @@ namespace dalreRex
                     row2["CariId"] = this.selectedCariId;
                     // If the selected bank has a matching T_BankaCiro row, its CirKdvKodu replaces
                     // the typed bank name on the line.
-                    using (DataTable table3 = (DataTable) this.SrvLib.CeGetDataTable("SELECT * FROM [T_BankaCiro] WHERE " + this.SrvLib.CompanyWhere() + " And BaMuhOd_Id=" + this.selectedCariId.ToString()))
+                    using (DataTable table3 = this.SrvLib.CeGetDataTable("SELECT * FROM [T_BankaCiro] WHERE " + this.SrvLib.CompanyWhere() + " And BaMuhOd_Id=" + this.selectedCariId.ToString()))
                     {
                         if (this.SrvLib.KayıtVarmi(table3))
                         {
@@ -255,13 +255,13 @@ namespace dalreRex
         {
             base.Left = 0;
             base.Top = 0;
-            DataTable table = (DataTable) this.SrvLib.CeGetDataTable("SELECT * FROM Users WHERE CompanyId=" + this.SrvLib.Companyid + " and CariId=" + this.SrvLib.UserId + " and UserRole=0");
+            DataTable table = this.SrvLib.CeGetDataTable("SELECT * FROM Users WHERE CompanyId=" + this.SrvLib.Companyid + " and CariId=" + this.SrvLib.UserId + " and UserRole=0");
             if (this.SrvLib.KayıtVarmi(table))
             {
                 // sayacNo comes from the user's record. If that record is missing, both sayacNo
                 // and terminalId stay 0.
                 this.sayacNo = this.SrvLib.FieldToInt(table.Rows[0]["BaAcHSLab"]);
-                table = (DataTable) this.SrvLib.CeGetDataTable("SELECT * FROM [T_BankaCiro] WHERE CirFirmaId = " + this.SrvLib.Companyid + " and CirCari_Id = " + this.sayacNo);
+                table = this.SrvLib.CeGetDataTable("SELECT * FROM [T_BankaCiro] WHERE CirFirmaId = " + this.SrvLib.Companyid + " and CirCari_Id = " + this.sayacNo);
                 if (this.SrvLib.KayıtVarmi(table))
                 {
                     this.terminalId = this.SrvLib.FieldToInt(table.Rows[0]["TerminalID"]);
