@@ -452,7 +452,7 @@ namespace dalreRex
         {
             try
             {
-                string secim = (string)SrvLib.AlanAra("Tbl_Stok", "Stok Arama", "UrunAdi", "StokKodu", "Stok Kodu", "UrunAdi", "", false);
+                string secim = SrvLib.AlanAra("Tbl_Stok", "Stok Arama", "UrunAdi", "StokKodu", "Stok Kodu", "UrunAdi", "", false);
                 // Single quotes in the chosen name are doubled so they fit the SQL literal. A null
                 // selection becomes an empty name, which matches no row in normal data. Any
                 // failure here is swallowed silently.

@@ -250,7 +250,7 @@ namespace dalreRex
 		{
 			try 
 			{
-				string stokKodu=(string)SrvLib.AlanAra("TBLInventory","StokKodu,StokAdi","StokAdi","STOK ARAMA","StokKodu","StokAdi","",false);
+				string stokKodu=SrvLib.AlanAra("TBLInventory","StokKodu,StokAdi","StokAdi","STOK ARAMA","StokKodu","StokAdi","",false);
 				// The picked code is quoted with doubled apostrophes before it goes into the SQL
 				// text; a cancelled search yields an empty code and finds no row.
 				using(DataTable dt=SrvLib.CeGetDataTable("select V.StokKodu,B.StokKodu as BagliStokKodu from TBLInventory V left outer join TBLBarkodTanim B on B.StokKodu=V.StokKodu where V.StokKodu='"+(stokKodu ?? "").Replace("'","''")+"' and V."+SrvLib.CompanyWhere()))
