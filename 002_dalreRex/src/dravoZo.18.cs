@@ -65,7 +65,7 @@ public partial class dravoZo
 
                 // The last column is the first three characters of the property name, so names
                 // shorter than three characters throw here.
-                sb.AppendLine(String.Concat(property.Name, DecodeString(434), value.Replace(DecodeString(434), DecodeString(4324)), DecodeString(434), property.Name.Substring(0, 3)));
+                sb.AppendLine(String.Concat(property.Name, GetString(434), value.Replace(GetString(434), GetString(4324)), GetString(434), property.Name.Substring(0, 3)));
 
             }
             for (int i = 0; i < types.Length; i++)
@@ -94,7 +94,7 @@ public partial class dravoZo
                                 int clmCtr = 0;
                                 while (clmCtr < ((listControl.Current as System.Windows.Forms.DataGridView)).Columns.Count)
                                 {
-                                    sb.AppendLine(String.Concat(vfrm, DecodeString(482), (listControl.Current as System.Windows.Forms.DataGridView).Columns[clmCtr].Name, DecodeString(434), (listControl.Current as System.Windows.Forms.DataGridView).Columns[clmCtr].HeaderText, DecodeString(22424)));
+                                    sb.AppendLine(String.Concat(vfrm, GetString(482), (listControl.Current as System.Windows.Forms.DataGridView).Columns[clmCtr].Name, GetString(434), (listControl.Current as System.Windows.Forms.DataGridView).Columns[clmCtr].HeaderText, GetString(22424)));
 
                                     clmCtr++;
                                 }
@@ -105,12 +105,12 @@ public partial class dravoZo
 
                             // Grid columns were already written above, so this skip only drops the
                             // control's own Name/Text entry.
-                            if (listControl.Current.Name == "" || listControl.Current.Text == "" || listControl.Current.AccessibleDescription == DecodeString(4548))
+                            if (listControl.Current.Name == "" || listControl.Current.Text == "" || listControl.Current.AccessibleDescription == GetString(4548))
                             {
                                 continue;
                             }
 
-                            sb.AppendLine(String.Concat(vfrm, DecodeString(482), listControl.Current.Name, DecodeString(434), val, DecodeString(22446)));
+                            sb.AppendLine(String.Concat(vfrm, GetString(482), listControl.Current.Name, GetString(434), val, GetString(22446)));
                         }
                     }
                 }
@@ -180,22 +180,22 @@ public partial class dravoZo
             deger = gun > 0;
             if (deger)
             {
-                Return = String.Concat(gun.ToString(), DecodeString(22494));
+                Return = String.Concat(gun.ToString(), GetString(22494));
             }
             deger = saat > 0;
             if (deger)
             {
-                Return = String.Concat(Return, DecodeString(4324), saat.ToString(), DecodeString(22502));
+                Return = String.Concat(Return, GetString(4324), saat.ToString(), GetString(22502));
             }
             deger = dakika > 0;
             if (deger)
             {
-                Return = String.Concat(Return, DecodeString(4324), dakika.ToString(), DecodeString(22512));
+                Return = String.Concat(Return, GetString(4324), dakika.ToString(), GetString(22512));
             }
             deger = saniye > 0;
             if (deger)
             {
-                Return = String.Concat(Return, DecodeString(4324), saniye.ToString(), DecodeString(22522));
+                Return = String.Concat(Return, GetString(4324), saniye.ToString(), GetString(22522));
             }
             break;
         }
@@ -221,17 +221,17 @@ public partial class dravoZo
             deger = gun > 0;
             if (deger)
             {
-                Return = String.Concat(gun.ToString(), DecodeString(22494));
+                Return = String.Concat(gun.ToString(), GetString(22494));
             }
             deger = saat > 0;
             if (deger)
             {
-                Return = String.Concat(Return, DecodeString(4324), saat.ToString(), DecodeString(22502));
+                Return = String.Concat(Return, GetString(4324), saat.ToString(), GetString(22502));
             }
             deger = dakika > 0;
             if (deger)
             {
-                Return = String.Concat(Return, DecodeString(4324), dakika.ToString(), DecodeString(22512));
+                Return = String.Concat(Return, GetString(4324), dakika.ToString(), GetString(22512));
             }
             break;
 
@@ -253,7 +253,7 @@ public partial class dravoZo
             }
             else
             {
-                v = dt.ToString() == DecodeString(17302) || dt.ToString() == DecodeString(2660);
+                v = dt.ToString() == GetString(17302) || dt.ToString() == GetString(2660);
             }
         }
         catch
@@ -280,7 +280,7 @@ public partial class dravoZo
         double vSonuc;
         try
         {
-            bool deger = dt.ToString() == DecodeString(4548);
+            bool deger = dt.ToString() == GetString(4548);
             if (deger)
             {
 
@@ -316,7 +316,7 @@ public partial class dravoZo
             bool deger = dt.ToString() == "";
             if (deger)
             {
-                vSonuc = DateTime.Parse(DecodeString(20940));
+                vSonuc = DateTime.Parse(GetString(20940));
             }
             else
             {
@@ -325,7 +325,7 @@ public partial class dravoZo
         }
         catch
         {
-            vSonuc = DateTime.Parse(DecodeString(20940));
+            vSonuc = DateTime.Parse(GetString(20940));
         }
         return vSonuc;
     }
@@ -334,7 +334,7 @@ public partial class dravoZo
     {
         // Matches the fallback of FieldToDateTime, so callers can compare against it to detect an
         // empty date.
-        return DateTime.Parse(DecodeString(20940));
+        return DateTime.Parse(GetString(20940));
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     public int FieldToInt(object dt)
@@ -344,7 +344,7 @@ public partial class dravoZo
             double vSonuc = FieldToFloat(dt);
             // A value FieldToFloat cannot read arrives as 0 and returns 0, as does any parse
             // failure here.
-            return int.Parse(vSonuc.ToString(DecodeString(22532)));
+            return int.Parse(vSonuc.ToString(GetString(22532)));
         }
         catch
         {

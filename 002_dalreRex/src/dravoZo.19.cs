@@ -103,8 +103,8 @@ public partial class dravoZo
             str = Convert.ToString(str);
             // Both separator strings are rewritten to the current DecimalSeperator() before
             // parsing, so input written with either one converts the same way.
-            str = (string)ReplaceText(str, jutSJmiSastera4tms(440), DecimalSeperator());
-            str = (string)ReplaceText(str, jutSJmiSastera4tms(434), DecimalSeperator());
+            str = (string)ReplaceText(str, GetString(440), DecimalSeperator());
+            str = (string)ReplaceText(str, GetString(434), DecimalSeperator());
             if (str == "" || str == "False")
             {
                 result = 0.0;

@@ -14,38 +14,38 @@ public partial class dravoZo
 		if (DepotID != "")
 		{
 			SQDEPOT = DepotID;
-			DepotID = (string)Nu8CY7ZX9cLeZrO9Qk(jutSJmiSastera4tms(23356), DepotID);
+			DepotID = (string)Nu8CY7ZX9cLeZrO9Qk(GetString(23356), DepotID);
 		}
 		if (VBarkod == "")
 		{
 			return null;
 		}
-		dsTemp = CeGetDataTable(string.Concat(new string[] { (string)jutSJmiSastera4tms(24122), DepotID, (string)jutSJmiSastera4tms(23926), Companyid.ToString(), (string)jutSJmiSastera4tms(24748), VBarkod.Replace("'", "''"), (string)jutSJmiSastera4tms(24788) }));
+		dsTemp = CeGetDataTable(string.Concat(new string[] { GetString(24122), DepotID, GetString(23926), Companyid.ToString(), GetString(24748), VBarkod.Replace("'", "''"), GetString(24788) }));
 		if (dsTemp == null)
 		{
 			return null;
 		}
 		if (KayitVarmi(dsTemp))
 		{
-			BarkodFiyaTipi = FieldToInt(dsTemp.Rows[0][(string)jutSJmiSastera4tms(19290)]);
-			QTYSELECTQTY = FieldToFloat(dsTemp.Rows[0][(string)jutSJmiSastera4tms(5328)]);
+			BarkodFiyaTipi = FieldToInt(dsTemp.Rows[0][GetString(19290)]);
+			QTYSELECTQTY = FieldToFloat(dsTemp.Rows[0][GetString(5328)]);
 			if (FieldToFloat(VMiktarCarpan) > 1.0)
 			{
 				QTYSELECTQTY = FieldToFloat(VMiktarCarpan) * QTYSELECTQTY;
 			}
-			BarkodFiyat = FieldToFloat(dsTemp.Rows[0][(string)jutSJmiSastera4tms(7776)]);
-			if (FieldToInt(dsTemp.Rows[0][(string)jutSJmiSastera4tms(24796)]) > 0)
+			BarkodFiyat = FieldToFloat(dsTemp.Rows[0][GetString(7776)]);
+			if (FieldToInt(dsTemp.Rows[0][GetString(24796)]) > 0)
 			{
-				DataTable SI = CeGetDataTable(string.Concat(new string[] { (string)jutSJmiSastera4tms(24812), Companyid.ToString(), (string)jutSJmiSastera4tms(24084), dsTemp.Rows[0][(string)jutSJmiSastera4tms(2730)].ToString(), (string)jutSJmiSastera4tms(24924) }));
+				DataTable SI = CeGetDataTable(string.Concat(new string[] { GetString(24812), Companyid.ToString(), GetString(24084), dsTemp.Rows[0][GetString(2730)].ToString(), GetString(24924) }));
 				try
 				{
 					if (KayitVarmi(SI))
 					{
-						if (FieldToInt(SI.Rows[0][(string)jutSJmiSastera4tms(24796)]) == FieldToInt(dsTemp.Rows[0][(string)jutSJmiSastera4tms(25022)]))
+						if (FieldToInt(SI.Rows[0][GetString(24796)]) == FieldToInt(dsTemp.Rows[0][GetString(25022)]))
 						{
 							QTYSELECT = 2;
 						}
-						if (SI.Rows.Count > 1 && FieldToInt(SI.Rows[1][(string)jutSJmiSastera4tms(24796)]) == FieldToInt(dsTemp.Rows[0][(string)jutSJmiSastera4tms(25022)]))
+						if (SI.Rows.Count > 1 && FieldToInt(SI.Rows[1][GetString(24796)]) == FieldToInt(dsTemp.Rows[0][GetString(25022)]))
 						{
 							QTYSELECT = 3;
 						}
@@ -63,11 +63,11 @@ public partial class dravoZo
 		if (dsTemp.Rows.Count == 0 && VBarkod.Length > 6 && MikBarBas.IndexOf(VBarkod.Substring(0, 2)) != -1)
 		{
 			VBarkod = VBarkod.Substring(0, 7);
-			dsTemp = CeGetDataTable(string.Concat(new string[] { (string)jutSJmiSastera4tms(25040), DepotID, (string)jutSJmiSastera4tms(25572), Companyid.ToString(), (string)jutSJmiSastera4tms(24748), VBarkod.Replace("'", "''"), (string)jutSJmiSastera4tms(24788) }));
+			dsTemp = CeGetDataTable(string.Concat(new string[] { GetString(25040), DepotID, GetString(25572), Companyid.ToString(), GetString(24748), VBarkod.Replace("'", "''"), GetString(24788) }));
 		}
 		if (dsTemp != null && dsTemp.Rows.Count == 0)
 		{
-			dsTemp = CeGetDataTable(string.Concat(new string[] { (string)jutSJmiSastera4tms(25730), DepotID, (string)jutSJmiSastera4tms(26228), Companyid.ToString(), (string)jutSJmiSastera4tms(26274), VBarkod.Replace("'", "''"), (string)jutSJmiSastera4tms(24788) }));
+			dsTemp = CeGetDataTable(string.Concat(new string[] { GetString(25730), DepotID, GetString(26228), Companyid.ToString(), GetString(26274), VBarkod.Replace("'", "''"), GetString(24788) }));
 		}
 		if (dsTemp == null)
 		{
@@ -75,7 +75,7 @@ public partial class dravoZo
 		}
 		if (dsTemp.Rows.Count == 0 && LotluIslem && ServerBaglantisiVar())
 		{
-			dsTemp = GetDataTable_(string.Concat(new string[] { (string)jutSJmiSastera4tms(26314), (string)(LotluIslem ? jutSJmiSastera4tms(27032) : jutSJmiSastera4tms(14300)), (string)jutSJmiSastera4tms(27070), SQDEPOT, (string)jutSJmiSastera4tms(27218), Companyid.ToString(), (string)jutSJmiSastera4tms(27708), VBarkod.Replace("'", "''"), (string)jutSJmiSastera4tms(2794) }));
+			dsTemp = GetDataTable_(string.Concat(new string[] { GetString(26314), (string)(LotluIslem ? GetString(27032) : GetString(14300)), GetString(27070), SQDEPOT, GetString(27218), Companyid.ToString(), GetString(27708), VBarkod.Replace("'", "''"), GetString(2794) }));
 		}
 		return dsTemp;
 	}

@@ -10,17 +10,17 @@ public partial class dravoZo
     {
         int recordId;
         // The lookup table may be absent, and 0 is then returned as "no record".
-        if (!CeTabloVarmi((string)jutSJmiSastera4tms(28904)))
+        if (!CeTabloVarmi(GetString(28904)))
         {
             return 0;
         }
-        DataTable dtRecord = CeGetDataTable((string)jutSJmiSastera4tms(29194) + rootId.ToString() + (string)jutSJmiSastera4tms(29300) + refId.ToString() + (string)jutSJmiSastera4tms(13800) + stockId.ToString());
+        DataTable dtRecord = CeGetDataTable(GetString(29194) + rootId.ToString() + GetString(29300) + refId.ToString() + GetString(13800) + stockId.ToString());
         try
         {
             if (KayitVarmi(dtRecord))
             {
                 // Only the first row is used when several match.
-                recordId = FieldToInt(dtRecord.Rows[0][(string)jutSJmiSastera4tms(29330)]);
+                recordId = FieldToInt(dtRecord.Rows[0][GetString(29330)]);
             }
             else
             {
@@ -41,12 +41,12 @@ public partial class dravoZo
         {
             return;
         }
-        if (!GetServerParamValue((string)jutSJmiSastera4tms(29358)))
+        if (!GetServerParamValue(GetString(29358)))
         {
             return;
         }
         // Each row is one document line; each line yields component exits, then one package entry.
-        DataTable dtLines = GetDataTable_((string)jutSJmiSastera4tms(29406) + Companyid.ToString() + (string)jutSJmiSastera4tms(10110) + Cperiodid.ToString() + (string)jutSJmiSastera4tms(10194) + VRootId.ToString());
+        DataTable dtLines = GetDataTable_(GetString(29406) + Companyid.ToString() + GetString(10110) + Cperiodid.ToString() + GetString(10194) + VRootId.ToString());
         try
         {
             StockTrans trans = new StockTrans();
@@ -55,14 +55,14 @@ public partial class dravoZo
             {
                 DataRow line = dtLines.Rows[p];
                 bool packageEntry = false;
-                int packageStockId = FieldToInt(line[(string)jutSJmiSastera4tms(2730)]);
+                int packageStockId = FieldToInt(line[GetString(2730)]);
                 double totalCost = 0;
                 // The component list is read by the package's stock id, so a line whose product
                 // has no components produces no component exits.
-                DataTable dtComponents = GetDataTable_((string)jutSJmiSastera4tms(30048) + Companyid.ToString() + (string)jutSJmiSastera4tms(30498) + packageStockId.ToString());
+                DataTable dtComponents = GetDataTable_(GetString(30048) + Companyid.ToString() + GetString(30498) + packageStockId.ToString());
                 try
                 {
-                    int firstRecordId = FindFirstRecordId(VRootId, FieldToInt(line[(string)jutSJmiSastera4tms(30536)]), packageStockId);
+                    int firstRecordId = FindFirstRecordId(VRootId, FieldToInt(line[GetString(30536)]), packageStockId);
                     // Zero means no matching record, or the table checked above does not exist;
                     // the exit below is skipped then.
                     if (firstRecordId > 0)
@@ -70,29 +70,29 @@ public partial class dravoZo
                         packageEntry = true;
                         trans.StockId = firstRecordId;
                         prms.Clear();
-                        trans.ActId = FieldToInt(line[(string)jutSJmiSastera4tms(8292)]);
-                        trans.TransDate = FieldToDateTime(line[(string)jutSJmiSastera4tms(7710)]);
-                        AddParams_(prms, (string)jutSJmiSastera4tms(6342), Companyid);
-                        AddParams_(prms, (string)jutSJmiSastera4tms(8644), Cperiodid);
-                        AddParams_(prms, (string)jutSJmiSastera4tms(2730), trans.StockId);
-                        AddParams_(prms, (string)jutSJmiSastera4tms(7710), trans.TransDate);
-                        dsTemp = GetDataTableForParams_((string)jutSJmiSastera4tms(12286), prms);
+                        trans.ActId = FieldToInt(line[GetString(8292)]);
+                        trans.TransDate = FieldToDateTime(line[GetString(7710)]);
+                        AddParams_(prms, GetString(6342), Companyid);
+                        AddParams_(prms, GetString(8644), Cperiodid);
+                        AddParams_(prms, GetString(2730), trans.StockId);
+                        AddParams_(prms, GetString(7710), trans.TransDate);
+                        dsTemp = GetDataTableForParams_(GetString(12286), prms);
                         // The next item number is one past the value this query returns, and it is
                         // read again before every insert. The query must return at least one row,
                         // or Rows[0] throws.
-                        trans.ItemNo = StrToInt(dsTemp.Rows[0][(string)jutSJmiSastera4tms(8894)].ToString()) + 1;
+                        trans.ItemNo = StrToInt(dsTemp.Rows[0][GetString(8894)].ToString()) + 1;
                         trans.Debit = 0;
                         trans.Credit = 0;
                         trans.QEntry = 0;
                         trans.QExit = 0;
-                        trans.Description = (string)jutSJmiSastera4tms(30558);
-                        trans.EmployeeId = FieldToInt(line[(string)jutSJmiSastera4tms(6254)]);
+                        trans.Description = GetString(30558);
+                        trans.EmployeeId = FieldToInt(line[GetString(6254)]);
                         trans.Root = VRoot;
                         trans.RootId = VRootId;
-                        trans.RootReceiptNo = line[(string)jutSJmiSastera4tms(8910)].ToString();
-                        trans.RootReceiptItemNo = FieldToInt(line[(string)jutSJmiSastera4tms(8894)]);
-                        trans.DepotId = FieldToInt(line[(string)jutSJmiSastera4tms(11040)]);
-                        trans.QExit = FieldToFloat(line[(string)jutSJmiSastera4tms(5328)]);
+                        trans.RootReceiptNo = line[GetString(8910)].ToString();
+                        trans.RootReceiptItemNo = FieldToInt(line[GetString(8894)]);
+                        trans.DepotId = FieldToInt(line[GetString(11040)]);
+                        trans.QExit = FieldToFloat(line[GetString(5328)]);
                         // Cost type 3601 prices the exit at FIFO cost; any other value uses the
                         // last purchase price for the line's depot.
                         if (ImalatMaliyetTipi == 3601)
@@ -123,31 +123,31 @@ public partial class dravoZo
                         DataRow component = dtComponents.Rows[c];
                         // Each component exits under its own stock id, but date, depot, employee
                         // and receipt fields come from the package line.
-                        trans.StockId = StrToInt(component[(string)jutSJmiSastera4tms(30614)].ToString());
+                        trans.StockId = StrToInt(component[GetString(30614)].ToString());
                         prms.Clear();
-                        trans.ActId = FieldToInt(line[(string)jutSJmiSastera4tms(8292)]);
-                        trans.TransDate = FieldToDateTime(line[(string)jutSJmiSastera4tms(7710)]);
-                        AddParams_(prms, (string)jutSJmiSastera4tms(6342), Companyid);
-                        AddParams_(prms, (string)jutSJmiSastera4tms(8644), Cperiodid);
-                        AddParams_(prms, (string)jutSJmiSastera4tms(2730), trans.StockId);
-                        AddParams_(prms, (string)jutSJmiSastera4tms(7710), trans.TransDate);
-                        dsTemp = GetDataTableForParams_((string)jutSJmiSastera4tms(12286), prms);
-                        trans.ItemNo = StrToInt(dsTemp.Rows[0][(string)jutSJmiSastera4tms(8894)].ToString()) + 1;
+                        trans.ActId = FieldToInt(line[GetString(8292)]);
+                        trans.TransDate = FieldToDateTime(line[GetString(7710)]);
+                        AddParams_(prms, GetString(6342), Companyid);
+                        AddParams_(prms, GetString(8644), Cperiodid);
+                        AddParams_(prms, GetString(2730), trans.StockId);
+                        AddParams_(prms, GetString(7710), trans.TransDate);
+                        dsTemp = GetDataTableForParams_(GetString(12286), prms);
+                        trans.ItemNo = StrToInt(dsTemp.Rows[0][GetString(8894)].ToString()) + 1;
                         trans.Debit = 0;
                         trans.Credit = 0;
                         trans.QEntry = 0;
                         trans.QExit = 0;
-                        trans.Description = component[(string)jutSJmiSastera4tms(30642)].ToString();
-                        trans.EmployeeId = FieldToInt(line[(string)jutSJmiSastera4tms(6254)]);
+                        trans.Description = component[GetString(30642)].ToString();
+                        trans.EmployeeId = FieldToInt(line[GetString(6254)]);
                         trans.Root = VRoot;
                         trans.RootId = VRootId;
-                        trans.RootReceiptNo = line[(string)jutSJmiSastera4tms(8910)].ToString();
-                        trans.RootReceiptItemNo = FieldToInt(line[(string)jutSJmiSastera4tms(8894)]);
-                        trans.DepotId = FieldToInt(line[(string)jutSJmiSastera4tms(11040)]);
+                        trans.RootReceiptNo = line[GetString(8910)].ToString();
+                        trans.RootReceiptItemNo = FieldToInt(line[GetString(8894)]);
+                        trans.DepotId = FieldToInt(line[GetString(11040)]);
                         // The component quantity is per package, so it is scaled by the line
                         // quantity. For example, 2 per package on a 5-package line books an exit
                         // of 10.
-                        trans.QExit = FieldToFloat(component[(string)jutSJmiSastera4tms(5328)]) * FieldToFloat(line[(string)jutSJmiSastera4tms(5328)]);
+                        trans.QExit = FieldToFloat(component[GetString(5328)]) * FieldToFloat(line[GetString(5328)]);
                         if (ImalatMaliyetTipi == 3601)
                         {
                             trans.Price = GetStokFifoPrice(trans.StockId, 0, 0, trans.TransDate, GetDateTime());
@@ -181,18 +181,18 @@ public partial class dravoZo
                 {
                     trans.StockId = packageStockId;
                     prms.Clear();
-                    AddParams_(prms, (string)jutSJmiSastera4tms(6342), Companyid);
-                    AddParams_(prms, (string)jutSJmiSastera4tms(8644), Cperiodid);
-                    AddParams_(prms, (string)jutSJmiSastera4tms(2730), trans.StockId);
-                    AddParams_(prms, (string)jutSJmiSastera4tms(7710), trans.TransDate);
-                    dsTemp = GetDataTableForParams_((string)jutSJmiSastera4tms(12286), prms);
-                    trans.ItemNo = StrToInt(dsTemp.Rows[0][(string)jutSJmiSastera4tms(8894)].ToString()) + 1;
-                    trans.Description = line[(string)jutSJmiSastera4tms(30642)].ToString();
-                    trans.QEntry = FieldToFloat(line[(string)jutSJmiSastera4tms(5328)]);
+                    AddParams_(prms, GetString(6342), Companyid);
+                    AddParams_(prms, GetString(8644), Cperiodid);
+                    AddParams_(prms, GetString(2730), trans.StockId);
+                    AddParams_(prms, GetString(7710), trans.TransDate);
+                    dsTemp = GetDataTableForParams_(GetString(12286), prms);
+                    trans.ItemNo = StrToInt(dsTemp.Rows[0][GetString(8894)].ToString()) + 1;
+                    trans.Description = line[GetString(30642)].ToString();
+                    trans.QEntry = FieldToFloat(line[GetString(5328)]);
                     trans.QExit = 0;
                     // With no exit cost, for example when every price lookup returned zero, the
                     // amount stored on the line is used instead.
-                    if (totalCost == 0) totalCost = FieldToFloat(line[(string)jutSJmiSastera4tms(5296)]);
+                    if (totalCost == 0) totalCost = FieldToFloat(line[GetString(5296)]);
                     trans.Total = totalCost;
                     // For example, exits of 10 × 3.5 and 4 × 2 give 43, and 5 packages entered
                     // give a unit price of 8.6. A zero quantity gives a price of zero instead of a
@@ -219,12 +219,12 @@ public partial class dravoZo
         double price;
         // Returns the price from the first row of the query, or 0 when it returns nothing, so a
         // missing purchase history prices the exit at zero.
-        DataTable dtPrice = GetDataTable_((string)jutSJmiSastera4tms(30664) + StockId.ToString() + (string)jutSJmiSastera4tms(30798) + Depo.ToString() + (string)jutSJmiSastera4tms(30826) + Companyid.ToString() + (string)jutSJmiSastera4tms(30860));
+        DataTable dtPrice = GetDataTable_(GetString(30664) + StockId.ToString() + GetString(30798) + Depo.ToString() + GetString(30826) + Companyid.ToString() + GetString(30860));
         try
         {
             if (KayitVarmi(dtPrice))
             {
-                price = FieldToFloat(dtPrice.Rows[0][(string)jutSJmiSastera4tms(7776)]);
+                price = FieldToFloat(dtPrice.Rows[0][GetString(7776)]);
             }
             else
             {
@@ -244,12 +244,12 @@ public partial class dravoZo
         double price;
         // Both dates are written into the query text using the same format string. The result is 0
         // when no row comes back.
-        DataTable dtPrice = GetDataTable_((string)jutSJmiSastera4tms(30984) + Companyid.ToString() + (string)jutSJmiSastera4tms(31864) + StockId.ToString() + (string)jutSJmiSastera4tms(31920) + TransDate.ToString((string)jutSJmiSastera4tms(32018)) + (string)jutSJmiSastera4tms(32042) + InsertDate.ToString((string)jutSJmiSastera4tms(32018)) + (string)jutSJmiSastera4tms(32156));
+        DataTable dtPrice = GetDataTable_(GetString(30984) + Companyid.ToString() + GetString(31864) + StockId.ToString() + GetString(31920) + TransDate.ToString(GetString(32018)) + GetString(32042) + InsertDate.ToString(GetString(32018)) + GetString(32156));
         try
         {
             if (KayitVarmi(dtPrice))
             {
-                price = FieldToFloat(dtPrice.Rows[0][(string)jutSJmiSastera4tms(7776)]);
+                price = FieldToFloat(dtPrice.Rows[0][GetString(7776)]);
             }
             else
             {

@@ -21,7 +21,7 @@ public partial class dravoZo
       string result = "";
       for (int i = 0; i < PassWord.Length; i++)
       {
-         if (Islem == DecryptString(6248))
+         if (Islem == GetString(6248))
          {
             result = result + ((char)(PassWord[i] + 128)).ToString();
          }
@@ -119,10 +119,10 @@ public partial class dravoZo
       }
       if (VRoot == rootList.SalesInvoice)
       {
-         DataTable salesTable = GetDataTable_(string.Concat(DecryptString(37720), CompPeriodWhere(), DecryptString(8552), VRootId.ToString()));
-         if (salesTable.Rows[0][DecryptString(9030)].ToString() != DecryptString(9046))
+         DataTable salesTable = GetDataTable_(string.Concat(GetString(37720), CompPeriodWhere(), GetString(8552), VRootId.ToString()));
+         if (salesTable.Rows[0][GetString(9030)].ToString() != GetString(9046))
          {
-            RunCommand_(string.Concat(new string[] { DecryptString(37816), Companyid.ToString(), DecryptString(37878), Cperiodid.ToString(), DecryptString(37878), VRootId.ToString(), DecryptString(37886) }), null);
+            RunCommand_(string.Concat(new string[] { GetString(37816), Companyid.ToString(), GetString(37878), Cperiodid.ToString(), GetString(37878), VRootId.ToString(), GetString(37886) }), null);
             KarmaKoliEntegrasyon(VRoot, VRootId);
          }
       }
@@ -132,25 +132,25 @@ public partial class dravoZo
    private ArrayList GetMovementParams(DataRow VPersonel, DataRow VPlasiyerMusteri, int VHareketYonu, int VBelgeTipi)
    {
       ArrayList VSqlParam = new ArrayList();
-      AddParams_(VSqlParam, DecryptString(6342), FieldToInt(VPersonel[DecryptString(6342)]));
-      AddParams_(VSqlParam, DecryptString(8644), FieldToInt(VPersonel[DecryptString(8644)]));
-      AddParams_(VSqlParam, DecryptString(2730), FieldToInt(VPersonel[DecryptString(2730)]));
-      AddParams_(VSqlParam, DecryptString(37956), FieldToInt(VPersonel[DecryptString(29078)]));
-      AddParams_(VSqlParam, DecryptString(7710), FieldToDateTime(VPlasiyerMusteri[DecryptString(7710)]).Date);
-      AddParams_(VSqlParam, DecryptString(37986), FieldToDateTime(VPlasiyerMusteri[DecryptString(7710)]).Date);
-      AddParams_(VSqlParam, DecryptString(38016), FieldToDateTime(VPlasiyerMusteri[DecryptString(7710)]).AddDays(2).Date);
-      AddParams_(VSqlParam, DecryptString(8292), FieldToInt(VPlasiyerMusteri[DecryptString(8292)]));
-      AddParams_(VSqlParam, DecryptString(11040), FieldToInt(VPersonel[DecryptString(11040)]));
-      AddParams_(VSqlParam, DecryptString(9376), "");
-      AddParams_(VSqlParam, DecryptString(14278), FieldToFloat(VPersonel[DecryptString(5328)]));
-      AddParams_(VSqlParam, DecryptString(14024), VHareketYonu);
-      AddParams_(VSqlParam, DecryptString(14036), VBelgeTipi);
-      AddParams_(VSqlParam, DecryptString(14052), VPlasiyerMusteri[DecryptString(8910)].ToString());
-      AddParams_(VSqlParam, DecryptString(14082), VPersonel[DecryptString(8894)].ToString());
-      AddParams_(VSqlParam, DecryptString(38042), FieldToInt(VPersonel[DecryptString(38042)]));
-      AddParams_(VSqlParam, DecryptString(13278), FieldToDateTime(VPlasiyerMusteri[DecryptString(7710)]).Date);
-      AddParams_(VSqlParam, DecryptString(12908), 0);
-      AddParams_(VSqlParam, DecryptString(12884), 0);
+      AddParams_(VSqlParam, GetString(6342), FieldToInt(VPersonel[GetString(6342)]));
+      AddParams_(VSqlParam, GetString(8644), FieldToInt(VPersonel[GetString(8644)]));
+      AddParams_(VSqlParam, GetString(2730), FieldToInt(VPersonel[GetString(2730)]));
+      AddParams_(VSqlParam, GetString(37956), FieldToInt(VPersonel[GetString(29078)]));
+      AddParams_(VSqlParam, GetString(7710), FieldToDateTime(VPlasiyerMusteri[GetString(7710)]).Date);
+      AddParams_(VSqlParam, GetString(37986), FieldToDateTime(VPlasiyerMusteri[GetString(7710)]).Date);
+      AddParams_(VSqlParam, GetString(38016), FieldToDateTime(VPlasiyerMusteri[GetString(7710)]).AddDays(2).Date);
+      AddParams_(VSqlParam, GetString(8292), FieldToInt(VPlasiyerMusteri[GetString(8292)]));
+      AddParams_(VSqlParam, GetString(11040), FieldToInt(VPersonel[GetString(11040)]));
+      AddParams_(VSqlParam, GetString(9376), "");
+      AddParams_(VSqlParam, GetString(14278), FieldToFloat(VPersonel[GetString(5328)]));
+      AddParams_(VSqlParam, GetString(14024), VHareketYonu);
+      AddParams_(VSqlParam, GetString(14036), VBelgeTipi);
+      AddParams_(VSqlParam, GetString(14052), VPlasiyerMusteri[GetString(8910)].ToString());
+      AddParams_(VSqlParam, GetString(14082), VPersonel[GetString(8894)].ToString());
+      AddParams_(VSqlParam, GetString(38042), FieldToInt(VPersonel[GetString(38042)]));
+      AddParams_(VSqlParam, GetString(13278), FieldToDateTime(VPlasiyerMusteri[GetString(7710)]).Date);
+      AddParams_(VSqlParam, GetString(12908), 0);
+      AddParams_(VSqlParam, GetString(12884), 0);
       return VSqlParam;
    }
 
@@ -186,10 +186,5 @@ public partial class dravoZo
             designForm.Dispose();
          }
       }
-   }
-
-   internal string DecryptString(int id)
-   {
-      return string.Empty;
    }
 }

@@ -20,13 +20,13 @@ public partial class dravoZo
 			double pOSDiscountRate = 0.0;
 			DataTable dataTable = (DataTable)LookupByName(database, string.Concat(new string[]
 			{
-				(string)GetString(44748),
+				GetString(44748),
 				RefTable,
-				(string)GetString(8590),
+				GetString(8590),
 				CompPeriodWhere(),
-				(string)GetString(8552),
+				GetString(8552),
 				RefId.ToString(),
-				(string)GetString(44872)
+				GetString(44872)
 			}));
 			try
 			{
@@ -41,11 +41,11 @@ public partial class dravoZo
 			}
 			DataTable dataTable2 = (DataTable)LookupByName(database, string.Concat(new string[]
 			{
-				(string)GetString(44914),
+				GetString(44914),
 				RefTable,
-				(string)GetString(27756),
+				GetString(27756),
 				Companyid.ToString(),
-				(string)GetString(8552),
+				GetString(8552),
 				RefId.ToString()
 			}));
 			try
@@ -55,16 +55,16 @@ public partial class dravoZo
 					// Rows with this value get no integration rows, but they are still marked with
 					// the same update used after a successful transfer, so they are not picked up
 					// again.
-					if (FieldToInt(row[(string)GetString(9030)]) == 4)
+					if (FieldToInt(row[GetString(9030)]) == 4)
 					{
 						CeBeginTransaction();
 						CeRunCommand(string.Concat(new string[]
 						{
-							(string)GetString(13642),
+							GetString(13642),
 							RefTable,
-							(string)GetString(44944),
+							GetString(44944),
 							RefId,
-							(string)GetString(30826),
+							GetString(30826),
 							Companyid.ToString()
 						}), null);
 						CeCommitTransaction();
@@ -74,75 +74,75 @@ public partial class dravoZo
 					// This value is read inside the main transaction. It is the shared key for the
 					// header, its payment rows and its item rows, so it must be taken before any
 					// insert.
-					int tableMaxValue_ = GetTableMaxValue_((string)GetString(45016), (string)GetString(45048));
+					int tableMaxValue_ = GetTableMaxValue_(GetString(45016), GetString(45048));
 					ArrayList arrayList = new ArrayList();
-					AddParams_(arrayList, (string)GetString(6342), Companyid);
-					AddParams_(arrayList, (string)GetString(45048), tableMaxValue_);
-					AddParams_(arrayList, (string)GetString(40940), FieldToInt(row[(string)GetString(38960)]));
-					AddParams_(arrayList, (string)GetString(45084), Deviceid);
-					AddParams_(arrayList, (string)GetString(4508), FieldToDateTime(row[(string)GetString(7710)]));
-					AddParams_(arrayList, (string)GetString(45110), row[(string)GetString(45110)]);
-					AddParams_(arrayList, (string)GetString(45134), row[(string)GetString(45134)]);
-					AddParams_(arrayList, (string)GetString(45152), row[(string)GetString(45152)]);
-					AddParams_(arrayList, (string)GetString(45170), row[(string)GetString(45170)]);
+					AddParams_(arrayList, GetString(6342), Companyid);
+					AddParams_(arrayList, GetString(45048), tableMaxValue_);
+					AddParams_(arrayList, GetString(40940), FieldToInt(row[GetString(38960)]));
+					AddParams_(arrayList, GetString(45084), Deviceid);
+					AddParams_(arrayList, GetString(4508), FieldToDateTime(row[GetString(7710)]));
+					AddParams_(arrayList, GetString(45110), row[GetString(45110)]);
+					AddParams_(arrayList, GetString(45134), row[GetString(45134)]);
+					AddParams_(arrayList, GetString(45152), row[GetString(45152)]);
+					AddParams_(arrayList, GetString(45170), row[GetString(45170)]);
 					if (StringsEqual(RefTable, GetString(38834)))
 					{
-						AddParams_(arrayList, (string)GetString(45184), row[(string)GetString(45184)]);
-						if (ObjectToInt(row[(string)GetString(45184)]) < 4)
+						AddParams_(arrayList, GetString(45184), row[GetString(45184)]);
+						if (ObjectToInt(row[GetString(45184)]) < 4)
 						{
 							// An empty model setting is replaced with the default before it is
 							// compared. This also changes the shared setting for later documents.
 							if (StringsEqual(IniYazarKasaModel, ""))
 							{
-								IniYazarKasaModel = (string)GetString(4542);
+								IniYazarKasaModel = GetString(4542);
 							}
 							// Type 1 takes the fixed value only when the model differs from the
 							// default. Otherwise the value depends on whether the account is the
 							// default account.
-							if (ObjectToInt(row[(string)GetString(45184)]) == 1 && IsStringNotEqual(IniYazarKasaModel, GetString(4542)))
+							if (ObjectToInt(row[GetString(45184)]) == 1 && IsStringNotEqual(IniYazarKasaModel, GetString(4542)))
 							{
-								AddParams_(arrayList, (string)GetString(45206), GetString(45224));
+								AddParams_(arrayList, GetString(45206), GetString(45224));
 							}
 							else
 							{
-								AddParams_(arrayList, (string)GetString(45206), (DefaultActId == FieldToInt(row[(string)GetString(8292)])) ? GetString(45224) : GetString(45234));
+								AddParams_(arrayList, GetString(45206), (DefaultActId == FieldToInt(row[GetString(8292)])) ? GetString(45224) : GetString(45234));
 							}
 						}
-						else if (ObjectToInt(row[(string)GetString(45184)]) == 4)
+						else if (ObjectToInt(row[GetString(45184)]) == 4)
 						{
-							AddParams_(arrayList, (string)GetString(45206), GetString(45234));
-							AddParams_(arrayList, (string)GetString(45244), row[(string)GetString(45244)].ToString());
+							AddParams_(arrayList, GetString(45206), GetString(45234));
+							AddParams_(arrayList, GetString(45244), row[GetString(45244)].ToString());
 						}
-						else if (ObjectToInt(row[(string)GetString(45184)]) == 5)
+						else if (ObjectToInt(row[GetString(45184)]) == 5)
 						{
-							AddParams_(arrayList, (string)GetString(45206), GetString(45234));
-							AddParams_(arrayList, (string)GetString(45264), row[(string)GetString(45264)].ToString());
+							AddParams_(arrayList, GetString(45206), GetString(45234));
+							AddParams_(arrayList, GetString(45264), row[GetString(45264)].ToString());
 						}
 					}
 					if (StringsEqual(RefTable, GetString(38940)))
 					{
-						AddParams_(arrayList, (string)GetString(45206), GetString(45286));
+						AddParams_(arrayList, GetString(45206), GetString(45286));
 					}
 					// This runs after the branch for the register table and sets the same
 					// parameter again for type 104.
-					if (FieldToInt(row[(string)GetString(10704)]) == 104)
+					if (FieldToInt(row[GetString(10704)]) == 104)
 					{
-						AddParams_(arrayList, (string)GetString(45206), GetString(45296));
+						AddParams_(arrayList, GetString(45206), GetString(45296));
 					}
-					AddParams_(arrayList, (string)GetString(45306), FieldToDateTime(row[(string)GetString(13278)]));
-					AddParams_(arrayList, (string)GetString(8292), FieldToInt(row[(string)GetString(8292)]));
-					AddParams_(arrayList, (string)GetString(45326), row[(string)GetString(8910)]);
-					AddParams_(arrayList, (string)GetString(45344), row[(string)GetString(6254)]);
-					AddParams_(arrayList, (string)GetString(45370), FieldToFloat(row[(string)GetString(7336)]));
-					AddParams_(arrayList, (string)GetString(45386), pOSDiscountRate);
-					AddParams_(arrayList, (string)GetString(45400), FieldToFloat(row[(string)GetString(7424)]));
-					AddParams_(arrayList, (string)GetString(45418), 0);
-					AddParams_(arrayList, (string)GetString(45446), FieldToFloat(row[(string)GetString(5296)]));
+					AddParams_(arrayList, GetString(45306), FieldToDateTime(row[GetString(13278)]));
+					AddParams_(arrayList, GetString(8292), FieldToInt(row[GetString(8292)]));
+					AddParams_(arrayList, GetString(45326), row[GetString(8910)]);
+					AddParams_(arrayList, GetString(45344), row[GetString(6254)]);
+					AddParams_(arrayList, GetString(45370), FieldToFloat(row[GetString(7336)]));
+					AddParams_(arrayList, GetString(45386), pOSDiscountRate);
+					AddParams_(arrayList, GetString(45400), FieldToFloat(row[GetString(7424)]));
+					AddParams_(arrayList, GetString(45418), 0);
+					AddParams_(arrayList, GetString(45446), FieldToFloat(row[GetString(5296)]));
 					// The flag is chosen by whether any part was paid another way.
-					AddParams_(arrayList, (string)GetString(45472), (FieldToFloat(row[(string)GetString(9008)]) > 0.0) ? GetString(45508) : GetString(45494));
+					AddParams_(arrayList, GetString(45472), (FieldToFloat(row[GetString(9008)]) > 0.0) ? GetString(45508) : GetString(45494));
 					// The amount is filled only for the second table kind and is 0 for every other
 					// table.
-					AddParams_(arrayList, (string)GetString(45534), StringsEqual(RefTable, GetString(38940)) ? FieldToFloat(row[(string)GetString(5296)]) : 0.0);
+					AddParams_(arrayList, GetString(45534), StringsEqual(RefTable, GetString(38940)) ? FieldToFloat(row[GetString(5296)]) : 0.0);
 					if (StringsEqual(RefTable, GetString(38834)))
 					{
 						DataTable dataTable3 = CeGetDataTable(string.Concat(GetString(45550), Companyid.ToString(), GetString(13158), RefId));
@@ -153,37 +153,37 @@ public partial class dravoZo
 								// The other-payment total is the document's own amount plus the
 								// first local row's amount. For example, 30 + 20 gives 50. When
 								// there is no local row, only the document's amount is used.
-								AddParams_(arrayList, (string)GetString(45682), FieldToFloat(row[(string)GetString(9008)]) + FieldToFloat(dataTable3.Rows[0][(string)GetString(5296)]));
+								AddParams_(arrayList, GetString(45682), FieldToFloat(row[GetString(9008)]) + FieldToFloat(dataTable3.Rows[0][GetString(5296)]));
 							}
 							else
 							{
-								AddParams_(arrayList, (string)GetString(45682), FieldToFloat(row[(string)GetString(9008)]));
+								AddParams_(arrayList, GetString(45682), FieldToFloat(row[GetString(9008)]));
 							}
 							// This is the remainder of the total after the other payment. For
 							// example, a total of 100 with 30 paid another way gives 70.
-							AddParams_(arrayList, (string)GetString(45708), FieldToFloat(row[(string)GetString(5296)]) - FieldToFloat(row[(string)GetString(9008)]));
+							AddParams_(arrayList, GetString(45708), FieldToFloat(row[GetString(5296)]) - FieldToFloat(row[GetString(9008)]));
 						}
 						finally
 						{
 							if (dataTable3 != null) dataTable3.Dispose();
 						}
 					}
-					AddParams_(arrayList, (string)GetString(45734), FieldToFloat(row[(string)GetString(7790)]));
-					AddParams_(arrayList, (string)GetString(45744), FieldToInt(row[(string)GetString(45744)]));
-					InsertTable_((string)GetString(45016), arrayList);
+					AddParams_(arrayList, GetString(45734), FieldToFloat(row[GetString(7790)]));
+					AddParams_(arrayList, GetString(45744), FieldToInt(row[GetString(45744)]));
+					InsertTable_(GetString(45016), arrayList);
 					// Extra payment rows are only written when the other-payment amount is
 					// positive. The first one always carries sequence 1, taken from the document
 					// row itself.
-					if (FieldToFloat(row[(string)GetString(9008)]) > 0.0)
+					if (FieldToFloat(row[GetString(9008)]) > 0.0)
 					{
 						arrayList.Clear();
-						AddParams_(arrayList, (string)GetString(6342), row[(string)GetString(6342)]);
-						AddParams_(arrayList, (string)GetString(45048), tableMaxValue_);
-						AddParams_(arrayList, (string)GetString(8894), 1);
-						AddParams_(arrayList, (string)GetString(45770), GetNextRecordNo(FieldToInt(row[(string)GetString(9064)]), FieldToInt(row[(string)GetString(38960)])));
-						AddParams_(arrayList, (string)GetString(45682), FieldToFloat(row[(string)GetString(9008)]));
-						AddParams_(arrayList, (string)GetString(45788), FieldToFloat(row[(string)GetString(45808)]));
-						InsertTable_((string)GetString(45830), arrayList);
+						AddParams_(arrayList, GetString(6342), row[GetString(6342)]);
+						AddParams_(arrayList, GetString(45048), tableMaxValue_);
+						AddParams_(arrayList, GetString(8894), 1);
+						AddParams_(arrayList, GetString(45770), GetNextRecordNo(FieldToInt(row[GetString(9064)]), FieldToInt(row[GetString(38960)])));
+						AddParams_(arrayList, GetString(45682), FieldToFloat(row[GetString(9008)]));
+						AddParams_(arrayList, GetString(45788), FieldToFloat(row[GetString(45808)]));
+						InsertTable_(GetString(45830), arrayList);
 						DataTable dataTable4 = CeGetDataTable(string.Concat(GetString(45870), Companyid.ToString(), GetString(13158), RefId));
 						try
 						{
@@ -192,15 +192,15 @@ public partial class dravoZo
 								arrayList.Clear();
 								for (int j = 0; j < dataTable4.Rows.Count; j++)
 								{
-									AddParams_(arrayList, (string)GetString(6342), dataTable4.Rows[j][(string)GetString(6342)]);
-									AddParams_(arrayList, (string)GetString(45048), tableMaxValue_);
+									AddParams_(arrayList, GetString(6342), dataTable4.Rows[j][GetString(6342)]);
+									AddParams_(arrayList, GetString(45048), tableMaxValue_);
 									// Rows from the local table continue the sequence after the
 									// first payment row: 2, 3 and so on.
-									AddParams_(arrayList, (string)GetString(8894), j + 2);
-									AddParams_(arrayList, (string)GetString(45770), GetNextRecordNo(FieldToInt(dataTable4.Rows[j][(string)GetString(9064)]), FieldToInt(row[(string)GetString(38960)])));
-									AddParams_(arrayList, (string)GetString(45682), FieldToFloat(dataTable4.Rows[j][(string)GetString(5296)]));
-									AddParams_(arrayList, (string)GetString(45788), FieldToFloat(dataTable4.Rows[j][(string)GetString(45808)]));
-									InsertTable_((string)GetString(45830), arrayList);
+									AddParams_(arrayList, GetString(8894), j + 2);
+									AddParams_(arrayList, GetString(45770), GetNextRecordNo(FieldToInt(dataTable4.Rows[j][GetString(9064)]), FieldToInt(row[GetString(38960)])));
+									AddParams_(arrayList, GetString(45682), FieldToFloat(dataTable4.Rows[j][GetString(5296)]));
+									AddParams_(arrayList, GetString(45788), FieldToFloat(dataTable4.Rows[j][GetString(45808)]));
+									InsertTable_(GetString(45830), arrayList);
 								}
 							}
 						}
@@ -213,11 +213,11 @@ public partial class dravoZo
 					int num = 1;
 					DataTable dataTable5 = (DataTable)LookupByName(database, string.Concat(new string[]
 					{
-						(string)GetString(8464),
+						GetString(8464),
 						RefTable,
-						(string)GetString(8590),
+						GetString(8590),
 						CompPeriodWhere(),
-						(string)GetString(8552),
+						GetString(8552),
 						RefId.ToString()
 					}));
 					try
@@ -225,54 +225,54 @@ public partial class dravoZo
 						foreach (DataRow row2 in dataTable5.Rows)
 						{
 							arrayList.Clear();
-							AddParams_(arrayList, (string)GetString(6342), Companyid);
-							AddParams_(arrayList, (string)GetString(45048), tableMaxValue_);
-							AddParams_(arrayList, (string)GetString(8894), num);
-							AddParams_(arrayList, (string)GetString(2730), FieldToInt(row2[(string)GetString(2730)]));
+							AddParams_(arrayList, GetString(6342), Companyid);
+							AddParams_(arrayList, GetString(45048), tableMaxValue_);
+							AddParams_(arrayList, GetString(8894), num);
+							AddParams_(arrayList, GetString(2730), FieldToInt(row2[GetString(2730)]));
 							// The department is looked up from the item's stock id.
-							AddParams_(arrayList, (string)GetString(45998), GetStokDepartMan(FieldToInt(row2[(string)GetString(2730)]), false));
+							AddParams_(arrayList, GetString(45998), GetStokDepartMan(FieldToInt(row2[GetString(2730)]), false));
 							// Item rows take their date from the document header, not from the
 							// item.
-							AddParams_(arrayList, (string)GetString(4508), FieldToDateTime(row[(string)GetString(7710)]));
-							AddParams_(arrayList, (string)GetString(45734), FieldToInt(row2[(string)GetString(7326)]));
+							AddParams_(arrayList, GetString(4508), FieldToDateTime(row[GetString(7710)]));
+							AddParams_(arrayList, GetString(45734), FieldToInt(row2[GetString(7326)]));
 							// The quantity and amount from the sale are used when the sold
 							// quantity is positive.
-							if (FieldToFloat(row2[(string)GetString(5328)]) > 0.0)
+							if (FieldToFloat(row2[GetString(5328)]) > 0.0)
 							{
-								AddParams_(arrayList, (string)GetString(46020), FieldToFloat(row2[(string)GetString(5328)]));
-								AddParams_(arrayList, (string)GetString(46036), FieldToFloat(row2[(string)GetString(5296)]));
+								AddParams_(arrayList, GetString(46020), FieldToFloat(row2[GetString(5328)]));
+								AddParams_(arrayList, GetString(46036), FieldToFloat(row2[GetString(5296)]));
 							}
 							// When the row also has a return quantity, both are overwritten with
 							// the combined quantity. For example, 3 sold and 1 returned at price
 							// 10 gives quantity 4 and amount 40.
-							if (FieldToFloat(row2[(string)GetString(46050)]) > 0.0 && FieldToFloat(row2[(string)GetString(5328)]) >= 0.0)
+							if (FieldToFloat(row2[GetString(46050)]) > 0.0 && FieldToFloat(row2[GetString(5328)]) >= 0.0)
 							{
-								AddParams_(arrayList, (string)GetString(46020), FieldToFloat(row2[(string)GetString(5328)]) + FieldToFloat(row2[(string)GetString(46050)]));
-								AddParams_(arrayList, (string)GetString(46036), (FieldToFloat(row2[(string)GetString(5328)]) + FieldToFloat(row2[(string)GetString(46050)])) * FieldToFloat(row2[(string)GetString(7776)]));
+								AddParams_(arrayList, GetString(46020), FieldToFloat(row2[GetString(5328)]) + FieldToFloat(row2[GetString(46050)]));
+								AddParams_(arrayList, GetString(46036), (FieldToFloat(row2[GetString(5328)]) + FieldToFloat(row2[GetString(46050)])) * FieldToFloat(row2[GetString(7776)]));
 							}
-							AddParams_(arrayList, (string)GetString(46072), FieldToFloat(row2[(string)GetString(7776)]));
+							AddParams_(arrayList, GetString(46072), FieldToFloat(row2[GetString(7776)]));
 							// This is the discount as a percentage of the line amount, rounded to
 							// 2 places. For example, a discount of 5 on 50 gives 10.00.
-							AddParams_(arrayList, (string)GetString(46086), (FieldToFloat(row2[(string)GetString(5296)]) == 0.0) ? 0.0 : RoundValue(FieldToFloat(row2[(string)GetString(7606)]) / FieldToFloat(row2[(string)GetString(5296)]) * 100.0, 2));
-							AddParams_(arrayList, (string)GetString(46098), 0);
-							AddParams_(arrayList, (string)GetString(46110), 0);
-							AddParams_(arrayList, (string)GetString(28234), row2[(string)GetString(28234)].ToString());
-							AddParams_(arrayList, (string)GetString(24796), FieldToInt(row2[(string)GetString(24796)]));
-							InsertTable_((string)GetString(46122), arrayList);
+							AddParams_(arrayList, GetString(46086), (FieldToFloat(row2[GetString(5296)]) == 0.0) ? 0.0 : RoundValue(FieldToFloat(row2[GetString(7606)]) / FieldToFloat(row2[GetString(5296)]) * 100.0, 2));
+							AddParams_(arrayList, GetString(46098), 0);
+							AddParams_(arrayList, GetString(46110), 0);
+							AddParams_(arrayList, GetString(28234), row2[GetString(28234)].ToString());
+							AddParams_(arrayList, GetString(24796), FieldToInt(row2[GetString(24796)]));
+							InsertTable_(GetString(46122), arrayList);
 							// The return gets its own row with the next sequence number and a
 							// negated price. For example, quantity 1 at 10 is written with price
 							// -10 and amount -10.
-							if (FieldToFloat(row2[(string)GetString(46050)]) > 0.0)
+							if (FieldToFloat(row2[GetString(46050)]) > 0.0)
 							{
 								num++;
-								AddParams_(arrayList, (string)GetString(46020), FieldToFloat(row2[(string)GetString(46050)]));
-								AddParams_(arrayList, (string)GetString(8894), num);
-								AddParams_(arrayList, (string)GetString(46072), FieldToFloat(row2[(string)GetString(7776)]) * -1.0);
-								AddParams_(arrayList, (string)GetString(46086), 0);
-								AddParams_(arrayList, (string)GetString(46098), 0);
-								AddParams_(arrayList, (string)GetString(46110), 0);
-								AddParams_(arrayList, (string)GetString(46036), FieldToFloat(row2[(string)GetString(7776)]) * FieldToFloat(row2[(string)GetString(46050)]) * -1.0);
-								InsertTable_((string)GetString(46122), arrayList);
+								AddParams_(arrayList, GetString(46020), FieldToFloat(row2[GetString(46050)]));
+								AddParams_(arrayList, GetString(8894), num);
+								AddParams_(arrayList, GetString(46072), FieldToFloat(row2[GetString(7776)]) * -1.0);
+								AddParams_(arrayList, GetString(46086), 0);
+								AddParams_(arrayList, GetString(46098), 0);
+								AddParams_(arrayList, GetString(46110), 0);
+								AddParams_(arrayList, GetString(46036), FieldToFloat(row2[GetString(7776)]) * FieldToFloat(row2[GetString(46050)]) * -1.0);
+								InsertTable_(GetString(46122), arrayList);
 							}
 							// The sequence advances once per sold item, plus once more when a
 							// return row was written. For example, an item with a return uses 1
@@ -289,11 +289,11 @@ public partial class dravoZo
 					CeBeginTransaction();
 					CeRunCommand(string.Concat(new string[]
 					{
-						(string)GetString(13642),
+						GetString(13642),
 						RefTable,
-						(string)GetString(44944),
+						GetString(44944),
 						RefId,
-						(string)GetString(30826),
+						GetString(30826),
 						Companyid.ToString()
 					}), null);
 					CommitTransaction();

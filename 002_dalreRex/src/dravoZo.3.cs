@@ -52,8 +52,8 @@ public partial class dravoZo
             BelgeType = 3;
         }
 
-        DataTable Q = CeGetDataTableForParams(jutSJmiSastera4tms(4180) + KayitAlaniList[BelgeType] + jutSJmiSastera4tms(434) +
-                                              FisAlaniList[BelgeType] + jutSJmiSastera4tms(4198), Liste);
+        DataTable Q = CeGetDataTableForParams(GetString(4180) + KayitAlaniList[BelgeType] + GetString(434) +
+                                              FisAlaniList[BelgeType] + GetString(4198), Liste);
 
         try
         {
@@ -66,7 +66,7 @@ public partial class dravoZo
             {
                 DateTime mec = DateTime.Now;
                 TarihStr = mec.Year.ToString();
-                LastFisNo = TarihStr + jutSJmiSastera4tms(4302);
+                LastFisNo = TarihStr + GetString(4302);
             }
             else
             {
@@ -91,7 +91,7 @@ public partial class dravoZo
                 Kayitsayisi = 0;
             }
 
-            GrupKodu = Q.Rows[0][KayitAlaniList[BelgeType]].ToString().Replace(jutSJmiSastera4tms(4324), "");
+            GrupKodu = Q.Rows[0][KayitAlaniList[BelgeType]].ToString().Replace(GetString(4324), "");
 
             if (GrupKodu.Length != 3)
             {
@@ -102,9 +102,9 @@ public partial class dravoZo
             do
             {
                 Kayitsayisi++;
-                YeniFisNo = string.Format(jutSJmiSastera4tms(4330), GrupKodu, TarihStr, Kayitsayisi.ToString().PadLeft(9, '0'));
+                YeniFisNo = string.Format(GetString(4330), GrupKodu, TarihStr, Kayitsayisi.ToString().PadLeft(9, '0'));
             }
-            while (KayitVarmi(CeGetDataTable(jutSJmiSastera4tms(4352) + YeniFisNo + jutSJmiSastera4tms(2794))));
+            while (KayitVarmi(CeGetDataTable(GetString(4352) + YeniFisNo + GetString(2794))));
         }
         finally
         {
@@ -130,9 +130,9 @@ public partial class dravoZo
 
         FileINI = new INI.IniFile(ProgramPath + "\\Config.ini");
 
-        if (FileINI.IniReadValue(jutSJmiSastera4tms(4484) + TransType, jutSJmiSastera4tms(4508)) != SqlTarih)
+        if (FileINI.IniReadValue(GetString(4484) + TransType, GetString(4508)) != SqlTarih)
         {
-            FileINI.IniWriteValue(jutSJmiSastera4tms(4484) + TransType, jutSJmiSastera4tms(4508), SqlTarih);
+            FileINI.IniWriteValue(GetString(4484) + TransType, GetString(4508), SqlTarih);
             FileINI.IniWriteValue("AYAR", TransType, "1");
         }
 
@@ -155,14 +155,14 @@ public partial class dravoZo
         }
 
         KayitNoStr = KarakterTamamla(Kayitsayisi.ToString(), "0", 4, false);
-        XmlNo = Deviceid + jutSJmiSastera4tms(4548) + SqlTarih + jutSJmiSastera4tms(4548) + KayitNoStr;
+        XmlNo = Deviceid + GetString(4548) + SqlTarih + GetString(4548) + KayitNoStr;
 
-        if (TransType == jutSJmiSastera4tms(4554))
+        if (TransType == GetString(4554))
         {
             XmlNo = "C0" + XmlNo;
         }
 
-        DataTable Q = CeGetDataTable(jutSJmiSastera4tms(4572) + TransType + jutSJmiSastera4tms(4668) + XmlNo + jutSJmiSastera4tms(2794));
+        DataTable Q = CeGetDataTable(GetString(4572) + TransType + GetString(4668) + XmlNo + GetString(2794));
         try
         {
             if (KayitVarmi(Q))
@@ -235,12 +235,12 @@ public partial class dravoZo
             buff = "";
             if (tam.Substring(i, 1) != "0")
             {
-                buff = buff + birler[Int32.Parse(tam.Substring(i, 1))] + jutSJmiSastera4tms(5018);
+                buff = buff + birler[Int32.Parse(tam.Substring(i, 1))] + GetString(5018);
             }
 
-            if (buff == jutSJmiSastera4tms(5028))
+            if (buff == GetString(5028))
             {
-                buff = jutSJmiSastera4tms(5018);
+                buff = GetString(5018);
             }
 
             buff = buff + onlar[Int32.Parse(tam.Substring(i + 1, 1))];
@@ -251,7 +251,7 @@ public partial class dravoZo
                 buff = buff + binler[i / 3];
             }
 
-            if (buff == jutSJmiSastera4tms(5044))
+            if (buff == GetString(5044))
             {
                 buff = "bin";
             }
@@ -262,7 +262,7 @@ public partial class dravoZo
 
         if (sonuc != "")
         {
-            sonuc = sonuc + jutSJmiSastera4tms(5060);
+            sonuc = sonuc + GetString(5060);
         }
 
         uzunluk = sonuc.Length;
@@ -278,9 +278,9 @@ public partial class dravoZo
         }
 
         if (sonuc.Length > uzunluk)
-            sonuc = sonuc + jutSJmiSastera4tms(5072);
+            sonuc = sonuc + GetString(5072);
         else
-            sonuc = sonuc + jutSJmiSastera4tms(5084);
+            sonuc = sonuc + GetString(5084);
 
         return sonuc;
     }
@@ -305,7 +305,7 @@ public partial class dravoZo
         }
 
         Column.Caption = alanadi;
-        Column.Prefix = jutSJmiSastera4tms(5122);
+        Column.Prefix = GetString(5122);
 
 
         dt.Columns.Add(Column);

@@ -51,7 +51,7 @@ public partial class dravoZo
     public void MsgUyar(string Msj)
     {
         // The one-argument overload always shows an Error-type box.
-        POS.Controls.POSMessageBox.Show(Msj, (string)this.DecryptString(46886), POS.Controls.POSMessageBox.MessageType.Error, MessageBoxButtons.OK);
+        POS.Controls.POSMessageBox.Show(Msj, this.GetString(46886), POS.Controls.POSMessageBox.MessageType.Error, MessageBoxButtons.OK);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -60,11 +60,11 @@ public partial class dravoZo
         // False gives a Warning box, not an Error box.
         if (bInformation)
         {
-            POS.Controls.POSMessageBox.Show(Msj, (string)this.DecryptString(46898), POS.Controls.POSMessageBox.MessageType.Info, MessageBoxButtons.OK);
+            POS.Controls.POSMessageBox.Show(Msj, this.GetString(46898), POS.Controls.POSMessageBox.MessageType.Info, MessageBoxButtons.OK);
         }
         else
         {
-            POS.Controls.POSMessageBox.Show(Msj, (string)this.DecryptString(46928), POS.Controls.POSMessageBox.MessageType.Warning, MessageBoxButtons.OK);
+            POS.Controls.POSMessageBox.Show(Msj, this.GetString(46928), POS.Controls.POSMessageBox.MessageType.Warning, MessageBoxButtons.OK);
         }
     }
 
@@ -77,7 +77,7 @@ public partial class dravoZo
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void KolonOlusturTarih(DataGrid grid, DataGridTableStyle ts1, string KolonAdi, int Genislik, string Baslik)
     {
-        this.KolonOlusturTextBox(grid, ts1, KolonAdi, Genislik, Baslik, HorizontalAlignment.Left, (string)this.DecryptString(32018));
+        this.KolonOlusturTextBox(grid, ts1, KolonAdi, Genislik, Baslik, HorizontalAlignment.Left, this.GetString(32018));
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -118,7 +118,7 @@ public partial class dravoZo
         }
         catch (Exception ex)
         {
-            this.WriteLog(string.Concat(this.DecryptString(46706), GetExceptionMessage(ex)), ex);
+            this.WriteLog(string.Concat(this.GetString(46706), GetExceptionMessage(ex)), ex);
         }
     }
 
@@ -133,7 +133,7 @@ public partial class dravoZo
             SetColumnOwner(gridcol, grid);
             SetColumnMappingName(gridcol, KolonAdi);
             SetColumnStyleWidth(gridcol, Genislik);
-            SetColumnNullText(gridcol, this.DecryptString(46692));
+            SetColumnNullText(gridcol, this.GetString(46692));
             SetColumnHeaderText(gridcol, Baslik);
             SetAlternatingBackColor(gridcol, bgColor);
             SetColumnAlignment(gridcol, HorizontalAlignment.Center);
@@ -143,7 +143,7 @@ public partial class dravoZo
         }
         catch (Exception ex)
         {
-            this.WriteLog(string.Concat(this.DecryptString(46706), GetExceptionMessage(ex)), ex);
+            this.WriteLog(string.Concat(this.GetString(46706), GetExceptionMessage(ex)), ex);
         }
     }
 

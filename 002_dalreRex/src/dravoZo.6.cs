@@ -411,7 +411,7 @@ public partial class dravoZo
     {
         try
         {
-            XmlDegerYaz(DecodeString(15312), Key, Value ? "1" : "0");
+            XmlDegerYaz(GetString(15312), Key, Value ? "1" : "0");
             return true;
         }
         catch (Exception ex)

@@ -534,7 +534,7 @@ public partial class dravoZo
         foreach (Dictionary<string, object> t in cols)
         {
             // An entry missing any of the five properties throws KeyNotFoundException.
-            key = t[(string)jutSJmiSastera4tms(318)].ToString();
+            key = t[GetString(318)].ToString();
 
             // Columns saved earlier but no longer in the grid are skipped. Grid columns absent
             // from the file keep their current settings.
@@ -543,15 +543,15 @@ public partial class dravoZo
 
             // Newtonsoft reads numbers into object slots as Int64, so Convert is used instead of a
             // cast.
-            dgv.Columns[key].Width = Convert.ToInt32(t[(string)jutSJmiSastera4tms(330)]);
+            dgv.Columns[key].Width = Convert.ToInt32(t[GetString(330)]);
 
-            dgv.Columns[key].HeaderText = t[(string)jutSJmiSastera4tms(344)].ToString();
+            dgv.Columns[key].HeaderText = t[GetString(344)].ToString();
 
             // Each DisplayIndex change shifts the other columns, so the final order follows the
             // order the entries are applied in.
-            dgv.Columns[key].DisplayIndex = Math.Min(Convert.ToInt32(t[(string)jutSJmiSastera4tms(368)]), dgv.Columns.Count - 1);
+            dgv.Columns[key].DisplayIndex = Math.Min(Convert.ToInt32(t[GetString(368)]), dgv.Columns.Count - 1);
 
-            dgv.Columns[key].Visible = Convert.ToBoolean(t[(string)jutSJmiSastera4tms(396)]);
+            dgv.Columns[key].Visible = Convert.ToBoolean(t[GetString(396)]);
         }
     }
 
@@ -595,11 +595,11 @@ public partial class dravoZo
         for (int i = 0; i < colCount; i++)
         {
             Dictionary<string, object> diCol = new Dictionary<string, object>() {
-               { (string)jutSJmiSastera4tms(318), dgv.Columns[i].Name },
-               { (string)jutSJmiSastera4tms(330), (object)dgv.Columns[i].Width },
-               { (string)jutSJmiSastera4tms(344), dgv.Columns[i].HeaderText },
-               { (string)jutSJmiSastera4tms(368), (object)dgv.Columns[i].DisplayIndex },
-               { (string)jutSJmiSastera4tms(396), (object)dgv.Columns[i].Visible }
+               { GetString(318), dgv.Columns[i].Name },
+               { GetString(330), (object)dgv.Columns[i].Width },
+               { GetString(344), dgv.Columns[i].HeaderText },
+               { GetString(368), (object)dgv.Columns[i].DisplayIndex },
+               { GetString(396), (object)dgv.Columns[i].Visible }
             };
 
 
@@ -648,7 +648,7 @@ public partial class dravoZo
             // item opens the grid designer for ContextGrid.
             globalContextMenu = new System.Windows.Forms.ContextMenuStrip();
 
-            ToolStripMenuItem designItem = new System.Windows.Forms.ToolStripMenuItem((string)jutSJmiSastera4tms(236));
+            ToolStripMenuItem designItem = new System.Windows.Forms.ToolStripMenuItem(GetString(236));
             designItem.Click += new EventHandler(OnDesignGridClicked);
 
             globalContextMenu.Items.Add(designItem);

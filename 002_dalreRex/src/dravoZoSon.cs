@@ -342,8 +342,8 @@ public partial class dravoZo
         bool WorkingDateBool;
 
         list = new System.Collections.ArrayList();
-        CeAddParams(list, DecryptString(13982), Deviceid);
-        dsTemp = CeGetDataTableForParams(DecryptString(18430) + CompanyWhere() + DecryptString(18514), list);
+        CeAddParams(list, GetString(13982), Deviceid);
+        dsTemp = CeGetDataTableForParams(GetString(18430) + CompanyWhere() + GetString(18514), list);
         // This only proceeds when the device has no open shift record; an open one is left as it
         // is.
         SonGunCheck = !KayıtVarmi(dsTemp);
@@ -353,40 +353,40 @@ public partial class dravoZo
         }
         try
         {
-            INI.IniFile iniFile = new INI.IniFile(ProgramPath + DecryptString(18666));
-            DateTimeValue = Convert.ToDateTime(iniFile.IniReadValue(DecryptString(18694), DecryptString(18712)));
+            INI.IniFile iniFile = new INI.IniFile(ProgramPath + GetString(18666));
+            DateTimeValue = Convert.ToDateTime(iniFile.IniReadValue(GetString(18694), GetString(18712)));
             // A stored value equal to this fixed date means there is no shift to reopen.
-            if (DateTimeValue == Convert.ToDateTime(DecryptString(18736)))
+            if (DateTimeValue == Convert.ToDateTime(GetString(18736)))
             {
                 return;
             }
-            lastEmployeeLog = CeGetDataTable(DecryptString(18760));
+            lastEmployeeLog = CeGetDataTable(GetString(18760));
             // Shift numbers continue from the last record, so the first one is 1 and after number
             // 7 comes 8.
             EmployeeLogListCountValue = 1;
             WorkingDateBool = KayıtVarmi(lastEmployeeLog);
             if (WorkingDateBool)
             {
-                EmployeeLogListCountValue = FieldToInt(lastEmployeeLog.Rows[0][DecryptString(18860)].ToString()) + 1;
+                EmployeeLogListCountValue = FieldToInt(lastEmployeeLog.Rows[0][GetString(18860)].ToString()) + 1;
             }
             list.Clear();
-            CeAddParams(list, DecryptString(4618), Companyid);
-            CeAddParams(list, DecryptString(18860), EmployeeLogListCountValue);
-            CeAddParams(list, DecryptString(13982), Deviceid);
-            CeAddParams(list, DecryptString(4530), EmployeeId);
-            CeAddParams(list, DecryptString(18874), DateTimeValue);
+            CeAddParams(list, GetString(4618), Companyid);
+            CeAddParams(list, GetString(18860), EmployeeLogListCountValue);
+            CeAddParams(list, GetString(13982), Deviceid);
+            CeAddParams(list, GetString(4530), EmployeeId);
+            CeAddParams(list, GetString(18874), DateTimeValue);
             CeBeginTransaction();
-            CeInsertTable(DecryptString(18896), list);
+            CeInsertTable(GetString(18896), list);
             CeCommitTransaction();
             // The settings file is written only after the commit, so a failed insert leaves the
             // file unchanged.
-            iniFile.IniWriteValue(DecryptString(18694), DecryptString(18712), DateTimeValue.ToString());
-            MsgUyar(DecryptString(18932));
+            iniFile.IniWriteValue(GetString(18694), GetString(18712), DateTimeValue.ToString());
+            MsgUyar(GetString(18932));
         }
         catch (Exception ex)
         {
             CeRollBackTransaction();
-            MsgUyar(DecryptString(18998) + ex.ToString());
+            MsgUyar(GetString(18998) + ex.ToString());
         }
     }
 
