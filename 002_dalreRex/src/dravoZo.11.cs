@@ -27,13 +27,13 @@ public partial class dravoZo
         {
             // For every root except stock transfer, the caller's Giris is overwritten by the flag
             // in the root's settings row. Only transfers honour the value passed in.
-            DataTable rootSettings = GetDataTable_((string)Nu8CY7ZX9cLeZrO9Qk(GetString(11082), VRoot.ToString()));
+            DataTable rootSettings = GetDataTable_((string)ConcatTwoStrings(GetString(11082), VRoot.ToString()));
             Giris = FieldToBoolean(GetDataRowValue(GetDataRowByIndex(GetDataTableRows(rootSettings), 0), GetString(11174)));
         }
 
-        dsTemp = GetDataTable_((string)Nu8CY7ZX9cLeZrO9Qk(GetString(11192), VRoot.ToString()));
+        dsTemp = GetDataTable_((string)ConcatTwoStrings(GetString(11192), VRoot.ToString()));
         string sourceName = GetDataRowValue(GetDataRowByIndex(GetDataTableRows(dsTemp), 0), GetString(11290)).ToString();
-        string sourceItemName = (string)Nu8CY7ZX9cLeZrO9Qk(sourceName, GetString(11316));
+        string sourceItemName = (string)ConcatTwoStrings(sourceName, GetString(11316));
         string selectPart;
         if (VRoot == rootList.StockTransfer)
             selectPart = GetString(11328);

@@ -14,7 +14,7 @@ public partial class dravoZo
 		if (DepotID != "")
 		{
 			SQDEPOT = DepotID;
-			DepotID = (string)Nu8CY7ZX9cLeZrO9Qk(GetString(23356), DepotID);
+			DepotID = (string)ConcatTwoStrings(GetString(23356), DepotID);
 		}
 		if (VBarkod == "")
 		{

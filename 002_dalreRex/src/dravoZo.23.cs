@@ -69,7 +69,7 @@ public partial class dravoZo
                             object linkedRow = GetDataRowByIndex(GetDataTableRows(dsTemp), k);
                             if (IsStringNotEqual(GetDataRowValue(linkedRow, GetString(28234)).ToString(), ""))
                             {
-                                idList = (string)YkS4ViKyHu5D2oTnpl(GetString(2794), GetDataRowValue(linkedRow, GetString(28234)).ToString(), GetString(2794));
+                                idList = (string)ConcatThreeStrings(GetString(2794), GetDataRowValue(linkedRow, GetString(28234)).ToString(), GetString(2794));
                             }
                         }
 
@@ -91,7 +91,7 @@ public partial class dravoZo
                                 SetDataRowValue(row, GetString(2730), GetString(4542));
                                 if (GetColumnIndex(GetColumns(currentTable), GetString(9376)) > -1)
                                 {
-                                    SetDataRowValue(row, GetString(9376), Nu8CY7ZX9cLeZrO9Qk(idList, GetString(28642)));
+                                    SetDataRowValue(row, GetString(9376), ConcatTwoStrings(idList, GetString(28642)));
                                 }
                                 dsTemp = (DataTable)LookupByName(database, ConcatFourStrings(GetString(28706), Companyid.ToString(), GetString(28188), GetDataRowValue(row, GetString(2730)).ToString()));
                             }
@@ -132,7 +132,7 @@ public partial class dravoZo
 
             AddParams_(paramList, parentField, parentRefno);
 
-            dsTemp = GetDataTable_((string)YkS4ViKyHu5D2oTnpl(GetString(8464), tableName, GetString(28850)));
+            dsTemp = GetDataTable_((string)ConcatThreeStrings(GetString(8464), tableName, GetString(28850)));
             if (GetColumnIndex(GetColumns(dsTemp), GetString(8894)) != -1)
             {
                 AddParams_(paramList, GetString(8894), x + 1);

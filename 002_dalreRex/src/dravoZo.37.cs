@@ -982,10 +982,10 @@ public partial class dravoZo
   internal static void CloseTextReader(object a) => ((System.IO.TextReader) a).Close();
 
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-  internal static object Nu8CY7ZX9cLeZrO9Qk(object a, object b) => (string) a + (string) b;
+  internal static object ConcatTwoStrings(object a, object b) => (string) a + (string) b;
 
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-  internal static object YkS4ViKyHu5D2oTnpl(object a, object b, object c) => (string) a + (string) b + (string) c;
+  internal static object ConcatThreeStrings(object a, object b, object c) => (string) a + (string) b + (string) c;
 
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static void LogError(object a, Exception b) => LorvilioLogger.Error(a, b);

@@ -187,7 +187,7 @@ public partial class dravoZo
                 }
 
                 SetDataRowValue(row, GetString(7450), RoundToDefault(FieldToFloat(GetDataRowValue(row, GetString(7490))) * FieldToFloat(GetDataRowValue(row, GetString(5328)))));
-                extra = RoundToDefault(egRDxQaCo(GetDataRowValue(row, GetString(7450)), FieldToFloat(GetDataRowValue(row, GetString(7510)))));
+                extra = RoundToDefault(PercentOfField(GetDataRowValue(row, GetString(7450)), FieldToFloat(GetDataRowValue(row, GetString(7510)))));
 
                 // When the column at 7534 exists and is false, the stored extra value at 7552 is
                 // kept instead of recomputing it.
@@ -219,7 +219,7 @@ public partial class dravoZo
                     SetDataRowValue(row, GetString(7450), netAmount);
                 }
 
-                extra = RoundToDefault(egRDxQaCo(GetDataRowValue(row, GetString(7450)), FieldToFloat(GetDataRowValue(row, GetString(7510)))));
+                extra = RoundToDefault(PercentOfField(GetDataRowValue(row, GetString(7450)), FieldToFloat(GetDataRowValue(row, GetString(7510)))));
 
                 if (GetColumnIndex(GetColumns(GetRowTable(row)), GetString(7534)) != -1 && !FieldToBoolean(GetDataRowValue(row, GetString(7534))))
                 {
@@ -231,7 +231,7 @@ public partial class dravoZo
 
             SetDataRowValue(row, GetString(7552), extra);
             SetDataRowValue(row, GetString(7586), RoundToDefault(lineVat));
-            SetDataRowValue(row, GetString(7606), ERO43J3Co(lineDiscount, GetString(7168)));
+            SetDataRowValue(row, GetString(7606), RoundByFormat(lineDiscount, GetString(7168)));
             lineDiscountSum += FieldToFloat(GetDataRowValue(row, GetString(7606)));
 
             // The line's value at 7654 is derived only for a positive 7636, so a zero or missing
@@ -282,7 +282,7 @@ public partial class dravoZo
                 }
             }
 
-            string unitColumn = (string)Nu8CY7ZX9cLeZrO9Qk(GetString(5328), GetDataRowValue(row, GetString(7754)).ToString());
+            string unitColumn = (string)ConcatTwoStrings(GetString(5328), GetDataRowValue(row, GetString(7754)).ToString());
 
             // When the column at 7776 is missing, the row amount itself feeds the currency total.
             // Otherwise the amount comes from the unit column for the row's type multiplied by

@@ -332,7 +332,7 @@ public partial class dravoZo
 	/// Extra tax (ÖTV) of a line: the amount times the rate in percent.
 	/// </summary>
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal double egRDxQaCo(object a, double b)
+	internal double PercentOfField(object a, double b)
 	{
 		return this.FieldToFloat(a) * b / 100.0;
 	}
@@ -341,7 +341,7 @@ public partial class dravoZo
 	/// Rounds the value through its text in the given number format.
 	/// </summary>
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal double ERO43J3Co(double a, string b)
+	internal double RoundByFormat(double a, string b)
 	{
 		return Convert.ToDouble(a.ToString(b));
 	}
