@@ -1,17 +1,17 @@
 public partial class dravoZo
 {
-    private System.IO.StreamReader rJ56CRKYA;
+    private System.IO.StreamReader systemFileReader;
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public string GetSystemSatirValue(string FileName, string VBaslik)
     {
         System.IO.StreamReader reader = new System.IO.StreamReader(ProgramPath + FileName);
-        rJ56CRKYA = reader;
+        systemFileReader = reader;
         try
         {
-            while (!IsReaderAtEnd(rJ56CRKYA))
+            while (!IsReaderAtEnd(systemFileReader))
             {
-                string line = rJ56CRKYA.ReadLine();
+                string line = systemFileReader.ReadLine();
                 string[] parts = line.Split(new char[] { '=' });
                 // Lines without '=' carry no value and are skipped.
                 if (parts.Length <= 1)
@@ -23,7 +23,7 @@ public partial class dravoZo
                     return parts[1];
                 }
             }
-            CloseTextReader(rJ56CRKYA);
+            CloseTextReader(systemFileReader);
         }
         finally
         {

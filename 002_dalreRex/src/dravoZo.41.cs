@@ -40,15 +40,15 @@ public partial class dravoZo
     }
 
     // Base address and key of the Z report service; both are held data that stands nowhere.
-    private string Ig2vcK1CV = "";
-    private string A3FzYJXFj = "";
+    private string zReportBaseAddress = "";
+    private string zReportKey = "";
 
     private async Task<HttpResponseMessage> ZReportAsync(string endpoint, StringContent content)
     {
         HttpClient httpClient = new HttpClient();
-        HttpRequestMessage request = new HttpRequestMessage(HttpMethod.Post, Ig2vcK1CV + endpoint);
+        HttpRequestMessage request = new HttpRequestMessage(HttpMethod.Post, zReportBaseAddress + endpoint);
         request.Content = content;
-        request.Headers.Add("LorvilioKey", "YOUR_KEY_PREFIX" + A3FzYJXFj);
+        request.Headers.Add("LorvilioKey", "YOUR_KEY_PREFIX" + zReportKey);
         HttpResponseMessage result = await httpClient.SendAsync(request);
         // Throws HttpRequestException on a non-success status.
         result.EnsureSuccessStatusCode();
