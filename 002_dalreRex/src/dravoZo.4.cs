@@ -180,7 +180,7 @@ public partial class dravoZo
             if (KDVDokum != null) PrintReport2.RegisterData(DATATableTurkceKaldir(KDVDokum), "KDVDokum");
 
             // Company data is queried again on every call for the current Companyid.
-            PrintReport2.RegisterData((DataTable)CeGetDataTable("SELECT * FROM FIRMA WHERE COMPANYID=" + Companyid.ToString()), "FIRMA");
+            PrintReport2.RegisterData(CeGetDataTable("SELECT * FROM FIRMA WHERE COMPANYID=" + Companyid.ToString()), "FIRMA");
 
             if (Dizayn)
             {

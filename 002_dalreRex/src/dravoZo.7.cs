@@ -27,8 +27,7 @@ public partial class dravoZo
     internal double ComputePercentageFromText(object a, double b)
     {
         // a must not be null, since ToString is called on it before parsing.
-        var percentage = ComputePercentage(StrToFloat(a.ToString()), b);
-        return percentage;
+        return ComputePercentage(StrToFloat(a.ToString()), b);
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
 

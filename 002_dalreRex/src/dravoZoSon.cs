@@ -76,7 +76,7 @@ public partial class dravoZo
             // unchanged. DateTime.ToString() uses the current culture, so ConvertToDateTime must
             // read that same format back.
             WriteIniValue(ini, "Period", "LastSave", dtPos.ToString());
-            MsgUyar((string)GetShiftOpenedMessage(msg));
+            MsgUyar(GetShiftOpenedMessage(msg));
         }
         catch (Exception ex)
         {
@@ -153,7 +153,7 @@ public partial class dravoZo
             CeCommitTransaction();
             WriteIniValue(ini, "Period", "LastSave", posDate.ToString());
             isAddEmployeeLog = true;
-            MsgUyar((string)GetShiftOpenedMessage(msg));
+            MsgUyar(GetShiftOpenedMessage(msg));
         }
         catch (Exception ex)
         {
