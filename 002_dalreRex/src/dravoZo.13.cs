@@ -91,7 +91,7 @@ public partial class dravoZo
         AddParams_(a, "@company_id", Companyid);
         AddParams_(a, "@cperiod_id", Cperiodid);
         // notcashcheck is written as the literal empty string, not from a parameter.
-        InsertTable_((string)("insert  into  banktrans_t ( notcashcheck,action,curr_date,act_id,root_no,root_id,trans_date,receipt_id,bank_id,debit,credit,trans_type,curr_code, curr_excrate,curr_debit,curr_credit,trans_excrate,curr_code_trans,description,item_no,root_receipt_no,root_receipt_item_no,exrate,company_id,cperiod_id ) values ( '', @action, @curr_date, @act_id,@root_no,@root_id,@trans_date,@receipt_id,@bank_id,@debit,@credit,@trans_type,@curr_code ,@curr_excrate,@curr_debit,@curr_credit,@trans_excrate,@curr_code_trans,@description,@item_no,@root_receipt_no,@root_receipt_item_no,@exrate,@company_id,@cperiod_id )"), a);
+        InsertTable_("insert  into  banktrans_t ( notcashcheck,action,curr_date,act_id,root_no,root_id,trans_date,receipt_id,bank_id,debit,credit,trans_type,curr_code, curr_excrate,curr_debit,curr_credit,trans_excrate,curr_code_trans,description,item_no,root_receipt_no,root_receipt_item_no,exrate,company_id,cperiod_id ) values ( '', @action, @curr_date, @act_id,@root_no,@root_id,@trans_date,@receipt_id,@bank_id,@debit,@credit,@trans_type,@curr_code ,@curr_excrate,@curr_debit,@curr_credit,@trans_excrate,@curr_code_trans,@description,@item_no,@root_receipt_no,@root_receipt_item_no,@exrate,@company_id,@cperiod_id )", a);
     }
 
     /// <summary>
@@ -125,7 +125,7 @@ public partial class dravoZo
         // other movement tables.
         AddParams_(a, "@company_id", Companyid);
         AddParams_(a, "@cperiod_id", Cperiodid);
-        InsertTable_((string)("insert  into  cashtrans_t (trans_type,root_no,root_id,trans_date,receipt_id,cash_id,debit,credit,description,item_no ,act_id,curr_code,curr_date,curr_excrate,curr_credit,curr_debit,trans_excrate,curr_code_trans,exrate,root_receipt_no,root_receipt_item_no,company_id,cperiod_id) values (@trans_type,@root,@root_id,@trans_date,@receipt_id,@cash_id,@debit,@credit,@description,@item_no,@act_id, @curr_code,@curr_date,@curr_excrate,@curr_credit,@curr_debit,@trans_excrate,@curr_code_trans,@exrate,@root_receipt_no,@root_receipt_item_no,@company_id,@cperiod_id)"), a);
+        InsertTable_("insert  into  cashtrans_t (trans_type,root_no,root_id,trans_date,receipt_id,cash_id,debit,credit,description,item_no ,act_id,curr_code,curr_date,curr_excrate,curr_credit,curr_debit,trans_excrate,curr_code_trans,exrate,root_receipt_no,root_receipt_item_no,company_id,cperiod_id) values (@trans_type,@root,@root_id,@trans_date,@receipt_id,@cash_id,@debit,@credit,@description,@item_no,@act_id, @curr_code,@curr_date,@curr_excrate,@curr_credit,@curr_debit,@trans_excrate,@curr_code_trans,@exrate,@root_receipt_no,@root_receipt_item_no,@company_id,@cperiod_id)", a);
     }
 
     /// <summary>
@@ -157,7 +157,7 @@ public partial class dravoZo
         AddParams_(a, "@root_receipt_item_no", TempTrans.RootReceiptItemNo);
         AddParams_(a, "@company_id", Companyid);
         AddParams_(a, "@cperiod_id", Cperiodid);
-        InsertTable_((string)("insert  into  exprevtrans_t( cash_id,root_no,root_id,trans_date,receipt_id,expre_id,debit,credit,description,item_no,act_id ,curr_code,curr_date ,curr_excrate ,curr_credit,curr_debit,trans_excrate,curr_code_trans,exrate,trans_type,root_receipt_no,root_receipt_item_no,company_id,cperiod_id ) values (@cash_id,@root,@root_id,@trans_date,@receipt_id,@expre_id,@debit,@credit,@description,@item_no,@act_id, @curr_code,@curr_date,@curr_excrate,@curr_credit,@curr_debit,@trans_excrate,@curr_code_trans,@exrate,@trans_type,@root_receipt_no,@root_receipt_item_no,@company_id,@cperiod_id)"), a);
+        InsertTable_("insert  into  exprevtrans_t( cash_id,root_no,root_id,trans_date,receipt_id,expre_id,debit,credit,description,item_no,act_id ,curr_code,curr_date ,curr_excrate ,curr_credit,curr_debit,trans_excrate,curr_code_trans,exrate,trans_type,root_receipt_no,root_receipt_item_no,company_id,cperiod_id ) values (@cash_id,@root,@root_id,@trans_date,@receipt_id,@expre_id,@debit,@credit,@description,@item_no,@act_id, @curr_code,@curr_date,@curr_excrate,@curr_credit,@curr_debit,@trans_excrate,@curr_code_trans,@exrate,@trans_type,@root_receipt_no,@root_receipt_item_no,@company_id,@cperiod_id)", a);
     }
 
     /// <summary>
@@ -186,7 +186,7 @@ public partial class dravoZo
         AddParams_(a, "@root_receipt_no", TempTrans.RootReceiptNo);
         AddParams_(a, "@root_receipt_item_no", TempTrans.RootReceiptItemNo);
         AddParams_(a, "@company_id", Companyid);
-        InsertTable_((string)("insert  into  cstrans_t ( cash_id,root_no,root_id,trans_date,receipt_id,cs_id,debit,credit,description,item_no,act_id ,curr_code,curr_date,curr_excrate,curr_credit,curr_debit,trans_excrate,curr_code_trans,exrate,root_receipt_no,root_receipt_item_no,company_id,cperiod_id ) values (@cash_id,@root,@root_id,@trans_date,@receipt_id,@cs_id,@debit,@credit,@description,@item_no,@act_id, @curr_code,@curr_date,@curr_excrate,@curr_credit,@curr_debit,@trans_excrate,@curr_code_trans,@exrate,@root_receipt_no,@root_receipt_item_no,@company_id,@cperiod_id)"), a);
+        InsertTable_("insert  into  cstrans_t ( cash_id,root_no,root_id,trans_date,receipt_id,cs_id,debit,credit,description,item_no,act_id ,curr_code,curr_date,curr_excrate,curr_credit,curr_debit,trans_excrate,curr_code_trans,exrate,root_receipt_no,root_receipt_item_no,company_id,cperiod_id ) values (@cash_id,@root,@root_id,@trans_date,@receipt_id,@cs_id,@debit,@credit,@description,@item_no,@act_id, @curr_code,@curr_date,@curr_excrate,@curr_credit,@curr_debit,@trans_excrate,@curr_code_trans,@exrate,@root_receipt_no,@root_receipt_item_no,@company_id,@cperiod_id)", a);
     }
 
     /// <summary>
@@ -227,6 +227,6 @@ public partial class dravoZo
         AddParams_(b, "@root_receipt_no", TempTrans.RootReceiptNo);
         AddParams_(b, "@root_receipt_item_no", TempTrans.RootReceiptItemNo);
         AddParams_(b, "@company_id", Companyid);
-        InsertTable_((string)("insert  into  cs_t ( cash_id,root_no,root_id,revrisk,lastpos,selfendorse,curr_code,curr_date,exrate,due_date,due_day ,cs_id,cs_type,bank_id,cs_no,bank_name,bank_checkno,cs_receipt_no,cs_receipt_id,trans_type,total,act_id ,root_receipt_no,root_receipt_item_no,company_id,cperiod_id ) values (@cash_id,@root_no,@root_id,@revrisk,@lastpos,@selfendorse,@curr_code,@curr_date,@exrate,@due_date,@due_day,@cs_id,@cs_type,@bank_id,@cs_no,@bank_name,@bank_checkno,@cs_receipt_no,@cs_receipt_id,@trans_type,@total,@act_id,@root_receipt_no,@root_receipt_item_no,@company_id,@cperiod_id)"), b);
+        InsertTable_("insert  into  cs_t ( cash_id,root_no,root_id,revrisk,lastpos,selfendorse,curr_code,curr_date,exrate,due_date,due_day ,cs_id,cs_type,bank_id,cs_no,bank_name,bank_checkno,cs_receipt_no,cs_receipt_id,trans_type,total,act_id ,root_receipt_no,root_receipt_item_no,company_id,cperiod_id ) values (@cash_id,@root_no,@root_id,@revrisk,@lastpos,@selfendorse,@curr_code,@curr_date,@exrate,@due_date,@due_day,@cs_id,@cs_type,@bank_id,@cs_no,@bank_name,@bank_checkno,@cs_receipt_no,@cs_receipt_id,@trans_type,@total,@act_id,@root_receipt_no,@root_receipt_item_no,@company_id,@cperiod_id)", b);
     }
 }

@@ -222,8 +222,7 @@ public partial class dravoZo
         // assigned before GetInsertCommand is called.
         SqlCommandBuilder sqlCommandBuilder = new SqlCommandBuilder(daSource);
         daSource.InsertCommand = sqlCommandBuilder.GetInsertCommand();
-        SqlDataAdapter result = daSource;
-        return result;
+        return daSource;
     }
 
     public void CeAddParams(ArrayList SqlParams, string ParameterName, object Value)

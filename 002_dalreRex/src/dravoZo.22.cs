@@ -75,7 +75,7 @@ public partial class dravoZo
 		}
 		if (dsTemp.Rows.Count == 0 && LotluIslem && ServerBaglantisiVar())
 		{
-			dsTemp = GetDataTable_(string.Concat(new string[] { GetString(26314), (string)(LotluIslem ? GetString(27032) : GetString(14300)), GetString(27070), SQDEPOT, GetString(27218), Companyid.ToString(), GetString(27708), VBarkod.Replace("'", "''"), GetString(2794) }));
+			dsTemp = GetDataTable_(string.Concat(new string[] { GetString(26314), (LotluIslem ? GetString(27032) : GetString(14300)), GetString(27070), SQDEPOT, GetString(27218), Companyid.ToString(), GetString(27708), VBarkod.Replace("'", "''"), GetString(2794) }));
 		}
 		return dsTemp;
 	}

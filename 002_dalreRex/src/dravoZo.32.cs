@@ -321,8 +321,7 @@ public partial class dravoZo
     private bool IsConnectionOpen()
     {
         // A null connection counts as closed.
-        bool flag = dbGlobal != null && dbGlobal.State == ConnectionState.Open;
-        return flag;
+        return dbGlobal != null && dbGlobal.State == ConnectionState.Open;
     }
 
     public void AddParameterValue(string p)
