@@ -30,7 +30,7 @@ public partial class dravoZo
     internal static void WriteDataSetXml(object dataSet, object fileName) => ((DataSet)dataSet).WriteXml((string)fileName);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void DisposeComponent2(object component) => ((System.ComponentModel.MarshalByValueComponent)component).Dispose();
+    internal static void DisposeDataComponent(object component) => ((System.ComponentModel.MarshalByValueComponent)component).Dispose();
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static bool RunConnectionCheck(object report, int value, bool flag) => ((DataAccess.IntegrationReport)report).HasNoMatchingRows(value, flag);
@@ -75,7 +75,7 @@ public partial class dravoZo
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double ParseDouble2(object text)
+    internal static double ConvertTextToDouble(object text)
     {
         // The text is parsed with the current thread culture. "1,5" is 1.5 under a comma-decimal
         // culture but 15 under en-US. A null string returns 0; unparsable text throws
@@ -495,7 +495,7 @@ public partial class dravoZo
     internal static object GetColumnByIndex(object columns, int index) => ((DataColumnCollection)columns)[index];
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object GetColumnName2(object column) => ((DataColumn)column).ColumnName;
+    internal static object GetDataColumnName(object column) => ((DataColumn)column).ColumnName;
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static void SetDataGridEditControlHide(object grid)

@@ -77,7 +77,7 @@ public partial class dravoZo
             }
             else
             {
-                result = ParseDouble2(str);
+                result = ConvertTextToDouble(str);
             }
         }
         catch
@@ -111,7 +111,7 @@ public partial class dravoZo
             }
             else
             {
-                result = ParseDouble2(str);
+                result = ConvertTextToDouble(str);
             }
         }
         catch

@@ -33,7 +33,7 @@ public partial class dravoZo
 
             for (int col = 0; col < GetDataCollectionCount(GetColumns(currentTable)); col++)
             {
-                object columnName = GetColumnName2(GetColumnByIndex(GetColumns(currentTable), col));
+                object columnName = GetDataColumnName(GetColumnByIndex(GetColumns(currentTable), col));
 
                 if (StringsEqual(tableName, GetString(27824)) && StringsEqual(columnName, GetString(8932)))
                 {
