@@ -1,4 +1,4 @@
-// Text table that 003 dravoZo.31.cs reads as XmlLang.Str[id].
+// Text table that 003 dravoZo.BalancesScalingAndStartup.cs reads as XmlLang.Str[id].
 internal static class XmlLang
 {
 	internal static readonly StrTable Str = new StrTable();
