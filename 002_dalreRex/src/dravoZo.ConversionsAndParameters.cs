@@ -60,7 +60,7 @@ public partial class dravoZo
         double result;
         // Null, empty text and "False" all end up as 0. Any other text that fails to parse is also
         // caught and returns 0, so callers never see an exception.
-        if ((object)str == null)
+        if (str == null)
         {
             str = "";
         }
@@ -90,7 +90,7 @@ public partial class dravoZo
     public double StrToFloatWithDesSep(string str)
     {
         double result;
-        if ((object)str == null)
+        if (str == null)
         {
             str = "";
         }
@@ -262,7 +262,7 @@ public partial class dravoZo
         bool found = false;
         if (ParameterName.Contains("USER_CODE"))
         {
-            Value = (object)ConvertToDateTime(Value);
+            Value = ConvertToDateTime(Value);
         }
         SqlParameter sqlParameter = new SqlParameter();
         // A parameter whose name already exists is updated in place. Only new names are appended,
@@ -279,7 +279,7 @@ public partial class dravoZo
         sqlParameter.ParameterName = "@" + ParameterName;
         if (Value is bool)
         {
-            Value = (object)((bool)Value ? 1 : 0);
+            Value = (bool)Value ? 1 : 0;
         }
         sqlParameter.Value = Value;
         if (!found)
@@ -310,7 +310,7 @@ public partial class dravoZo
         sqlParameter.DbType = VDbType;
         if (Value is bool)
         {
-            Value = (object)((bool)Value ? 1 : 0);
+            Value = (bool)Value ? 1 : 0;
         }
         sqlParameter.Value = Value;
         if (!found)

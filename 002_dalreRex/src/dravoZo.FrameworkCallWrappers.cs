@@ -17,7 +17,7 @@ public partial class dravoZo
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static object GetColumnName(object a)
   {
-    return (object) ((DataGridViewColumn) a).Name;
+    return ((DataGridViewColumn) a).Name;
   }
 
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -29,7 +29,7 @@ public partial class dravoZo
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static object GetColumnHeaderText(object a)
   {
-    return (object) ((DataGridViewColumn) a).HeaderText;
+    return ((DataGridViewColumn) a).HeaderText;
   }
 
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -50,7 +50,7 @@ public partial class dravoZo
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static object SerializeToJson(object a, Newtonsoft.Json.Formatting b)
   {
-    return (object) Newtonsoft.Json.JsonConvert.SerializeObject(a, b);
+    return Newtonsoft.Json.JsonConvert.SerializeObject(a, b);
   }
 
   /// <summary>
@@ -99,7 +99,7 @@ public partial class dravoZo
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static object FormatString(object a, object b)
   {
-    return (object) string.Format((string) a, b);
+    return string.Format((string) a, b);
   }
 
   /// <summary>
@@ -108,13 +108,13 @@ public partial class dravoZo
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static object ReplaceText(object a, object b, object c)
   {
-    return (object) ((string) a).Replace((string) b, (string) c);
+    return ((string) a).Replace((string) b, (string) c);
   }
 
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static object ConvertToCharArray(object a)
   {
-    return (object) ((string) a).ToCharArray();
+    return ((string) a).ToCharArray();
   }
 
   /// <summary>
@@ -140,13 +140,13 @@ public partial class dravoZo
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static object GetSerialPortNames()
   {
-    return (object) System.IO.Ports.SerialPort.GetPortNames();
+    return System.IO.Ports.SerialPort.GetPortNames();
   }
 
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static object GetComboBoxItems(object a)
   {
-    return (object) ((ComboBox) a).Items;
+    return ((ComboBox) a).Items;
   }
 
   /// <summary>
@@ -262,7 +262,7 @@ public partial class dravoZo
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static object GetGridTableStyles(object a)
   {
-    return (object) ((DataGrid) a).TableStyles;
+    return ((DataGrid) a).TableStyles;
   }
 
   /// <summary>
@@ -271,25 +271,25 @@ public partial class dravoZo
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static object GetGridTableStyle(object a, int b)
   {
-    return (object) ((GridTableStylesCollection) a)[b];
+    return ((GridTableStylesCollection) a)[b];
   }
 
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static object GetGridColumnStyles(object a)
   {
-    return (object) ((DataGridTableStyle) a).GridColumnStyles;
+    return ((DataGridTableStyle) a).GridColumnStyles;
   }
 
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static object GetGridColumnStyle(object a, int b)
   {
-    return (object) ((GridColumnStylesCollection) a)[b];
+    return ((GridColumnStylesCollection) a)[b];
   }
 
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static object GetMappingName(object a)
   {
-    return (object) ((DataGridColumnStyle) a).MappingName;
+    return ((DataGridColumnStyle) a).MappingName;
   }
 
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -301,19 +301,19 @@ public partial class dravoZo
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static object GetControlText(object a)
   {
-    return (object) ((Control) a).Text;
+    return ((Control) a).Text;
   }
 
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static object LoadFontFamily(object a)
   {
-    return (object) POS.Helpers.FontManager.GetFontFamily((string) a);
+    return POS.Helpers.FontManager.GetFontFamily((string) a);
   }
 
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static object GetControlFont(object a)
   {
-    return (object) ((Control) a).Font;
+    return ((Control) a).Font;
   }
 
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -479,7 +479,7 @@ public partial class dravoZo
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static object GetGridColumnStyleByName(object a, object b)
   {
-    return (object) ((GridColumnStylesCollection) a)[(string) b];
+    return ((GridColumnStylesCollection) a)[(string) b];
   }
 
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -495,25 +495,25 @@ public partial class dravoZo
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static object GetStackFrames(object a)
   {
-    return (object) ((StackTrace) a).GetFrames();
+    return ((StackTrace) a).GetFrames();
   }
 
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static object GetFrameFileName(object a)
   {
-    return (object) ((StackFrame) a).GetFileName();
+    return ((StackFrame) a).GetFileName();
   }
 
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static object GetFrameMethod(object a)
   {
-    return (object) ((StackFrame) a).GetMethod();
+    return ((StackFrame) a).GetMethod();
   }
 
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static object GetMemberName(object a)
   {
-    return (object) ((System.Reflection.MemberInfo) a).Name;
+    return ((System.Reflection.MemberInfo) a).Name;
   }
 
   /// <summary>
@@ -537,19 +537,19 @@ public partial class dravoZo
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static object ConcatStrings(object a)
   {
-    return (object) string.Concat((string[]) a);
+    return string.Concat((string[]) a);
   }
 
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static object GetExceptionMessage(object a)
   {
-    return (object) ((Exception) a).Message;
+    return ((Exception) a).Message;
   }
 
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static object GetDataTableRows(object a)
   {
-    return (object) ((DataTable) a).Rows;
+    return ((DataTable) a).Rows;
   }
 
   /// <summary>
@@ -559,7 +559,7 @@ public partial class dravoZo
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static object GetDataCollectionEnumerator(object a)
   {
-    return (object) ((InternalDataCollectionBase) a).GetEnumerator();
+    return ((InternalDataCollectionBase) a).GetEnumerator();
   }
 
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -575,7 +575,7 @@ public partial class dravoZo
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static object GetDataRowValue(object a, object b)
   {
-    return (object) ((DataRow) a)[(string) b];
+    return ((DataRow) a)[(string) b];
   }
 
   /// <summary>
@@ -606,13 +606,13 @@ public partial class dravoZo
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static object ConcatFourStrings(object a, object b, object c, object e)
   {
-    return (object) string.Concat((string) a, (string) b, (string) c, (string) e);
+    return string.Concat((string) a, (string) b, (string) c, (string) e);
   }
 
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static object GetStartupPath()
   {
-    return (object) Application.StartupPath;
+    return Application.StartupPath;
   }
 
   /// <summary>
@@ -638,7 +638,7 @@ public partial class dravoZo
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static object OpenRegistrySubKey(object a, object b)
   {
-    return (object) ((RegistryKey) a).OpenSubKey((string) b);
+    return ((RegistryKey) a).OpenSubKey((string) b);
   }
 
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -660,7 +660,7 @@ public partial class dravoZo
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static object OpenRegistrySubKeyWritable(object a, object b, bool c)
   {
-    return (object) ((RegistryKey) a).OpenSubKey((string) b, c);
+    return ((RegistryKey) a).OpenSubKey((string) b, c);
   }
 
   /// <summary>
@@ -680,7 +680,7 @@ public partial class dravoZo
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static object CreateRegistrySubKey(object a, object b)
   {
-    return (object) ((RegistryKey) a).CreateSubKey((string) b);
+    return ((RegistryKey) a).CreateSubKey((string) b);
   }
 
   /// <summary>
@@ -728,7 +728,7 @@ public partial class dravoZo
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static object CloneDataTable(object a)
   {
-    return (object) ((DataTable) a).Clone();
+    return ((DataTable) a).Clone();
   }
 
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -743,7 +743,7 @@ public partial class dravoZo
     // DataTable.Select takes a filter expression rather than SQL and returns a snapshot array of
     // matching rows. An empty array means no match, never null. A malformed filter throws
     // EvaluateException or SyntaxErrorException, and a column name it does not know throws too.
-    return (object) ((DataTable) a).Select((string) b);
+    return ((DataTable) a).Select((string) b);
   }
   /// <summary>
   /// ImportRow copies the row's values and its RowState into this table. A row from another table
@@ -808,17 +808,17 @@ public partial class dravoZo
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static object GetManagementObjects(object a)
   {
-    return (object) ((ManagementObjectSearcher) a).Get();
+    return ((ManagementObjectSearcher) a).Get();
   }
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static object GetManagementObjectEnumerator(object a)
   {
-    return (object) ((ManagementObjectCollection) a).GetEnumerator();
+    return ((ManagementObjectCollection) a).GetEnumerator();
   }
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static object GetManagementObjectCurrent(object a)
   {
-    return (object) ((ManagementObjectCollection.ManagementObjectEnumerator) a).Current;
+    return ((ManagementObjectCollection.ManagementObjectEnumerator) a).Current;
   }
   /// <summary>
   /// NewRow gives a row that has the table's schema but is not yet in the table. It has to be
@@ -827,7 +827,7 @@ public partial class dravoZo
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static object CreateDataRow(object a)
   {
-    return (object) ((DataTable) a).NewRow();
+    return ((DataTable) a).NewRow();
   }
   /// <summary>
   /// Indexing by a property name the class does not define throws ManagementException. A defined
@@ -836,7 +836,7 @@ public partial class dravoZo
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static object GetManagementProperty(object a, object b)
   {
-    return (object) ((ManagementBaseObject) a)[(string) b];
+    return ((ManagementBaseObject) a)[(string) b];
   }
   /// <summary>
   /// Add throws when the row already belongs to a table, including this one, or when it breaks a

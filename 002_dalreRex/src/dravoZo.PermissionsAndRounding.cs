@@ -69,13 +69,13 @@ public partial class dravoZo
 			if (array.Length != 1)
 			{
 				DataRow dataRow = dataSet.Tables["Ayarlar"].NewRow();
-				dataRow["key"] = (object)Key;
-				dataRow["value"] = (object)Value;
+				dataRow["key"] = Key;
+				dataRow["value"] = Value;
 				dataSet.Tables["Ayarlar"].Rows.Add(dataRow);
 			}
 			else
 			{
-				array[0]["value"] = (object)Value;
+				array[0]["value"] = Value;
 			}
 			dataSet.WriteXml(this.ProgramPath + "SettingsTablo\\" + xmlFile);
 			dataSet.Dispose();

@@ -82,10 +82,10 @@ public partial class dravoZo
                 trans.StockLotsId = FieldToInt(GetRowItem(GetDataRowByIndex(GetDataTableRows(lotsTable), 0), 0));
 
             ArrayList parameters = new ArrayList();
-            AddParams_(parameters, GetString(6342), (object)Companyid);
-            AddParams_(parameters, GetString(8644), (object)Cperiodid);
-            AddParams_(parameters, GetString(2730), (object)trans.StockId);
-            AddParams_(parameters, GetString(7710), (object)trans.TransDate);
+            AddParams_(parameters, GetString(6342), Companyid);
+            AddParams_(parameters, GetString(8644), Cperiodid);
+            AddParams_(parameters, GetString(2730), trans.StockId);
+            AddParams_(parameters, GetString(7710), trans.TransDate);
             DataTable lastItemTable = GetDataTableForParams_(GetString(12286), parameters);
             // The item number continues the existing sequence for this company, period, stock and
             // date. If the last number is 4, this record gets 5.

@@ -596,10 +596,10 @@ public partial class dravoZo
         {
             Dictionary<string, object> diCol = new Dictionary<string, object>() {
                { GetString(318), dgv.Columns[i].Name },
-               { GetString(330), (object)dgv.Columns[i].Width },
+               { GetString(330), dgv.Columns[i].Width },
                { GetString(344), dgv.Columns[i].HeaderText },
-               { GetString(368), (object)dgv.Columns[i].DisplayIndex },
-               { GetString(396), (object)dgv.Columns[i].Visible }
+               { GetString(368), dgv.Columns[i].DisplayIndex },
+               { GetString(396), dgv.Columns[i].Visible }
             };
 
 
