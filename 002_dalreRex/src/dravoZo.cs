@@ -365,7 +365,7 @@ public partial class dravoZo
     /// and Access.
     /// </summary>
     public const uint FILE_DEVICE_HAL = 257u;
-    public const uint METHOD_BUFFECrimson = 0u;
+    public const uint METHOD_BUFFERED = 0u;
     public const uint FILE_ANY_ACCESS = 0u;
     /// <summary>
     /// This method creates an io like control code.
