@@ -20,7 +20,7 @@ namespace DataAccess {
                 // The first element of reportValue15 selects the source, while the whole array is
                 // also passed as the string[] argument; both the date read above and this call
                 // rely on element 0.
-                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.HomsQlZUtu((string)((object[])this.Context.Owner.reportValue15)[0], columns, (string[])this.Context.Owner.reportValue15, false, (string)ConcatThree(GetString(8496), GetCompanyFilter(this.Context.Owner.Context), GetString(86152)), parameters));
+                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.BuildSelectQuery((string)((object[])this.Context.Owner.reportValue15)[0], columns, (string[])this.Context.Owner.reportValue15, false, (string)ConcatThree(GetString(8496), GetCompanyFilter(this.Context.Owner.Context), GetString(86152)), parameters));
                 // The progress dialog is touched only when ShowProgress is on; the export and the
                 // append to the outcome happen either way.
                 if (!this.Context.ShowProgress) {
@@ -50,7 +50,7 @@ namespace DataAccess {
                 // The numeric company id is spliced into the filter text between two fixed
                 // fragments, so the filter changes with the current company even though
                 // GetCompanyFilter is also applied.
-                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.HomsQlZUtu((string)((object[])this.Context.Owner.reportValue22)[0], columns, (string[])this.Context.Owner.reportValue22, false, (string)ConcatArray(new string[] { (string)GetString(8496), (string)GetCompanyFilter(this.Context.Owner.Context), (string)GetString(85562), ((dravoZo)this.Context.Owner.Context).Companyid.ToString(), (string)GetString(86582) }), parameters));
+                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.BuildSelectQuery((string)((object[])this.Context.Owner.reportValue22)[0], columns, (string[])this.Context.Owner.reportValue22, false, (string)ConcatArray(new string[] { (string)GetString(8496), (string)GetCompanyFilter(this.Context.Owner.Context), (string)GetString(85562), ((dravoZo)this.Context.Owner.Context).Companyid.ToString(), (string)GetString(86582) }), parameters));
                 if (!this.Context.ShowProgress) {
                     return;
                 }
@@ -69,7 +69,7 @@ namespace DataAccess {
                 // Only step with no parameter list: null is passed instead of an ArrayList, and
                 // the filter is just the base text plus the company filter with no closing
                 // fragment.
-                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.HomsQlZUtu((string)((object[])this.Context.Owner.reportValue90)[0], columns, (string[])this.Context.Owner.reportValue90, false, (string)ConcatTwo(GetString(8496), GetCompanyFilter(this.Context.Owner.Context)), null));
+                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.BuildSelectQuery((string)((object[])this.Context.Owner.reportValue90)[0], columns, (string[])this.Context.Owner.reportValue90, false, (string)ConcatTwo(GetString(8496), GetCompanyFilter(this.Context.Owner.Context)), null));
                 if (!this.Context.ShowProgress) {
                     return;
                 }
@@ -95,7 +95,7 @@ namespace DataAccess {
                 AddParameters(this.Context.Owner.Context, parameters, GetString(39948), this.Context.Owner.ReadDateValue((string)((object[])this.Context.Owner.reportValue05)[0]));
                 // Exports from reportValue05, the same array the date parameter above is read
                 // from, so this step's date follows its own source.
-                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.HomsQlZUtu((string)((object[])this.Context.Owner.reportValue05)[0], columns, (string[])this.Context.Owner.reportValue05, false, (string)ConcatArray(new string[] { (string)GetString(8496), (string)GetCompanyFilter(this.Context.Owner.Context), (string)GetString(86894), ((dravoZo)this.Context.Owner.Context).Companyid.ToString(), (string)GetString(85700) }), parameters));
+                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.BuildSelectQuery((string)((object[])this.Context.Owner.reportValue05)[0], columns, (string[])this.Context.Owner.reportValue05, false, (string)ConcatArray(new string[] { (string)GetString(8496), (string)GetCompanyFilter(this.Context.Owner.Context), (string)GetString(86894), ((dravoZo)this.Context.Owner.Context).Companyid.ToString(), (string)GetString(85700) }), parameters));
                 if (!this.Context.ShowProgress) {
                     return;
                 }
@@ -111,7 +111,7 @@ namespace DataAccess {
                 columns[0] = (string)GetString(6342);
                 columns[1] = (string)GetString(87134);
                 AddParameters(this.Context.Owner.Context, parameters, GetString(39948), this.Context.Owner.ReadDateValue((string)((object[])this.Context.Owner.reportValue84)[0]));
-                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.HomsQlZUtu((string)((object[])this.Context.Owner.reportValue84)[0], columns, (string[])this.Context.Owner.reportValue84, false, (string)ConcatThree(GetString(8496), GetCompanyFilter(this.Context.Owner.Context), GetString(86152)), parameters));
+                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.BuildSelectQuery((string)((object[])this.Context.Owner.reportValue84)[0], columns, (string[])this.Context.Owner.reportValue84, false, (string)ConcatThree(GetString(8496), GetCompanyFilter(this.Context.Owner.Context), GetString(86152)), parameters));
                 if (!this.Context.ShowProgress) {
                     return;
                 }
@@ -129,7 +129,7 @@ namespace DataAccess {
                 columns[1] = (string)GetString(87134);
                 columns[2] = (string)GetString(8894);
                 AddParameters(this.Context.Owner.Context, parameters, GetString(39948), this.Context.Owner.ReadDateValue((string)((object[])this.Context.Owner.reportValue85)[0]));
-                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.HomsQlZUtu((string)((object[])this.Context.Owner.reportValue85)[0], columns, (string[])this.Context.Owner.reportValue85, false, (string)ConcatThree(GetString(8496), GetCompanyFilter(this.Context.Owner.Context), GetString(86152)), parameters));
+                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.BuildSelectQuery((string)((object[])this.Context.Owner.reportValue85)[0], columns, (string[])this.Context.Owner.reportValue85, false, (string)ConcatThree(GetString(8496), GetCompanyFilter(this.Context.Owner.Context), GetString(86152)), parameters));
                 if (!this.Context.ShowProgress) {
                     return;
                 }
@@ -148,7 +148,7 @@ namespace DataAccess {
                 columns[2] = (string)GetString(8424);
                 AddParameters(this.Context.Owner.Context, parameters, GetString(39948), this.Context.Owner.ReadDateValue((string)((object[])this.Context.Owner.reportValue91)[0]));
                 // The closing filter fragment here is used by no other step.
-                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.HomsQlZUtu((string)((object[])this.Context.Owner.reportValue91)[0], columns, (string[])this.Context.Owner.reportValue91, false, (string)ConcatThree(GetString(8496), GetCompanyFilter(this.Context.Owner.Context), GetString(87234)), parameters));
+                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.BuildSelectQuery((string)((object[])this.Context.Owner.reportValue91)[0], columns, (string[])this.Context.Owner.reportValue91, false, (string)ConcatThree(GetString(8496), GetCompanyFilter(this.Context.Owner.Context), GetString(87234)), parameters));
                 if (!this.Context.ShowProgress) {
                     return;
                 }
@@ -167,7 +167,7 @@ namespace DataAccess {
                 AddParameters(this.Context.Owner.Context, parameters, GetString(39948), this.Context.Owner.ReadDateValue((string)((object[])this.Context.Owner.reportValue94)[0]));
                 // The company filter is inserted twice, once for each part of the combined
                 // condition, so both sides are restricted to the same company.
-                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.HomsQlZUtu((string)((object[])this.Context.Owner.reportValue94)[0], columns, (string[])this.Context.Owner.reportValue94, false, (string)ConcatArray(new string[] { (string)GetString(8496), (string)GetCompanyFilter(this.Context.Owner.Context), (string)GetString(87430), (string)GetCompanyFilter(this.Context.Owner.Context), (string)GetString(87654) }), parameters));
+                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.BuildSelectQuery((string)((object[])this.Context.Owner.reportValue94)[0], columns, (string[])this.Context.Owner.reportValue94, false, (string)ConcatArray(new string[] { (string)GetString(8496), (string)GetCompanyFilter(this.Context.Owner.Context), (string)GetString(87430), (string)GetCompanyFilter(this.Context.Owner.Context), (string)GetString(87654) }), parameters));
                 if (!this.Context.ShowProgress) {
                     return;
                 }
@@ -186,7 +186,7 @@ namespace DataAccess {
                 AddParameters(this.Context.Owner.Context, parameters, GetString(39948), this.Context.Owner.ReadDateValue((string)((object[])this.Context.Owner.reportValue92)[0]));
                 // Shares its middle fragment with BuildFinalReport and differs only in the closing
                 // fragment; both use the company filter twice.
-                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.HomsQlZUtu((string)((object[])this.Context.Owner.reportValue92)[0], columns, (string[])this.Context.Owner.reportValue92, false, (string)ConcatArray(new string[] { (string)GetString(8496), (string)GetCompanyFilter(this.Context.Owner.Context), (string)GetString(87758), (string)GetCompanyFilter(this.Context.Owner.Context), (string)GetString(87980) }), parameters));
+                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.BuildSelectQuery((string)((object[])this.Context.Owner.reportValue92)[0], columns, (string[])this.Context.Owner.reportValue92, false, (string)ConcatArray(new string[] { (string)GetString(8496), (string)GetCompanyFilter(this.Context.Owner.Context), (string)GetString(87758), (string)GetCompanyFilter(this.Context.Owner.Context), (string)GetString(87980) }), parameters));
                 if (!this.Context.ShowProgress) {
                     return;
                 }
@@ -205,7 +205,7 @@ namespace DataAccess {
                 AddParameters(this.Context.Owner.Context, parameters, GetString(39948), this.Context.Owner.ReadDateValue((string)((object[])this.Context.Owner.reportValue93)[0]));
                 // Same structure as BuildExtendedReport but driven by reportValue93 and closed
                 // with its own final fragment.
-                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.HomsQlZUtu((string)((object[])this.Context.Owner.reportValue93)[0], columns, (string[])this.Context.Owner.reportValue93, false, (string)ConcatArray(new string[] { (string)GetString(8496), (string)GetCompanyFilter(this.Context.Owner.Context), (string)GetString(87758), (string)GetCompanyFilter(this.Context.Owner.Context), (string)GetString(88080) }), parameters));
+                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.BuildSelectQuery((string)((object[])this.Context.Owner.reportValue93)[0], columns, (string[])this.Context.Owner.reportValue93, false, (string)ConcatArray(new string[] { (string)GetString(8496), (string)GetCompanyFilter(this.Context.Owner.Context), (string)GetString(87758), (string)GetCompanyFilter(this.Context.Owner.Context), (string)GetString(88080) }), parameters));
                 if (!this.Context.ShowProgress) {
                     return;
                 }

@@ -30,7 +30,7 @@ namespace DataAccess
                 string[] query = (string[])owner.reportValue38;
                 // The filter text is built as a fixed prefix, then the company filter, then a
                 // fixed suffix. The parameter list holds only the single date value added above.
-                EntegrasyonSonucu = (string)ConcatTwo(EntegrasyonSonucu, owner.HomsQlZUtu(query[0], columnNames, query, false, (string)ConcatThree(GetString(8496), GetCompanyFilter(owner.Context), GetString(88296)), parameterList));
+                EntegrasyonSonucu = (string)ConcatTwo(EntegrasyonSonucu, owner.BuildSelectQuery(query[0], columnNames, query, false, (string)ConcatThree(GetString(8496), GetCompanyFilter(owner.Context), GetString(88296)), parameterList));
 
                 // The progress step is fixed per section, so the dialog shows the same position no
                 // matter how much data the query returned.
@@ -60,7 +60,7 @@ namespace DataAccess
 
                 // The company filter is inserted twice, around a fixed middle fragment, so both
                 // parts of the filter text are restricted to the current company.
-                EntegrasyonSonucu = (string)ConcatTwo(EntegrasyonSonucu, owner.HomsQlZUtu(query[0], columnNames, query, false, (string)ConcatArray(new string[]
+                EntegrasyonSonucu = (string)ConcatTwo(EntegrasyonSonucu, owner.BuildSelectQuery(query[0], columnNames, query, false, (string)ConcatArray(new string[]
                 {
                     (string)GetString(8496),
                     (string)GetCompanyFilter(owner.Context),
@@ -89,7 +89,7 @@ namespace DataAccess
 
                 // This call passes true where the first two sections pass false. The filter shape
                 // is the same as the previous section: the company filter appears twice.
-                EntegrasyonSonucu = (string)ConcatTwo(EntegrasyonSonucu, owner.HomsQlZUtu(query[0], columnNames, query, true, (string)ConcatArray(new string[]
+                EntegrasyonSonucu = (string)ConcatTwo(EntegrasyonSonucu, owner.BuildSelectQuery(query[0], columnNames, query, true, (string)ConcatArray(new string[]
                 {
                     (string)GetString(8496),
                     (string)GetCompanyFilter(owner.Context),
@@ -118,7 +118,7 @@ namespace DataAccess
 
                 // Here the company id is written straight into the filter text as a string, not
                 // added to parameterList. The text of a template file is spliced in after it.
-                EntegrasyonSonucu = (string)ConcatTwo(EntegrasyonSonucu, owner.HomsQlZUtu(query[0], columnNames, query, false, (string)ConcatArray(new string[]
+                EntegrasyonSonucu = (string)ConcatTwo(EntegrasyonSonucu, owner.BuildSelectQuery(query[0], columnNames, query, false, (string)ConcatArray(new string[]
                 {
                     (string)GetString(8496),
                     (string)GetCompanyFilter(owner.Context),
@@ -144,12 +144,12 @@ namespace DataAccess
                 // reportValue83 is queried before reportValue82, and that order sets the order of
                 // their output. Neither call takes column names or parameters, so both pass null
                 // for them.
-                EntegrasyonSonucu = (string)ConcatTwo(EntegrasyonSonucu, owner.HomsQlZUtu(firstQuery[0], null, firstQuery, true, (string)ConcatThree(GetString(8496), GetCompanyFilter(owner.Context), GetString(90400)), null));
+                EntegrasyonSonucu = (string)ConcatTwo(EntegrasyonSonucu, owner.BuildSelectQuery(firstQuery[0], null, firstQuery, true, (string)ConcatThree(GetString(8496), GetCompanyFilter(owner.Context), GetString(90400)), null));
 
                 string[] secondQuery = (string[])owner.reportValue82;
                 // This filter begins with a different prefix from the other sections, though it
                 // still carries the company filter.
-                EntegrasyonSonucu = (string)ConcatTwo(EntegrasyonSonucu, owner.HomsQlZUtu(secondQuery[0], null, secondQuery, true, (string)ConcatThree(GetString(90444), GetCompanyFilter(owner.Context), GetString(90662)), null));
+                EntegrasyonSonucu = (string)ConcatTwo(EntegrasyonSonucu, owner.BuildSelectQuery(secondQuery[0], null, secondQuery, true, (string)ConcatThree(GetString(90444), GetCompanyFilter(owner.Context), GetString(90662)), null));
 
                 if (Context.ShowProgress)
                     UpdateProgressDialog(Context.frmForm, 41);
@@ -173,7 +173,7 @@ namespace DataAccess
 
                 AddParameters(owner.Context, parameterList, GetString(39948), owner.ReadDateValue(query[0]));
 
-                EntegrasyonSonucu = (string)ConcatTwo(EntegrasyonSonucu, owner.HomsQlZUtu(query[0], columnNames, query, false, (string)ConcatThree(GetString(8496), GetCompanyFilter(owner.Context), GetString(88296)), parameterList));
+                EntegrasyonSonucu = (string)ConcatTwo(EntegrasyonSonucu, owner.BuildSelectQuery(query[0], columnNames, query, false, (string)ConcatThree(GetString(8496), GetCompanyFilter(owner.Context), GetString(88296)), parameterList));
 
                 if (Context.ShowProgress)
                     UpdateProgressDialog(Context.frmForm, 42);
@@ -191,7 +191,7 @@ namespace DataAccess
 
                 // No date parameter is added and the filter text is null. parameterList is
                 // therefore passed empty, not null.
-                EntegrasyonSonucu = (string)ConcatTwo(EntegrasyonSonucu, owner.HomsQlZUtu(query[0], columnNames, query, true, null, parameterList));
+                EntegrasyonSonucu = (string)ConcatTwo(EntegrasyonSonucu, owner.BuildSelectQuery(query[0], columnNames, query, true, null, parameterList));
 
                 if (Context.ShowProgress)
                     UpdateProgressDialog(Context.frmForm, 43);
@@ -209,7 +209,7 @@ namespace DataAccess
 
                 AddParameters(owner.Context, parameterList, GetString(39948), owner.ReadDateValue(query[0]));
 
-                EntegrasyonSonucu = (string)ConcatTwo(EntegrasyonSonucu, owner.HomsQlZUtu(query[0], columnNames, query, true, (string)ConcatThree(GetString(8496), GetCompanyFilter(owner.Context), GetString(90838)), parameterList));
+                EntegrasyonSonucu = (string)ConcatTwo(EntegrasyonSonucu, owner.BuildSelectQuery(query[0], columnNames, query, true, (string)ConcatThree(GetString(8496), GetCompanyFilter(owner.Context), GetString(90838)), parameterList));
 
                 if (Context.ShowProgress)
                     UpdateProgressDialog(Context.frmForm, 44);
@@ -231,7 +231,7 @@ namespace DataAccess
 
                 // The filter is just the prefix plus the company filter, with no suffix. No date
                 // parameter is added, so parameterList stays empty.
-                EntegrasyonSonucu = (string)ConcatTwo(EntegrasyonSonucu, owner.HomsQlZUtu(query[0], columnNames, query, true, (string)ConcatTwo(GetString(8496), GetCompanyFilter(owner.Context)), parameterList));
+                EntegrasyonSonucu = (string)ConcatTwo(EntegrasyonSonucu, owner.BuildSelectQuery(query[0], columnNames, query, true, (string)ConcatTwo(GetString(8496), GetCompanyFilter(owner.Context)), parameterList));
 
                 if (Context.ShowProgress)
                     UpdateProgressDialog(Context.frmForm, 45);
@@ -252,7 +252,7 @@ namespace DataAccess
                 // this section's own query array.
                 AddParameters(owner.Context, parameterList, GetString(39948), owner.ReadDateValue(query[0]));
 
-                EntegrasyonSonucu = (string)ConcatTwo(EntegrasyonSonucu, owner.HomsQlZUtu(query[0], columnNames, query, false, (string)ConcatThree(GetString(8496), GetCompanyFilter(owner.Context), GetString(88296)), parameterList));
+                EntegrasyonSonucu = (string)ConcatTwo(EntegrasyonSonucu, owner.BuildSelectQuery(query[0], columnNames, query, false, (string)ConcatThree(GetString(8496), GetCompanyFilter(owner.Context), GetString(88296)), parameterList));
 
                 if (Context.ShowProgress)
                     UpdateProgressDialog(Context.frmForm, 46);
@@ -271,7 +271,7 @@ namespace DataAccess
 
                 AddParameters(owner.Context, parameterList, GetString(39948), owner.ReadDateValue(query[0]));
 
-                EntegrasyonSonucu = (string)ConcatTwo(EntegrasyonSonucu, owner.HomsQlZUtu(query[0], columnNames, query, false, (string)ConcatThree(GetString(8496), GetCompanyFilter(owner.Context), GetString(91044)), parameterList));
+                EntegrasyonSonucu = (string)ConcatTwo(EntegrasyonSonucu, owner.BuildSelectQuery(query[0], columnNames, query, false, (string)ConcatThree(GetString(8496), GetCompanyFilter(owner.Context), GetString(91044)), parameterList));
 
                 if (Context.ShowProgress)
                     UpdateProgressDialog(Context.frmForm, 47);

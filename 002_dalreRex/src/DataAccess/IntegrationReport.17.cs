@@ -36,7 +36,7 @@ namespace DataAccess
 				// The SQL is built from seven pieces in a fixed order: the company filter, then a
 				// template, then the numeric Companyid, then a second template. Changing the order
 				// changes the query text.
-				EntegrasyonSonucu = (string)ConcatTwo(EntegrasyonSonucu, Context.Owner.HomsQlZUtu(((string[])Context.Owner.reportValue21)[0], fields, (string[])Context.Owner.reportValue21, false, (string)ConcatArray(new string[]
+				EntegrasyonSonucu = (string)ConcatTwo(EntegrasyonSonucu, Context.Owner.BuildSelectQuery(((string[])Context.Owner.reportValue21)[0], fields, (string[])Context.Owner.reportValue21, false, (string)ConcatArray(new string[]
 				{
 					(string)GetString(8496),
 					(string)GetCompanyFilter(Context.Owner.Context),

@@ -267,8 +267,6 @@ namespace DataAccess
 
         public string ExecuteIntegration(string table, string[] columns, string[] keys, bool distinct, string filter, ArrayList parameters) => BuildSelectQuery(table, columns, keys, distinct, filter, parameters);
 
-        public string HomsQlZUtu(string table, string[] columns, string[] keys, bool distinct, string filter, ArrayList parameters) => BuildSelectQuery(table, columns, keys, distinct, filter, parameters);
-
         public string IkkiTarihArasikontrol(string table, string[] columns, string[] keys, bool distinct, string filter, ArrayList parameters) => BuildSelectQuery(table, columns, keys, distinct, filter, parameters);
 
         public string ExportMovementTable(string table, string[] columns, string[] keys, bool distinct, string filter, ArrayList parameters, dravoZo.HareketZamanlari period) => BuildSelectQuery(table, columns, keys, distinct, filter, parameters, period);
