@@ -18,7 +18,7 @@ namespace DataAccess
 			Connection = new System.Data.SQLite.SQLiteConnection();
 			// reportValue02 and the pending transaction start as null.
 			reportValue02 = null;
-			mvas1Wpfia = new dravoZo.RootList();
+			rootTypes = new dravoZo.RootList();
 			PendingRecord = null;
 			// No transaction is open right after construction.
 			IsEnabled = false;

@@ -24,7 +24,7 @@ namespace DataAccess
             }
             // Only these eight document kinds are posted. Every other rootType returns here before
             // any entry is built.
-            if ((!(rootType == ((dravoZo.RootList)mvas1Wpfia).CustomerNoteIn) && !(rootType == ((dravoZo.RootList)mvas1Wpfia).CustomerCheckIn) && !(rootType == ((dravoZo.RootList)mvas1Wpfia).SalesInvoice) && !(rootType == ((dravoZo.RootList)mvas1Wpfia).SalesReturnInvoice) && !(rootType == ((dravoZo.RootList)mvas1Wpfia).PurchaseInvoice) && !(rootType == ((dravoZo.RootList)mvas1Wpfia).PurchaseReturnInvoice) && !(rootType == ((dravoZo.RootList)mvas1Wpfia).CashCollection) && !(rootType == ((dravoZo.RootList)mvas1Wpfia).CreditCardCollection)))
+            if ((!(rootType == rootTypes.CustomerNoteIn) && !(rootType == rootTypes.CustomerCheckIn) && !(rootType == rootTypes.SalesInvoice) && !(rootType == rootTypes.SalesReturnInvoice) && !(rootType == rootTypes.PurchaseInvoice) && !(rootType == rootTypes.PurchaseReturnInvoice) && !(rootType == rootTypes.CashCollection) && !(rootType == rootTypes.CreditCardCollection)))
             {
                 return;
             }
@@ -34,47 +34,47 @@ namespace DataAccess
             actTrans.TransType = 0;
             actTrans.Debit = 0.0;
             actTrans.Credit = 0.0;
-            if (rootType == ((dravoZo.RootList)mvas1Wpfia).SalesInvoice)
+            if (rootType == rootTypes.SalesInvoice)
             {
                 actTrans.TransType = 3522;
                 actTrans.Debit = amount;
             }
-            else if (rootType == ((dravoZo.RootList)mvas1Wpfia).SalesReturnInvoice)
+            else if (rootType == rootTypes.SalesReturnInvoice)
             {
                 actTrans.TransType = 3522;
                 actTrans.Credit = amount;
             }
-            else if (rootType == ((dravoZo.RootList)mvas1Wpfia).PurchaseInvoice)
+            else if (rootType == rootTypes.PurchaseInvoice)
             {
                 actTrans.TransType = 3522;
                 actTrans.Credit = amount;
             }
-            else if (rootType == ((dravoZo.RootList)mvas1Wpfia).PurchaseReturnInvoice)
+            else if (rootType == rootTypes.PurchaseReturnInvoice)
             {
                 actTrans.TransType = 3522;
                 actTrans.Debit = amount;
             }
-            else if (rootType == ((dravoZo.RootList)mvas1Wpfia).CreditCardCollection)
+            else if (rootType == rootTypes.CreditCardCollection)
             {
                 actTrans.TransType = 3572;
                 actTrans.Credit = amount;
             }
-            else if (rootType == ((dravoZo.RootList)mvas1Wpfia).CashCollection)
+            else if (rootType == rootTypes.CashCollection)
             {
                 actTrans.TransType = 3519;
                 actTrans.Credit = amount;
             }
-            else if (rootType == ((dravoZo.RootList)mvas1Wpfia).CustomerCheckIn)
+            else if (rootType == rootTypes.CustomerCheckIn)
             {
                 actTrans.TransType = 3514;
                 actTrans.Credit = amount;
             }
-            else if (rootType == ((dravoZo.RootList)mvas1Wpfia).CustomerNoteIn)
+            else if (rootType == rootTypes.CustomerNoteIn)
             {
                 actTrans.TransType = 3533;
                 actTrans.Credit = amount;
             }
-            else if (rootType == ((dravoZo.RootList)mvas1Wpfia).BankIncomingTransfer)
+            else if (rootType == rootTypes.BankIncomingTransfer)
             {
                 actTrans.TransType = 3511;
                 actTrans.Credit = amount;
@@ -101,7 +101,7 @@ namespace DataAccess
             actTrans.CurrExc = 1.0;
             // Note, cheque, cash and card collections carry no depot. For them DepotId keeps its
             // default.
-            if (!(rootType == ((dravoZo.RootList)mvas1Wpfia).CustomerNoteIn) && !(rootType == ((dravoZo.RootList)mvas1Wpfia).CustomerCheckIn) && !(rootType == ((dravoZo.RootList)mvas1Wpfia).CashCollection) && !(rootType == ((dravoZo.RootList)mvas1Wpfia).CreditCardCollection))
+            if (!(rootType == rootTypes.CustomerNoteIn) && !(rootType == rootTypes.CustomerCheckIn) && !(rootType == rootTypes.CashCollection) && !(rootType == rootTypes.CreditCardCollection))
             {
                 actTrans.DepotId = ConvertFieldToInt(Context, GetFieldValue(row, LookupByIndex(11040)));
             }

@@ -42,7 +42,7 @@ namespace DataAccess
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void PostStockMovements(int rootType, int receiptId, int detailId, bool isEntry)
         {
-            dravoZo.RootList roots = (dravoZo.RootList)mvas1Wpfia;
+            dravoZo.RootList roots = rootTypes;
 
             // Orders reserve no stock, so they produce no movement records.
             if (rootType == roots.SalesOrder || rootType == roots.PurchaseOrder)

@@ -237,7 +237,7 @@ namespace DataAccess
 
 		private object reportValue02;
 
-		private dravoZo.RootList mvas1Wpfia;
+		private dravoZo.RootList rootTypes;
 
 		public System.Data.SQLite.SQLiteTransaction PendingRecord;
 
