@@ -811,10 +811,9 @@ public partial class ClsMessageString
     /// </summary>
     internal static string LookupString(int id)
     {
-        // The cast converts nothing, so a null result stays null and reaches the property as null.
-        // A non-string object would fail the cast with InvalidCastException. Any exception raised
-        // here leaves the constructor, so one bad id stops the whole instance from being built.
-        return (string)StringResources.GetString(id);
+        // Any exception raised here leaves the constructor, so one bad id stops the whole instance
+        // from being built.
+        return StringResources.GetString(id);
     }
 
     // Texts the screens read that have no line in the constructor; Initialize leaves them empty.

@@ -576,7 +576,7 @@ public class MiveZaSliderShow : UserControl
 
     internal static object LookupString(int a)
     {
-        return Resources2.StringResources.McssC4qyjRi(a);
+        return Resources2.StringResources.GetString(a);
     }
 
     protected override void Dispose(bool disposing)

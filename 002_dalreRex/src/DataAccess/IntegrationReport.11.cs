@@ -21,7 +21,7 @@ internal partial class IntegrationReport
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static object LookupByIndex(int a)
     {
-        return Resources2.StringResources.McssC4qyjRi(a);
+        return Resources2.StringResources.GetString(a);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

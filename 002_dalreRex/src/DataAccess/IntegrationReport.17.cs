@@ -74,7 +74,7 @@ namespace DataAccess
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal static object GetString(int a)
 			{
-				return Resources2.StringResources.McssC4qyjRi(a);
+				return Resources2.StringResources.GetString(a);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]

@@ -48,12 +48,12 @@ namespace FileUtilities
             // The arguments are appended in the order arg2, arg1, arg3 to arg6, each after its
             // label. The values are not quoted, so spaces inside a value split it into separate
             // arguments.
-            arguments += (string)Resources2.StringResources.McssC4qyjRi(121188) + (string)arg2;
-            arguments += (string)Resources2.StringResources.McssC4qyjRi(121220) + (string)arg1;
-            arguments += (string)Resources2.StringResources.McssC4qyjRi(121234) + (string)arg3;
-            arguments += (string)Resources2.StringResources.McssC4qyjRi(121276) + (string)arg4;
-            arguments += (string)Resources2.StringResources.McssC4qyjRi(121308) + (string)arg5;
-            arguments += (string)Resources2.StringResources.McssC4qyjRi(121338) + (string)arg6;
+            arguments += Resources2.StringResources.GetString(121188) + (string)arg2;
+            arguments += Resources2.StringResources.GetString(121220) + (string)arg1;
+            arguments += Resources2.StringResources.GetString(121234) + (string)arg3;
+            arguments += Resources2.StringResources.GetString(121276) + (string)arg4;
+            arguments += Resources2.StringResources.GetString(121308) + (string)arg5;
+            arguments += Resources2.StringResources.GetString(121338) + (string)arg6;
             startInfo.Arguments = arguments;
             // Process.Start returns at once and does not wait for the program to exit.
             Process.Start(startInfo);
@@ -129,14 +129,14 @@ namespace FileUtilities
             string directoryText = (string)directory;
             DirectoryInfo directoryInfo = new DirectoryInfo(directoryText);
             // Only the top level of the directory is searched, not subfolders.
-            FileInfo[] files = directoryInfo.GetFiles(prefixText + (string)Resources2.StringResources.McssC4qyjRi(121366));
+            FileInfo[] files = directoryInfo.GetFiles(prefixText + Resources2.StringResources.GetString(121366));
             for (int index = 0; index < files.Length; index++)
             {
                 FileInfo file = files[index];
                 string sourcePath = directoryText + file.Name;
                 // The name prefix is cut off. For example, prefix "new" turns "newprice.txt" into
                 // "price.txt". The directory text must already end with a separator.
-                string targetPath = directoryText + (string)Resources2.StringResources.McssC4qyjRi(3764) + file.Name.Substring(prefixText.Length, file.Name.Length - prefixText.Length);
+                string targetPath = directoryText + Resources2.StringResources.GetString(3764) + file.Name.Substring(prefixText.Length, file.Name.Length - prefixText.Length);
                 if (File.Exists(targetPath))
                 {
                     File.Delete(targetPath);

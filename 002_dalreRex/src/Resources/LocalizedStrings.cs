@@ -78,7 +78,7 @@ namespace Resources
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object ResolveLiteral(int a)
 		{
-			return Resources2.StringResources.McssC4qyjRi(a);
+			return Resources2.StringResources.GetString(a);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -240,7 +240,7 @@ namespace dalreRex
 		internal static void SetControlDock(Object e, DockStyle g){System.Windows.Forms.Control e_cast=(System.Windows.Forms.Control)e;e_cast.Dock = g;}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static  DateTime GetPickerValue(Object e) { System.Windows.Forms.DateTimePicker e_cast=(System.Windows.Forms.DateTimePicker)e; return e_cast.Value; }
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static object GetLookupValue(int a) { return Resources2.StringResources.McssC4qyjRi(a); }
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static object GetLookupValue(int a) { return Resources2.StringResources.GetString(a); }
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static object GetBankPaymentLabel(object a) => ((ClsMessageString)a).lbl_bankayayatanpara;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void BuildBankList(Object e, Int32 VRoot){dalreRex.frmCariTahsilat e_cast=(dalreRex.frmCariTahsilat)e;e_cast.BankaListesiOlustur(VRoot);}

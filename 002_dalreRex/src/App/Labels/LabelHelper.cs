@@ -291,7 +291,7 @@ namespace App.Labels
             internal static object GetResourceString(int id)
             {
                 return
-                     Resources2.StringResources.McssC4qyjRi(id);
+                     Resources2.StringResources.GetString(id);
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -498,7 +498,7 @@ namespace POS.Controls
         /// </summary>
         private static string GetResourceString(int id)
         {
-            return (string)Resources2.StringResources.McssC4qyjRi(id);
+            return Resources2.StringResources.GetString(id);
         }
 
         #endregion

@@ -26,7 +26,7 @@ namespace Sellalor.Elvovik
 
         private static string LookupString(int id)
         {
-            return (string)StringResources.McssC4qyjRi(id);
+            return StringResources.GetString(id);
         }
 
         private static string GetRegistryPath()
