@@ -70,7 +70,7 @@ namespace Resources2
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetResourceString(int id)
         {
-            return a2y4MOeEJgiOM9XICu.OWox3UhCaN4TlQGFhw.Ji2P0hIiHhg(id);
+            return StringResources.GetString(id);
         }
     }
 }
