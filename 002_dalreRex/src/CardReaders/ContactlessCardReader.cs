@@ -98,7 +98,7 @@ namespace CardReaders
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetString(int a)
         {
-            return (object)StringResolver.UAxAtWPiVkqc9Lm67o.uOAOkGVLZo(a);
+            return StringResolver.Strings.GetString(a);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -2,9 +2,9 @@ namespace CardReaders
 {
     internal static class StringResolver
     {
-        internal static class UAxAtWPiVkqc9Lm67o
+        internal static class Strings
         {
-            internal static string uOAOkGVLZo(int id)
+            internal static string GetString(int id)
             {
                 return string.Empty;
             }

@@ -231,7 +231,7 @@ namespace Installer
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object LookupString(int id)
         {
-            return Resources.StringTable.QXHWL7QGAPa(id);
+            return Resources.StringTable.GetString(id);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -2,7 +2,7 @@ namespace LocalizedResources
 {
     internal static class ResourceLookup
     {
-        internal static string RFnPWYUgvN2(int id)
+        internal static string GetString(int id)
         {
             return string.Empty;
         }

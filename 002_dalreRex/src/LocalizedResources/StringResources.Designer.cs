@@ -62,7 +62,7 @@ namespace LocalizedResources
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object LookupResourceObject(int id)
         {
-            return ResourceLookup.RFnPWYUgvN2(id);
+            return ResourceLookup.GetString(id);
         }
     }
 }

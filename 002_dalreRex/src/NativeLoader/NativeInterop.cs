@@ -114,7 +114,7 @@ namespace NativeLoader
             return s;
         }
 
-        internal static object LookupText(int a) => StringResources.GLWbOnvSBi7oSJwjry.CwM8rcIHvO(a);
+        internal static object LookupText(int a) => StringResources.Strings.GetString(a);
         internal static object FormatText(object a, object c) => string.Format((string)a, c);
         internal static bool IsSameHandle(IntPtr a, IntPtr c) => a == c;
 

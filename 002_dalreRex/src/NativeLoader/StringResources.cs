@@ -2,9 +2,9 @@ namespace NativeLoader
 {
     internal static class StringResources
     {
-        internal static class GLWbOnvSBi7oSJwjry
+        internal static class Strings
         {
-            internal static string CwM8rcIHvO(int id)
+            internal static string GetString(int id)
             {
                 return string.Empty;
             }

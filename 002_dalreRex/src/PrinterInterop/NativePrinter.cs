@@ -73,7 +73,7 @@ namespace PrinterInterop
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object LoadString(int id)
         {
-            return UkCo0Yly80MCU5o7QM.LjGA8sxXX8AnMGyTmr.HZNWScVpLU(id);
+            return StringResources.Strings.GetString(id);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

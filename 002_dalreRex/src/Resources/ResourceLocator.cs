@@ -2,7 +2,7 @@ internal static class ResourceLocator
 {
     internal static class StringTable
     {
-        internal static string DOJISojwfD(int id)
+        internal static string GetString(int id)
         {
             return string.Empty;
         }

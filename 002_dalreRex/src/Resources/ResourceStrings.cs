@@ -36,7 +36,7 @@ namespace Resources {
             // here may each build an instance, and the last one stored wins.
             get {
                 if (resourceMan == null) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager(global::ResourceLocator.StringTable.DOJISojwfD(266750), typeof(ResourceStrings).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager(global::ResourceLocator.StringTable.GetString(266750), typeof(ResourceStrings).Assembly);
                     resourceMan = temp;
                 }
                 return (global::System.Resources.ResourceManager)resourceMan;
@@ -62,11 +62,11 @@ namespace Resources {
         }
         
         internal static string GetLocalizedString() {
-            return global::Resources.ResourceStrings.ResourceManager.GetString(global::ResourceLocator.StringTable.DOJISojwfD(266816), (global::System.Globalization.CultureInfo)resourceCulture);
+            return global::Resources.ResourceStrings.ResourceManager.GetString(global::ResourceLocator.StringTable.GetString(266816), (global::System.Globalization.CultureInfo)resourceCulture);
         }
         
         internal static string GetLocalizedText() {
-            return global::Resources.ResourceStrings.ResourceManager.GetString(global::ResourceLocator.StringTable.DOJISojwfD(266834), (global::System.Globalization.CultureInfo)resourceCulture);
+            return global::Resources.ResourceStrings.ResourceManager.GetString(global::ResourceLocator.StringTable.GetString(266834), (global::System.Globalization.CultureInfo)resourceCulture);
         }
 
         internal static void InitializeAppEnvironment()

@@ -129,7 +129,7 @@ namespace TextControls
 
 		internal static object LookupHintText(int a)
 		{
-			return StringResources.Strings.Get(a);
+			return StringResources.Strings.GetString(a);
 		}
 
 		private Font savedFont;

@@ -4,7 +4,7 @@ namespace TextControls
     {
         internal static class Strings
         {
-            internal static string Get(int id)
+            internal static string GetString(int id)
             {
                 return string.Empty;
             }

@@ -132,7 +132,7 @@ namespace Smartcard.Apdu
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetMessage(int id)
         {
-            return ResourceProvider.DefaultResources.ayPrXgIdN1(id);
+            return ResourceProvider.DefaultResources.GetString(id);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetCommandBytes(object apdu, object command)

@@ -4,7 +4,7 @@ namespace Smartcard.Apdu
     {
         internal static class DefaultResources
         {
-            internal static string ayPrXgIdN1(int id)
+            internal static string GetString(int id)
             {
                 return string.Empty;
             }
