@@ -1,9 +1,8 @@
-using LaXcmGPM2rNP09byYm;
 using System;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace LaXcmGPM2rNP09byYm
+namespace valnelia
 {
     class WebDownloader
     {
