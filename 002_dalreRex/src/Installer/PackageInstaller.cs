@@ -159,11 +159,11 @@ namespace Installer
         {
             // The library initialisation runs before the instance setup call.
             InitializeLibrary();
-            cg4JIQby8AyWmp5FCLh(this);
+            InitializeInstance(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        static void cg4JIQby8AyWmp5FCLh(object o) { }
+        static void InitializeInstance(object o) { }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool VerifyPackage(object source, object fileName, object directory)

@@ -64,11 +64,11 @@ namespace PrinterInterop
         public NativePrinter()
         {
             InitializeComponents();
-            pNTME73OQZyeI8LmmT2s(this);
+            InitializeInstance(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        static void pNTME73OQZyeI8LmmT2s(object o) { }
+        static void InitializeInstance(object o) { }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object LoadString(int id)
@@ -98,11 +98,11 @@ namespace PrinterInterop
             public DocumentInfo()
             {
                 InitializeFields();
-                J9JTGNKsx9K4CCLDVZFx(this);
+                InitializeInstance(this);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            static void J9JTGNKsx9K4CCLDVZFx(object o) { }
+            static void InitializeInstance(object o) { }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static void InitializeFields()

@@ -19,11 +19,11 @@ namespace Resources
 		internal LocalizedStrings()
 		{
 			InitializeRuntime();
-			wbAqUwOS857Iv972aRYN(this);
+			InitializeInstance(this);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		static void wbAqUwOS857Iv972aRYN(object o) { }
+		static void InitializeInstance(object o) { }
 
 		[EditorBrowsable(EditorBrowsableState.Advanced)]
 		internal static ResourceManager ResourceManager

@@ -228,11 +228,11 @@ namespace App.Labels
                 badgeFont = new System.Drawing.Font((string)GetResourceString(22162), 8f,
                          System.Drawing.FontStyle.Bold);
                 // Part of construction, run after the font is created.
-                nNlh1GOUtZXo25R94D0Y(this);
+                InitializeInstance(this);
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            static void nNlh1GOUtZXo25R94D0Y(object o) { }
+            static void InitializeInstance(object o) { }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
