@@ -36,8 +36,8 @@ namespace DataAccess {
             internal void BuildCompanyReport() {
                 // Skipped entirely when image transfer is off (VeriResimAlma set): no columns, no
                 // export and no progress step, so the dialog jumps from 15 straight to 17.
-                bool rulanvaLix = !((dravoZo)this.Context.Owner.Context).VeriResimAlma;
-                if (!rulanvaLix) {
+                bool resimAlinsin = !((dravoZo)this.Context.Owner.Context).VeriResimAlma;
+                if (!resimAlinsin) {
                     return;
                 }
 

@@ -182,17 +182,17 @@ namespace SQLToLiteDb
                 // written.
                 if (insertedCount == 0)
                 {
-                    string s6rTable = sTable + $"(Success {true})";
+                    string emptyTableEntry = sTable + $"(Success {true})";
 
                     lock (failedItems)
                     {
 
-                        if (!failedItems.Contains(s6rTable))
+                        if (!failedItems.Contains(emptyTableEntry))
                         {
 
-                            UpdateLog(s6rTable);
+                            UpdateLog(emptyTableEntry);
 
-                            failedItems.Add(s6rTable);
+                            failedItems.Add(emptyTableEntry);
                         }
                     }
                     return 0;
@@ -225,16 +225,16 @@ namespace SQLToLiteDb
                                     tran.Commit();
                                     tran.Dispose();
                                     tran = null;
-                                    string s6rTable = sTable + $"(Success {true})";
+                                    string emptyTableEntry = sTable + $"(Success {true})";
                                     lock (failedItems)
                                     {
 
-                                        if (!failedItems.Contains(s6rTable))
+                                        if (!failedItems.Contains(emptyTableEntry))
                                         {
 
-                                            UpdateLog(s6rTable);
+                                            UpdateLog(emptyTableEntry);
 
-                                            failedItems.Add(s6rTable);
+                                            failedItems.Add(emptyTableEntry);
                                         }
                                     }
                                     return 0;
