@@ -925,7 +925,7 @@ public partial class dravoZo
   internal static bool IsConnectionReady(object a) => ((IntegrationReport) a).IsConnectionReady();
 
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-  internal static object ExecuteQueryWithList(object a, object b, object c) => ((IntegrationReport) a).ExecuteQuery2((string) b, (ArrayList) c);
+  internal static object ExecuteQueryWithList(object a, object b, object c) => ((IntegrationReport) a).ExecuteNonQuery((string) b, (ArrayList) c);
 
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static object ExecuteQueryWithText(object a, object b, object c, object d) => ((IntegrationReport) a).UpdateRecord((string) b, (ArrayList) c, (string) d);

@@ -26,7 +26,7 @@ namespace DataAccess
                             bool i = ConvertFieldToInt(Context, c.Rows[g]["ts"]) != ConvertFieldToInt(Context, b.Rows[e]["ts"]);
                             if (i)
                             {
-                                ExecuteQuery2(LookupByIndex(74308) + a + "', " + b.Rows[e]["recid"].ToString() + ", " + c.Rows[g]["ts"].ToString() + ")", null);
+                                ExecuteNonQuery(LookupByIndex(74308) + a + "', " + b.Rows[e]["recid"].ToString() + ", " + c.Rows[g]["ts"].ToString() + ")", null);
                             }
                             break;
                         }
@@ -57,7 +57,7 @@ namespace DataAccess
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public string ExecuteQuery2(string a, ArrayList b)
+        public string ExecuteNonQuery(string a, ArrayList b)
         {
             bool onlineCalis = ((dravoZo)Context).OnlineCalis;
             string e;
@@ -193,7 +193,7 @@ namespace DataAccess
             {
                 p = p + LookupByIndex(75154) + c + LookupByIndex(4324) + e + r + ")";
             }
-            ExecuteQuery2(p, null);
+            ExecuteNonQuery(p, null);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -213,7 +213,7 @@ namespace DataAccess
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public object ExecuteScalar3(string a)
+        public object ExecuteScalar(string a)
         {
             try
             {

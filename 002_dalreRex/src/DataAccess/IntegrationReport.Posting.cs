@@ -164,8 +164,8 @@ namespace DataAccess
                 AddParameter(arrayList, (string)LookupByIndex(11040), (object)stockTrans.DepotId, DbType.Int32);
                 // Both statements use the same parameter list. It is reused and extended below, so
                 // parameter order matters.
-                ExecuteQuery2((string)LookupByIndex(92228), arrayList);
-                ExecuteQuery2((string)LookupByIndex(92472), arrayList);
+                ExecuteNonQuery((string)LookupByIndex(92228), arrayList);
+                ExecuteNonQuery((string)LookupByIndex(92472), arrayList);
                 // Depot-level quantities are touched only for a positive depot id. A zero or
                 // negative depot updates only the totals above.
                 bool flag = stockTrans.DepotId > 0;
@@ -180,10 +180,10 @@ namespace DataAccess
                 double num3 = num - num2;
                 AddParameter(arrayList, (string)LookupByIndex(47330), (object)num3, DbType.Double);
                 // The depot update runs only when this query's result matches the expected value.
-                bool flag2 = AreStringsEqual(ExecuteQuery2((string)ConcatThreeStrings(LookupByIndex(92660), GetCompanyWhere(Context), LookupByIndex(92778)), arrayList), LookupByIndex(92874));
+                bool flag2 = AreStringsEqual(ExecuteNonQuery((string)ConcatThreeStrings(LookupByIndex(92660), GetCompanyWhere(Context), LookupByIndex(92778)), arrayList), LookupByIndex(92874));
                 if (flag2)
                 {
-                    ExecuteQuery2((string)LookupByIndex(92886), arrayList);
+                    ExecuteNonQuery((string)LookupByIndex(92886), arrayList);
                 }
             }
             catch (Exception lastException)
@@ -227,8 +227,8 @@ namespace DataAccess
                 SaveXmlWithValue(arrayList, (string)LookupByIndex(8292), (object)actTrans.ActId);
                 SaveXmlWithValue(arrayList, (string)LookupByIndex(10596), (object)actTrans.Debit);
                 SaveXmlWithValue(arrayList, (string)LookupByIndex(10580), (object)actTrans.Credit);
-                ExecuteQuery2((string)LookupByIndex(93250), arrayList);
-                ExecuteQuery2((string)ConcatStringArray(new string[] { (string)LookupByIndex(93480), value, (string)LookupByIndex(93608), value2, (string)LookupByIndex(93654) }), arrayList);
+                ExecuteNonQuery((string)LookupByIndex(93250), arrayList);
+                ExecuteNonQuery((string)ConcatStringArray(new string[] { (string)LookupByIndex(93480), value, (string)LookupByIndex(93608), value2, (string)LookupByIndex(93654) }), arrayList);
             }
             catch (Exception lastException)
             {

@@ -10,7 +10,7 @@ namespace DataAccess
     {
         /// <summary>
         /// Online mode passes the name and parameters to Context.connect; offline mode builds a
-        /// command text and runs it locally through ExecuteQuery2 with the same parameter list.
+        /// command text and runs it locally through ExecuteNonQuery with the same parameter list.
         /// </summary>
         public string ExecuteStoredProcedure(string a,ArrayList b)
         {
@@ -46,7 +46,7 @@ namespace DataAccess
                     // Command text is assembled from the procedure name, the stripped names in c,
                     // then the full parameter names in e.
                     String f = (string)LookupByIndex(22972) + a + (string)LookupByIndex(4324) + c + (string)LookupByIndex(23000) + e;
-                    j = ExecuteQuery2(f, b);
+                    j = ExecuteNonQuery(f, b);
                 }
                 catch (System.Data.SQLite.SQLiteException ex)
                 {
@@ -115,7 +115,7 @@ namespace DataAccess
                 ArrayList p = new ArrayList();
                 AddParameter(p, "para", rate["para"], DbType.String);
                 AddParameter(p, "tarih", rate["tarih"], DbType.DateTime);
-                ExecuteQuery2("DELETE FROM currencies WHERE para = " + ((SQLiteParameter)p[0]).ParameterName + " AND tarih = " + ((SQLiteParameter)p[1]).ParameterName, p);
+                ExecuteNonQuery("DELETE FROM currencies WHERE para = " + ((SQLiteParameter)p[0]).ParameterName + " AND tarih = " + ((SQLiteParameter)p[1]).ParameterName, p);
                 AddParameter(p, "alis", rate["alis"], DbType.Double);
                 ExecuteStoredProcedure("currencies", p);
             }

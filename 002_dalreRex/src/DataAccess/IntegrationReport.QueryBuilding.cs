@@ -298,7 +298,7 @@ namespace DataAccess
                     (string)LookupByIndex(22882), sql,
                     (string)LookupByIndex(8496), condition
                 });
-                return ExecuteQuery2(sql, parameters);
+                return ExecuteNonQuery(sql, parameters);
             }
             catch (SQLiteException sqliteException)
             {

@@ -140,7 +140,7 @@ namespace DataAccess
 				// A statement containing the checked text is built but not executed.
 				if (IndexOfText(sql, LookupByIndex(77162)) == -1)
 				{
-					ExecuteQuery2(sql, null);
+					ExecuteNonQuery(sql, null);
 				}
 			}
 			// Fixed follow-up statements run only for these named tables, after the per-row
@@ -148,40 +148,40 @@ namespace DataAccess
 			if (AreStringsEqual(tableName, LookupByIndex(8358)))
 			{
 				sql = (string)ConcatStringArray(new string[] { (string)LookupByIndex(77170), tableName, (string)LookupByIndex(76816), tableName, (string)LookupByIndex(77220) });
-				ExecuteQuery2(sql, null);
+				ExecuteNonQuery(sql, null);
 				sql = (string)ConcatStringArray(new string[] { (string)LookupByIndex(77248), tableName, (string)LookupByIndex(76816), tableName, (string)LookupByIndex(77288) });
-				ExecuteQuery2(sql, null);
+				ExecuteNonQuery(sql, null);
 				sql = (string)ConcatStringArray(new string[] { (string)LookupByIndex(77336), tableName, (string)LookupByIndex(76816), tableName, (string)LookupByIndex(77378) });
-				ExecuteQuery2(sql, null);
+				ExecuteNonQuery(sql, null);
 				sql = (string)ConcatStringArray(new string[] { (string)LookupByIndex(77422), tableName, (string)LookupByIndex(76816), tableName, (string)LookupByIndex(77466) });
-				ExecuteQuery2(sql, null);
+				ExecuteNonQuery(sql, null);
 				sql = (string)ConcatStringArray(new string[] { (string)LookupByIndex(77514), tableName, (string)LookupByIndex(76816), tableName, (string)LookupByIndex(77560) });
-				ExecuteQuery2(sql, null);
+				ExecuteNonQuery(sql, null);
 				sql = (string)ConcatStringArray(new string[] { (string)LookupByIndex(77628), tableName, (string)LookupByIndex(76816), tableName, (string)LookupByIndex(77682) });
-				ExecuteQuery2(sql, null);
+				ExecuteNonQuery(sql, null);
 				sql = (string)ConcatStringArray(new string[] { (string)LookupByIndex(77730), tableName, (string)LookupByIndex(76816), tableName, (string)LookupByIndex(77778) });
-				ExecuteQuery2(sql, null);
+				ExecuteNonQuery(sql, null);
 				sql = (string)ConcatStringArray(new string[] { (string)LookupByIndex(77826), tableName, (string)LookupByIndex(76816), tableName, (string)LookupByIndex(77878) });
-				ExecuteQuery2(sql, null);
+				ExecuteNonQuery(sql, null);
 				sql = (string)ConcatStringArray(new string[] { (string)LookupByIndex(77966), tableName, (string)LookupByIndex(76816), tableName, (string)LookupByIndex(78028) });
-				ExecuteQuery2(sql, null);
+				ExecuteNonQuery(sql, null);
 			}
 			if (AreStringsEqual(tableName, LookupByIndex(78094)))
 			{
 				sql = (string)ConcatStringArray(new string[] { (string)LookupByIndex(78120), tableName, (string)LookupByIndex(76816), tableName, (string)LookupByIndex(78156) });
-				ExecuteQuery2(sql, null);
+				ExecuteNonQuery(sql, null);
 			}
 			if (AreStringsEqual(tableName, LookupByIndex(78210)))
 			{
 				sql = (string)ConcatStringArray(new string[] { (string)LookupByIndex(78240), tableName, (string)LookupByIndex(76816), tableName, (string)LookupByIndex(78274) });
-				ExecuteQuery2(sql, null);
+				ExecuteNonQuery(sql, null);
 				sql = (string)ConcatStringArray(new string[] { (string)LookupByIndex(78240), tableName, (string)LookupByIndex(78338), tableName, (string)LookupByIndex(78352) });
-				ExecuteQuery2(sql, null);
+				ExecuteNonQuery(sql, null);
 			}
 			if (AreStringsEqual(tableName, LookupByIndex(40956)))
 			{
 				sql = (string)ConcatStringArray(new string[] { (string)LookupByIndex(78240), tableName, (string)LookupByIndex(78398), tableName, (string)LookupByIndex(78416) });
-				ExecuteQuery2(sql, null);
+				ExecuteNonQuery(sql, null);
 			}
 		}
 

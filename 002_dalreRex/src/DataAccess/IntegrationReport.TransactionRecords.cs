@@ -29,7 +29,7 @@ namespace DataAccess
             SaveXmlWithValue(list, (string)LookupByIndex(14082), trans.RootReceiptItemNo);
             SaveXmlWithValue(list, (string)LookupByIndex(10596), trans.Debit);
             SaveXmlWithValue(list, (string)LookupByIndex(10580), trans.Credit);
-            ExecuteQuery2((string)LookupByIndex(14166), list);
+            ExecuteNonQuery((string)LookupByIndex(14166), list);
             // Posting follows the insert, so it runs only after the entry row has been written.
             PostAccountTransaction(trans);
         }

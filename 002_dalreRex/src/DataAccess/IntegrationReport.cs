@@ -116,7 +116,7 @@ namespace DataAccess
 				// Runs only when TableExists reports the table missing, so an existing table is
 				// never recreated. A failure here throws out of RunWorkflow before reportValue75
 				// is added.
-				ExecuteQuery2((string)LookupByIndex(73510), null);
+				ExecuteNonQuery((string)LookupByIndex(73510), null);
 			}
 			AddToList(this.OutputWriter, this.reportValue75);
 		}

@@ -28,7 +28,7 @@ namespace FileTransfer {
             {
                 // The archive is expected to be written as extractDir + zipFileName, so extractDir
                 // must end with a separator.
-                Extract2(extractDir + zipFileName, extractDir);
+                ExtractZip(extractDir + zipFileName, extractDir);
             }
         }
 
@@ -79,7 +79,7 @@ namespace FileTransfer {
             return null;
         }
 
-        static bool Extract2(string zipFilePath, string directoryPath) {
+        static bool ExtractZip(string zipFilePath, string directoryPath) {
             try {
                 using (ZipFile zip = ZipFile.Read(zipFilePath)) {
                     foreach (ZipEntry entry in zip) {

@@ -58,14 +58,14 @@ namespace Resources
 		[SpecialName]
 		internal static string GetLocalizedText()
 		{
-			return (string)GetString2(GetResourceManager(), ResolveLiteral(329614), resourceCulture);
+			return (string)GetString(GetResourceManager(), ResolveLiteral(329614), resourceCulture);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
 		internal static string GetLocalizedCaption()
 		{
-			return (string)GetString2(GetResourceManager(), ResolveLiteral(329632), resourceCulture);
+			return (string)GetString(GetResourceManager(), ResolveLiteral(329632), resourceCulture);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -88,7 +88,7 @@ namespace Resources
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetString2(object a, object b, object c)
+		internal static object GetString(object a, object b, object c)
 		{
 			return ((ResourceManager)a).GetString((string)b, (CultureInfo)c);
 		}
