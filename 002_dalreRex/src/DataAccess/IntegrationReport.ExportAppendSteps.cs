@@ -123,7 +123,7 @@ namespace DataAccess
                     (string)GetString(8496),
                     (string)GetCompanyFilter(owner.Context),
                     (string)GetString(90012),
-                    ((dravoZo)owner.Context).Companyid.ToString(),
+                    owner.Context.Companyid.ToString(),
                     owner.ReadTemplateFile((string)GetString(8282)),
                     (string)GetString(90224)
                 }), parameterList));

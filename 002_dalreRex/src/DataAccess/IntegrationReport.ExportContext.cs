@@ -214,7 +214,7 @@ namespace DataAccess
                 // Unlike the other sections, the company id is spliced directly into the filter
                 // text between the resources at 85562 and 85700, so the condition depends on
                 // Companyid at the time this runs.
-                EntegrasyonSonucu = EntegrasyonSonucu + Context.Owner.IkkiTarihArasikontrol(values[0], entegrasyonsqllist, values, false, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context) + GetString(85562) + ((dravoZo)Context.Owner.Context).Companyid.ToString() + GetString(85700), p);
+                EntegrasyonSonucu = EntegrasyonSonucu + Context.Owner.IkkiTarihArasikontrol(values[0], entegrasyonsqllist, values, false, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context) + GetString(85562) + Context.Owner.Context.Companyid.ToString() + GetString(85700), p);
                 if (!Context.ShowProgress)
                     return;
                 UpdateProgressDialog(Context.frmForm, 11);

@@ -42,7 +42,7 @@ namespace DataAccess
 					(string)GetCompanyFilter(Context.Owner.Context),
 					Context.Owner.ReadTemplateFile((string)GetString(28092)),
 					(string)GetString(85562),
-					((dravoZo)Context.Owner.Context).Companyid.ToString(),
+					Context.Owner.Context.Companyid.ToString(),
 					Context.Owner.ReadTemplateFile((string)GetString(8358)),
 					(string)GetString(85700)
 				}), parameters));

@@ -36,7 +36,7 @@ namespace DataAccess {
             internal void BuildCompanyReport() {
                 // Skipped entirely when image transfer is off (VeriResimAlma set): no columns, no
                 // export and no progress step, so the dialog jumps from 15 straight to 17.
-                bool resimAlinsin = !((dravoZo)this.Context.Owner.Context).VeriResimAlma;
+                bool resimAlinsin = !this.Context.Owner.Context.VeriResimAlma;
                 if (!resimAlinsin) {
                     return;
                 }
@@ -50,7 +50,7 @@ namespace DataAccess {
                 // The numeric company id is spliced into the filter text between two fixed
                 // fragments, so the filter changes with the current company even though
                 // GetCompanyFilter is also applied.
-                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.BuildSelectQuery((string)((object[])this.Context.Owner.reportValue22)[0], columns, (string[])this.Context.Owner.reportValue22, false, (string)ConcatArray(new string[] { (string)GetString(8496), (string)GetCompanyFilter(this.Context.Owner.Context), (string)GetString(85562), ((dravoZo)this.Context.Owner.Context).Companyid.ToString(), (string)GetString(86582) }), parameters));
+                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.BuildSelectQuery((string)((object[])this.Context.Owner.reportValue22)[0], columns, (string[])this.Context.Owner.reportValue22, false, (string)ConcatArray(new string[] { (string)GetString(8496), (string)GetCompanyFilter(this.Context.Owner.Context), (string)GetString(85562), this.Context.Owner.Context.Companyid.ToString(), (string)GetString(86582) }), parameters));
                 if (!this.Context.ShowProgress) {
                     return;
                 }
@@ -95,7 +95,7 @@ namespace DataAccess {
                 AddParameters(this.Context.Owner.Context, parameters, GetString(39948), this.Context.Owner.ReadDateValue((string)((object[])this.Context.Owner.reportValue05)[0]));
                 // Exports from reportValue05, the same array the date parameter above is read
                 // from, so this step's date follows its own source.
-                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.BuildSelectQuery((string)((object[])this.Context.Owner.reportValue05)[0], columns, (string[])this.Context.Owner.reportValue05, false, (string)ConcatArray(new string[] { (string)GetString(8496), (string)GetCompanyFilter(this.Context.Owner.Context), (string)GetString(86894), ((dravoZo)this.Context.Owner.Context).Companyid.ToString(), (string)GetString(85700) }), parameters));
+                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.BuildSelectQuery((string)((object[])this.Context.Owner.reportValue05)[0], columns, (string[])this.Context.Owner.reportValue05, false, (string)ConcatArray(new string[] { (string)GetString(8496), (string)GetCompanyFilter(this.Context.Owner.Context), (string)GetString(86894), this.Context.Owner.Context.Companyid.ToString(), (string)GetString(85700) }), parameters));
                 if (!this.Context.ShowProgress) {
                     return;
                 }

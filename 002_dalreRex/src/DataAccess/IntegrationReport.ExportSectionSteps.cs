@@ -172,7 +172,7 @@ namespace DataAccess
 				// The filter text is built by plain concatenation of the company filter, the
 				// user's depot id and a template file's contents, so the template must continue
 				// the filter text as it stands after the depot id.
-				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(((string[])Context.Owner.reportValue75)[0], discountIds, (string[])Context.Owner.reportValue75, true, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context) + GetString(91544) + ((dravoZo)Context.Owner.Context).UserDepotId.ToString() + Context.Owner.ReadTemplateFile((string)GetString(78210)), filIslemListesi);
+				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(((string[])Context.Owner.reportValue75)[0], discountIds, (string[])Context.Owner.reportValue75, true, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context) + GetString(91544) + Context.Owner.Context.UserDepotId.ToString() + Context.Owner.ReadTemplateFile((string)GetString(78210)), filIslemListesi);
 				bool gosterilsinmi = Context.ShowProgress;
 				if (!gosterilsinmi)
 				{
@@ -221,7 +221,7 @@ namespace DataAccess
 				AddParameters(Context.Owner.Context, filIslemListesi, GetString(39948), Context.Owner.ReadDateValue(((string[])Context.Owner.reportValue86)[0]));
 				// The branch id is appended directly after the fixed filter text, so that text
 				// must end where a numeric id can follow.
-				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(((string[])Context.Owner.reportValue86)[0], discountIds, (string[])Context.Owner.reportValue86, false, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context) + GetString(85954) + ((dravoZo)Context.Owner.Context).SubeId.ToString(), filIslemListesi);
+				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(((string[])Context.Owner.reportValue86)[0], discountIds, (string[])Context.Owner.reportValue86, false, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context) + GetString(85954) + Context.Owner.Context.SubeId.ToString(), filIslemListesi);
 				bool gosterilsinmi = Context.ShowProgress;
 				if (!gosterilsinmi)
 				{

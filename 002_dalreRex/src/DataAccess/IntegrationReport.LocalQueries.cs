@@ -59,7 +59,7 @@ namespace DataAccess
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string ExecuteNonQuery(string a, ArrayList b)
         {
-            bool onlineCalis = ((dravoZo)Context).OnlineCalis;
+            bool onlineCalis = Context.OnlineCalis;
             string e;
             if (onlineCalis)
             {
@@ -98,7 +98,7 @@ namespace DataAccess
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool TableExists(string a)
         {
-            bool b = !FileExists(ConcatTwoStrings(((dravoZo)Context).ProgramPath, "Archive.zip"));
+            bool b = !FileExists(ConcatTwoStrings(Context.ProgramPath, "Archive.zip"));
             bool e;
             if (b)
             {
@@ -199,7 +199,7 @@ namespace DataAccess
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable QueryTable(string a)
         {
-            bool onlineCalis = ((dravoZo)Context).OnlineCalis;
+            bool onlineCalis = Context.OnlineCalis;
             DataTable c;
             if (onlineCalis)
             {

@@ -85,8 +85,8 @@ namespace DataAccess
                 actTrans.Credit = amount;
             }
             ArrayList arrayList = new ArrayList();
-            SaveXmlWithValue(arrayList, (string)LookupByIndex(6342), (object)((dravoZo)Context).Companyid);
-            SaveXmlWithValue(arrayList, (string)LookupByIndex(8644), (object)((dravoZo)Context).Cperiodid);
+            SaveXmlWithValue(arrayList, (string)LookupByIndex(6342), (object)Context.Companyid);
+            SaveXmlWithValue(arrayList, (string)LookupByIndex(8644), (object)Context.Cperiodid);
             SaveXmlWithValue(arrayList, (string)LookupByIndex(8292), (object)actTrans.ActId);
             SaveXmlWithValue(arrayList, (string)LookupByIndex(7710), (object)actTrans.TransDate);
             DataTable dataTable = ExecuteQuery((string)LookupByIndex(10750), arrayList);
@@ -96,7 +96,7 @@ namespace DataAccess
             actTrans.ItemNo = ConvertStringToInt(Context, GetFieldValue(GetRowByIndex(GetRows(dataTable), 0), LookupByIndex(8894)).ToString()) + 1;
             actTrans.Description = GetFieldValue(row, LookupByIndex(9376)).ToString();
             actTrans.EmployeeId = ConvertStringToInt(Context, GetFieldValue(row, LookupByIndex(6254)).ToString());
-            actTrans.CurrCode = ((dravoZo)Context).SystemDoviz;
+            actTrans.CurrCode = Context.SystemDoviz;
             actTrans.CurrDate = GetLibraryDate(Context);
             actTrans.CurrExc = 1.0;
             // Note, cheque, cash and card collections carry no depot. For them DepotId keeps its
@@ -150,14 +150,14 @@ namespace DataAccess
         private void PostStockMovement(dravoZo.StockTrans stockTrans)
         {
             // Local quantities and balances are updated only when not running online.
-            if (((dravoZo)Context).OnlineCalis)
+            if (Context.OnlineCalis)
             {
                 return;
             }
             try
             {
                 ArrayList arrayList = new ArrayList();
-                AddParameter(arrayList, (string)LookupByIndex(6342), (object)((dravoZo)Context).Companyid, DbType.Int32);
+                AddParameter(arrayList, (string)LookupByIndex(6342), (object)Context.Companyid, DbType.Int32);
                 AddParameter(arrayList, (string)LookupByIndex(2730), (object)stockTrans.StockId, DbType.Int32);
                 AddParameter(arrayList, (string)LookupByIndex(14200), (object)stockTrans.QEntry, DbType.Double);
                 AddParameter(arrayList, (string)LookupByIndex(14186), (object)stockTrans.QExit, DbType.Double);
@@ -196,7 +196,7 @@ namespace DataAccess
 
         public void PostAccountTransaction(dravoZo.ActTrans actTrans)
         {
-            if (((dravoZo)Context).OnlineCalis)
+            if (Context.OnlineCalis)
             {
                 return;
             }
@@ -223,7 +223,7 @@ namespace DataAccess
                     value2 = (string)LookupByIndex(93244);
                 }
                 ArrayList arrayList = new ArrayList();
-                SaveXmlWithValue(arrayList, (string)LookupByIndex(6342), (object)((dravoZo)Context).Companyid);
+                SaveXmlWithValue(arrayList, (string)LookupByIndex(6342), (object)Context.Companyid);
                 SaveXmlWithValue(arrayList, (string)LookupByIndex(8292), (object)actTrans.ActId);
                 SaveXmlWithValue(arrayList, (string)LookupByIndex(10596), (object)actTrans.Debit);
                 SaveXmlWithValue(arrayList, (string)LookupByIndex(10580), (object)actTrans.Credit);

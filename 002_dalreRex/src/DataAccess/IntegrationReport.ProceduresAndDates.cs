@@ -18,8 +18,8 @@ namespace DataAccess
             String e = "";
             String g = "";
             string j = "";
-            if(((dravoZo)Context).OnlineCalis)
-                j = (string)((dravoZo)Context).connect(a, ((dravoZo)Context).GetSPparamss(b));
+            if(Context.OnlineCalis)
+                j = (string)Context.connect(a, Context.GetSPparamss(b));
             else
             {
                 g = "";
@@ -70,7 +70,7 @@ namespace DataAccess
         /// </summary>
         public DateTime ReadDateValue(String a)
         {
-            DateTime c = ((dravoZo)Context).GetSysLongDate((string)LookupByIndex(20940));
+            DateTime c = Context.GetSysLongDate((string)LookupByIndex(20940));
             if (dateTable == null)
             {
                 dateTable = ExecuteQuery((string)LookupByIndex(83554), null);
@@ -78,7 +78,7 @@ namespace DataAccess
             for (int i = 0; i < ((DataTable)dateTable).Rows.Count; i++)
             {
                 if (a == ((DataTable)dateTable).Rows[i][(string)LookupByIndex(2224)].ToString())
-                    return ((dravoZo)Context).GetSysLongDate(((DataTable)dateTable).Rows[i][(string)LookupByIndex(83680)].ToString());
+                    return Context.GetSysLongDate(((DataTable)dateTable).Rows[i][(string)LookupByIndex(83680)].ToString());
             }
             return c;
         }
@@ -88,7 +88,7 @@ namespace DataAccess
             try
             {
                 DataTable d = (DataTable)GetDataTableFromQuery(Context, LookupByIndex(3376));
-                return ((dravoZo)Context).GetSysLongDate(d.Rows[0][(string)LookupByIndex(3474)].ToString());
+                return Context.GetSysLongDate(d.Rows[0][(string)LookupByIndex(3474)].ToString());
             }
             catch
             {
@@ -103,13 +103,13 @@ namespace DataAccess
         /// </summary>
         public void GunlukKurlariGetir()
         {
-            if (((dravoZo)Context).OnlineCalis)
+            if (Context.OnlineCalis)
             {
                 return;
             }
             ArrayList serverParams = new ArrayList();
-            ((dravoZo)Context).AddParams_(serverParams, "tarih", DateTime.Today);
-            DataTable rates = ((dravoZo)Context).GetDataTableForParams_("Select para, alis, tarih from currencies Where isnull(deleted, 0) = 0 and convert(date, tarih) = convert(date, @tarih)", serverParams);
+            Context.AddParams_(serverParams, "tarih", DateTime.Today);
+            DataTable rates = Context.GetDataTableForParams_("Select para, alis, tarih from currencies Where isnull(deleted, 0) = 0 and convert(date, tarih) = convert(date, @tarih)", serverParams);
             foreach (DataRow rate in rates.Rows)
             {
                 ArrayList p = new ArrayList();

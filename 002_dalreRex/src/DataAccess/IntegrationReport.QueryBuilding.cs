@@ -128,14 +128,14 @@ namespace DataAccess
             {
                 sql = string.Concat(new string[]
                 {
-                    (string)LookupByIndex(79764), ((dravoZo)Context).UserDepotId.ToString(),
+                    (string)LookupByIndex(79764), Context.UserDepotId.ToString(),
                     (string)LookupByIndex(79844), interval,
                     (string)LookupByIndex(79898), (string)GetCompanyWhere(Context),
                     (string)LookupByIndex(80572), interval
                 });
-                if (((dravoZo)Context).UserDepotId > 0)
+                if (Context.UserDepotId > 0)
                 {
-                    sql = sql + (string)LookupByIndex(23256) + ((dravoZo)Context).UserDepotId.ToString();
+                    sql = sql + (string)LookupByIndex(23256) + Context.UserDepotId.ToString();
                 }
 
                 sql = sql + (string)LookupByIndex(80634);
@@ -151,9 +151,9 @@ namespace DataAccess
             if (AreStringsDifferent(interval, LookupByIndex(4542)))
             {
                 sql = sql + (string)LookupByIndex(80744) + (string)GetCompanyWhere(Context);
-                if (((dravoZo)Context).UserDepotId > 0)
+                if (Context.UserDepotId > 0)
                 {
-                    sql = sql + (string)LookupByIndex(23256) + ((dravoZo)Context).UserDepotId.ToString();
+                    sql = sql + (string)LookupByIndex(23256) + Context.UserDepotId.ToString();
                 }
 
                 if (AreStringsDifferent(interval, ""))
@@ -174,7 +174,7 @@ namespace DataAccess
         /// </summary>
         private string BuildCompanyFilter(string filter)
         {
-            string companyId = ((dravoZo)Context).Companyid.ToString();
+            string companyId = Context.Companyid.ToString();
             // A null or empty filter becomes "", so Replace is never called on null.
             string cleanedFilter = (AreStringsDifferent(filter, "") ? filter : "").Replace((string)LookupByIndex(81922) + companyId, "");
             return string.Concat(new string[]

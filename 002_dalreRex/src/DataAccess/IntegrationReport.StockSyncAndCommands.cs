@@ -49,7 +49,7 @@ namespace DataAccess
                 if (runner.Context.ShowProgress)
                 {
                     SetDialogTitle(runner.Context.frmForm, LookupByIndex(83718));
-                    runner.Context.frmForm.SrvLib = (dravoZo)Context;
+                    runner.Context.frmForm.SrvLib = Context;
                     ProcessPendingEvents();
                 }
                 codeList = "";
@@ -157,7 +157,7 @@ namespace DataAccess
                 tasks.AddRange((IEnumerable<Task>)new List<Task>() { (Task)RunTask(new Action(runner.BuildSummarySection)), (Task)RunTask(new Action(runner.BuildFooterSection)), (Task)RunTask(new Action(runner.BuildGeneralDefinitionsSection)), (Task)RunTask(new Action(runner.BuildNoteSection)), (Task)RunTask(new Action(runner.BuildTotalsSection)), (Task)RunTask(new Action(runner.BuildDepotBalanceSection)), (Task)RunTask(new Action(runner.Context.ExportRows)), (Task)RunTask(new Action(runner.BuildCurrentAccountSection)), (Task)RunTask(new Action(runner.BuildBranchSection)), (Task)RunTask(new Action(runner.BuildStockBalanceSection)), (Task)RunTask(new Action(runner.Execute)) });
                 WaitForTasks(ToTaskArray(tasks));
                 StopStopwatch(stopwatch);
-                HideControl(((dravoZo)Context).FRMProgress);
+                HideControl(Context.FRMProgress);
                 if (AreStringsDifferent(runner.EntegrasyonSonucu, ""))
                     ShowMessage(Context, runner.EntegrasyonSonucu);
                 result = true;
@@ -245,7 +245,7 @@ namespace DataAccess
         public bool PrepareDatabase()
         {
             bool online = default, result = default;
-            online = ((dravoZo)Context).OnlineCalis;
+            online = Context.OnlineCalis;
             if (online)
             {
                 result = ConnectDatabase(Context);
@@ -260,10 +260,10 @@ namespace DataAccess
                 }
                 else
                 {
-                    SetConnectionString(Connection, BuildConnectionString((string)ConcatTwoStrings(((dravoZo)Context).ProgramPath, LookupByIndex(6842))));
-                    if (!DirectoryExists(ConcatTwoStrings(((dravoZo)Context).ProgramPath, LookupByIndex(92088))))
+                    SetConnectionString(Connection, BuildConnectionString((string)ConcatTwoStrings(Context.ProgramPath, LookupByIndex(6842))));
+                    if (!DirectoryExists(ConcatTwoStrings(Context.ProgramPath, LookupByIndex(92088))))
                     {
-                        CreateDirectoryPath(ConcatTwoStrings(((dravoZo)Context).ProgramPath, LookupByIndex(92088)));
+                        CreateDirectoryPath(ConcatTwoStrings(Context.ProgramPath, LookupByIndex(92088)));
                     }
 
                     OpenConnection(Connection);

@@ -29,8 +29,8 @@ namespace DataAccess
         {
             ArrayList stockJArr = new ArrayList();
             // Company and period come from the current context, not from the transaction.
-            SaveXmlWithValue(stockJArr, "CompanyId", ((dravoZo)Context).Companyid);
-            SaveXmlWithValue(stockJArr, "PeriodId", ((dravoZo)Context).Cperiodid);
+            SaveXmlWithValue(stockJArr, "CompanyId", Context.Companyid);
+            SaveXmlWithValue(stockJArr, "PeriodId", Context.Cperiodid);
             SaveXmlWithValue(stockJArr, "StockId", a.StockId);
             SaveXmlWithValue(stockJArr, "TransDate", a.TransDate);
             SaveXmlWithValue(stockJArr, "ItemNo", a.ItemNo);

@@ -13,7 +13,7 @@ namespace DataAccess
 		{
 			// Online mode sends the query through the server link and never touches the local
 			// SQLite database.
-			bool flag = ((dravoZo)this.Context).OnlineCalis;
+			bool flag = this.Context.OnlineCalis;
 			if (flag)
 			{
 				parameters = (ArrayList)ConvertSqlCeParams(this.Context, parameters);

@@ -15,8 +15,8 @@ namespace DataAccess
             ArrayList list = new ArrayList();
             // Company and period come from the current context, not from trans, so the entry is
             // always filed under the active company and period.
-            SaveXmlWithValue(list, (string)LookupByIndex(6342), ((dravoZo)Context).Companyid);
-            SaveXmlWithValue(list, (string)LookupByIndex(8644), ((dravoZo)Context).Cperiodid);
+            SaveXmlWithValue(list, (string)LookupByIndex(6342), Context.Companyid);
+            SaveXmlWithValue(list, (string)LookupByIndex(8644), Context.Cperiodid);
             SaveXmlWithValue(list, (string)LookupByIndex(8292), trans.ActId);
             SaveXmlWithValue(list, (string)LookupByIndex(7710), trans.TransDate);
             SaveXmlWithValue(list, (string)LookupByIndex(8894), trans.ItemNo);
@@ -105,8 +105,8 @@ namespace DataAccess
                 (string)LookupByIndex(93878), condition,
                 (string)LookupByIndex(11774), headerName,
                 (string)LookupByIndex(9856), detailName,
-                (string)LookupByIndex(11790), ((dravoZo)Context).Companyid.ToString(),
-                (string)LookupByIndex(10110), ((dravoZo)Context).Cperiodid.ToString(),
+                (string)LookupByIndex(11790), Context.Companyid.ToString(),
+                (string)LookupByIndex(10110), Context.Cperiodid.ToString(),
                 (string)LookupByIndex(10152), rootType.ToString(),
                 (string)LookupByIndex(10194), receiptId.ToString(),
                 (string)LookupByIndex(12028), detailId.ToString()
@@ -128,8 +128,8 @@ namespace DataAccess
                 trans.TransDate = GetLibraryDate(Context);
 
                 ArrayList parameters = new ArrayList();
-                SaveXmlWithValue(parameters, (string)LookupByIndex(6342), ((dravoZo)Context).Companyid);
-                SaveXmlWithValue(parameters, (string)LookupByIndex(8644), ((dravoZo)Context).Cperiodid);
+                SaveXmlWithValue(parameters, (string)LookupByIndex(6342), Context.Companyid);
+                SaveXmlWithValue(parameters, (string)LookupByIndex(8644), Context.Cperiodid);
                 SaveXmlWithValue(parameters, (string)LookupByIndex(2730), trans.StockId);
                 SaveXmlWithValue(parameters, (string)LookupByIndex(7710), trans.TransDate);
                 // Runs with the stock, company, period and date before the record is built, so it
@@ -179,7 +179,7 @@ namespace DataAccess
                 trans.CurrPrice = trans.Price;
                 // Amounts are kept in the system currency, so the exchange rate is fixed at 1 and
                 // CurrPrice equals Price.
-                trans.CurrCode = ((dravoZo)Context).SystemDoviz;
+                trans.CurrCode = Context.SystemDoviz;
                 trans.CurrExc = 1.0;
                 trans.CurrDate = GetLibraryDate(Context);
                 trans.StockLotsId = 0;

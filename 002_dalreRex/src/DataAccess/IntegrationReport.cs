@@ -149,9 +149,9 @@ namespace DataAccess
 				DataTable dataTable = (DataTable)LoadCeDataTable(this.Context, ConcatStringArray(new string[]
 				{
 					(string)LookupByIndex(6884),
-					((dravoZo)this.Context).Companyid.ToString(),
+					this.Context.Companyid.ToString(),
 					(string)LookupByIndex(6982),
-					((dravoZo)this.Context).UserId.ToString(),
+					this.Context.UserId.ToString(),
 					(string)LookupByIndex(7014),
 					adetid.ToString()
 				}));
@@ -194,7 +194,7 @@ namespace DataAccess
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string ReadTemplateFile(string yardim)
 		{
-			string programPath = ((dravoZo)this.Context).ProgramPath;
+			string programPath = this.Context.ProgramPath;
 			// The folder is checked before the file, so a missing folder returns early without
 			// building the full file path.
 			if (!DirectoryExists(ConcatTwoStrings(programPath, LookupByIndex(73704))))
