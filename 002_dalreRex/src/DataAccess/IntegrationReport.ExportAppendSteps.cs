@@ -25,9 +25,9 @@ namespace DataAccess
 
                 // The date parameter is read from the first entry of reportValue38, the array the
                 // query below comes from, as in the later sections.
-                AddParameters(owner.Context, parameterList, GetString(39948), owner.ReadDateValue(((string[])owner.reportValue38)[0]));
+                AddParameters(owner.Context, parameterList, GetString(39948), owner.ReadDateValue(owner.reportValue38[0]));
 
-                string[] query = (string[])owner.reportValue38;
+                string[] query = owner.reportValue38;
                 // The filter text is built as a fixed prefix, then the company filter, then a
                 // fixed suffix. The parameter list holds only the single date value added above.
                 EntegrasyonSonucu = (string)ConcatTwo(EntegrasyonSonucu, owner.BuildSelectQuery(query[0], columnNames, query, false, (string)ConcatThree(GetString(8496), GetCompanyFilter(owner.Context), GetString(88296)), parameterList));
@@ -54,7 +54,7 @@ namespace DataAccess
                     (string)GetString(89670)
                 };
                 ArrayList parameterList = new ArrayList();
-                string[] query = (string[])owner.reportValue39;
+                string[] query = owner.reportValue39;
 
                 AddParameters(owner.Context, parameterList, GetString(39948), owner.ReadDateValue(query[0]));
 
@@ -83,7 +83,7 @@ namespace DataAccess
                     (string)GetString(8212)
                 };
                 ArrayList parameterList = new ArrayList();
-                string[] query = (string[])owner.reportValue80;
+                string[] query = owner.reportValue80;
 
                 AddParameters(owner.Context, parameterList, GetString(39948), owner.ReadDateValue(query[0]));
 
@@ -112,7 +112,7 @@ namespace DataAccess
                     (string)GetString(89984)
                 };
                 ArrayList parameterList = new ArrayList();
-                string[] query = (string[])owner.reportValue81;
+                string[] query = owner.reportValue81;
 
                 AddParameters(owner.Context, parameterList, GetString(39948), owner.ReadDateValue(query[0]));
 
@@ -140,13 +140,13 @@ namespace DataAccess
                     return;
 
                 IntegrationReport owner = Context.Owner;
-                string[] firstQuery = (string[])owner.reportValue83;
+                string[] firstQuery = owner.reportValue83;
                 // reportValue83 is queried before reportValue82, and that order sets the order of
                 // their output. Neither call takes column names or parameters, so both pass null
                 // for them.
                 EntegrasyonSonucu = (string)ConcatTwo(EntegrasyonSonucu, owner.BuildSelectQuery(firstQuery[0], null, firstQuery, true, (string)ConcatThree(GetString(8496), GetCompanyFilter(owner.Context), GetString(90400)), null));
 
-                string[] secondQuery = (string[])owner.reportValue82;
+                string[] secondQuery = owner.reportValue82;
                 // This filter begins with a different prefix from the other sections, though it
                 // still carries the company filter.
                 EntegrasyonSonucu = (string)ConcatTwo(EntegrasyonSonucu, owner.BuildSelectQuery(secondQuery[0], null, secondQuery, true, (string)ConcatThree(GetString(90444), GetCompanyFilter(owner.Context), GetString(90662)), null));
@@ -169,7 +169,7 @@ namespace DataAccess
                     (string)GetString(11040)
                 };
                 ArrayList parameterList = new ArrayList();
-                string[] query = (string[])owner.reportValue40;
+                string[] query = owner.reportValue40;
 
                 AddParameters(owner.Context, parameterList, GetString(39948), owner.ReadDateValue(query[0]));
 
@@ -187,7 +187,7 @@ namespace DataAccess
                     (string)GetString(89588)
                 };
                 ArrayList parameterList = new ArrayList();
-                string[] query = (string[])owner.reportValue42;
+                string[] query = owner.reportValue42;
 
                 // No date parameter is added and the filter text is null. parameterList is
                 // therefore passed empty, not null.
@@ -205,7 +205,7 @@ namespace DataAccess
                     (string)GetString(6342)
                 };
                 ArrayList parameterList = new ArrayList();
-                string[] query = (string[])owner.reportValue41;
+                string[] query = owner.reportValue41;
 
                 AddParameters(owner.Context, parameterList, GetString(39948), owner.ReadDateValue(query[0]));
 
@@ -227,7 +227,7 @@ namespace DataAccess
                     (string)GetString(6342)
                 };
                 ArrayList parameterList = new ArrayList();
-                string[] query = (string[])owner.reportValue61;
+                string[] query = owner.reportValue61;
 
                 // The filter is just the prefix plus the company filter, with no suffix. No date
                 // parameter is added, so parameterList stays empty.
@@ -246,7 +246,7 @@ namespace DataAccess
                     (string)GetString(8616)
                 };
                 ArrayList parameterList = new ArrayList();
-                string[] query = (string[])owner.reportValue64;
+                string[] query = owner.reportValue64;
 
                 // As in the other dated sections, the date value comes from the first entry of
                 // this section's own query array.
@@ -267,7 +267,7 @@ namespace DataAccess
                     (string)GetString(9064)
                 };
                 ArrayList parameterList = new ArrayList();
-                string[] query = (string[])owner.reportValue69;
+                string[] query = owner.reportValue69;
 
                 AddParameters(owner.Context, parameterList, GetString(39948), owner.ReadDateValue(query[0]));
 

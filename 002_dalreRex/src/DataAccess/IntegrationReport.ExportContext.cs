@@ -73,7 +73,7 @@ namespace DataAccess
                 entegrasyonsqllist[1] = (string)LookupText(28234);
                 // The date parameter is added, but no query is run and nothing is appended to a
                 // result here; only the progress step 9 follows.
-                AddExportParams(Owner.Context, p, LookupText(39948), Owner.ReadDateValue(((string[])Owner.reportValue20)[0]));
+                AddExportParams(Owner.Context, p, LookupText(39948), Owner.ReadDateValue(Owner.reportValue20[0]));
                 // The progress dialog is touched only when progress display is on; frmForm may be
                 // null otherwise, and returning early avoids using it.
                 if (!ShowProgress)
@@ -110,7 +110,7 @@ namespace DataAccess
                 // values[0] is both the date read into the 39948 parameter and the first argument
                 // of the range check, so the array must hold at least one element or indexing
                 // throws.
-                string[] values = (string[])Context.Owner.reportValue03;
+                string[] values = Context.Owner.reportValue03;
                 AddParameters(Context.Owner.Context, p, GetString(39948), Context.Owner.ReadDateValue(values[0]));
                 // The filter passed here is the resource at 8496, then the company/period filter,
                 // then the resource at 84132; keep that order, since the pieces are joined as
@@ -129,7 +129,7 @@ namespace DataAccess
                 string[] entegrasyonsqllist = new string[1];
                 ArrayList p = new ArrayList();
                 entegrasyonsqllist[0] = (string)GetString(6342);
-                string[] values = (string[])Context.Owner.reportValue63;
+                string[] values = Context.Owner.reportValue63;
                 // The second section passes true for the fourth argument and an empty filter,
                 // unlike the first; the empty string means no extra condition text is appended.
                 EntegrasyonSonucu = EntegrasyonSonucu + Context.Owner.IkkiTarihArasikontrol(values[0], entegrasyonsqllist, values, true, "", p);
@@ -145,7 +145,7 @@ namespace DataAccess
                 ArrayList p = new ArrayList();
                 entegrasyonsqllist[0] = (string)GetString(6342);
                 entegrasyonsqllist[1] = (string)GetString(6254);
-                string[] values = (string[])Context.Owner.reportValue04;
+                string[] values = Context.Owner.reportValue04;
                 AddParameters(Context.Owner.Context, p, GetString(39948), Context.Owner.ReadDateValue(values[0]));
                 // Third and later sections use GetCompanyFilter rather than the company/period
                 // filter used by the first section.
@@ -162,7 +162,7 @@ namespace DataAccess
                 ArrayList p = new ArrayList();
                 entegrasyonsqllist[0] = (string)GetString(6342);
                 entegrasyonsqllist[1] = (string)GetString(85092);
-                string[] values = (string[])Context.Owner.reportValue07;
+                string[] values = Context.Owner.reportValue07;
                 // Passes true like the second section but still adds the company filter, and no
                 // date parameter is added to p, so p stays empty.
                 EntegrasyonSonucu = EntegrasyonSonucu + Context.Owner.IkkiTarihArasikontrol(values[0], entegrasyonsqllist, values, true, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context), p);
@@ -178,7 +178,7 @@ namespace DataAccess
                 ArrayList p = new ArrayList();
                 entegrasyonsqllist[0] = (string)GetString(6342);
                 entegrasyonsqllist[1] = (string)GetString(40940);
-                string[] values = (string[])Context.Owner.reportValue09;
+                string[] values = Context.Owner.reportValue09;
                 EntegrasyonSonucu = EntegrasyonSonucu + Context.Owner.IkkiTarihArasikontrol(values[0], entegrasyonsqllist, values, false, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context), p);
                 if (!Context.ShowProgress)
                     return;
@@ -192,7 +192,7 @@ namespace DataAccess
                 entegrasyonsqllist[0] = (string)GetString(6342);
                 entegrasyonsqllist[1] = (string)GetString(40940);
                 entegrasyonsqllist[2] = (string)GetString(8894);
-                string[] values = (string[])Context.Owner.reportValue08;
+                string[] values = Context.Owner.reportValue08;
                 // This section passes null instead of a parameter list, so no date parameter is
                 // added; any query here must not expect the 39948 parameter.
                 EntegrasyonSonucu = EntegrasyonSonucu + Context.Owner.IkkiTarihArasikontrol(values[0], entegrasyonsqllist, values, false, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context), null);
@@ -209,7 +209,7 @@ namespace DataAccess
                 entegrasyonsqllist[0] = (string)GetString(6342);
                 entegrasyonsqllist[1] = (string)GetString(2730);
                 entegrasyonsqllist[2] = (string)GetString(85864);
-                string[] values = (string[])Context.Owner.reportValue16;
+                string[] values = Context.Owner.reportValue16;
                 AddParameters(Context.Owner.Context, p, GetString(39948), Context.Owner.ReadDateValue(values[0]));
                 // Unlike the other sections, the company id is spliced directly into the filter
                 // text between the resources at 85562 and 85700, so the condition depends on
@@ -227,7 +227,7 @@ namespace DataAccess
                 ArrayList p = new ArrayList();
                 entegrasyonsqllist[0] = (string)GetString(6342);
                 entegrasyonsqllist[1] = (string)GetString(23132);
-                string[] values = (string[])Context.Owner.reportValue96;
+                string[] values = Context.Owner.reportValue96;
                 AddParameters(Context.Owner.Context, p, GetString(39948), Context.Owner.ReadDateValue(values[0]));
                 EntegrasyonSonucu = EntegrasyonSonucu + Context.Owner.IkkiTarihArasikontrol(values[0], entegrasyonsqllist, values, false, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context) + GetString(86152), p);
                 if (!Context.ShowProgress)
@@ -243,7 +243,7 @@ namespace DataAccess
                 entegrasyonsqllist[0] = (string)GetString(6342);
                 entegrasyonsqllist[1] = (string)GetString(2730);
                 entegrasyonsqllist[2] = (string)GetString(86434);
-                string[] values = (string[])Context.Owner.reportValue97;
+                string[] values = Context.Owner.reportValue97;
                 AddParameters(Context.Owner.Context, p, GetString(39948), Context.Owner.ReadDateValue(values[0]));
                 EntegrasyonSonucu = EntegrasyonSonucu + Context.Owner.IkkiTarihArasikontrol(values[0], entegrasyonsqllist, values, false, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context) + GetString(86152), p);
                 if (!Context.ShowProgress)

@@ -31,12 +31,12 @@ namespace DataAccess
 				// The date parameter reads element 0 of reportValue21, the same value later passed
 				// as the query's first argument, so the filter and the query stay keyed to one
 				// entry.
-				AddParameters(Context.Owner.Context, parameters, GetString(39948), (object)Context.Owner.ReadDateValue(((string[])Context.Owner.reportValue21)[0]));
+				AddParameters(Context.Owner.Context, parameters, GetString(39948), (object)Context.Owner.ReadDateValue(Context.Owner.reportValue21[0]));
 
 				// The SQL is built from seven pieces in a fixed order: the company filter, then a
 				// template, then the numeric Companyid, then a second template. Changing the order
 				// changes the query text.
-				EntegrasyonSonucu = (string)ConcatTwo(EntegrasyonSonucu, Context.Owner.BuildSelectQuery(((string[])Context.Owner.reportValue21)[0], fields, (string[])Context.Owner.reportValue21, false, (string)ConcatArray(new string[]
+				EntegrasyonSonucu = (string)ConcatTwo(EntegrasyonSonucu, Context.Owner.BuildSelectQuery(Context.Owner.reportValue21[0], fields, Context.Owner.reportValue21, false, (string)ConcatArray(new string[]
 				{
 					(string)GetString(8496),
 					(string)GetCompanyFilter(Context.Owner.Context),

@@ -16,11 +16,11 @@ namespace DataAccess {
                 columns[2] = (string)GetString(19290);
                 // Every step except BuildFooterReport adds the same named date parameter, read
                 // through ReadDateValue from element 0 of that step's own report array.
-                AddParameters(this.Context.Owner.Context, parameters, GetString(39948), this.Context.Owner.ReadDateValue((string)((object[])this.Context.Owner.reportValue15)[0]));
+                AddParameters(this.Context.Owner.Context, parameters, GetString(39948), this.Context.Owner.ReadDateValue(this.Context.Owner.reportValue15[0]));
                 // The first element of reportValue15 selects the source, while the whole array is
                 // also passed as the string[] argument; both the date read above and this call
                 // rely on element 0.
-                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.BuildSelectQuery((string)((object[])this.Context.Owner.reportValue15)[0], columns, (string[])this.Context.Owner.reportValue15, false, (string)ConcatThree(GetString(8496), GetCompanyFilter(this.Context.Owner.Context), GetString(86152)), parameters));
+                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.BuildSelectQuery(this.Context.Owner.reportValue15[0], columns, this.Context.Owner.reportValue15, false, (string)ConcatThree(GetString(8496), GetCompanyFilter(this.Context.Owner.Context), GetString(86152)), parameters));
                 // The progress dialog is touched only when ShowProgress is on; the export and the
                 // append to the outcome happen either way.
                 if (!this.Context.ShowProgress) {
@@ -46,11 +46,11 @@ namespace DataAccess {
                 columns[0] = (string)GetString(6342);
                 columns[1] = (string)GetString(2730);
                 columns[2] = (string)GetString(8894);
-                AddParameters(this.Context.Owner.Context, parameters, GetString(39948), this.Context.Owner.ReadDateValue((string)((object[])this.Context.Owner.reportValue22)[0]));
+                AddParameters(this.Context.Owner.Context, parameters, GetString(39948), this.Context.Owner.ReadDateValue(this.Context.Owner.reportValue22[0]));
                 // The numeric company id is spliced into the filter text between two fixed
                 // fragments, so the filter changes with the current company even though
                 // GetCompanyFilter is also applied.
-                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.BuildSelectQuery((string)((object[])this.Context.Owner.reportValue22)[0], columns, (string[])this.Context.Owner.reportValue22, false, (string)ConcatArray(new string[] { (string)GetString(8496), (string)GetCompanyFilter(this.Context.Owner.Context), (string)GetString(85562), this.Context.Owner.Context.Companyid.ToString(), (string)GetString(86582) }), parameters));
+                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.BuildSelectQuery(this.Context.Owner.reportValue22[0], columns, this.Context.Owner.reportValue22, false, (string)ConcatArray(new string[] { (string)GetString(8496), (string)GetCompanyFilter(this.Context.Owner.Context), (string)GetString(85562), this.Context.Owner.Context.Companyid.ToString(), (string)GetString(86582) }), parameters));
                 if (!this.Context.ShowProgress) {
                     return;
                 }
@@ -69,7 +69,7 @@ namespace DataAccess {
                 // Only step with no parameter list: null is passed instead of an ArrayList, and
                 // the filter is just the base text plus the company filter with no closing
                 // fragment.
-                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.BuildSelectQuery((string)((object[])this.Context.Owner.reportValue90)[0], columns, (string[])this.Context.Owner.reportValue90, false, (string)ConcatTwo(GetString(8496), GetCompanyFilter(this.Context.Owner.Context)), null));
+                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.BuildSelectQuery(this.Context.Owner.reportValue90[0], columns, this.Context.Owner.reportValue90, false, (string)ConcatTwo(GetString(8496), GetCompanyFilter(this.Context.Owner.Context)), null));
                 if (!this.Context.ShowProgress) {
                     return;
                 }
@@ -92,10 +92,10 @@ namespace DataAccess {
                 columns[2] = (string)GetString(8894);
                 // The date value is taken from reportValue05, the same array that is exported
                 // below.
-                AddParameters(this.Context.Owner.Context, parameters, GetString(39948), this.Context.Owner.ReadDateValue((string)((object[])this.Context.Owner.reportValue05)[0]));
+                AddParameters(this.Context.Owner.Context, parameters, GetString(39948), this.Context.Owner.ReadDateValue(this.Context.Owner.reportValue05[0]));
                 // Exports from reportValue05, the same array the date parameter above is read
                 // from, so this step's date follows its own source.
-                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.BuildSelectQuery((string)((object[])this.Context.Owner.reportValue05)[0], columns, (string[])this.Context.Owner.reportValue05, false, (string)ConcatArray(new string[] { (string)GetString(8496), (string)GetCompanyFilter(this.Context.Owner.Context), (string)GetString(86894), this.Context.Owner.Context.Companyid.ToString(), (string)GetString(85700) }), parameters));
+                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.BuildSelectQuery(this.Context.Owner.reportValue05[0], columns, this.Context.Owner.reportValue05, false, (string)ConcatArray(new string[] { (string)GetString(8496), (string)GetCompanyFilter(this.Context.Owner.Context), (string)GetString(86894), this.Context.Owner.Context.Companyid.ToString(), (string)GetString(85700) }), parameters));
                 if (!this.Context.ShowProgress) {
                     return;
                 }
@@ -110,8 +110,8 @@ namespace DataAccess {
                 System.Collections.ArrayList parameters = new System.Collections.ArrayList();
                 columns[0] = (string)GetString(6342);
                 columns[1] = (string)GetString(87134);
-                AddParameters(this.Context.Owner.Context, parameters, GetString(39948), this.Context.Owner.ReadDateValue((string)((object[])this.Context.Owner.reportValue84)[0]));
-                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.BuildSelectQuery((string)((object[])this.Context.Owner.reportValue84)[0], columns, (string[])this.Context.Owner.reportValue84, false, (string)ConcatThree(GetString(8496), GetCompanyFilter(this.Context.Owner.Context), GetString(86152)), parameters));
+                AddParameters(this.Context.Owner.Context, parameters, GetString(39948), this.Context.Owner.ReadDateValue(this.Context.Owner.reportValue84[0]));
+                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.BuildSelectQuery(this.Context.Owner.reportValue84[0], columns, this.Context.Owner.reportValue84, false, (string)ConcatThree(GetString(8496), GetCompanyFilter(this.Context.Owner.Context), GetString(86152)), parameters));
                 if (!this.Context.ShowProgress) {
                     return;
                 }
@@ -128,8 +128,8 @@ namespace DataAccess {
                 columns[0] = (string)GetString(6342);
                 columns[1] = (string)GetString(87134);
                 columns[2] = (string)GetString(8894);
-                AddParameters(this.Context.Owner.Context, parameters, GetString(39948), this.Context.Owner.ReadDateValue((string)((object[])this.Context.Owner.reportValue85)[0]));
-                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.BuildSelectQuery((string)((object[])this.Context.Owner.reportValue85)[0], columns, (string[])this.Context.Owner.reportValue85, false, (string)ConcatThree(GetString(8496), GetCompanyFilter(this.Context.Owner.Context), GetString(86152)), parameters));
+                AddParameters(this.Context.Owner.Context, parameters, GetString(39948), this.Context.Owner.ReadDateValue(this.Context.Owner.reportValue85[0]));
+                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.BuildSelectQuery(this.Context.Owner.reportValue85[0], columns, this.Context.Owner.reportValue85, false, (string)ConcatThree(GetString(8496), GetCompanyFilter(this.Context.Owner.Context), GetString(86152)), parameters));
                 if (!this.Context.ShowProgress) {
                     return;
                 }
@@ -146,9 +146,9 @@ namespace DataAccess {
                 columns[0] = (string)GetString(6342);
                 columns[1] = (string)GetString(8644);
                 columns[2] = (string)GetString(8424);
-                AddParameters(this.Context.Owner.Context, parameters, GetString(39948), this.Context.Owner.ReadDateValue((string)((object[])this.Context.Owner.reportValue91)[0]));
+                AddParameters(this.Context.Owner.Context, parameters, GetString(39948), this.Context.Owner.ReadDateValue(this.Context.Owner.reportValue91[0]));
                 // The closing filter fragment here is used by no other step.
-                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.BuildSelectQuery((string)((object[])this.Context.Owner.reportValue91)[0], columns, (string[])this.Context.Owner.reportValue91, false, (string)ConcatThree(GetString(8496), GetCompanyFilter(this.Context.Owner.Context), GetString(87234)), parameters));
+                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.BuildSelectQuery(this.Context.Owner.reportValue91[0], columns, this.Context.Owner.reportValue91, false, (string)ConcatThree(GetString(8496), GetCompanyFilter(this.Context.Owner.Context), GetString(87234)), parameters));
                 if (!this.Context.ShowProgress) {
                     return;
                 }
@@ -164,10 +164,10 @@ namespace DataAccess {
                 columns[1] = (string)GetString(8644);
                 columns[2] = (string)GetString(8424);
                 columns[3] = (string)GetString(8894);
-                AddParameters(this.Context.Owner.Context, parameters, GetString(39948), this.Context.Owner.ReadDateValue((string)((object[])this.Context.Owner.reportValue94)[0]));
+                AddParameters(this.Context.Owner.Context, parameters, GetString(39948), this.Context.Owner.ReadDateValue(this.Context.Owner.reportValue94[0]));
                 // The company filter is inserted twice, once for each part of the combined
                 // condition, so both sides are restricted to the same company.
-                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.BuildSelectQuery((string)((object[])this.Context.Owner.reportValue94)[0], columns, (string[])this.Context.Owner.reportValue94, false, (string)ConcatArray(new string[] { (string)GetString(8496), (string)GetCompanyFilter(this.Context.Owner.Context), (string)GetString(87430), (string)GetCompanyFilter(this.Context.Owner.Context), (string)GetString(87654) }), parameters));
+                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.BuildSelectQuery(this.Context.Owner.reportValue94[0], columns, this.Context.Owner.reportValue94, false, (string)ConcatArray(new string[] { (string)GetString(8496), (string)GetCompanyFilter(this.Context.Owner.Context), (string)GetString(87430), (string)GetCompanyFilter(this.Context.Owner.Context), (string)GetString(87654) }), parameters));
                 if (!this.Context.ShowProgress) {
                     return;
                 }
@@ -183,10 +183,10 @@ namespace DataAccess {
                 columns[1] = (string)GetString(8644);
                 columns[2] = (string)GetString(8424);
                 columns[3] = (string)GetString(8894);
-                AddParameters(this.Context.Owner.Context, parameters, GetString(39948), this.Context.Owner.ReadDateValue((string)((object[])this.Context.Owner.reportValue92)[0]));
+                AddParameters(this.Context.Owner.Context, parameters, GetString(39948), this.Context.Owner.ReadDateValue(this.Context.Owner.reportValue92[0]));
                 // Shares its middle fragment with BuildFinalReport and differs only in the closing
                 // fragment; both use the company filter twice.
-                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.BuildSelectQuery((string)((object[])this.Context.Owner.reportValue92)[0], columns, (string[])this.Context.Owner.reportValue92, false, (string)ConcatArray(new string[] { (string)GetString(8496), (string)GetCompanyFilter(this.Context.Owner.Context), (string)GetString(87758), (string)GetCompanyFilter(this.Context.Owner.Context), (string)GetString(87980) }), parameters));
+                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.BuildSelectQuery(this.Context.Owner.reportValue92[0], columns, this.Context.Owner.reportValue92, false, (string)ConcatArray(new string[] { (string)GetString(8496), (string)GetCompanyFilter(this.Context.Owner.Context), (string)GetString(87758), (string)GetCompanyFilter(this.Context.Owner.Context), (string)GetString(87980) }), parameters));
                 if (!this.Context.ShowProgress) {
                     return;
                 }
@@ -202,10 +202,10 @@ namespace DataAccess {
                 columns[1] = (string)GetString(8644);
                 columns[2] = (string)GetString(8424);
                 columns[3] = (string)GetString(8894);
-                AddParameters(this.Context.Owner.Context, parameters, GetString(39948), this.Context.Owner.ReadDateValue((string)((object[])this.Context.Owner.reportValue93)[0]));
+                AddParameters(this.Context.Owner.Context, parameters, GetString(39948), this.Context.Owner.ReadDateValue(this.Context.Owner.reportValue93[0]));
                 // Same structure as BuildExtendedReport but driven by reportValue93 and closed
                 // with its own final fragment.
-                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.BuildSelectQuery((string)((object[])this.Context.Owner.reportValue93)[0], columns, (string[])this.Context.Owner.reportValue93, false, (string)ConcatArray(new string[] { (string)GetString(8496), (string)GetCompanyFilter(this.Context.Owner.Context), (string)GetString(87758), (string)GetCompanyFilter(this.Context.Owner.Context), (string)GetString(88080) }), parameters));
+                this.EntegrasyonSonucu = (string)ConcatTwo(this.EntegrasyonSonucu, this.Context.Owner.BuildSelectQuery(this.Context.Owner.reportValue93[0], columns, this.Context.Owner.reportValue93, false, (string)ConcatArray(new string[] { (string)GetString(8496), (string)GetCompanyFilter(this.Context.Owner.Context), (string)GetString(87758), (string)GetCompanyFilter(this.Context.Owner.Context), (string)GetString(88080) }), parameters));
                 if (!this.Context.ShowProgress) {
                     return;
                 }

@@ -27,7 +27,7 @@ namespace DataAccess
 				// whole array goes along as well, so the array must hold at least one entry. The
 				// result text is appended to EntegrasyonSonucu, so section order decides output
 				// order.
-				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(((string[])Context.Owner.reportValue70)[0], discountIds, (string[])Context.Owner.reportValue70, true, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context), filIslemListesi);
+				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(Context.Owner.reportValue70[0], discountIds, Context.Owner.reportValue70, true, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context), filIslemListesi);
 				bool gosterilsinmi = Context.ShowProgress;
 				if (!gosterilsinmi)
 				{
@@ -49,8 +49,8 @@ namespace DataAccess
 				// The date filter is read from the stored date for this table, keyed by its first
 				// report value entry, and added before the request so the filter list is complete
 				// when it is sent.
-				AddParameters(Context.Owner.Context, filIslemListesi, GetString(39948), Context.Owner.ReadDateValue(((string[])Context.Owner.reportValue43)[0]));
-				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(((string[])Context.Owner.reportValue43)[0], discountIds, (string[])Context.Owner.reportValue43, false, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context) + GetString(88296), filIslemListesi);
+				AddParameters(Context.Owner.Context, filIslemListesi, GetString(39948), Context.Owner.ReadDateValue(Context.Owner.reportValue43[0]));
+				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(Context.Owner.reportValue43[0], discountIds, Context.Owner.reportValue43, false, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context) + GetString(88296), filIslemListesi);
 				bool gosterilsinmi = Context.ShowProgress;
 				if (!gosterilsinmi)
 				{
@@ -70,8 +70,8 @@ namespace DataAccess
 				// The list is new and still empty here, so clearing it changes nothing; parameters
 				// are added only after this.
 				ClearList(filIslemListesi);
-				AddParameters(Context.Owner.Context, filIslemListesi, GetString(39948), Context.Owner.ReadDateValue(((string[])Context.Owner.reportValue45)[0]));
-				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(((string[])Context.Owner.reportValue45)[0], discountIds, (string[])Context.Owner.reportValue45, false, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context) + GetString(88296), filIslemListesi);
+				AddParameters(Context.Owner.Context, filIslemListesi, GetString(39948), Context.Owner.ReadDateValue(Context.Owner.reportValue45[0]));
+				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(Context.Owner.reportValue45[0], discountIds, Context.Owner.reportValue45, false, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context) + GetString(88296), filIslemListesi);
 				bool gosterilsinmi = Context.ShowProgress;
 				if (!gosterilsinmi)
 				{
@@ -89,7 +89,7 @@ namespace DataAccess
 				discountIds[2] = (string)GetString(91372);
 				// This section sends no filter text and a null parameter list, unlike the sections
 				// that pass an empty list.
-				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(((string[])Context.Owner.reportValue46)[0], discountIds, (string[])Context.Owner.reportValue46, false, "", null);
+				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(Context.Owner.reportValue46[0], discountIds, Context.Owner.reportValue46, false, "", null);
 				bool gosterilsinmi = Context.ShowProgress;
 				if (!gosterilsinmi)
 				{
@@ -112,7 +112,7 @@ namespace DataAccess
 				discountIds[0] = (string)GetString(46288);
 				discountIds[1] = (string)GetString(6342);
 				discountIds[2] = (string)GetString(7326);
-				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(((string[])Context.Owner.reportValue58)[0], discountIds, (string[])Context.Owner.reportValue58, false, "", null);
+				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(Context.Owner.reportValue58[0], discountIds, Context.Owner.reportValue58, false, "", null);
 				bool gosterilsinmi = Context.ShowProgress;
 				if (!gosterilsinmi)
 				{
@@ -131,7 +131,7 @@ namespace DataAccess
 				AddParameters(Context.Owner.Context, filIslemListesi, GetString(3474), Context.Owner.ReadLatestDate());
 				// The note section reads its table from extraArgs and takes its date filter from
 				// ReadLatestDate rather than from the table's own stored date.
-				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(((string[])Context.Owner.extraArgs)[0], discountIds, (string[])Context.Owner.extraArgs, false, (string)GetString(74392), filIslemListesi);
+				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(Context.Owner.extraArgs[0], discountIds, Context.Owner.extraArgs, false, (string)GetString(74392), filIslemListesi);
 				bool gosterilsinmi = Context.ShowProgress;
 				if (!gosterilsinmi)
 				{
@@ -147,7 +147,7 @@ namespace DataAccess
 				ArrayList filIslemListesi = new ArrayList();
 				discountIds[0] = (string)GetString(7174);
 				discountIds[1] = (string)GetString(91462);
-				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(((string[])Context.Owner.reportValue62)[0], discountIds, (string[])Context.Owner.reportValue62, true, "", filIslemListesi);
+				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(Context.Owner.reportValue62[0], discountIds, Context.Owner.reportValue62, true, "", filIslemListesi);
 				bool gosterilsinmi = Context.ShowProgress;
 				if (!gosterilsinmi)
 				{
@@ -172,7 +172,7 @@ namespace DataAccess
 				// The filter text is built by plain concatenation of the company filter, the
 				// user's depot id and a template file's contents, so the template must continue
 				// the filter text as it stands after the depot id.
-				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(((string[])Context.Owner.reportValue75)[0], discountIds, (string[])Context.Owner.reportValue75, true, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context) + GetString(91544) + Context.Owner.Context.UserDepotId.ToString() + Context.Owner.ReadTemplateFile((string)GetString(78210)), filIslemListesi);
+				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(Context.Owner.reportValue75[0], discountIds, Context.Owner.reportValue75, true, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context) + GetString(91544) + Context.Owner.Context.UserDepotId.ToString() + Context.Owner.ReadTemplateFile((string)GetString(78210)), filIslemListesi);
 				bool gosterilsinmi = Context.ShowProgress;
 				if (!gosterilsinmi)
 				{
@@ -198,9 +198,9 @@ namespace DataAccess
 				}
 				else
 				{
-					AddParameters(Context.Owner.Context, filIslemListesi, GetString(39948), Context.Owner.ReadDateValue(((string[])Context.Owner.LastResult)[0]));
+					AddParameters(Context.Owner.Context, filIslemListesi, GetString(39948), Context.Owner.ReadDateValue(Context.Owner.LastResult[0]));
 				}
-				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(((string[])Context.Owner.LastResult)[0], discountIds, (string[])Context.Owner.LastResult, false, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context) + Context.Owner.ReadTemplateFile((string)GetString(8282)) + GetString(88700), filIslemListesi);
+				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(Context.Owner.LastResult[0], discountIds, Context.Owner.LastResult, false, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context) + Context.Owner.ReadTemplateFile((string)GetString(8282)) + GetString(88700), filIslemListesi);
 				bool gosterilsinmi = Context.ShowProgress;
 				if (!gosterilsinmi)
 				{
@@ -218,10 +218,10 @@ namespace DataAccess
 				discountIds[1] = (string)GetString(40940);
 				discountIds[2] = (string)GetString(14024);
 				discountIds[3] = (string)GetString(10734);
-				AddParameters(Context.Owner.Context, filIslemListesi, GetString(39948), Context.Owner.ReadDateValue(((string[])Context.Owner.reportValue86)[0]));
+				AddParameters(Context.Owner.Context, filIslemListesi, GetString(39948), Context.Owner.ReadDateValue(Context.Owner.reportValue86[0]));
 				// The branch id is appended directly after the fixed filter text, so that text
 				// must end where a numeric id can follow.
-				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(((string[])Context.Owner.reportValue86)[0], discountIds, (string[])Context.Owner.reportValue86, false, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context) + GetString(85954) + Context.Owner.Context.SubeId.ToString(), filIslemListesi);
+				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(Context.Owner.reportValue86[0], discountIds, Context.Owner.reportValue86, false, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context) + GetString(85954) + Context.Owner.Context.SubeId.ToString(), filIslemListesi);
 				bool gosterilsinmi = Context.ShowProgress;
 				if (!gosterilsinmi)
 				{
@@ -247,9 +247,9 @@ namespace DataAccess
 				}
 				else
 				{
-					AddParameters(Context.Owner.Context, filIslemListesi, GetString(39948), Context.Owner.ReadDateValue(((string[])Context.Owner.reportValue13)[0]));
+					AddParameters(Context.Owner.Context, filIslemListesi, GetString(39948), Context.Owner.ReadDateValue(Context.Owner.reportValue13[0]));
 				}
-				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(((string[])Context.Owner.reportValue13)[0], discountIds, (string[])Context.Owner.reportValue13, false, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context) + GetString(85284) + Context.Owner.ReadTemplateFile((string)GetString(8358)), filIslemListesi);
+				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(Context.Owner.reportValue13[0], discountIds, Context.Owner.reportValue13, false, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context) + GetString(85284) + Context.Owner.ReadTemplateFile((string)GetString(8358)), filIslemListesi);
 				bool gosterilsinmi = Context.ShowProgress;
 				if (!gosterilsinmi)
 				{

@@ -47,7 +47,7 @@ namespace DataAccess
                 string[] b = new string[] { "cal_code", "cs_code" };
                 ClearList(a);
                 AddParameters(Context, a, "cal_code", (object)ReadLatestDate());
-                BuildSelectQuery((string)((object[])extraArgs)[0], b, (string[])extraArgs, false, "add_extra_recid", a);
+                BuildSelectQuery(extraArgs[0], b, extraArgs, false, "add_extra_recid", a);
             }
             catch (Exception ex)
             {

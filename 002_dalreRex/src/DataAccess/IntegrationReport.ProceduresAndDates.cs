@@ -75,10 +75,10 @@ namespace DataAccess
             {
                 dateTable = ExecuteQuery((string)LookupByIndex(83554), null);
             }
-            for (int i = 0; i < ((DataTable)dateTable).Rows.Count; i++)
+            for (int i = 0; i < dateTable.Rows.Count; i++)
             {
-                if (a == ((DataTable)dateTable).Rows[i][(string)LookupByIndex(2224)].ToString())
-                    return Context.GetSysLongDate(((DataTable)dateTable).Rows[i][(string)LookupByIndex(83680)].ToString());
+                if (a == dateTable.Rows[i][(string)LookupByIndex(2224)].ToString())
+                    return Context.GetSysLongDate(dateTable.Rows[i][(string)LookupByIndex(83680)].ToString());
             }
             return c;
         }

@@ -144,8 +144,8 @@ namespace DataAccess
 			try
 			{
 				// The filter is built from three values: Companyid, UserId and adetid, each
-				// converted with ToString. Context must be a dravoZo, or the cast throws and
-				// the catch below turns that into a true result.
+				// converted with ToString. With no Context, reading them throws and the catch
+				// below turns that into a true result.
 				DataTable dataTable = (DataTable)LoadCeDataTable(this.Context, ConcatStringArray(new string[]
 				{
 					(string)LookupByIndex(6884),
