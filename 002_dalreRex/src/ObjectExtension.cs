@@ -307,9 +307,7 @@ public static class ObjectExtension
     }
     public static Boolean IsValidEmailAddress(this string s)
     {
-        var isValid = Regex.IsMatch(s, "^([a-zA-Z0-9_\\-\\.]+)@((\\[[0-9]{1,3}\\.[0-9]{1,3}\\.[0-9]{1,3}\\.)|(([a-zA-Z0-9\\-]+\\.)+))([a-zA-Z]{2,4}|[0-9]{1,3})(\\]?)$");
-
-        return isValid;
+        return Regex.IsMatch(s, "^([a-zA-Z0-9_\\-\\.]+)@((\\[[0-9]{1,3}\\.[0-9]{1,3}\\.[0-9]{1,3}\\.)|(([a-zA-Z0-9\\-]+\\.)+))([a-zA-Z]{2,4}|[0-9]{1,3})(\\]?)$");
     }
     public static Boolean IsStrongPassword(this string s)
     {

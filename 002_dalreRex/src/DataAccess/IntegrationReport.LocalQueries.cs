@@ -219,21 +219,17 @@ namespace DataAccess
             {
                 SQLiteCommand b = CreateCommand(a, null);
                 object c = ExecuteScalarCommand(b);
-                object functionReturnValue;
                 if (c == null)
                 {
-                    functionReturnValue = "";
-                    return functionReturnValue;
+                    return "";
                 }
                 else if (c.GetType() != typeof(DBNull))
                 {
-                    functionReturnValue = c;
-                    return functionReturnValue;
+                    return c;
                 }
                 else
                 {
-                    functionReturnValue = "NULL";
-                    return functionReturnValue;
+                    return "NULL";
                 }
             }
             catch (SQLiteException ex)
@@ -284,8 +280,7 @@ namespace DataAccess
                     a = ConcatTwoStrings(a, FormatText(LookupByIndex(76004), (object)b.Value));
                 }
             }
-            string j = (string)a;
-            return j;
+            return (string)a;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -294,8 +289,7 @@ namespace DataAccess
             ColumnFilter c = new ColumnFilter();
             c.columnName = b;
             DataTable t = QueryTable("select * from sys_dbstrc where " + a + " = 1");
-            bool i = t != null && t.AsEnumerable().Where(c.RowMatches).Any<DataRow>();
-            return i;
+            return t != null && t.AsEnumerable().Where(c.RowMatches).Any<DataRow>();
         }
     }
 }

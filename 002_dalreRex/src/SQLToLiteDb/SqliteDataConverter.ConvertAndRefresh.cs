@@ -60,8 +60,7 @@ namespace SQLToLiteDb
 
             // Hands off to the overload that takes the table list, company and branch values from
             // the config.
-            bool result = await ConvertDatabaseAsync(mssqlConnectionString, sqliteFilePath, config.IncludeTables, config.CompanyId, config.SubeId, worker);
-            return result;
+            return await ConvertDatabaseAsync(mssqlConnectionString, sqliteFilePath, config.IncludeTables, config.CompanyId, config.SubeId, worker);
         }
 
         public static async Task RefreshSingleTableAsync(string tableName, DateTime lastRefreshDate, string sqliteConnectionString)

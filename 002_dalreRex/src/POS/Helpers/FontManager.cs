@@ -77,8 +77,7 @@ namespace POS.Helpers
             scaledSize = (float)Math.Round(scaledSize * 2) / 2; // 0.5'lik hassasiyetle yuvarla
             scaledSize = Math.Max(8, Math.Min(24, scaledSize)); // 8-24 arasında sınırla
 
-            Font scaledFont = new Font(fontFamily, scaledSize, fontStyle);
-            return scaledFont;
+            return new Font(fontFamily, scaledSize, fontStyle);
         }
 
         public static void InitializeEmbeddedFonts()
