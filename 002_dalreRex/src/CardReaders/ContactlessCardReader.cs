@@ -27,7 +27,7 @@ namespace CardReaders
             Apdu apdu = new Apdu();
             // Builds the fixed header FF CA P1 00 00, where only P1 varies. Le is 00, and the
             // expected length is set separately to 255.
-            SetCommand(apdu, new byte[5] { byte.MaxValue, (byte)202, parameter, (byte)0, (byte)0 });
+            SetCommand(apdu, new byte[5] { byte.MaxValue, 202, parameter, 0, 0 });
             SetLengthExpected(apdu, 255);
             pcscConnection.sendCommand(ref apdu);
 
@@ -65,7 +65,7 @@ namespace CardReaders
 
             // Unlike GetData, only the first status byte is compared, so any 90 xx is accepted as
             // success.
-            if (((byte[])GetStatusWord(apdu))[0] != (byte)144)
+            if (((byte[])GetStatusWord(apdu))[0] != 144)
                 throw new Ralnono.CardException(DescribeStatus((byte[])GetStatusWord(apdu)), (byte[])GetStatusWord(apdu));
 
             return (byte[])GetResponse(apdu);
@@ -79,9 +79,9 @@ namespace CardReaders
             // For example, a one-byte array never reaches the comparisons below.
             if (statusWord.Length < 2)
                 message = (string)GetString(119832);
-            else if (statusWord[0] == (byte)106 && statusWord[1] == (byte)129)
+            else if (statusWord[0] == 106 && statusWord[1] == 129)
                 message = (string)GetString(119900);
-            else if (statusWord[0] == (byte)99 && statusWord[1] == (byte)0)
+            else if (statusWord[0] == 99 && statusWord[1] == 0)
                 message = (string)GetString(119964);
             else
                 message = (string)ConcatThree(GetString(120010), ByteArrayToString(statusWord, false), GetString(15864));
@@ -122,13 +122,13 @@ namespace CardReaders
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetStatusWord(object a)
         {
-            return (object)((Apdu)a).statusWord;
+            return ((Apdu)a).statusWord;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetResponse(object a)
         {
-            return (object)((Apdu)a).response;
+            return ((Apdu)a).response;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -140,13 +140,13 @@ namespace CardReaders
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ByteArrayToString(object a, bool spaceInBetween)
         {
-            return (object)Ralnono.Helper.byteAsString((byte[])a, spaceInBetween);
+            return Ralnono.Helper.byteAsString((byte[])a, spaceInBetween);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ConcatThree(object a, object c, object e)
         {
-            return (object)string.Concat((string)a, (string)c, (string)e);
+            return string.Concat((string)a, (string)c, (string)e);
         }
     }
 }

@@ -31,7 +31,7 @@ namespace DataAccess
 				// The date parameter reads element 0 of reportValue21, the same value later passed
 				// as the query's first argument, so the filter and the query stay keyed to one
 				// entry.
-				AddParameters(Context.Owner.Context, parameters, GetString(39948), (object)Context.Owner.ReadDateValue(Context.Owner.reportValue21[0]));
+				AddParameters(Context.Owner.Context, parameters, GetString(39948), Context.Owner.ReadDateValue(Context.Owner.reportValue21[0]));
 
 				// The SQL is built from seven pieces in a fixed order: the company filter, then a
 				// template, then the numeric Companyid, then a second template. Changing the order

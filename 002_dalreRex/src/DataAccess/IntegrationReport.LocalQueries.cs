@@ -46,7 +46,7 @@ namespace DataAccess
                 ArrayList a = new ArrayList();
                 string[] b = new string[] { "cal_code", "cs_code" };
                 ClearList(a);
-                AddParameters(Context, a, "cal_code", (object)ReadLatestDate());
+                AddParameters(Context, a, "cal_code", ReadLatestDate());
                 BuildSelectQuery(extraArgs[0], b, extraArgs, false, "add_extra_recid", a);
             }
             catch (Exception ex)
@@ -133,7 +133,7 @@ namespace DataAccess
             ArrayList i = new ArrayList();
             ClearList(i);
             SaveXmlWithValue(i, (string)LookupByIndex(74894), b);
-            SaveXmlWithValue(i, (string)LookupByIndex(74906), (object)ParseDateTime(Context, LookupByIndex(20940)));
+            SaveXmlWithValue(i, (string)LookupByIndex(74906), ParseDateTime(Context, LookupByIndex(20940)));
             UpdateRecord((string)LookupByIndex(73484), i, LookupByIndex(74944) + b + LookupByIndex(2794));
             e = (string)ReplaceText(ToUpperCase(e), LookupByIndex(15168), LookupByIndex(15174));
             bool s = AreStringsEqual(e, LookupByIndex(74964));
@@ -277,7 +277,7 @@ namespace DataAccess
                 bool r = !RegexIsMatch(a, LookupByIndex(75966));
                 if (r)
                 {
-                    a = ConcatTwoStrings(a, FormatText(LookupByIndex(76004), (object)b.Value));
+                    a = ConcatTwoStrings(a, FormatText(LookupByIndex(76004), b.Value));
                 }
             }
             return (string)a;

@@ -85,10 +85,10 @@ namespace DataAccess
                 actTrans.Credit = amount;
             }
             ArrayList arrayList = new ArrayList();
-            SaveXmlWithValue(arrayList, (string)LookupByIndex(6342), (object)Context.Companyid);
-            SaveXmlWithValue(arrayList, (string)LookupByIndex(8644), (object)Context.Cperiodid);
-            SaveXmlWithValue(arrayList, (string)LookupByIndex(8292), (object)actTrans.ActId);
-            SaveXmlWithValue(arrayList, (string)LookupByIndex(7710), (object)actTrans.TransDate);
+            SaveXmlWithValue(arrayList, (string)LookupByIndex(6342), Context.Companyid);
+            SaveXmlWithValue(arrayList, (string)LookupByIndex(8644), Context.Cperiodid);
+            SaveXmlWithValue(arrayList, (string)LookupByIndex(8292), actTrans.ActId);
+            SaveXmlWithValue(arrayList, (string)LookupByIndex(7710), actTrans.TransDate);
             DataTable dataTable = ExecuteQuery((string)LookupByIndex(10750), arrayList);
             // The item number is the value read from the first row of the query for this company,
             // period, account and date, plus one. It must be read before InsertAccountTransaction posts, so that
@@ -157,11 +157,11 @@ namespace DataAccess
             try
             {
                 ArrayList arrayList = new ArrayList();
-                AddParameter(arrayList, (string)LookupByIndex(6342), (object)Context.Companyid, DbType.Int32);
-                AddParameter(arrayList, (string)LookupByIndex(2730), (object)stockTrans.StockId, DbType.Int32);
-                AddParameter(arrayList, (string)LookupByIndex(14200), (object)stockTrans.QEntry, DbType.Double);
-                AddParameter(arrayList, (string)LookupByIndex(14186), (object)stockTrans.QExit, DbType.Double);
-                AddParameter(arrayList, (string)LookupByIndex(11040), (object)stockTrans.DepotId, DbType.Int32);
+                AddParameter(arrayList, (string)LookupByIndex(6342), Context.Companyid, DbType.Int32);
+                AddParameter(arrayList, (string)LookupByIndex(2730), stockTrans.StockId, DbType.Int32);
+                AddParameter(arrayList, (string)LookupByIndex(14200), stockTrans.QEntry, DbType.Double);
+                AddParameter(arrayList, (string)LookupByIndex(14186), stockTrans.QExit, DbType.Double);
+                AddParameter(arrayList, (string)LookupByIndex(11040), stockTrans.DepotId, DbType.Int32);
                 // Both statements use the same parameter list. It is reused and extended below, so
                 // parameter order matters.
                 ExecuteNonQuery((string)LookupByIndex(92228), arrayList);
@@ -178,7 +178,7 @@ namespace DataAccess
                 // The net quantity is entry minus exit. For example, 5 in and 2 out gives +3, and
                 // a pure exit gives a negative value.
                 double num3 = num - num2;
-                AddParameter(arrayList, (string)LookupByIndex(47330), (object)num3, DbType.Double);
+                AddParameter(arrayList, (string)LookupByIndex(47330), num3, DbType.Double);
                 // The depot update runs only when this query's result matches the expected value.
                 bool flag2 = AreStringsEqual(ExecuteNonQuery((string)ConcatThreeStrings(LookupByIndex(92660), GetCompanyWhere(Context), LookupByIndex(92778)), arrayList), LookupByIndex(92874));
                 if (flag2)
@@ -223,10 +223,10 @@ namespace DataAccess
                     value2 = (string)LookupByIndex(93244);
                 }
                 ArrayList arrayList = new ArrayList();
-                SaveXmlWithValue(arrayList, (string)LookupByIndex(6342), (object)Context.Companyid);
-                SaveXmlWithValue(arrayList, (string)LookupByIndex(8292), (object)actTrans.ActId);
-                SaveXmlWithValue(arrayList, (string)LookupByIndex(10596), (object)actTrans.Debit);
-                SaveXmlWithValue(arrayList, (string)LookupByIndex(10580), (object)actTrans.Credit);
+                SaveXmlWithValue(arrayList, (string)LookupByIndex(6342), Context.Companyid);
+                SaveXmlWithValue(arrayList, (string)LookupByIndex(8292), actTrans.ActId);
+                SaveXmlWithValue(arrayList, (string)LookupByIndex(10596), actTrans.Debit);
+                SaveXmlWithValue(arrayList, (string)LookupByIndex(10580), actTrans.Credit);
                 ExecuteNonQuery((string)LookupByIndex(93250), arrayList);
                 ExecuteNonQuery((string)ConcatStringArray(new string[] { (string)LookupByIndex(93480), value, (string)LookupByIndex(93608), value2, (string)LookupByIndex(93654) }), arrayList);
             }

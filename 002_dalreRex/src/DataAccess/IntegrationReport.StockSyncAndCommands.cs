@@ -105,7 +105,7 @@ namespace DataAccess
                     {
                         ClearList(recordParameters[0]);
                         SaveXmlWithValue(recordParameters[0], (string)LookupByIndex(74894), code);
-                        SaveXmlWithValue(recordParameters[0], (string)LookupByIndex(84036), (object)ParseDateTime(Context, GetFieldValue(GetRowByIndex(GetRows(sourceTable), rowIndex), LookupByIndex(84036)).ToString()));
+                        SaveXmlWithValue(recordParameters[0], (string)LookupByIndex(84036), ParseDateTime(Context, GetFieldValue(GetRowByIndex(GetRows(sourceTable), rowIndex), LookupByIndex(84036)).ToString()));
                         if (found)
                             UpdateRecord((string)LookupByIndex(73484), recordParameters[0], (string)ConcatThreeStrings(LookupByIndex(74944), code, LookupByIndex(2794)));
                         else
@@ -145,16 +145,16 @@ namespace DataAccess
                 if (runner.Context.VGenelTanimlar)
                 {
                     dateTable = ExecuteQuery((string)LookupByIndex(83554), null);
-                    tasks.AddRange((IEnumerable<Task>)new List<Task>() { (Task)RunTask(new Action(runner.AppendFirstSection)), (Task)RunTask(new Action(runner.AppendSecondSection)), (Task)RunTask(new Action(runner.AppendThirdSection)), (Task)RunTask(new Action(runner.AppendFourthSection)), (Task)RunTask(new Action(runner.AppendFifthSection)), (Task)RunTask(new Action(runner.AppendSixthSection)) });
+                    tasks.AddRange(new List<Task>() { (Task)RunTask(new Action(runner.AppendFirstSection)), (Task)RunTask(new Action(runner.AppendSecondSection)), (Task)RunTask(new Action(runner.AppendThirdSection)), (Task)RunTask(new Action(runner.AppendFourthSection)), (Task)RunTask(new Action(runner.AppendFifthSection)), (Task)RunTask(new Action(runner.AppendSixthSection)) });
                 }
 
-                tasks.AddRange((IEnumerable<Task>)new List<Task>() { (Task)RunTask(new Action(runner.AppendSeventhSection)), (Task)RunTask(new Action(runner.AppendEighthSection)), (Task)RunTask(new Action(runner.AppendNinthSection)), (Task)RunTask(new Action(runner.BuildBasicReport)), (Task)RunTask(new Action(runner.BuildCompanyReport)), (Task)RunTask(new Action(runner.BuildFooterReport)), (Task)RunTask(new Action(runner.BuildConfigReport)), (Task)RunTask(new Action(runner.BuildStatusReport)), (Task)RunTask(new Action(runner.BuildAccountReport)), (Task)RunTask(new Action(runner.BuildPhotoReport)), (Task)RunTask(new Action(runner.BuildDetailedReport)), (Task)RunTask(new Action(runner.BuildExtendedReport)), (Task)RunTask(new Action(runner.BuildFinalReport)), (Task)RunTask(new Action(runner.SyncHeaderRecords)), (Task)RunTask(new Action(runner.SyncDetailRecords)), (Task)RunTask(new Action(runner.SyncBalanceRecords)), (Task)RunTask(new Action(runner.SyncLedgerRecords)), (Task)RunTask(new Action(runner.SyncCurrentAccounts)), (Task)RunTask(new Action(runner.SyncStockCards)), (Task)RunTask(new Action(runner.SyncWarehouseRecords)), (Task)RunTask(new Action(runner.SyncPriceLists)), (Task)RunTask(new Action(runner.SyncCashMovements)), (Task)RunTask(new Action(runner.SyncStockMovements)), (Task)RunTask(new Action(runner.SyncInvoiceRecords)), (Task)RunTask(new Action(runner.AppendFirstSection2)), (Task)RunTask(new Action(runner.AppendSecondSection2)), (Task)RunTask(new Action(runner.AppendThirdSection2)), (Task)RunTask(new Action(runner.AppendFourthSection2)), (Task)RunTask(new Action(runner.AppendFifthSection2)), (Task)RunTask(new Action(runner.AppendSixthSection2)), (Task)RunTask(new Action(runner.AppendSeventhSection2)), (Task)RunTask(new Action(runner.AppendEighthSection2)), (Task)RunTask(new Action(runner.AppendNinthSection2)) });
+                tasks.AddRange(new List<Task>() { (Task)RunTask(new Action(runner.AppendSeventhSection)), (Task)RunTask(new Action(runner.AppendEighthSection)), (Task)RunTask(new Action(runner.AppendNinthSection)), (Task)RunTask(new Action(runner.BuildBasicReport)), (Task)RunTask(new Action(runner.BuildCompanyReport)), (Task)RunTask(new Action(runner.BuildFooterReport)), (Task)RunTask(new Action(runner.BuildConfigReport)), (Task)RunTask(new Action(runner.BuildStatusReport)), (Task)RunTask(new Action(runner.BuildAccountReport)), (Task)RunTask(new Action(runner.BuildPhotoReport)), (Task)RunTask(new Action(runner.BuildDetailedReport)), (Task)RunTask(new Action(runner.BuildExtendedReport)), (Task)RunTask(new Action(runner.BuildFinalReport)), (Task)RunTask(new Action(runner.SyncHeaderRecords)), (Task)RunTask(new Action(runner.SyncDetailRecords)), (Task)RunTask(new Action(runner.SyncBalanceRecords)), (Task)RunTask(new Action(runner.SyncLedgerRecords)), (Task)RunTask(new Action(runner.SyncCurrentAccounts)), (Task)RunTask(new Action(runner.SyncStockCards)), (Task)RunTask(new Action(runner.SyncWarehouseRecords)), (Task)RunTask(new Action(runner.SyncPriceLists)), (Task)RunTask(new Action(runner.SyncCashMovements)), (Task)RunTask(new Action(runner.SyncStockMovements)), (Task)RunTask(new Action(runner.SyncInvoiceRecords)), (Task)RunTask(new Action(runner.AppendFirstSection2)), (Task)RunTask(new Action(runner.AppendSecondSection2)), (Task)RunTask(new Action(runner.AppendThirdSection2)), (Task)RunTask(new Action(runner.AppendFourthSection2)), (Task)RunTask(new Action(runner.AppendFifthSection2)), (Task)RunTask(new Action(runner.AppendSixthSection2)), (Task)RunTask(new Action(runner.AppendSeventhSection2)), (Task)RunTask(new Action(runner.AppendEighthSection2)), (Task)RunTask(new Action(runner.AppendNinthSection2)) });
                 if (runner.Context.VGenelTanimlar)
                 {
-                    tasks.AddRange((IEnumerable<Task>)new List<Task>() { (Task)RunTask(new Action(runner.AppendTenthSection)), (Task)RunTask(new Action(runner.AppendEleventhSection)), (Task)RunTask(new Action(runner.BuildHeaderSection)), (Task)RunTask(new Action(runner.BuildDetailSection)) });
+                    tasks.AddRange(new List<Task>() { (Task)RunTask(new Action(runner.AppendTenthSection)), (Task)RunTask(new Action(runner.AppendEleventhSection)), (Task)RunTask(new Action(runner.BuildHeaderSection)), (Task)RunTask(new Action(runner.BuildDetailSection)) });
                 }
 
-                tasks.AddRange((IEnumerable<Task>)new List<Task>() { (Task)RunTask(new Action(runner.BuildSummarySection)), (Task)RunTask(new Action(runner.BuildFooterSection)), (Task)RunTask(new Action(runner.BuildGeneralDefinitionsSection)), (Task)RunTask(new Action(runner.BuildNoteSection)), (Task)RunTask(new Action(runner.BuildTotalsSection)), (Task)RunTask(new Action(runner.BuildDepotBalanceSection)), (Task)RunTask(new Action(runner.Context.ExportRows)), (Task)RunTask(new Action(runner.BuildCurrentAccountSection)), (Task)RunTask(new Action(runner.BuildBranchSection)), (Task)RunTask(new Action(runner.BuildStockBalanceSection)), (Task)RunTask(new Action(runner.Execute)) });
+                tasks.AddRange(new List<Task>() { (Task)RunTask(new Action(runner.BuildSummarySection)), (Task)RunTask(new Action(runner.BuildFooterSection)), (Task)RunTask(new Action(runner.BuildGeneralDefinitionsSection)), (Task)RunTask(new Action(runner.BuildNoteSection)), (Task)RunTask(new Action(runner.BuildTotalsSection)), (Task)RunTask(new Action(runner.BuildDepotBalanceSection)), (Task)RunTask(new Action(runner.Context.ExportRows)), (Task)RunTask(new Action(runner.BuildCurrentAccountSection)), (Task)RunTask(new Action(runner.BuildBranchSection)), (Task)RunTask(new Action(runner.BuildStockBalanceSection)), (Task)RunTask(new Action(runner.Execute)) });
                 WaitForTasks(ToTaskArray(tasks));
                 StopStopwatch(stopwatch);
                 HideControl(Context.FRMProgress);
@@ -208,8 +208,8 @@ namespace DataAccess
                             System.Data.SQLite.SQLiteParameter parameter = item as System.Data.SQLite.SQLiteParameter;
                             if (parameter == null)
                             {
-                                object format = (object)LookupByIndex(91788);
-                                object position = (object)index;
+                                object format = LookupByIndex(91788);
+                                object position = index;
                                 object typeName = item != null ? GetMemberName(GetObjectType(item)) : null;
                                 if (typeName == null)
                                     typeName = LookupByIndex(91924);
@@ -218,7 +218,7 @@ namespace DataAccess
 
                             parameterList = (string)ConcatTwoStrings(parameterList, FormatTextWithArgs(LookupByIndex(91936), GetParameterName(parameter), GetParameterValue(parameter)));
                             if (GetParameterValue(parameter) == null)
-                                SetParameterValue(parameter, (object)System.DBNull.Value);
+                                SetParameterValue(parameter, DBNull.Value);
                             AddParameterWithValue(GetParameters(command), GetParameterName(parameter), GetParameterValue(parameter));
                         }
                     }

@@ -50,7 +50,7 @@ namespace SQLToLiteDb
                     using (SQLiteCommand sqlitecmd = new SQLiteCommand(datatextMaxVers, s))
                     {
                         object o = sqlitecmd.ExecuteScalar();
-                        if (o != null && o != (object)System.DBNull.Value)
+                        if (o != null && o != DBNull.Value)
                         {
                             lastVersion = System.Convert.ToDateTime(o.ToString());
                         }
@@ -66,7 +66,7 @@ namespace SQLToLiteDb
 
                     if ((string)tblName == "tblStockPayment")
                     {
-                        actSelectCmd = string.Concat(actSelectCmd, " where rev_id > ", (object)FiscalYear);
+                        actSelectCmd = string.Concat(actSelectCmd, " where rev_id > ", FiscalYear);
                     }
 
                     if (FilteredTables.Contains((string)tblName))
@@ -75,9 +75,9 @@ namespace SQLToLiteDb
                             if ((string)tblName != "tblStockPayment")
                             {
                                 if (actCheckSql != "") actCheckSql = string.Concat(actCheckSql, " and ");
-                                actCheckSql = string.Concat(actCheckSql, string.Concat("rev_id > ", (object)FiscalYear));
+                                actCheckSql = string.Concat(actCheckSql, string.Concat("rev_id > ", FiscalYear));
                                 if ((string)tblName == "")
-                                    actCheckSql = string.Concat(actCheckSql, string.Concat("", (object)FiscalYear));
+                                    actCheckSql = string.Concat(actCheckSql, string.Concat("", FiscalYear));
                                 if ((string)tblName == "tblSTOCK")
                                     actCheckSql = string.Concat(actCheckSql, " and rev_id < ", PeriodNumber.ToString());
                             }
@@ -176,7 +176,7 @@ namespace SQLToLiteDb
                             {
                                 // The count and the pages run as separate queries. Rows that
                                 // change between them can move the page boundaries.
-                                string actSelectCmdLimit = string.Format("{0} OFFSET {1} ROWS FETCH NEXT {2} ROWS ONLY", actSelectCmd, (object)slimit, (object)pageSize);
+                                string actSelectCmdLimit = string.Format("{0} OFFSET {1} ROWS FETCH NEXT {2} ROWS ONLY", actSelectCmd, slimit, pageSize);
                                 using (SqlCommand cmd = new SqlCommand(actSelectCmdLimit, sqlConn))
                                 {
                                     // A timeout of 0 lets each page query run without a limit.
@@ -307,7 +307,7 @@ namespace SQLToLiteDb
                                 if (!(slimit < tableRows)) dorun = false;
                             }
 
-                            if ((object)trans != null)
+                            if (trans != null)
                             {
                                 CommitTransaction(trans);
                                 ForwardIntRange(tblName, copiedRows, tableRows);
@@ -319,7 +319,7 @@ namespace SQLToLiteDb
                         {
                             // Rollback and disposal errors are swallowed so the original exception
                             // is the one that is logged and rethrown.
-                            if ((object)trans != null)
+                            if (trans != null)
                             {
                                 try
                                 {
@@ -341,7 +341,7 @@ namespace SQLToLiteDb
                         // Reached only if a transaction is still open, for example when an
                         // exception left it uncommitted. Rollback is attempted only while the
                         // connection is not in autocommit mode.
-                        if ((object)trans != null)
+                        if (trans != null)
                         {
                             try
                             {
@@ -362,7 +362,7 @@ namespace SQLToLiteDb
             // committed. It blocks until that task completes.
             TaskAwaiter cssh = GetTaskAwaiter(ConvertWithTimestamp(tblName, CurrentTime(), sqlitePath));
             cssh.GetResult();
-            WriteLog(string.Concat("", tblName, (object)copiedRows));
+            WriteLog(string.Concat("", tblName, copiedRows));
 
             return copiedRows;
         }

@@ -142,7 +142,7 @@ namespace POS.Controls
         {
           if (pen != null)
           {
-            ((IDisposable)pen).Dispose();
+            pen.Dispose();
           }
         }
         // Margins are forced to 3 on every cell paint. A new value is assigned only when it
@@ -202,10 +202,10 @@ namespace POS.Controls
         // A 65 percent darken keeps 0.35 of each channel, so 200 becomes 70. Alpha is kept as it
         // is.
         float num = (100f - percent) / 100f;
-        int r = (int)((float)color.R * num);
-        int gr = (int)((float)color.G * num);
-        int bl = (int)((float)color.B * num);
-        result = Color.FromArgb((int)color.A, Math.Max(0, Math.Min(255, r)), Math.Max(0, Math.Min(255, gr)), Math.Max(0, Math.Min(255, bl)));
+        int r = (int)(color.R * num);
+        int gr = (int)(color.G * num);
+        int bl = (int)(color.B * num);
+        result = Color.FromArgb(color.A, Math.Max(0, Math.Min(255, r)), Math.Max(0, Math.Min(255, gr)), Math.Max(0, Math.Min(255, bl)));
       }
       catch
       {
@@ -223,10 +223,10 @@ namespace POS.Controls
         // A 70 percent lighten multiplies each channel by 1.7 and caps it at 255, so 100 becomes
         // 170 and 200 becomes 255.
         float num = 1f + percent / 100f;
-        int r = (int)Math.Min(255f, (float)color.R * num);
-        int gr = (int)Math.Min(255f, (float)color.G * num);
-        int bl = (int)Math.Min(255f, (float)color.B * num);
-        result = Color.FromArgb((int)color.A, Math.Max(0, Math.Min(255, r)), Math.Max(0, Math.Min(255, gr)), Math.Max(0, Math.Min(255, bl)));
+        int r = (int)Math.Min(255f, color.R * num);
+        int gr = (int)Math.Min(255f, color.G * num);
+        int bl = (int)Math.Min(255f, color.B * num);
+        result = Color.FromArgb(color.A, Math.Max(0, Math.Min(255, r)), Math.Max(0, Math.Min(255, gr)), Math.Max(0, Math.Min(255, bl)));
       }
       catch
       {

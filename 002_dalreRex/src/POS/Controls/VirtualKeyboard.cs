@@ -280,7 +280,7 @@ namespace POS.Controls
             var eventsProperty = typeof(Control).GetProperty("Events", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
             var eventHandlerList = (EventHandlerList)eventsProperty.GetValue(control, null);
             var eventKeyDown = eventFieldInfo.GetValue(null);
-            var eventHandler = (Delegate)eventHandlerList[eventKeyDown];
+            var eventHandler = eventHandlerList[eventKeyDown];
             if (eventHandler != null)
             {
                 // Şu anki EventHandler'lar

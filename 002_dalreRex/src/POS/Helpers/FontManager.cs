@@ -38,8 +38,8 @@ namespace POS.Helpers
                 
                 float widthScale, heightScale, finalScale;
                 
-                widthScale = (float)width / 1366f; // 1366 genişliği referans al
-                heightScale = (float)height / 768f; // 768 yüksekliği referans al
+                widthScale = width / 1366f; // 1366 genişliği referans al
+                heightScale = height / 768f; // 768 yüksekliği referans al
                 
                 finalScale = (widthScale + heightScale) / 2.0f; // Ortalama al (daha smooth)
                 finalScale = Math.Min(1.3f, finalScale); // Maksimum scale faktörü 1.3
@@ -244,7 +244,7 @@ namespace POS.Helpers
                 // İlk olarak gömülü fontlarda ara
                 if (privateFontCollection != null)
                 {
-                    fonts = (FontFamily[])privateFontCollection.Families;
+                    fonts = privateFontCollection.Families;
                     i = 0;
                     while (i < fonts.Length)
                     {
@@ -349,7 +349,7 @@ namespace POS.Helpers
                         Font newFont = new Font(safeFamily, control.Font.Size, control.Font.Style);
                         
                         // Font'u atayalım
-                        control.Font = (Font)SetScaledFont(newFont);
+                        control.Font = SetScaledFont(newFont);
                         
                         // Eğer metin gösteren kontrol ise, metni sığacak şekilde küçült
                         if (control is Label || control is Button || control is CheckBox || control is RadioButton || control is GroupBox)

@@ -29,7 +29,7 @@ namespace Sellalor.Elvovik
         Marshal.ReleaseComObject(this.virtualUI);
       // Clearing the field makes a second Dispose a no-op instead of releasing the COM object
       // twice, and sends later calls to the defaults.
-      this.virtualUI = (IVirtualUI) null;
+      this.virtualUI = null;
     }
 
     public int ViewWidth

@@ -69,7 +69,7 @@ using System.Runtime.InteropServices;
         public string GetSafeUrl(string filename, int minutes) {
             string result = "";
             if (virtualUI != null) {
-                result = (string)virtualUI.HTMLDoc.GetSafeUrl(filename, minutes);
+                result = virtualUI.HTMLDoc.GetSafeUrl(filename, minutes);
             }
             return result;
         }

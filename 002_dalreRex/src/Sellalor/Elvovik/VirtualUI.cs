@@ -622,7 +622,7 @@ namespace Sellalor.Elvovik
             FOnGetUploadDir(this, E_OnGetUploadDir);
             // Copying back lets a handler choose the upload directory and set Handled to report
             // that it did.
-            Directory = (string)E_OnGetUploadDir.Directory;
+            Directory = E_OnGetUploadDir.Directory;
             Handled = E_OnGetUploadDir.Handled;
         }
         

@@ -17,7 +17,7 @@ namespace privaTo.Modules.Pos.Barcode
 
 		private static string Text(int id)
 		{
-			return (string)GHheRY7OEnsX0IEa8A.QnABpZhUcBKr9P9ral.EGP9t65miBa(id);
+			return GHheRY7OEnsX0IEa8A.QnABpZhUcBKr9P9ral.EGP9t65miBa(id);
 		}
 
 		protected string PadText(string text, int count, string side)
