@@ -25,12 +25,6 @@ internal partial class IntegrationReport
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static object GetText(int a)
-    {
-        return string.Empty;
-    }
-
-    [MethodImpl(MethodImplOptions.NoInlining)]
     internal static bool AlwaysTrue()
     {
         // The result is fixed and does not depend on any state.
