@@ -11,22 +11,21 @@ namespace DataAccess
     internal partial class IntegrationReport
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void SyncTable(string a)
+        public void SyncTable(string tableName)
         {
             try
             {
-                DataTable b = QueryTable("select * from " + a + "_log");
-                DataTable c = (DataTable)GetDataTableFromQuery(Context, "select * from " + a + LookupByIndex(74172));
-                for (int e = 0; e <= b.Rows.Count - 1; e += 1)
+                DataTable logTable = QueryTable("select * from " + tableName + "_log");
+                DataTable serverTable = (DataTable)GetDataTableFromQuery(Context, "select * from " + tableName + LookupByIndex(74172));
+                for (int logIndex = 0; logIndex <= logTable.Rows.Count - 1; logIndex += 1)
                 {
-                    for (int g = 0; g <= c.Rows.Count - 1; g += 1)
+                    for (int serverIndex = 0; serverIndex <= serverTable.Rows.Count - 1; serverIndex += 1)
                     {
-                        if (AreStringsEqual(c.Rows[g]["recid"].ToString(), b.Rows[e]["recid"].ToString()))
+                        if (AreStringsEqual(serverTable.Rows[serverIndex]["recid"].ToString(), logTable.Rows[logIndex]["recid"].ToString()))
                         {
-                            bool i = ConvertFieldToInt(Context, c.Rows[g]["ts"]) != ConvertFieldToInt(Context, b.Rows[e]["ts"]);
-                            if (i)
+                            if (ConvertFieldToInt(Context, serverTable.Rows[serverIndex]["ts"]) != ConvertFieldToInt(Context, logTable.Rows[logIndex]["ts"]))
                             {
-                                ExecuteNonQuery(LookupByIndex(74308) + a + "', " + b.Rows[e]["recid"].ToString() + ", " + c.Rows[g]["ts"].ToString() + ")", null);
+                                ExecuteNonQuery(LookupByIndex(74308) + tableName + "', " + logTable.Rows[logIndex]["recid"].ToString() + ", " + serverTable.Rows[serverIndex]["ts"].ToString() + ")", null);
                             }
                             break;
                         }
@@ -43,11 +42,11 @@ namespace DataAccess
         {
             try
             {
-                ArrayList a = new ArrayList();
-                string[] b = new string[] { "cal_code", "cs_code" };
-                ClearList(a);
-                AddParameters(Context, a, "cal_code", ReadLatestDate());
-                BuildSelectQuery(extraArgs[0], b, extraArgs, false, "add_extra_recid", a);
+                ArrayList parameters = new ArrayList();
+                string[] columns = new string[] { "cal_code", "cs_code" };
+                ClearList(parameters);
+                AddParameters(Context, parameters, "cal_code", ReadLatestDate());
+                BuildSelectQuery(extraArgs[0], columns, extraArgs, false, "add_extra_recid", parameters);
             }
             catch (Exception ex)
             {
@@ -57,175 +56,170 @@ namespace DataAccess
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public string ExecuteNonQuery(string a, ArrayList b)
+        public string ExecuteNonQuery(string sql, ArrayList parameters)
         {
             bool onlineCalis = Context.OnlineCalis;
-            string e;
+            string result;
             if (onlineCalis)
             {
-                b = (ArrayList)ConvertSqlCeParams(Context, b);
-                e = (string)RunCommandWithParams(Context, a, b);
+                parameters = (ArrayList)ConvertSqlCeParams(Context, parameters);
+                result = (string)RunCommandWithParams(Context, sql, parameters);
             }
             else
             {
-                a = (string)ForwardCall(a);
-                SQLiteCommand g = CreateCommand(a, b);
+                sql = (string)ForwardCall(sql);
+                SQLiteCommand command = CreateCommand(sql, parameters);
                 try
                 {
-                    int i = ExecuteNonQueryCommand(g);
+                    int affectedRows = ExecuteNonQueryCommand(command);
                     retryCount = 0;
-                    e = "Successfuly run, " + i.ToString();
+                    result = "Successfuly run, " + affectedRows.ToString();
                 }
                 catch (SQLiteException ex)
                 {
-                    WriteErrorLog(Context, "AR003-0 - " + GetSqlWithParams(Context, a, b) + " " + GetSqliteErrors(Context, ex), ex);
+                    WriteErrorLog(Context, "AR003-0 - " + GetSqlWithParams(Context, sql, parameters) + " " + GetSqliteErrors(Context, ex), ex);
                     throw new Exception(ex.Message);
                 }
                 catch (Exception ex)
                 {
-                    WriteErrorLog(Context, "AR002-0 - " + GetSqlWithParams(Context, a, b) + ex.Message, ex);
+                    WriteErrorLog(Context, "AR002-0 - " + GetSqlWithParams(Context, sql, parameters) + ex.Message, ex);
                     throw new Exception(ex.Message);
                 }
                 finally
                 {
-                    if (g != null)
-                        DisposeObject(g);
+                    if (command != null)
+                        DisposeObject(command);
                 }
             }
-            return e;
+            return result;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public bool TableExists(string a)
+        public bool TableExists(string filter)
         {
-            bool b = !FileExists(ConcatTwoStrings(Context.ProgramPath, "Archive.zip"));
-            bool e;
-            if (b)
+            bool noArchive = !FileExists(ConcatTwoStrings(Context.ProgramPath, "Archive.zip"));
+            bool result;
+            if (noArchive)
             {
-                e = false;
+                result = false;
             }
             else
             {
-                DataTable c = ExecuteQuery("select cal_code from invoice_master where " + a + LookupByIndex(2794), null);
-                bool g = !RecordExists(Context, c);
-                if (g)
+                DataTable rows = ExecuteQuery("select cal_code from invoice_master where " + filter + LookupByIndex(2794), null);
+                if (!RecordExists(Context, rows))
                 {
-                    e = false;
+                    result = false;
                 }
                 else
                 {
-                    e = c.Rows.Count > 0;
+                    result = rows.Rows.Count > 0;
                 }
             }
-            return e;
+            return result;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public bool RowExists(string a, string b)
+        public bool RowExists(string column, string value)
         {
-            DataTable c = ExecuteQuery("select cal_code from invoice_master where " + a + " = '" + b?.Replace("'", "''") + LookupByIndex(2794), null);
-            return c != null && c.Rows.Count > 0;
+            DataTable rows = ExecuteQuery("select cal_code from invoice_master where " + column + " = '" + value?.Replace("'", "''") + LookupByIndex(2794), null);
+            return rows != null && rows.Rows.Count > 0;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void AppendRowUpdates(DataTable a, string b, string c, string e, int g)
+        public void AppendRowUpdates(DataTable table, string tableName, string columnName, string columnType, int mode)
         {
-            ArrayList i = new ArrayList();
-            ClearList(i);
-            SaveXmlWithValue(i, (string)LookupByIndex(74894), b);
-            SaveXmlWithValue(i, (string)LookupByIndex(74906), ParseDateTime(Context, LookupByIndex(20940)));
-            UpdateRecord((string)LookupByIndex(73484), i, LookupByIndex(74944) + b + LookupByIndex(2794));
-            e = (string)ReplaceText(ToUpperCase(e), LookupByIndex(15168), LookupByIndex(15174));
-            bool s = AreStringsEqual(e, LookupByIndex(74964));
-            if (s)
+            ArrayList parameters = new ArrayList();
+            ClearList(parameters);
+            SaveXmlWithValue(parameters, (string)LookupByIndex(74894), tableName);
+            SaveXmlWithValue(parameters, (string)LookupByIndex(74906), ParseDateTime(Context, LookupByIndex(20940)));
+            UpdateRecord((string)LookupByIndex(73484), parameters, LookupByIndex(74944) + tableName + LookupByIndex(2794));
+            columnType = (string)ReplaceText(ToUpperCase(columnType), LookupByIndex(15168), LookupByIndex(15174));
+            if (AreStringsEqual(columnType, LookupByIndex(74964)))
             {
-                e = (string)LookupByIndex(74982);
+                columnType = (string)LookupByIndex(74982);
             }
 
-            bool t = AreStringsEqual(e, LookupByIndex(22576));
-            if (t)
+            if (AreStringsEqual(columnType, LookupByIndex(22576)))
             {
-                e = (string)LookupByIndex(74996);
+                columnType = (string)LookupByIndex(74996);
             }
-            bool j = a != null;
-            bool o = false;
-            string p = "";
-            string r = "";
-            bool x = g == 1;
-            if (x)
+            bool hasTable = table != null;
+            bool columnExists = false;
+            string sql = "";
+            string modeSuffix = "";
+            if (mode == 1)
             {
-                r = (string)LookupByIndex(75016);
+                modeSuffix = (string)LookupByIndex(75016);
             }
-            if (j)
+            if (hasTable)
             {
-                for (int ac = 0; ac < a.Columns.Count; ac++)
+                for (int columnIndex = 0; columnIndex < table.Columns.Count; columnIndex++)
                 {
-                    o = a.Columns.IndexOf(c) != -1;
-                    if (o)
+                    columnExists = table.Columns.IndexOf(columnName) != -1;
+                    if (columnExists)
                     {
                         break;
                     }
                 }
             }
 
-            bool dc = AreStringsEqual(e, LookupByIndex(75052));
-            if (dc)
+            if (AreStringsEqual(columnType, LookupByIndex(75052)))
             {
-                e = (string)LookupByIndex(75080);
+                columnType = (string)LookupByIndex(75080);
             }
-            if (j)
+            if (hasTable)
             {
-                p = LookupByIndex(74308) + b;
+                sql = LookupByIndex(74308) + tableName;
             }
             else
             {
-                p = LookupByIndex(75110) + b;
+                sql = LookupByIndex(75110) + tableName;
             }
-            if (o)
+            if (columnExists)
             {
                 return;
             }
-            if (j)
+            if (hasTable)
             {
-                p = p + LookupByIndex(75140) + c + LookupByIndex(4324) + e + r;
+                sql = sql + LookupByIndex(75140) + columnName + LookupByIndex(4324) + columnType + modeSuffix;
             }
             else
             {
-                p = p + LookupByIndex(75154) + c + LookupByIndex(4324) + e + r + ")";
+                sql = sql + LookupByIndex(75154) + columnName + LookupByIndex(4324) + columnType + modeSuffix + ")";
             }
-            ExecuteNonQuery(p, null);
+            ExecuteNonQuery(sql, null);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public DataTable QueryTable(string a)
+        public DataTable QueryTable(string sql)
         {
             bool onlineCalis = Context.OnlineCalis;
-            DataTable c;
+            DataTable table;
             if (onlineCalis)
             {
-                c = (DataTable)GetDataTableFromQuery(Context, a);
+                table = (DataTable)GetDataTableFromQuery(Context, sql);
             }
             else
             {
-                c = ExecuteQuery(a, null);
+                table = ExecuteQuery(sql, null);
             }
-            return c;
+            return table;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public object ExecuteScalar(string a)
+        public object ExecuteScalar(string sql)
         {
             try
             {
-                SQLiteCommand b = CreateCommand(a, null);
-                object c = ExecuteScalarCommand(b);
-                if (c == null)
+                SQLiteCommand command = CreateCommand(sql, null);
+                object value = ExecuteScalarCommand(command);
+                if (value == null)
                 {
                     return "";
                 }
-                else if (c.GetType() != typeof(DBNull))
+                else if (value.GetType() != typeof(DBNull))
                 {
-                    return c;
+                    return value;
                 }
                 else
                 {
@@ -245,51 +239,48 @@ namespace DataAccess
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static string SanitizeValue(object a)
+        public static string SanitizeValue(object sql)
         {
-            int? b = null;
-            a = RegexReplace(a, LookupByIndex(75252), LookupByIndex(75276));
-            a = RegexReplace(a, LookupByIndex(75288), "");
-            a = RegexReplace(a, LookupByIndex(75350), "");
-            a = RegexReplace(a, LookupByIndex(75394), "");
-            if (StartsWithText(a, LookupByIndex(23140), StringComparison.OrdinalIgnoreCase))
+            int? limit = null;
+            sql = RegexReplace(sql, LookupByIndex(75252), LookupByIndex(75276));
+            sql = RegexReplace(sql, LookupByIndex(75288), "");
+            sql = RegexReplace(sql, LookupByIndex(75350), "");
+            sql = RegexReplace(sql, LookupByIndex(75394), "");
+            if (StartsWithText(sql, LookupByIndex(23140), StringComparison.OrdinalIgnoreCase))
             {
-                bool s = !StartsWithText(a, LookupByIndex(75426), StringComparison.OrdinalIgnoreCase);
-                if (s)
+                if (!StartsWithText(sql, LookupByIndex(75426), StringComparison.OrdinalIgnoreCase))
                 {
-                    a = ConcatTwoStrings(LookupByIndex(75426), SubstringFrom(a, 7));
+                    sql = ConcatTwoStrings(LookupByIndex(75426), SubstringFrom(sql, 7));
                 }
             }
 
-            a = RegexReplace(a, LookupByIndex(75454), LookupByIndex(75504));
-            a = RegexReplace(a, LookupByIndex(75542), LookupByIndex(75734));
-            a = RegexReplace(a, LookupByIndex(75776), LookupByIndex(75868));
-            Match c = (Match)RegexMatch(a, LookupByIndex(75904));
-            bool g = c.Success;
-            if (g)
+            sql = RegexReplace(sql, LookupByIndex(75454), LookupByIndex(75504));
+            sql = RegexReplace(sql, LookupByIndex(75542), LookupByIndex(75734));
+            sql = RegexReplace(sql, LookupByIndex(75776), LookupByIndex(75868));
+            Match match = (Match)RegexMatch(sql, LookupByIndex(75904));
+            if (match.Success)
             {
-                b = ParseInt(c.Groups[1].Value);
-                a = RemoveText(a, c.Index, c.Length);
+                limit = ParseInt(match.Groups[1].Value);
+                sql = RemoveText(sql, match.Index, match.Length);
             }
 
-            if (b.HasValue)
+            if (limit.HasValue)
             {
-                bool r = !RegexIsMatch(a, LookupByIndex(75966));
-                if (r)
+                if (!RegexIsMatch(sql, LookupByIndex(75966)))
                 {
-                    a = ConcatTwoStrings(a, FormatText(LookupByIndex(76004), b.Value));
+                    sql = ConcatTwoStrings(sql, FormatText(LookupByIndex(76004), limit.Value));
                 }
             }
-            return (string)a;
+            return (string)sql;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public bool ColumnValueExists(string a, string b)
+        public bool ColumnValueExists(string flagColumn, string columnName)
         {
-            ColumnFilter c = new ColumnFilter();
-            c.columnName = b;
-            DataTable t = QueryTable("select * from sys_dbstrc where " + a + " = 1");
-            return t != null && t.AsEnumerable().Where(c.RowMatches).Any<DataRow>();
+            ColumnFilter filter = new ColumnFilter();
+            filter.columnName = columnName;
+            DataTable table = QueryTable("select * from sys_dbstrc where " + flagColumn + " = 1");
+            return table != null && table.AsEnumerable().Where(filter.RowMatches).Any<DataRow>();
         }
     }
 }
