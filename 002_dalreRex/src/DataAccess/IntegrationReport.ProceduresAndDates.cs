@@ -12,83 +12,83 @@ namespace DataAccess
         /// Online mode passes the name and parameters to Context.connect; offline mode builds a
         /// command text and runs it locally through ExecuteNonQuery with the same parameter list.
         /// </summary>
-        public string ExecuteStoredProcedure(string a,ArrayList b)
+        public string ExecuteStoredProcedure(string procedureName,ArrayList parameters)
         {
-            String c = "";
-            String e = "";
-            String g = "";
-            string j = "";
+            String columnList = "";
+            String valueList = "";
+            String logText = "";
+            string result = "";
             if(Context.OnlineCalis)
-                j = (string)Context.connect(a, Context.GetSPparamss(b));
+                result = (string)Context.connect(procedureName, Context.GetSPparamss(parameters));
             else
             {
-                g = "";
+                logText = "";
                 try
                 {
-                    for (int h = 0; h < b.Count; h++)
+                    for (int index = 0; index < parameters.Count; index++)
                     {
-                        // g only collects names and values for the error log; it does not reach
+                        // logText only collects names and values for the error log; it does not reach
                         // the command text.
-                        g = g + (string)LookupByIndex(4324) + ((SQLiteParameter)b[h]).ParameterName.Replace((string)LookupByIndex(22570), "") + (string)LookupByIndex(22872) + ((SQLiteParameter)b[h]).Value?.ToString();
-                        c              = c + ((SQLiteParameter)b[h]).ParameterName.Replace((string)LookupByIndex(22570), "");
-                        e              = e + ((SQLiteParameter)b[h]).ParameterName;
+                        logText = logText + (string)LookupByIndex(4324) + ((SQLiteParameter)parameters[index]).ParameterName.Replace((string)LookupByIndex(22570), "") + (string)LookupByIndex(22872) + ((SQLiteParameter)parameters[index]).Value?.ToString();
+                        columnList              = columnList + ((SQLiteParameter)parameters[index]).ParameterName.Replace((string)LookupByIndex(22570), "");
+                        valueList              = valueList + ((SQLiteParameter)parameters[index]).ParameterName;
                         // The separator goes between entries only, so an empty list gives empty
                         // name lists and no separator.
-                        if (h < b.Count - 1)
+                        if (index < parameters.Count - 1)
                         {
-                            c = c + (string)LookupByIndex(434);
-                            e = e + (string)LookupByIndex(434);
+                            columnList = columnList + (string)LookupByIndex(434);
+                            valueList = valueList + (string)LookupByIndex(434);
                         }
                     }
-                    c = (string)LookupByIndex(22966) + c + (string)LookupByIndex(18958);
-                    e = (string)LookupByIndex(22966) + e + (string)LookupByIndex(18958);
+                    columnList = (string)LookupByIndex(22966) + columnList + (string)LookupByIndex(18958);
+                    valueList = (string)LookupByIndex(22966) + valueList + (string)LookupByIndex(18958);
 
-                    // Command text is assembled from the procedure name, the stripped names in c,
-                    // then the full parameter names in e.
-                    String f = (string)LookupByIndex(22972) + a + (string)LookupByIndex(4324) + c + (string)LookupByIndex(23000) + e;
-                    j = ExecuteNonQuery(f, b);
+                    // Command text is assembled from the procedure name, the stripped names in columnList,
+                    // then the full parameter names in valueList.
+                    String commandText = (string)LookupByIndex(22972) + procedureName + (string)LookupByIndex(4324) + columnList + (string)LookupByIndex(23000) + valueList;
+                    result = ExecuteNonQuery(commandText, parameters);
                 }
                 catch (System.Data.SQLite.SQLiteException ex)
                 {
-                    WriteErrorLog(Context, (string)LookupByIndex(23020) + g + (string)LookupByIndex(4548) + ex.Message, ex);
+                    WriteErrorLog(Context, (string)LookupByIndex(23020) + logText + (string)LookupByIndex(4548) + ex.Message, ex);
                     // Both handlers log with the collected values, then rethrow a plain Exception
                     // holding only the message.
                     throw new Exception(ex.Message);
                 }
                 catch (Exception dd)
                 {
-                    WriteErrorLog(Context, (string)LookupByIndex(23058) + g + (string)LookupByIndex(4548) + dd.Message, dd);
+                    WriteErrorLog(Context, (string)LookupByIndex(23058) + logText + (string)LookupByIndex(4548) + dd.Message, dd);
                     throw new Exception(dd.Message);
                 }
             }          
-            return j;
+            return result;
         }
 
         /// <summary>
-        /// Falls back to the system date when no row matches a; the table is queried once and
+        /// Falls back to the system date when no row matches tableName; the table is queried once and
         /// cached in dateTable.
         /// </summary>
-        public DateTime ReadDateValue(String a)
+        public DateTime ReadDateValue(String tableName)
         {
-            DateTime c = Context.GetSysLongDate((string)LookupByIndex(20940));
+            DateTime systemDate = Context.GetSysLongDate((string)LookupByIndex(20940));
             if (dateTable == null)
             {
                 dateTable = ExecuteQuery((string)LookupByIndex(83554), null);
             }
-            for (int i = 0; i < dateTable.Rows.Count; i++)
+            for (int rowIndex = 0; rowIndex < dateTable.Rows.Count; rowIndex++)
             {
-                if (a == dateTable.Rows[i][(string)LookupByIndex(2224)].ToString())
-                    return Context.GetSysLongDate(dateTable.Rows[i][(string)LookupByIndex(83680)].ToString());
+                if (tableName == dateTable.Rows[rowIndex][(string)LookupByIndex(2224)].ToString())
+                    return Context.GetSysLongDate(dateTable.Rows[rowIndex][(string)LookupByIndex(83680)].ToString());
             }
-            return c;
+            return systemDate;
         }
 
         public DateTime ReadLatestDate()
         {
             try
             {
-                DataTable d = (DataTable)GetDataTableFromQuery(Context, LookupByIndex(3376));
-                return Context.GetSysLongDate(d.Rows[0][(string)LookupByIndex(3474)].ToString());
+                DataTable table = (DataTable)GetDataTableFromQuery(Context, LookupByIndex(3376));
+                return Context.GetSysLongDate(table.Rows[0][(string)LookupByIndex(3474)].ToString());
             }
             catch
             {
