@@ -42,14 +42,14 @@ public partial class dravoZo
             BeginTransaction("");
             return;
         }
-        if (database.IsEnabled) return;
+        if (database.InTransaction) return;
         if (database.Connection == null)
         {
             CeConnectdb();
         }
         if (!IsConnectionReady(database)) return;
-        database.IsEnabled = true;
-        database.PendingRecord = database.Connection.BeginTransaction();
+        database.InTransaction = true;
+        database.Transaction = database.Connection.BeginTransaction();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -73,9 +73,9 @@ public partial class dravoZo
             CommitTransaction();
             return;
         }
-        if (database.IsEnabled == false) return;
-        database.IsEnabled = false;
-        database.PendingRecord.Commit();
+        if (database.InTransaction == false) return;
+        database.InTransaction = false;
+        database.Transaction.Commit();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -97,9 +97,9 @@ public partial class dravoZo
             RollBackTransaction("");
             return;
         }
-        if (database.IsEnabled == false) return;
-        database.IsEnabled = false;
-        database.PendingRecord.Rollback();
+        if (database.InTransaction == false) return;
+        database.InTransaction = false;
+        database.Transaction.Rollback();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

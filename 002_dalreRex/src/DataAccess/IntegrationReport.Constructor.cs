@@ -19,9 +19,9 @@ namespace DataAccess
 			// reportValue02 and the pending transaction start as null.
 			reportValue02 = null;
 			rootTypes = new dravoZo.RootList();
-			PendingRecord = null;
+			Transaction = null;
 			// No transaction is open right after construction.
-			IsEnabled = false;
+			InTransaction = false;
 			// An ArrayList is untyped, so each read from OutputWriter needs a cast, and a wrong element
 			// type shows up only at that cast.
 			OutputWriter = new ArrayList();

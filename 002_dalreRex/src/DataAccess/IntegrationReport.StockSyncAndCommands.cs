@@ -195,8 +195,8 @@ namespace DataAccess
                 SetCommandType(command, commandType);
                 ConnectCeDatabase(Context);
                 SetSqliteConnection(command, Connection);
-                if (IsEnabled)
-                    SetTransaction(command, PendingRecord);
+                if (InTransaction)
+                    SetTransaction(command, Transaction);
                 SetCommandText(command, sql);
                 if (ContainsText(sql, LookupByIndex(22570)))
                 {

@@ -239,11 +239,11 @@ namespace DataAccess
 
 		private dravoZo.RootList rootTypes;
 
-		public System.Data.SQLite.SQLiteTransaction PendingRecord;
+		public System.Data.SQLite.SQLiteTransaction Transaction;
 
 		private DataTable dateTable;
 
-		public bool IsEnabled;
+		public bool InTransaction;
 
 		public System.Collections.ArrayList OutputWriter;
 
