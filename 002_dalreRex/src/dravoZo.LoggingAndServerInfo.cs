@@ -82,7 +82,7 @@ public partial class dravoZo
                 FRMProgress.BringToFront();
                 ScaleControl(FRMProgress);
                 FRMProgress.Show();
-                SetProgresBar(0, database.OutputWriter.Count - 7);
+                SetProgresBar(0, database.SyncTables.Count - 7);
             }
 
             CeClosedb();

@@ -25,11 +25,11 @@ namespace DataAccess
                 st.Start();
                 AdvanceProgressBar(Context, LookupByIndex(83718));
                 string sql = "";
-                // Joins the first element of every OutputWriter entry into one list. Each code is
+                // Joins the first element of every SyncTables entry into one list. Each code is
                 // wrapped in the same token on both sides, and entries are separated by another
-                // token. With an empty OutputWriter, sql stays "" and the query below gets no
+                // token. With an empty SyncTables, sql stays "" and the query below gets no
                 // codes in the middle.
-                foreach (string[] field in OutputWriter)
+                foreach (string[] field in SyncTables)
                 {
                     // The separator goes only between items, never before the first one, so the
                     // list has no leading or trailing separator.
@@ -102,10 +102,10 @@ namespace DataAccess
                                 string.Concat(LookupByIndex(74944), code, LookupByIndex(2794)));
                         else
                             ExecuteStoredProcedure((string) LookupByIndex(73484), value);
-                        // Only the first OutputWriter entry whose first element equals the code is
+                        // Only the first SyncTables entry whose first element equals the code is
                         // used. The break below stops the search, so later entries with the same
                         // code are ignored.
-                        foreach (string[] sp in OutputWriter)
+                        foreach (string[] sp in SyncTables)
                         {
                             if (code != sp[0])
                             {

@@ -22,9 +22,9 @@ namespace DataAccess
 			Transaction = null;
 			// No transaction is open right after construction.
 			InTransaction = false;
-			// An ArrayList is untyped, so each read from OutputWriter needs a cast, and a wrong element
+			// An ArrayList is untyped, so each read from SyncTables needs a cast, and a wrong element
 			// type shows up only at that cast.
-			OutputWriter = new ArrayList();
+			SyncTables = new ArrayList();
 			// Each slot array is built by looking up numeric keys through LookupByIndex and casting each
 			// result to string. If LookupByIndex returns something that is not a string, the cast throws
 			// and construction stops at that line.

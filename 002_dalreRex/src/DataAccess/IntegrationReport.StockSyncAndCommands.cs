@@ -53,7 +53,7 @@ namespace DataAccess
                     ProcessPendingEvents();
                 }
                 codeList = "";
-                codeEnumerator = (IEnumerator)GetListEnumerator(OutputWriter);
+                codeEnumerator = (IEnumerator)GetListEnumerator(SyncTables);
                 try
                 {
                     while (MoveNextItem(codeEnumerator))
@@ -110,7 +110,7 @@ namespace DataAccess
                             UpdateRecord((string)LookupByIndex(73484), recordParameters[0], (string)ConcatThreeStrings(LookupByIndex(74944), code, LookupByIndex(2794)));
                         else
                             ExecuteStoredProcedure((string)LookupByIndex(73484), recordParameters[0]);
-                        entryEnumerator = (IEnumerator)GetListEnumerator(OutputWriter);
+                        entryEnumerator = (IEnumerator)GetListEnumerator(SyncTables);
                         try
                         {
                             while (MoveNextItem(entryEnumerator))

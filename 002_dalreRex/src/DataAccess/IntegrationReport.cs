@@ -10,104 +10,104 @@ namespace DataAccess
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void RunWorkflow()
 		{
-			// Values are added to OutputWriter one by one in this fixed order, which is not
+			// Values are added to SyncTables one by one in this fixed order, which is not
 			// numeric. Keep the sequence when inserting or removing entries, since the list order
 			// follows the call order.
-			AddToList(this.OutputWriter, this.reportValue63);
-			AddToList(this.OutputWriter, this.reportValue73);
-			AddToList(this.OutputWriter, this.reportValue74);
-			AddToList(this.OutputWriter, this.reportValue72);
-			AddToList(this.OutputWriter, this.reportValue71);
-			AddToList(this.OutputWriter, this.reportValue69);
-			AddToList(this.OutputWriter, this.reportValue48);
-			AddToList(this.OutputWriter, this.reportValue49);
-			AddToList(this.OutputWriter, this.reportValue50);
-			AddToList(this.OutputWriter, this.reportValue66);
-			AddToList(this.OutputWriter, this.reportValue65);
-			AddToList(this.OutputWriter, this.reportValue68);
-			AddToList(this.OutputWriter, this.reportValue67);
-			AddToList(this.OutputWriter, this.reportValue64);
-			AddToList(this.OutputWriter, this.reportValue03);
-			AddToList(this.OutputWriter, this.reportValue04);
-			AddToList(this.OutputWriter, this.reportValue07);
-			AddToList(this.OutputWriter, this.reportValue08);
-			AddToList(this.OutputWriter, this.reportValue09);
-			AddToList(this.OutputWriter, this.reportValue10);
-			AddToList(this.OutputWriter, this.reportValue13);
-			AddToList(this.OutputWriter, this.reportValue17);
-			AddToList(this.OutputWriter, this.reportValue18);
-			AddToList(this.OutputWriter, this.reportValue19);
-			AddToList(this.OutputWriter, this.reportValue20);
-			AddToList(this.OutputWriter, this.reportValue21);
-			AddToList(this.OutputWriter, this.reportValue22);
-			AddToList(this.OutputWriter, this.LastResult);
-			AddToList(this.OutputWriter, this.reportValue25);
-			AddToList(this.OutputWriter, this.reportValue23);
-			AddToList(this.OutputWriter, this.reportValue24);
-			AddToList(this.OutputWriter, this.reportValue26);
-			AddToList(this.OutputWriter, this.reportValue27);
-			AddToList(this.OutputWriter, this.reportValue28);
-			AddToList(this.OutputWriter, this.reportValue29);
-			AddToList(this.OutputWriter, this.reportValue30);
-			AddToList(this.OutputWriter, this.reportValue33);
-			AddToList(this.OutputWriter, this.reportValue34);
-			AddToList(this.OutputWriter, this.reportValue31);
-			AddToList(this.OutputWriter, this.reportValue32);
-			AddToList(this.OutputWriter, this.reportValue35);
-			AddToList(this.OutputWriter, this.reportValue36);
-			AddToList(this.OutputWriter, this.reportValue37);
-			AddToList(this.OutputWriter, this.reportValue39);
-			AddToList(this.OutputWriter, this.reportValue40);
-			AddToList(this.OutputWriter, this.reportValue41);
-			AddToList(this.OutputWriter, this.reportValue42);
-			AddToList(this.OutputWriter, this.reportValue43);
-			AddToList(this.OutputWriter, this.reportValue45);
-			AddToList(this.OutputWriter, this.reportValue44);
-			AddToList(this.OutputWriter, this.reportValue46);
-			AddToList(this.OutputWriter, this.reportValue47);
-			AddToList(this.OutputWriter, this.reportValue51);
-			AddToList(this.OutputWriter, this.reportValue52);
-			AddToList(this.OutputWriter, this.reportValue53);
-			AddToList(this.OutputWriter, this.reportValue54);
-			AddToList(this.OutputWriter, this.reportValue55);
-			AddToList(this.OutputWriter, this.reportValue58);
-			AddToList(this.OutputWriter, this.reportValue59);
-			AddToList(this.OutputWriter, this.extraArgs);
-			AddToList(this.OutputWriter, this.reportValue61);
-			AddToList(this.OutputWriter, this.reportValue62);
-			AddToList(this.OutputWriter, this.reportValue76);
-			AddToList(this.OutputWriter, this.reportValue05);
-			AddToList(this.OutputWriter, this.reportValue06);
-			AddToList(this.OutputWriter, this.reportValue77);
-			AddToList(this.OutputWriter, this.reportValue78);
-			AddToList(this.OutputWriter, this.reportValue79);
-			AddToList(this.OutputWriter, this.reportValue56);
-			AddToList(this.OutputWriter, this.reportValue57);
-			AddToList(this.OutputWriter, this.reportValue80);
-			AddToList(this.OutputWriter, this.reportValue81);
-			AddToList(this.OutputWriter, this.reportValue38);
-			AddToList(this.OutputWriter, this.reportValue70);
-			AddToList(this.OutputWriter, this.reportValue82);
-			AddToList(this.OutputWriter, this.reportValue83);
-			AddToList(this.OutputWriter, this.reportValue15);
-			AddToList(this.OutputWriter, this.reportValue84);
-			AddToList(this.OutputWriter, this.reportValue85);
-			AddToList(this.OutputWriter, this.reportValue86);
-			AddToList(this.OutputWriter, this.reportValue87);
-			AddToList(this.OutputWriter, this.reportValue88);
-			AddToList(this.OutputWriter, this.reportValue89);
-			AddToList(this.OutputWriter, this.reportValue90);
-			AddToList(this.OutputWriter, this.reportValue91);
-			AddToList(this.OutputWriter, this.reportValue94);
-			AddToList(this.OutputWriter, this.reportValue93);
-			AddToList(this.OutputWriter, this.reportValue92);
-			AddToList(this.OutputWriter, this.reportValue95);
-			AddToList(this.OutputWriter, this.reportValue96);
-			AddToList(this.OutputWriter, this.reportValue97);
-			AddToList(this.OutputWriter, this.reportValue16);
-			AddToList(this.OutputWriter, this.reportValue14);
-			AddToList(this.OutputWriter, this.reportValue12);
-			AddToList(this.OutputWriter, this.reportValue11);
+			AddToList(this.SyncTables, this.reportValue63);
+			AddToList(this.SyncTables, this.reportValue73);
+			AddToList(this.SyncTables, this.reportValue74);
+			AddToList(this.SyncTables, this.reportValue72);
+			AddToList(this.SyncTables, this.reportValue71);
+			AddToList(this.SyncTables, this.reportValue69);
+			AddToList(this.SyncTables, this.reportValue48);
+			AddToList(this.SyncTables, this.reportValue49);
+			AddToList(this.SyncTables, this.reportValue50);
+			AddToList(this.SyncTables, this.reportValue66);
+			AddToList(this.SyncTables, this.reportValue65);
+			AddToList(this.SyncTables, this.reportValue68);
+			AddToList(this.SyncTables, this.reportValue67);
+			AddToList(this.SyncTables, this.reportValue64);
+			AddToList(this.SyncTables, this.reportValue03);
+			AddToList(this.SyncTables, this.reportValue04);
+			AddToList(this.SyncTables, this.reportValue07);
+			AddToList(this.SyncTables, this.reportValue08);
+			AddToList(this.SyncTables, this.reportValue09);
+			AddToList(this.SyncTables, this.reportValue10);
+			AddToList(this.SyncTables, this.reportValue13);
+			AddToList(this.SyncTables, this.reportValue17);
+			AddToList(this.SyncTables, this.reportValue18);
+			AddToList(this.SyncTables, this.reportValue19);
+			AddToList(this.SyncTables, this.reportValue20);
+			AddToList(this.SyncTables, this.reportValue21);
+			AddToList(this.SyncTables, this.reportValue22);
+			AddToList(this.SyncTables, this.LastResult);
+			AddToList(this.SyncTables, this.reportValue25);
+			AddToList(this.SyncTables, this.reportValue23);
+			AddToList(this.SyncTables, this.reportValue24);
+			AddToList(this.SyncTables, this.reportValue26);
+			AddToList(this.SyncTables, this.reportValue27);
+			AddToList(this.SyncTables, this.reportValue28);
+			AddToList(this.SyncTables, this.reportValue29);
+			AddToList(this.SyncTables, this.reportValue30);
+			AddToList(this.SyncTables, this.reportValue33);
+			AddToList(this.SyncTables, this.reportValue34);
+			AddToList(this.SyncTables, this.reportValue31);
+			AddToList(this.SyncTables, this.reportValue32);
+			AddToList(this.SyncTables, this.reportValue35);
+			AddToList(this.SyncTables, this.reportValue36);
+			AddToList(this.SyncTables, this.reportValue37);
+			AddToList(this.SyncTables, this.reportValue39);
+			AddToList(this.SyncTables, this.reportValue40);
+			AddToList(this.SyncTables, this.reportValue41);
+			AddToList(this.SyncTables, this.reportValue42);
+			AddToList(this.SyncTables, this.reportValue43);
+			AddToList(this.SyncTables, this.reportValue45);
+			AddToList(this.SyncTables, this.reportValue44);
+			AddToList(this.SyncTables, this.reportValue46);
+			AddToList(this.SyncTables, this.reportValue47);
+			AddToList(this.SyncTables, this.reportValue51);
+			AddToList(this.SyncTables, this.reportValue52);
+			AddToList(this.SyncTables, this.reportValue53);
+			AddToList(this.SyncTables, this.reportValue54);
+			AddToList(this.SyncTables, this.reportValue55);
+			AddToList(this.SyncTables, this.reportValue58);
+			AddToList(this.SyncTables, this.reportValue59);
+			AddToList(this.SyncTables, this.extraArgs);
+			AddToList(this.SyncTables, this.reportValue61);
+			AddToList(this.SyncTables, this.reportValue62);
+			AddToList(this.SyncTables, this.reportValue76);
+			AddToList(this.SyncTables, this.reportValue05);
+			AddToList(this.SyncTables, this.reportValue06);
+			AddToList(this.SyncTables, this.reportValue77);
+			AddToList(this.SyncTables, this.reportValue78);
+			AddToList(this.SyncTables, this.reportValue79);
+			AddToList(this.SyncTables, this.reportValue56);
+			AddToList(this.SyncTables, this.reportValue57);
+			AddToList(this.SyncTables, this.reportValue80);
+			AddToList(this.SyncTables, this.reportValue81);
+			AddToList(this.SyncTables, this.reportValue38);
+			AddToList(this.SyncTables, this.reportValue70);
+			AddToList(this.SyncTables, this.reportValue82);
+			AddToList(this.SyncTables, this.reportValue83);
+			AddToList(this.SyncTables, this.reportValue15);
+			AddToList(this.SyncTables, this.reportValue84);
+			AddToList(this.SyncTables, this.reportValue85);
+			AddToList(this.SyncTables, this.reportValue86);
+			AddToList(this.SyncTables, this.reportValue87);
+			AddToList(this.SyncTables, this.reportValue88);
+			AddToList(this.SyncTables, this.reportValue89);
+			AddToList(this.SyncTables, this.reportValue90);
+			AddToList(this.SyncTables, this.reportValue91);
+			AddToList(this.SyncTables, this.reportValue94);
+			AddToList(this.SyncTables, this.reportValue93);
+			AddToList(this.SyncTables, this.reportValue92);
+			AddToList(this.SyncTables, this.reportValue95);
+			AddToList(this.SyncTables, this.reportValue96);
+			AddToList(this.SyncTables, this.reportValue97);
+			AddToList(this.SyncTables, this.reportValue16);
+			AddToList(this.SyncTables, this.reportValue14);
+			AddToList(this.SyncTables, this.reportValue12);
+			AddToList(this.SyncTables, this.reportValue11);
 			// Every value in the list above is registered before the table check, and
 			// reportValue75 only after it. Moving a registration across this check changes whether
 			// it happens before or after the table is created.
@@ -118,7 +118,7 @@ namespace DataAccess
 				// is added.
 				ExecuteNonQuery((string)LookupByIndex(73510), null);
 			}
-			AddToList(this.OutputWriter, this.reportValue75);
+			AddToList(this.SyncTables, this.reportValue75);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -245,7 +245,7 @@ namespace DataAccess
 
 		public bool InTransaction;
 
-		public System.Collections.ArrayList OutputWriter;
+		public System.Collections.ArrayList SyncTables;
 
 		private string[] reportValue03;
 
