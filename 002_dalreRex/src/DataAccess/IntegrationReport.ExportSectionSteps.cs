@@ -188,8 +188,7 @@ namespace DataAccess
 				ArrayList filIslemListesi = new ArrayList();
 				discountIds[0] = (string)GetString(6342);
 				discountIds[1] = (string)GetString(8292);
-				bool VCariBakiye = Context.VCariBakiye;
-				if (VCariBakiye)
+				if (Context.VCariBakiye)
 				{
 					// When the current-account balance option is on, the date filter comes from a
 					// fixed date parsed from a resource string instead of the date read from the
@@ -237,8 +236,7 @@ namespace DataAccess
 				ArrayList filIslemListesi = new ArrayList();
 				discountIds[0] = (string)GetString(6342);
 				discountIds[1] = (string)GetString(2730);
-				bool VStokBakiye = Context.VStokBakiye;
-				if (VStokBakiye)
+				if (Context.VStokBakiye)
 				{
 					// Same switch as the current-account section: the stock balance option
 					// replaces the stored date with a fixed parsed date under the same parameter

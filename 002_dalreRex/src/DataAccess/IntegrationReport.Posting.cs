@@ -180,8 +180,7 @@ namespace DataAccess
                 double num3 = num - num2;
                 AddParameter(arrayList, (string)LookupByIndex(47330), num3, DbType.Double);
                 // The depot update runs only when this query's result matches the expected value.
-                bool flag2 = AreStringsEqual(ExecuteNonQuery((string)ConcatThreeStrings(LookupByIndex(92660), GetCompanyWhere(Context), LookupByIndex(92778)), arrayList), LookupByIndex(92874));
-                if (flag2)
+                if (AreStringsEqual(ExecuteNonQuery((string)ConcatThreeStrings(LookupByIndex(92660), GetCompanyWhere(Context), LookupByIndex(92778)), arrayList), LookupByIndex(92874)))
                 {
                     ExecuteNonQuery((string)LookupByIndex(92886), arrayList);
                 }

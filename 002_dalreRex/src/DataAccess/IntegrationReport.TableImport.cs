@@ -13,8 +13,7 @@ namespace DataAccess
 		{
 			// Online mode sends the query through the server link and never touches the local
 			// SQLite database.
-			bool flag = this.Context.OnlineCalis;
-			if (flag)
+			if (this.Context.OnlineCalis)
 			{
 				parameters = (ArrayList)ConvertSqlCeParams(this.Context, parameters);
 				return (DataTable)GetDataTableWithParams(this.Context, cmdText, parameters);

@@ -228,17 +228,14 @@ namespace SQLToLiteDb
         {
             string SQLString = "";
 
-            bool tablefile = Directory.Exists(ProgramPath + @"/SQLFiles/");
-            if (tablefile)
+            if (Directory.Exists(ProgramPath + @"/SQLFiles/"))
             {
-                bool tablefile2 = File.Exists(ProgramPath + @"/SQLFiles/" + tblname + @".SQL");
-                if (tablefile2)
+                if (File.Exists(ProgramPath + @"/SQLFiles/" + tblname + @".SQL"))
                 {
                     using (StreamReader x = new StreamReader(ProgramPath + @"/SQLFiles/" + tblname + @".SQL"))
                     {
                         string line = x.ReadLine();
-                        bool val = line != null && line.Length > 0;
-                        if (val)
+                        if (line != null && line.Length > 0)
                             SQLString = " " + line;
                     }
                 }
