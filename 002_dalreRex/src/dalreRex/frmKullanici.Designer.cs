@@ -3,8 +3,8 @@ namespace dalreRex
     public partial class frmKullanici : System.Windows.Forms.Form
     {
         private System.Windows.Forms.Label XWvfzrkWhu;
-        private System.Windows.Forms.Label X60K8wDbga;
-        private System.Windows.Forms.Label VMNK9BnFjb;
+        private System.Windows.Forms.Label lblLisansAnahtari;
+        private System.Windows.Forms.Label lblSunucu;
         private System.Windows.Forms.Button btnClose;
 
         private void InitializeComponent()
@@ -15,8 +15,8 @@ namespace dalreRex
             this.ImageList1 = new System.Windows.Forms.ImageList(this.components);
             this.uVrfWZdxsn = new System.Windows.Forms.PictureBox();
             this.CexffrETFG = new System.Windows.Forms.PictureBox();
-            this.z2AfKXSFCM = new System.Windows.Forms.FlowLayoutPanel();
-            this.nPXfXKZh2a = new System.Windows.Forms.TextBox();
+            this.pnlListe = new System.Windows.Forms.FlowLayoutPanel();
+            this.edtSifre = new System.Windows.Forms.TextBox();
             this.tableLayoutPanel2 = new dalreRex.Controls.DobuleBufferTableTayoutPanel();
             this.btnGiris = new LollipopButton();
             this.lollipopButton2 = new LollipopButton();
@@ -33,16 +33,16 @@ namespace dalreRex
             this.lollipopButton13 = new LollipopButton();
             this.lollipopButton14 = new LollipopButton();
             this.lollipopButton15 = new LollipopButton();
-            this.LP3fBrawG2 = new LollipopSmallCard();
+            this.lblSecim = new LollipopSmallCard();
             this.panel1 = new System.Windows.Forms.Panel();
             this.btnAyar = new LollipopButton();
             this.Ifff5wrc2P = new LollipopButton();
-            this.pTyf2XQvc0 = new LollipopLabel();
-            this.CGpfORgCuL = new LollipopLabel();
+            this.lblSeriNo = new LollipopLabel();
+            this.lblTarih = new LollipopLabel();
             this.ewpfoRjDon = new LollipopLabel();
             this.XWvfzrkWhu = new System.Windows.Forms.Label();
-            this.X60K8wDbga = new System.Windows.Forms.Label();
-            this.VMNK9BnFjb = new System.Windows.Forms.Label();
+            this.lblLisansAnahtari = new System.Windows.Forms.Label();
+            this.lblSunucu = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.pictureBox3 = new System.Windows.Forms.PictureBox();
             this.linkLabel1 = new System.Windows.Forms.LinkLabel();
@@ -79,25 +79,25 @@ namespace dalreRex
             this.CexffrETFG.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.CexffrETFG.TabStop = false;
             // 
-            // z2AfKXSFCM
+            // pnlListe
             // 
-            this.z2AfKXSFCM.AutoScroll = true;
-            this.z2AfKXSFCM.BackColor = System.Drawing.Color.Gray;
-            this.z2AfKXSFCM.Location = new System.Drawing.Point(8, 160);
-            this.z2AfKXSFCM.Name = "z2AfKXSFCM";
-            this.z2AfKXSFCM.Size = new System.Drawing.Size(380, 600);
+            this.pnlListe.AutoScroll = true;
+            this.pnlListe.BackColor = System.Drawing.Color.Gray;
+            this.pnlListe.Location = new System.Drawing.Point(8, 160);
+            this.pnlListe.Name = "pnlListe";
+            this.pnlListe.Size = new System.Drawing.Size(380, 600);
             // 
-            // nPXfXKZh2a
+            // edtSifre
             // 
-            this.nPXfXKZh2a.Font = new System.Drawing.Font("Microsoft Sans Serif", 27.75F);
-            this.nPXfXKZh2a.Location = new System.Drawing.Point(400, 88);
-            this.nPXfXKZh2a.Name = "nPXfXKZh2a";
-            this.nPXfXKZh2a.PasswordChar = '•';
-            this.nPXfXKZh2a.Size = new System.Drawing.Size(385, 52);
-            this.nPXfXKZh2a.TabIndex = 0;
-            this.nPXfXKZh2a.Click += new System.EventHandler(this.Sifre_Click);
-            this.nPXfXKZh2a.Enter += new System.EventHandler(this.Sifre_Enter);
-            this.nPXfXKZh2a.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Sifre_KeyDown);
+            this.edtSifre.Font = new System.Drawing.Font("Microsoft Sans Serif", 27.75F);
+            this.edtSifre.Location = new System.Drawing.Point(400, 88);
+            this.edtSifre.Name = "edtSifre";
+            this.edtSifre.PasswordChar = '•';
+            this.edtSifre.Size = new System.Drawing.Size(385, 52);
+            this.edtSifre.TabIndex = 0;
+            this.edtSifre.Click += new System.EventHandler(this.Sifre_Click);
+            this.edtSifre.Enter += new System.EventHandler(this.Sifre_Enter);
+            this.edtSifre.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Sifre_KeyDown);
             // 
             // tableLayoutPanel2 (keypad: digits, delete, login, exit, performance)
             // 
@@ -163,12 +163,12 @@ namespace dalreRex
             this.lollipopButton14.Text = "Performans";
             this.lollipopButton14.Click += new System.EventHandler(this.btnPerformans_Click);
             // 
-            // LP3fBrawG2 (selected user or branch)
+            // lblSecim (selected user or branch)
             // 
-            this.LP3fBrawG2.Location = new System.Drawing.Point(800, 88);
-            this.LP3fBrawG2.Name = "LP3fBrawG2";
-            this.LP3fBrawG2.Size = new System.Drawing.Size(216, 52);
-            this.LP3fBrawG2.Text = "";
+            this.lblSecim.Location = new System.Drawing.Point(800, 88);
+            this.lblSecim.Name = "lblSecim";
+            this.lblSecim.Size = new System.Drawing.Size(216, 52);
+            this.lblSecim.Text = "";
             // 
             // lollipopButton15 (clear the selection and list the branches again)
             // 
@@ -178,10 +178,10 @@ namespace dalreRex
             this.lollipopButton15.Text = "Sube";
             this.lollipopButton15.Click += new System.EventHandler(this.lollipopButton15_Click);
             // 
-            // XWvfzrkWhu, X60K8wDbga, VMNK9BnFjb, CGpfORgCuL, ewpfoRjDon (branch, licence key, server, date, version)
+            // XWvfzrkWhu, lblLisansAnahtari, lblSunucu, lblTarih, ewpfoRjDon (branch, licence key, server, date, version)
             // 
-            System.Windows.Forms.Control[] infoLabels = { this.XWvfzrkWhu, this.X60K8wDbga, this.VMNK9BnFjb, this.CGpfORgCuL, this.ewpfoRjDon };
-            string[] infoNames = { "XWvfzrkWhu", "X60K8wDbga", "VMNK9BnFjb", "CGpfORgCuL", "ewpfoRjDon" };
+            System.Windows.Forms.Control[] infoLabels = { this.XWvfzrkWhu, this.lblLisansAnahtari, this.lblSunucu, this.lblTarih, this.ewpfoRjDon };
+            string[] infoNames = { "XWvfzrkWhu", "lblLisansAnahtari", "lblSunucu", "lblTarih", "ewpfoRjDon" };
             for (int i = 0; i < infoLabels.Length; i++)
             {
                 infoLabels[i].ForeColor = System.Drawing.Color.White;
@@ -195,7 +195,7 @@ namespace dalreRex
             // 
             this.panel1.Controls.Add(this.btnAyar);
             this.panel1.Controls.Add(this.Ifff5wrc2P);
-            this.panel1.Controls.Add(this.pTyf2XQvc0);
+            this.panel1.Controls.Add(this.lblSeriNo);
             this.panel1.Location = new System.Drawing.Point(800, 340);
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(216, 100);
@@ -217,13 +217,13 @@ namespace dalreRex
             this.Ifff5wrc2P.Text = "Lisans";
             this.Ifff5wrc2P.Click += new System.EventHandler(this.btnLisans_Click);
             // 
-            // pTyf2XQvc0 (serial number)
+            // lblSeriNo (serial number)
             // 
-            this.pTyf2XQvc0.ForeColor = System.Drawing.Color.White;
-            this.pTyf2XQvc0.Location = new System.Drawing.Point(0, 52);
-            this.pTyf2XQvc0.Name = "pTyf2XQvc0";
-            this.pTyf2XQvc0.Size = new System.Drawing.Size(216, 22);
-            this.pTyf2XQvc0.Text = "";
+            this.lblSeriNo.ForeColor = System.Drawing.Color.White;
+            this.lblSeriNo.Location = new System.Drawing.Point(0, 52);
+            this.lblSeriNo.Name = "lblSeriNo";
+            this.lblSeriNo.Size = new System.Drawing.Size(216, 22);
+            this.lblSeriNo.Text = "";
             // 
             // pictureBox3, label2 (program update)
             // 
@@ -266,10 +266,10 @@ namespace dalreRex
             this.ControlBox = false;
             this.Controls.Add(this.uVrfWZdxsn);
             this.Controls.Add(this.CexffrETFG);
-            this.Controls.Add(this.z2AfKXSFCM);
-            this.Controls.Add(this.nPXfXKZh2a);
+            this.Controls.Add(this.pnlListe);
+            this.Controls.Add(this.edtSifre);
             this.Controls.Add(this.tableLayoutPanel2);
-            this.Controls.Add(this.LP3fBrawG2);
+            this.Controls.Add(this.lblSecim);
             this.Controls.Add(this.lollipopButton15);
             this.Controls.AddRange(infoLabels);
             this.Controls.Add(this.panel1);

@@ -71,7 +71,7 @@ namespace dalreRex
             seciliSubeId = SrvLib.ToInt(Btn.Tag.ToString());
 
             if (seciliSubeId > 0) {
-                z2AfKXSFCM.Controls.Clear();
+                pnlListe.Controls.Clear();
                 KullanicilariListele();
             }
         }
@@ -132,16 +132,16 @@ namespace dalreRex
         }
 
         private void KullaniciButonu_Click(object a, EventArgs c) {
-            nPXfXKZh2a.Text = "";
+            edtSifre.Text = "";
 
             (a as LollipopButton).Focus();
 
             seciliKullaniciId = SrvLib.ToInt((a as LollipopButton).Tag.ToString());
-            LP3fBrawG2.Text = (a as LollipopButton).Text.ToString();
+            lblSecim.Text = (a as LollipopButton).Text.ToString();
 
             // 0x1501 is the Win32 EM_SETCUEBANNER message, so the password box shows the chosen
             // button's text as grey hint text while it is empty.
-            SendMessage(nPXfXKZh2a.Handle, 0x1501, 0, LP3fBrawG2.Text);
+            SendMessage(edtSifre.Handle, 0x1501, 0, lblSecim.Text);
         }
 
         private void frmKullanici_Load(object a, EventArgs c)
@@ -167,9 +167,9 @@ namespace dalreRex
             this.BackgroundImage = Image.FromFile("arkaplan.jpg");
             // This control is shown only on a machine named SERVER.
             btnAyar.Visible = Environment.MachineName == "SERVER";
-            CGpfORgCuL.Text = "Tarih : " + DateTime.Now.ToShortDateString();
+            lblTarih.Text = "Tarih : " + DateTime.Now.ToShortDateString();
             ewpfoRjDon.Text = Assembly.GetExecutingAssembly().GetName().Version.ToString();
-            nPXfXKZh2a.Focus();
+            edtSifre.Focus();
 
             frmLisans = new LordaTia.frmLisans();
             try
@@ -188,7 +188,7 @@ namespace dalreRex
                     }
                 }
 
-                pTyf2XQvc0.Text = frmLisans.ProBil.SeriNo + " (" + Application.ProductVersion + ")";
+                lblSeriNo.Text = frmLisans.ProBil.SeriNo + " (" + Application.ProductVersion + ")";
                 Ifff5wrc2P.Visible = frmLisans.ProBil.SeriNo == "DEMO";
             }
             finally
@@ -219,8 +219,8 @@ namespace dalreRex
             }
 
             XWvfzrkWhu.Text = "Şube : " + SrvLib.SubeAdi;
-            X60K8wDbga.Text = "License Key:" + SrvLib.Deviceid;
-            VMNK9BnFjb.Text = SrvLib.SunucuAdi;
+            lblLisansAnahtari.Text = "License Key:" + SrvLib.Deviceid;
+            lblSunucu.Text = SrvLib.SunucuAdi;
             SrvLib.FormAyarla(this);
             SrvLib.Baslat();
         }
@@ -230,11 +230,11 @@ namespace dalreRex
         }
 
         private void Sifre_Click(object a, EventArgs c) {
-            nPXfXKZh2a.Focus();
+            edtSifre.Focus();
         }
 
         private void Sifre_Enter(object a, EventArgs c) {
-            nPXfXKZh2a.Focus();
+            edtSifre.Focus();
         }
 
         private void TusTakimi_Click(object a, EventArgs c) {
@@ -243,15 +243,15 @@ namespace dalreRex
             // The "Sil" tag removes the last character. Any other tag is appended as typed text.
             Silme = ((LollipopButton)a).Tag.ToString() == "Sil";
             if (Silme == false) {
-                nPXfXKZh2a.Text = nPXfXKZh2a.Text + ((LollipopButton)a).Tag.ToString();
+                edtSifre.Text = edtSifre.Text + ((LollipopButton)a).Tag.ToString();
                 return;
             }
 
             // With one character or none left, the box becomes empty.
-            if (nPXfXKZh2a.Text.Length > 1) {
-                nPXfXKZh2a.Text = nPXfXKZh2a.Text.Substring(0, nPXfXKZh2a.Text.Length - 1);
+            if (edtSifre.Text.Length > 1) {
+                edtSifre.Text = edtSifre.Text.Substring(0, edtSifre.Text.Length - 1);
             } else {
-                nPXfXKZh2a.Text = "";
+                edtSifre.Text = "";
             }
         }
 
@@ -283,7 +283,7 @@ namespace dalreRex
                 }
 
                 SrvLib.MesajGoster(this, SrvLib.msg.UsbAnahtarBulundu, SystemIcons.Information, true);
-                nPXfXKZh2a.Text = HaraketDisk;
+                edtSifre.Text = HaraketDisk;
                 btnGiris_Click(btnGiris, c);
             }
 
@@ -291,11 +291,11 @@ namespace dalreRex
             // role prompt when neither is chosen.
             Donus = seciliKullaniciId == 0;
             if (Donus == true) {
-                LP3fBrawG2.Text = SrvLib.msg.PosSeciniz;
+                lblSecim.Text = SrvLib.msg.PosSeciniz;
             }
 
             if (seciliSubeId == 0) {
-                LP3fBrawG2.Text = SrvLib.msg.KullaniciSeciniz;
+                lblSecim.Text = SrvLib.msg.KullaniciSeciniz;
             }
         }
 
@@ -305,9 +305,9 @@ namespace dalreRex
         private void lollipopButton15_Click(object a, EventArgs c) {
             seciliKullaniciId = 0;
             seciliSubeId = 0;
-            LP3fBrawG2.Text = "";
-            LP3fBrawG2.Image = null;
-            z2AfKXSFCM.Controls.Clear();
+            lblSecim.Text = "";
+            lblSecim.Image = null;
+            pnlListe.Controls.Clear();
             SubeleriListele();
         }
 
@@ -327,7 +327,7 @@ namespace dalreRex
                     btn.Tag = row["SubeId"].ToString();
                     btn.Text = row["SubeAdi"].ToString();
                     btn.Click += new EventHandler(SubeButonu_Click);
-                    z2AfKXSFCM.Controls.Add(btn);
+                    pnlListe.Controls.Add(btn);
                 }
             }
         }
@@ -350,7 +350,7 @@ namespace dalreRex
                     btn.Text = row["Name"].ToString();
                     btn.Image = KullaniciResmiGetir(SrvLib.StrToInt(row["Id"].ToString()));
                     btn.Click += new EventHandler(KullaniciButonu_Click);
-                    z2AfKXSFCM.Controls.Add(btn);
+                    pnlListe.Controls.Add(btn);
                 }
             }
         }

@@ -13,7 +13,7 @@ namespace dalreRex
                 seciliSubeId = SrvLib.SubeId;
                 // Only runs when a branch id is set; otherwise seciliKullaniciId keeps whatever value it
                 // already had and the check below decides alone.
-                DataTable dtKllc = SrvLib.SqlExec(GetString(175440) + SqlText(nPXfXKZh2a.Text) + GetString(170));
+                DataTable dtKllc = SrvLib.SqlExec(GetString(175440) + SqlText(edtSifre.Text) + GetString(170));
                 try
                 {
                     if (SrvLib.DtCheck(dtKllc))
@@ -24,8 +24,8 @@ namespace dalreRex
                         {
                             SrvLib.WaitClose(this);
                             SrvLib.WriteMsg(SrvLib.msg.AyniSifreBirdenFazla);
-                            nPXfXKZh2a.Focus();
-                            nPXfXKZh2a.Text = "";
+                            edtSifre.Focus();
+                            edtSifre.Text = "";
                             return;
                         }
                         DataTable dtYetki = SrvLib.SqlExec(GetString(175622) + SrvLib.Companyid.ToString() + GetString(175898) + SqlText(dtKllc.Rows[0][GetString(91452)].ToString()));
@@ -41,8 +41,8 @@ namespace dalreRex
                             {
                                 SrvLib.WaitClose(this);
                                 SrvLib.WriteMsg(SrvLib.msg.YetkiYok);
-                                nPXfXKZh2a.Focus();
-                                nPXfXKZh2a.Text = "";
+                                edtSifre.Focus();
+                                edtSifre.Text = "";
                                 return;
                             }
                         }
@@ -55,8 +55,8 @@ namespace dalreRex
                     {
                         SrvLib.WaitClose(this);
                         SrvLib.WriteMsg(SrvLib.msg.HataliSifre);
-                        nPXfXKZh2a.Focus();
-                        nPXfXKZh2a.Text = "";
+                        edtSifre.Focus();
+                        edtSifre.Text = "";
                         return;
                     }
                 }
@@ -79,19 +79,19 @@ namespace dalreRex
                 SrvLib.Online = false;
                 // An empty password is refused here, after the lookup above has already used the
                 // same text.
-                if (nPXfXKZh2a.Text == "")
+                if (edtSifre.Text == "")
                 {
                     SrvLib.WriteMsg(SrvLib.msg.SifreGiriniz);
                     return;
                 }
                 SrvLib.SqlExec(GetString(175934));
                 SrvLib.LogKaydet(GetString(175970), null);
-                DataTable dtBilgi = SrvLib.SqlExec(GetString(176070) + SqlText(nPXfXKZh2a.Text) + GetString(176254) + seciliKullaniciId.ToString());
+                DataTable dtBilgi = SrvLib.SqlExec(GetString(176070) + SqlText(edtSifre.Text) + GetString(176254) + seciliKullaniciId.ToString());
                 // A null table means the online query failed, not that no row matched; an empty
                 // table is handled separately as a wrong password.
                 if (dtBilgi == null)
                 {
-                    dtBilgi = SrvLib.SqlExecOffline(GetString(176292) + SqlText(nPXfXKZh2a.Text) + GetString(176254) + seciliKullaniciId.ToString());
+                    dtBilgi = SrvLib.SqlExecOffline(GetString(176292) + SqlText(edtSifre.Text) + GetString(176254) + seciliKullaniciId.ToString());
                     if (dtBilgi == null)
                     {
                         SrvLib.WriteErrMsg(SrvLib.msg.BaglantiHatasi);
@@ -187,7 +187,7 @@ namespace dalreRex
             }
             if (!blt)
                 return;
-            nPXfXKZh2a.Focus();
+            edtSifre.Focus();
         }
 
         private void btnLisans_Click(object sender, EventArgs e)
@@ -234,9 +234,9 @@ namespace dalreRex
 
         private void frmKullanici_Shown(object sender, EventArgs e)
         {
-            nPXfXKZh2a.Focus();
+            edtSifre.Focus();
             // Puts the caret after any prefilled text so typing appends rather than replaces.
-            nPXfXKZh2a.SelectionStart = nPXfXKZh2a.Text.Length;
+            edtSifre.SelectionStart = edtSifre.Text.Length;
         }
 
         private bool GuncellemeKontrol()

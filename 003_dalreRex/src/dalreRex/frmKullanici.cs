@@ -66,7 +66,7 @@ namespace dalreRex
 		private LollipopButton btnGiris;
 		private LinkLabel linkLabel1;
 		private PictureBox CexffrETFG;
-		private FlowLayoutPanel z2AfKXSFCM;
+		private FlowLayoutPanel pnlListe;
 		private ImageList ImageList1;
 		private Label label1;
 		private DobuleBufferTableTayoutPanel tableLayoutPanel1;
@@ -84,16 +84,16 @@ namespace dalreRex
 		private LollipopButton lollipopButton13;
 		private LollipopButton lollipopButton14;
 		private DobuleBufferTableTayoutPanel tableLayoutPanel2;
-		private LollipopLabel CGpfORgCuL;
+		private LollipopLabel lblTarih;
 		private LollipopButton lollipopButton15;
 		private PictureBox uVrfWZdxsn;
 		private Panel panel1;
 		private LollipopButton btnAyar;
-		private LollipopLabel pTyf2XQvc0;
+		private LollipopLabel lblSeriNo;
 		private LollipopButton Ifff5wrc2P;
 		private Panel panel2;
-		private LollipopSmallCard LP3fBrawG2;
-		private TextBox nPXfXKZh2a;
+		private LollipopSmallCard lblSecim;
+		private TextBox edtSifre;
 		private Panel panel3;
 		private Panel panel4;
 		private Label label2;
@@ -203,19 +203,19 @@ namespace dalreRex
 			// The icon is a child of the text box, so its location is relative to the box: with a
 			// client width of 200 it sits at x = 200 - 40 - 2 = 158, one pixel below the top.
 			PictureBox p = new PictureBox();
-			p.Size = new System.Drawing.Size(40, this.nPXfXKZh2a.ClientSize.Height - 3);
-			p.Location = new System.Drawing.Point(this.nPXfXKZh2a.ClientSize.Width - p.Width - 2, 1);
+			p.Size = new System.Drawing.Size(40, this.edtSifre.ClientSize.Height - 3);
+			p.Location = new System.Drawing.Point(this.edtSifre.ClientSize.Width - p.Width - 2, 1);
 			p.Cursor = Cursors.Default;
 			// ImageList1 must hold at least two images at this point, or indexing by 1 throws.
 			p.Image = ImageList1.Images[1];
 			p.TabStop = false;
 			p.SizeMode = PictureBoxSizeMode.Normal;
-			this.nPXfXKZh2a.Controls.Add(p);
+			this.edtSifre.Controls.Add(p);
 
 			// 0xD3 is EM_SETMARGINS and wParam 2 is EC_RIGHTMARGIN; the right margin goes in the
 			// high word of lParam, so shifting the icon width by 16 keeps typed text from running
 			// under the 40-pixel icon.
-			SendMessage(this.nPXfXKZh2a.Handle, 0xD3, (IntPtr)2, (IntPtr)(p.Width << 16));
+			SendMessage(this.edtSifre.Handle, 0xD3, (IntPtr)2, (IntPtr)(p.Width << 16));
 
 			base.OnLoad(e);
 		}

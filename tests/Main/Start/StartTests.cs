@@ -130,7 +130,7 @@ namespace Tests.Main.Start
             using (dalreRex.frmKullanici login = new dalreRex.frmKullanici())
             {
                 login.SrvLib = lib;
-                ((TextBox)Field(login, "nPXfXKZh2a")).Text = "9999";
+                ((TextBox)Field(login, "edtSifre")).Text = "9999";
                 Button giris = (Button)Field(login, "btnGiris");
                 List<string> shown = AnswerMessages(() => Click(giris));
                 Assert.Equal(new[] { lib.msg.KullaniciBulunamadi }, shown);
@@ -159,7 +159,7 @@ namespace Tests.Main.Start
                 try { Click(user); }
                 // The password box's hint text is set through user32, which Mono lacks.
                 catch (TargetInvocationException e) when (e.InnerException is DllNotFoundException || e.InnerException is EntryPointNotFoundException) { }
-                ((TextBox)Field(login, "nPXfXKZh2a")).Text = "1234";
+                ((TextBox)Field(login, "edtSifre")).Text = "1234";
                 Button giris = (Button)Field(login, "btnGiris");
                 AnswerMessages(() => Click(giris));
                 Assert.NotEqual(DialogResult.OK, login.DialogResult);
