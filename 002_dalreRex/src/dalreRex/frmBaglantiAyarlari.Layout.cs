@@ -4,9 +4,9 @@ namespace dalreRex
 {
 	public partial class frmBaglantiAyarlari : System.Windows.Forms.Form
 	{
-		private System.Windows.Forms.TextBox AAbbabtCU3;
+		private System.Windows.Forms.TextBox coldConnectionPortBox;
 		private System.Windows.Forms.TextBox AlertServerBox;
-		private System.Windows.Forms.TextBox F9rbIEBO4y;
+		private System.Windows.Forms.TextBox customerTextActiveBox;
 		private System.Windows.Forms.TextBox ServerNameBox;
 		private System.Windows.Forms.TextBox SqlPasswordBox;
 		private System.Windows.Forms.RadioButton alternateRadioButton;
@@ -53,7 +53,7 @@ namespace dalreRex
 		private POS.Controls.CustomToggleSwitch optionToggle7;
 		private POS.Controls.CustomToggleSwitch optionToggle8;
 		private POS.Controls.CustomToggleSwitch optionToggle9;
-		private System.Windows.Forms.TextBox p1Tboc3wD5;
+		private System.Windows.Forms.TextBox hotConnectionPortBox;
 		private POS.Controls.CustomToggleSwitch priceFromQuantityToggle;
 		private System.Windows.Forms.TextBox printerNameBox;
 		private System.Windows.Forms.TextBox quantityBarcodeBox;
@@ -351,9 +351,9 @@ namespace dalreRex
 			this.panelButtons = new System.Windows.Forms.Panel();
 			this.sendToggle = new POS.Controls.CustomToggleSwitch();
 			this.dataToggle = new POS.Controls.CustomToggleSwitch();
-			this.AAbbabtCU3 = new System.Windows.Forms.TextBox();
+			this.coldConnectionPortBox = new System.Windows.Forms.TextBox();
 			this.AlertServerBox = new System.Windows.Forms.TextBox();
-			this.F9rbIEBO4y = new System.Windows.Forms.TextBox();
+			this.customerTextActiveBox = new System.Windows.Forms.TextBox();
 			this.ServerNameBox = new System.Windows.Forms.TextBox();
 			this.SqlPasswordBox = new System.Windows.Forms.TextBox();
 			this.alternateRadioButton = new System.Windows.Forms.RadioButton();
@@ -400,7 +400,7 @@ namespace dalreRex
 			this.optionToggle7 = new POS.Controls.CustomToggleSwitch();
 			this.optionToggle8 = new POS.Controls.CustomToggleSwitch();
 			this.optionToggle9 = new POS.Controls.CustomToggleSwitch();
-			this.p1Tboc3wD5 = new System.Windows.Forms.TextBox();
+			this.hotConnectionPortBox = new System.Windows.Forms.TextBox();
 			this.priceFromQuantityToggle = new POS.Controls.CustomToggleSwitch();
 			this.printerNameBox = new System.Windows.Forms.TextBox();
 			this.quantityBarcodeBox = new System.Windows.Forms.TextBox();
@@ -493,8 +493,8 @@ namespace dalreRex
 				this.labelLicenseAuto, this.modeComboBox, this.labelLicenseLanguage, this.comboLicenseRegion, this.labelLicenseRegion, this.leftLayoutPanel,
 				this.layoutPrinter, this.layoutCustomer, this.panelLicense, this.panelAbout, this.labelAboutTitle, this.panelFooter,
 				this.layoutNetwork, this.layoutLanguage, this.layoutTheme, this.rightLayoutPanel, this.layoutFooter, this.labelFooter,
-				this.tableMain, this.debugToggle, this.panelButtons, this.sendToggle, this.dataToggle, this.AAbbabtCU3,
-				this.AlertServerBox, this.F9rbIEBO4y, this.ServerNameBox, this.SqlPasswordBox, this.alternateRadioButton,
+				this.tableMain, this.debugToggle, this.panelButtons, this.sendToggle, this.dataToggle, this.coldConnectionPortBox,
+				this.AlertServerBox, this.customerTextActiveBox, this.ServerNameBox, this.SqlPasswordBox, this.alternateRadioButton,
 				this.askDocumentToggle, this.autoSalesEndSendToggle, this.containerPanel, this.currencyScreenToggle,
 				this.eReceiptToggle, this.eTransactionsToggle, this.imageDataToggle, this.invoiceTotalVatToggle, this.keepLinesToggle,
 				this.lcdFontList, this.numericSetting1,
@@ -503,7 +503,7 @@ namespace dalreRex
 				this.optionToggle16, this.optionToggle17, this.optionToggle18, this.optionToggle19, this.optionToggle2, this.optionToggle20,
 				this.optionToggle21, this.optionToggle22, this.optionToggle23, this.optionToggle24, this.optionToggle25, this.optionToggle26,
 				this.optionToggle27, this.optionToggle3, this.optionToggle4, this.optionToggle5, this.optionToggle6, this.optionToggle7,
-				this.optionToggle8, this.optionToggle9, this.p1Tboc3wD5, this.priceFromQuantityToggle, this.printerNameBox, this.quantityBarcodeBox,
+				this.optionToggle8, this.optionToggle9, this.hotConnectionPortBox, this.priceFromQuantityToggle, this.printerNameBox, this.quantityBarcodeBox,
 				this.returnOnlyReceiptToggle, this.saveLastDocumentToggle, this.saveNumeratorToggle, this.scaleScreenToggle, this.selectEReceiptToggle, this.serialPortComboBox,
 				this.settingTextBox1, this.settingTextBox10, this.settingTextBox2, this.settingTextBox3, this.settingTextBox4, this.settingTextBox5,
 				this.settingTextBox6, this.settingTextBox7, this.settingTextBox8, this.settingTextBox9, this.settingsGroupBox, this.stockPrintersToggle,
@@ -774,9 +774,9 @@ namespace dalreRex
 			this.panelButtons.Name = "panelButtons";
 			this.sendToggle.Name = "sendToggle";
 			this.dataToggle.Name = "dataToggle";
-			this.AAbbabtCU3.Name = "AAbbabtCU3";
+			this.coldConnectionPortBox.Name = "coldConnectionPortBox";
 			this.AlertServerBox.Name = "AlertServerBox";
-			this.F9rbIEBO4y.Name = "F9rbIEBO4y";
+			this.customerTextActiveBox.Name = "customerTextActiveBox";
 			this.ServerNameBox.Name = "ServerNameBox";
 			this.SqlPasswordBox.Name = "SqlPasswordBox";
 			this.alternateRadioButton.Name = "alternateRadioButton";
@@ -826,7 +826,7 @@ namespace dalreRex
 			this.optionToggle7.Name = "optionToggle7";
 			this.optionToggle8.Name = "optionToggle8";
 			this.optionToggle9.Name = "optionToggle9";
-			this.p1Tboc3wD5.Name = "p1Tboc3wD5";
+			this.hotConnectionPortBox.Name = "hotConnectionPortBox";
 			this.priceFromQuantityToggle.Name = "priceFromQuantityToggle";
 			this.printerNameBox.Name = "printerNameBox";
 			this.quantityBarcodeBox.Name = "quantityBarcodeBox";

@@ -19,8 +19,8 @@ namespace dalreRex
             PeriodComboBox.SelectedIndex = ParseStringToInt(SrvLib, ReadXmlValue(SrvLib, "ayarlar", "bilgisayaradi", ""));
             PingTextBox.Text = (string)ReadXmlValue(SrvLib, "ayarlar", "endPort", "");
             ProgramPathBox.Text = (string)ReadXmlValue(SrvLib, "ayarlar", "cafeOrdersPort", "");
-            AAbbabtCU3.Text = (string)ReadXmlValue(SrvLib, "ayarlar", "soguktanBaglantiPort", "");
-            p1Tboc3wD5.Text = (string)ReadXmlValue(SrvLib, "ayarlar", "sicakBaglantiPort", "");
+            coldConnectionPortBox.Text = (string)ReadXmlValue(SrvLib, "ayarlar", "soguktanBaglantiPort", "");
+            hotConnectionPortBox.Text = (string)ReadXmlValue(SrvLib, "ayarlar", "sicakBaglantiPort", "");
             UserBox.Text = (string)ReadXmlValue(SrvLib, "ayarlar", "musteriYazisi", "");
             ExtraTextBoxC.Text = (string)ReadXmlValue(SrvLib, "ayarlar", "wiegandPort", "");
 
@@ -42,7 +42,7 @@ namespace dalreRex
             FirstToggle.Checked = AreStringsEqual(ReadXmlValue(SrvLib, "ayarlar", "aktifMi", ""), GetString(15444));
 
             HostBox.Text = (string)ReadXmlValue(SrvLib, "ayarlar", "bilgisayarID", "");
-            F9rbIEBO4y.Text = (string)ReadXmlValue(SrvLib, "ayarlar", "musteriYaziAktifMi", "");
+            customerTextActiveBox.Text = (string)ReadXmlValue(SrvLib, "ayarlar", "musteriYaziAktifMi", "");
             DeviceCodeBox.Text = (string)ReadXmlValue(SrvLib, "ayarlar", "bilgisayarIP", "");
             ExtraTextBoxD.Text = (string)ReadXmlValue(SrvLib, "ayarlar", "saatPort", "");
         }
@@ -75,8 +75,8 @@ namespace dalreRex
             WriteXmlValue(SrvLib, "ayarlar", "bilgisayaradi", PeriodComboBox.SelectedIndex.ToString());
             WriteXmlValue(SrvLib, "ayarlar", "endPort", PingTextBox.Text);
             WriteXmlValue(SrvLib, "ayarlar", "cafeOrdersPort", ProgramPathBox.Text);
-            WriteXmlValue(SrvLib, "ayarlar", "soguktanBaglantiPort", AAbbabtCU3.Text);
-            WriteXmlValue(SrvLib, "ayarlar", "sicakBaglantiPort", p1Tboc3wD5.Text);
+            WriteXmlValue(SrvLib, "ayarlar", "soguktanBaglantiPort", coldConnectionPortBox.Text);
+            WriteXmlValue(SrvLib, "ayarlar", "sicakBaglantiPort", hotConnectionPortBox.Text);
             WriteXmlValue(SrvLib, "ayarlar", "musteriYazisi", UserBox.Text);
             WriteXmlValue(SrvLib, "ayarlar", "wiegandPort", ExtraTextBoxC.Text);
 
@@ -93,7 +93,7 @@ namespace dalreRex
             WriteXmlValue(SrvLib, "ayarlar", "aktifMi", GetToggleCheckState(FirstToggle));
 
             WriteXmlValue(SrvLib, "ayarlar", "bilgisayarID", HostBox.Text);
-            WriteXmlValue(SrvLib, "ayarlar", "musteriYaziAktifMi", F9rbIEBO4y.Text);
+            WriteXmlValue(SrvLib, "ayarlar", "musteriYaziAktifMi", customerTextActiveBox.Text);
             WriteXmlValue(SrvLib, "ayarlar", "bilgisayarIP", DeviceCodeBox.Text);
             WriteXmlValue(SrvLib, "ayarlar", "saatPort", ExtraTextBoxD.Text);
         }
