@@ -17,7 +17,7 @@ namespace dalreRex
         private Panel PanelBackground;
         private Panel PanelBackgroundButton;
         private Panel salesChart;
-        private Panel fIWO7lnlDO;
+        private Panel closablePanel;
         private Label lblEditorText;
         private Label lblFiyat1;
         private Label lblPara;
@@ -27,14 +27,14 @@ namespace dalreRex
         private Label TimeLabel;
         private Label InfoLabel;
         private ComboBox unitComboBox;
-        private CheckBox EW8x6qKepm;
+        private CheckBox keepPriceCheckBox;
         private FlowLayoutPanel functionPanel;
         public Button btnKasaAvans;
         private Button btnKasaCikis;
         private Button btnOtherPayment;
         private Button btnHelp;
         private Button folderButton;
-        private Button ng5O4LpEwa;
+        private Button btnBavFiyat;
         private Button mSmgyUffuF;
         private Button btnSenkronizasyon;
         private Button btnUrunSorgula;
@@ -149,10 +149,10 @@ namespace dalreRex
             ReceiptTypeCombo = new ComboBox { Name = "ReceiptTypeCombo", DropDownStyle = ComboBoxStyle.DropDownList };
             comboBox01 = new ComboBox { Name = "comboBox01" };
             autoPrintCheckBox = new CheckBox { Name = "autoPrintCheckBox", Text = "" };
-            EW8x6qKepm = new CheckBox { Name = "EW8x6qKepm", Text = "" };
+            keepPriceCheckBox = new CheckBox { Name = "keepPriceCheckBox", Text = "" };
             DetailPanel = new Panel { Name = "DetailPanel", Dock = DockStyle.Bottom, Height = 30 };
             FlowLayoutPanel detailFlow = new FlowLayoutPanel { Dock = DockStyle.Fill };
-            detailFlow.Controls.AddRange(new Control[] { ProductCodeTextBox, ProductNameTextBox, UnitPriceTextBox, LineTextBox, NetTextBox, TaxTextBox, DiscountTextBox, ActCodeTextBox, ReceiptTypeCombo, comboBox01, ExtraTextBox1, ExtraTextBox2, ExtraTextBox3, ExtraTextBox4, autoPrintCheckBox, EW8x6qKepm });
+            detailFlow.Controls.AddRange(new Control[] { ProductCodeTextBox, ProductNameTextBox, UnitPriceTextBox, LineTextBox, NetTextBox, TaxTextBox, DiscountTextBox, ActCodeTextBox, ReceiptTypeCombo, comboBox01, ExtraTextBox1, ExtraTextBox2, ExtraTextBox3, ExtraTextBox4, autoPrintCheckBox, keepPriceCheckBox });
             DetailPanel.Controls.Add(detailFlow);
 
             // Totals and status labels.
@@ -205,7 +205,7 @@ namespace dalreRex
             callerNumberButton.Dock = DockStyle.Left;
             loadingPanel.Controls.Add(callerInfoButton);
             loadingPanel.Controls.Add(callerNumberButton);
-            fIWO7lnlDO = new Panel { Name = "fIWO7lnlDO", Dock = DockStyle.Top, Height = 40, Visible = false };
+            closablePanel = new Panel { Name = "closablePanel", Dock = DockStyle.Top, Height = 40, Visible = false };
             PanelBackground = new Panel { Name = "PanelBackground", Visible = false };
             salesChart = new Panel { Name = "salesChart", Height = 120, Visible = false };
             logoPictureBox.Name = "logoPictureBox";
@@ -296,7 +296,7 @@ namespace dalreRex
             btnOtherPayment = NewFunctionButton("btnOtherPayment", "Diğer Ödeme", null);
             btnHelp = NewFunctionButton("btnHelp", "Yardım", OnHelpClick);
             folderButton = NewFunctionButton("folderButton", "", null);
-            ng5O4LpEwa = NewFunctionButton("ng5O4LpEwa", "BAV Fiyat", OnBavPriceClick);
+            btnBavFiyat = NewFunctionButton("btnBavFiyat", "BAV Fiyat", OnBavPriceClick);
             mSmgyUffuF = NewFunctionButton("mSmgyUffuF", "", null);
             btnSenkronizasyon = NewFunctionButton("btnSenkronizasyon", "Senkronizasyon", OnSynchronizeClick);
             btnUrunSorgula = NewFunctionButton("btnUrunSorgula", "Ürün Sorgula", OnProductLookupClick);
@@ -331,7 +331,7 @@ namespace dalreRex
             tableLayoutPanel3.Controls.Add(salesChart, 0, 0);
             salesPanel = new Panel { Name = "salesPanel", Dock = DockStyle.Fill };
             // Docked edges are added after the filling grid, so they are laid out first.
-            salesPanel.Controls.AddRange(new Control[] { dgSatis, tableLayoutPanel3, DetailPanel, RowLayoutPanel, SummaryPanel, progressPanel, tableLayoutPanel1, functionPanel, ActionPanel, fIWO7lnlDO, loadingPanel, centerPanel, lblUser, edtCariAdi });
+            salesPanel.Controls.AddRange(new Control[] { dgSatis, tableLayoutPanel3, DetailPanel, RowLayoutPanel, SummaryPanel, progressPanel, tableLayoutPanel1, functionPanel, ActionPanel, closablePanel, loadingPanel, centerPanel, lblUser, edtCariAdi });
 
             // Left side of the splitter: product group and product buttons.
             buttonFlowPanel = new FlowLayoutPanel { Name = "buttonFlowPanel", Dock = DockStyle.Fill, AutoScroll = true };

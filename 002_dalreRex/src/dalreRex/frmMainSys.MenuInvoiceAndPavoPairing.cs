@@ -27,7 +27,7 @@ namespace dalreRex
 
             try
             {
-                ng5O4LpEwa.Enabled = false;
+                btnBavFiyat.Enabled = false;
                 using (DataTable dt = SrvLib.TBL("SELECT alanadi, action, WRITERKEYDebug FROM activity_project WHERE " + GetCompPeriodWhere(SrvLib) +
                     " AND activityid = " + drBaslik["activityid"].ToString()))
                 {
@@ -66,7 +66,7 @@ namespace dalreRex
             {
                 // Re-enabled in finally so the button never stays disabled after a query or dialog
                 // error.
-                ng5O4LpEwa.Enabled = true;
+                btnBavFiyat.Enabled = true;
             }
         }
 
@@ -77,7 +77,7 @@ namespace dalreRex
 
         private void OnClosePanelClick(object a, EventArgs b)
         {
-            fIWO7lnlDO.Visible = false;
+            closablePanel.Visible = false;
         }
 
         private void OnMenuClick(object a, EventArgs b)

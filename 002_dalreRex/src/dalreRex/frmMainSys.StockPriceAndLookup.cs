@@ -129,7 +129,7 @@ namespace dalreRex
 					SrvLib.ComboDoldur(comboBox01, string.Concat(new string[]{GetResourceString(196492), SrvLib.Companyid.ToString(), GetResourceString(30498), VStockId.ToString(),
 					                                                         GetResourceString(196752), SrvLib.Companyid.ToString(), GetResourceString(30498), VStockId.ToString()}), GetResourceString(40096), GetResourceString(24796));
 					// While this box is checked, the typed unit price is kept.
-					if (!EW8x6qKepm.Checked)
+					if (!keepPriceCheckBox.Checked)
 					{
 						if(Satis)
 							UnitPriceTextBox.Text = ActSummaryTable.Rows[0][GetResourceString(94530)].ToString();
