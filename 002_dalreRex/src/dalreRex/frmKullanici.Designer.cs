@@ -2,7 +2,7 @@ namespace dalreRex
 {
     public partial class frmKullanici : System.Windows.Forms.Form
     {
-        private System.Windows.Forms.Label XWvfzrkWhu;
+        private System.Windows.Forms.Label lblSube;
         private System.Windows.Forms.Label lblLisansAnahtari;
         private System.Windows.Forms.Label lblSunucu;
         private System.Windows.Forms.Button btnClose;
@@ -13,8 +13,8 @@ namespace dalreRex
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmKullanici));
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.ImageList1 = new System.Windows.Forms.ImageList(this.components);
-            this.uVrfWZdxsn = new System.Windows.Forms.PictureBox();
-            this.CexffrETFG = new System.Windows.Forms.PictureBox();
+            this.pbBaslik = new System.Windows.Forms.PictureBox();
+            this.pbVarsayilanResim = new System.Windows.Forms.PictureBox();
             this.pnlListe = new System.Windows.Forms.FlowLayoutPanel();
             this.edtSifre = new System.Windows.Forms.TextBox();
             this.tableLayoutPanel2 = new dalreRex.Controls.DobuleBufferTableTayoutPanel();
@@ -39,8 +39,8 @@ namespace dalreRex
             this.Ifff5wrc2P = new LollipopButton();
             this.lblSeriNo = new LollipopLabel();
             this.lblTarih = new LollipopLabel();
-            this.ewpfoRjDon = new LollipopLabel();
-            this.XWvfzrkWhu = new System.Windows.Forms.Label();
+            this.lblVersiyon = new LollipopLabel();
+            this.lblSube = new System.Windows.Forms.Label();
             this.lblLisansAnahtari = new System.Windows.Forms.Label();
             this.lblSunucu = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
@@ -62,22 +62,22 @@ namespace dalreRex
             this.ImageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ImageList1.ImageStream")));
             this.ImageList1.TransparentColor = System.Drawing.Color.Transparent;
             // 
-            // uVrfWZdxsn
+            // pbBaslik
             // 
-            this.uVrfWZdxsn.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.uVrfWZdxsn.Location = new System.Drawing.Point(0, 0);
-            this.uVrfWZdxsn.Name = "uVrfWZdxsn";
-            this.uVrfWZdxsn.Size = new System.Drawing.Size(1024, 80);
-            this.uVrfWZdxsn.TabStop = false;
-            this.uVrfWZdxsn.Click += new System.EventHandler(this.BaslikResmi_Click);
+            this.pbBaslik.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.pbBaslik.Location = new System.Drawing.Point(0, 0);
+            this.pbBaslik.Name = "pbBaslik";
+            this.pbBaslik.Size = new System.Drawing.Size(1024, 80);
+            this.pbBaslik.TabStop = false;
+            this.pbBaslik.Click += new System.EventHandler(this.BaslikResmi_Click);
             // 
-            // CexffrETFG
+            // pbVarsayilanResim
             // 
-            this.CexffrETFG.Location = new System.Drawing.Point(8, 88);
-            this.CexffrETFG.Name = "CexffrETFG";
-            this.CexffrETFG.Size = new System.Drawing.Size(56, 64);
-            this.CexffrETFG.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
-            this.CexffrETFG.TabStop = false;
+            this.pbVarsayilanResim.Location = new System.Drawing.Point(8, 88);
+            this.pbVarsayilanResim.Name = "pbVarsayilanResim";
+            this.pbVarsayilanResim.Size = new System.Drawing.Size(56, 64);
+            this.pbVarsayilanResim.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
+            this.pbVarsayilanResim.TabStop = false;
             // 
             // pnlListe
             // 
@@ -178,10 +178,10 @@ namespace dalreRex
             this.lollipopButton15.Text = "Sube";
             this.lollipopButton15.Click += new System.EventHandler(this.lollipopButton15_Click);
             // 
-            // XWvfzrkWhu, lblLisansAnahtari, lblSunucu, lblTarih, ewpfoRjDon (branch, licence key, server, date, version)
+            // lblSube, lblLisansAnahtari, lblSunucu, lblTarih, lblVersiyon (branch, licence key, server, date, version)
             // 
-            System.Windows.Forms.Control[] infoLabels = { this.XWvfzrkWhu, this.lblLisansAnahtari, this.lblSunucu, this.lblTarih, this.ewpfoRjDon };
-            string[] infoNames = { "XWvfzrkWhu", "lblLisansAnahtari", "lblSunucu", "lblTarih", "ewpfoRjDon" };
+            System.Windows.Forms.Control[] infoLabels = { this.lblSube, this.lblLisansAnahtari, this.lblSunucu, this.lblTarih, this.lblVersiyon };
+            string[] infoNames = { "lblSube", "lblLisansAnahtari", "lblSunucu", "lblTarih", "lblVersiyon" };
             for (int i = 0; i < infoLabels.Length; i++)
             {
                 infoLabels[i].ForeColor = System.Drawing.Color.White;
@@ -264,8 +264,8 @@ namespace dalreRex
             this.BackColor = System.Drawing.Color.FromArgb(64, 64, 64);
             this.ClientSize = new System.Drawing.Size(1024, 768);
             this.ControlBox = false;
-            this.Controls.Add(this.uVrfWZdxsn);
-            this.Controls.Add(this.CexffrETFG);
+            this.Controls.Add(this.pbBaslik);
+            this.Controls.Add(this.pbVarsayilanResim);
             this.Controls.Add(this.pnlListe);
             this.Controls.Add(this.edtSifre);
             this.Controls.Add(this.tableLayoutPanel2);

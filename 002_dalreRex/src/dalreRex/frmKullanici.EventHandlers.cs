@@ -77,7 +77,7 @@ namespace dalreRex
         }
 
         /// <summary>
-        /// Returns the user's stored photo. The image of CexffrETFG is returned when there is no
+        /// Returns the user's stored photo. The image of pbVarsayilanResim is returned when there is no
         /// row, no picture, or bytes that fail to decode.
         /// </summary>
         private Bitmap KullaniciResmiGetir(int nUserID)
@@ -91,7 +91,7 @@ namespace dalreRex
             {
                 if (dtx.Rows.Count == 0)
                 {
-                    return (Bitmap)CexffrETFG.Image;
+                    return (Bitmap)pbVarsayilanResim.Image;
                 }
 
                 try
@@ -128,7 +128,7 @@ namespace dalreRex
                 dtx?.Dispose();
             }
 
-            return (Bitmap)CexffrETFG.Image;
+            return (Bitmap)pbVarsayilanResim.Image;
         }
 
         private void KullaniciButonu_Click(object a, EventArgs c) {
@@ -163,12 +163,12 @@ namespace dalreRex
                 btnAyar_Click(null, null);
             }
 
-            uVrfWZdxsn.BackgroundImage = Image.FromFile("arkaplan.jpg");
+            pbBaslik.BackgroundImage = Image.FromFile("arkaplan.jpg");
             this.BackgroundImage = Image.FromFile("arkaplan.jpg");
             // This control is shown only on a machine named SERVER.
             btnAyar.Visible = Environment.MachineName == "SERVER";
             lblTarih.Text = "Tarih : " + DateTime.Now.ToShortDateString();
-            ewpfoRjDon.Text = Assembly.GetExecutingAssembly().GetName().Version.ToString();
+            lblVersiyon.Text = Assembly.GetExecutingAssembly().GetName().Version.ToString();
             edtSifre.Focus();
 
             frmLisans = new LordaTia.frmLisans();
@@ -218,7 +218,7 @@ namespace dalreRex
                 SrvLib.SubeAdi = dtSube.Rows[0]["SubeAdi"].ToString();
             }
 
-            XWvfzrkWhu.Text = "Şube : " + SrvLib.SubeAdi;
+            lblSube.Text = "Şube : " + SrvLib.SubeAdi;
             lblLisansAnahtari.Text = "License Key:" + SrvLib.Deviceid;
             lblSunucu.Text = SrvLib.SunucuAdi;
             SrvLib.FormAyarla(this);

@@ -249,9 +249,9 @@ namespace dalreRex
             {
                 return false;
             }
-            // An update is offered when info[1] differs from the version shown in ewpfoRjDon after
+            // An update is offered when info[1] differs from the version shown in lblVersiyon after
             // both pass through the same null-normalising call.
-            return Genel.MySqlStrVerifyNull(info[1]) != Genel.MySqlStrVerifyNull(ewpfoRjDon.Text);
+            return Genel.MySqlStrVerifyNull(info[1]) != Genel.MySqlStrVerifyNull(lblVersiyon.Text);
         }
 
         private void panel1_Paint(object sender, PaintEventArgs e)

@@ -65,7 +65,7 @@ namespace dalreRex
 		private System.ComponentModel.IContainer components = null;
 		private LollipopButton btnGiris;
 		private LinkLabel linkLabel1;
-		private PictureBox CexffrETFG;
+		private PictureBox pbVarsayilanResim;
 		private FlowLayoutPanel pnlListe;
 		private ImageList ImageList1;
 		private Label label1;
@@ -86,7 +86,7 @@ namespace dalreRex
 		private DobuleBufferTableTayoutPanel tableLayoutPanel2;
 		private LollipopLabel lblTarih;
 		private LollipopButton lollipopButton15;
-		private PictureBox uVrfWZdxsn;
+		private PictureBox pbBaslik;
 		private Panel panel1;
 		private LollipopButton btnAyar;
 		private LollipopLabel lblSeriNo;
@@ -98,7 +98,7 @@ namespace dalreRex
 		private Panel panel4;
 		private Label label2;
 		private PictureBox pictureBox3;
-		private LollipopLabel ewpfoRjDon;
+		private LollipopLabel lblVersiyon;
 		public System.Windows.Forms.Timer timer1;
 
 		#region event
