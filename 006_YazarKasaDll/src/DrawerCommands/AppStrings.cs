@@ -5,13 +5,13 @@ namespace DrawerCommands
     internal static class AppStrings
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static string GetAppCaption()
+        internal static string GetNoPaymentAppMessageText()
         {
             return string.Empty;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static string GetAppTitle()
+        internal static string GetNoPaymentAppMessageCaption()
         {
             return string.Empty;
         }

@@ -808,7 +808,7 @@ namespace YazarKasaDll
 					}
 					else if (applicationCount == 0)
 					{
-						MessageBox.Show(GetAppCaption(), GetAppTitle(), MessageBoxButtons.OK);
+						MessageBox.Show(GetNoPaymentAppMessageText(), GetNoPaymentAppMessageCaption(), MessageBoxButtons.OK);
 						return GetResourceString(7552);
 					}
 					else
@@ -1269,15 +1269,15 @@ namespace YazarKasaDll
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
-		internal static string GetAppCaption()
+		internal static string GetNoPaymentAppMessageText()
 		{
-			return DrawerCommands.AppStrings.GetAppCaption();
+			return DrawerCommands.AppStrings.GetNoPaymentAppMessageText();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
-		internal static string GetAppTitle()
+		internal static string GetNoPaymentAppMessageCaption()
 		{
-			return DrawerCommands.AppStrings.GetAppTitle();
+			return DrawerCommands.AppStrings.GetNoPaymentAppMessageCaption();
 		}
 	}
 }
