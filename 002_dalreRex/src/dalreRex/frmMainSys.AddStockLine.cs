@@ -31,7 +31,7 @@ public partial class frmMainSys : Form
         {
             this.currentDetailRow = (DataRow) null;
             bool flag1 = false;
-            string barkod = (string) GetResourceString(181284);
+            string barkod = GetResourceString(181284);
             int num1 = 0;
             bool flag3 = false;
             string dovizTipi = "";
@@ -214,11 +214,11 @@ public partial class frmMainSys : Form
             {
                 this.ActSummaryTable = (DataTable) this.ExecuteQuery((object) this.SrvLib, (object) this.ConcatStringArray(new string[5]
                 {
-                    (string) GetResourceString(202432),
+                    GetResourceString(202432),
                     this.SrvLib.Companyid.ToString(),
-                    (string) GetResourceString(30498),
+                    GetResourceString(30498),
                     this.SecilenStockId.ToString(),
-                    (string) GetResourceString(202768)
+                    GetResourceString(202768)
                 }));
                 // Index 1 means the entry is in packages. num3 keeps the package count, num2
                 // becomes the base quantity, and the price is divided by that base quantity.
@@ -362,9 +362,9 @@ public partial class frmMainSys : Form
                 else
                     this.SetRowValue(this.currentDetailRow, GetResourceString(7194), (object) 0);
             }
-            string bedenSira = (string) GetResourceString(4542);
-            string liste = (string) GetResourceString(4542);
-            string listeIsk = (string) GetResourceString(4542);
+            string bedenSira = GetResourceString(4542);
+            string liste = GetResourceString(4542);
+            string listeIsk = GetResourceString(4542);
             this.SrvLib.GetGroupDiscount(this.ActId, this.SecilenStockId, ref bedenSira, ref liste, ref listeIsk);
             // Canteen mode takes the discount from the account's stock entry when one is positive.
             if (this.SrvLib.KantinUygulamasi)
@@ -448,11 +448,11 @@ public partial class frmMainSys : Form
                 {
                     this.ShowWarning(this.SrvLib, this.ConcatStringArray(new string[6]
                     {
-                        (string) GetResourceString(100496),
+                        GetResourceString(100496),
                         (string) this.FormatTwoArgs(GetResourceString(414), (object) this.gunlimit),
-                        (string) GetResourceString(100614),
+                        GetResourceString(100614),
                         (string) this.FormatTwoArgs(GetResourceString(414), (object) this.gunharcama),
-                        (string) GetResourceString(100670),
+                        GetResourceString(100670),
                         (string) this.FormatTwoArgs(GetResourceString(414), (object) (this.gunlimit - this.gunharcama))
                     }));
                     return;

@@ -253,7 +253,7 @@ namespace dalreRex
         {
             // The currency value has its single quotes doubled before it goes into the query text,
             // and the lookup is limited to the current branch.
-            ActSummaryTable = (DataTable)SrvLib.GetDataTable(string.Concat(new string[]
+            ActSummaryTable = SrvLib.GetDataTable(string.Concat(new string[]
             {
                 GetResourceString(215554),
                 SrvLib.DBNameKey,

@@ -112,7 +112,7 @@ namespace dalreRex
                         // stored.
                         dtTah.AcceptChanges();
                         CommitCeTransaction(SrvLib);
-                        dtMusBilgi = (DataTable)SrvLib.ExecuteReturnDataTable(SrvLib.getStrSQL_SysCurUser(GetResourceString(218178) + ActId.ToString()), null, true, true);
+                        dtMusBilgi = SrvLib.ExecuteReturnDataTable(SrvLib.getStrSQL_SysCurUser(GetResourceString(218178) + ActId.ToString()), null, true, true);
                         SrvLib.FastYazdir(dtTah, null, dtMusBilgi, GetResourceString(218340), false, true, (string)GetXmlValue(SrvLib, GetResourceString(17756), GetResourceString(153836), ""), false, false, false, 1, null);
                     }
                 }

@@ -50,8 +50,8 @@ namespace dalreRex
                     // A matching button carries the record key in its Tag, and that key replaces
                     // PendingLineCount before the queries run.
                     PendingLineCount = (int)GetControlTag((POS.Controls.OptimizedIconButton)sender);
-                    headerTable = (System.Data.DataTable)GetDataTable(SrvLib, ConcatStringArray(new string[] { GetResourceString(8464), MasterTableName, GetResourceString(8496), GetCompPeriodWhere(SrvLib), GetResourceString(8552), PendingLineCount.ToString() }));
-                    detailTable = (System.Data.DataTable)GetDataTable(SrvLib, ConcatStringArray(new string[] { GetResourceString(8464), MasterTableName, GetResourceString(8590), GetCompPeriodWhere(SrvLib), GetResourceString(8552), PendingLineCount.ToString() }));
+                    headerTable = GetDataTable(SrvLib, ConcatStringArray(new string[] { GetResourceString(8464), MasterTableName, GetResourceString(8496), GetCompPeriodWhere(SrvLib), GetResourceString(8552), PendingLineCount.ToString() }));
+                    detailTable = GetDataTable(SrvLib, ConcatStringArray(new string[] { GetResourceString(8464), MasterTableName, GetResourceString(8590), GetCompPeriodWhere(SrvLib), GetResourceString(8552), PendingLineCount.ToString() }));
                 }
                 else
                 {

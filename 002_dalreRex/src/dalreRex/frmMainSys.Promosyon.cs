@@ -35,7 +35,7 @@ namespace dalreRex
         amountTotal = 0.0;
         quantityTotal = 0.0;
         applyCount = 0;
-        DataTable promo = (DataTable) GetDataTable(SrvLib, GetResourceString(205736) + GetCompPeriodWhere(SrvLib) + GetResourceString(8552) + EscapeSqlValue(PromoRID));
+        DataTable promo = GetDataTable(SrvLib, GetResourceString(205736) + GetCompPeriodWhere(SrvLib) + GetResourceString(8552) + EscapeSqlValue(PromoRID));
         try
         {
           bool changed = false;
@@ -44,7 +44,7 @@ namespace dalreRex
           DataRow row = promo.Rows[0];
           if (hasPendingChanges && ConvertFieldToBool(SrvLib, row[GetResourceString(205808)]))
             hasPendingChanges = false;
-          DataTable promo2 = (DataTable) GetDataTable(SrvLib, GetResourceString(205832) + GetCompPeriodWhere(SrvLib) + GetResourceString(8552) + EscapeSqlValue(PromoRID));
+          DataTable promo2 = GetDataTable(SrvLib, GetResourceString(205832) + GetCompPeriodWhere(SrvLib) + GetResourceString(8552) + EscapeSqlValue(PromoRID));
           if (!HasRows(SrvLib, promo2))
           {
             for (int index = 0; index < dtFisDetay.Rows.Count; index++)
@@ -64,7 +64,7 @@ namespace dalreRex
                 // One stock lookup runs for every pair of promotion row and receipt line.
                 // stock.Rows[0] throws if the code is not found, and that exception ends the whole
                 // method through the outer catch.
-                DataTable stock = (DataTable) GetDataTable(SrvLib, GetResourceString(205068) + GetCompWhere(SrvLib) + GetResourceString(28188) + EscapeSqlValue(dtFisDetay.Rows[index][GetResourceString(2730)].ToString()));
+                DataTable stock = GetDataTable(SrvLib, GetResourceString(205068) + GetCompWhere(SrvLib) + GetResourceString(28188) + EscapeSqlValue(dtFisDetay.Rows[index][GetResourceString(2730)].ToString()));
                 try
                 {
                   bool flag = RowsMatchForPromotion(ConvertFieldToBool(SrvLib, row[GetResourceString(205194)]), stock.Rows[0], promo2.Rows[promoIndex]);
@@ -93,7 +93,7 @@ namespace dalreRex
           // the quantity total otherwise.
           if ((ConvertFieldToBool(SrvLib, row[GetResourceString(205926)]) && ConvertToDouble(SrvLib, row[GetResourceString(205950)]) <= amountTotal) || (!ConvertFieldToBool(SrvLib, row[GetResourceString(205926)]) && ConvertToDouble(SrvLib, row[GetResourceString(205950)]) <= quantityTotal))
           {
-            dataTable = (DataTable) GetDataTable(SrvLib, GetResourceString(205970) + GetCompPeriodWhere(SrvLib) + GetResourceString(8552) + EscapeSqlValue(PromoRID));
+            dataTable = GetDataTable(SrvLib, GetResourceString(205970) + GetCompPeriodWhere(SrvLib) + GetResourceString(8552) + EscapeSqlValue(PromoRID));
             // The display table is cloned only when the caller passes null. Because it is passed
             // by ref, later calls keep appending to the same table.
             if (dtPromoStockShow == null)
@@ -111,7 +111,7 @@ namespace dalreRex
               {
                 for (int index = 0; index < dtFisDetay.Rows.Count; index++)
                 {
-                  DataTable stock = (DataTable) GetDataTable(SrvLib, GetResourceString(205068) + GetCompWhere(SrvLib) + GetResourceString(28188) + EscapeSqlValue(dtFisDetay.Rows[index][GetResourceString(2730)].ToString()));
+                  DataTable stock = GetDataTable(SrvLib, GetResourceString(205068) + GetCompWhere(SrvLib) + GetResourceString(28188) + EscapeSqlValue(dtFisDetay.Rows[index][GetResourceString(2730)].ToString()));
                   try
                   {
                     bool flag = RowsMatchForPromotion(ConvertFieldToBool(SrvLib, row[GetResourceString(206134)]), stock.Rows[0], dataTable.Rows[stockIndex]);
@@ -162,7 +162,7 @@ namespace dalreRex
                   {
                     for (int stockIndex = 0; stockIndex < dataTable.Rows.Count; stockIndex++)
                     {
-                      DataTable stock = (DataTable) GetDataTable(SrvLib, GetResourceString(205068) + GetCompWhere(SrvLib) + GetResourceString(28188) + EscapeSqlValue(line[GetResourceString(2730)].ToString()));
+                      DataTable stock = GetDataTable(SrvLib, GetResourceString(205068) + GetCompWhere(SrvLib) + GetResourceString(28188) + EscapeSqlValue(line[GetResourceString(2730)].ToString()));
                       try
                       {
                         if (RowsMatchForPromotion(ConvertFieldToBool(SrvLib, row[GetResourceString(206134)]), stock.Rows[0], dataTable.Rows[stockIndex]))
@@ -238,7 +238,7 @@ namespace dalreRex
                     {
                       for (int stockIndex = 0; stockIndex < dataTable.Rows.Count; stockIndex++)
                       {
-                        DataTable stock = (DataTable) GetDataTable(SrvLib, GetResourceString(205068) + GetCompWhere(SrvLib) + GetResourceString(28188) + EscapeSqlValue(line[GetResourceString(2730)].ToString()));
+                        DataTable stock = GetDataTable(SrvLib, GetResourceString(205068) + GetCompWhere(SrvLib) + GetResourceString(28188) + EscapeSqlValue(line[GetResourceString(2730)].ToString()));
                         try
                         {
                           if (RowsMatchForPromotion(ConvertFieldToBool(SrvLib, row[GetResourceString(206134)]), stock.Rows[0], dataTable.Rows[stockIndex]))
@@ -314,7 +314,7 @@ namespace dalreRex
               int showIndex = dtPromoStockShow.Rows.Count - 1;
               if (ConvertToInt(SrvLib, dtPromoStockShow.Rows[showIndex][GetResourceString(2730)]) > 0)
               {
-                DataTable stock = (DataTable) GetDataTable(SrvLib, GetResourceString(206254) + GetCompWhere(SrvLib) + GetResourceString(206342) + EscapeSqlValue(dtPromoStockShow.Rows[showIndex][GetResourceString(2730)]?.ToString()));
+                DataTable stock = GetDataTable(SrvLib, GetResourceString(206254) + GetCompWhere(SrvLib) + GetResourceString(206342) + EscapeSqlValue(dtPromoStockShow.Rows[showIndex][GetResourceString(2730)]?.ToString()));
                 try
                 {
                   if (HasRows(SrvLib, stock))

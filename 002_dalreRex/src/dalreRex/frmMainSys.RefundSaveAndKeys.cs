@@ -130,7 +130,7 @@ namespace dalreRex
 
             Bitmap image = null;
 
-            imageTable = (DataTable)SrvLib.runSQLReturn(GetResourceString(215956) + SrvLib.Companyid.ToString() + GetResourceString(28188) + tableId.ToString());
+            imageTable = SrvLib.runSQLReturn(GetResourceString(215956) + SrvLib.Companyid.ToString() + GetResourceString(28188) + tableId.ToString());
 
             try
             {

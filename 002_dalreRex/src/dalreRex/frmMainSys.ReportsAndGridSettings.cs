@@ -128,7 +128,7 @@ namespace dalreRex
             try
             {
                 refreshTimer.Enabled = false;
-                DataTable dataTable = (DataTable)SrvLib.OpenDataTabledoDataReader("select * from dbo.PERSONEL where PersID=" + SrvLib.Companyid + "");
+                DataTable dataTable = SrvLib.OpenDataTabledoDataReader("select * from dbo.PERSONEL where PersID=" + SrvLib.Companyid + "");
                 try
                 {
                     // A Z report is refused while sales are still open. This check runs before the

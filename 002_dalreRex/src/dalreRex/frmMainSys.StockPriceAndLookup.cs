@@ -20,7 +20,7 @@ namespace dalreRex
 				// end, and is the only path that leaves isCustomerSelected true.
 				if(SrvLib.AyarAktif(GetResourceString(97146)) || SrvLib.AyarAktif(GetResourceString(97176)))
 				{
-					dtfiyat = (System.Data.DataTable)SrvLib.LibServisCagir(string.Concat(new string[]{GetResourceString(181296), StockId.ToString(), GetResourceString(181772), SrvLib.Companyid.ToString(),
+					dtfiyat = SrvLib.LibServisCagir(string.Concat(new string[]{GetResourceString(181296), StockId.ToString(), GetResourceString(181772), SrvLib.Companyid.ToString(),
 						GetResourceString(195580), SrvLib.SubeId.ToString(), GetResourceString(18958)}));
 					if(dtfiyat.Rows.Count > 0)
 					{
@@ -36,7 +36,7 @@ namespace dalreRex
 				// value if above 0, then the barcode price type if above 0.
 				ctype = StockPriceTypeId;
 				if(ReceiptType > 0)
-					dtper = (System.Data.DataTable)SrvLib.LibServisCagir(string.Concat(new string[]{GetResourceString(64208), SrvLib.Baglanti, GetResourceString(14708), ReceiptType.ToString(), GetResourceString(195620)}));
+					dtper = SrvLib.LibServisCagir(string.Concat(new string[]{GetResourceString(64208), SrvLib.Baglanti, GetResourceString(14708), ReceiptType.ToString(), GetResourceString(195620)}));
 
 				if(SrvLib.KayitVarmi(dtper) && SrvLib.ToInt(dtper.Rows[0][GetResourceString(64304)].ToString()) > 0)
 					ctype = SrvLib.ToInt(dtper.Rows[0][GetResourceString(64304)].ToString());
@@ -57,7 +57,7 @@ namespace dalreRex
 				{
 					// This replaces the shared ActSummaryTable that SetStockInfo and GetStockId
 					// also fill.
-					ActSummaryTable = (System.Data.DataTable)SrvLib.LibServisCagir(string.Concat(new string[]{GetResourceString(195650), SrvLib.Baglanti, GetResourceString(28188), StockId.ToString(), GetResourceString(66606), ctype.ToString()}));
+					ActSummaryTable = SrvLib.LibServisCagir(string.Concat(new string[]{GetResourceString(195650), SrvLib.Baglanti, GetResourceString(28188), StockId.ToString(), GetResourceString(66606), ctype.ToString()}));
 					if(SrvLib.KayitVarmi(ActSummaryTable))
 					{
 						// A zero or negative list price keeps the earlier fiyat, which is 0 here
@@ -94,7 +94,7 @@ namespace dalreRex
 				// Kept after a failed lookup when the new stock card form opens; reset to 0 only
 				// when that form is not used.
 				SonOkutulanStokId = VStockId;
-				ActSummaryTable = (System.Data.DataTable)SrvLib.LibServisCagir(string.Concat(GetResourceString(195762), SrvLib.Companyid.ToString(), GetResourceString(30498), VStockId.ToString()));
+				ActSummaryTable = SrvLib.LibServisCagir(string.Concat(GetResourceString(195762), SrvLib.Companyid.ToString(), GetResourceString(30498), VStockId.ToString()));
 				if(SrvLib.KayitVarmi(ActSummaryTable))
 				{
 					// True if either the net or the tax column is above 0.
@@ -102,7 +102,7 @@ namespace dalreRex
 					edtBarkod.Text = ActSummaryTable.Rows[0][GetResourceString(28234)].ToString();
 					if(edtBarkod.Text == "") edtBarkod.Text = ActSummaryTable.Rows[0][GetResourceString(39596)].ToString();
 					ItemIconButton.Text = ActSummaryTable.Rows[0][GetResourceString(30642)].ToString();
-					System.Data.DataTable dt = (System.Data.DataTable)SrvLib.LibServisCagir(string.Concat(new string[]{GetResourceString(196374), SrvLib.Baglanti,
+					System.Data.DataTable dt = SrvLib.LibServisCagir(string.Concat(new string[]{GetResourceString(196374), SrvLib.Baglanti,
 					                                                                                                  GetResourceString(91544), itemSequence.ToString(), GetResourceString(13800), VStockId.ToString()}));
 					if(dt.Rows.Count > 0)
 					{
@@ -139,7 +139,7 @@ namespace dalreRex
 					// Replaces the unit price even when the box above is checked.
 					if(hasPendingDocument)
 				   	{
-						System.Data.DataTable dtMaxFiyat = (System.Data.DataTable)SrvLib.LibServisCagir(string.Concat(GetResourceString(197044), SrvLib.Companyid.ToString(),
+						System.Data.DataTable dtMaxFiyat = SrvLib.LibServisCagir(string.Concat(GetResourceString(197044), SrvLib.Companyid.ToString(),
 						                                                                                             GetResourceString(197142), ActSummaryTable.Rows[0][GetResourceString(46316)].ToString()));
 						try
 						{
@@ -203,14 +203,14 @@ namespace dalreRex
 				bool stokKart = VFieldName == GetResourceString(28234);
 				if(stokKart)
 				{
-					this.ActSummaryTable = (System.Data.DataTable)SrvLib.StokBul(VValue, "");
+					this.ActSummaryTable = SrvLib.StokBul(VValue, "");
 				}
 				else
 				{
 					// Single quotes are doubled because the value is concatenated into the query
 					// text; null becomes an empty search.
 					string safeValue = (VValue ?? "").Replace("'", "''");
-					ActSummaryTable = (System.Data.DataTable)SrvLib.LibServisCagir(string.Concat(new string[]{GetResourceString(197212), SrvLib.Companyid.ToString(),
+					ActSummaryTable = SrvLib.LibServisCagir(string.Concat(new string[]{GetResourceString(197212), SrvLib.Companyid.ToString(),
 					                                                                                         GetResourceString(197644), VFieldName,
 					                                                                                         GetResourceString(197662), safeValue, GetResourceString(2794)}));
 				}

@@ -170,7 +170,7 @@ namespace dalreRex
                         {
                             ThreadsBusy = true;
 
-                            int bekleyen = Convert.ToInt32(((DataTable)SrvLib.GetDataTable("")).Rows[0][0]);
+                            int bekleyen = Convert.ToInt32(SrvLib.GetDataTable("").Rows[0][0]);
 
                             // The send path uses the same canteen setting as SrvLib.
                             SrvLibGonder.KantinUygulamasi = SrvLib.KantinUygulamasi;
@@ -184,12 +184,12 @@ namespace dalreRex
                                 SrvLibGonder.EntegrasyonSendRecordToServer(true, false, true, false);
                             }
 
-                            bekleyen = Convert.ToInt32(((DataTable)SrvLib.GetDataTable("")).Rows[0][0]);
+                            bekleyen = Convert.ToInt32(SrvLib.GetDataTable("").Rows[0][0]);
                         }
                     }
                     else
                     {
-                        int bekleyen = Convert.ToInt32(((DataTable)SrvLib.GetDataTable("")).Rows[0][0]);
+                        int bekleyen = Convert.ToInt32(SrvLib.GetDataTable("").Rows[0][0]);
                         // Red means the server could not be reached.
                         iconLabel.Invoke(new Action(() => iconLabel.Image = FontAwesome.Sharp.FormsIconHelper.ToBitmap(FontAwesome.Sharp.IconChar.NetworkWired, Color.Red, 30, 0d, FontAwesome.Sharp.FlipOrientation.Normal)));
                     }
@@ -216,7 +216,7 @@ namespace dalreRex
 
             // The comma is replaced so the quantity is always written with a dot. For example, 2,5
             // becomes "2.5".
-            dt = (System.Data.DataTable)SrvLib.GetDataTable("" + StockId.ToString() + "" + Miktar.ToString().Replace(",", ".") + "");
+            dt = SrvLib.GetDataTable("" + StockId.ToString() + "" + Miktar.ToString().Replace(",", ".") + "");
 
             try
             {
@@ -224,7 +224,7 @@ namespace dalreRex
                 {
                     System.Data.DataTable dtcari;
                     // Only the first matching row's CARIKOD is used.
-                    dtcari = (System.Data.DataTable)SrvLib.GetDataTable("SELECT * FROM cari_cash_ozel WHERE firmakod = " + SrvLib.Companyid.ToString() + " AND stokid = " + StockId.ToString() + " AND carikod = " + dt.Rows[0]["CARIKOD"].ToString());
+                    dtcari = SrvLib.GetDataTable("SELECT * FROM cari_cash_ozel WHERE firmakod = " + SrvLib.Companyid.ToString() + " AND stokid = " + StockId.ToString() + " AND carikod = " + dt.Rows[0]["CARIKOD"].ToString());
 
                     try
                     {

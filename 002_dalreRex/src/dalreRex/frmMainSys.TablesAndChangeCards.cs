@@ -93,7 +93,7 @@ namespace dalreRex
             }
             int KayitId = GetCeTableMaxValue(SrvLib, GetResourceString(40978), "Id");
             bool Bulundu = false;
-            DataTable DATA = (DataTable)SrvLib.DataOpen(string.Concat(new string[]
+            DataTable DATA = SrvLib.DataOpen(string.Concat(new string[]
             {
                 GetResourceString(217750),
                 GetCompPeriodWhere(SrvLib),
