@@ -78,7 +78,7 @@ namespace dalreRex
                 return;
             }
 
-            // The customer display is refreshed only outside canteen mode.
+            // Outside canteen mode the account form opens, and only when IsCustomerDisplayEnabled is set.
             if (IsCustomerDisplayEnabled)
             {
                 OnCustomerClick(null, null);

@@ -188,8 +188,8 @@ namespace dalreRex
 
         #region Other Form Events
         /// <summary>
-        /// While IsTimerBusy is set the tick does nothing. Otherwise the timer is stopped so no
-        /// tick re-enters during the modal dialog, and the finally block always starts it again, on
+        /// While IsTimerBusy is set the click does nothing. Otherwise the refresh timer is stopped
+        /// while the card-read dialog or the account form opens, and the finally block starts it again, on
         /// every return path and after any swallowed exception.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -36,7 +36,7 @@ namespace dalreRex
             }
 
             // With a fiscal register and CardMode 1, a total above the register's receipt limit is
-            // refused. The refresh tick runs before returning.
+            // refused. The account form opens before returning.
             if (YazarKasaModel != YazarKasaModelEnum.None2 && CardMode == 1 && SrvLib.YazarKasaFislimiti < ToDoubleValue(SrvLib, GetRowValue(drBaslik, GetResourceString(5296))))
             {
                 ShowWarningMessage(SrvLib, ConcatStrings(GetReceiptLimitExceededMessage(SrvLib.msg), SrvLib.YazarKasaFislimiti.ToString()));
