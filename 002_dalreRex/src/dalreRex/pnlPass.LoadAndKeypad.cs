@@ -157,7 +157,7 @@ namespace dalreRex
                 return;
             }
             // A USB login is only attempted once a branch is set; with SubeId zero or below the
-            // click does nothing.
+            // tick does nothing.
             bool hasBranch = SrvLib.SubeId > 0;
             if (hasBranch)
             {
