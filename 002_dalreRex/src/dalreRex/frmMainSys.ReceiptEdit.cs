@@ -12,7 +12,7 @@ namespace dalreRex
         {
             DataTable table;
             string result, value;
-            table = (DataTable)SrvLib.ExecuteDataSet("Select TOP(1) * from Sel_StokResim(" + SrvLib.Companyid.ToString() + ",'" + a?.Replace("'", "''")).Tables[0];
+            table = SrvLib.ExecuteDataSet("Select TOP(1) * from Sel_StokResim(" + SrvLib.Companyid.ToString() + ",'" + a?.Replace("'", "''")).Tables[0];
             if (SrvLib.AracKontrol(table))
             {
                 value = table.Rows[0][0].ToString();
@@ -36,7 +36,7 @@ namespace dalreRex
         {
             DataTable table;
             string result, value;
-            table = (DataTable)SrvLib.ExecuteDataSet("Select TOP(1) * from Sel_StokPosMilyem(" + SrvLib.Companyid.ToString() + ",'" + a?.Replace("'", "''")).Tables[0];
+            table = SrvLib.ExecuteDataSet("Select TOP(1) * from Sel_StokPosMilyem(" + SrvLib.Companyid.ToString() + ",'" + a?.Replace("'", "''")).Tables[0];
             if (SrvLib.AracKontrol(table))
             {
                 value = table.Rows[0][0].ToString();
@@ -129,7 +129,7 @@ namespace dalreRex
             {
                 // Writes the shared ActSummaryTable field, which LoadProductName and Edit also
                 // overwrite, so the table holds the result of whichever call ran last.
-                ActSummaryTable = (DataTable)SrvLib.ExecuteDataSet("Select TOP(1) * from Sel_CariListesi(" + SrvLib.Companyid.ToString() + "," + a.ToString()).Tables[0];
+                ActSummaryTable = SrvLib.ExecuteDataSet("Select TOP(1) * from Sel_CariListesi(" + SrvLib.Companyid.ToString() + "," + a.ToString()).Tables[0];
                 if (SrvLib.AracKontrol(ActSummaryTable))
                 {
                     result = ActSummaryTable.Rows[0]["UnvanAciklama1"].ToString();
@@ -156,7 +156,7 @@ namespace dalreRex
             string result;
             try
             {
-                ActSummaryTable = (DataTable)SrvLib.ExecuteDataSet("Select TOP(1) * from CariHesap_Cek_Ozet_Kasa_Senet(" + SrvLib.Companyid.ToString() + "," + a.ToString()).Tables[0];
+                ActSummaryTable = SrvLib.ExecuteDataSet("Select TOP(1) * from CariHesap_Cek_Ozet_Kasa_Senet(" + SrvLib.Companyid.ToString() + "," + a.ToString()).Tables[0];
                 if (SrvLib.AracKontrol(ActSummaryTable))
                 {
                     result = ActSummaryTable.Rows[0][0].ToString();
@@ -210,7 +210,7 @@ namespace dalreRex
 
                     dtFisDetay.Rows.Add(currentDetailRow);
                 }
-                ActSummaryTable = (DataTable)SrvLib.ExecuteDataSet("Select TOP(1) * from Sel_CariListesi(" + SrvLib.Companyid.ToString() + "," + SrvLib.UInt32TryParse(drBaslik["company_code"]?.ToString()).ToString()).Tables[0];
+                ActSummaryTable = SrvLib.ExecuteDataSet("Select TOP(1) * from Sel_CariListesi(" + SrvLib.Companyid.ToString() + "," + SrvLib.UInt32TryParse(drBaslik["company_code"]?.ToString()).ToString()).Tables[0];
                 ActId = SrvLib.UInt32TryParse(drBaslik["company_code"].ToString());
                 // If the account query returns no row, Rows[0] throws here and the outer catch
                 // reports it, leaving the lines already added in dtFisDetay.
