@@ -233,8 +233,7 @@ namespace dalreRex
         #region Yardımcı Bileşenler
 
         /// <summary>
-        /// Resource strings are looked up by numeric id, and the result is null if it isn't a
-        /// string.
+        /// Resource strings are looked up by numeric id through StringResources.GetString.
         /// </summary>
         private static string GetString(int id)
         {
