@@ -140,20 +140,20 @@ namespace dalreRex
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool HasMatchingItems(bool pKontrol, DataRow pRow)
+        private bool HeaderMissesPromotionRows(bool pKontrol, DataRow pRow)
         {
             using (DataTable dtKampanya = (DataTable)GetCeDataTable(SrvLib, string.Concat(GetResourceString(204864), GetCompPeriodWhere(SrvLib), GetResourceString(8552), pRow[GetResourceString(8424)].ToString())))
             using (DataTable dtBaslik = (DataTable)GetCeDataTable(SrvLib, string.Concat(GetResourceString(172412), GetCompWhere(SrvLib), GetResourceString(40418), drBaslik[GetResourceString(8292)].ToString())))
             {
-                // A promotion with no rows counts as matching; any row that differs from the
-                // receipt header makes the result false.
-                bool Degisti = dtKampanya.Rows.Count == 0;
+                // True only when the promotion has rows and none of them matches the receipt
+                // header's key fields.
+                bool uygun = dtKampanya.Rows.Count == 0;
                 for (int i = 0; i < dtKampanya.Rows.Count; i++)
                 {
-                    if (!Degisti)
-                        Degisti = HasRowChanged(dtBaslik.Rows[0], dtKampanya.Rows[i]);
+                    if (!uygun)
+                        uygun = KeyFieldsMatch(dtBaslik.Rows[0], dtKampanya.Rows[i]);
                 }
-                return !Degisti;
+                return !uygun;
             }
         }
 

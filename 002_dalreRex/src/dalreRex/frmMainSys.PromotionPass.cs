@@ -31,7 +31,7 @@ namespace dalreRex
                     DataRow promoRow = (DataRow)GetRowAt2(GetRows(promotions), index);
                     bool skip = (!BostaysaPromosyonSor && ConvertFieldToBool(SrvLib, GetRowValue(promoRow, GetResourceString(205160))))
                         || IsWithinSchedule(promoRow)
-                        || HasMatchingItems(FisTamamibittisidedanCalisiyor, promoRow);
+                        || HeaderMissesPromotionRows(FisTamamibittisidedanCalisiyor, promoRow);
                     if (!skip)
                     {
                         if (AreStringsEqual(GetRowValue(promoRow, GetResourceString(6342)).ToString(), ""))

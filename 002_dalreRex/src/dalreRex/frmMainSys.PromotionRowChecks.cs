@@ -9,7 +9,7 @@ namespace dalreRex {
         /// left empty in b is skipped, so a b with all key fields empty returns true.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private bool HasRowChanged(System.Data.DataRow a, System.Data.DataRow b) {
+        private bool KeyFieldsMatch(System.Data.DataRow a, System.Data.DataRow b) {
             try {
                 bool c = true;
                 if (AreStringsDifferent(GetRowValue(b, GetResourceString(2748)).ToString(), "")) {
