@@ -95,7 +95,7 @@ namespace DataAccess
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public bool TableExists(string filter)
+        public bool TableExists(string tableName)
         {
             bool noArchive = !FileExists(ConcatTwoStrings(Context.ProgramPath, "Archive.zip"));
             bool result;
@@ -105,7 +105,7 @@ namespace DataAccess
             }
             else
             {
-                DataTable rows = ExecuteQuery("select cal_code from invoice_master where " + filter + LookupByIndex(2794), null);
+                DataTable rows = ExecuteQuery("select cal_code from invoice_master where " + tableName + LookupByIndex(2794), null);
                 if (!RecordExists(Context, rows))
                 {
                     result = false;
@@ -275,11 +275,11 @@ namespace DataAccess
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public bool ColumnValueExists(string flagColumn, string columnName)
+        public bool ColumnValueExists(string tableName, string columnName)
         {
             ColumnFilter filter = new ColumnFilter();
             filter.columnName = columnName;
-            DataTable table = QueryTable("select * from sys_dbstrc where " + flagColumn + " = 1");
+            DataTable table = QueryTable("select * from sys_dbstrc where " + tableName + " = 1");
             return table != null && table.AsEnumerable().Where(filter.RowMatches).Any<DataRow>();
         }
     }
