@@ -18,16 +18,16 @@ namespace DataAccess
 			{
 				// Columns passed as the key set for this section; the array length is the number
 				// of key columns, so adding a key means resizing the array too.
-				string[] discountIds = new string[3];
+				string[] columns = new string[3];
 				ArrayList filIslemListesi = new ArrayList();
-				discountIds[0] = (string)GetString(6342);
-				discountIds[1] = (string)GetString(9064);
-				discountIds[2] = (string)GetString(91248);
+				columns[0] = (string)GetString(6342);
+				columns[1] = (string)GetString(9064);
+				columns[2] = (string)GetString(91248);
 				// The first element of the report value array is used as the table name, and the
 				// whole array goes along as well, so the array must hold at least one entry. The
 				// result text is appended to EntegrasyonSonucu, so section order decides output
 				// order.
-				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(Context.Owner.reportValue70[0], discountIds, Context.Owner.reportValue70, true, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context), filIslemListesi);
+				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(Context.Owner.reportValue70[0], columns, Context.Owner.reportValue70, true, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context), filIslemListesi);
 				bool gosterilsinmi = Context.ShowProgress;
 				if (!gosterilsinmi)
 				{
@@ -42,15 +42,15 @@ namespace DataAccess
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal void BuildDetailSection()
 			{
-				string[] discountIds = new string[2];
+				string[] columns = new string[2];
 				ArrayList filIslemListesi = new ArrayList();
-				discountIds[0] = (string)GetString(6342);
-				discountIds[1] = (string)GetString(24796);
+				columns[0] = (string)GetString(6342);
+				columns[1] = (string)GetString(24796);
 				// The date filter is read from the stored date for this table, keyed by its first
 				// report value entry, and added before the request so the filter list is complete
 				// when it is sent.
 				AddParameters(Context.Owner.Context, filIslemListesi, GetString(39948), Context.Owner.ReadDateValue(Context.Owner.reportValue43[0]));
-				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(Context.Owner.reportValue43[0], discountIds, Context.Owner.reportValue43, false, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context) + GetString(88296), filIslemListesi);
+				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(Context.Owner.reportValue43[0], columns, Context.Owner.reportValue43, false, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context) + GetString(88296), filIslemListesi);
 				bool gosterilsinmi = Context.ShowProgress;
 				if (!gosterilsinmi)
 				{
@@ -62,16 +62,16 @@ namespace DataAccess
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal void BuildSummarySection()
 			{
-				string[] discountIds = new string[3];
+				string[] columns = new string[3];
 				ArrayList filIslemListesi = new ArrayList();
-				discountIds[0] = (string)GetString(6342);
-				discountIds[1] = (string)GetString(2730);
-				discountIds[2] = (string)GetString(24796);
+				columns[0] = (string)GetString(6342);
+				columns[1] = (string)GetString(2730);
+				columns[2] = (string)GetString(24796);
 				// The list is new and still empty here, so clearing it changes nothing; parameters
 				// are added only after this.
 				ClearList(filIslemListesi);
 				AddParameters(Context.Owner.Context, filIslemListesi, GetString(39948), Context.Owner.ReadDateValue(Context.Owner.reportValue45[0]));
-				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(Context.Owner.reportValue45[0], discountIds, Context.Owner.reportValue45, false, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context) + GetString(88296), filIslemListesi);
+				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(Context.Owner.reportValue45[0], columns, Context.Owner.reportValue45, false, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context) + GetString(88296), filIslemListesi);
 				bool gosterilsinmi = Context.ShowProgress;
 				if (!gosterilsinmi)
 				{
@@ -83,13 +83,13 @@ namespace DataAccess
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal void BuildFooterSection()
 			{
-				string[] discountIds = new string[3];
-				discountIds[0] = (string)GetString(6342);
-				discountIds[1] = (string)GetString(86808);
-				discountIds[2] = (string)GetString(91372);
+				string[] columns = new string[3];
+				columns[0] = (string)GetString(6342);
+				columns[1] = (string)GetString(86808);
+				columns[2] = (string)GetString(91372);
 				// This section sends no filter text and a null parameter list, unlike the sections
 				// that pass an empty list.
-				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(Context.Owner.reportValue46[0], discountIds, Context.Owner.reportValue46, false, "", null);
+				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(Context.Owner.reportValue46[0], columns, Context.Owner.reportValue46, false, "", null);
 				bool gosterilsinmi = Context.ShowProgress;
 				if (!gosterilsinmi)
 				{
@@ -108,11 +108,11 @@ namespace DataAccess
 				{
 					return;
 				}
-				string[] discountIds = new string[3];
-				discountIds[0] = (string)GetString(46288);
-				discountIds[1] = (string)GetString(6342);
-				discountIds[2] = (string)GetString(7326);
-				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(Context.Owner.reportValue58[0], discountIds, Context.Owner.reportValue58, false, "", null);
+				string[] columns = new string[3];
+				columns[0] = (string)GetString(46288);
+				columns[1] = (string)GetString(6342);
+				columns[2] = (string)GetString(7326);
+				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(Context.Owner.reportValue58[0], columns, Context.Owner.reportValue58, false, "", null);
 				bool gosterilsinmi = Context.ShowProgress;
 				if (!gosterilsinmi)
 				{
@@ -124,14 +124,14 @@ namespace DataAccess
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal void BuildNoteSection()
 			{
-				string[] discountIds = new string[2];
+				string[] columns = new string[2];
 				ArrayList filIslemListesi = new ArrayList();
-				discountIds[0] = (string)GetString(3474);
-				discountIds[1] = (string)GetString(7174);
+				columns[0] = (string)GetString(3474);
+				columns[1] = (string)GetString(7174);
 				AddParameters(Context.Owner.Context, filIslemListesi, GetString(3474), Context.Owner.ReadLatestDate());
 				// The note section reads its table from extraArgs and takes its date filter from
 				// ReadLatestDate rather than from the table's own stored date.
-				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(Context.Owner.extraArgs[0], discountIds, Context.Owner.extraArgs, false, (string)GetString(74392), filIslemListesi);
+				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(Context.Owner.extraArgs[0], columns, Context.Owner.extraArgs, false, (string)GetString(74392), filIslemListesi);
 				bool gosterilsinmi = Context.ShowProgress;
 				if (!gosterilsinmi)
 				{
@@ -143,11 +143,11 @@ namespace DataAccess
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal void BuildTotalsSection()
 			{
-				string[] discountIds = new string[2];
+				string[] columns = new string[2];
 				ArrayList filIslemListesi = new ArrayList();
-				discountIds[0] = (string)GetString(7174);
-				discountIds[1] = (string)GetString(91462);
-				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(Context.Owner.reportValue62[0], discountIds, Context.Owner.reportValue62, true, "", filIslemListesi);
+				columns[0] = (string)GetString(7174);
+				columns[1] = (string)GetString(91462);
+				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(Context.Owner.reportValue62[0], columns, Context.Owner.reportValue62, true, "", filIslemListesi);
 				bool gosterilsinmi = Context.ShowProgress;
 				if (!gosterilsinmi)
 				{
@@ -166,13 +166,13 @@ namespace DataAccess
 				{
 					return;
 				}
-				string[] discountIds = new string[1];
+				string[] columns = new string[1];
 				ArrayList filIslemListesi = new ArrayList();
-				discountIds[0] = (string)GetString(6342);
+				columns[0] = (string)GetString(6342);
 				// The filter text is built by plain concatenation of the company filter, the
 				// user's depot id and a template file's contents, so the template must continue
 				// the filter text as it stands after the depot id.
-				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(Context.Owner.reportValue75[0], discountIds, Context.Owner.reportValue75, true, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context) + GetString(91544) + Context.Owner.Context.UserDepotId.ToString() + Context.Owner.ReadTemplateFile((string)GetString(78210)), filIslemListesi);
+				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(Context.Owner.reportValue75[0], columns, Context.Owner.reportValue75, true, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context) + GetString(91544) + Context.Owner.Context.UserDepotId.ToString() + Context.Owner.ReadTemplateFile((string)GetString(78210)), filIslemListesi);
 				bool gosterilsinmi = Context.ShowProgress;
 				if (!gosterilsinmi)
 				{
@@ -184,10 +184,10 @@ namespace DataAccess
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal void BuildCurrentAccountSection()
 			{
-				string[] discountIds = new string[2];
+				string[] columns = new string[2];
 				ArrayList filIslemListesi = new ArrayList();
-				discountIds[0] = (string)GetString(6342);
-				discountIds[1] = (string)GetString(8292);
+				columns[0] = (string)GetString(6342);
+				columns[1] = (string)GetString(8292);
 				if (Context.VCariBakiye)
 				{
 					// When the current-account balance option is on, the date filter comes from a
@@ -199,7 +199,7 @@ namespace DataAccess
 				{
 					AddParameters(Context.Owner.Context, filIslemListesi, GetString(39948), Context.Owner.ReadDateValue(Context.Owner.LastResult[0]));
 				}
-				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(Context.Owner.LastResult[0], discountIds, Context.Owner.LastResult, false, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context) + Context.Owner.ReadTemplateFile((string)GetString(8282)) + GetString(88700), filIslemListesi);
+				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(Context.Owner.LastResult[0], columns, Context.Owner.LastResult, false, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context) + Context.Owner.ReadTemplateFile((string)GetString(8282)) + GetString(88700), filIslemListesi);
 				bool gosterilsinmi = Context.ShowProgress;
 				if (!gosterilsinmi)
 				{
@@ -211,16 +211,16 @@ namespace DataAccess
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal void BuildBranchSection()
 			{
-				string[] discountIds = new string[4];
+				string[] columns = new string[4];
 				ArrayList filIslemListesi = new ArrayList();
-				discountIds[0] = (string)GetString(6342);
-				discountIds[1] = (string)GetString(40940);
-				discountIds[2] = (string)GetString(14024);
-				discountIds[3] = (string)GetString(10734);
+				columns[0] = (string)GetString(6342);
+				columns[1] = (string)GetString(40940);
+				columns[2] = (string)GetString(14024);
+				columns[3] = (string)GetString(10734);
 				AddParameters(Context.Owner.Context, filIslemListesi, GetString(39948), Context.Owner.ReadDateValue(Context.Owner.reportValue86[0]));
 				// The branch id is appended directly after the fixed filter text, so that text
 				// must end where a numeric id can follow.
-				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(Context.Owner.reportValue86[0], discountIds, Context.Owner.reportValue86, false, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context) + GetString(85954) + Context.Owner.Context.SubeId.ToString(), filIslemListesi);
+				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(Context.Owner.reportValue86[0], columns, Context.Owner.reportValue86, false, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context) + GetString(85954) + Context.Owner.Context.SubeId.ToString(), filIslemListesi);
 				bool gosterilsinmi = Context.ShowProgress;
 				if (!gosterilsinmi)
 				{
@@ -232,10 +232,10 @@ namespace DataAccess
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal void BuildStockBalanceSection()
 			{
-				string[] discountIds = new string[2];
+				string[] columns = new string[2];
 				ArrayList filIslemListesi = new ArrayList();
-				discountIds[0] = (string)GetString(6342);
-				discountIds[1] = (string)GetString(2730);
+				columns[0] = (string)GetString(6342);
+				columns[1] = (string)GetString(2730);
 				if (Context.VStokBakiye)
 				{
 					// Same switch as the current-account section: the stock balance option
@@ -247,7 +247,7 @@ namespace DataAccess
 				{
 					AddParameters(Context.Owner.Context, filIslemListesi, GetString(39948), Context.Owner.ReadDateValue(Context.Owner.reportValue13[0]));
 				}
-				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(Context.Owner.reportValue13[0], discountIds, Context.Owner.reportValue13, false, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context) + GetString(85284) + Context.Owner.ReadTemplateFile((string)GetString(8358)), filIslemListesi);
+				EntegrasyonSonucu += Context.Owner.ExecuteIntegration(Context.Owner.reportValue13[0], columns, Context.Owner.reportValue13, false, (string)GetString(8496) + GetCompanyFilter(Context.Owner.Context) + GetString(85284) + Context.Owner.ReadTemplateFile((string)GetString(8358)), filIslemListesi);
 				bool gosterilsinmi = Context.ShowProgress;
 				if (!gosterilsinmi)
 				{
