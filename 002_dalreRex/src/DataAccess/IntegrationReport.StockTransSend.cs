@@ -25,38 +25,38 @@ namespace DataAccess
         /// posting, so a failing send leaves the movement unposted.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        void BuildFields(dravoZo.StockTrans a)
+        void SendStockTrans(dravoZo.StockTrans stockTrans)
         {
             ArrayList stockJArr = new ArrayList();
             // Company and period come from the current context, not from the transaction.
             SaveXmlWithValue(stockJArr, "CompanyId", Context.Companyid);
             SaveXmlWithValue(stockJArr, "PeriodId", Context.Cperiodid);
-            SaveXmlWithValue(stockJArr, "StockId", a.StockId);
-            SaveXmlWithValue(stockJArr, "TransDate", a.TransDate);
-            SaveXmlWithValue(stockJArr, "ItemNo", a.ItemNo);
+            SaveXmlWithValue(stockJArr, "StockId", stockTrans.StockId);
+            SaveXmlWithValue(stockJArr, "TransDate", stockTrans.TransDate);
+            SaveXmlWithValue(stockJArr, "ItemNo", stockTrans.ItemNo);
             // A description longer than 50 characters is cut to its first 50, so a 72-character
             // text sends characters 0 to 49. Shorter or equal text goes unchanged.
-            if (GetStringLength(a.Description) > 50)
+            if (GetStringLength(stockTrans.Description) > 50)
             {
-                SaveXmlWithValue(stockJArr, "Description", SubstringRange(a.Description, 0, 50));
+                SaveXmlWithValue(stockJArr, "Description", SubstringRange(stockTrans.Description, 0, 50));
             }
             else
             {
-                SaveXmlWithValue(stockJArr, "Description", a.Description);
+                SaveXmlWithValue(stockJArr, "Description", stockTrans.Description);
             }
-            SaveXmlWithValue(stockJArr, "Root", a.Root);
-            SaveXmlWithValue(stockJArr, "RootId", a.RootId);
+            SaveXmlWithValue(stockJArr, "Root", stockTrans.Root);
+            SaveXmlWithValue(stockJArr, "RootId", stockTrans.RootId);
             // Identity25 is always sent as this fixed string, never taken from the transaction.
             SaveXmlWithValue(stockJArr, "Identity25", "00000000-0000-0000-0000-000000000000");
-            SaveXmlWithValue(stockJArr, "RootReceiptNo", a.RootReceiptNo);
-            SaveXmlWithValue(stockJArr, "RootReceiptItemNo", a.RootReceiptItemNo);
-            SaveXmlWithValue(stockJArr, "DepotId", a.DepotId);
-            SaveXmlWithValue(stockJArr, "QExit", a.QExit);
-            SaveXmlWithValue(stockJArr, "QEntry", a.QEntry);
-            SaveXmlWithValue(stockJArr, "Price", a.Price);
-            SaveXmlWithValue(stockJArr, "Total", a.Total);
+            SaveXmlWithValue(stockJArr, "RootReceiptNo", stockTrans.RootReceiptNo);
+            SaveXmlWithValue(stockJArr, "RootReceiptItemNo", stockTrans.RootReceiptItemNo);
+            SaveXmlWithValue(stockJArr, "DepotId", stockTrans.DepotId);
+            SaveXmlWithValue(stockJArr, "QExit", stockTrans.QExit);
+            SaveXmlWithValue(stockJArr, "QEntry", stockTrans.QEntry);
+            SaveXmlWithValue(stockJArr, "Price", stockTrans.Price);
+            SaveXmlWithValue(stockJArr, "Total", stockTrans.Total);
             ExecuteStoredProcedure("Auth47TransPaymentStockTransl", stockJArr);
-            PostStockMovement(a);
+            PostStockMovement(stockTrans);
         }
     }
 }

@@ -231,7 +231,7 @@ namespace DataAccess
                     }
                     trans.CurrTotal = trans.Debit + trans.Credit;
                     trans.Total = trans.CurrTotal;
-                    BuildFields(trans);
+                    SendStockTrans(trans);
                     trans.ItemNo++;
                 }
 
@@ -239,7 +239,7 @@ namespace DataAccess
                 // line quantity set above.
                 if (GetCollectionCount(GetRows(lots)) == 0)
                 {
-                    BuildFields(trans);
+                    SendStockTrans(trans);
                 }
             }
         }
