@@ -195,6 +195,7 @@ namespace Tests.Main.Payment
                         lock (Requests) Requests.Add(key + " " + body);
                         byte[] reply = Encoding.UTF8.GetBytes(answer(key, body));
                         c.Response.ContentType = body.StartsWith("<") ? "text/xml; charset=utf-8" : "application/json";
+                        c.Response.KeepAlive = false;
                         c.Response.OutputStream.Write(reply, 0, reply.Length);
                         c.Response.Close();
                     }
