@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -39,16 +40,18 @@ namespace dalreRex
             writer.Close();
         }
 
-        private string BuildSpecialReportQuery()
+        private string BuildSpecialReportQuery(ArrayList parameters)
         {
+            SrvLib.AddParameter(parameters, "HostEnd", dateTimePicker2.Text);
+            SrvLib.AddParameter(parameters, "HostStart", dateTimePicker1.Text);
             return string.Concat(new string[]
             {
                 "select * from dimension_29 ", SrvLib.Deviceid,
                 " and companyid=", SrvLib.Companyid.ToString(),
                 " and cperiodid=", SrvLib.Cperiodid.ToString(),
                 " and deviceid=", SrvLib.Deviceid,
-                " and IsDeleted=0 and (HostEnd>=", dateTimePicker2.Text,
-                " and HostStart<=", dateTimePicker1.Text,
+                " and IsDeleted=0 and (HostEnd>=@HostEnd",
+                " and HostStart<=@HostStart",
                 ") order by HostEnd desc"
             });
         }
@@ -82,7 +85,8 @@ namespace dalreRex
             {
                 return;
             }
-            DataTable table = SrvLib.GetDataTable(BuildSpecialReportQuery());
+            ArrayList parameters = new ArrayList();
+            DataTable table = SrvLib.GetDataTable(BuildSpecialReportQuery(parameters), parameters);
             try
             {
                 ShowAndExportSpecialReport(table);
@@ -104,7 +108,8 @@ namespace dalreRex
                 return;
             }
             lollipopButton24_Click(sender, e);
-            DataTable table = SrvLib.GetServerDataTable(BuildSpecialReportQuery());
+            ArrayList parameters = new ArrayList();
+            DataTable table = SrvLib.GetDataTableForParams_(BuildSpecialReportQuery(parameters), parameters);
             try
             {
                 ShowAndExportSpecialReport(table);

@@ -1,4 +1,5 @@
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -148,6 +149,22 @@ namespace Tests.Main.BackOffice
                 Assert.Equal(new[] { "POSMessageBox" }, opened);
                 Assert.False(lib.Online);
                 Assert.Null(lib.FRMProgress.Parent);
+            }
+        }
+
+        [Fact] // F5: the special report's date range goes to the query as parameters, not as its text
+        public void SpecialReportPassesTheDateRangeAsParameters()
+        {
+            using (var form = new frmRaporlar { SrvLib = NewLib() })
+            {
+                var from = Field<DateTimePicker>(form, "dateTimePicker2");
+                from.CustomFormat = "yyyy-MM-dd"; // the screen's own format is a hidden text, empty here
+                from.Value = new System.DateTime(2024, 11, 1);
+                Assert.NotEqual(System.IntPtr.Zero, from.Handle); // a picker has its text once it has a window
+                var parameters = new System.Collections.ArrayList();
+                var query = (string)typeof(frmRaporlar).GetMethod("BuildSpecialReportQuery", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { parameters });
+                Assert.DoesNotContain("2024-11-01", query);
+                Assert.Contains("2024-11-01", parameters.Cast<System.Data.SqlClient.SqlParameter>().Select(p => p.Value));
             }
         }
     }
