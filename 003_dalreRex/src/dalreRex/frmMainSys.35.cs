@@ -225,8 +225,10 @@ namespace dalreRex
                 dtFisDetay.WriteXml(string.Concat(new string[] { eDH3C8C1lK, "$", SrvLib.Deviceid.ToString(), fisZamani, ")" }));
 
                 // The decimal comma in the text box value is replaced with a dot before it goes
-                // into the query string.
-                DataTable dtFastPrint = (DataTable)SrvLib.GetDataTable(string.Concat(new string[] { "", SrvLib.Deviceid.ToString(), fisZamani, "", SuPiq1a7BF.Text.ToString().Replace(',', '.'), "|" }));
+                // to the query as a parameter.
+                System.Collections.ArrayList prms = new System.Collections.ArrayList();
+                SrvLib.AddParams_(prms, "Tutar", SuPiq1a7BF.Text.ToString().Replace(',', '.'));
+                DataTable dtFastPrint = (DataTable)SrvLib.GetDataTable(string.Concat(new string[] { "", SrvLib.Deviceid.ToString(), fisZamani, "", "@Tutar", "|" }), prms);
 
                 SrvLib.FastYazdir(null, dtFisDetay, dtFastPrint, "", false, false, (string)SrvLib.ReadIni("YaziciAdi", "Fis_Yazici", ""), false, false, false);
 
