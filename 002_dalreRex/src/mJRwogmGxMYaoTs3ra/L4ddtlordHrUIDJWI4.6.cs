@@ -52,11 +52,12 @@ namespace mJRwogmGxMYaoTs3ra
 				isEntry = false;
 			}
 			string filter = "";
-			DataTable table = LoadTable("SELECT * FROM STOK_FISI_SATIR WHERE FISNO=" + root.ToString());
-			// Assumes at least one line exists for this document number; an empty result throws on
+			DataTable table = LoadTable(GetText(8962) + root.ToString());
+			// The root lookup gives the document's table name, and its line table is that name plus
+			// a suffix. Assumes the lookup has a row for this root; an empty result throws on
 			// Rows[0].
-			string receiptId = table.Rows[0]["STOK_FISI_ID"].ToString();
-			string lineQuery = receiptId + " SELECT * FROM STOK_FISI_SATIR WHERE FISNO = ";
+			string tableName = table.Rows[0][GetText(9060)].ToString();
+			string detailTableName = tableName + GetText(9086);
 			if (root == ((dravoZo.RootList)RootCodes).StokTransfer_304)
 			{
 				filter = GetText(9098);
@@ -70,9 +71,9 @@ namespace mJRwogmGxMYaoTs3ra
 				GetText(91896),
 				filter,
 				GetText(9544),
-				receiptId,
+				tableName,
 				GetText(7626),
-				lineQuery,
+				detailTableName,
 				GetText(9560),
 				((dravoZo)Context).Companyid.ToString(),
 				GetText(7880),
