@@ -99,7 +99,7 @@ namespace AccountingIntegration
             AddXmlParameterValue(parameters, "FIRMA", ((dravoZo)Host).Companyid);
             AddXmlParameterValue(parameters, "DONEM_ID", ((dravoZo)Host).Cperiodid);
             AddXmlParameterValue(parameters, "ACT_ID", trans.ActId);
-            AddXmlParameterValue(parameters, "paraBirimiId", trans.TransDate);
+            AddXmlParameterValue(parameters, (string)DecryptString(5554), trans.TransDate);
             DataTable lastItem = ExecuteQuery("lorvilio_fn_cazExchangeFormu", parameters);
             // The next item number is the last SIRA_NO returned plus one. If the last is 7, this
             // entry gets 8 and a counter-entry gets 9. An empty result throws here, before
