@@ -42,28 +42,27 @@ namespace AccountingIntegration
                     Application.DoEvents();
                 }
 
-                // Builds a comma-separated column list from the first entry of each file
-                // descriptor, e.g. entries "A" and "B" give "A,B", which is inserted into the
-                // select that follows. If there are no entries, the list stays empty and the query
-                // reads "select Tid, from ...".
+                // Builds a list of the first entry of each file descriptor, each name wrapped on
+                // both sides and separated from the next, which is inserted into the query that
+                // follows, as the serial sync does. If there are no entries, the list stays empty.
                 string dosyalar = "";
                 foreach (string[] dosya in (IEnumerable)Rc0Pn4TAXG)
                 {
                     if (string.IsNullOrEmpty(dosyalar))
                     {
-                        dosyalar = dosya[0];
+                        dosyalar = (string)ResolveService(134) + dosya[0] + ResolveService(134);
                     }
                     else
                     {
-                        dosyalar = $"{dosyalar},{dosya[0]}";
+                        dosyalar = dosyalar + ResolveService(20) + ResolveService(134) + dosya[0] + ResolveService(134);
                     }
                 }
 
                 //Kaydedelecek kayıta ait unique id ve entegratör bilgileri alınır.
                 TidSql(Host);
-                DataTable dtKaydedilecekKayitlar = (DataTable)DepSelectSqlCE(Host, $"select Tid,{dosyalar} from TranDosyalar order by id");
+                DataTable dtKaydedilecekKayitlar = (DataTable)DepSelectSqlCE(Host, (string)ResolveService(81008) + dosyalar + ResolveService(81126));
 
-                VYpPLUMGA7 = ExecuteQuery("select dosyaadi,numunasayisi,[key],alanlar,filtre from dosyalar where aktarim=1", null);
+                VYpPLUMGA7 = ExecuteQuery((string)ResolveService(80792), null);
 
                 bool sunucudaVar = false;
                 bool SunucudaVarButGuncellenmeliMi = false;
@@ -152,7 +151,7 @@ namespace AccountingIntegration
                 //TRANSQLite
                 if (state.Context.VGenelTanimlar)
                 {
-                    VYpPLUMGA7 = ExecuteQuery("select dosyaadi,numunasayisi,[key],alanlar,filtre from dosyalar where aktarim=1", null);
+                    VYpPLUMGA7 = ExecuteQuery((string)ResolveService(80792), null);
 
                     // These stage tasks start only when general definitions are requested; every
                     // task list then goes into one set that is awaited together.
