@@ -45,6 +45,7 @@ namespace dalreRex
                 ApplyStatusFilter   = frmParameter.ApplyStatusFilter,
                 BulkSize            = 250
             };
+            bool converted = await SQLToLiteDb.SqliteDataConverter.ConvertDatabaseAsync(SrvLib.SqlConnectionString, Application.StartupPath + "\\" + frmParameter.DatabaseNamePos, cfg, loaderForm.Worker);
 
             // Unhook the converter events before disposing the window so no handler reaches a
             // disposed form.
@@ -52,10 +53,11 @@ namespace dalreRex
             POS.Controls.LoaderManager.Hide();
             loaderForm.Dispose();
 
-            lblStatus.Text = _s.Dil("Sqlite veritabanina yazma işlemi başarı ile tamamlanmıştır.");
+            if (converted)
+                lblStatus.Text = _s.Dil("Sqlite veritabanina yazma işlemi başarı ile tamamlanmıştır.");
             Application.DoEvents();
 
-            // Re-enabled only here, after the completion message has been shown.
+            // Re-enabled only here, once the run has ended.
             btnGetVeri.Enabled = true;
             toggleSelectAll.Enabled           = true;
         }
