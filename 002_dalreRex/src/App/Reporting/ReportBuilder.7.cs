@@ -58,7 +58,7 @@ namespace App.Reporting {
 		public DateTime GetMatchingDate(string key) { DateTime result = Host.ToDateTime(GetString(17878));
 			// The table is loaded only once, and later calls reuse the cached Slot06.
 			if (Slot06 == null)
-				Slot06 = QueryTable("select GETDATE() ", null);
+				Slot06 = QueryTable(GetString(80638), null);
 			for (int i = 0; i < ((DataTable)Slot06).Rows.Count; i++)
 			{
 				if (key == ((DataTable)Slot06).Rows[i][GetString(71328)].ToString())
