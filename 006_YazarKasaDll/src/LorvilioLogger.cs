@@ -60,8 +60,8 @@ internal static class LorvilioLogger
         roller.RollingStyle = RollingFileAppender.RollingMode.Size;
         roller.StaticLogFileName = true;
         roller.Layout = patternLayout;
-        roller.ActivateOptions();
         roller.Encoding = Encoding.UTF8;
+        roller.ActivateOptions();
 
         // Root level Info means Debug messages are dropped.
         hierarchy.Root.Level = Level.Info;
