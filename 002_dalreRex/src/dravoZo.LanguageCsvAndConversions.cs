@@ -132,10 +132,10 @@ public partial class dravoZo
     {
         var controls = control.Controls.Cast<Control>();
 
-        // Yields only DataGridView controls, at any depth, with nested grids listed before their
-        // parent's direct children. Callers therefore never see other control types.
+        // Yields every control at any depth, with nested controls listed before their parent's
+        // direct children.
         return controls.SelectMany(ctrl => GetAll(ctrl))
-                                  .Concat(controls).Where(c => c is System.Windows.Forms.DataGridView);
+                                  .Concat(controls);
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     public int Locate(DataTable tmpData, string vfield, string vvalue)

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -63,6 +65,28 @@ namespace Tests.Main.Session
                 Assert.Equal("posdb", lib.DatabaseName);
                 Assert.Equal(0, lib.Companyid);
                 Assert.Null(company.DataSource);
+            }
+        }
+
+        [Fact]
+        public void LanguageFileExport_WalksEveryControl_NotOnlyGrids()
+        {
+            // The settings screen's language-file button writes one entry for each control that
+            // this walk yields.
+            using (Form form = new Form())
+            {
+                Panel panel = new Panel();
+                Label label = new Label { Name = "lblTotal", Text = "Total" };
+                DataGridView grid = new DataGridView { Name = "dgLines" };
+                panel.Controls.Add(label);
+                form.Controls.Add(panel);
+                form.Controls.Add(grid);
+
+                List<Control> all = SessionKit.NewLib().GetAll(form).ToList();
+
+                Assert.Contains(label, all);
+                Assert.Contains(panel, all);
+                Assert.Contains(grid, all);
             }
         }
     }
