@@ -95,8 +95,8 @@ namespace dalreRex
 
             try
             {
-                // Cash register keys are unblocked while the menu is open and blocked again only
-                // after an OK result.
+                // Cash register keys are unblocked while the menu is open and blocked again when
+                // it closes, whatever its result.
                 if (YazarKasaModel != YazarKasaModelEnum.None2)
                     UnblockCashRegisterKeys(CashRegister);
 
@@ -124,13 +124,13 @@ namespace dalreRex
                             }
                         }
                     }
-                    if (YazarKasaModel != YazarKasaModelEnum.None2)
-                        BlockCashRegisterKeys(CashRegister);
-                    ResumeUpdates();
                 }
             }
             finally
             {
+                if (YazarKasaModel != YazarKasaModelEnum.None2)
+                    BlockCashRegisterKeys(CashRegister);
+                ResumeUpdates();
                 // The menu form is disposed even when an action throws.
                 if (f != null) ((IDisposable)f).Dispose();
             }

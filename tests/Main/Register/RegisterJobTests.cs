@@ -51,6 +51,21 @@ namespace Tests.Main.Register
             }
         }
 
+        // The menu frees the register's keys while it is open; a cancelled menu locks them again
+        // and lets the background data exchange go on.
+        [Fact]
+        public void CancelledMenuLocksTheRegisterKeysAgain()
+        {
+            using (var main = Till.Open(model: YazarKasa.YazarKasaModel.InterINPOS))
+            {
+                main.SrvLib.OtoVeriGonder = true;
+                main.CashRegister.BlockEcrKeys();
+                Assert.Equal(new[] { "frmmenu" }, Till.Answer(() => Till.Click(main, "btnMenu"), Till.Cancel));
+                Assert.True(main.CashRegister.KeyBlockStatus());
+                Assert.False(main.ThreadPause);
+            }
+        }
+
         // On the Mx975 the load makes the register-panel button the admin-mode switch (Tag 1).
         [Fact]
         public void ModeButtonStopsOrSwitchesTheRegisterToAdminAndBackToSales()
