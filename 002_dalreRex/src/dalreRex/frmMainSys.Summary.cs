@@ -111,11 +111,9 @@ namespace dalreRex
                 this.ActionPanel.Visible = true;
                 this.DiscountLabel.Text = GetResourceString(200336) + kur.ToString(rateFormat);
                 this.AverageLabel.Text = (SrvLib.XDeOldecek(amountLabel.Text) / kur).ToString(numberFormat);
-                // The third rate is fetched only when the second rate is above 1. Otherwise kur
-                // still holds the second rate, so the third block below is skipped as well.
-                kur = SrvLib.GetCurrExc(GetResourceString(200356), false);
             }
 
+            kur = SrvLib.GetCurrExc(GetResourceString(200356), false);
             if (kur > 1)
             {
                 this.ActionPanel.Visible = true;
