@@ -19,7 +19,7 @@ public static class ObjectExtension
         bool returnValue;
         try
         {
-            // Only "1" and exactly "True" count as true; "true" or "yes" give false.
+            // Only "1" and "True" in any letter case count as true; "yes" gives false.
             if (dt.ToString() == "") { return false; }
             else if (dt.ToString() == "1")
             {
@@ -27,7 +27,7 @@ public static class ObjectExtension
             }
             else
             {
-                return dt.ToString() == "True";
+                return string.Equals(dt.ToString(), "True", StringComparison.OrdinalIgnoreCase);
             }
         }
         catch

@@ -20,9 +20,9 @@ public static class ObjectExtension
                 return false;
             }
 
-            // Only the exact text "0" gives true. Every other value gives false, including "1",
-            // "true", an empty string, and null, where ToString throws and the catch answers.
-            return dt.ToString() == "0";
+            // "1" and "true" in any letter case give true. Every other value gives false,
+            // including "0", an empty string, and null, where ToString throws and the catch answers.
+            return dt.ToString() == "1" || string.Equals(dt.ToString(), "True", StringComparison.OrdinalIgnoreCase);
         }
         catch
         {

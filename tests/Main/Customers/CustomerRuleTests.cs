@@ -41,5 +41,16 @@ namespace Tests.Main.Customers
             Assert.False(lib.IsValidTaxNumber("11111111a4"));
             Assert.False(lib.IsValidTaxNumber("111111114"));
         }
+
+        [Fact] // B9: the account's flags (no discount, e-invoice) read as true from 1, "1" and "true".
+        public void AccountFlagsReadTrueFromOneAndTrue()
+        {
+            Assert.True(ObjectExtension.ToBoolean(1));
+            Assert.True(ObjectExtension.ToBoolean("1"));
+            Assert.True(ObjectExtension.ToBoolean(true));
+            Assert.True(ObjectExtension.ToBoolean("true"));
+            Assert.False(ObjectExtension.ToBoolean(0));
+            Assert.False(ObjectExtension.ToBoolean(""));
+        }
     }
 }
