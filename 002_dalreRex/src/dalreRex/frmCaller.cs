@@ -156,9 +156,9 @@ namespace dalreRex
         AddCommandParameter(this.SrvLib, this.Parameters, BoxIntegerValue(95566), GetControlText(this.ReferenceBox).ToString());
         // The toggle state is stored as 1 when it matches the compared value, and as 0 otherwise.
         AddCommandParameter(this.SrvLib, this.Parameters, BoxIntegerValue(95688), (object) (AreStringsEqual(GetToggleCheckState(this.ActiveToggle), BoxIntegerValue(15444)) ? 1 : 0));
-        // The tag of the account number box is sent as a date. The tag of the name box is sent as
-        // text.
-        AddCommandParameter(this.SrvLib, this.Parameters, BoxIntegerValue(95728), (object) ConvertToDateTime(GetControlTag(this.edtactno)));
+        // The tag of the account number box is sent as a date; an empty tag (no registry lookup)
+        // gives ObjectExtension's fixed fallback date. The tag of the name box is sent as text.
+        AddCommandParameter(this.SrvLib, this.Parameters, BoxIntegerValue(95728), (object) ObjectExtension.ToDateTime(GetControlTag(this.edtactno)));
         AddCommandParameter(this.SrvLib, this.Parameters, BoxIntegerValue(95706), GetControlTag(this.edtactname).ToString());
         AddCommandParameter(this.SrvLib, this.Parameters, BoxIntegerValue(20552), BoxIntegerValue(209586));
         AddCommandParameter(this.SrvLib, this.Parameters, BoxIntegerValue(10596), (object) 0);
