@@ -73,9 +73,8 @@ namespace dalreRex
         }
         public void SetStockInfo(int VStockId)
         {
-            // The query selects only fiyat1, so the barkod_no and stok_kodu reads below depend on
-            // what CeGetDataTable returns for this table.
-            DataTable dt = SrvLib.CeGetDataTable("SELECT fiyat1 FROM tblStokFiyatListe WHERE fno=1 AND CompanyId=" + SrvLib.Companyid.ToString() + " And stok_id=" + VStockId.ToString());
+            // The barcode, the stock code and the price are all read from the row below.
+            DataTable dt = SrvLib.CeGetDataTable("SELECT fiyat1, barkod_no, stok_kodu FROM tblStokFiyatListe WHERE fno=1 AND CompanyId=" + SrvLib.Companyid.ToString() + " And stok_id=" + VStockId.ToString());
             using (dt )
             {
                 if (SrvLib.KayıtVarmi(dt))
