@@ -96,6 +96,7 @@ namespace dalreRex
             }
 
             double kur = SrvLib.GetCurrExc(GetResourceString(200266), false);
+            bool anyRate = kur > 1;
             if (kur > 1)
             {
                 this.ActionPanel.Visible = true;
@@ -105,6 +106,7 @@ namespace dalreRex
             }
 
             kur = SrvLib.GetCurrExc(GetResourceString(200326), false);
+            anyRate |= kur > 1;
             if (kur > 1)
             {
                 this.SummaryPanel.Visible = true;
@@ -114,6 +116,7 @@ namespace dalreRex
             }
 
             kur = SrvLib.GetCurrExc(GetResourceString(200356), false);
+            anyRate |= kur > 1;
             if (kur > 1)
             {
                 this.ActionPanel.Visible = true;
@@ -122,9 +125,8 @@ namespace dalreRex
                 this.ShareLabel.Text = (SrvLib.XDeOldecek(amountLabel.Text) / kur).ToString(numberFormat);
             }
 
-            // Final visibility depends only on the last rate held in kur. Earlier blocks that
-            // showed the panels are overridden here.
-            if (kur > 1)
+            // The row shows when any of the three rates is above 1.
+            if (anyRate)
             {
                 this.SummaryPanel.Visible = true;
                 this.ActionPanel.Visible = true;
