@@ -180,7 +180,7 @@ namespace sysBase
             else
             {
                 RunCommand_("Update TbCashRegister Set ReceiptNo = '" + sTemp.Replace("'", "''") + "' where " + CompPeriodWhere() +
-                    " and RootReceiptNo=" + Root.ToString(), null);
+                    " and RootReceiptNo=" + Root.ToString() + " and ReceiptNo = '" + dsTemp.Rows[0]["ReceiptNo"].ToString().Replace("'", "''") + "'", null);
             }
 
             return sTemp;
