@@ -82,13 +82,13 @@ namespace dalreRex
                         {
                             for (int i = 0; i < dtFisDetay.Rows.Count; i++)
                             {
-                                // One brand lookup is run per line per definition. If the brand id
-                                // is missing, Rows[0] throws and aborts the whole promotion.
+                                // One brand lookup is run per line per definition. A line whose brand
+                                // id is missing or unknown finds no brand row and does not match.
                                 DataTable dtr = (DataTable)SrvLib.getDataTableFromSql("Select top(1) mmarkaid , mmarkaadi, mmarkakod from MMARKA" + SrvLib.StokSqlEki + " where mmarkaid = " +
-                                                                                           dtFisDetay.Rows[i]["mstokmarkaid"].ToString());
+                                                                                           SrvLib.intFld(dtFisDetay.Rows[i]["mstokmarkaid"]));
                                 try
                                 {
-                                    puanKatkilar = sKurallar(SrvLib.isConsolidated(drPromo["kkmUrunKurali"]), (DataRow)dtr.Rows[0], (DataRow)dtPromoTanim.Rows[t]);
+                                    puanKatkilar = SrvLib.isTableNotNull(dtr) && sKurallar(SrvLib.isConsolidated(drPromo["kkmUrunKurali"]), (DataRow)dtr.Rows[0], (DataRow)dtPromoTanim.Rows[t]);
 
                                     if (puanKatkilar)
                                     {
@@ -135,10 +135,10 @@ namespace dalreRex
                                 for (int st = 0; st < dtFisDetay.Rows.Count; st++)
                                 {
                                     DataTable dtr = (DataTable)SrvLib.getDataTableFromSql("Select top(1) mmarkaid , mmarkaadi, mmarkakod from MMARKA" + SrvLib.StokSqlEki + " where mmarkaid = " +
-                                                                                               dtFisDetay.Rows[st]["mstokmarkaid"].ToString());
+                                                                                               SrvLib.intFld(dtFisDetay.Rows[st]["mstokmarkaid"]));
                                     try
                                     {
-                                        tmle = sKurallar(SrvLib.isConsolidated(drPromo["kkmfiyatkurali"]), (DataRow)dtr.Rows[0], (DataRow)dt1.Rows[t]);
+                                        tmle = SrvLib.isTableNotNull(dtr) && sKurallar(SrvLib.isConsolidated(drPromo["kkmfiyatkurali"]), (DataRow)dtr.Rows[0], (DataRow)dt1.Rows[t]);
 
                                         if (tmle)
                                         {
@@ -203,10 +203,10 @@ namespace dalreRex
                                         {
                                             bool adantRid = false;
                                             DataTable dtr = (DataTable)SrvLib.getDataTableFromSql("Select top(1) mmarkaid , mmarkaadi, mmarkakod from MMARKA" + SrvLib.StokSqlEki + " where mmarkaid = " +
-                                                                                                            dtFisDetay.Rows[i]["mstokmarkaid"].ToString());
+                                                                                                            SrvLib.intFld(dtFisDetay.Rows[i]["mstokmarkaid"]));
                                             try
                                             {
-                                                adantRid = sKurallar(SrvLib.isConsolidated(drPromo["kkmfiyatkurali"]), (DataRow)dtr.Rows[0], (DataRow)dt1.Rows[t]);
+                                                adantRid = SrvLib.isTableNotNull(dtr) && sKurallar(SrvLib.isConsolidated(drPromo["kkmfiyatkurali"]), (DataRow)dtr.Rows[0], (DataRow)dt1.Rows[t]);
                                                 if (adantRid)
                                                 {
                                                     adet--;
@@ -289,10 +289,10 @@ namespace dalreRex
                                             {
                                                 bool adantRid = false;
                                                 DataTable dtr = (DataTable)SrvLib.getDataTableFromSql("Select top(1) mmarkaid , mmarkaadi, mmarkakod from MMARKA" + SrvLib.StokSqlEki + " where mmarkaid = " +
-                                                                                                        dtFisDetay.Rows[i]["mstokmarkaid"].ToString());
+                                                                                                        SrvLib.intFld(dtFisDetay.Rows[i]["mstokmarkaid"]));
                                                 try
                                                 {
-                                                    adantRid = sKurallar(SrvLib.isConsolidated(drPromo["kkmfiyatkurali"]), (DataRow)dtr.Rows[0], (DataRow)dt1.Rows[t]);
+                                                    adantRid = SrvLib.isTableNotNull(dtr) && sKurallar(SrvLib.isConsolidated(drPromo["kkmfiyatkurali"]), (DataRow)dtr.Rows[0], (DataRow)dt1.Rows[t]);
                                                     if (!adantRid)
                                                         continue;
                                                     if (adet <= 0)
