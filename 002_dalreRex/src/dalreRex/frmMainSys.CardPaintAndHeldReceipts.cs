@@ -25,9 +25,11 @@ namespace dalreRex
                 return;
             }
             ColorDialog colorDialog = new ColorDialog();
-            // The color is applied whatever the dialog result, so cancelling still sets the button
-            // to the dialog's current color.
-            ShowCommonDialog(colorDialog);
+            // Cancelling the picker leaves the button's color and the stored color as they were.
+            if (ShowCommonDialog(colorDialog) != DialogResult.OK)
+            {
+                return;
+            }
             SetIconButtonBackgroundColor((OptimizedIconButton)a, GetDialogColor(colorDialog));
             // The color is stored under two keys built from the button text, so buttons sharing a
             // caption share a stored color.

@@ -202,5 +202,21 @@ namespace Tests.Main.Selling
                 Assert.Equal("Bozu", reason.Text);
             }
         }
+
+        // A right click on a sale button opens the color picker; cancelling it keeps the button's color.
+        [Fact]
+        public void ButtonColorPicker_Cancelled_KeepsTheButtonColor()
+        {
+            using (var d = new Dialogs())
+            using (frmMainSys main = Till.Main())
+            {
+                var button = new POS.Controls.OptimizedIconButton { Text = "Kola", BackgroundColor = System.Drawing.Color.Red };
+                // Storing a chosen color throws here (its settings file name is a hidden text), after
+                // the button was recolored.
+                Record.Exception(() => Till.Call(main, "OnButtonColorMouseDown", button, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+                Assert.NotEmpty(d.Seen);
+                Assert.Equal(System.Drawing.Color.Red, button.BackgroundColor);
+            }
+        }
     }
 }
