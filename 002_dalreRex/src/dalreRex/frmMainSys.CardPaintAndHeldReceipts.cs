@@ -205,8 +205,9 @@ namespace dalreRex
                     ResumeUpdates();
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                ShowWarning(SrvLib, GetExceptionMessage(ex));
             }
             finally
             {
