@@ -75,7 +75,7 @@ namespace dalreRex
                 {
                     // The refresh timer stays off for the whole selection and import; the outer
                     // finally turns it back on on every path, including the early returns and
-                    // swallowed exceptions.
+                    // caught exceptions.
                     refreshTimer.Enabled = false;
                     frmSpecSecim FRMSatisEkle = specForm = new frmSpecSecim();
                     try
@@ -137,8 +137,8 @@ namespace dalreRex
                             specForm.SecilenRef.ToString()
                         }), null);
                         // Only row 0 is updated, so this assumes the edit query returned at least
-                        // one row; an empty result throws and the catch below drops the whole
-                        // import silently.
+                        // one row; an empty result throws after the two commands above have run,
+                        // and the catch below shows the error.
                         SetRowValue(GetRowAt2(GetRows(editTable), 0), GetResourceString(9030), 2);
                         Edit(editTable, detailTable, 0, 101);
                         DataTable sourceTable = (DataTable)GetCeDataTable(SrvLib, ConcatFourStrings(GetResourceString(219334), GetCompPeriodWhere(SrvLib), GetResourceString(8552), specForm.SecilenRef.ToString()));
@@ -170,8 +170,9 @@ namespace dalreRex
                         }
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    ShowMessage(SrvLib, GetExceptionMessage(ex));
                 }
             }
             finally

@@ -63,7 +63,7 @@ namespace dalreRex
 						DataTable specRows = (DataTable)hVX2O3vvKh6t8bQTjlyH(SrvLib, TfVms2vv6qcvJO3ppFUi(zECtv3vuZXEkYGg4ND0L(173670), cMVttCvJWZlauXFvYDgG(SrvLib), zECtv3vuZXEkYGg4ND0L(7086), M57iA9gmW9.SecilenRef.ToString()));
 						// Each option row becomes a new row in QEsiOYfOgk, with the first column
 						// set to 0. The table is saved after every row, so rows added before a
-						// failure stay saved while the exception is swallowed.
+						// failure stay saved while the error is shown.
 						for (int i = 0; i < zuepBVvumywxPTDtD1Oj(bsdvH4vuoPtXuEPgYtpC(specRows)); i++)
 						{
 							DataRow row = (DataRow)hU0tXbvbbTLcu7gTs64o(QEsiOYfOgk);
@@ -85,13 +85,14 @@ namespace dalreRex
 							ajWDV3vvhYVeSo9p3FBw(form);
 					}
 				}
-				catch (Exception)
+				catch (Exception ex)
 				{
+					SrvLib.mesajform(ex.Message.ToString());
 				}
 			}
 			finally
 			{
-				// This runs after every return and after the swallowed exception, so the panel is
+				// This runs after every return and after a caught exception, so the panel is
 				// never left disabled.
 				pUpFXlvbPFKaAA6EAB7A(PFctxSyNmj, true);
 			}
