@@ -235,6 +235,7 @@ namespace dalreRex
             catch (Exception ex)
             {
                 LOGGING.PrintStackTrace(SrvLib, "frmPayType.btnTahsil_Click: " + ex.Message, ex);
+                ShowWarning(SrvLib, GetExceptionMessage(ex));
             }
             return false;
         }
