@@ -174,7 +174,7 @@ namespace FiscalPrinterInterop
         //-----------------------------------------------------------------------------
 
         [DllImport("GmpSmartDLL.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi)]
-        public static extern byte[] GetTagName(UInt32 pTag);
+        public static extern IntPtr GetTagName(UInt32 pTag);
 
         //-----------------------------------------------------------------------------
 
