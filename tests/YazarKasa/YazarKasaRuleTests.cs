@@ -1,6 +1,9 @@
+using System;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using EcrDevices;
+using FiscalPrinterInterop;
 using GmpSampleSim;
 using Xunit;
 using YazarKasaDll;
@@ -90,6 +93,14 @@ namespace Tests.YazarKasa
             k.YazarKasaSatis(Kasa.Line(2, 3m));
             Assert.Equal("", k.YazarKasaBelgeKapat(new YazarKasaBelgeKapatParam()));
             Assert.Equal(HataKod.Calisiyor, k.Open("", 0, "", ""));
+        }
+
+        [Fact]
+        public void SqliteErrorTextIsReadWithoutFreeingIt()
+        {
+            Assert.Equal(0, GmpNativeMethods.Sqlite3Open(":memory:", out IntPtr db));
+            Assert.Equal("not an error", Marshal.PtrToStringAnsi(GmpNativeMethods.Sqlite3Errmsg(db)));
+            Assert.Equal(0, GmpNativeMethods.Sqlite3Close(db));
         }
 
         [Fact]

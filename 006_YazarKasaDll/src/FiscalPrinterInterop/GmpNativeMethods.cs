@@ -628,7 +628,7 @@ namespace FiscalPrinterInterop
         //-----------------------------------------------------------------------------
 
         [DllImport("sqlite3.dll", EntryPoint = "sqlite3_errmsg", CallingConvention = CallingConvention.Cdecl)]
-        public static extern string Sqlite3Errmsg(IntPtr db);
+        public static extern IntPtr Sqlite3Errmsg(IntPtr db);
         //-----------------------------------------------------------------------------
         [DllImport("sqlite3.dll", EntryPoint = "sqlite3_column_count", CallingConvention = CallingConvention.Cdecl)]
         public static extern int Sqlite3ColumnCount(IntPtr stmHandle);
