@@ -611,10 +611,10 @@ namespace YazarKasaDll
                 }
                 while (true)
                 {
-                    // This loop ends only in two cases: the close succeeds, or the register
-                    // reports a subtotal of zero or less. Until then, each failed close pays the
-                    // whole remaining subtotal as type 0, the same payment type YazarKasaTahsilat
-                    // uses for cash, and tries again.
+                    // This loop ends in three cases: the close succeeds, the register reports a
+                    // subtotal of zero or less, or it refuses the payment. Until then, each failed
+                    // close pays the whole remaining subtotal as type 0, the same payment type
+                    // YazarKasaTahsilat uses for cash, and tries again.
                     result = FPUFuctions.Instance.CloseFiscalReceipt();
                     if (result.ErrorCode == 0)
                     {
@@ -627,7 +627,7 @@ namespace YazarKasaDll
                     {
                         result = FPUFuctions.Instance.TotalCalculating(0, (decimal)araToplam);
                     }
-                    else
+                    if (araToplam <= 0.0 || result.ErrorCode != 0)
                     {
                         Log("Const. Classdaki - fiş kapatma - hata oluştu => " + result.ErrorCode + " - " + result.ErrorMessage + LookupString(13780));
                         return "-1";
