@@ -395,9 +395,9 @@ namespace YazarKasaDll
                 // Department is passed twice and the item type is fixed at 1. PluNo goes to the
                 // register as its string form.
                 result = FPUFuctions.Instance.Registeringsale(YKSP.UrunAdi, "", Convert.ToString(YKSP.PluNo), "", YKSP.Departman, YKSP.Departman, 1, YKSP.Fiyat, 0m, YKSP.Miktar);
-                // When a discount is applied, its result replaces the sale's result. The error
-                // check below then sees only the discount outcome.
-                if (num < 0.0)
+                // A discount is sent only after the sale went through, and its result then
+                // replaces the sale's result for the error check below.
+                if (num < 0.0 && result.ErrorCode == 0)
                 {
                     decimal num2 = Convert.ToDecimal(num);
                     result = FPUFuctions.Instance.PreAndDiscount(text, num2);
