@@ -32,9 +32,9 @@ namespace dalreRex
             string cPath;
 
             dtRapor = (DataTable)GetDataTableByQuery(SrvLib, GetLookupValue(185948));
-            // Day, month and year are appended without padding, so 1 Nov 2024 and 11 Jan 2024 both
-            // give "1112024" and share one file.
-            cPath = SrvLib.ProgramPath + GetLookupValue(186028) + DateTime.Now.Day + DateTime.Now.Month + DateTime.Now.Year + GetLookupValue(186054);
+            // Day and month are padded to two digits, so 1 Nov 2024 ("01112024") and 11 Jan 2024
+            // ("11012024") get separate files.
+            cPath = SrvLib.ProgramPath + GetLookupValue(186028) + DateTime.Now.Day.ToString("00") + DateTime.Now.Month.ToString("00") + DateTime.Now.Year + GetLookupValue(186054);
             // The folder is created before any file check so the directory exists for later
             // writers even when no file is read here.
             if (!Directory.Exists(SrvLib.ProgramPath + GetLookupValue(186066)))
@@ -70,7 +70,7 @@ namespace dalreRex
             string cPath;
 
             dtRapor = (DataTable)GetDataTableByQuery(SrvLib, GetLookupValue(185948));
-            cPath = SrvLib.ProgramPath + GetLookupValue(186028) + datePicker.Value.Day + datePicker.Value.Month + datePicker.Value.Year + GetLookupValue(186054);
+            cPath = SrvLib.ProgramPath + GetLookupValue(186028) + datePicker.Value.Day.ToString("00") + datePicker.Value.Month.ToString("00") + datePicker.Value.Year + GetLookupValue(186054);
             if (!Directory.Exists(SrvLib.ProgramPath + GetLookupValue(186066)))
             {
                 Directory.CreateDirectory(SrvLib.ProgramPath + GetLookupValue(186066));

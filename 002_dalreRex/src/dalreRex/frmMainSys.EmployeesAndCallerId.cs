@@ -147,8 +147,8 @@ namespace dalreRex
             {
                 SrvLib.ProgramPath,
                 GetResourceString(186028),
-                DateTime.Today.Day,
-                DateTime.Today.Month,
+                DateTime.Today.Day.ToString("00"),
+                DateTime.Today.Month.ToString("00"),
                 DateTime.Today.Year,
                 GetResourceString(186054)
             });

@@ -11,9 +11,9 @@ namespace dalreRex
 		private void button6_Click(object sender, EventArgs e)
 		{
 			DataTable dataTable = (DataTable)SrvLib.FnveriTabload("select * from stok_bilgi where ortakdepo=1");
-			// The date part is built without zero padding, so 1 November (1+11) and 11 January
-			// (11+1) give the same file name.
-			string text = SrvLib.ProgramPath + "\\image\\" + DateTime.Now.Day.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Year.ToString() + "follarba.png";
+			// Day and month are padded to two digits, so 1 November (01+11) and 11 January
+			// (11+01) give different file names.
+			string text = SrvLib.ProgramPath + "\\image\\" + DateTime.Now.Day.ToString("00") + DateTime.Now.Month.ToString("00") + DateTime.Now.Year.ToString() + "follarba.png";
 			if (!dravoZo.FnFileExit(SrvLib.ProgramPath + "\\liste.xml"))
 			{
 				dravoZo.XmlFileExit(SrvLib.ProgramPath + "\\liste.xml");
@@ -48,7 +48,7 @@ namespace dalreRex
 			DateTime tarih = dateTimePickerTarih.Value;
 			// Same file naming as the today report, using the picked date instead of the current
 			// date.
-			string text = SrvLib.ProgramPath + "\\image\\" + tarih.Day.ToString() + tarih.Month.ToString() + tarih.Year.ToString() + "follarba.png";
+			string text = SrvLib.ProgramPath + "\\image\\" + tarih.Day.ToString("00") + tarih.Month.ToString("00") + tarih.Year.ToString() + "follarba.png";
 			if (!dravoZo.FnFileExit(SrvLib.ProgramPath + "\\liste.xml"))
 			{
 				dravoZo.XmlFileExit(SrvLib.ProgramPath + "\\liste.xml");

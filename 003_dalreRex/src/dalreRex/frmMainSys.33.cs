@@ -26,9 +26,9 @@ namespace dalreRex {
 			dttmp = new DataTable();
 			// WHERE 1 = 0 returns no rows, only the column structure for the log table.
 			dttmp = (DataTable)SrvLib.GetTableStructure("SELECT tarih,telefon,carikod FROM goruskut WHERE 1 = 0");
-			// Day, month and year are joined without padding or separators, giving one log file
+			// Day and month are padded to two digits and joined with the year, giving one log file
 			// per day.
-			logFile = SrvLib.ProgramPath + "goruskut\\" + DateTime.Now.Day.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Year.ToString() + "_navi.txt";
+			logFile = SrvLib.ProgramPath + "goruskut\\" + DateTime.Now.Day.ToString("00") + DateTime.Now.Month.ToString("00") + DateTime.Now.Year.ToString() + "_navi.txt";
 			if (!(Directory.Exists(SrvLib.ProgramPath + "goruskut"))) { Directory.CreateDirectory(SrvLib.ProgramPath + "goruskut"); }
 			// The day's existing file is loaded first so that writing it back keeps the earlier
 			// calls.
