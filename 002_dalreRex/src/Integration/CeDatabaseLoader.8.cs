@@ -162,6 +162,9 @@ namespace Integration
 				this.AddParametersWithValue(arrayLists, "CAKTIFTARIH", a.QEntry);
 				this.AddParametersWithValue(arrayLists, "ISLEMTARIH", a.QExit);
 				this.AddParametersWithValue(arrayLists, "DEPOID", a.DepotId);
+				this.AddParametersWithValue(arrayLists, "FAITARIH", a.TransDate);
+				this.AddParametersWithValue(arrayLists, "FATURATIP", a.TransType);
+				this.AddParametersWithValue(arrayLists, "FATURAID", a.ActId);
 				this.ExecuteScript("", arrayLists);
 				this.ExecuteScript("", arrayLists);
 				// Depot-level stock rows are written only for a positive depot id.
