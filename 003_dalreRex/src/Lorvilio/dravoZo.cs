@@ -428,8 +428,9 @@ namespace Lorvilio
             System.Drawing.SizeF textSize = graphics.MeasureString(Nesne.Text, Nesne.Font);
             // Scales the font by whichever of the width and height ratios is smaller, so the text
             // fits both ways. For a 100x20 control with text measuring 50x10 at 8 pt, the ratios
-            // are 2 and 2, so the font becomes 16 pt. Empty text measures zero width, which makes
-            // the ratio infinite.
+            // are 2 and 2, so the font becomes 16 pt. Empty text measures zero width, which would
+            // make the ratio infinite, so the font is then left as it is.
+            if (textSize.Width == 0) return;
             var widthRatio = (float)Nesne.Width / (float)textSize.Width;
             var heightRatio = (float)Nesne.Height / textSize.Height;
             var ratio = (widthRatio < heightRatio ? widthRatio : heightRatio);
