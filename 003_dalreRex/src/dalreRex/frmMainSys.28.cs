@@ -142,9 +142,8 @@ namespace dalreRex
 			}
 		}
 		/// <summary>
-		/// Assigns the chosen salesperson to every line of the receipt. This handler has no finally
-		/// around the panel re-enable, so an exception or the early return leaves the panel
-		/// disabled.
+		/// Assigns the chosen salesperson to every line of the receipt. The re-enable sits in the
+		/// finally, so an exception or the early return also turns it back on.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnPersonel_Click(object sender, EventArgs e)
@@ -173,8 +172,8 @@ namespace dalreRex
 			{
 				if (form != null)
 					ajWDV3vvhYVeSo9p3FBw(form);
+				pUpFXlvbPFKaAA6EAB7A(PFctxSyNmj, true);
 			}
-			pUpFXlvbPFKaAA6EAB7A(PFctxSyNmj, true);
 		}
 		/// <summary>
 		/// Reprices every receipt line using the chosen price type. Exceptions are shown, and the
