@@ -258,8 +258,8 @@ namespace dalreRex
                     {
                         SetCellValue(GetCellByName(GetRowCells(GetRowAt(GetGridRows(dgSatis), GetBandIndex(GetCurrentGridRow(a as DataGridView)))), GetResourceString(6254)), employeePicker.EmployeeId);
                         RefreshSaleView();
-                        // This path re-enables the timer itself, because returning from inside the
-                        // try skips the refresh and timer lines after the finally block.
+                        // This path refreshes the view itself, because returning from inside the
+                        // try skips the refresh line after the finally block.
                         refreshTimer.Enabled = true;
                         return;
                     }
@@ -280,9 +280,9 @@ namespace dalreRex
                 {
                     FRMPersonel.Dispose();
                 }
+                refreshTimer.Enabled = true;
             }
             RefreshSaleView();
-            refreshTimer.Enabled = true;
         }
     }
 }
