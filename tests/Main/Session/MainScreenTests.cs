@@ -166,5 +166,21 @@ namespace Tests.Main.Session
                 Assert.False(main.ThreadsBusy);
             }
         }
+
+        [Fact]
+        public void ScreenFont_ReachesControlsAfterTheNavigationPanel()
+        {
+            // As a screen's language load applies the chosen font to its controls.
+            using (Form form = new Form())
+            {
+                Label label = new Label();
+                form.Controls.Add(new Panel { Name = "navMenuPanel" });
+                form.Controls.Add(label);
+                System.Drawing.FontFamily serif = new System.Drawing.FontFamily(System.Drawing.Text.GenericFontFamilies.Serif);
+                Assert.NotEqual(serif.Name, label.Font.FontFamily.Name);
+                POS.Helpers.FontManager.ApplyFontToControls(form.Controls, serif);
+                Assert.Equal(serif.Name, label.Font.FontFamily.Name);
+            }
+        }
     }
 }

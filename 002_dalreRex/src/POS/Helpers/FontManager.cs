@@ -292,7 +292,7 @@ namespace POS.Helpers
             {
                 try
                 {
-                    if (control.Name == "navMenuPanel") return;
+                    if (control.Name == "navMenuPanel") continue;
                     
                     // Özel olarak tanımlanan kontrollerde özel işlemler
                     if (control is DataGridView dataGridView)
