@@ -101,8 +101,9 @@ namespace SQLToLiteDb
                                             // straight from the SQL Server catalog, quoted as
                                             // identifiers, and are spliced into the statement text; IF NOT EXISTS
                                             // makes a rerun skip indexes that already exist
-                                            // instead of failing.
-                                            string createIndexQueryParallel = $"CREATE {(idx.IsUnique ? "UNIQUE" : "")} INDEX IF NOT EXISTS {QuoteIdentifier(idx.IndexName)} ON {QuoteIdentifier(idx.TableName)} ({string.Join(",", idx.Columns.Split(',').Select(c => QuoteIdentifier(c)))})";
+                                            // instead of failing. SQLite keeps one index namespace
+                                            // per file, so the name carries the table name in front.
+                                            string createIndexQueryParallel = $"CREATE {(idx.IsUnique ? "UNIQUE" : "")} INDEX IF NOT EXISTS {QuoteIdentifier(idx.TableName + "_" + idx.IndexName)} ON {QuoteIdentifier(idx.TableName)} ({string.Join(",", idx.Columns.Split(',').Select(c => QuoteIdentifier(c)))})";
                                             using (SQLiteCommand sqliteCommandParallel = new SQLiteCommand(createIndexQueryParallel, sqliteCnParallel, transaction))
                                             {
                                                 sqliteCommandParallel.CommandTimeout = 600;
