@@ -50,7 +50,9 @@ public partial class dravoZo
 			AddParams_(arrayList, "COMPANYID", Companyid);
 			AddParams_(arrayList, "PERIODID", Cperiodid);
 			AddParams_(arrayList, "ACTID", nACTID);
-			int fatId = GetTableMaxValue_("TBLdepostok", "FATID");
+			// The helper gives the stored maximum (or -1 on a failed lookup), so the next free FATID is one above it.
+			int fatId = getPosId(this, "TBLdepostok", "FATID");
+			if (fatId <= 0) throw new InvalidOperationException("TBLdepostok FATID");
 			AddParams_(arrayList, "FATID", fatId);
 			string lastEvrakFisNo_ = GetLastEvrakFisNo_(338, maxFatId);
 			AddParams_(arrayList, "FATIRSMALIYETID", lastEvrakFisNo_);
