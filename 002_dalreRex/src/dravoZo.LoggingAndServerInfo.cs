@@ -162,7 +162,7 @@ public partial class dravoZo
             }
 
             CeBeginTransaction();
-            ExecuteQueryWithList(database, $@"Update Location_Users Set LastActionType=29,LastActionTime='{VTableName.Replace("'", "''")}'", null);
+            ExecuteQueryWithList(database, $@"Update Location_Users Set LastActionType=29,LastActionTime='{DateTime.Now:yyyy-MM-dd HH:mm:ss}'", null);
             CeCommitTransaction();
         }
         catch (System.Data.SqlClient.SqlException vov)
