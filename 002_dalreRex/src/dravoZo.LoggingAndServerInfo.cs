@@ -156,7 +156,7 @@ public partial class dravoZo
                         if (VTableName != "tblPluginLabelPrinter" || TempDataTable.Columns[z].ColumnName != "Pic")
                             AddParams_(arrList, TempDataTable.Columns[z].ColumnName, TempDataTable.Rows[i][TempDataTable.Columns[z].ColumnName]);
                 }
-                AddParams_(arrList, "Record_Id", GetTableMaxValue_(VTableName, "Record_Id"));
+                AddParams_(arrList, "Record_Id", getPosId(this, VTableName, "Record_Id"));
                 InsertTable_(VTableName, arrList);
                 CommitTransaction();
             }
