@@ -182,5 +182,21 @@ namespace Tests.Main.Session
                 Assert.Equal(serif.Name, label.Font.FontFamily.Name);
             }
         }
+
+        [Fact]
+        public void ScreenFont_IsScaledOnce_ForControlsThatInheritIt()
+        {
+            // As a screen's language load applies the chosen font to the screen.
+            using (Form form = new Form { Font = new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 10f) })
+            {
+                Panel outer = new Panel(), inner = new Panel();
+                Label label = new Label();
+                inner.Controls.Add(label);
+                outer.Controls.Add(inner);
+                form.Controls.Add(outer);
+                POS.Helpers.FontManager.ApplyFontToForm(form);
+                Assert.Equal(form.Font.Size, label.Font.Size);
+            }
+        }
     }
 }

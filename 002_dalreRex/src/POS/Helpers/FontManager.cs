@@ -348,8 +348,8 @@ namespace POS.Helpers
                         
                         Font newFont = new Font(safeFamily, control.Font.Size, control.Font.Style);
                         
-                        // Font'u atayalım
-                        control.Font = SetScaledFont(newFont);
+                        // Font'u atayalım; a control inheriting its parent's font already has the parent's scaled size.
+                        control.Font = ReferenceEquals(control.Font, control.Parent?.Font) ? newFont : SetScaledFont(newFont);
                         
                         // Eğer metin gösteren kontrol ise, metni sığacak şekilde küçült
                         if (control is Label || control is Button || control is CheckBox || control is RadioButton || control is GroupBox)
