@@ -22,6 +22,17 @@ namespace Tests.Main.Session
         private static void SetText(object form, string name, string text) => ((Control)SessionKit.Field(form, name)).Text = text;
 
         [Fact]
+        public void ScreenFont_TabPagesKeepTheScreensScaledSize()
+        {
+            using (dalreRex.frmBaglantiAyarlari form = NewScreen(SessionKit.NewLib()))
+            {
+                // As the screen's language load applies the chosen font.
+                POS.Helpers.FontManager.ApplyFontToForm(form);
+                Assert.Equal(form.Font.Size, ((Control)SessionKit.Field(form, "tabDatabase")).Font.Size);
+            }
+        }
+
+        [Fact]
         public void Save_WritesDeviceSettingsAndIni_ThenStopsAtHiddenSettingsFile()
         {
             dravoZo lib = SessionKit.NewLib();

@@ -611,13 +611,14 @@ namespace POS.Helpers
                 float fontSize = tabControl.Font.Size;
                 FontStyle fontStyle = tabControl.Font.Style;
 
-                tabControl.Font = SetScaledFont(new Font(fontFamily, fontSize, fontStyle));
-                tabControl.HeaderFont = SetScaledFont(new Font(fontFamily, fontSize, fontStyle));
+                // A tab control inheriting its parent's font already has the parent's scaled size.
+                tabControl.Font = ReferenceEquals(tabControl.Font, tabControl.Parent?.Font) ? new Font(fontFamily, fontSize, fontStyle) : SetScaledFont(new Font(fontFamily, fontSize, fontStyle));
+                tabControl.HeaderFont = new Font(fontFamily, tabControl.Font.Size, fontStyle);
 
                 // Her sayfanın fontunu ve alt kontrollerini güncelle
                 foreach (TabPage page in tabControl.TabPages)
                 {
-                    if (page.Font != null)
+                    if (page.Font != null && !ReferenceEquals(page.Font, tabControl.Font))
                     {
                         float pageSize = page.Font.Size;
                         FontStyle pageStyle = page.Font.Style;
