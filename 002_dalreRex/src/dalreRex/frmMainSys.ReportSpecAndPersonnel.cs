@@ -245,7 +245,6 @@ namespace dalreRex
                 // not shown.
                 if (SortPersonnel(employeePicker) == 0)
                 {
-                    refreshTimer.Enabled = true;
                     return;
                 }
                 ApplyControlScale(SrvLib, employeePicker);
@@ -260,7 +259,6 @@ namespace dalreRex
                         RefreshSaleView();
                         // This path refreshes the view itself, because returning from inside the
                         // try skips the refresh line after the finally block.
-                        refreshTimer.Enabled = true;
                         return;
                     }
                     int num = 0;
