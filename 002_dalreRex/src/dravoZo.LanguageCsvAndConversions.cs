@@ -31,7 +31,7 @@ public partial class dravoZo
         control.Height = (int)(control.Height * scaleY);
 
         // Font boyutunu küçült; a child that inherits its parent's already scaled font is left as it is.
-        if (control.Parent == null || !ReferenceEquals(control.Font, control.Parent.Font))
+        if (!ReferenceEquals(control.Font, control.Parent?.Font))
             control.Font = new Font(control.Font.FontFamily, control.Font.Size * scaleY, control.Font.Style);
 
         // Alt kontrolleri de tarayalım
