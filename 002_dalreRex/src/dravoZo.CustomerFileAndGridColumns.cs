@@ -231,7 +231,8 @@ public partial class dravoZo
 
     /// <summary>
     /// Writes one file per comma-separated TerminalRef entry, so "A,B" gives two files with the
-    /// same amount. An empty TerminalRef still gives one file with an empty last part.
+    /// same amount. An empty TerminalRef still gives one file with an empty last part. A failed
+    /// write is logged and shown, so the collection is not taken as saved.
     /// </summary>
     public void CariDosyaOlustur(string ActID, string Zaman, System.String status, string TerminalRef, string Tutar)
     {
@@ -254,6 +255,7 @@ public partial class dravoZo
         catch (System.Exception ex)
         {
             this.WriteLog("CariDosyaOlustur:" + ex.Message, ex);
+            this.MsgUyar("CariDosyaOlustur:" + ex.Message);
         }
     }
 

@@ -190,6 +190,7 @@ public partial class dravoZo
         catch (Exception e)
         {
             WriteLog("CariDosyaOlustur: " + e.Message);
+            MsgUyar("CariDosyaOlustur: " + e.Message);
         }
     }
     #region ---- functions ------

@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
 using Xunit;
 using dalreRex;
 
@@ -51,6 +54,19 @@ namespace Tests.Main.Customers
             Assert.True(ObjectExtension.ToBoolean("true"));
             Assert.False(ObjectExtension.ToBoolean(0));
             Assert.False(ObjectExtension.ToBoolean(""));
+        }
+
+        [Fact] // B9: a canteen sale's offline collection entry that cannot be written is shown, not dropped.
+        public void UnwrittenCollectionEntryIsShown()
+        {
+            dravoZo lib = new dravoZo();
+            lib.OflinePath = Path.Combine(Path.GetTempPath(), "w4-" + Guid.NewGuid().ToString("N"));
+            lib.Deviceid = "1";
+            Directory.CreateDirectory(lib.OflinePath);
+            // The entry's temp file name is taken by a folder, so the write fails.
+            Directory.CreateDirectory(lib.OflinePath + "\\1&7&0101&1250&S&T.tmp");
+            List<string> seen = Shop.Answer(() => lib.CariDosyaOlustur("7", "0101", "S", "T", "1250"));
+            Assert.Equal(new[] { "POSMessageBox" }, seen);
         }
     }
 }
