@@ -59,13 +59,13 @@ namespace dalreRex
                 kur = SrvLib.GetCurrExc("EUR", false);
                 if (kur > 0)
                 {
-                    lcrj2UiXbA.Text = "Verilen:" + kur.ToString("n4");
+                    lcrj2UiXbA.Text = "EURO Kur:" + kur.ToString("n4");
                     VqWj8gkLcs.Text = (SrvLib.ToDouble(SuPiq1a7BF.Text) / kur).ToString("n2");
                     // The BGN rate is read only when the EUR rate is positive.
                     kur = SrvLib.GetCurrExc("BGN", false);
                     if (kur > 0)
                     {
-                        uEXjPHw21K.Text = "EURO Kur:" + kur.ToString("n4");
+                        uEXjPHw21K.Text = "BGN Kur:" + kur.ToString("n4");
                         IjTjCuDaoa.Text = (SrvLib.ToDouble(SuPiq1a7BF.Text) / kur).ToString("n2");
                     }
                 }
