@@ -89,6 +89,7 @@ public partial class dravoZo
     {
         try
         {
+            BeginTransaction("");
             ArrayList beTbl = new ArrayList();
             AddParams_(beTbl, "CompanyID", Companyid);
             AddParams_(beTbl, "CPeriodID", Cperiodid);
@@ -106,8 +107,8 @@ public partial class dravoZo
             AddParams_(beTbl, "ReceiptTypeID", 2);
             AddParams_(beTbl, "CDepotID", cDepotID);
             AddParams_(beTbl, "GDepotID", gDepotID);
-            // The header is inserted before its detail lines. An exception in a later line leaves
-            // the rows inserted so far in place, and the method still returns 0.
+            // The header is inserted before its detail lines. An exception in a later line rolls
+            // back the rows inserted so far, and the method returns 0.
             InsertTable_("ReceiptInvoice", beTbl);
             int itemNo = 1;
             foreach (DataRow drPaket in dspaketDetay.Rows)
@@ -146,11 +147,13 @@ public partial class dravoZo
                 if (gDepotID != -1)
                     PaketStokHareketOlustur(drPaket, VRoot, increment, newReceiptNo, itemNo - 1, StrToInt(dspaketDetay.Rows[0]["CurrDepositID"].ToString()), gDepotID, 3539, true);
             }
+            CommitTransaction();
             paketNo = newReceiptNo;
             return increment;
         }
         catch (Exception ex)
         {
+            RollBackTransaction("");
             WriteLog("dravoZo-PaketOlustur Error:" + ex.Message, ex);
             return 0;
         }

@@ -93,6 +93,7 @@ public partial class dravoZo
 	{
 		try
 		{
+			BeginTransaction("");
 			ArrayList paramList = new ArrayList();
 			AddParams_(paramList, (string)PN4U73SWitHabwGtnH(4618), Companyid);
 			AddParams_(paramList, (string)PN4U73SWitHabwGtnH(7178), Cperiodid);
@@ -177,6 +178,7 @@ public partial class dravoZo
 				}
 			}
 
+			CommitTransaction();
 			// The package number is assigned only on success. On failure the caller's value is
 			// left unchanged.
 			paketNo = yeniPaketNo;
@@ -184,7 +186,8 @@ public partial class dravoZo
 		}
 		catch (Exception exc)
 		{
-			// Rows inserted before the exception are not removed here.
+			// Rows inserted before the exception are rolled back here.
+			RollBackTransaction("");
 			WriteLog((string)SQQFWylT55VnDLy4t7(PN4U73SWitHabwGtnH(47562), cEmdlmvKxjUsc8xGFdb(exc)));
 			return 0;
 		}
