@@ -97,8 +97,10 @@ public partial class dravoZo
             // caught below and the method returns 0.
             AddParams_(beTbl, "CurrDepositID", dspaketDetay.Rows[0]["CurrDepositID"]);
             // The receipt number is derived from the new ReceiptInvoiceID, so both must be taken
-            // before the header insert.
-            int increment = GetTableMaxValue_("ReceiptInvoice", "ReceiptInvoiceID");
+            // before the header insert. The helper gives the stored maximum (or -1 on a failed
+            // lookup), so the new ReceiptInvoiceID is one above it.
+            int increment = getPosId(this, "ReceiptInvoice", "ReceiptInvoiceID");
+            if (increment <= 0) throw new InvalidOperationException("ReceiptInvoice ReceiptInvoiceID");
             AddParams_(beTbl, "ReceiptInvoiceID", increment);
             string newReceiptNo = GetLastEvrakFisNo_(increment, receiptTypeID);
             AddParams_(beTbl, "ReceiptNo", newReceiptNo);
