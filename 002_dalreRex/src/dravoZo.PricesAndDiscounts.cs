@@ -147,12 +147,12 @@ SELECT * FROM (SELECT top 1 SF.""Isk1"" as ""Isk1"",SF.""Isk2"" as ""Isk2"",SF."
             CeAddParams(cp, "@date0_id0", GetDate());
             CeAddParams(cp, "@date1_id0", GetDate());
             CeAddParams(cp, "@Stock0_id0", StockId);
-            // With quantity 0, every row with a non-negative MinQuantity matches, so the quantity
-            // tier plays no part in choosing a row.
+            // A row applies when the quantity reaches its MinQuantity. With quantity 0, only rows
+            // without a minimum (MinQuantity 0 or below) match, so a bulk tier's price is not taken.
             CeAddParams(cp, "@Quantity0_id0", 0);
             CeAddParams(cp, "@Action0_id0", ActId);
             dsTemp = CeGetDataTableForParams(
-                @"SELECT top 1 PL.""PriceListId"" AS ""LongDescription"",CAST(PL.""Price"" AS NVARCHAR(50)) AS ""Unitprice"",PL.""CurrencyId"" AS ""CurrencyId"" FROM ""trexdb"".dbo.""PriceLists"" AS PL WITH(NOLOCK) WHERE PL.""CompanyId"" = @Company0_id0 AND PL.""StartDate"" <= @date0_id0 AND PL.""EndDate"" >= @date1_id0 AND PL.""StockId"" = @Stock0_id0 AND PL.""MinQuantity"" >= @Quantity0_id0 AND (PL.""CurrentAccountId"" = @Action0_id0 OR PL.""CurrentAccountId"" = 0) ORDER BY PL.""CurrentAccountId"" DESC",
+                @"SELECT top 1 PL.""PriceListId"" AS ""LongDescription"",CAST(PL.""Price"" AS NVARCHAR(50)) AS ""Unitprice"",PL.""CurrencyId"" AS ""CurrencyId"" FROM ""trexdb"".dbo.""PriceLists"" AS PL WITH(NOLOCK) WHERE PL.""CompanyId"" = @Company0_id0 AND PL.""StartDate"" <= @date0_id0 AND PL.""EndDate"" >= @date1_id0 AND PL.""StockId"" = @Stock0_id0 AND PL.""MinQuantity"" <= @Quantity0_id0 AND (PL.""CurrentAccountId"" = @Action0_id0 OR PL.""CurrentAccountId"" = 0) ORDER BY PL.""CurrentAccountId"" DESC",
                 cp);
             if (KayitVarmi(dsTemp)) {
                 // The non-short-circuit | evaluates both tests, so a row with a price but no list
