@@ -369,9 +369,9 @@ namespace YazarKasaDll
             if (inposExtError == InposExtError.IEE_SUCCESS_0)
             {
                 // Polls every second until the register reaches cashier registration, logging in
-                // again when it asks for one. There is no time limit, so this blocks until that
-                // state is seen.
-                while (inposEcrState != InposEcrState.CASHIER_REGISTER_7)
+                // again when it asks for one, up to 60 seconds in all.
+                DateTime now = DateTime.Now;
+                while (inposEcrState != InposEcrState.CASHIER_REGISTER_7 && DateTime.Now.Subtract(now).TotalSeconds < 60.0)
                 {
                     if (inposEcrState == InposEcrState.PREPERATE_RECEIPT_4)
                     {
