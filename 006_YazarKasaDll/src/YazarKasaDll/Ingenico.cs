@@ -532,6 +532,7 @@ namespace YazarKasaDll
 		{
 			uint num = 0u;
 			TTicketType tType = TTicketType.TProcessSale;
+			ST_INVIOCE_INFO objs = null;
 			if (GmpNativeMethods.FiscalPrinterGetHandle() == 0)
 			{
 				return GetResourceString(7552);
@@ -539,7 +540,7 @@ namespace YazarKasaDll
 			if (BT == YazarKasa.BelgeTipi.Fatura)
 			{
 				tType = TTicketType.TInvoice;
-				ST_INVIOCE_INFO objs = new ST_INVIOCE_INFO();
+				objs = new ST_INVIOCE_INFO();
 				// Inside this branch BT is already Fatura, so this test is never true.
 				if (BT == YazarKasa.BelgeTipi.Irsaliye)
 				{
@@ -557,10 +558,22 @@ namespace YazarKasaDll
 				ConvertStringToHexArray(s3, ref objs.date, 3);
 				Array.Reverse(objs.date);
 			}
-			// The invoice details built above are never passed to StartTicket, which receives only
-			// the ticket type.
-			StartTicket(tType);
+			// StartTicket receives only the ticket type; the invoice details built above are sent
+			// into the opened transaction right after it.
+			num = StartTicket(tType);
+			if (num != 0)
+			{
+				return GetResourceString(7552);
+			}
 			ST_TICKET Out_Ticket = new ST_TICKET();
+			if (objs != null)
+			{
+				num = BankingNative.QueryInvoiceTicket(CurrentInterface, GetTransactionHandle(CurrentInterface), ref objs, ref Out_Ticket, 10000);
+				if (num != 0)
+				{
+					return GetResourceString(7552);
+				}
+			}
 			num = BankingNative.ExchangeTicket(CurrentInterface, GetTransactionHandle(CurrentInterface), ref Out_Ticket, 10000);
 			if (num == 2341)
 			{
