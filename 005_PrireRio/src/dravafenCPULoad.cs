@@ -43,7 +43,7 @@ namespace PrireRio
 
 
         /// <summary>
-        /// Fixed at 200 slots; more than 200 enumerated threads throws IndexOutOfRangeException.
+        /// 200 slots at first, grown to the enumerated thread count when more threads are seen.
         /// </summary>
         private double[] CPU_old = new double[200];
         private double[] CPU_new = new double[200];
@@ -60,6 +60,12 @@ namespace PrireRio
             int thd_processID = 0;
             var thread = new AsThreads();
             var threads = thread.GetThreads(0, ref thd_number, ref thd_processID);
+            if (threads.Length > CPU_new.Length)
+            {
+                Array.Resize(ref CPU_old, threads.Length);
+                Array.Resize(ref CPU_new, threads.Length);
+                Array.Resize(ref CPU_med, threads.Length);
+            }
             // The bound stops one short of the entry count, so the last enumerated thread's slot
             // is never refreshed, cleared or summed. Slots are indexed by thread position, not by
             // process, so a changed thread order mixes up the deltas.
@@ -163,8 +169,8 @@ namespace PrireRio
         {
             
             /// <summary>
-            /// Holds one entry per thread whose times were read; thread_num counts them and never
-            /// resets, since a fresh instance is built on each call.
+            /// Holds one entry per thread whose times were read, growing when full; thread_num
+            /// counts them and never resets, since a fresh instance is built on each call.
             /// </summary>
             public thread_proc[] CPU = new thread_proc[200];
 
@@ -239,6 +245,8 @@ namespace PrireRio
                             arrThreads.Add(te);
                             if(GetThreadTimes(te.th32ThreadID, ref NewThC, ref NewThE, ref NewThK, ref NewThU))
                             {
+                                if (thread_num == CPU.Length)
+                                    Array.Resize(ref CPU, CPU.Length * 2);
                                 CPU[thread_num].ProcessID = te.th32OwnerProcessID;
                                 // The full 64-bit kernel and user FILETIMEs are added.
                                 CPU[thread_num].thread_time = ((((ulong)NewThK.DateTimeHigh << 32) | NewThK.DateTimeLow) + (((ulong)NewThU.DateTimeHigh << 32) | NewThU.DateTimeLow)) / 1000d;
