@@ -66,15 +66,14 @@ namespace PrireRio
                 Array.Resize(ref CPU_new, threads.Length);
                 Array.Resize(ref CPU_med, threads.Length);
             }
-            // The bound stops one short of the entry count, so the last enumerated thread's slot
-            // is never refreshed, cleared or summed. Slots are indexed by thread position, not by
-            // process, so a changed thread order mixes up the deltas.
-            for (int i = 0; i < threads.Count() - 1; i++)
+            // Slots are indexed by thread position, not by process, so a changed thread order
+            // mixes up the deltas.
+            for (int i = 0; i < threads.Count(); i++)
             {
                 CPU_old[i] = CPU_new[i];
             }
 
-            for (int i = 0; i < threads.Count() - 1; i++)
+            for (int i = 0; i < threads.Count(); i++)
             {
                 CPU_new[i] = 0;
                 for (int j = 0; j < thread.thread_num; j++)
@@ -88,7 +87,7 @@ namespace PrireRio
 			
 			if(Is_first_time == 0)
 			{
-                for (int i = 0; i < threads.Count() - 1; i++)
+                for (int i = 0; i < threads.Count(); i++)
                 {
                     // Divided by 100 to scale the time delta; with deltas of 500 and 300 the slot
                     // accumulates 5 then 3.
@@ -102,11 +101,11 @@ namespace PrireRio
 			if (contor == 1)
 			{
 				contor = 0;
-                for (int i = 0; i < threads.Count() - 1; i++)
+                for (int i = 0; i < threads.Count(); i++)
                 {
                     CPU += CPU_med[i] / 2;
                 }
-                for (int i = 0; i < threads.Count() - 1; i++)
+                for (int i = 0; i < threads.Count(); i++)
                 {
                     CPU_med[i] = 0;
                 }
