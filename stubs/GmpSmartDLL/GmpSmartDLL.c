@@ -124,7 +124,10 @@ uint32_t FP3_FunctionOpenDrawer(uint32_t handle)
 uint32_t NativeEncryptFunctionParameters(uint32_t handle, int32_t functionCode, const uint8_t *input, uint8_t *output,
                                          int32_t outputLength, int32_t timeout)
 {
-    return functionCode == X_REPORT ? SUCCESS : NOT_POSSIBLE;
+    if (functionCode != X_REPORT)
+        return NOT_POSSIBLE;
+    empty(output, outputLength, "{}");
+    return SUCCESS;
 }
 
 uint32_t NativeExchangeTicket(uint32_t handle, uint64_t transaction, uint8_t *ticket, int32_t ticketLength,

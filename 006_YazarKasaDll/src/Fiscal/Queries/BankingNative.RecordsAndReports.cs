@@ -51,9 +51,13 @@ namespace Fiscal.Queries
 			// This call uses a 50000-byte buffer, a quarter of the size the other wrappers
 			// allocate.
 			byte[] output = new byte[50000];
-			// The output buffer is filled but never read, so the ref parameters are not updated;
-			// only the status code reaches the caller.
-			return NativeEncryptFunctionParameters(handle, functionCode, input, output, output.Length, timeout);
+			uint result = NativeEncryptFunctionParameters(handle, functionCode, input, output, output.Length, timeout);
+			if (result == 0u)
+			{
+				string reply = ToText(output);
+				parameters = Newtonsoft.Json.JsonConvert.DeserializeObject<GmpSampleSim.ST_FUNCTION_PARAMETERS>(reply);
+			}
+			return result;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
