@@ -141,6 +141,12 @@ uint32_t NativeQueryTicket(uint32_t handle, uint64_t transaction, uint8_t *ticke
     return NOT_POSSIBLE;
 }
 
+uint32_t NativeQueryInvoiceTicket(uint32_t handle, uint64_t transaction, const uint8_t *request, uint8_t *invoice,
+                                  int32_t invoiceLength, uint8_t *ticket, int32_t ticketLength, int32_t timeout)
+{
+    return NOT_POSSIBLE;
+}
+
 uint32_t NativeQueryTicketAlternate(uint32_t handle, uint64_t transaction, uint8_t *ticket, int32_t ticketLength,
                                     int32_t timeout)
 {
