@@ -58,14 +58,13 @@ namespace YazarKasaDll
             try
             {
                 // An open operation of type "CashierForward" is first cleared with the special
-                // cancel, and then the connection routine runs again. That inner call's return
-                // value is not used. This call goes on with the list it read before the cancel, so
-                // it still reaches the else branch.
+                // cancel, and then the list is read again. If the special cancel left it open, it
+                // reaches the else branch below like any other entry.
                 List<string> sonuc = FPUFuctions.Instance.CheckOpenOperations();
                 if (sonuc.Count > 0 && sonuc[0] == "CashierForward")
                 {
                     FPUFuctions.Instance.SpecilCancelFiscalReceipt();
-                    YazarKasaBaglan(Port, SICILNO);
+                    sonuc = FPUFuctions.Instance.CheckOpenOperations();
                 }
                 // An empty list means no receipt is left open. Any other entry is logged, a normal
                 // cancel is tried, and the list is read again. The register counts as working only
