@@ -645,16 +645,16 @@ namespace YazarKasaDll
         {
             try
             {
-                // Unlike the reports, the mode goes back to 1 only after a successful read. A
-                // failed copy returns with the register still in the login mode.
+                // As in the reports, the mode goes back to 1 before the error is checked, so a
+                // failed copy does not leave the register in the login mode.
                 FPUFuctions.Instance.SetModeLogin("0000");
                 result = FPUFuctions.Instance.ReadEJSpecificReceiptByNumber(Zno, Fisno);
+                FPUFuctions.Instance.ChangeECRMode(1);
                 if (result.ErrorCode != 0)
                 {
                     Log("Const. Classdaki - Belge Kopya yazdırma => Z no , Fiş no - hata oluştu => " + result.ErrorCode + " - " + result.ErrorCode + LookupString(13780));
                     return "-1";
                 }
-                FPUFuctions.Instance.ChangeECRMode(1);
                 return "";
             }
             catch (Exception ex)
