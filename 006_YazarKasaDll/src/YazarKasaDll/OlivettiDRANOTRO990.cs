@@ -671,12 +671,12 @@ namespace YazarKasaDll
             {
                 FPUFuctions.Instance.SetModeLogin("0000");
                 result = FPUFuctions.Instance.ReadEJSpecificReceiptByDatetime(TarihSaat);
+                FPUFuctions.Instance.ChangeECRMode(1);
                 if (result.ErrorCode != 0)
                 {
                     Log("Const. Classdaki - Belge Kopya yazdırma => Tarih Saat - hata oluştu => " + result.ErrorCode + " - " + result.ErrorCode + LookupString(13780));
                     return "-1";
                 }
-                FPUFuctions.Instance.ChangeECRMode(1);
                 return "";
             }
             catch (Exception ex)
