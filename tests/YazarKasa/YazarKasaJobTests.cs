@@ -114,6 +114,8 @@ namespace Tests.YazarKasa
             Assert.Equal("", k.YazarKasaSatis(line));
             Assert.Equal("", k.YazarKasaFisSonuIndirimiYap(1.5m));
             Assert.Equal((7.5).ToString(), k.YazarKasaAraToplam());
+            // With no receipt open the 990 refuses the end-of-receipt discount.
+            Assert.Equal("-1", Kasa.Open(YazarKasaModel.OlivettiDRANOTRO990).YazarKasaFisSonuIndirimiYap(1.5m));
         }
 
         [Fact]

@@ -434,11 +434,15 @@ namespace YazarKasaDll
             try
             {
                 // The subtotal is taken before the end-of-receipt discount. The discount is sent
-                // negated, as in YazarKasaSatis. The results of both calls are not checked, so
-                // only an exception gives "-1".
+                // negated, as in YazarKasaSatis. A discount the register refuses gives "-1".
                 FPUFuctions.Instance.Subtotal();
                 decimal num = Convert.ToDecimal(DiscountTotal);
-                FPUFuctions.Instance.PreAndDiscount("DISCOUNT", num * decimal.MinusOne);
+                result = FPUFuctions.Instance.PreAndDiscount("DISCOUNT", num * decimal.MinusOne);
+                if (result.ErrorCode != 0)
+                {
+                    Log("Const. Classdaki - Fiş sonu indirimi yap - hata oluştu => " + result.ErrorCode + " - " + result.ErrorMessage + LookupString(13780));
+                    return "-1";
+                }
                 return "";
             }
             catch (Exception)
