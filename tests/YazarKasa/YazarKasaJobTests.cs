@@ -174,6 +174,11 @@ namespace Tests.YazarKasa
             k.YazarKasaSatis(Kasa.Line(1, 5m));
             Assert.Equal((5.0).ToString(), k.YazarKasaTahsilat(new YazarKasaTahsilatParam { GUID = guid, Tutar = 5m }));
             Assert.Equal("0", k.YazarKasaBelgeKapat(new YazarKasaBelgeKapatParam { GUID = guid }));
+            // An unpaid Mx975 receipt stays open, and its close says so.
+            var mx = Kasa.Open(YazarKasaModel.OlivettiMx975);
+            mx.YazarKasaBelgeBaslat(BelgeTipi.Satis, Kasa.Info());
+            mx.YazarKasaSatis(Kasa.Line(1, 5m));
+            Assert.Equal("-1", mx.YazarKasaBelgeKapat(new YazarKasaBelgeKapatParam()));
         }
 
         [Fact]

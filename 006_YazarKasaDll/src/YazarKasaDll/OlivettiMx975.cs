@@ -1335,8 +1335,9 @@ namespace YazarKasaDll
                 }
 
                 // There are at most two close attempts. After the first failure one cash payment
-                // is made and the close is retried; a second failure is logged and ends the loop.
-                // Every path, including the exception path, returns an empty string.
+                // is made and the close is retried; a second failure is logged, ends the loop and
+                // returns "-1", as the document is still open. The exception path returns an
+                // empty string.
                 while (true)
                 {
                     this.TPrms.Tag = Tags.TagDocumentClose;
@@ -1350,7 +1351,7 @@ namespace YazarKasaDll
                     if (tahsilatYapildi)
                     {
                         Log(GetLocalizedText(12744));
-                        ret = "";
+                        ret = "-1";
                         break;
                     }
                     var paymentAmount = new YazarKasa.YazarKasaTahsilatParam();
