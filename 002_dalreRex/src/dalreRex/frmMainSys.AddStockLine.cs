@@ -242,7 +242,9 @@ public partial class frmMainSys : Form
             if (num2 == 0.0)
                 num2 = 1.0;
             // Quantities accumulate, so a merged scan adds to the existing line instead of
-            // replacing it.
+            // replacing it. The merged line's values are kept first, so a refused scan can put
+            // them back.
+            object[] mergedRowValues = this.currentDetailRow.ItemArray;
             this.SetRowValue(this.currentDetailRow, GetResourceString(5328), (object) (this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(5328)).ToString()) + num2));
             this.SetRowValue(this.currentDetailRow, GetResourceString(13234), (object) (this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(13234)).ToString()) + num3));
             if (this.SrvLib.QTYSELECT > 0)
@@ -434,11 +436,15 @@ public partial class frmMainSys : Form
                 if (this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(7194))) > 0.0)
                     num4 = miktarfiyat - miktarfiyat * this.ParseDoubleValue(this.SrvLib, this.GetControlText(this.edtMiktar)) * this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(7194))) / 100.0;
                 // For non-open-account customers, bakiye is compared with the receipt total,
-                // because num4 appears on both sides and cancels out. When this check fails, the
-                // row has already been changed but is not committed.
+                // because num4 appears on both sides and cancels out. When this check fails, a
+                // merged line gets back the values it had before this scan.
                 if (!this.AcikHesapMusterisimi && this.bakiye + num4 < this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.drBaslik, GetResourceString(5296))) + num4)
                 {
                     this.ShowWarning(this.SrvLib, this.ConcatThreeStrings(GetResourceString(100800), this.FormatTwoArgs(GetResourceString(414), (object) this.bakiye), GetResourceString(100738)));
+                    if (!flag1)
+                        foreach (DataColumn column in dt.Columns)
+                            if (!column.ReadOnly)
+                                this.currentDetailRow[column] = mergedRowValues[column.Ordinal];
                     return;
                 }
                 // Daily canteen limit for root 101. Example: limit 100, spent 70, receipt 20, item
@@ -455,6 +461,10 @@ public partial class frmMainSys : Form
                         GetResourceString(100670),
                         (string) this.FormatTwoArgs(GetResourceString(414), (object) (this.gunlimit - this.gunharcama))
                     }));
+                    if (!flag1)
+                        foreach (DataColumn column in dt.Columns)
+                            if (!column.ReadOnly)
+                                this.currentDetailRow[column] = mergedRowValues[column.Ordinal];
                     return;
                 }
             }
