@@ -387,10 +387,10 @@ public partial class frmMainSys : Form
                         else
                         {
                             this.ShowWarning(this.SrvLib, GetResourceString(203342));
-                            // This undoes one unit of the quantity just added, recomputes the
-                            // prices and totals, and returns without committing. With a package
-                            // entry, num2 may have been more than 1.
-                            this.SetRowValue(this.currentDetailRow, GetResourceString(5328), (object) (this.ToIntValue(this.GetRowValue(this.currentDetailRow, GetResourceString(5328))) - 1));
+                            // This undoes the quantities just added, recomputes the prices and
+                            // totals, and returns without committing.
+                            this.SetRowValue(this.currentDetailRow, GetResourceString(5328), (object) (this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(5328)).ToString()) - num2));
+                            this.SetRowValue(this.currentDetailRow, GetResourceString(13234), (object) (this.ParseDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(13234)).ToString()) - num3));
                             if (this.AreStringsDifferent(dovizTipi, this.SrvLib.SystemDoviz))
                             {
                                 this.SetRowValue(this.currentDetailRow, GetResourceString(7636), (object) this.SrvLib.GetCurrExc(dovizTipi, true));
