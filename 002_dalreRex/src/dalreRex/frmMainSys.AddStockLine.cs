@@ -435,10 +435,10 @@ public partial class frmMainSys : Form
                 double num4 = miktarfiyat * this.ParseDoubleValue(this.SrvLib, this.GetControlText(this.edtMiktar));
                 if (this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(7194))) > 0.0)
                     num4 = miktarfiyat - miktarfiyat * this.ParseDoubleValue(this.SrvLib, this.GetControlText(this.edtMiktar)) * this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(7194))) / 100.0;
-                // For non-open-account customers, bakiye is compared with the receipt total,
-                // because num4 appears on both sides and cancels out. When this check fails, a
-                // merged line gets back the values it had before this scan.
-                if (!this.AcikHesapMusterisimi && this.bakiye + num4 < this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.drBaslik, GetResourceString(5296))) + num4)
+                // For non-open-account customers, bakiye is compared with the receipt total plus
+                // this line's cost. When this check fails, a merged line gets back the values it
+                // had before this scan.
+                if (!this.AcikHesapMusterisimi && this.bakiye < this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.drBaslik, GetResourceString(5296))) + num4)
                 {
                     this.ShowWarning(this.SrvLib, this.ConcatThreeStrings(GetResourceString(100800), this.FormatTwoArgs(GetResourceString(414), (object) this.bakiye), GetResourceString(100738)));
                     if (!flag1)
