@@ -431,10 +431,10 @@ public partial class frmMainSys : Form
             if (this.SrvLib.KantinUygulamasi)
             {
                 // This estimates the line cost for the balance check. With a discount d, it
-                // computes price - price*qty*d/100, not price*qty*(1-d/100).
+                // computes price*qty - price*qty*d/100.
                 double num4 = miktarfiyat * this.ParseDoubleValue(this.SrvLib, this.GetControlText(this.edtMiktar));
                 if (this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(7194))) > 0.0)
-                    num4 = miktarfiyat - miktarfiyat * this.ParseDoubleValue(this.SrvLib, this.GetControlText(this.edtMiktar)) * this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(7194))) / 100.0;
+                    num4 = num4 - num4 * this.ToDoubleValue(this.SrvLib, this.GetRowValue(this.currentDetailRow, GetResourceString(7194))) / 100.0;
                 // For non-open-account customers, bakiye is compared with the receipt total plus
                 // this line's cost. When this check fails, a merged line gets back the values it
                 // had before this scan.
