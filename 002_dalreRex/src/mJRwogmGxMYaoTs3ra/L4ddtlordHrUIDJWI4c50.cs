@@ -245,7 +245,6 @@ namespace mJRwogmGxMYaoTs3ra
                 sql = sql.Replace("\t", " ");
                 sql = sql.Replace("\n", " ");
                 sql = sql.Replace("\r", " ");
-                sql = sql.Replace("\'", "\"");
                 SqlCeCommand command = new SqlCeCommand();
                 command.UpdatedRowSource = UpdateRowSource.Both;
                 command.CommandType = commandType;
