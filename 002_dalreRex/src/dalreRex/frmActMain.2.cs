@@ -174,7 +174,7 @@ public partial class frmActMain : Form
 				SetControlBackColor(button, GetTomatoColor());
 				SetFlatBorderColor(GetButtonFlatAppearance(button), GetRedColor());
 				SetControlForeColor(button, GetWhiteColor());
-				SetControlTag(button, GetRowFieldValue(GetRowAt(GetTableRows(dataTable), num2), "Gorsel1").ToString());
+				SetControlTag(button, GetRowFieldValue(GetRowAt(GetTableRows(dataTable), num2), "Gorsel1"));
 				AddControlClickHandler(button, new EventHandler(ConfirmAndRemoveImage));
 				SetControlHeight(pictureBox, 75);
 				SetControlWidth(pictureBox, 75);
@@ -202,7 +202,9 @@ public partial class frmActMain : Form
 		{
 			return;
 		}
-		RunCommandWithParams(SrvLib, FormatWithFourValues("Delete From scf_product_images WHERE CompanyId={0} And StockId = {1} AND Gorsel1 Like ( '%{2}%')", SrvLib.Companyid, actid, EscapeSqlText(GetControlTag(a as Button))), null);
+		ArrayList arrayList = new ArrayList();
+		AddQueryParams(SrvLib, arrayList, "Gorsel1", GetControlTag(a as Button));
+		RunCommandWithParams(SrvLib, FormatWithThreeValues("Delete From scf_product_images WHERE CompanyId={0} And StockId = {1} AND CONVERT(varbinary(max), Gorsel1) = @Gorsel1", SrvLib.Companyid, actid), arrayList);
 		LoadThumbnails(a, b);
 	}
 
