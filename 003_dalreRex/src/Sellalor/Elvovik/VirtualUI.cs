@@ -175,8 +175,6 @@ namespace Sellalor.Elvovik
 		bool Active { get; set; }
 	}
 
-	public delegate void JSMethodCallback(IJSObject Parent, IJSMethod Method);
-
 	public delegate void JSPropertySet(IJSObject Parent, IJSProperty Prop);
 
 	public enum MouseMoveGestureAction
