@@ -9,7 +9,6 @@ namespace SQLToLiteDb
      /// Receives -1 from the table-complete handler when the total is not known.
      /// </summary>
      public int TableCount { get; set; }
-     public int TotalProgress { get; set; }
      public int CompletedTables { get; set; }
      public string TableName { get; set; }
      public bool Success { get; set; }

@@ -120,7 +120,7 @@ namespace SQLToLiteDb
                 {
                     var pInfo = new ProgressInfo
                     {
-                        TotalProgress = tableNames.Count
+                        TableCount = tableNames.Count
                     };
                     worker.ReportProgress(0, pInfo);
                 }
